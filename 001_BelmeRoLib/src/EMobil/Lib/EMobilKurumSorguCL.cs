@@ -1,0 +1,29 @@
+using System.Xml.Serialization;
+using System.Net.Sockets;
+using System.Net;                  //WebClient için
+using System.IO;                   //cihaz(Streem) ile ilgili
+using System.Text;                 //EnCoding.UTF8 kullanımı için
+using System.Diagnostics;          //Ping Kontrolü ve Stopwatch Süre için 
+using System.Globalization;        //ToLower gibi 
+using System.Security.Cryptography;
+using System.Runtime.Serialization.Json;
+
+
+namespace BelmeRo.Lib.EMobil.Lib
+{
+ public class EMobilKurumSorguCL
+ {
+  public string LisansNo { get; set; }
+
+  public long Kodu { get; set; }
+
+  public string Sifre { get; set; }
+
+  public EMobilKurumSorguCL()
+  {
+   Kodu = 0;
+   Sifre = "";
+   LisansNo = "";
+  }
+ }
+}

@@ -1,0 +1,184 @@
+namespace ElbeDor.Lib.Servis155_2 {
+    using System.Runtime.Serialization;
+    using System;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="YapiSahipBilgi20130101", Namespace="http://maks.nvi.gov.tr/yapibelgeleri/2013/01/01")]
+    public partial class YapiSahipBilgi20130101 : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        private string AcikAdresField;
+        
+        private string AdField;
+        
+        private System.Nullable<long> BagimsizBolumKimlikNoField;
+        
+        private string SoyadField;
+        
+        private System.Nullable<long> TCKimlikNoField;
+        
+        private string UnvanField;
+        
+        private string VergiDaireField;
+        
+        private System.Nullable<long> VergiKimlikNoField;
+        
+        private ElbeDor.Lib.Servis155_2.ParametreBilgi20130101 YapiSahipKurumKodField;
+        
+        private ElbeDor.Lib.Servis155_2.ParametreBilgi20130101 YapiSahipKurumTurKodField;
+        
+        [global::System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public string AcikAdres {
+            get {
+                return this.AcikAdresField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.AcikAdresField, value) != true)) {
+                    this.AcikAdresField = value;
+                    this.RaisePropertyChanged("AcikAdres");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public string Ad {
+            get {
+                return this.AdField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.AdField, value) != true)) {
+                    this.AdField = value;
+                    this.RaisePropertyChanged("Ad");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public System.Nullable<long> BagimsizBolumKimlikNo {
+            get {
+                return this.BagimsizBolumKimlikNoField;
+            }
+            set {
+                if ((this.BagimsizBolumKimlikNoField.Equals(value) != true)) {
+                    this.BagimsizBolumKimlikNoField = value;
+                    this.RaisePropertyChanged("BagimsizBolumKimlikNo");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public string Soyad {
+            get {
+                return this.SoyadField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.SoyadField, value) != true)) {
+                    this.SoyadField = value;
+                    this.RaisePropertyChanged("Soyad");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public System.Nullable<long> TCKimlikNo {
+            get {
+                return this.TCKimlikNoField;
+            }
+            set {
+                if ((this.TCKimlikNoField.Equals(value) != true)) {
+                    this.TCKimlikNoField = value;
+                    this.RaisePropertyChanged("TCKimlikNo");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public string Unvan {
+            get {
+                return this.UnvanField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.UnvanField, value) != true)) {
+                    this.UnvanField = value;
+                    this.RaisePropertyChanged("Unvan");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public string VergiDaire {
+            get {
+                return this.VergiDaireField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.VergiDaireField, value) != true)) {
+                    this.VergiDaireField = value;
+                    this.RaisePropertyChanged("VergiDaire");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public System.Nullable<long> VergiKimlikNo {
+            get {
+                return this.VergiKimlikNoField;
+            }
+            set {
+                if ((this.VergiKimlikNoField.Equals(value) != true)) {
+                    this.VergiKimlikNoField = value;
+                    this.RaisePropertyChanged("VergiKimlikNo");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public ElbeDor.Lib.Servis155_2.ParametreBilgi20130101 YapiSahipKurumKod {
+            get {
+                return this.YapiSahipKurumKodField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.YapiSahipKurumKodField, value) != true)) {
+                    this.YapiSahipKurumKodField = value;
+                    this.RaisePropertyChanged("YapiSahipKurumKod");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public ElbeDor.Lib.Servis155_2.ParametreBilgi20130101 YapiSahipKurumTurKod {
+            get {
+                return this.YapiSahipKurumTurKodField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.YapiSahipKurumTurKodField, value) != true)) {
+                    this.YapiSahipKurumTurKodField = value;
+                    this.RaisePropertyChanged("YapiSahipKurumTurKod");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

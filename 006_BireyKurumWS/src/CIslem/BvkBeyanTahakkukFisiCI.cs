@@ -1,0 +1,42 @@
+using System.Data;
+using System.Data.Common;
+using Belsoft.Bel;
+using BelmeRo.Lib.CIstek;
+using BelmeRo.Lib.CLib;
+using BelmeRo.Lib.CVeriCrypt;
+using BelmeRo.Lib.Vt; 
+using BelmeRo.WS.CIslem;
+using BelmeRo.WS.Vt;
+using BireyKurum.Lib.CLib;
+using BireyKurum.Lib.Fonksiyon;
+using BireyKurum.Lib.CLib.Bvkeski;
+using BireyKurum.Lib.CMetod;
+using Kent.Common;
+using Oracle.DataAccess.Client;
+
+
+namespace BireyKurum.WS.CIslem
+{
+     public class BvkBeyanTahakkukFisiCI
+    {
+        /// <summary>
+        /// Lists the assessment and collection lines of one declaration, in date, tax code, due
+        /// date and instalment order.
+        /// </summary>
+        public DataTable TahakkukDetayBeyandanOku(long paramBeyanId)
+        {
+            string SqlStr = "";
+
+            SqlStr = @" SELECT * FROM V_BVKTAHAKKUKTAHSILATDETAY 
+                      WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(paramBeyanId) + @"
+                      ORDER BY  TAHAKKUKTARIHI, VERGIKODU, VADETARIHI, TAKSITNO ";
+
+            DataTable Dt = VtIslem.ExecuteReader(SqlStr);
+
+            // The table name lets callers find this table by name once it is added to a DataSet.
+            Dt.TableName = "BVKTAHAKKUKFISI";
+
+            return Dt;
+        }
+    }
+}

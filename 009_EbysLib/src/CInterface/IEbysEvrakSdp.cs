@@ -1,0 +1,14 @@
+using System.ServiceModel;
+
+namespace Ebys.Lib.CInterface
+{
+    /// <summary>
+    /// Contract with a single command-driven operation taking a command string.
+    /// </summary>
+    [ServiceContract]
+    public interface IEbysEvrakSdp
+    {
+        [OperationContract]
+        EbysEvrakSdpType Islem(string komut, EbysEvrakSdpType paramIslem);
+    }
+}

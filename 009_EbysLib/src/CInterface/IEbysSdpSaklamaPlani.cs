@@ -1,0 +1,18 @@
+using System.Data;
+using System.ServiceModel;
+
+namespace Ebys.Lib.CInterface
+{
+    /// <summary>
+    /// Storage plan contract, with command operations and a grid list.
+    /// </summary>
+    [ServiceContract]
+    public interface IEbysSdpSaklamaPlani
+    {
+        [OperationContract]
+        EbysSdpSaklamaPlaniType Islem(string komut, EbysSdpSaklamaPlaniType paramIslem);
+
+        [OperationContract]
+        DataSet GridListe(EbysSdpSaklamaPlaniType paramIslem);
+    }
+}

@@ -1,0 +1,9 @@
+namespace Ebys.WS.CRapor
+{
+    /// <summary>
+    /// Holds no members, so it defines no schema object or behaviour.
+    /// </summary>
+    public class RaporlarCI
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using BelmeRo.Lib.CIstek;
+
+namespace Emanet.Lib.CInterface
+{
+    /// <summary>
+    /// Request object for database setup. It carries only the service request data.
+    /// </summary>
+    public class VtOlusturType
+    {
+        public ServisIstek ServisKontrol = new ServisIstek();
+        public VtOlusturType()
+        {
+            ServisKontrol = new ServisIstek();
+        }
+    }
+}

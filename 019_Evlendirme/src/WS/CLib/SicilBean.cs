@@ -1,0 +1,297 @@
+using System;
+using System.Collections.Generic;
+using BelmeRo.Lib;
+
+namespace Evlendirme.WS.CLib
+{
+    /// <summary>
+    /// SicilBean
+    /// </summary>
+    [Serializable]
+    public class SicilBean
+    {
+        /// <summary>
+        /// _ilkKayitTarihi
+        /// </summary>
+        private DateTime? _ilkKayitTarihi;
+        
+        /// <summary>
+        /// _sonKayitTarihi
+        /// </summary>
+        private DateTime? _sonKayitTarihi;
+
+        /// <summary>
+        /// _kayitVarmi
+        /// </summary>
+        private bool _kayitVarmi = false;
+
+        /// <summary>
+        /// _kayitEdildimi
+        /// </summary>
+        private bool _kayitEdildimi = false;
+
+        /// <summary>
+        /// _iptalEdildimi
+        /// </summary>
+        private bool _iptalEdildimi = false;
+
+        /// <summary>
+        /// _servisKontrol
+        /// </summary>
+        private CIstek.ServisIstek _servisKontrol = new CIstek.ServisIstek();
+
+        /// <summary>
+        /// _log
+        /// </summary>
+        private string _log = "";
+
+        /// <summary>
+        /// _kolonAdi
+        /// </summary>
+        private string _kolonAdi = "";
+
+        /// <summary>
+        /// _siraNo
+        /// </summary>
+        private string _siraNo = "";
+
+        /// <summary>
+        /// _degisenObje
+        /// </summary>
+        private Dictionary<string, object> _degisenObje = new Dictionary<string, object>();
+
+        /// <summary>
+        /// _id
+        /// </summary>
+        private Int64 _id = 0;
+
+        /// <summary>
+        /// _kodu
+        /// </summary>
+        private Int64 _kodu = 0;
+
+        /// <summary>
+        /// _tckimlikNo
+        /// </summary>
+        private Int64 _tckimlikNo = 0;
+
+        /// <summary>
+        /// _adi
+        /// </summary>
+        private string _adi = "";
+
+        /// <summary>
+        /// _soyadi
+        /// </summary>
+        private string _soyadi = "";
+        
+        /// <summary>
+        /// _ilkKayitKullaniciId
+        /// </summary>
+        private Int64 _ilkKayitKullaniciId = 0;
+
+        /// <summary>
+        /// _sonKayitKullaniciId
+        /// </summary>
+        private Int64 _sonKayitKullaniciId = 0;
+
+        /// <summary>
+        /// _linkId
+        /// </summary>
+        private Int64 _linkId = 0;
+
+        /// <summary>
+        /// _sonKodu
+        /// </summary>
+        private Int64 _sonKodu = 0;
+        
+
+        /// <summary>
+        /// SicilBean
+        /// </summary>
+        public SicilBean()
+        {
+            // A new registry person starts as not found, not saved and not cancelled.
+            _kayitVarmi = false;
+            _kayitEdildimi = false;
+            IptalEdildimi = false;
+            _servisKontrol = new CIstek.ServisIstek();
+            // Zero means no last code is known yet.
+            SonKodu = 0;
+            // Starts with an empty change list, so only later changes are tracked.
+            SetDegisenlerBosalt();
+              
+        }
+
+        /// <summary>
+        /// KayitVarmi
+        /// </summary>
+        public bool KayitVarmi
+        {
+            get { return _kayitVarmi; }
+            set { _kayitVarmi = value; }
+        }
+
+        /// <summary>
+        /// KayitEdildimi
+        /// </summary>
+        public bool KayitEdildimi
+        {
+            get { return _kayitEdildimi; }
+            set { _kayitEdildimi = value; }
+        }
+        
+        /// <summary>
+        /// ServisKontrol
+        /// </summary>
+        public CIstek.ServisIstek ServisKontrol
+        {
+            get { return _servisKontrol; }
+            set { _servisKontrol = value; }
+        }
+
+        /// <summary>
+        /// Log
+        /// </summary>
+        public string Log
+        {
+            get { return _log; }
+            set { _log = value; }
+        }
+
+        /// <summary>
+        /// SonKodu
+        /// </summary>
+        public Int64 SonKodu
+        {
+            // Zero until a caller sets it; nothing in this class derives it from Kodu.
+            get { return _sonKodu; }
+            set { _sonKodu = value; }
+        }
+
+
+        /// <summary>
+        /// DegisenObje
+        /// </summary>
+        public Dictionary<string, object> DegisenObje
+        {
+            // Maps a column name to its new value; replacing the map drops all tracked changes.
+            get { return _degisenObje; }
+            set { _degisenObje = value; }
+        }
+
+        /// <summary>
+        /// IptalEdildimi
+        /// </summary>
+        public bool IptalEdildimi
+        {
+            get { return _iptalEdildimi; }
+            set { _iptalEdildimi = value; }
+        }
+
+        /// <summary>
+        /// SiraNo
+        /// </summary>
+        public string SiraNo
+        {
+            get { return _siraNo; }
+            set { _siraNo = value; }
+        }
+
+        /// <summary>
+        /// Id
+        /// </summary>
+        public Int64 Id
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
+        
+        /// <summary>
+        /// Kodu
+        /// </summary>
+        public Int64 Kodu
+        {
+            get { return _kodu; }
+            set { _kodu = value; }
+        }        
+        
+        /// <summary>
+        /// TckimlikNo
+        /// </summary>
+        public Int64 TckimlikNo
+        {
+            // Stored as a 64-bit number, so leading zeros are not kept and zero means unknown.
+            get { return _tckimlikNo; }
+            set { _tckimlikNo = value; }
+        }
+        
+        /// <summary>
+        /// Adi
+        /// </summary>
+        public string Adi
+        {
+            get { return _adi; }
+            set { _adi = value; }
+        }
+        
+        /// <summary>
+        /// Soyadi
+        /// </summary>
+        public string Soyadi
+        {
+            get { return _soyadi; }
+            set { _soyadi = value; }
+        }
+        
+        
+        /// <summary>
+        /// SetDegisenlerBosalt
+        /// </summary>
+        public void SetDegisenlerBosalt()
+        {
+            // Clears all tracked changes; call it after a save so later tracking starts fresh.
+            _degisenObje.Clear();
+        }
+        
+        /// <summary>
+        /// SetDegisenlerBosalt
+        /// </summary>
+        /// <param name="_kolonAdi"></param>
+        public void SetDegisenlerBosalt(string _kolonAdi)
+        {
+            _kolonAdi.ToUpper();
+            // Only a column that is already tracked is touched; an unknown name is ignored.
+            if (_degisenObje.ContainsKey(_kolonAdi))
+            {
+                // Removing first avoids the duplicate-key exception from Dictionary.Add; the
+                // column stays listed with a null value.
+                _degisenObje.Remove(_kolonAdi);
+                _degisenObje.Add(_kolonAdi, null); 
+            }
+        }
+
+        /// <summary>
+        /// SetDegisenler
+        /// </summary>
+        /// <param name="param"></param>
+        public void SetDegisenler(object param)
+        {
+            _kolonAdi.ToUpper();
+            // Drops any earlier value, so each column keeps only its latest value.
+            if (_degisenObje.ContainsKey(_kolonAdi))
+                _degisenObje.Remove(_kolonAdi);
+
+            // An empty column name is never stored.
+            if(_kolonAdi.Length > 0 )
+                _degisenObje.Add(_kolonAdi, param);
+            // The name is reset after each call, so each value needs its own column name set
+            // first.
+            _kolonAdi = "";
+
+        }
+
+
+        
+    }    
+}

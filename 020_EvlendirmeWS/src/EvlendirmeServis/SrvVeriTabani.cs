@@ -1,0 +1,15 @@
+using BelmeRo.WS.CIslem;
+using Evlendirme.Lib.CInterface;
+using Evlendirme.WS.CVt;
+
+namespace Evlendirme.WS.EvlendirmeServis
+{
+    public class SrvVeriTabani : ISrvVeriTabani
+    {
+        public string VtOlustur(VtOlusturType pType)
+        {
+            ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
+            return new VtOlustur().GetVtOlustur();
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using System.Transactions;
+using BelmeRo.Lib.Vt;
+using BelmeRo.Lib.Dt;
+using BelmeRo.Lib.Tr;
+using BelmeRo.Lib.Msj;
+using BelmeRo.Lib.Ls;
+using BelmeRo.Lib;
+using System.Data.OracleClient;
+using BelmeRo.Lib.Crp;
+using KentLib;
+using Belsoft.Kira.App_Code;
+
+namespace Kira.WS.CVt
+{
+    public class VtFn_KiraSuresi : IVtObje
+    {
+        public VtObje BelsoftVtObje()
+        {
+
+            // Joins three lease dates into one string. For example, start 01.01.2024, end
+            // 31.12.2024 and last date 15.01.2025 give "01.01.2024-31.12.2024-15.01.2025".
+            var fn_SicilNo_Bilgi = new VtFunction()
+            {
+                ObjeAd = "FN_KIRASURESI",
+                Sql = @"CREATE OR REPLACE FUNCTION FN_KIRASURESI( xBVKBEYANID number) 
+                        RETURN varchar2  
+                        AS  nKIRASURESI Varchar2(50); 
+                        BEGIN 
+                           nKIRASURESI:='';
+                           SELECT  TO_CHAR(SOZLESMEBASLAMATARIHI, 'DD.MM.YYYY')||'-'||TO_CHAR(SOZLESMEBITISTARIHI, 'DD.MM.YYYY') ||'-'||TO_CHAR(SOZLESMESONTARIHI, 'DD.MM.YYYY')  INTO nKIRASURESI    
+                            FROM BVKBEYAN B INNER JOIN BVKBEYANDETAYKIRA BK ON B.ID = BK.BVKBEYANID 
+                            WHERE B.ID=xBVKBEYANID ;
+                           RETURN nKIRASURESI ; 
+                        END;"
+            };
+            return fn_SicilNo_Bilgi;
+        }
+
+    }
+}

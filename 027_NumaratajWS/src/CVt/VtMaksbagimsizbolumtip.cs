@@ -1,0 +1,28 @@
+using Numarataj.WS.API;
+using System.Drawing;
+using System.Transactions;
+using System.Windows.Forms;
+using BelmeRo.Lib.Vt;
+
+namespace Numarataj.WS.CVt
+{
+    /// <summary>
+    /// Lookup table for unit type; it defines only a name column.
+    /// </summary>
+    public class VtMaksbagimsizbolumtip : IVtObje
+    {
+        #region IVtObje Members
+
+        public VtObje BelsoftVtObje()
+        {
+            VtTable ret = new VtTable();
+            ret.ObjeAd = "MAKSBAGIMSIZBOLUMTIP";
+            // No key column is defined, so rows are told apart by their name alone.
+            ret.Kolonlar.Add(new VtKolonVarChar2() { ColumnName = "AD", Size = 100 });
+
+            return ret;
+        }
+
+        #endregion
+    }
+}

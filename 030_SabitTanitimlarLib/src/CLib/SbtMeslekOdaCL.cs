@@ -1,0 +1,216 @@
+using Kent.Common;
+using System;
+using System.Collections.Generic;
+
+namespace SabitTanitimlar.Lib.CLib
+{
+    [Serializable()]
+    public class SbtMeslekOdaCL
+    {
+        public SbtMeslekOdaCL()
+        {
+            _kayitVarmi = false;
+            _kayitEdildimi = false;
+            _iptalEdildimi = false;
+            this.SetDegisenlerBosalt();
+        }
+
+        private DateTime? _ilkKayitTarihi = null;
+        private DateTime? _sonKayitTarihi = null;
+        private bool _kayitVarmi = false;
+        private bool _kayitEdildimi = false;
+        private bool _iptalEdildimi = false;
+        private string _log = "";
+        private string _sonucAciklama = "";
+        private string _kolonAdi = "";
+        private string _tabloAdi = "SBTMESLEKODA";
+        private Dictionary<string, object> _degisenObje = new Dictionary<string, object>();
+
+        private long _id = 0;
+        private long _kodu = 0;
+        private string _adi = "";
+        private string _kisaAdi = "";
+        private string _logIslemNo = "";
+        private long _ilkKayitKullaniciId = 0;
+        private long _sonKayitKullaniciId = 0;
+        private long _linkId = 0;
+
+        public bool KayitVarmi
+        {
+            get { return _kayitVarmi; }
+            set { _kayitVarmi = value; }
+        }
+
+        public bool KayitEdildimi
+        {
+            get { return _kayitEdildimi; }
+            set { _kayitEdildimi = value; }
+        }
+        public string SonucAciklama
+        {
+            get { return _sonucAciklama; }
+            set { _sonucAciklama = value; }
+        }
+
+        public bool IptalEdildimi
+        {
+            get { return _iptalEdildimi; }
+            set { _iptalEdildimi = value; }
+        }
+
+        public string Log
+        {
+            get { return _log; }
+            set { _log = value; }
+        }
+
+        public string TabloAdi { get => _tabloAdi; }
+        public Dictionary<string, object> DegisenObje
+        {
+            get { return _degisenObje; }
+            set { _degisenObje = value; }
+        }
+
+        public long Id
+        {
+            get { return _id; }
+            set { _id = value; _kolonAdi = "ID"; }
+        }
+
+        public long Kodu
+        {
+            get { return _kodu; }
+            set { _kodu = value; _kolonAdi = "KODU"; }
+        }
+
+        public string Adi
+        {
+            get { return _adi; }
+            set { _adi = value; _kolonAdi = "ADI"; }
+        }
+
+        public string KisaAdi
+        {
+            get { return _kisaAdi; }
+            // Marks the KISAADI column for the next SetDegisenler call.
+            set { _kisaAdi = value; _kolonAdi = "KISAADI"; }
+        }
+
+        public string LogIslemNo
+        {
+            get { return _logIslemNo; }
+            set { _logIslemNo = value; _kolonAdi = "LOGISLEMNO"; }
+        }
+
+        public long IlkKayitKullaniciId
+        {
+            get { return _ilkKayitKullaniciId; }
+            set { _ilkKayitKullaniciId = value; _kolonAdi = "ILKKAYITKULLANICIID"; }
+        }
+
+        public long SonKayitKullaniciId
+        {
+            get { return _sonKayitKullaniciId; }
+            set { _sonKayitKullaniciId = value; _kolonAdi = "SONKAYITKULLANICIID"; }
+        }
+
+        public DateTime? IlkKayitTarihi
+        {
+            get { return _ilkKayitTarihi; }
+            set { _ilkKayitTarihi = value; _kolonAdi = "ILKKAYITTARIHI"; }
+        }
+
+        public DateTime? SonKayitTarihi
+        {
+            get { return _sonKayitTarihi; }
+            set { _sonKayitTarihi = value; _kolonAdi = "SONKAYITTARIHI"; }
+        }
+
+        public long LinkId
+        {
+            get
+            {
+                return _linkId;
+            }
+            set
+            {
+                _linkId = value;
+                _kolonAdi = "LINKID";
+            }
+        }
+
+
+
+        #region DegisenNesne
+
+        public void SetDegisenlerBosalt()
+        {
+            _degisenObje.Clear();
+        }
+
+        /// <summary>
+        /// Only a column already in the change list is reset to null; its key stays and it is still
+        /// written out.
+        /// </summary>
+        public void SetDegisenlerBosalt(string _kolonAdi)
+        {
+            _kolonAdi.ToUpper();
+            if (_degisenObje.ContainsKey(_kolonAdi))
+            {
+                _degisenObje.Remove(_kolonAdi);
+                _degisenObje.Add(_kolonAdi, null);
+            }
+        }
+
+        /// <summary>
+        /// Call this right after a setter, passing the same value, e.g. KisaAdi = "x" then
+        /// SetDegisenler("x") records KISAADI = "x".
+        /// </summary>
+        public void SetDegisenler(object param)
+        {
+            _kolonAdi.ToUpper();
+            // Removing first lets a repeated call for one column overwrite its value without a
+            // duplicate-key exception.
+            if (_degisenObje.ContainsKey(_kolonAdi))
+                _degisenObje.Remove(_kolonAdi);
+            // With no setter called since the last call, the name is empty and the value is
+            // dropped.
+            if (_kolonAdi.Length > 0)
+                _degisenObje.Add(_kolonAdi, param);
+            // Clearing the name keeps a later call from landing on this column.
+            _kolonAdi = "";
+        }
+
+        public string GetUpdate()
+        {
+            string str = "";
+            str = BelmeRo.Lib.Vt.SqlVtIslem.GetUpdate(_degisenObje);
+            // The row is chosen by the Id field even if ID is not in the change list.
+            str = "Update SBTMESLEKODA SET " + str + " Where ID = " + ObjeDonustur.KentLong(_id);
+            return str;
+        }
+
+        public string GetInsert()
+        {
+            string str = "";
+            str = BelmeRo.Lib.Vt.SqlVtIslem.GetInsert(_degisenObje);
+            // The table name is written literally here, matching the value in the table-name
+            // field.
+            str = "Insert INTO SBTMESLEKODA " + str;
+            return str;
+        }
+
+        /// <summary>
+        /// Log text comes from the same change list, so take it before clearing the list.
+        /// </summary>
+        public string GetLog()
+        {
+            string str = "";
+            str = BelmeRo.Lib.Vt.SqlVtIslem.GetLog(_degisenObje);
+            return str;
+        }
+        #endregion DegisenNesne
+
+
+    }
+}

@@ -1,0 +1,210 @@
+using Kent.Common;
+using BelmeRo.Lib.Vt;
+using System;
+using System.Collections.Generic;
+
+namespace SabitTanitimlar.Lib.CLib
+{
+    [Serializable]
+    public class SbtTatilCL
+    {
+        private bool _kayitVarmi = false;
+
+        private string _log = "";
+        private string _kolonAdi = "";
+        private string _sonucAciklama = "";
+        private Boolean _iptalEdildimi = false;
+
+        private string _tabloAdi = "SBTTATIL";
+
+        private Dictionary<string, object> _degisenObje = new Dictionary<string, object> { };
+
+        public SbtTatilCL()
+        {
+            _kayitVarmi = false;
+            SetDegisenlerBosalt();
+        }
+
+        public bool KayitVarmi
+        {
+            get
+            {
+                return _kayitVarmi;
+            }
+            set
+            {
+                _kayitVarmi = value;
+            }
+        }
+        public String Log
+        {
+            get
+            {
+                return _log;
+            }
+            set
+            {
+                _log = value;
+            }
+        }
+        public String SonucAciklama
+        {
+            get
+            {
+                return _sonucAciklama;
+            }
+            set
+            {
+                _sonucAciklama = value;
+            }
+        }
+        public Boolean IptalEdildimi
+        {
+            get
+            {
+                return _iptalEdildimi;
+            }
+            set
+            {
+                _iptalEdildimi = value;
+            }
+        }
+
+        public String TabloAdi
+        {
+            get
+            {
+                return _tabloAdi;
+            }
+        }
+
+        public Dictionary<string, object> DegisenObje
+        {
+            get
+            {
+                return _degisenObje;
+            }
+            set
+            {
+                _degisenObje = value;
+            }
+        }
+
+        //--------------------
+        // SBTTATIL ALANLARI 
+        private Int64 _id = 0;
+        private DateTime? _bslTarih;
+        private DateTime? _btsTarih;
+        private String _aciklama = "";
+        private String _logIslemNo = "";
+        private Int64 _ilkKayitKullaniciId = 0;
+        private Int64 _sonKayitKullaniciId = 0;
+        private DateTime? _ilkKayitTarihi;
+        private DateTime? _sonKayitTarihi;
+        private Int64 _linkId = 0; 
+
+        public long Id
+        {
+            get { return _id; }
+            set { _id = value; _kolonAdi = "ID"; }
+        }
+        public Nullable<DateTime> BslTarih
+        {
+            get { return _bslTarih; }
+            set { _bslTarih = value; _kolonAdi = "BSLTARIH"; }
+        }
+        public Nullable<DateTime> BtsTarih
+        {
+            get { return _btsTarih; }
+            set { _btsTarih = value; _kolonAdi = "BTSTARIH"; }
+        }
+        public string Aciklama
+        {
+            get { return _aciklama; }
+            set { _aciklama = value; _kolonAdi = "ACIKLAMA"; }
+        }
+        public string LogIslemNo
+        {
+            get { return _logIslemNo; }
+            set { _logIslemNo = value; _kolonAdi = "LOGISLEMNO"; }
+        }
+        public long IlkKayitKullaniciId
+        {
+            get { return _ilkKayitKullaniciId; }
+            set { _ilkKayitKullaniciId = value; _kolonAdi = "ILKKAYITKULLANICIID"; }
+        }
+        public long SonKayitKullaniciId
+        {
+            get { return _sonKayitKullaniciId; }
+            set { _sonKayitKullaniciId = value; _kolonAdi = "SONKAYITKULLANICIID"; }
+        }
+        public Nullable<DateTime> IlkKayitTarihi
+        {
+            get { return _ilkKayitTarihi; }
+            set { _ilkKayitTarihi = value; _kolonAdi = "ILKKAYITTARIHI"; }
+        }
+        public Nullable<DateTime> SonKayitTarihi
+        {
+            get { return _sonKayitTarihi; }
+            set { _sonKayitTarihi = value; _kolonAdi = "SONKAYITTARIHI"; }
+        }
+        public long LinkId
+        {
+            get { return _linkId; }
+            set { _linkId = value; _kolonAdi = "LINKID"; }
+        }
+        //--------------------
+        public void SetDegisenlerBosalt()
+        {
+            _degisenObje.Clear();
+        }
+        public void SetDegisenlerBosalt(String _kolonAdi)
+        {
+            _kolonAdi = _kolonAdi.ToUpper();
+            if (_degisenObje.ContainsKey(_kolonAdi))
+            {
+                _degisenObje.Remove(_kolonAdi);
+                _degisenObje.Add(_kolonAdi, null);
+            }
+        }
+        public void SetDegisenler(Object param)
+        {
+            _kolonAdi = _kolonAdi.ToUpper();
+            if (_degisenObje.ContainsKey(_kolonAdi))
+                _degisenObje.Remove(_kolonAdi);
+
+            if (_kolonAdi.Length > 0)
+                _degisenObje.Add(_kolonAdi, param);
+
+            _kolonAdi = "";
+        }
+        public void GetBosalt(String _kolonAdi)
+        {
+            _kolonAdi = _kolonAdi.ToUpper();
+            if (_degisenObje.ContainsKey(_kolonAdi))
+            {
+                _degisenObje.Remove(_kolonAdi);
+                _degisenObje.Add(_kolonAdi, null);
+            }
+        }
+        public string GetUpdate()
+        {
+            string _Update = "";
+            _Update = SqlVtIslem.GetUpdate(_degisenObje);
+            _Update = "Update SBTTATIL SET " + _Update + " Where ID = " + ObjeDonustur.KentLong(_id).ToString();
+            return _Update;
+        }
+        public string GetInsert()
+        {
+            string _Insert = "";
+            _Insert = SqlVtIslem.GetInsert(_degisenObje);
+            _Insert = "Insert INTO SBTTATIL " + _Insert;
+            return _Insert;
+        }
+        public string GetLog()
+        {
+            string _Log = SqlVtIslem.GetLog(_degisenObje);
+            return _Log;
+        }
+    }
+}

@@ -1,0 +1,49 @@
+namespace TakbisV1.Lib.Takbis
+{
+    using System.CodeDom.Compiler;
+    using System.Diagnostics;
+    using System.ServiceModel;
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetirTasinmazMalikBilgisindenWithPaging", WrapperNamespace="https://services.tkgm.gov.tr/tsuy/service", IsWrapped=true)]
+    public class GetirTasinmazMalikBilgisindenWithPagingRequest {
+        
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service")]
+        public TKGMSoapHeader TKGMSoapHeader;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service", Order=0)]
+        public int sayfaNo;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service", Order=1)]
+        public int sayfaBoyutu;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service", Order=2)]
+        public decimal[] mahalleIds;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service", Order=3)]
+        public decimal malikID;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service", Order=4)]
+        public MalikTip malikTip;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service", Order=5)]
+        public TapuBolumDurum tapuBolumDurum;
+        
+        public GetirTasinmazMalikBilgisindenWithPagingRequest() {
+        }
+        
+        public GetirTasinmazMalikBilgisindenWithPagingRequest(TakbisV1.Lib.Takbis.TKGMSoapHeader TKGMSoapHeader, int sayfaNo, int sayfaBoyutu, decimal[] mahalleIds, decimal malikID, MalikTip malikTip, TapuBolumDurum tapuBolumDurum) {
+            this.TKGMSoapHeader = TKGMSoapHeader;
+            this.sayfaNo = sayfaNo;
+            this.sayfaBoyutu = sayfaBoyutu;
+            this.mahalleIds = mahalleIds;
+            this.malikID = malikID;
+            this.malikTip = malikTip;
+            this.tapuBolumDurum = tapuBolumDurum;
+        }
+    }
+}

@@ -1,0 +1,33 @@
+namespace TakbisV1.Lib.Takbis
+{
+    using System.CodeDom.Compiler;
+    using System.Diagnostics;
+    using System.ServiceModel;
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetirTeferruat", WrapperNamespace="https://services.tkgm.gov.tr/tsuy/service", IsWrapped=true)]
+    public class GetirTeferruatRequest {
+        
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service")]
+        public TKGMSoapHeader TKGMSoapHeader;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service", Order=0)]
+        public decimal tasinmazID;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service", Order=1)]
+        public TapuBolumDurum tapuBolumDurum;
+        
+        public GetirTeferruatRequest() {
+        }
+        
+        public GetirTeferruatRequest(TakbisV1.Lib.Takbis.TKGMSoapHeader TKGMSoapHeader, decimal tasinmazID, TapuBolumDurum tapuBolumDurum) {
+            this.TKGMSoapHeader = TKGMSoapHeader;
+            this.tasinmazID = tasinmazID;
+            this.tapuBolumDurum = tapuBolumDurum;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using ZabitaRuhsat.WS.CVt;
+using System.ServiceModel;
+
+namespace ZabitaRuhsat.WS.ZabitaRuhsatServis
+{
+    /// <summary>
+    /// WCF contract for building the database from a VtOlusturType request.
+    /// </summary>
+    [ServiceContract]
+    public interface ISrvVeriTabani
+    {
+        [OperationContract]
+        string VtOlustur(VtOlusturType pType);
+    }
+}
