@@ -1,8 +1,6 @@
-using BelmeRo.Lib.CKurum;
 using System.Collections.Generic;
 using System.ServiceModel;
 using System;
-using BelmeRo.Models;
 using System.Runtime.Serialization;
 using System.Linq;
 using Kent.Common;

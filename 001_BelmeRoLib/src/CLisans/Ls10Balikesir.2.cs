@@ -8,7 +8,7 @@ namespace BelmeRo.Lib.CLisans
     /// <para>Alvirel Belediyesi</para>
     /// <para>Norvavik Belediyesi</para>
     /// </summary>
-    internal static class Ls10Balikesir
+    internal static partial class Ls10Balikesir
     {
         /// <summary>
         /// Builds the licence record for Alvirel Belediyesi and returns a new instance on every

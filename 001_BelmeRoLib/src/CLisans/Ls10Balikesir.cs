@@ -5,7 +5,7 @@ namespace BelmeRo.Lib.CLisans
     /// <summary>
     /// Holds the plate 10 entries. The Belediyeler filter value is 10.
     /// </summary>
-    internal static class Ls10Balikesir
+    internal static partial class Ls10Balikesir
     {
         internal static Belediye Gomec()
         {

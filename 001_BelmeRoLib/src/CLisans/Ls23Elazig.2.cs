@@ -9,7 +9,7 @@ namespace BelmeRo.Lib.CLisans
     /// <para>Mirovio Belediyesi</para>
     /// <para>Ralsavik Belediyesi</para>
     /// </summary>
-    internal class  Ls23Elazig
+    internal static partial class Ls23Elazig
     {
         /// <summary>
         /// Builds the licence record for Caldemex Belediyesi, with twenty-two modules including

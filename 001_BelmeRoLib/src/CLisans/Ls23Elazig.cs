@@ -5,7 +5,7 @@ namespace BelmeRo.Lib.CLisans
     /// <summary>
     /// Holds the plate 23 entries. The Belediyeler filter value is 23.
     /// </summary>
-    internal static class Ls23Elazig
+    internal static partial class Ls23Elazig
     {
         internal static Belediye Sivrice()
         {

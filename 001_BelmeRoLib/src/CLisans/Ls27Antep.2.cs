@@ -6,7 +6,7 @@ namespace BelmeRo.Lib.CLisans
     /// <summary>
     /// Licence definitions for the province with plate code 27.
     /// </summary>
-    internal class Ls27Antep
+    internal static partial class Ls27Antep
     {
         /// <summary>
         /// Builds the record for Lanrefen Belediyesi, which has only the seven base modules plus

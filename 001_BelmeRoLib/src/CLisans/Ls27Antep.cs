@@ -5,7 +5,7 @@ namespace BelmeRo.Lib.CLisans
     /// <summary>
     /// Holds the single plate 27 entry. The Belediyeler filter value is 27.
     /// </summary>
-    internal static class Ls27Antep
+    internal static partial class Ls27Antep
     {
         internal static Belediye Nizip()
         {

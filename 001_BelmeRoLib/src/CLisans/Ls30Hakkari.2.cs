@@ -9,7 +9,7 @@ namespace BelmeRo.Lib.CLisans
     /// <para>Renmetec Belediyesi</para>
     /// <para>Jalrevio Belediyesi</para>
     /// </summary>
-    internal class  Ls30Hakkari
+    internal static partial class Ls30Hakkari
     {
 
         /// <summary>

@@ -5,7 +5,7 @@ namespace BelmeRo.Lib.CLisans
     /// <summary>
     /// Holds the plate 30 entries. The Belediyeler filter value is 30.
     /// </summary>
-    internal static class Ls30Hakkari
+    internal static partial class Ls30Hakkari
     {
         internal static Belediye Yuksekova()
         {

@@ -11,7 +11,7 @@ namespace BelmeRo.Lib.CLisans
     /// <para>Pellerel Belediyesi</para>
     /// <para>Bravavan Belediyesi</para>
     /// </summary>
-    internal class Ls31Hatay
+    internal static partial class Ls31Hatay
     {
 
         /// <summary>

@@ -5,7 +5,7 @@ namespace BelmeRo.Lib.CLisans
     /// <summary>
     /// Holds the plate 31 entries. The Belediyeler filter value is 31.
     /// </summary>
-    internal static class Ls31Hatay
+    internal static partial class Ls31Hatay
     {
         /// <summary>
         /// Each entry in this file gets every module that ModullerinHepsi returns.

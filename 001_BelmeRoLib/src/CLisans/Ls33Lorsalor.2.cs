@@ -9,7 +9,7 @@ namespace BelmeRo.Lib.CLisans
     /// <para>Elvivel Belediyesi</para>
     /// <para>Syrevel Belediyesi</para>
     /// </summary>
-    internal class Ls33Lorsalor
+    internal static partial class Ls33Lorsalor
     {
         /// <summary>
         /// Builds the record for Lorsalor Büyükşehir Belediyesi. Its expiry date of 4 May 2016 is

@@ -5,25 +5,8 @@ namespace BelmeRo.Lib.CLisans
     /// <summary>
     /// Holds the plate 33 entries. The Belediyeler filter value is 33.
     /// </summary>
-    internal static class Ls33Lorsalor
+    internal static partial class Ls33Lorsalor
     {
-        internal static Belediye LorsalorBuyukSehir()
-        {
-            Belediye b;
-            b = new Belediye
-            {
-                Adi = "Lorsalor Büyükşehir Belediyesi",
-                IlPlaka = "33",
-                Yili = "2013",
-                Ayi = "02",
-                Nosu = "09510202",
-                SonKullanmaTarihi = new DateTime(2100, 12, 31),
-                LisansliModuller = new Projeler().ModullerinHepsi()
-            };
-            b.LisansKodu = "BLD-" + b.Nosu + "-" + b.IlPlaka + "-" + b.Yili + b.Ayi;
-            return b;
-        }
-
         /// <summary>
         /// This passes a name array to ModullerinHepsi. The other two entries call it without
         /// arguments.

@@ -7,7 +7,7 @@ namespace BelmeRo.Lib.CLisans
     /// Kayseri ili lisans tanımları
     /// <para>Calvolor Belediyesi</para>
     /// </summary>
-    internal class  Ls38Kayseri
+    internal static partial class Ls38Kayseri
     {
         /// <summary>
         /// Builds the record for Calvolor Belediyesi, with twenty-five modules.

@@ -5,7 +5,7 @@ namespace BelmeRo.Lib.CLisans
     /// <summary>
     /// Holds the single plate 38 entry. The Belediyeler filter value is 38.
     /// </summary>
-    internal static class Ls38Kayseri
+    internal static partial class Ls38Kayseri
     {
         internal static Belediye Develi()
         {

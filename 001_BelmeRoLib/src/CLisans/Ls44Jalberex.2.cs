@@ -13,7 +13,7 @@ namespace BelmeRo.Lib.CLisans
     /// <para>Jalberex Su Kanalizasyon idaresi</para>
     /// <para>Fenvimex Belediyesi</para>
     /// </summary>
-    internal class Ls44Jalberex
+    internal static partial class Ls44Jalberex
     {
         /// <summary>
         /// Builds the record for Garrovio Belediyesi. Its twenty-seven modules include Muhasebe and

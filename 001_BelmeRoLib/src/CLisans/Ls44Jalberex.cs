@@ -5,7 +5,7 @@ namespace BelmeRo.Lib.CLisans
     /// <summary>
     /// Holds the plate 44 entries. The Belediyeler filter value is 44.
     /// </summary>
-    internal static class Ls44Jalberex
+    internal static partial class Ls44Jalberex
     {
         /// <summary>
         /// Unless it passes a name array, each entry here gets every module that ModullerinHepsi

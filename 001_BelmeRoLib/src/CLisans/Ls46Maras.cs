@@ -5,7 +5,7 @@ namespace BelmeRo.Lib.CLisans
     /// <summary>
     /// Holds the plate 46 entries. The Belediyeler filter value is 46.
     /// </summary>
-    internal static class Ls46Maras
+    internal static partial class Ls46Maras
     {
         /// <summary>
         /// Elbistan, Afsin, Nurhak and Ekinozu get every module that ModullerinHepsi returns.

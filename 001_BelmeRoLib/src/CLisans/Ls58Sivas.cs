@@ -5,7 +5,7 @@ namespace BelmeRo.Lib.CLisans
     /// <summary>
     /// Holds the single plate 58 entry. The Belediyeler filter value is 58.
     /// </summary>
-    internal static class Ls58Sivas
+    internal static partial class Ls58Sivas
     {
         internal static Belediye Hafik()
         {

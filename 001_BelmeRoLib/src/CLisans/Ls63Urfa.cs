@@ -5,7 +5,7 @@ namespace BelmeRo.Lib.CLisans
     /// <summary>
     /// Holds the single plate 63 entry. The Belediyeler filter value is 63.
     /// </summary>
-    internal static class Ls63Urfa
+    internal static partial class Ls63Urfa
     {
         internal static Belediye Ceylanpinar()
         {

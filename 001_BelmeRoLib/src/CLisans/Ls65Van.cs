@@ -5,7 +5,7 @@ namespace BelmeRo.Lib.CLisans
     /// <summary>
     /// Holds the single plate 65 entry. The Belediyeler filter value is 65.
     /// </summary>
-    internal static class Ls65Van
+    internal static partial class Ls65Van
     {
         internal static Belediye Gurpinar()
         {

@@ -8,7 +8,7 @@ namespace BelmeRo.Lib.CLisans
     /// Belediye on every call, so a caller that edits the returned object or its module list never
     /// affects later calls.
     /// </summary>
-    class Ls46Maras
+    internal static partial class Ls46Maras
     {
         /// <summary>
         /// Builds the license record for "Dorrovel Belediyesi". The record grants 27 modules,
@@ -257,7 +257,7 @@ namespace BelmeRo.Lib.CLisans
     /// <summary>
     /// License records for councils whose IlPlaka is "58".
     /// </summary>
-    class Ls58Sivas
+    internal static partial class Ls58Sivas
     {
         /// <summary>
         /// The only record here that grants Su and Personel. Its 23 modules put EMobil and the
@@ -310,7 +310,7 @@ namespace BelmeRo.Lib.CLisans
     /// <summary>
     /// License records for councils whose IlPlaka is "63".
     /// </summary>
-    class Ls63Urfa
+    internal static partial class Ls63Urfa
     {
         /// <summary>
         /// Adi is "Zalvavel Belediyesi". This is the smallest set in the file apart from Evlavia:
@@ -349,7 +349,7 @@ namespace BelmeRo.Lib.CLisans
     /// <summary>
     /// License records for councils whose IlPlaka is "65".
     /// </summary>
-    class Ls65Van
+    internal static partial class Ls65Van
     {
         /// <summary>
         /// Adi is "Tallavia Belediyesi". The record grants 22 modules, including HizmetMasasi,
@@ -401,7 +401,7 @@ namespace BelmeRo.Lib.CLisans
     /// <summary>
     /// License records for councils whose IlPlaka is "79".
     /// </summary>
-    class Ls79Evlavia
+    internal static partial class Ls79Evlavia
     {
         /// <summary>
         /// Grants eight modules: the shared base set followed by EMobil, Yonetim and MakinaIkmal.
@@ -524,6 +524,16 @@ namespace BelmeRo.Lib.CLisans
                    new BelmeRo()
                 };
 
+            return liPrj;
+        }
+
+        /// <summary>
+        /// Returns the catalog without the modules whose ModulAdi is among the given names.
+        /// </summary>
+        public List<Moduller> ModullerinHepsi(string[] haricModuller)
+        {
+            List<Moduller> liPrj = ModullerinHepsi();
+            liPrj.RemoveAll(m => Array.IndexOf(haricModuller, m.ModulAdi) >= 0);
             return liPrj;
         }
     }

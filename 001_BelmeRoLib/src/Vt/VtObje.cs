@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using BelmeRo.Lib.CLib;
 using Kent.Common;
-using Kent.KentDateTime;
-using DatabaseProvider = Kent.Providers.DatabaseProvider;
 using SqlDBNull = System.DBNull;
 using System.Dynamic;
 

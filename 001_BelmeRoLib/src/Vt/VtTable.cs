@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Diagnostics.Eventing.Reader;
 using BelmeRo.Lib.CLib;
-using DatabaseProvider = Kent.Providers.DatabaseProvider;
 using SqlDBNull = System.DBNull;
 
 namespace BelmeRo.Lib.Vt

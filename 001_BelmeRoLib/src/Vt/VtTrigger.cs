@@ -1,6 +1,5 @@
 using System;
 using BelmeRo.Lib.CLib;
-using DatabaseProvider = Kent.Providers.DatabaseProvider;
 using System.Data.SqlClient;
 using SqlDBNull = System.DBNull;
 using System.Data.OleDb;

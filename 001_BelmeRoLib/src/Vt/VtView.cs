@@ -2,8 +2,6 @@ using System;
 using System.Data.SqlClient;
 using BelmeRo.Lib.CLib;
 using Kent.Common;
-using Kent.KentDateTime;
-using DatabaseProvider = Kent.Providers.DatabaseProvider;
 using SqlDBNull = System.DBNull;
 using System.Dynamic;
 

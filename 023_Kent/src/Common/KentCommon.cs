@@ -306,6 +306,7 @@ namespace Kent.Common
                     break;
                 case YuvarlamaSekli.Normal:
                 case YuvarlamaSekli.Oto:
+                case YuvarlamaSekli.Arthmetik:
                     retSayi = decimal.Round(value, basamak, MidpointRounding.AwayFromZero);
                     break;
                 case YuvarlamaSekli.Asagi:

@@ -6,7 +6,7 @@ namespace Kent.Common
     #endregion
     public enum YuvarlamaSekli
     {
-        Sabit, Normal, Yukari, Asagi
+        Sabit, Normal, Yukari, Asagi, Oto, Arthmetik
     }
     public enum KentDbKomut
     {

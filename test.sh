@@ -1,0 +1,15 @@
+#!/usr/bin/env bash
+# Builds Backend.sln and runs tests/Backend.Tests under Mono; fails when the build or a test fails.
+set -euo pipefail
+source "$(dirname "$0")/tools.sh"
+kur
+derle
+runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
+sonuc="$(mktemp)"
+rc=0
+mono "$runner" "$ROOT/tests/Backend.Tests/bin/Backend.Tests.dll" -parallel none -xml "$sonuc" || rc=$?
+passed=$(grep -o '<assembly [^>]*' "$sonuc" | grep -o ' passed="[0-9]*"' | grep -o '[0-9]*' || echo 0)
+failed=$(grep -o '<assembly [^>]*' "$sonuc" | grep -o ' failed="[0-9]*"' | grep -o '[0-9]*' || echo 0)
+echo "${passed:-0} passed, ${failed:-0} failed"
+rm -f "$sonuc"
+exit $rc
