@@ -1,6 +1,4 @@
 using System.Data.SqlClient;
-using Kent.Sql.Data;
-using Kent.Sql.Data.Common;
 using Kent.Common;
 using BelmeRo.Lib.Vt;
 using SabitTanitimlar.Lib.CLib;

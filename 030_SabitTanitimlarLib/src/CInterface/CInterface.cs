@@ -268,13 +268,13 @@ namespace SabitTanitimlar.Lib.CInterface
     public interface ISbtUsulsuzlukFiyatlariSV
     {
         [OperationContract()]
-        CLib.SbtIUsulsuzlukFiyatlariType DataYukle(CLib.SbtIUsulsuzlukFiyatlariType pType);
+        SbtIUsulsuzlukFiyatlariType DataYukle(SbtIUsulsuzlukFiyatlariType pType);
 
         [OperationContract()]
-        CLib.SbtIUsulsuzlukFiyatlariType Kayit(CLib.SbtIUsulsuzlukFiyatlariType pType);
+        SbtIUsulsuzlukFiyatlariType Kayit(SbtIUsulsuzlukFiyatlariType pType);
 
         [OperationContract()]
-        CLib.SbtIUsulsuzlukFiyatlariType SabitYukleme(CLib.SbtIUsulsuzlukFiyatlariType pType);
+        SbtIUsulsuzlukFiyatlariType SabitYukleme(SbtIUsulsuzlukFiyatlariType pType);
     }
     #endregion SbtUsulsuzlukFiyatlariSV Arayüzü
 

@@ -1,11 +1,6 @@
-using BelmeRo.Lib.CHata;
 using BelmeRo.Lib.CIstek;
-using BelmeRo.Lib.CKod;
-using BelmeRo.Lib.CMesaj;
-using BelmeRo.Lib.CWcf;
 using SabitTanitimlar.Lib.CInterface;
 using SabitTanitimlar.Lib.CLib;
-using SabitTanitimlar.Lib.CWcf;
 using System.Collections.Generic;
 
 namespace SabitTanitimlar.Lib.CInterface

@@ -3,11 +3,9 @@ using System.Data;
 
 using SabitTanitimlar.Lib.CLib;
 
-using BelmeRo.Lib.SQL;
 using BelmeRo.Lib.Vt;
 using BelmeRo.Lib.CIstek;
 using Kent.Common;
-using BelmeRo.Lib.Genel;
 
 namespace SabitTanitimlar.Lib.CInterface
 {

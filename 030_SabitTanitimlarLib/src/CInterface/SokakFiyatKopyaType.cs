@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using BelmeRo.Lib.CIstek;
-using BelmeRo.Lib.CTrans;
 
 namespace SabitTanitimlar.Lib.CInterface
 {

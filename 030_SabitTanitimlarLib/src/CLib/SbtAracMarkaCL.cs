@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using BelmeRo.Lib.Vt;
 using Kent.Common;
-using Kent.Sql.Data.Common;
-using Kent.Sql.Data;
 
 namespace SabitTanitimlar.Lib.CLib
 {

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Sorgu;
 using Kent.Common;
-using static SabitTanitimlar.Lib.CLib.LogCL;
 namespace SabitTanitimlar.Lib.CLib
 {
     /// <summary>

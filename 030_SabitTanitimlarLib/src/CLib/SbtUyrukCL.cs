@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 using BelmeRo.Lib.Vt;
 using Kent.Common;
-using SabitTanitimlar.Lib.DLib;
 
 namespace SabitTanitimlar.Lib.CLib
 {

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 
 using BelmeRo.Lib.Vt;
 using Kent.Common;
-using SabitTanitimlar.Lib.DLib;
-using SabitTanitimlar.Lib.ProcLib;
 
 namespace SabitTanitimlar.Lib.CLib
 {
