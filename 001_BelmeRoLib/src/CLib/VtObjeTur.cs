@@ -11,6 +11,8 @@ namespace BelmeRo.Lib.CLib
         TABLE = 6,
         TRIGGER = 7,
         VIEW = 9,
-        SCRIPT = 10
+        SCRIPT = 10,
+        // Every trigger, the table triggers and the others alike, when database objects are compared.
+        TriggerTum = 11
     }
 }

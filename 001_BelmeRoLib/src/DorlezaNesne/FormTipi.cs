@@ -18,7 +18,10 @@ namespace BelmeRo.Lib.DorlezaNesne
         Parametre = 64,
         ParametreMenu = 65,
         Liste = 128,
-        ListeMenu = 129
+        ListeMenu = 129,
+        // Technical forms for administrators, and forms that grant rights region by region.
+        Admin = 256,
+        FormBolge = 512
 
     }
 }

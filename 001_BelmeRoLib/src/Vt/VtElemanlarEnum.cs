@@ -26,7 +26,12 @@ namespace BelmeRo.Lib.Vt
         BINARY_DOUBLE = 18,
         BINARY_FLOAT = 19,
         URITYPE = 20,
-        TIMESTAMP = 21
+        TIMESTAMP = 21,
+        // INTERVAL and the TIMESTAMP variants with a time zone.
+        Interval = 22,
+        TimestampLocalTimeZone = 23,
+        TimestampWithLocalTimeZone = 24,
+        TimestampWithTimeZone = 25
     }
 
     public enum VtIndexTur

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using Kent.Common;
-using Kent.Tools;
 using BelmeRo.Lib.Vt;
 
 

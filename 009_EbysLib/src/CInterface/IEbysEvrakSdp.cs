@@ -1,4 +1,5 @@
 using System.ServiceModel;
+using Ebys.Lib.CLib;
 
 namespace Ebys.Lib.CInterface
 {

@@ -1,5 +1,6 @@
 using System.Data;
 using System.ServiceModel;
+using Ebys.Lib.CLib;
 
 namespace Ebys.Lib.CInterface
 {

@@ -4,11 +4,8 @@ using System.Data;
 
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Destek;
-using BelmeRo.Lib.Log;
 using Kent.Common;
 using Ebys.Lib.CLib;
-using Ebys.Lib.Vt;
 
 namespace Ebys.Lib.CLib
 {

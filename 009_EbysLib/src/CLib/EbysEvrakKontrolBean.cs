@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Kent.Lib;
 using Kent.Common;
 using BelmeRo.Lib.Vt;
 using BelmeRo.Lib.CLib;

@@ -1,9 +1,4 @@
 using BelmeRo.Lib.CIstek;
-using BelmeRo.Lib.CSistem;
-using BelmeRo.Lib.CTable;
-using BelmeRo.Lib.CToken;
-using BelmeRo.Lib.GSistem;
-using BelmeRo.Lib.VTArama;
 using BelmeRo.Lib.Vt;
 using Kent.Common;
 using System;

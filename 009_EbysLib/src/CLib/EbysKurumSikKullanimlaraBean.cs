@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Kent.Lib;
 using Kent.Common;
 using BelmeRo.Lib.Vt;
 using BelmeRo.Lib.CLib;

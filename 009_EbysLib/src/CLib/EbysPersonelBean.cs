@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using BelmeRo.Lib.Vt;
 using BelmeRo.Lib.CIstek;
-using BelmeRo.Lib.CClient;
 using Kent.Common;
 
 namespace Ebys.Lib.CLib

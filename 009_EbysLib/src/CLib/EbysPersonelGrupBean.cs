@@ -2,9 +2,7 @@ using System;
 using BelmeRo.Lib.Vt;
 using Kent.Common;
 using System.Collections.Generic;
-using BelmeRo.Lib.Util;
 using BelmeRo.Lib.CIstek;
-using BelmeRo.Lib.GnlIslem;
 
 namespace Ebys.Lib.CLib
 {

@@ -3,8 +3,6 @@ using System.Data;
 using System.Collections.Generic;
 using Kent.Common;
 using System.Data.OleDb;
-using Ebys.Lib.XmlBilgi;
-using BelsoftWcf.Bilgi.BelsoftGenelWs;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.Vt;
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Kent.Common;
 using System.Data.OleDb;
 
-using BelsoftWcf.Bilgi.BelsoftGenelWs;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.Vt;
 

@@ -1,6 +1,5 @@
 using System.Data.Common;
 using System.ServiceModel;
-using Kent.Lib;
 using SabitTanitimlar.Lib.CLib;
 
 using Numarataj.Lib.CLib;

@@ -3,9 +3,6 @@ using System.Data;
 using System.Data.Common;
 
 using Kent.Common;
-using Kent.Lib;
-using Kent.Lib.Yetki;
-using Kent.Lib.Sabit;
 
 using BelmeRo.Lib.Vt;
 using BelmeRo.Lib.CIstek;

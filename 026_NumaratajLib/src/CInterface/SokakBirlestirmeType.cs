@@ -2,9 +2,6 @@ using System;
 using System.Data;
 
 using Kent.Common;
-using Kent.Lib;
-using Kent.Lib.Yetki;
-using Kent.Lib.Sabit;
 
 using BelmeRo.Lib.Vt;
 using BelmeRo.Lib.CIstek;

@@ -2,15 +2,10 @@
 using System.Data.Common;
 
 using Kent.Common;
-using Kent.Lib;
-using Kent.Lib.Yetki;
-using Kent.Lib.Sabit;
 
-using BelmeRo.Lib.Dosya;
 using BelmeRo.Lib.Vt;
 using Numarataj.Lib.CLib;
 using SabitTanitimlar.Lib.CLib;
-using BelmeRo.Lib.Log;
 #endregion
 
 namespace Numarataj.Lib.CIslem

@@ -4,13 +4,7 @@ using Kent.Common;
 using System.Collections.Generic;
 using System.Data.Common;
 
-using Kent.Lib;
-using Kent.Lib.Yetki;
-using Kent.Lib.Sabit;
-using Kent.Lib.Data;
 
-using BelmeRo.Lib.Ado;
-using BelmeRo.Lib.Log;
 using BelmeRo.Lib.Vt;
 #endregion
 namespace Numarataj.Lib.CLib

@@ -3,8 +3,6 @@ using System.Data;
 using System.ServiceModel;
 using Numarataj.Lib.CLib;
 using Kent.Common;
-using Kent.Enum;
-using BelmeRo.Lib.Tablo;
 using BelmeRo.Lib.Vt;
 
 namespace Numarataj.Lib.CLib

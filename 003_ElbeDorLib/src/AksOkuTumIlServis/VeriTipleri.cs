@@ -1,0 +1,14 @@
+namespace ElbeDor.Lib.AksOkuTumIlServis {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="AksOkuTumIlSorguKriteri", Namespace="http://kps.nvi.gov.tr/2011/01/01")]
+    public partial class AksOkuTumIlSorguKriteri {
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="IlSonucu", Namespace="http://kps.nvi.gov.tr/2011/01/01")]
+    public partial class IlSonucu {
+    }
+}

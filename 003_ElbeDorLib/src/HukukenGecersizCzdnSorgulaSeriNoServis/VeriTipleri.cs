@@ -1,0 +1,14 @@
+namespace ElbeDor.Lib.HukukenGecersizCzdnSorgulaSeriNoServis {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="HukukenGecersizCuzdanSonucu", Namespace="http://kps.nvi.gov.tr/2014/09/01")]
+    public partial class HukukenGecersizCuzdanSonucu {
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SeriNoIleHukukenGecersizCuzdanSorgulaSorguKriteri", Namespace="http://kps.nvi.gov.tr/2014/09/01")]
+    public partial class SeriNoIleHukukenGecersizCuzdanSorgulaSorguKriteri {
+    }
+}

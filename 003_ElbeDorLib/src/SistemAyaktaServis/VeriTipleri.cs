@@ -1,0 +1,8 @@
+namespace ElbeDor.Lib.SistemAyaktaServis {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SistemAyaktaSorguKriteri", Namespace="http://kps.nvi.gov.tr/2011/01/01")]
+    public partial class SistemAyaktaSorguKriteri {
+    }
+}

@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using BelmeRo.Lib.Vt;
+using Kent.Common;
+
+namespace Ebys.Lib.CLib
+{
+    /// <summary>
+    /// One row of EBYSBELGETUR, the document types; Icerik is the report template (a BLOB).
+    /// </summary>
+    [Serializable]
+    public class EbysBelgeTurBean
+    {
+        private bool _kayitVarmi;
+        private bool _kayitEdildimi;
+        private bool _iptalEdildimi;
+        private string _kolonAdi = "";
+        private Dictionary<string, object> _degisenObje = new Dictionary<string, object>();
+        private long _id;
+        private long _kodu;
+        private string _adi = "";
+        private long _tur;
+        private long _yaziTipi;
+        private long _kurumIciKurumDisi;
+        private byte[] _icerik;
+        private long _ilkKayitKullaniciId;
+        private DateTime? _ilkKayitTarihi;
+        private long _sonKayitKullaniciId;
+        private DateTime? _sonKayitTarihi;
+        private long _linkId;
+        private string _sonucAciklama = "";
+        private DataTable _dtEbysBelgeTur = new DataTable("EBYSBELGETUR");
+
+        public EbysBelgeTurBean()
+        {
+            SetDegisenlerBosalt();
+        }
+
+        public bool KayitVarmi { get { return _kayitVarmi; } set { _kayitVarmi = value; } }
+        public bool KayitEdildimi { get { return _kayitEdildimi; } set { _kayitEdildimi = value; } }
+        public bool IptalEdildimi { get { return _iptalEdildimi; } set { _iptalEdildimi = value; } }
+        public string SonucAciklama { get { return _sonucAciklama; } set { _sonucAciklama = value; } }
+        public DataTable DtEbysBelgeTur { get { return _dtEbysBelgeTur; } set { _dtEbysBelgeTur = value; } }
+        public long Id { get { return _id; } set { _id = value; _kolonAdi = "ID"; } }
+        public long Kodu { get { return _kodu; } set { _kodu = value; _kolonAdi = "KODU"; } }
+        public string Adi { get { return _adi; } set { _adi = value; _kolonAdi = "ADI"; } }
+        public long Tur { get { return _tur; } set { _tur = value; _kolonAdi = "TUR"; } }
+        public long YaziTipi { get { return _yaziTipi; } set { _yaziTipi = value; _kolonAdi = "YAZITIPI"; } }
+        public long KurumIciKurumDisi { get { return _kurumIciKurumDisi; } set { _kurumIciKurumDisi = value; _kolonAdi = "KURUMICIDISI"; } }
+        public byte[] Icerik { get { return _icerik; } set { _icerik = value; _kolonAdi = "ICERIK"; } }
+        public long IlkKayitKullaniciId { get { return _ilkKayitKullaniciId; } set { _ilkKayitKullaniciId = value; _kolonAdi = "ILKKAYITKULLANICIID"; } }
+        public DateTime? IlkKayitTarihi { get { return _ilkKayitTarihi; } set { _ilkKayitTarihi = value; _kolonAdi = "ILKKAYITTARIHI"; } }
+        public long SonKayitKullaniciId { get { return _sonKayitKullaniciId; } set { _sonKayitKullaniciId = value; _kolonAdi = "SONKAYITKULLANICIID"; } }
+        public DateTime? SonKayitTarihi { get { return _sonKayitTarihi; } set { _sonKayitTarihi = value; _kolonAdi = "SONKAYITTARIHI"; } }
+        public long LinkId { get { return _linkId; } set { _linkId = value; _kolonAdi = "LINKID"; } }
+
+        /// <summary>
+        /// Empties the recorded columns.
+        /// </summary>
+        public void SetDegisenlerBosalt()
+        {
+            _degisenObje.Clear();
+        }
+
+        /// <summary>
+        /// Keeps a recorded column but with a null value.
+        /// </summary>
+        public void SetDegisenlerBosalt(string _kolonAdi)
+        {
+            _kolonAdi = _kolonAdi.ToUpperInvariant();
+            if (_degisenObje.ContainsKey(_kolonAdi))
+            {
+                _degisenObje.Remove(_kolonAdi);
+                _degisenObje.Add(_kolonAdi, null);
+            }
+        }
+
+        /// <summary>
+        /// Records the value under the column named by the setter that ran just before.
+        /// </summary>
+        public void SetDegisenler(object param)
+        {
+            _kolonAdi = _kolonAdi.ToUpper();
+            if (_degisenObje.ContainsKey(_kolonAdi))
+                _degisenObje.Remove(_kolonAdi);
+            if (_kolonAdi.Length > 0)
+                _degisenObje.Add(_kolonAdi, param);
+            _kolonAdi = "";
+        }
+
+        public string GetUpdate()
+        {
+            return "Update EBYSBELGETUR SET " + SqlVtIslem.GetUpdate(_degisenObje) + " Where ID = " + ObjeDonustur.KentLong(_id);
+        }
+
+        public string GetLog()
+        {
+            return SqlVtIslem.GetLog(_degisenObje);
+        }
+    }
+}

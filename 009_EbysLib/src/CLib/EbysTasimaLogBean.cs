@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using BelmeRo.Lib.Vt;
+using Kent.Common;
+
+namespace Ebys.Lib.CLib
+{
+    /// <summary>
+    /// One row of EBYSTASIMALOG: a record moved from one id to another, with the table and a note.
+    /// </summary>
+    [Serializable]
+    public class EbysTasimaLogBean
+    {
+        private bool _kayitVarmi;
+        private bool _kayitEdildimi;
+        private string _kolonAdi = "";
+        private Dictionary<string, object> _degisenObje = new Dictionary<string, object>();
+        private long _id;
+        private long _eskiId;
+        private long _yeniId;
+        private string _tasinacaktablo = "";
+        private string _tasimaAciklama = "";
+        private long _ilkKayitKullaniciId;
+        private DateTime? _ilkKayitTarihi;
+        private long _sonKayitKullaniciId;
+        private DateTime? _sonKayitTarihi;
+        private long _linkId;
+        private DataTable _dtEbysTasimaLog = new DataTable("EBYSTASIMALOG");
+
+        public EbysTasimaLogBean()
+        {
+            SetDegisenlerBosalt();
+        }
+
+        public bool KayitVarmi { get { return _kayitVarmi; } set { _kayitVarmi = value; } }
+        public bool KayitEdildimi { get { return _kayitEdildimi; } set { _kayitEdildimi = value; } }
+        public DataTable DtEbysTasimaLog { get { return _dtEbysTasimaLog; } set { _dtEbysTasimaLog = value; } }
+        public long Id { get { return _id; } set { _id = value; _kolonAdi = "ID"; } }
+        public long EskiId { get { return _eskiId; } set { _eskiId = value; _kolonAdi = "ESKIID"; } }
+        public long YeniId { get { return _yeniId; } set { _yeniId = value; _kolonAdi = "YENIID"; } }
+        public string Tasinacaktablo { get { return _tasinacaktablo; } set { _tasinacaktablo = value; _kolonAdi = "TABLO"; } }
+        public string TasimaAciklama { get { return _tasimaAciklama; } set { _tasimaAciklama = value; _kolonAdi = "ACIKLAMA"; } }
+        public long IlkKayitKullaniciId { get { return _ilkKayitKullaniciId; } set { _ilkKayitKullaniciId = value; _kolonAdi = "ILKKAYITKULLANICIID"; } }
+        public DateTime? IlkKayitTarihi { get { return _ilkKayitTarihi; } set { _ilkKayitTarihi = value; _kolonAdi = "ILKKAYITTARIHI"; } }
+        public long SonKayitKullaniciId { get { return _sonKayitKullaniciId; } set { _sonKayitKullaniciId = value; _kolonAdi = "SONKAYITKULLANICIID"; } }
+        public DateTime? SonKayitTarihi { get { return _sonKayitTarihi; } set { _sonKayitTarihi = value; _kolonAdi = "SONKAYITTARIHI"; } }
+        public long LinkId { get { return _linkId; } set { _linkId = value; _kolonAdi = "LINKID"; } }
+
+        /// <summary>
+        /// Empties the recorded columns.
+        /// </summary>
+        public void SetDegisenlerBosalt()
+        {
+            _degisenObje.Clear();
+        }
+
+        /// <summary>
+        /// Keeps a recorded column but with a null value.
+        /// </summary>
+        public void SetDegisenlerBosalt(string _kolonAdi)
+        {
+            _kolonAdi = _kolonAdi.ToUpperInvariant();
+            if (_degisenObje.ContainsKey(_kolonAdi))
+            {
+                _degisenObje.Remove(_kolonAdi);
+                _degisenObje.Add(_kolonAdi, null);
+            }
+        }
+
+        /// <summary>
+        /// Records the value under the column named by the setter that ran just before.
+        /// </summary>
+        public void SetDegisenler(object param)
+        {
+            _kolonAdi = _kolonAdi.ToUpper();
+            if (_degisenObje.ContainsKey(_kolonAdi))
+                _degisenObje.Remove(_kolonAdi);
+            if (_kolonAdi.Length > 0)
+                _degisenObje.Add(_kolonAdi, param);
+            _kolonAdi = "";
+        }
+
+        public string GetUpdate()
+        {
+            return "Update EBYSTASIMALOG SET " + SqlVtIslem.GetUpdate(_degisenObje) + " Where ID = " + ObjeDonustur.KentLong(_id);
+        }
+
+        public string GetLog()
+        {
+            return SqlVtIslem.GetLog(_degisenObje);
+        }
+    }
+}

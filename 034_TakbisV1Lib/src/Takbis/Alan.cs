@@ -1,0 +1,74 @@
+// Registry record returned by ServiceSoap; fields are those the service filters on and the WS part passes on.
+namespace TakbisV1.Lib.Takbis
+{
+	using System.Xml.Serialization;
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="tsuy")]
+	public class Alan : object, System.ComponentModel.INotifyPropertyChanged {
+		
+		private decimal idField;
+		
+		private decimal tasinmazIDField;
+		
+		private decimal miktarField;
+		
+		private TapuBolumDurum tapuBolumDurumField;
+		
+		[System.Xml.Serialization.XmlElementAttribute(Order=0)]
+		public decimal ID {
+			get {
+				return this.idField;
+			}
+			set {
+				this.idField = value;
+				this.RaisePropertyChanged("ID");
+			}
+		}
+		
+		[System.Xml.Serialization.XmlElementAttribute(Order=1)]
+		public decimal TasinmazID {
+			get {
+				return this.tasinmazIDField;
+			}
+			set {
+				this.tasinmazIDField = value;
+				this.RaisePropertyChanged("TasinmazID");
+			}
+		}
+		
+		[System.Xml.Serialization.XmlElementAttribute(Order=2)]
+		public decimal Miktar {
+			get {
+				return this.miktarField;
+			}
+			set {
+				this.miktarField = value;
+				this.RaisePropertyChanged("Miktar");
+			}
+		}
+		
+		[System.Xml.Serialization.XmlElementAttribute(Order=3)]
+		public TapuBolumDurum TapuBolumDurum {
+			get {
+				return this.tapuBolumDurumField;
+			}
+			set {
+				this.tapuBolumDurumField = value;
+				this.RaisePropertyChanged("TapuBolumDurum");
+			}
+		}
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		protected void RaisePropertyChanged(string propertyName) {
+			System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+			if ((propertyChanged != null)) {
+				propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+}

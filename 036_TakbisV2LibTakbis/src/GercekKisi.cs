@@ -1,0 +1,100 @@
+// Registry record returned by ServiceSoap; fields are those the service filters on and the WS part passes on.
+namespace TakbisV2.Lib.Takbis
+{
+	using System.Xml.Serialization;
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="tsuy")]
+	public class GercekKisi : object, System.ComponentModel.INotifyPropertyChanged {
+		
+		private decimal idField;
+		
+		private string adField;
+		
+		private string soyAdField;
+		
+		private string tcknField;
+		
+		private string babaAdField;
+		
+		private string anaAdField;
+		
+		[System.Xml.Serialization.XmlElementAttribute(Order=0)]
+		public decimal ID {
+			get {
+				return this.idField;
+			}
+			set {
+				this.idField = value;
+				this.RaisePropertyChanged("ID");
+			}
+		}
+		
+		[System.Xml.Serialization.XmlElementAttribute(Order=1)]
+		public string Ad {
+			get {
+				return this.adField;
+			}
+			set {
+				this.adField = value;
+				this.RaisePropertyChanged("Ad");
+			}
+		}
+		
+		[System.Xml.Serialization.XmlElementAttribute(Order=2)]
+		public string SoyAd {
+			get {
+				return this.soyAdField;
+			}
+			set {
+				this.soyAdField = value;
+				this.RaisePropertyChanged("SoyAd");
+			}
+		}
+		
+		[System.Xml.Serialization.XmlElementAttribute(Order=3)]
+		public string TCKN {
+			get {
+				return this.tcknField;
+			}
+			set {
+				this.tcknField = value;
+				this.RaisePropertyChanged("TCKN");
+			}
+		}
+		
+		[System.Xml.Serialization.XmlElementAttribute(Order=4)]
+		public string BabaAd {
+			get {
+				return this.babaAdField;
+			}
+			set {
+				this.babaAdField = value;
+				this.RaisePropertyChanged("BabaAd");
+			}
+		}
+		
+		[System.Xml.Serialization.XmlElementAttribute(Order=5)]
+		public string AnaAd {
+			get {
+				return this.anaAdField;
+			}
+			set {
+				this.anaAdField = value;
+				this.RaisePropertyChanged("AnaAd");
+			}
+		}
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		protected void RaisePropertyChanged(string propertyName) {
+			System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+			if ((propertyChanged != null)) {
+				propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+}
