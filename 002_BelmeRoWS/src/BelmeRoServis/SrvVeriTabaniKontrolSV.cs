@@ -28,7 +28,7 @@ namespace BelmeRo.WS.BelmeRoServis
             var oKarsilastir = new VeriTabaniKontrolCI();
             oKarsilastir.VtKarsilastir(new List<VtObjeTur>()
             {
-                VtObjeTur.Tablo,
+                VtObjeTur.TABLE,
                 VtObjeTur.TriggerTum
             });
         }

@@ -1,11 +1,8 @@
 using BelmeRo.Lib.CInterface;
 using BelmeRo.Lib.CLib;
-using BelmeRo.Lib.CModel;
-using BelmeRo.Lib.CNesne;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
 using Kent.Common;
-using Kent.Framework.CKent;
 using Oracle.DataAccess.Client;
 using System;
 using System.Collections.Generic;

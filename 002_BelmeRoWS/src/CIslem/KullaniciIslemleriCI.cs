@@ -7,7 +7,6 @@ using System.Data.Common;
 using Oracle.DataAccess.Client;
 using System.ServiceModel;
 using System.Transactions;
-using Kent.CKomut.CKentTS;
 using Kent;
 using BelmeRo.Lib.Vt;
 using BelmeRo.Lib.CInterface;

@@ -30,7 +30,7 @@ namespace BelmeRo.WS.CVt
                     new DorlezaNesneCL() { Id = 9991313422457 , ParentId = 9991313452392 , TurId = NesneTur.Form , Ad = "FrmSmsParametre" , Aciklama = "Dorleza Sms Parametreleri" , TurDetayKod = FormTipi.Admin },
                     new DorlezaNesneCL() { Id = 9991435664237 , ParentId = 999 , TurId = NesneTur.Menu , Ad = "DorlezaYetkilendirme" , Aciklama = "Dorleza Yetkilendirme" },
                     new DorlezaNesneCL() { Id = 9991435664259 , ParentId = 9991435664237 , TurId = NesneTur.Form , Ad = "FrmKullaniciBolgeYetki" , Aciklama = "Bölge Bazında Kullanıcı Yetkilendirme" , TurDetayKod = FormTipi.FormBolge },
-                    new DorlezaNesneCL() { Id = 9991435665956 , ParentId = 9991435664259 , TurId = NesneTur.Kont , Ad = "btnKayit" , Aciklama = "Kayıt butonu" },
+                    new DorlezaNesneCL() { Id = 9991435665956 , ParentId = 9991435664259 , TurId = NesneTur.KayitButon , Ad = "btnKayit" , Aciklama = "Kayıt butonu" },
                     new DorlezaNesneCL() { Id = 9991435664233 , ParentId = 999 , TurId = NesneTur.Menu , Ad = "Raporlar" , Aciklama = "Raporlar" },
                     new DorlezaNesneCL() { Id = 9991435664263 , ParentId = 9991435664233 , TurId = NesneTur.Form , Ad = "FrmYetkiRaporlari" , Aciklama = "Kullanıcı ve Grup Yetkileri Raporu" , TurDetayKod = FormTipi.Rapor },
                 };

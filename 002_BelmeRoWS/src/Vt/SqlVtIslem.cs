@@ -1,6 +1,4 @@
-using BelmeRo.Lib.FormulSonuc;
 using System.Web;
-using BelmeRo.Lib.CKontrol;
 using BelmeRo.Lib.CLib;
 using Kent.Common;
 

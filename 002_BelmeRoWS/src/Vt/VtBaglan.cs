@@ -1,4 +1,3 @@
-using Doviz.WS.Works;
 using Oracle.DataAccess.Client;
 using System;
 using System.Data;

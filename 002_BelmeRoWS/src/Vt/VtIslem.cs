@@ -840,7 +840,7 @@ namespace BelmeRo.WS.Vt
             selfCreateTrigger.Add("SERVISVERIISLEM");
             selfCreateTrigger.Add("SERVISMODULKONTROL");
 
-            if (vtObje.Tur == VtObjeTur.Tablo)
+            if (vtObje.Tur == VtObjeTur.TABLE)
             {
                 foreach (string item in selfCreateTrigger)
                 {
@@ -994,7 +994,7 @@ namespace BelmeRo.WS.Vt
                 {
                     // Index names are built as UI or IK, then the table name, then Sira. The same
                     // index on the log table is named LK or LI.
-                    var iAd = index.IndexTur == VtIndexTur.Unique ? "UI" + vtObje.ObjeAd + index.Sira : "IK" + vtObje.ObjeAd + index.Sira;
+                    var iAd = index.IndexTur == VtIndexTur.UNIQUE_INDEX ? "UI" + vtObje.ObjeAd + index.Sira : "IK" + vtObje.ObjeAd + index.Sira;
                     index.Ad = iAd;
                     if (!IndexKontrolu(vtObje.SchemaAd, vtObje.ObjeAd, iAd))
                     {
@@ -1061,7 +1061,7 @@ namespace BelmeRo.WS.Vt
 
 
                 // Log işlemi oluşturuluyor
-                if (vtObje.Tur == VtObjeTur.Tablo && ((VtTable)vtObje).LogVarMi)
+                if (vtObje.Tur == VtObjeTur.TABLE && ((VtTable)vtObje).LogVarMi)
                 {
                     // From here on vtObje.SchemaAd points at the log schema (UserLog, or
                     // DORLEZALOG when that setting is empty). Every later step works on the log
@@ -1277,7 +1277,7 @@ namespace BelmeRo.WS.Vt
 
                             foreach (VtIndexObject index in ((VtTable)vtObje).Indexler)
                             {
-                                var iAd = index.IndexTur == VtIndexTur.Unique
+                                var iAd = index.IndexTur == VtIndexTur.UNIQUE_INDEX
                                     ? "LK" + vtObje.ObjeAd + index.Sira
                                     : "LI" + vtObje.ObjeAd + index.Sira;
                                 index.Ad = iAd;
@@ -1327,7 +1327,7 @@ namespace BelmeRo.WS.Vt
                 }
                 return result;
             }
-            else if (vtObje.Tur == VtObjeTur.Trigger)
+            else if (vtObje.Tur == VtObjeTur.TRIGGER)
             {
                 try
                 {
@@ -1339,7 +1339,7 @@ namespace BelmeRo.WS.Vt
                 }
                 return result;
             }
-            else if (vtObje.Tur == VtObjeTur.View)
+            else if (vtObje.Tur == VtObjeTur.VIEW)
             {
                 try
                 {
@@ -1351,7 +1351,7 @@ namespace BelmeRo.WS.Vt
                 }
                 return result;
             }
-            else if (vtObje.Tur == VtObjeTur.Function)
+            else if (vtObje.Tur == VtObjeTur.FUNCTION)
             {
                 try
                 {
@@ -1363,7 +1363,7 @@ namespace BelmeRo.WS.Vt
                 }
                 return result;
             }
-            else if (vtObje.Tur == VtObjeTur.Procedure)
+            else if (vtObje.Tur == VtObjeTur.PROCEDURE)
             {
                 try
                 {
@@ -1556,7 +1556,7 @@ namespace BelmeRo.WS.Vt
 
             switch (kolon.Tur)
             {
-                case VeriTip.Number:
+                case VeriTip.NUMBER:
                     VtKolonNumber nKol = (VtKolonNumber)kolon;
                     // A precision of 0 leaves plain NUMBER. Precision 10 with scale 2 gives
                     // NUMBER(10,2), and scale 0 gives NUMBER(10).
@@ -1569,7 +1569,7 @@ namespace BelmeRo.WS.Vt
                     }
                     kolonSql = $"{kolon.ColumnName}     {"NUMBER"}{size}      {nKol.Default}     {NullNotNull(nKol.NotNull)}";
                     break;
-                case VeriTip.Varchar2:
+                case VeriTip.VARCHAR2:
                     VtKolonVarChar2 vc2Kol = (VtKolonVarChar2)kolon;
                     size = "(" + vc2Kol.Size;
                     // ByteChar is appended right after the size. Example: size 50 gives
@@ -1578,33 +1578,33 @@ namespace BelmeRo.WS.Vt
                     size += ")";
                     kolonSql = $"{kolon.ColumnName}     {"VARCHAR2"}{size}      {vc2Kol.Default}     {NullNotNull(vc2Kol.NotNull)}";
                     break;
-                case VeriTip.Char:
+                case VeriTip.CHAR:
                     VtKolonChar cKol = (VtKolonChar)kolon;
                     size = "(" + cKol.Size;
                     if (cKol.ByteChar.HasValue) size += cKol.ByteChar;
                     size += ")";
                     kolonSql = $"{kolon.ColumnName}     {"CHAR"}{size}      {cKol.Default}     {NullNotNull(cKol.NotNull)}";
                     break;
-                case VeriTip.NChar:
+                case VeriTip.NCHAR:
                     VtKolonNChar ncKol = (VtKolonNChar)kolon;
                     size = "(" + ncKol.Size + ")";
                     kolonSql = $"{kolon.ColumnName}     {"NCHAR"}{size}      {ncKol.Default}     {NullNotNull(ncKol.NotNull)}";
                     break;
-                case VeriTip.NVarchar2:
+                case VeriTip.NVARCHAR2:
                     VtKolonNVarChar2 nvc2Kol = (VtKolonNVarChar2)kolon;
                     size = "(" + nvc2Kol.Size + ")";
                     kolonSql = $"{kolon.ColumnName}     {"NVARCHAR2"}{size}      {nvc2Kol.Default}     {NullNotNull(nvc2Kol.NotNull)}";
                     break;
-                case VeriTip.Date:
-                case VeriTip.BFile:
-                case VeriTip.Blob:
-                case VeriTip.Clob:
-                case VeriTip.NClob:
-                case VeriTip.Long:
-                case VeriTip.LongRaw:
-                case VeriTip.Rowid:
+                case VeriTip.DATE:
+                case VeriTip.BFILE:
+                case VeriTip.BLOB:
+                case VeriTip.CLOB:
+                case VeriTip.NCLOB:
+                case VeriTip.LONG:
+                case VeriTip.LONG_RAW:
+                case VeriTip.ROWID:
                 case VeriTip.Interval:
-                case VeriTip.BinaryDouble:
+                case VeriTip.BINARY_DOUBLE:
                 case VeriTip.TimestampLocalTimeZone:
                 case VeriTip.TimestampWithLocalTimeZone:
                 case VeriTip.TimestampWithTimeZone:
@@ -1612,7 +1612,7 @@ namespace BelmeRo.WS.Vt
                     // name must match Oracle's type keyword.
                     kolonSql = $"{kolon.ColumnName}     {kolon.Tur}     {kolon.Default}      {NullNotNull(kolon.NotNull)}";
                     break;
-                case VeriTip.Timestamp:
+                case VeriTip.TIMESTAMP:
                     VtKolonTimestamp tsKol = (VtKolonTimestamp)kolon;
                     size = "(" + tsKol.TimeStampTip + ")";
                     string tzone = "";
@@ -1622,17 +1622,17 @@ namespace BelmeRo.WS.Vt
                         tzone = tsKol.TimeStampZone == 1 ? "WITH TIME ZONE" : "WITH LOCAL TIME ZONE";
                     kolonSql = $"{kolon.ColumnName}     {"TIMESTAMP"}{size}      {tzone}     {tsKol.Default}     {NullNotNull(tsKol.NotNull)}";
                     break;
-                case VeriTip.Raw:
+                case VeriTip.RAW:
                     VtKolonRaw rKol = (VtKolonRaw)kolon;
                     size = "(" + rKol.Size + ")";
                     kolonSql = $"{kolon.ColumnName}     {"RAW"}{size}      {rKol.Default}     {NullNotNull(rKol.NotNull)}";
                     break;
-                case VeriTip.Float:
+                case VeriTip.FLOAT:
                     VtKolonFloat fKol = (VtKolonFloat)kolon;
                     size = "(" + fKol.Precision + ")";
                     kolonSql = $"{kolon.ColumnName}     {"FLOAT"}{size}      {fKol.Default}     {NullNotNull(fKol.NotNull)}";
                     break;
-                case VeriTip.Urowid:
+                case VeriTip.UROWID:
                     VtKolonUrowId urKol = (VtKolonUrowId)kolon;
                     size = "(" + urKol.Size + ")";
                     kolonSql = $"{kolon.ColumnName}     {"UROWID"}{size}      {urKol.Default}     {NullNotNull(urKol.NotNull)}";
@@ -1696,7 +1696,7 @@ namespace BelmeRo.WS.Vt
             var schema = "";
             if (schemaAd.Trim() != "") schema = schemaAd + ".";
             var sql =
-                $"CREATE {(index.IndexTur == VtIndexTur.Unique ? "UNIQUE" : "")} INDEX {(schema + index.Ad)} " +
+                $"CREATE {(index.IndexTur == VtIndexTur.UNIQUE_INDEX ? "UNIQUE" : "")} INDEX {(schema + index.Ad)} " +
                 $"ON {(schema + tabloAd)} {System.Environment.NewLine} (";
 
             if (pLogMu == "E")
@@ -1704,7 +1704,7 @@ namespace BelmeRo.WS.Vt
                 // On log tables the index is never UNIQUE, because a log table holds many rows per
                 // source row.
                 sql =
-                $"CREATE {(index.IndexTur == VtIndexTur.Unique ? "" : "")} INDEX {(schema + index.Ad)} " +
+                $"CREATE {(index.IndexTur == VtIndexTur.UNIQUE_INDEX ? "" : "")} INDEX {(schema + index.Ad)} " +
                 $"ON {(schema + tabloAd)} {System.Environment.NewLine} (";
 
             }

@@ -7,7 +7,6 @@ using BireyKurum.Lib.CLib;
 using Numarataj.Lib.CLib;
 using SabitTanitimlar.Lib.CLib;
 using Ctv.Lib.CLib;
-using Kent.Lib.CLib;
 
 namespace Ctv.Lib.CInterface
 {

@@ -1,7 +1,4 @@
-using BelmeRo.Lib.AbstractRepository;
 using BelmeRo.Lib.CIstek;
-using BelmeRo.Lib.KentConfig;
-using BelmeRo.Lib.User;
 using BelmeRo.Lib.Vt;
 using BireyKurum.Lib.CLib;
 using Kent.Common;

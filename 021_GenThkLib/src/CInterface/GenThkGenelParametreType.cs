@@ -3,7 +3,6 @@ using SabitTanitimlar.Lib.CLib;
 using Numarataj.Lib.CLib;
 using BireyKurum.Lib.CLib;
 using BelmeRo.Lib.CIstek;
-using BelmeRo.Lib.Kontrol;
 
 namespace GenThk.Lib.CInterface
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using BireyKurum.Lib.CLib;
-using BelmeRo.Lib.CDongu;
 
 namespace GenThk.Lib.CInterface
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using BireyKurum.Lib.CLib;
 using Numarataj.Lib.CLib;
 using System.Data;
-using BelmeRo.Lib.Kontrol;
 using BelmeRo.Lib.CIstek;
 
 namespace GenThk.Lib.CInterface

@@ -5,7 +5,6 @@ using Kent.Common;
 
 namespace GenThk.Lib.CLib
 {
-    using GenThk.Lib.DLib;
 
     public class BvkBeyanDetayKabahatlerCL
     {

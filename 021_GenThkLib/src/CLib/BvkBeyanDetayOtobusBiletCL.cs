@@ -4,7 +4,6 @@ using Kent.Common;
 
 namespace GenThk.Lib.CLib
 {
-    using GenThk.Lib.DLib;
 
     public class BvkBeyanDetayOtobusBiletCL
     {

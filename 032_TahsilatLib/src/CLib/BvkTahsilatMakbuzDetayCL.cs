@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using Kent.Common;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Include;
-using GenThk.Lib.Bilgi;
-using GenThk.Lib.Araclar;
 using BireyKurum.Lib.CLib;
-using BireyKurum.Lib.SqlLib;
 using Kent;
 
 namespace Tahsilat.Lib.CLib

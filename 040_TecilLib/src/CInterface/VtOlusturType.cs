@@ -1,5 +1,4 @@
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.CVeri;
 using BelmeRo.Lib.CIstek;
 using Kent.Common;
 using SabitTanitimlar.Lib.CLib;

@@ -1,8 +1,5 @@
 using BelmeRo.Lib.CIstek;
-using BelmeRo.Lib.Genel;
-using BelmeRo.Lib.Pasif;
 using BelmeRo.Lib.Vt;
-using Kent.Erisim;
 using System;
 using System.Collections.Generic;
 

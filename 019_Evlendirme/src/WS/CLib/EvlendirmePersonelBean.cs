@@ -1,9 +1,7 @@
 using BelmeRo.Lib.CIstek;
-using BelmeRo.Lib.Genel;
 using BelmeRo.Lib.Vt;
 using BireyKurum.Lib.CLib;
 using Kent;
-using Kent.Erisim;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

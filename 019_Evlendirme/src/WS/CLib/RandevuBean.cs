@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Kent.Common;
-using BelmeRo.Lib.Security.Cryptography;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Vt.Message;
-using BKService.Lib;
 
 namespace Evlendirme.WS.CLib
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using BelmeRo.Lib;
+using BelmeRo.Lib.Vt;
 
 namespace Evlendirme.WS.CLib
 {

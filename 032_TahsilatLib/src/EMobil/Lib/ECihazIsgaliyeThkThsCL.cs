@@ -2,9 +2,6 @@ using System;
 using System.Data.SqlClient;
 
 
-using BelmeRo.Lib.DLib;
-using BireyKurum.Lib.DLib;
-using Tahsilat.Lib.DLib;
 
 
 namespace Tahsilat.Lib.EMobil.Lib

@@ -4,9 +4,6 @@ using System.Data.SqlClient;
 
 using BelmeRo.Lib.EMobil.Lib;
 
-using BelmeRo.Lib.DLib;
-using BireyKurum.Lib.DLib;
-using Tahsilat.Lib.DLib;
 
 namespace Tahsilat.Lib.EMobil.Type
 {

@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Tahsilat.Lib.EMobil.Lib;
-using BelmeRo.Lib.DLib;
 using BelmeRo.Lib.EMobil.Lib;
 
 
-using BireyKurum.Lib.DLib;
-using Tahsilat.Lib.DLib;
 
 namespace Tahsilat.Lib.EMobil.Type
 {

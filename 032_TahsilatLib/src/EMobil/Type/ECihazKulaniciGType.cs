@@ -6,9 +6,6 @@ using BelmeRo.Lib.EMobil.Lib;
 using GenThk.Lib.EMobil.Lib;
 
 
-using BelmeRo.Lib.DLib;
-using BireyKurum.Lib.DLib;
-using Tahsilat.Lib.DLib;
 
 namespace Tahsilat.Lib.EMobil.Type
 {

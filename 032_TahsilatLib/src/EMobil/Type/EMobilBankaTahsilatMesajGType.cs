@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Tahsilat.Lib.EMobil.Lib;
-using BelmeRo.Lib.DLib;
 using BelmeRo.Lib.EMobil.Lib;
 
 namespace Tahsilat.Lib.EMobil.Type

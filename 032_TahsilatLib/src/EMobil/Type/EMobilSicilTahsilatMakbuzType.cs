@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Tahsilat.Lib.EMobil.Lib;
-using BelmeRo.Lib.DLib;
 using BelmeRo.Lib.EMobil.Lib;
 
 namespace Tahsilat.Lib.EMobil.Type
