@@ -3,6 +3,7 @@
 set -euo pipefail
 source "$(dirname "$0")/tools.sh"
 kur
+vt_baslat
 derle
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 sonuc="$(mktemp)"

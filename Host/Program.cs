@@ -32,8 +32,10 @@ namespace Backend.Host
         /// </summary>
         public static List<ServiceHost> SunucuAc()
         {
-            // Mono's thread pool adds a thread every half second; every host's listener holds one.
-            ThreadPool.SetMinThreads(1000, 1000);
+            // Mono's thread pool adds a thread every half second once its minimum is reached, and
+            // every host's listener holds some of them: let it start enough at once.
+            ThreadPool.SetMaxThreads(4000, 4000);
+            ThreadPool.SetMinThreads(2000, 2000);
             List<ServiceHost> hosts = new List<ServiceHost>();
             string klasor = AppDomain.CurrentDomain.BaseDirectory;
             foreach (string dll in Directory.GetFiles(klasor, "*.WS.dll").OrderBy(d => d, StringComparer.Ordinal))

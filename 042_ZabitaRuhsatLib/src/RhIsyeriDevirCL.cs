@@ -4,8 +4,6 @@ using BelmeRo.Lib.Vt;
 using BireyKurum.Lib.CLib;
 
 using Kent.Common;
-using Kent.Interface;
-using Kent.Logger;
 using BelmeRo.Lib;
 
 

@@ -3,23 +3,34 @@
 // MySqlConnector and a local MariaDB whose sessions run with sql_mode=ORACLE; an Oracle user's
 // schema is a MariaDB database of the same name.
 //
-// What it translates (everything else goes to MariaDB as written, see OracleSql.cs):
+// What it translates (everything else goes to MariaDB as written; see OracleSql.cs):
 // - the TNS "Data Source=(DESCRIPTION=...(HOST=h)(PORT=p)...);User Id=u;Password=pw;" into a
 //   MariaDB connection to server h, port p, user u, database u;
 // - ":NAME" binds into MariaDB parameters, by name (BindByName) or by position;
+//   INSERT ... RETURNING x INTO :p sets p from the returned row;
 // - a PL/SQL block with binds: its binds become session variables, set before the block and
 //   read back after it into the Output/InputOutput parameters; "RETURN;" leaves the block;
 //   "LOCK TABLE t IN EXCLUSIVE MODE [WAIT n]" becomes a named lock held to the end of the block;
-// - DDL that MariaDB does not take: a trigger for "INSERT OR UPDATE OR DELETE" with
-//   "REFERENCING NEW AS N OLD AS O" becomes one trigger per event, and the options that
-//   MariaDB lacks (ENABLE VALIDATE, NOORDER, NOMAXVALUE, MAXVALUE past its range) are dropped;
-// - the Oracle dictionary views the code reads (USER_/ALL_ TABLES, OBJECTS, TAB_COLS,
-//   CONSTRAINTS, INDEXES, TRIGGERS) and TO_DATE/TRUNC, created once per database as views and
-//   stored functions over information_schema;
+// - DDL: a trigger on INSERT OR UPDATE OR DELETE with REFERENCING NEW AS N OLD AS O becomes one
+//   trigger per event (UPDATE OF's column list is dropped); NVARCHAR2, FORCE VIEW, ENABLE
+//   VALIDATE, NOORDER, a MAXVALUE past BIGINT, an index name with a schema; a primary key keeps
+//   its name in the index comment; TYPE ... IS RECORD becomes ROW(...);
+//   a table's VARCHAR2 of 2000 or more becomes CLOB (MariaDB's 65535-byte row limit);
+// - statements MariaDB writes otherwise: WITH that refers to itself (RECURSIVE), INSERT ALL,
+//   DELETE without FROM or with an alias, (+) outer joins, START WITH ... CONNECT BY on one
+//   table, "SELECT a INTO a FROM t" (column before variable), "--comment", the column name SQL,
+//   a backslash in a string literal (plain text in Oracle);
+// - functions MariaDB lacks or takes otherwise: TO_DATE, TRUNC, TO_NUMBER, TO_CHAR of a number,
+//   REGEXP_SUBSTR from a position, NLS_UPPER/NLS_LOWER/NLS_INITCAP (Turkish i), the MD5 of
+//   DBMS_OBFUSCATION_TOOLKIT; and the dictionary views the code reads (USER_/ALL_ TABLES,
+//   OBJECTS, TAB_COLS, CONSTRAINTS, CONS_COLUMNS, INDEXES, TRIGGERS, ALL_USERS): stored functions
+//   and views created once in the database ORA_SOZLUK;
 // - MariaDB errors into OracleException with Oracle's numbers (unique key 1, missing table 942,
 //   child record 2292, parent key 2291, NULL into NOT NULL 1400, ...);
 // - a TransactionScope: every connection opened inside one ambient transaction shares one
 //   MariaDB connection and transaction, committed or rolled back with the scope.
+//   SYSDATE plus or minus a number of days;
+// Not translated: other date arithmetic, Oracle collection types, CONNECT BY over joins.
 using System;
 using System.Collections.Generic;
 using System.Data;

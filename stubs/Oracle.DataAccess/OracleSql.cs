@@ -1,6 +1,6 @@
 // Part of the Oracle.DataAccess stand-in (see OracleConnection.cs): turns the Oracle SQL that the
 // project sends into what MariaDB in sql_mode=ORACLE runs. Only what MariaDB can't take is
-// changed; string literals and comments are never touched.
+// changed; string literals and comments are kept aside and only get MariaDB's escaping.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -50,16 +50,28 @@ namespace Oracle.DataAccess
         const string Ad = @"[A-Za-z_][\w$#]*";
         const string NitelikliAd = Ad + @"(?:\s*\.\s*" + Ad + ")?";
 
-        internal static Ceviri Cevir(string sql, CommandType tur, OracleParameterCollection parametreler, bool bindByName)
+        static OracleSql()
+        {
+            // The rewrites use more patterns than the default cache of 15 keeps.
+            Regex.CacheSize = Math.Max(Regex.CacheSize, 200);
+        }
+
+        internal static Ceviri Cevir(string sql, OracleParameterCollection parametreler, bool bindByName)
         {
             var ceviri = new Ceviri();
             var maske = new Maske(sql);
             string m = maske.Metin;
-            bool blok = Regex.IsMatch(m, @"^\s*(DECLARE|BEGIN)\b(?!\s*(;|$|WORK\b|TRANSACTION\b))", Ro);
+            bool blok = Regex.IsMatch(m, @"^(\s|\u0001\d+\u0002)*(DECLARE|BEGIN)\b(?!\s*(;|$|WORK\b|TRANSACTION\b))", Ro);
 
             m = SozlukAdlari(m);
             m = Islevler(m, maske);
+            // SYSDATE plus or minus a number of days.
+            m = Regex.Replace(m, @"\bSYSDATE\s*([-+])\s*(\d+)(?![\w.$#])", "(SYSDATE $1 INTERVAL $2 DAY)", Ro);
             m = Regex.Replace(m, @"\bNVARCHAR2\b", "NVARCHAR", Ro);
+            // A table's VARCHAR2 of 2000 or more becomes CLOB: MariaDB counts a row's VARCHARs against
+            // 65535 bytes, which a wide table such as EBYSEVRAK passes.
+            if (Regex.IsMatch(m, @"^\s*(CREATE|ALTER)\s+TABLE\b", Ro))
+                m = Regex.Replace(m, @"\bVARCHAR2\s*\(\s*(\d{4,})\s*(BYTE|CHAR)?\s*\)", x => int.Parse(x.Groups[1].Value) >= 2000 ? "CLOB" : x.Value, Ro);
             // SQL is a reserved word in MariaDB, and a column name here.
             m = Regex.Replace(m, @"(?<![\w$#])SQL(?![\w$#]|\s*%)", "\"SQL\"", Ro);
             m = Regex.Replace(m, @"\bCREATE\s+(OR\s+REPLACE\s+)?(NO)?FORCE\s+VIEW\b", "CREATE $1VIEW", Ro);
@@ -106,7 +118,7 @@ namespace Oracle.DataAccess
                 ceviri.Donus = true;
             }
             if (blok)
-                m = Blok(m, baglar, parametreler, ceviri);
+                m = Blok(m, baglar, ceviri);
             else if (baglar.Count > 0)
             {
                 var komut = new Komut();
@@ -181,7 +193,7 @@ namespace Oracle.DataAccess
         #region PL/SQL blocks
 
         // A block's binds become session variables: set before it, read back after it.
-        static string Blok(string m, List<KeyValuePair<Match, OracleParameter>> baglar, OracleParameterCollection ps, Ceviri ceviri)
+        static string Blok(string m, List<KeyValuePair<Match, OracleParameter>> baglar, Ceviri ceviri)
         {
             var degiskenler = new Dictionary<OracleParameter, string>();
             m = BaglariDegistir(m, baglar, p =>
@@ -289,6 +301,16 @@ namespace Oracle.DataAccess
                         return Turkce(args, maske) ? $"LOWER(REPLACE(REPLACE({args[0]}, 'I', 'ı'), 'İ', 'i'))" : $"LOWER({args[0]})";
                     case "NLS_INITCAP":
                         return $"{Sozluk}.INITCAP({args[0]}, {(Turkce(args, maske) ? 1 : 0)})";
+                    case "REGEXP_REPLACE":
+                        // MariaDB stops at a pattern's first empty match; "x*" replaced by nothing
+                        // is "x+" replaced by nothing.
+                        string desen = maske.Yazi(args[1]);
+                        string yerine = args.Count > 2 ? maske.Yazi(args[2]) : "''";
+                        if (args.Count > 3 || desen == null || yerine != "''")
+                            return null;
+                        var yildiz = Regex.Match(desen, @"^'(\\.|\[[^\]]*\]|[^\\\[\]()|])\*'$");
+                        return yildiz.Success || args.Count == 2
+                            ? $"REGEXP_REPLACE({args[0]}, {(yildiz.Success ? maske.Ekle("'" + yildiz.Groups[1].Value + "+'") : args[1])}, '')" : null;
                     case "REGEXP_SUBSTR":
                         return args.Count == 3 || args.Count == 4
                             ? $"{Sozluk}.REGEXP_SUBSTR({args[0]}, {args[1]}, {args[2]}, {(args.Count > 3 ? args[3] : "1")})" : null;
@@ -306,7 +328,7 @@ namespace Oracle.DataAccess
         // Calls "NAME(args)" of the names above; the callback gives the replacement or null.
         static string Cagrilar(string m, Func<string, List<string>, string> degistir)
         {
-            return Cagrilar(m, "TO_DATE|TRUNC|TO_NUMBER|TO_CHAR|REGEXP_SUBSTR|NLS_UPPER|NLS_LOWER|NLS_INITCAP", degistir);
+            return Cagrilar(m, "TO_DATE|TRUNC|TO_NUMBER|TO_CHAR|REGEXP_SUBSTR|REGEXP_REPLACE|NLS_UPPER|NLS_LOWER|NLS_INITCAP", degistir);
         }
 
         static string Cagrilar(string m, string adlar, Func<string, List<string>, string> degistir)
@@ -1003,6 +1025,13 @@ namespace Oracle.DataAccess
                 Metin = sb.ToString();
             }
 
+            /// <summary>Sets a new string literal aside and gives its mark.</summary>
+            public string Ekle(string yazi)
+            {
+                _parcalar.Add(yazi);
+                return "\u0001" + (_parcalar.Count - 1) + "\u0002";
+            }
+
             /// <summary>The string literal that a masked piece stands for, or null.</summary>
             public string Yazi(string m)
             {
@@ -1012,7 +1041,12 @@ namespace Oracle.DataAccess
 
             public string Geri(string m)
             {
-                return Regex.Replace(m, "\u0001(\\d+)\u0002", k => _parcalar[int.Parse(k.Groups[1].Value)]);
+                // A backslash is plain text in Oracle's strings, an escape in MariaDB's.
+                return Regex.Replace(m, "\u0001(\\d+)\u0002", k =>
+                {
+                    string parca = _parcalar[int.Parse(k.Groups[1].Value)];
+                    return parca.StartsWith("'", StringComparison.Ordinal) ? parca.Replace("\\", "\\\\") : parca;
+                });
             }
         }
     }

@@ -17,7 +17,7 @@ namespace ElbeDor.WS.CIslem
     /// token state from an earlier call. The three contracts each define result and cancellation
     /// types with the same names, so the aliases at the top pick the right one per method.
     /// </summary>
-    public class KpsIslemleriCI
+    public partial class KpsIslemleriCI
     {
         /// <summary>
         /// Sends the changed permit model to the registry and returns its result wrapper. pKontrol

@@ -17,7 +17,7 @@ namespace ElbeDor.WS.CIslem
     using System.Collections.Generic;
     using System.ServiceModel;
 
-    public class KpsIslemleriCI
+    public partial class KpsIslemleriCI
     {
         /// <summary>
         /// Queries compound family records for one or more identity numbers. The log entry is

@@ -1,7 +1,6 @@
 using Kent.Common;
 using System;
 using BelmeRo.WS.CIslem;
-using BelmeRo.Lib.IslemTuru;
 using BelmeRo.WS.Vt;
 
 namespace ElbeDor.WS.CIslem
@@ -55,7 +54,7 @@ namespace ElbeDor.WS.CIslem
                 new BelmeRo.WS.Vt.KentIdReturn();
                 // The same user id and date fill both the first-record and last-record columns,
                 // and the link number goes to both LINKNO and LINKID.
-                VtIslem.VtDorlezaId("DORLEZALOG.SERVISKPSLOG", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.YENI, null,
+                VtIslem.VtDorlezaId("DORLEZALOG.SERVISKPSLOG", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null,
                     new System.Collections.Generic.List<KentColumn>()
                     {
                         new KentColumn(){ColAd = "KULLANICIID", ColValue = kid},

@@ -1,6 +1,5 @@
 using BelmeRo.Lib.CIstek;
 using Kent.Common;
-using Kent.CustomConfigSection;
 using System;
 using System.Collections.Concurrent;
 using System.Net.Security;

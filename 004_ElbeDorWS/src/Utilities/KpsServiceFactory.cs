@@ -5,6 +5,10 @@ using System.IdentityModel.Tokens;
 using System.Net;
 using System.ServiceModel;
 using System.ServiceModel.Security;
+// .NET 4.5 added classes of these names to System.ServiceModel.Security; this code signs in
+// through the WIF 3.5 ones.
+using WSTrustChannel = Microsoft.IdentityModel.Protocols.WSTrust.WSTrustChannel;
+using WSTrustChannelFactory = Microsoft.IdentityModel.Protocols.WSTrust.WSTrustChannelFactory;
 
 namespace ElbeDor.WS.Utilities
 {

@@ -7,7 +7,7 @@ using Kent.Common;
 namespace Ebys.Lib.CLib
 {
     /// <summary>
-    /// One file of a document (BELSOFTDOC.EBYSDOSYALAR); ICERIK and IMZAICERIK are written as :p binds.
+    /// One file of a document (DORLEZADOC.EBYSDOSYALAR); ICERIK and IMZAICERIK are written as :p binds.
     /// BelgeTur, Ocr and EvrakBilgisi travel with the file but are not columns of it.
     /// </summary>
     [Serializable]
@@ -124,7 +124,7 @@ namespace Ebys.Lib.CLib
 
         public string GetUpdate()
         {
-            return "Update BELSOFTDOC.EBYSDOSYALAR SET " + SqlVtIslem.GetUpdate(_degisenObje) + " Where ID = " + ObjeDonustur.KentLong(_id);
+            return "Update DORLEZADOC.EBYSDOSYALAR SET " + SqlVtIslem.GetUpdate(_degisenObje) + " Where ID = " + ObjeDonustur.KentLong(_id);
         }
     }
 }

@@ -486,6 +486,10 @@ namespace Ebys.Lib.CLib
 		public int aramaTuru = 0; //0 -kod arama,1 - Ad arama
 		public string aramaAdi = "";
 		public long aramaYil = 0;
+		public long aramaEvrakID = 0;
+		public long aramaBirimHavaleID = 0;
+		public long aramaBirimID = 0;
+		public long aramaArsivKonumID = 0;
 		//---------------------------------
 		public System.Data.DataSet grid = new System.Data.DataSet();
 		public System.Data.DataSet gridListe = new System.Data.DataSet();

@@ -20,6 +20,8 @@ namespace Ebys.Lib.CLib
         public Int64 aramaKodu = 0;
         public string aramaAdi = "";
         public Int64 aramaYil = 0;
+        public Int64 aramaEvrakID = 0;
+        public Int64 aramaBirimHavaleID = 0;
 
         public ServisIstek ServisKontrol = new ServisIstek();
         public System.Data.DataSet grid = new System.Data.DataSet();

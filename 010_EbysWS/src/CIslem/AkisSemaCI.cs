@@ -1,5 +1,4 @@
 using Ebys.Lib.CInterface;
-using Ebys.Lib.Entities;
 
 using BelmeRo.Lib.Vt;
 

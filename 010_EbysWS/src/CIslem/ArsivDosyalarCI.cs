@@ -9,7 +9,6 @@ namespace Ebys.WS.CIslem
     using Ebys.WS;
     using Ebys.WS.CIslem;
     using BelmeRo.WS.Vt;
-    using BelmeRo.Lib.CDbIslem;
     using BelmeRo.Lib.CIstek;
     using System.Collections.Generic;
     using Ebys.Lib.CInterface;
@@ -27,7 +26,7 @@ namespace Ebys.WS.CIslem
             DataSet ds = new DataSet();
             string sqlComm = "";
             sqlComm = @"SELECT  A.*,DECODE(A.USTYAZI_EK_MI,1,'ÜstYazı',2,'Ek',3,'Orjinal') AS USTYAZIEKMI,'1' AS TUMSEC,E.SAYI,E.EVRAKTIPI,E.EBYSBIRIMID,E.ICERIK AS BELGEICERIGI 
-            FROM BELSOFTDOC.EBYSDOSYALAR A,EBYSEVRAK E
+            FROM DORLEZADOC.EBYSDOSYALAR A,EBYSEVRAK E
             WHERE A.BELGEID=E.ID  AND  A.ID>0 AND NVL(A.ILGI,0)=0";
 
             // paramIptaliGetir > 0 lists only cancelled files, and the USTYAZI filter is ignored
@@ -99,7 +98,7 @@ namespace Ebys.WS.CIslem
             // second part appends physical attachments (TIP 2), which have no content.
             sqlComm = @"SELECT * FROM (SELECT '1' AS TUMSEC,'0' AS SEC,A.ID,A.BELGEID,A.ACIKLAMA,A.UZANTI,1 AS TIP,A.ICERIK,A.IMZAICERIK,A.USTYAZI,A.DOSYAADI,
             A.ARSIVPATH,DECODE(A.USTYAZI_EK_MI,1,'ÜstYazı',2,'Ek',3,'Orjinal') AS USTYAZIEKMI,A.BELGEGUID,E.SAYI,E.EVRAKTIPI,E.EBYSBIRIMID,A.EBYSEVRAKTURID
-            FROM BELSOFTDOC.EBYSDOSYALAR A,EBYSEVRAK E
+            FROM DORLEZADOC.EBYSDOSYALAR A,EBYSEVRAK E
             WHERE A.BELGEID=E.ID  AND  A.ID>0  AND NVL(A.ILGI,0)=0 AND A.BELGEID=" + SqlVtIslem.SqlKolonEkle(paramBelgeID);
             if (paramustYaziBilgiGetirme == 1) { sqlComm += " AND A.USTYAZI!=1"; }
             if (paramustYaziBilgiGetirme == 2) { sqlComm += " AND A.USTYAZI=1"; }
@@ -167,7 +166,7 @@ namespace Ebys.WS.CIslem
             // folder root so the caller can build the file paths itself.
             sqlComm = @"SELECT * FROM (SELECT '1' AS TUMSEC,'0' AS SEC,A.ID,A.BELGEID,A.ACIKLAMA,A.UZANTI,1 AS TIP,NULL AS ICERIK,A.IMZAICERIK,A.USTYAZI,A.DOSYAADI,
             A.ARSIVPATH,DECODE(A.USTYAZI_EK_MI,1,'ÜstYazı',2,'Ek',3,'Orjinal') AS USTYAZIEKMI,A.BELGEGUID,E.SAYI,E.EVRAKTIPI,E.EBYSBIRIMID,A.EBYSEVRAKTURID
-            FROM BELSOFTDOC.EBYSDOSYALAR A,EBYSEVRAK E
+            FROM DORLEZADOC.EBYSDOSYALAR A,EBYSEVRAK E
             WHERE A.BELGEID=E.ID  AND  A.ID>0  AND NVL(A.ILGI,0)=0 AND A.BELGEID=" + SqlVtIslem.SqlKolonEkle(paramBelgeID);
             if (paramustYaziBilgiGetirme == 1) { sqlComm += " AND A.USTYAZI!=1"; }
             if (paramustYaziBilgiGetirme == 2) { sqlComm += " AND A.USTYAZI=1"; }
@@ -211,7 +210,7 @@ namespace Ebys.WS.CIslem
             string sqlComm = "";
             sqlComm = @"SELECT * FROM (SELECT '1' AS TUMSEC,'0' AS SEC,A.ID,A.BELGEID,A.ACIKLAMA,A.UZANTI,1 AS TIP,A.ICERIK,A.IMZAICERIK,A.USTYAZI,A.DOSYAADI,
             A.ARSIVPATH,DECODE(A.USTYAZI_EK_MI,1,'ÜstYazı',2,'Ek',3,'Orjinal') AS USTYAZIEKMI,A.BELGEGUID,E.SAYI,E.EVRAKTIPI,E.EBYSBIRIMID,A.EBYSEVRAKTURID
-            FROM BELSOFTDOC.EBYSDOSYALAR A,EBYSEVRAK E
+            FROM DORLEZADOC.EBYSDOSYALAR A,EBYSEVRAK E
             WHERE A.BELGEID=E.ID  AND  A.ID>0  AND NVL(A.ILGI,0)=0 AND A.ID=" + SqlVtIslem.SqlKolonEkle(paramID);
             sqlComm += " ) A";
 
@@ -243,7 +242,7 @@ namespace Ebys.WS.CIslem
             DataSet ds = new DataSet();
             string sqlComm = "";
             sqlComm = @"SELECT A.*,DECODE(A.USTYAZI_EK_MI,1,'ÜstYazı',2,'Ek',3,'Orjinal') AS USTYAZIEKMI 
-            FROM BELSOFTDOC.EBYSDOSYALAR A 
+            FROM DORLEZADOC.EBYSDOSYALAR A 
             WHERE A.ID>0 AND NVL(A.IPTAL,0)=0";
             sqlComm += " AND A.BELGEID=" + SqlVtIslem.SqlKolonEkle(paramBelgeID);
             sqlComm += " AND A.TABLO=" + SqlVtIslem.SqlKolonEkle(paramTabloAdi);
@@ -263,7 +262,7 @@ namespace Ebys.WS.CIslem
             ArsivDosyalarBean entity = new ArsivDosyalarBean();
             string sqlComm = "";
             sqlComm = @"SELECT * 
-            FROM BELSOFTDOC.EBYSDOSYALAR  
+            FROM DORLEZADOC.EBYSDOSYALAR  
             WHERE ID>0 AND ID= " + SqlVtIslem.SqlKolonEkle(id);
 
             DataTable dt = null;
@@ -299,10 +298,10 @@ namespace Ebys.WS.CIslem
                         string dosyaSorgusu = "";
                         if (entity.BelgeTur == 7)
                         {
-                            dosyaSorgusu = @"SELECT (SELECT ARSIVDOSYAKAYITKONUMU FROM EBYSPARAMETRE)||ARSIVPATH FROM BELSOFTDOC.EBYSDOSYALAR WHERE ID=" + SqlVtIslem.SqlKolonEkle(id);
+                            dosyaSorgusu = @"SELECT (SELECT ARSIVDOSYAKAYITKONUMU FROM EBYSPARAMETRE)||ARSIVPATH FROM DORLEZADOC.EBYSDOSYALAR WHERE ID=" + SqlVtIslem.SqlKolonEkle(id);
                         }
                         else
-                            dosyaSorgusu = @"SELECT (SELECT DOSYAKAYITKONUMU FROM EBYSPARAMETRE)||ARSIVPATH FROM BELSOFTDOC.EBYSDOSYALAR WHERE ID=" + SqlVtIslem.SqlKolonEkle(id);
+                            dosyaSorgusu = @"SELECT (SELECT DOSYAKAYITKONUMU FROM EBYSPARAMETRE)||ARSIVPATH FROM DORLEZADOC.EBYSDOSYALAR WHERE ID=" + SqlVtIslem.SqlKolonEkle(id);
 
                         DataTable ArsivDosyaPathDtA = VtIslem.ExecuteReader(dosyaSorgusu);
                         if (ArsivDosyaPathDtA.Rows.Count > 0)
@@ -356,7 +355,7 @@ namespace Ebys.WS.CIslem
             ArsivDosyalarBean entity = new ArsivDosyalarBean();
             string sqlComm = "";
             sqlComm = @"SELECT ID,BELGEID,ACIKLAMA,UZANTI 
-            FROM BELSOFTDOC.EBYSDOSYALAR  
+            FROM DORLEZADOC.EBYSDOSYALAR  
             WHERE ID>0 AND ID= " + SqlVtIslem.SqlKolonEkle(id);
 
             DataTable dt = null;
@@ -387,7 +386,7 @@ namespace Ebys.WS.CIslem
             ArsivDosyalarBean entity = new ArsivDosyalarBean();
             string sqlComm = "";
             sqlComm = @"SELECT * 
-            FROM BELSOFTDOC.EBYSDOSYALAR  
+            FROM DORLEZADOC.EBYSDOSYALAR  
             WHERE ID>0 AND USTYAZI=1 AND
             NVL(IPTAL,0)!=1 AND  
             BELGEID= " + SqlVtIslem.SqlKolonEkle(belgeId);
@@ -436,7 +435,7 @@ namespace Ebys.WS.CIslem
             ArsivDosyalarBean entity = new ArsivDosyalarBean();
             string sqlComm = "";
             sqlComm = @"SELECT * 
-            FROM BELSOFTDOC.EBYSDOSYALAR 
+            FROM DORLEZADOC.EBYSDOSYALAR 
             WHERE ID>0 AND 
             KODU>0 AND 
             KODU= " + SqlVtIslem.SqlKolonEkle(kodu);
@@ -459,7 +458,7 @@ namespace Ebys.WS.CIslem
             ArsivDosyalarBean entity = new ArsivDosyalarBean();
             string sqlComm = "";
             sqlComm = @"SELECT * 
-            FROM BELSOFTDOC.EBYSDOSYALAR 
+            FROM DORLEZADOC.EBYSDOSYALAR 
             WHERE ID>0 AND 
             USTYAZI=1 AND 
             NVL(IPTAL,0)!=1 AND 
@@ -487,7 +486,7 @@ namespace Ebys.WS.CIslem
             string sqlComm = "";
             if (paramIslemTuru == "SONKOD")
                 sqlComm = @"Select MAX(KODU) AS KODU 
-                FROM BELSOFTDOC.EBYSDOSYALAR 
+                FROM DORLEZADOC.EBYSDOSYALAR 
                 WHERE ID > 0 AND
                 KODU > 0 ";
 
@@ -526,7 +525,7 @@ namespace Ebys.WS.CIslem
             if (!entity.KayitVarmi && ObjeDonustur.KentLong(entity.Id) == 0)
             {
                 KentIdReturn returnkey = new KentIdReturn();
-                returnkey = VtIslem.VtBelsoftId("BELSOFTDOC.EBYSDOSYALAR", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.PkVarsaGetirYoksaUret, null, new List<KentColumn>
+                returnkey = VtIslem.VtDorlezaId("DORLEZADOC.EBYSDOSYALAR", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, new List<KentColumn>
                 {
                     new KentColumn { ColAd = "BELGEGUID", ColValue = System.Guid.NewGuid().ToString().Replace("-", "") },
                     new KentColumn { ColAd = "TABLO", ColValue =entity.Toblo },
@@ -596,7 +595,7 @@ namespace Ebys.WS.CIslem
             if (!entity.KayitVarmi && ObjeDonustur.KentLong(entity.Id) == 0)
             {
                 KentIdReturn returnkey = new KentIdReturn();
-                returnkey = VtIslem.VtBelsoftId("BELSOFTDOC.EBYSDOSYALAR", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.PkVarsaGetirYoksaUret, null, new List<KentColumn>
+                returnkey = VtIslem.VtDorlezaId("DORLEZADOC.EBYSDOSYALAR", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, new List<KentColumn>
                 {
                     new KentColumn { ColAd = "BELGEGUID", ColValue = System.Guid.NewGuid().ToString().Replace("-", "") },
                     new KentColumn { ColAd = "TABLO", ColValue =entity.Toblo },
@@ -673,7 +672,7 @@ namespace Ebys.WS.CIslem
             if (arsivId > 0)
             {
                 // Only the main letter row (USTYAZI 1) can be marked; other ids update nothing.
-                sqlComm = "UPDATE BELSOFTDOC.EBYSDOSYALAR SET IMZAARSIVSONUC='Başarılı'";
+                sqlComm = "UPDATE DORLEZADOC.EBYSDOSYALAR SET IMZAARSIVSONUC='Başarılı'";
                 sqlComm += " WHERE USTYAZI=1 AND ID=" + arsivId.ToString();
                 baglan.CmdIslem.CommandText = sqlComm;
                 baglan.CmdIslem.ExecuteNonQuery();
@@ -696,7 +695,7 @@ namespace Ebys.WS.CIslem
                 string updateSql = "";
                 if (TabloId > 0)
                 {
-                    updateSql = "UPDATE BELSOFTDOC.EBYSDOSYALAR SET ICERIK =:BlobParameter";
+                    updateSql = "UPDATE DORLEZADOC.EBYSDOSYALAR SET ICERIK =:BlobParameter";
                     updateSql += " WHERE ID=" + TabloId.ToString();
                 }
                 OracleParameter prmBinary = new OracleParameter();
@@ -728,7 +727,7 @@ namespace Ebys.WS.CIslem
             string updateSql = "";
             if (paramDefter.Id > 0)
             {
-                updateSql = "UPDATE BELSOFTDOC.EBYSDOSYALAR SET IMZAICERIK =:BlobParameter";
+                updateSql = "UPDATE DORLEZADOC.EBYSDOSYALAR SET IMZAICERIK =:BlobParameter";
                 if (updateTur == 0) { updateSql += ",IMZAARSIVSONUC=NULL"; }
                 if (updateTur == 1) { updateSql += ",IMZAARSIVSONUC='Başarılı'"; }
                 updateSql += " WHERE ID=" + paramDefter.Id.ToString();
@@ -755,10 +754,10 @@ namespace Ebys.WS.CIslem
         public static DataSet DosyaDoldur(long paramBelgeID)
         {
             DataSet ds = new DataSet();
-            string sqlComm = "select ID,UZANTI,ICERIK from BELSOFTDOC.EBYSDOSYALAR WHERE  NVL(LENGTH(IMZAICERIK),0)=0 AND BELGEID=" + SqlVtIslem.SqlKolonEkle(paramBelgeID);
+            string sqlComm = "select ID,UZANTI,ICERIK from DORLEZADOC.EBYSDOSYALAR WHERE  NVL(LENGTH(IMZAICERIK),0)=0 AND BELGEID=" + SqlVtIslem.SqlKolonEkle(paramBelgeID);
             sqlComm += " AND TABLO='EBYSEVRAK'";
             sqlComm += " UNION ALL";
-            sqlComm += " select ID,UZANTI,IMZAICERIK AS ICERIK from BELSOFTDOC.EBYSDOSYALAR WHERE  NVL(LENGTH(IMZAICERIK),0)>0 AND BELGEID=" + SqlVtIslem.SqlKolonEkle(paramBelgeID);
+            sqlComm += " select ID,UZANTI,IMZAICERIK AS ICERIK from DORLEZADOC.EBYSDOSYALAR WHERE  NVL(LENGTH(IMZAICERIK),0)>0 AND BELGEID=" + SqlVtIslem.SqlKolonEkle(paramBelgeID);
             sqlComm += " AND TABLO='EBYSEVRAK'";
             DataTable dtA = new DataTable("EBYSDOSYALAR");
             dtA = VtIslem.ExecuteReader(sqlComm);
@@ -779,7 +778,7 @@ namespace Ebys.WS.CIslem
 
                 // The full path is read before the row is deleted, because the path cannot be
                 // found once the row is gone.
-                string sqlCommArsivDosyaPath = @"SELECT (SELECT DOSYAKAYITKONUMU FROM EBYSPARAMETRE)||ARSIVPATH FROM BELSOFTDOC.EBYSDOSYALAR WHERE ID=" + SqlVtIslem.SqlKolonEkle(paramDefter.Id);
+                string sqlCommArsivDosyaPath = @"SELECT (SELECT DOSYAKAYITKONUMU FROM EBYSPARAMETRE)||ARSIVPATH FROM DORLEZADOC.EBYSDOSYALAR WHERE ID=" + SqlVtIslem.SqlKolonEkle(paramDefter.Id);
                 DataTable ArsivDosyaPathDtA = VtIslem.ExecuteReader(sqlCommArsivDosyaPath);
 
                 VtBaglan baglan = new VtBaglan();
@@ -788,12 +787,12 @@ namespace Ebys.WS.CIslem
                 {
                     // The cancellation is logged (action 2) before the DELETE runs.
                     EbysLogCI.Kayit(2, 1000, paramDefter.Id, "EBYSDOSYALAR", paramIstek.KentNesneId, paramIstek.IpNo, paramIstek.MacId, "Arşiv", paramIstek.KullaniciId, paramIstek.LinkNo);
-                    sqlComm = @"DELETE FROM BELSOFTDOC.EBYSDOSYALAR WHERE ID=" + SqlVtIslem.SqlKolonEkle(paramDefter.Id);
+                    sqlComm = @"DELETE FROM DORLEZADOC.EBYSDOSYALAR WHERE ID=" + SqlVtIslem.SqlKolonEkle(paramDefter.Id);
                     baglan.CmdIslem.CommandText = sqlComm;
                     baglan.CmdIslem.ExecuteNonQuery();
 
                     string silOcr = "";
-                    silOcr = @"DELETE FROM BELSOFTDOC.EBYSOCR WHERE EBYSDOSYALARID=" + SqlVtIslem.SqlKolonEkle(paramDefter.Id);
+                    silOcr = @"DELETE FROM DORLEZADOC.EBYSOCR WHERE EBYSDOSYALARID=" + SqlVtIslem.SqlKolonEkle(paramDefter.Id);
 
                     VtIslem.ExecuteNonQuery(silOcr);
                 }
@@ -833,13 +832,13 @@ namespace Ebys.WS.CIslem
 
             string sqlComm = "";
             if (paramIslemTuru == "KAYITILK")
-                sqlComm = @"Select MIN(KODU) AS KODU FROM BELSOFTDOC.EBYSDOSYALAR WHERE ID > 0 AND KODU > 0 ";
+                sqlComm = @"Select MIN(KODU) AS KODU FROM DORLEZADOC.EBYSDOSYALAR WHERE ID > 0 AND KODU > 0 ";
             if (paramIslemTuru == "KAYITONCEKI")
-                sqlComm = @"Select MAX(KODU) AS KODU FROM BELSOFTDOC.EBYSDOSYALAR WHERE ID > 0 AND KODU < " + SqlVtIslem.SqlKolonEkle(paramKodu);
+                sqlComm = @"Select MAX(KODU) AS KODU FROM DORLEZADOC.EBYSDOSYALAR WHERE ID > 0 AND KODU < " + SqlVtIslem.SqlKolonEkle(paramKodu);
             if (paramIslemTuru == "KAYITSONRAKI")
-                sqlComm = @"Select MIN(KODU) AS KODU FROM BELSOFTDOC.EBYSDOSYALAR WHERE ID > 0 AND KODU > " + SqlVtIslem.SqlKolonEkle(paramKodu);
+                sqlComm = @"Select MIN(KODU) AS KODU FROM DORLEZADOC.EBYSDOSYALAR WHERE ID > 0 AND KODU > " + SqlVtIslem.SqlKolonEkle(paramKodu);
             if (paramIslemTuru == "KAYITSON")
-                sqlComm = @"Select MAX(KODU) AS KODU FROM BELSOFTDOC.EBYSDOSYALAR WHERE ID > 0 AND KODU > 0 ";
+                sqlComm = @"Select MAX(KODU) AS KODU FROM DORLEZADOC.EBYSDOSYALAR WHERE ID > 0 AND KODU > 0 ";
 
             baglan.CmdIslem.CommandText = sqlComm;
             OracleDataReader dr = baglan.CmdIslem.ExecuteReader();
@@ -977,7 +976,7 @@ namespace Ebys.WS.CIslem
 
                                             string PdtPath = ARSIVPATH + "\\" + PdtAdi;
 
-                                            string updatePath = "UPDATE  BELSOFTDOC.EBYSDOSYALAR SET ARSIVPATH=" + SqlVtIslem.SqlKolonEkle(PdtPath);
+                                            string updatePath = "UPDATE  DORLEZADOC.EBYSDOSYALAR SET ARSIVPATH=" + SqlVtIslem.SqlKolonEkle(PdtPath);
                                             updatePath += " WHERE ID>0 AND ID=" + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(dtFileInfo.Rows[i]["ID"]));
                                             VtIslem.ExecuteNonQuery(updatePath);
                                         }
@@ -1090,7 +1089,7 @@ namespace Ebys.WS.CIslem
                             // Once a document is numbered its blobs are cleared here, and the
                             // files written above become the only copy. Readers branch on SAYI > 0
                             // and then load content from disk through ARSIVPATH.
-                            string updateData = "UPDATE  BELSOFTDOC.EBYSDOSYALAR SET ICERIK=NULL WHERE ID>0 AND BELGEID=" + SqlVtIslem.SqlKolonEkle(EbysEvrakBilgi.Id);
+                            string updateData = "UPDATE  DORLEZADOC.EBYSDOSYALAR SET ICERIK=NULL WHERE ID>0 AND BELGEID=" + SqlVtIslem.SqlKolonEkle(EbysEvrakBilgi.Id);
                             VtIslem.ExecuteNonQuery(updateData);
                         }
                     }
@@ -1148,7 +1147,7 @@ namespace Ebys.WS.CIslem
         {
             // Cancelled and uncancelled rows are both returned, in ID order, so file numbering
             // follows the order of insertion.
-            string sqlComm = "SELECT  * FROM  BELSOFTDOC.EBYSDOSYALAR  WHERE ID>0 AND BELGEID=" + SqlVtIslem.SqlKolonEkle(paramBelgeID);
+            string sqlComm = "SELECT  * FROM  DORLEZADOC.EBYSDOSYALAR  WHERE ID>0 AND BELGEID=" + SqlVtIslem.SqlKolonEkle(paramBelgeID);
             sqlComm += "ORDER BY ID";
             DataTable dtA = new DataTable("EBYSDOSYALAR");
             dtA = VtIslem.ExecuteReader(sqlComm);

@@ -263,7 +263,7 @@ namespace Ebys.WS.CIslem
             if (!Bilgi.KayitVarmi && ObjeDonustur.KentLong(Bilgi.Id) == 0)
             {
                 KentIdReturn Dly = new KentIdReturn();
-                Dly = VtIslem.VtDorlezaId("DORLEZADOC.EBYSDJADOSYALAR", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.InsertOrInsertedReturn, null, new List<KentColumn>{
+                Dly = VtIslem.VtDorlezaId("DORLEZADOC.EBYSDJADOSYALAR", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, new List<KentColumn>{
                      new KentColumn(){ColAd="BELGEGUID" , ColValue= System.Guid.NewGuid().ToString().Replace("-", "") },
                     new KentColumn(){ColAd="TABLO" , ColValue=Bilgi.Toblo},
                     new KentColumn(){ColAd="BELGEID" , ColValue=Bilgi.BelgeId},

@@ -4,9 +4,7 @@ using System.Data;
 using Oracle.DataAccess.Client;
 using BelmeRo.Lib.CIstek;
 using Kent.Common;
-using BelmeRo.Lib.Guvenlik;
 using BelmeRo.Lib.Vt;
-using Ebys.Lib.DefterBean;
 using BelmeRo.WS.Vt;
 using Ebys.Lib.CLib;
 
@@ -206,7 +204,7 @@ namespace Ebys.WS.CIslem
                 // The counter call creates the row with a new ID, checks KODU as the unique column
                 // and fills the first- and last-record stamps. Id and Kodu are then taken from its
                 // result, so the update below writes the remaining fields onto the new row.
-                kIdR = VtIslem.VtBelsoftId("EBYSARSIVFORMAT", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IsDegistir,
+                kIdR = VtIslem.VtDorlezaId("EBYSARSIVFORMAT", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                                new List<KentColumn>()
                                 {
                                     new KentColumn() { ColAd = "KODU",ColValue = oku.Kodu }

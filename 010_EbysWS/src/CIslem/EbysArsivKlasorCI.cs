@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Oracle.DataAccess.Client;
 using Ebys.Lib.CLib;
 using BelmeRo.Lib.Vt;
-using Ebys.Lib.Enum;
 using Kent.Common;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.CIstek;
@@ -196,7 +195,7 @@ namespace Ebys.WS.CIslem
                 // The first list holds the key-like columns and the second holds the data and
                 // audit columns. Both use the request's user and system date as the first and last
                 // writer.
-                _idReturn = VtIslem.VtBelsoftId("EBYSARSIVKLASOR", new KentColumn { ColAd = "ID", ColValue = _militId }, KentIdIslemTuru.Insert, new List<KentColumn> { new KentColumn { ColAd = "PARENTID", ColValue = _gelenBean.ParetnId }, new KentColumn { ColAd = "EBYSBIRIMID", ColValue = _gelenBean.EbysBirimId }, new KentColumn { ColAd ="EBYSARSIVID", ColValue = _gelenBean.EbysArsivId }, new KentColumn { ColAd = "TIP", ColValue = _gelenBean.Tip } }, new List<KentColumn> { new KentColumn { ColAd ="ADI", ColValue = _gelenBean.Adi }, new KentColumn { ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId }, new KentColumn { ColAd = "ILKKAYITTARIHI", ColValue = paramIstek.SistemTarih }, new KentColumn { ColAd = "SONKAYITKULLANICIID", ColValue = paramIstek.KullaniciId }, new KentColumn { ColAd = "SONKAYITTARIHI", ColValue = paramIstek.SistemTarih } });
+                _idReturn = VtIslem.VtDorlezaId("EBYSARSIVKLASOR", new KentColumn { ColAd = "ID", ColValue = _militId }, KentIdIslemTuru.IdSabitKeyYok, new List<KentColumn> { new KentColumn { ColAd = "PARENTID", ColValue = _gelenBean.ParetnId }, new KentColumn { ColAd = "EBYSBIRIMID", ColValue = _gelenBean.EbysBirimId }, new KentColumn { ColAd ="EBYSARSIVID", ColValue = _gelenBean.EbysArsivId }, new KentColumn { ColAd = "TIP", ColValue = _gelenBean.Tip } }, new List<KentColumn> { new KentColumn { ColAd ="ADI", ColValue = _gelenBean.Adi }, new KentColumn { ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId }, new KentColumn { ColAd = "ILKKAYITTARIHI", ColValue = paramIstek.SistemTarih }, new KentColumn { ColAd = "SONKAYITKULLANICIID", ColValue = paramIstek.KullaniciId }, new KentColumn { ColAd = "SONKAYITTARIHI", ColValue = paramIstek.SistemTarih } });
                 _gelenBean.SetDegisenler(_gelenBean.Id = _idReturn.PkValue);
 
                 //Log Kayýt

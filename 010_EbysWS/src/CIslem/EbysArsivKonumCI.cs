@@ -232,7 +232,7 @@ namespace Ebys.WS.CIslem
                 if (id == 1) id = 100;
                 var deger = new KentIdReturn();
                 deger = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("EBYSARSIVKONUM", new KentColumn { ColAd = "ID", ColValue = id },
-                    KentIdIslemTuru.Yeni,
+                    KentIdIslemTuru.IdSabitKeyYok,
                     new List<KentColumn>
                     {
                         new KentColumn{ColAd="PARENTID",ColValue=defter.ParetnId},

@@ -2,20 +2,12 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using Oracle.DataAccess.Client;
-using BelmeRo.WS.Objeler;
-using BelmeRo.Lib.Cekirdek;
 using BelmeRo.Lib.CIstek;
-using BelmeRo.Lib.Enum;
-using BelmeRo.Lib.Oran;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
 
 using Kent.Common;
 
-using Ebys.Lib.Arac;
-using Ebys.WS.Instance;
-using Ebys.Lib.EbysEnum;
-using Ebys.Lib.BelgeNo;
 using Ebys.Lib.CLib;
 
 
@@ -52,7 +44,7 @@ namespace Ebys.WS.CIslem
             if (gdbEbysArsivOCRBean.Id.KentLong() == 0)
             {
                 KentIdReturn uit = new KentIdReturn();
-                uit = VtIslem.VtBelsoftId("BELSOFTDOC.EBYSOCR", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.insert, null,
+                uit = VtIslem.VtDorlezaId("DORLEZADOC.EBYSOCR", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null,
                 new List<KentColumn>{
 					new KentColumn{ ColAd = "EBYSDOSYALARID", ColValue = gdbEbysArsivOCRBean.EbysDosylarID },
 					new KentColumn{ ColAd = "EBYSEVRAKID", ColValue = gdbEbysArsivOCRBean.EbysEvrakID },
@@ -101,9 +93,9 @@ namespace Ebys.WS.CIslem
                 try
                 {
                     // The log entry is written before the delete, while the row still exists.
-                    EbysLogCI.Kayit(2, 800, paramDefter.Id, "BELSOFTDOC.EBYSOCR", paramIstek.KentNesneId, paramIstek.IpNo, paramIstek.MacId, "Ünvan Tanımlama", paramIstek.KullaniciId, (long)paramIstek.LinkNo);
+                    EbysLogCI.Kayit(2, 800, paramDefter.Id, "DORLEZADOC.EBYSOCR", paramIstek.KentNesneId, paramIstek.IpNo, paramIstek.MacId, "Ünvan Tanımlama", paramIstek.KullaniciId, (long)paramIstek.LinkNo);
 
-                    sSqlStr = "DELETE FROM BELSOFTDOC.EBYSOCR WHERE ID= " + paramDefter.Id.SqlKolonEkle();
+                    sSqlStr = "DELETE FROM DORLEZADOC.EBYSOCR WHERE ID= " + paramDefter.Id.SqlKolonEkle();
                     modelBaglan.CmdIslem.CommandText = sSqlStr;
                     modelBaglan.CmdIslem.ExecuteNonQuery();
                 }

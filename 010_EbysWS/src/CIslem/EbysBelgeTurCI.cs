@@ -275,7 +275,7 @@ namespace Ebys.WS.CIslem
 			{
 				string dorlezaMenuId = "10000" + DateTime.Now.Millisecond;
 				KentIdReturn tmpKentIdReturn = new KentIdReturn();
-				tmpKentIdReturn = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("EBYSBELGETUR", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.EnBuyukDegerSon,
+				tmpKentIdReturn = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("EBYSBELGETUR", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
 				new System.Collections.Generic.List<KentColumn>()
 				{
 					new KentColumn { ColAd = "TUR", ColValue = defterBean.Tur },

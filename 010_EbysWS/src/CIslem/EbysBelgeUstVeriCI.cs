@@ -5,8 +5,6 @@ using BelmeRo.Lib.Vt;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
 using Ebys.Lib.CLib;
-using BelmeRo.Lib.Message;
-using BelmeRo.Lib.CXml;
 using Kent.Common;
 using Oracle.DataAccess.Client;
 
@@ -148,7 +146,7 @@ namespace Ebys.WS.CIslem
             if (!defter.KayitVarmi && ObjeDonustur.KentLong(defter.Id) == 0)
             {
                 KentIdReturn gtbI = new KentIdReturn();
-                gtbI = VtIslem.VtDorlezaId("EBYSBELGEUSTVERI", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Siradaki, null, new System.Collections.Generic.List<KentColumn>
+                gtbI = VtIslem.VtDorlezaId("EBYSBELGEUSTVERI", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, new System.Collections.Generic.List<KentColumn>
                 {
 
                     new KentColumn { ColAd = "TIP", ColValue =1},

@@ -97,9 +97,9 @@ namespace Ebys.WS.CIslem
             if (!BNesne.KayitVarmi && BNesne.Id.KentLong() == 0)
             {
                 KentIdReturn PkObj = new KentIdReturn();
-                // A new row gets its key as a MaxId value; the required columns are written in the
+                // A new row gets its key as MAX(ID)+1 (IdArttirKeyYok); the required columns are written in the
                 // same step so the UPDATE below has a row to hit.
-                PkObj = VtIslem.VtDorlezaId("EBYSBIRIMARSIV", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.MaxId, null, new List<KentColumn>() {
+                PkObj = VtIslem.VtDorlezaId("EBYSBIRIMARSIV", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, new List<KentColumn>() {
                 new KentColumn(){ColAd="EBYSBIRIMID",ColValue=BNesne.EbysBirimId},
                 new KentColumn(){ColAd="EBYSARSIVID",ColValue=BNesne.EbysArsivId},
                 new KentColumn(){ColAd="ILKKAYITKULLANICIID",ColValue=paramIstek.KullaniciId},

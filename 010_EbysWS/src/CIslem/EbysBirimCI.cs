@@ -1,5 +1,4 @@
 using BelmeRo.Lib.CLib;
-using BelmeRo.Lib.CStatik;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
@@ -353,7 +352,7 @@ namespace Ebys.WS.CIslem
             {
                 KentIdReturn IdBilgisi = new KentIdReturn();
                 IdBilgisi = VtIslem.VtDorlezaId(
-                "EBYSBIRIM", new KentColumn { ColAd = "ID", ColValue = V_Onceki_Defter.Id }, KentIdIslemTuru.Getir, null,
+                "EBYSBIRIM", new KentColumn { ColAd = "ID", ColValue = V_Onceki_Defter.Id }, KentIdIslemTuru.IdArttirKeyYok, null,
                     new List<KentColumn>
                     {
                             new KentColumn{ ColAd = "DETSISNO", ColValue = V_Onceki_Defter.Detsisno},
@@ -429,7 +428,7 @@ namespace Ebys.WS.CIslem
             {
                 KentIdReturn IdBilgisi = new KentIdReturn();
                 IdBilgisi = VtIslem.VtDorlezaId(
-                "EBYSBIRIM", new KentColumn { ColAd = "ID", ColValue = V_Onceki_Defter.Detsisno }, KentIdIslemTuru.Getir, null,
+                "EBYSBIRIM", new KentColumn { ColAd = "ID", ColValue = V_Onceki_Defter.Detsisno }, KentIdIslemTuru.IdArttirKeyYok, null,
                     new List<KentColumn>
                     {
                             new KentColumn{ ColAd = "DETSISNO", ColValue = V_Onceki_Defter.Detsisno},
@@ -497,7 +496,7 @@ namespace Ebys.WS.CIslem
             {
                 KentIdReturn IdBilgisi = new KentIdReturn();
                 IdBilgisi = VtIslem.VtDorlezaId(
-                "EBYSBIRIMILETISIM", new KentColumn { ColAd = "ID", ColValue = V_Onceki_Defter.Id }, KentIdIslemTuru.Getir, null,
+                "EBYSBIRIMILETISIM", new KentColumn { ColAd = "ID", ColValue = V_Onceki_Defter.Id }, KentIdIslemTuru.IdArttirKeyYok, null,
                     new List<KentColumn>
                     {
                             new KentColumn{ ColAd = "DETSISNO", ColValue = V_Onceki_Defter.Detsisno},

@@ -223,7 +223,7 @@ namespace Ebys.WS.CIslem
                 KentIdReturn kentEntityReturn = new KentIdReturn();
                 // The first list passes the unit and code of the new grant; the second passes the
                 // audit columns set on creation.
-                kentEntityReturn = VtIslem.VtDorlezaId("EBYSBIRIMSDPYETKI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.KesinId
+                kentEntityReturn = VtIslem.VtDorlezaId("EBYSBIRIMSDPYETKI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeySabit
                     , new List<KentColumn>()
                 {
                     new KentColumn { ColAd = "EBYSBIRIMID", ColValue=objDefterTip.EbysBirimId},
@@ -343,7 +343,7 @@ namespace Ebys.WS.CIslem
             if (objDefterTip.KayitVarmi == false && ObjeDonustur.KentLong(objDefterTip.Id) == 0)
             {
                 KentIdReturn kentEntityReturn = new KentIdReturn();
-                kentEntityReturn = VtIslem.VtDorlezaId("EBYSSDPSIKKULLANILANLAR", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.KesinId
+                kentEntityReturn = VtIslem.VtDorlezaId("EBYSSDPSIKKULLANILANLAR", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok
                     , new List<KentColumn>()
                 {
                     new KentColumn { ColAd = "EBYSSDPID", ColValue=objDefterTip.SdpID},

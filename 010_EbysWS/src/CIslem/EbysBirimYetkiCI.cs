@@ -184,7 +184,7 @@ namespace Ebys.WS.CIslem
             if (!BNesne.KayitVarmi && BNesne.Id.KentLong() == 0)
             {
                 KentIdReturn PkObj = new KentIdReturn();
-                PkObj = VtIslem.VtDorlezaId("EBYSBIRIMYETKI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.MaxId, null, new System.Collections.Generic.List<KentColumn>() {
+                PkObj = VtIslem.VtDorlezaId("EBYSBIRIMYETKI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, new System.Collections.Generic.List<KentColumn>() {
                 new KentColumn(){ColAd="KULLANICIID",ColValue=BNesne.KullaniciId},
                 new KentColumn(){ColAd="EBYSPERSONELID",ColValue=BNesne.EbysPersonelId},
                 new KentColumn(){ColAd="ILKKAYITKULLANICIID",ColValue=paramIstek.KullaniciId},

@@ -234,7 +234,7 @@ namespace Ebys.WS.CIslem
                     KentIdReturn varIdDonus = new KentIdReturn();
 
                     varIdDonus = VtIslem.VtDorlezaId("EBYSDJAEVRAK", new KentColumn { ColAd = "ID", ColValue = 0 },
-                        KentIdIslemTuru.Insert,
+                        KentIdIslemTuru.IdArttirKeyYok,
                         null,
                         new List<KentColumn>
                         {

@@ -123,7 +123,7 @@ namespace Ebys.WS.CIslem
                 {
                     KentIdReturn KentIdRet = new KentIdReturn();
 
-                    KentIdRet = VtIslem.VtDorlezaId("EBYSDJAEVRAKFIZIKIEKLER", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Otomatik, null,
+                    KentIdRet = VtIslem.VtDorlezaId("EBYSDJAEVRAKFIZIKIEKLER", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null,
                         new List<KentColumn>() {
                             new KentColumn() { ColAd = "EBYSDJAEVRAKID", ColValue = paramDoldurulacakOrnek.EbysEvrakId },
                             new KentColumn(){ ColAd = "ILKKAYITKULLANICIID", ColValue=  paramIstek.KullaniciId },

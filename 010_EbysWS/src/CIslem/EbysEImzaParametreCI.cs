@@ -10,27 +10,10 @@ using System.Data.SqlClient;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
-using Ebys.WS.CLib;
-using Ebys.WS.CKayit;
-using Ebys.WS.Vt;
 using Ebys.WS.CIslem;
 using System.Transactions;
-using Ebys.WS.CKayit;
 using System.Net.Mail;
 using tr.gov.tubitak.uekae.esya.api.crypto.alg;
-using tr.gov.tubitak.uekae.esya.api.cmssignature;
-using tr.gov.tubitak.uekae.esya.api.cmssignature.attribute;
-using tr.gov.tubitak.uekae.esya.api.cmssignature.signature;
-using tr.gov.tubitak.uekae.esya.api.common;
-using tr.gov.tubitak.uekae.esya.api.common.crypto;
-using tr.gov.tubitak.uekae.esya.api.common.timestamp;
-using tr.gov.tubitak.uekae.esya.api.common.util.certval;
-using tr.gov.tubitak.uekae.esya.api.crypto.util;
-using tr.gov.tubitak.uekae.esya.api.infra.certstore;
-using tr.gov.tubitak.uekae.esya.api.infra.certstore.ldap;
-using tr.gov.tubitak.uekae.esya.api.infra.tldcertstore;
-using tr.gov.tubitak.uekae.esya.api.messagebox;
-using tr.gov.tubitak.uekae.esya.api.signature;
 using Oracle.DataAccess.Client;
 using Kent.Common;
 
@@ -132,7 +115,7 @@ private DigestAlg ImzaAlgoritmasiGetir(int deger)
 			return row;
 		}
 		/// <summary>
-		/// Creates the settings row on first save through the Parametrik id mode with ID starting
+		/// Creates the settings row on first save through the IdSabitKeyYok id mode with ID starting
 		/// from 1, then writes the bean with an update statement that binds the logo as a BLOB.
 		/// </summary>
 		public EbysEImzaParametreBean Kayit(EbysEImzaParametreBean paramDefter, ServisIstek paramIstek)
@@ -169,7 +152,7 @@ private DigestAlg ImzaAlgoritmasiGetir(int deger)
 				KentIdReturn vtSonuc = new KentIdReturn();
 				
 				vtSonuc = VtIslem.VtDorlezaId("EBYSEIMZAPARAMETRE", new KentColumn() { ColAd = "ID", ColValue = 1 },
-				                                   KentIdIslemTuru.Parametrik,
+				                                   KentIdIslemTuru.IdSabitKeyYok,
 				                                   null,
 				                                   new System.Collections.Generic.List<KentColumn>() {
 				                                   	new KentColumn{ColAd="ILKKAYITKULLANICIID", ColValue=paramIstek.KullaniciId },

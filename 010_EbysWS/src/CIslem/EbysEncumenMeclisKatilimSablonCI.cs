@@ -143,7 +143,7 @@ namespace Ebys.WS.CIslem
                 // birim and record stamps. The other fields are then written by the GetUpdate that
                 // follows, so a new template takes one insert plus one update. The log entry uses
                 // action 1 and object 200.
-                lIdReturn = VtIslem.VtBelsoftId("EBYSENCUMENKATILIMSABLON", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.MAX, null, new System.Collections.Generic.List<KentColumn>()
+                lIdReturn = VtIslem.VtDorlezaId("EBYSENCUMENKATILIMSABLON", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, new System.Collections.Generic.List<KentColumn>()
                 {
                     new KentColumn(){ColAd="EBYSBIRIMID",ColValue=lBean.EbysBirimID},
                     new KentColumn(){ColAd="ILKKAYITKULLANICIID",ColValue=paramIstek.KullaniciId},
@@ -200,7 +200,7 @@ namespace Ebys.WS.CIslem
                 KentIdReturn lIdReturn = new KentIdReturn();
                 // Parent template and person are set at insert time, and the log entry uses action
                 // 1 and object 210.
-                lIdReturn = VtIslem.VtBelsoftId("EBYSENCUMENKATILIMSABLONDETAY", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.MAX, null, new System.Collections.Generic.List<KentColumn>()
+                lIdReturn = VtIslem.VtDorlezaId("EBYSENCUMENKATILIMSABLONDETAY", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, new System.Collections.Generic.List<KentColumn>()
                 {
                     new KentColumn(){ColAd="EBYSENCUMENKATILIMSABLONID",ColValue=lBean.EbysKatilimId},
                     new KentColumn(){ColAd="EBYSPERSONELID",ColValue=lBean.EbysPersonelId},

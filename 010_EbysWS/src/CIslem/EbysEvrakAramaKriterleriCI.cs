@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using Ebys.Lib.CLib;
-using Ebys.Lib.Common;
 using BelmeRo.Lib.Vt;
 using System.Transactions;
 using System.Data;
@@ -130,7 +129,7 @@ namespace Ebys.WS.CIslem
                     ColAd = "ID",
                     ColValue = 0
                 },
-                KentIdIslemTuru.MevcutTabloId,
+                KentIdIslemTuru.IdArttirKeyYok,
                 null,
                 new List<KentColumn>
                 {

@@ -289,8 +289,8 @@ namespace Ebys.WS.CIslem
                 // The insert writes only the key columns and audit fields. Any other changed
                 // fields reach the row through the UPDATE that follows, which needs the Id
                 // returned here.
-                retVal = VtIslem.VtBelsoftId("EBYSEVRAKARSIV",
-                            new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdDegerGetir,
+                retVal = VtIslem.VtDorlezaId("EBYSEVRAKARSIV",
+                            new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok,
                             new List<KentColumn>() {
                             new KentColumn(){ColAd="EBYSPERSONELID",ColValue = DonenBean.EbysPersonelId },
                             new KentColumn(){ColAd="EBYSEVRAKID",ColValue = DonenBean.EbysEvrakId},

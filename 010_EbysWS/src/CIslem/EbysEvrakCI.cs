@@ -976,7 +976,7 @@ namespace Ebys.WS.CIslem
                         ColAd = "ID",
                         ColValue = 0
                     },
-                        KentIdIslemTuru.ENSONID,
+                        KentIdIslemTuru.IdArttirKeyYok,
                     null, new List<KentColumn>
                     {
                         new KentColumn()

@@ -1,10 +1,8 @@
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.Vt;
-using BelmeRo.WS.Controllers.CBase;
 using BelmeRo.WS.Vt;
 using Ebys.Lib.CLib;
 using Kent.Common;
-using Kent.Common.Enums;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -2,7 +2,6 @@ using BelmeRo.Lib;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
-using Ebys.Lib.CFonk;
 using Ebys.Lib.CLib;
 using Kent.Common;
 using System;

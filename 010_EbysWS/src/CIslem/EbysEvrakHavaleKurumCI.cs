@@ -7,7 +7,6 @@ using BelmeRo.Lib.Vt;
 using Ebys.Lib.CLib;
 using Kent.Common;
 using BelmeRo.Lib.CIstek;
-using BelmeRo.Lib.Sozluk;
 using BelmeRo.WS.CIslem;
 
 namespace Ebys.WS.CIslem
@@ -167,7 +166,7 @@ namespace Ebys.WS.CIslem
             {
                 KentIdReturn Id = new KentIdReturn();
 
-                Id = VtIslem.VtDorlezaId("EBYSEVRAKHAVALEKURUM", new KentColumn{ ColAd = "ID", ColValue = 0},KentIdIslemTuru.New, null, new List<KentColumn>{
+                Id = VtIslem.VtDorlezaId("EBYSEVRAKHAVALEKURUM", new KentColumn{ ColAd = "ID", ColValue = 0},KentIdIslemTuru.IdArttirKeyYok, null, new List<KentColumn>{
                    new KentColumn{ ColAd = "EBYSEVRAKID", ColValue = oykiBean.EbysEvrakId },
                    new KentColumn{ ColAd = "HAVALEEDENBIRIMID", ColValue = oykiBean.HavaleEdeneBirimId },
                    new KentColumn{ ColAd = "EBYSKURUMID", ColValue = oykiBean.EbysKurumId },

@@ -9,9 +9,7 @@ using BelmeRo.Lib.Vt;
 using Kent.Common;
 using Ebys.Lib.CLib;
 using BelmeRo.WS;
-using Ebys.DS;
 using System.Transactions;
-using Ebys.DS.EbysEvrakDSTableAdapters;
 using Oracle.DataAccess.Client;
 using System.Net.Mail;
 
@@ -280,7 +278,7 @@ namespace Ebys.WS.CIslem
                     ColAd = "ID",
                     ColValue = 0
                 }
-                    , KentIdIslemTuru.PreviousSameDate, null, new List<KentColumn>{
+                    , KentIdIslemTuru.IdArttirKeyYok, null, new List<KentColumn>{
                         new KentColumn(){ColAd="EBYSEVRAKID",ColValue=deger.EbysEvrakId},                        
                          new KentColumn(){ColAd="HAVALEEDENBIRIMID",ColValue=deger.HavaleEdeneBirimId},                        
                          new KentColumn(){ColAd="PERSONELBIRIMID",ColValue=deger.PersonelBirimId},                        

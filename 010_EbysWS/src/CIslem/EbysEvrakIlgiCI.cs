@@ -450,7 +450,7 @@ namespace Ebys.WS.CIslem
                 KentIdReturn lpIdRv = new KentIdReturn();
                 lpIdRv = VtIslem.VtDorlezaId("EBYSEVRAKILGI"
                     , new KentColumn() { ColAd = "ID", ColValue = 0 }
-                    , KentIdIslemTuru.StandartId
+                    , KentIdIslemTuru.IdArttirKeySabit
                     , new List<KentColumn>()
                     {
              new KentColumn() { ColAd = "EBYSEVRAKID", ColValue = bns.EbysEvrakId }  ,

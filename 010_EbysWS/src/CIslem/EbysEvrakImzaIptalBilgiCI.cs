@@ -9,12 +9,8 @@ using System.Data.SqlClient;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
-using Ebys.WS.CLib;
-using Ebys.WS.CKayit;
-using Ebys.WS.Vt;
 using Ebys.WS.CIslem;
 using System.Transactions;
-using Ebys.WS.CKayit;
 using System.Net.Mail;
 using Oracle.DataAccess.Client;
 using Kent.Common;
@@ -147,7 +143,7 @@ namespace Ebys.WS.CIslem
 				// changed so that GetUpdate targets that row. The insert and its log entry with
 				// operation code 1 happen only on this path.
 				vtSonuc = VtIslem.VtDorlezaId("EBYSEVRAKIMZAIPTALBILGI", new KentColumn() { ColAd = "ID", ColValue = 0 },
-				                                   KentIdIslemTuru.DorlezaId,
+				                                   KentIdIslemTuru.IdArttirKeyYok,
 				                                   null,
 				                                   new System.Collections.Generic.List<KentColumn>() {
 													new KentColumn{ColAd="EBYSEVRAKHAVALEPERSONELID", ColValue=row.EbysHavalePersonelId },

@@ -4,7 +4,6 @@ using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS;
 using BelmeRo.WS.Vt;
-using Kent.Lib;
 using System;
 using System.Data;
 using System.Web.Security;

@@ -111,7 +111,7 @@ namespace Ebys.WS.CIslem
                     // document are marked as seen. The new row is not touched by it.
                     KontrolGoruldu(bean.EbysEvrakId);
                     KentIdReturn idRet = new KentIdReturn();
-                    idRet = VtIslem.VtDorlezaId("EBYSEVRAKKONTROL", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Insert, null, new List<KentColumn>
+                    idRet = VtIslem.VtDorlezaId("EBYSEVRAKKONTROL", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, new List<KentColumn>
                     {                           new KentColumn { ColAd = "EBYSBIRIMID", ColValue = bean.EbysBirimId },
                             new KentColumn { ColAd = "EBYSEVRAKID", ColValue = bean.EbysEvrakId },
                             new KentColumn { ColAd = "EBYSPERSONELID", ColValue = bean.EbysPersonelId },

@@ -228,7 +228,7 @@ namespace Ebys.WS.CIslem
                 KentIdReturn kentReturn = new KentIdReturn();
 
                 kentReturn = VtIslem.VtDorlezaId("EBYSEVRAKPOSTA",
-                    new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Sifir, null,
+                    new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null,
                     new List<KentColumn>
                     {
                         new KentColumn { ColAd = "EBYSBIRIMID", ColValue = opOut.EbysBirimId },

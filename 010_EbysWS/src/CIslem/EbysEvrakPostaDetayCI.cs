@@ -1,14 +1,10 @@
 using Ebys.Lib.CLib;
-using Ebys.Lib.XBlt.BilgiIslemleri;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
 using Kent.Common;
-using Kent.UtilityCommon;
 using Oracle.DataAccess.Client;
 using System.Data;
-using EbysL = Ebys.Lib.Langs.Tr;
-using DorlezaL = BelmeRo.Lib.Langs.Tr;
 using System.Collections.Generic;
 
 namespace Ebys.WS.CIslem
@@ -131,11 +127,11 @@ namespace Ebys.WS.CIslem
             if (ObjeDonustur.KentLong(aEbysEvrakPostaDetay.Id) == 0)
             {
                 KentIdReturn kentReturn = new KentIdReturn();
-                // MaxPlus1 allocates the ID with no extra key columns. The foreign keys and audit
+                // IdArttirKeyYok allocates the ID with no extra key columns. The foreign keys and audit
                 // fields are inserted together with the new row.
                 kentReturn = VtIslem.VtDorlezaId("EBYSEVRAKPOSTADETAY"
                    , new KentColumn { ColAd = "ID", ColValue = 0 }
-                   , KentIdIslemTuru.MaxPlus1
+                   , KentIdIslemTuru.IdArttirKeyYok
                    , null
                    , new List<KentColumn> {
                        new KentColumn { ColAd = "EBYSEVRAKPOSTAID", ColValue = aEbysEvrakPostaDetay.EbysEvrakPostaId },

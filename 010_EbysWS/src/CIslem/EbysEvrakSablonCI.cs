@@ -9,7 +9,6 @@ using BelmeRo.WS.Vt;
 using Oracle.DataAccess.Client;
 
 using Ebys.Lib;
-using Ebys.WS.Arac;
 using Ebys.Lib.CLib;
 using BelmeRo.WS;
 
@@ -129,7 +128,7 @@ namespace Ebys.WS.CIslem
             {
                 KentIdReturn kir = new KentIdReturn();
                 
-                kir =  VtIslem.VtDorlezaId("EBYSEVRAKSABLON", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.INCREASE, null, new List<KentColumn>(){
+                kir =  VtIslem.VtDorlezaId("EBYSEVRAKSABLON", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, new List<KentColumn>(){
                                                             new KentColumn(){ ColAd = "ADI", ColValue = ebysEvrakSablonBean.Adi},
                                                             new KentColumn(){ ColAd = "EVRAKTIPI", ColValue = ebysEvrakSablonBean.EvrakTipi},
                                                             new KentColumn(){ ColAd = "EBYSEVRAKID", ColValue = ebysEvrakSablonBean.EbysEvrakID},

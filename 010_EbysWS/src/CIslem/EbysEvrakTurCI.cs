@@ -2,20 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Oracle.DataAccess.Client;
-using BelmeRo.WS.Objeler;
-using BelmeRo.Lib.Cekirdek;
 using BelmeRo.Lib.CIstek;
-using BelmeRo.Lib.Enum;
-using BelmeRo.Lib.Oran;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
 
 using Kent.Common;
 
-using Ebys.Lib.Arac;
-using Ebys.WS.Instance;
-using Ebys.Lib.EbysEnum;
-using Ebys.Lib.BelgeNo;
 using Ebys.Lib.CLib;
 
 namespace Ebys.WS.CIslem
@@ -202,7 +194,7 @@ namespace Ebys.WS.CIslem
             if (!paramDefter.KayitVarmi && ret.Id.KentLong() == 0)
             {
                 KentIdReturn uit = new KentIdReturn();
-                uit = VtIslem.VtBelsoftId("EBYSEVRAKTUR", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.insertUi,
+                uit = VtIslem.VtDorlezaId("EBYSEVRAKTUR", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                     new List<KentColumn>{
                         new KentColumn{ ColAd = "KODU", ColValue = ret.Kodu }
                     },

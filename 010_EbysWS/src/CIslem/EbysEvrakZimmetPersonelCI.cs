@@ -331,7 +331,7 @@ namespace Ebys.WS.CIslem
 
                 KentIdReturn objKentIdReturn = new KentIdReturn();
 
-                objKentIdReturn = VtIslem.VtDorlezaId("EBYSEVRAKZIMMETPERSONEL", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.MaxPlus, null, new List<KentColumn> {
+                objKentIdReturn = VtIslem.VtDorlezaId("EBYSEVRAKZIMMETPERSONEL", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, new List<KentColumn> {
                           new KentColumn(){  ColAd="EBYSEVRAKID",ColValue=objDefter.EbysEvrakId},
                           new KentColumn(){  ColAd="EBYSHAVALEID",ColValue=objDefter.HavaleId},
                           new KentColumn(){  ColAd="HAVALEEDENBIRIMID",ColValue=objDefter.HavaleEdeneBirimId},

@@ -96,9 +96,9 @@ returnBean.SetDegisenler(returnBean.LinkId = (long)ObjeDonustur.KentDbLong(dt.Ro
             {
 
 
-                // Sonraki takes the next free id; the ColValue of 0 is the starting value passed
+                // IdArttirKeyYok takes the next free id; the ColValue of 0 is the starting value passed
                 // with that mode.
-                var kentIdRetVal = VtIslem.VtDorlezaId("EBYSIMZAGECERSIZALGORITMA", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Sonraki,null,
+                var kentIdRetVal = VtIslem.VtDorlezaId("EBYSIMZAGECERSIZALGORITMA", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok,null,
                     new List<KentColumn>() {
 					new KentColumn{ColAd="ILKKAYITKULLANICIID", ColValue=paramIstek.KullaniciId},
 					new KentColumn{ColAd="ILKKAYITTARIHI", ColValue=paramIstek.SistemTarih},

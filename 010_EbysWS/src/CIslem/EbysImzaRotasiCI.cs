@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using BelmeRo.Lib.CLib;
-using BelmeRo.Lib.CYardimci;
 using BelmeRo.Lib.Vt;
-using BelmeRo.WS.CYardimci;
 using BelmeRo.WS.Vt;
 using Ebys.Lib.CLib;
 using Kent.Common;
@@ -168,14 +166,14 @@ namespace Ebys.WS.CIslem
             //yeni girilen kayitsa bos pkidsi bos olmali.
             if (!defter.KayitVarmi && ObjeDonustur.KentLong(defter.Id) == 0)
             {
-                // MaxIdHazirla reserves the primary key and seeds the unit, creator and timestamps
+                // IdArttirKeyYok reserves the primary key and seeds the unit, creator and timestamps
                 // in one step, so GetUpdate then only has to fill the remaining columns of that
                 // row.
                 KentIdReturn rtId = VtIslem.VtDorlezaId("EBYSIMZAROTA", new KentColumn
                 {
                     ColAd = "ID",
                     ColValue = 0
-                }, KentIdIslemTuru.MaxIdHazirla, null, new List<KentColumn>
+                }, KentIdIslemTuru.IdArttirKeyYok, null, new List<KentColumn>
                 {
                     new KentColumn{ColAd = "EBYSBIRIMID",ColValue = defter.EbysBirimID},
                     new KentColumn{ColAd = "ILKKAYITKULLANICIID",ColValue = paramIstek.KullaniciId},
@@ -229,7 +227,7 @@ namespace Ebys.WS.CIslem
                 {
                     ColAd = "ID",
                     ColValue = 0
-                }, KentIdIslemTuru.MaxIdHazirla, null, new List<KentColumn>
+                }, KentIdIslemTuru.IdArttirKeyYok, null, new List<KentColumn>
                 {
                     new KentColumn{ColAd = "EBYSIMZAROTAID",ColValue = defter.EbysImzaRotaId},
                     new KentColumn{ColAd = "EBYSPERSONELID",ColValue = defter.EbysPersonelId},

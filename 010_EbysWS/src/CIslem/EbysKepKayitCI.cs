@@ -5,10 +5,6 @@ using System.Data.Common;
 using Oracle.DataAccess.Client;
 using BelmeRo.Lib.CIstek;
 using Ebys.Lib.CLib;
-using BelmeRo.Lib.Resx;
-using BelmeRo.Lib.CClient;
-using BelmeRo.Lib.Yetki;
-using Ebys.Lib.CMetod;
 using BelmeRo.Lib.Vt;
 using BelmeRo.Lib.CLib;
 using Kent.Common;
@@ -98,12 +94,12 @@ namespace Ebys.WS.CIslem
             if (!ret.KayitVarmi && ObjeDonustur.KentLong(ret.Id) == 0)
             {
                 KentIdReturn kentId = new KentIdReturn();
-                kentId = VtIslem.VtDorlezaId("EBYSKEPKAYIT", new KentColumn("ID"), KentIdIslemTuru.CokluKayit,
+                kentId = VtIslem.VtDorlezaId("EBYSKEPKAYIT", new KentColumn { ColAd = "ID" }, KentIdIslemTuru.IdArttirKeyYok,
                                 null, new List<KentColumn>() 
-                                                    { new KentColumn("ILKKAYITKULLANICIID", paramIstek.KullaniciId) 
-                                                    , new KentColumn("ILKKAYITTARIHI", paramIstek.SistemTarih) 
-                                                    , new KentColumn("SONKAYITKULLANICIID", paramIstek.KullaniciId) 
-                                                    , new KentColumn("SONKAYITTARIHI", paramIstek.SistemTarih) });
+                                                    { new KentColumn { ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId } 
+                                                    , new KentColumn { ColAd = "ILKKAYITTARIHI", ColValue = paramIstek.SistemTarih } 
+                                                    , new KentColumn { ColAd = "SONKAYITKULLANICIID", ColValue = paramIstek.KullaniciId } 
+                                                    , new KentColumn { ColAd = "SONKAYITTARIHI", ColValue = paramIstek.SistemTarih } });
                 ret.SetDegisenler(ret.Id = kentId.PkValue);
                 EbysLogCI.Kayit(1, 490,
                         kentId.PkValue, "EBYSKEPKAYIT", paramIstek.KentNesneId,

@@ -6,8 +6,6 @@ using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
 
 using Ebys.Lib.CLib;
-using BelmeRo.Lib.Message;
-using BelmeRo.Lib.CXml;
 using Kent.Common;
 using Oracle.DataAccess.Client;
 
@@ -279,9 +277,9 @@ namespace Ebys.WS.CIslem
                 }
 
                 KentIdReturn gtbI = new KentIdReturn();
-                // Degeri inserts with the given ID; the first list holds staff member, parent and
+                // IdSabitKeyYok inserts with the given ID; the first list holds staff member, parent and
                 // type, the second the name and the first and last save stamps.
-                gtbI = VtIslem.VtDorlezaId("EBYSKISISELARSIV", new KentColumn { ColAd = "ID", ColValue = ID }, KentIdIslemTuru.Degeri, new System.Collections.Generic.List<KentColumn>
+                gtbI = VtIslem.VtDorlezaId("EBYSKISISELARSIV", new KentColumn { ColAd = "ID", ColValue = ID }, KentIdIslemTuru.IdSabitKeyYok, new System.Collections.Generic.List<KentColumn>
                 {
                    new KentColumn { ColAd = "EBYSPERSONELID", ColValue = defter.PersonelId},
                     new KentColumn { ColAd = "PARENTID", ColValue = defter.ParetnId},

@@ -157,7 +157,7 @@ namespace Ebys.WS.CIslem
             if (!ebysDefterGeri.KayitVarmi && ObjeDonustur.KentLong(ebysDefterGeri.Id) == 0)
             {
                 KentIdReturn kentId = new KentIdReturn();
-                kentId = VtIslem.VtBelsoftId("EBYSKLASORTIP", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Vtidal,
+                kentId = VtIslem.VtDorlezaId("EBYSKLASORTIP", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                                                                     new List<KentColumn>() {  new KentColumn() { ColAd = "KODU", ColValue = ebysDefterGeri.Kodu },},
                                                                     new List<KentColumn>() {  new KentColumn() { ColAd = "ADI", ColValue = ebysDefterGeri.Adi },
                                                                                               new KentColumn() { ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId },

@@ -195,12 +195,12 @@ namespace Ebys.WS.CIslem
             //İlk Kayıt
             if (!beanDefter.KayitVarmi && beanDefter.Id.KentLong() == 0)
             {
-                // Inserts the row with ID and KODU allocated in SonKod mode. The PK and UI values
+                // Inserts the row with ID and KODU allocated in IdArttirKeyArttir mode. The PK and UI values
                 // it returns are copied back so the following GetUpdate targets the new row and
                 // the caller sees the assigned code.
                 KentIdReturn kentId = VtIslem.VtDorlezaId("EBYSKULLANICIGRUP",
                     new KentColumn { ColAd = "ID", ColValue = 0 },
-                    KentIdIslemTuru.SonKod,
+                    KentIdIslemTuru.IdArttirKeyArttir,
                     new List<KentColumn>
                     {
                         new KentColumn { ColAd = "KODU", ColValue = beanDefter.Kodu }

@@ -211,13 +211,13 @@ namespace Ebys.WS.CIslem
             if (!kayit.KayitVarmi && ObjeDonustur.KentLong(kayit.Id) == 0)
             {
                 KentIdReturn kentReturn = new KentIdReturn();
-                kentReturn = VtIslem.VtBelsoftId("EBYSKULLANICIROL",
+                kentReturn = VtIslem.VtDorlezaId("EBYSKULLANICIROL",
                         new KentColumn()
                         {
                             ColAd = "ID",
                             ColValue = 0
                         },
-                        KentIdIslemTuru.KentYeniKayit,
+                        KentIdIslemTuru.IdArttirKeyArttir,
                         new List<KentColumn>(){
                         new KentColumn()
                         {

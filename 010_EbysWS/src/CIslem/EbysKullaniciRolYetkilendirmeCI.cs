@@ -7,7 +7,6 @@ using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib;
 using Ebys.Lib;
 using Ebys.Lib.CLib;
-using Ebys.Lib.Hata;
 using Kent.Common;
 using Oracle.DataAccess.Client;
 
@@ -193,12 +192,12 @@ namespace Ebys.WS.CIslem
                 vt.Open();
                 #endregion
                 #region ekleme
-                // A bean with Id 0 is new: the row is inserted through VtBelsoftId, which returns
+                // A bean with Id 0 is new: the row is inserted through VtDorlezaId, which returns
                 // the generated key, and the insert is logged with operation type 1.
                 if (defter.Id == 0)
                 {
                     BelmeRo.WS.Vt.KentIdReturn idReturn = new KentIdReturn();
-                    idReturn = VtIslem.VtBelsoftId("EBYSKULLANICIROLYETKI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Normal, null, new System.Collections.Generic.List<KentColumn>()
+                    idReturn = VtIslem.VtDorlezaId("EBYSKULLANICIROLYETKI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, new System.Collections.Generic.List<KentColumn>()
                     {
                         new KentColumn(){ColAd = "EBYSKULLANICIROLID", ColValue = defter.EbysKullaniciRowId},
                         new KentColumn(){ColAd = "EBYSKULLANICIPARAMETREROLID", ColValue = defter.RolParametreRolId},

@@ -9,7 +9,6 @@ using Oracle.DataAccess.Client;
 using System.Transactions;
 using BelmeRo.WS.CIslem;
 using Kent.Common;
-using BelmeRo.Lib.SqlBuilder;
 using BelmeRo.Lib.Vt;
  
  
@@ -610,13 +609,13 @@ namespace Ebys.WS.CIslem
             defter.KayitEdildimi = false;
             VtBaglan vtBaglan = new VtBaglan();
             vtBaglan.Open();
-            // A new record gets its ID generated (DegerAl) together with the core columns.
+            // A new record gets its ID generated (IdArttirKeyYok) together with the core columns.
             // GetUpdate then writes the remaining changed fields to that ID.
             if (!defter.KayitVarmi && ObjeDonustur.KentLong(defter.Id) == 0)
             {
                 KentIdReturn kentIdReturn = new KentIdReturn();
                 kentIdReturn = VtIslem.VtDorlezaId("EBYSKURUM", new KentColumn { ColAd = "ID", ColValue = 0 },
-                KentIdIslemTuru.DegerAl, null,
+                KentIdIslemTuru.IdArttirKeyYok, null,
                 new List<KentColumn> {
                     new KentColumn { ColAd = "DETSISNO",       ColValue = defter.Detsisno },
                     new KentColumn { ColAd = "TIP",            ColValue = defter.Tip },
@@ -677,10 +676,10 @@ namespace Ebys.WS.CIslem
             if (ObjeDonustur.KentLong(ebysKurumBean.Id) == 0)
             {
                 KentIdReturn kentIdReturn = new KentIdReturn();
-                // Here the primary key is the DETSISNO itself (Ekle with that value), so ID and
+                // Here the primary key is the DETSISNO itself (IdSabitKeyYok with that value), so ID and
                 // DETSISNO are equal for rows created by this method.
                 kentIdReturn = VtIslem.VtDorlezaId("EBYSKURUM", new KentColumn { ColAd = "ID", ColValue = defter.Detsisno },
-                KentIdIslemTuru.Ekle, null,
+                KentIdIslemTuru.IdSabitKeyYok, null,
                 new List<KentColumn> {
                     new KentColumn { ColAd = "DETSISNO",       ColValue = defter.Detsisno },
                     new KentColumn { ColAd = "TIP",            ColValue = defter.Tip },
@@ -749,7 +748,7 @@ namespace Ebys.WS.CIslem
                 KentIdReturn kentIdReturn = new KentIdReturn();
                 // The caller-supplied Id becomes the key; no new ID is generated.
                 kentIdReturn = VtIslem.VtDorlezaId("EBYSKURUMYERTIPI", new KentColumn { ColAd = "ID", ColValue = defter.Id },
-                KentIdIslemTuru.Ekle, null,
+                KentIdIslemTuru.IdSabitKeyYok, null,
                 new List<KentColumn> {
                     new KentColumn { ColAd = "KODU",       ColValue = defter.Kodu },
                     new KentColumn { ColAd = "ILKKAYITKULLANICIID",   ColValue = paramIstek.KullaniciId },
@@ -812,7 +811,7 @@ namespace Ebys.WS.CIslem
                 KentIdReturn kentIdReturn = new KentIdReturn();
                 // As in KayitYerTip, the caller's Id is used as the primary key on insert.
                 kentIdReturn = VtIslem.VtDorlezaId("EBYSKURUMYER", new KentColumn { ColAd = "ID", ColValue = defter.Id },
-                KentIdIslemTuru.Ekle, null,
+                KentIdIslemTuru.IdSabitKeyYok, null,
                 new List<KentColumn> {
                     new KentColumn { ColAd = "KODU",       ColValue = defter.Kodu },
                     new KentColumn { ColAd = "ILKKAYITKULLANICIID",   ColValue = paramIstek.KullaniciId },
@@ -937,7 +936,7 @@ namespace Ebys.WS.CIslem
                 // EBYSKURUMID is passed as the key column list, separate from the other insert
                 // columns.
                 kentIdReturn = VtIslem.VtDorlezaId("EBYSKURUMSIKKULLANILANLAR", new KentColumn { ColAd = "ID", ColValue = 0 },
-                KentIdIslemTuru.DegerAl, new List<KentColumn> {
+                KentIdIslemTuru.IdArttirKeyYok, new List<KentColumn> {
                     new KentColumn { ColAd = "EBYSKURUMID",       ColValue = defter.KurumID }},
                new List<KentColumn> {
                     new KentColumn { ColAd = "TUR",       ColValue = defter.Tur },

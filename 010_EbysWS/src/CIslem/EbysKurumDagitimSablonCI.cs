@@ -234,7 +234,7 @@ namespace Ebys.WS.CIslem
                 kentIdReturn = VtIslem.VtDorlezaId(
                        "EBYSKURUMDAGITIMSABLOM"
                        , new KentColumn() { ColAd = "ID", ColValue = 0 }
-                       , KentIdIslemTuru.ID
+                       , KentIdIslemTuru.IdArttirKeyArttir
                        , new List<KentColumn>()
                     {
                         new KentColumn() {ColAd = "KODU",ColValue = defter.Kodu }

@@ -170,11 +170,11 @@ namespace Ebys.WS.CIslem
             if (aEbysKurumTip.KayitVarmi == false & ObjeDonustur.KentLong(aEbysKurumTip.Id) == 0)
             {
                 KentIdReturn kentReturn = new KentIdReturn();
-                // VtDorlezaId allocates the primary key with OzelMaxPlus1, passing KODU as a key
+                // VtDorlezaId allocates the primary key with IdArttirKeyArttir, passing KODU as a key
                 // column and the audit columns as initial values.
                 kentReturn = VtIslem.VtDorlezaId("EBYSKURUMTIP"
                    , new KentColumn { ColAd = "ID", ColValue = 0 }
-                   , KentIdIslemTuru.OzelMaxPlus1
+                   , KentIdIslemTuru.IdArttirKeyArttir
                    , new List<KentColumn> { new KentColumn { ColAd = "KODU", ColValue = aEbysKurumTip.Kodu } }
                    , new List<KentColumn> {
                        new KentColumn { ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId },

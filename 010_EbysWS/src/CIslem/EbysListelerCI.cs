@@ -10,10 +10,8 @@ using Oracle.DataAccess.Client;
 using BelmeRo.Lib;
 using BelmeRo.WS;
 using BelmeRo.WS.CIslem;
-using BelmeRo.WS.Arac;
 
 using Ebys.Lib;
-using Ebys.WS.Arac;
 
 namespace Ebys.WS.CIslem
 {

@@ -117,7 +117,7 @@ returnBean.SetDegisenler(returnBean.LinkId = (long)ObjeDonustur.KentDbLong(dt.Ro
             returnBean.SetDegisenlerBosalt("ILKKAYITTARIHI");
             returnBean.KayitEdildimi = false;
 				
-			// A new settings row always gets ID 1 (Belirtilen with value 1), so the table is meant
+			// A new settings row always gets ID 1 (IdSabitKeyYok with value 1), so the table is meant
 			// to hold a single settings record.
 			if (!returnBean.KayitVarmi && ObjeDonustur.KentLong(returnBean.Id )== 0)
             {
@@ -125,7 +125,7 @@ returnBean.SetDegisenler(returnBean.LinkId = (long)ObjeDonustur.KentDbLong(dt.Ro
 
                 // The insert carries only the audit columns; all other values reach the row
                 // through the update that follows.
-                var kentIdRetVal = VtIslem.VtDorlezaId("EBYSPARAMETRE", new KentColumn{ColAd="ID", ColValue=1 }, KentIdIslemTuru.Belirtilen,null,
+                var kentIdRetVal = VtIslem.VtDorlezaId("EBYSPARAMETRE", new KentColumn{ColAd="ID", ColValue=1 }, KentIdIslemTuru.IdSabitKeyYok,null,
                     new List<KentColumn>() {
 					new KentColumn{ColAd="ILKKAYITKULLANICIID", ColValue=paramIstek.KullaniciId},
 					new KentColumn{ColAd="ILKKAYITTARIHI", ColValue=paramIstek.SistemTarih},

@@ -788,7 +788,7 @@ namespace Ebys.WS.CIslem
 
         /// <summary>
         /// Saves a person record. A new record first gets its ID and code reserved through
-        /// VtBelsoftId, and then every record is written by the same update.
+        /// VtDorlezaId, and then every record is written by the same update.
         /// </summary>
         public EbysPersonelBean Kayit(EbysPersonelBean paramDefter, ServisIstek paramIstek)
         {
@@ -837,7 +837,7 @@ namespace Ebys.WS.CIslem
                 ColumnBilgi.Add(new KentColumn() { ColAd = "ILKKAYITTARIHI", ColValue = paramIstek.SistemTarih });
                 ColumnBilgi.Add(new KentColumn() { ColAd = "SONKAYITKULLANICIID", ColValue = paramIstek.KullaniciId });
                 ColumnBilgi.Add(new KentColumn() { ColAd = "SONKAYITTARIHI", ColValue = paramIstek.SistemTarih });
-                IdBilgi = VtIslem.VtBelsoftId("EBYSPERSONEL", WhereBilgi, KentIdIslemTuru.YeniKayitDegerDon, WhereEkBilgi, ColumnBilgi);
+                IdBilgi = VtIslem.VtDorlezaId("EBYSPERSONEL", WhereBilgi, KentIdIslemTuru.IdArttirKeyArttir, WhereEkBilgi, ColumnBilgi);
                 KayitBean.SetDegisenler(KayitBean.Id = IdBilgi.PkValue);
                 KayitBean.SetDegisenler(KayitBean.TcKimlikNo = IdBilgi.UiValue.KentLong());
                 // The log entry for a new record is written right after the ID is reserved and
@@ -985,9 +985,9 @@ namespace Ebys.WS.CIslem
                 ColumnBilgi.Add(new KentColumn() { ColAd = "ILKKAYITTARIHI", ColValue = paramIstek.SistemTarih });
                 ColumnBilgi.Add(new KentColumn() { ColAd = "SONKAYITKULLANICIID", ColValue = paramIstek.KullaniciId });
                 ColumnBilgi.Add(new KentColumn() { ColAd = "SONKAYITTARIHI", ColValue = paramIstek.SistemTarih });
-                // IdAl only reserves an ID with the given columns. The rest of the bean's fields
+                // IdArttirKeyYok only reserves an ID with the given columns. The rest of the bean's fields
                 // are written by the update that follows.
-                IdBilgi = VtIslem.VtBelsoftId("EBYSPERSONELBIRIM", WhereBilgi, KentIdIslemTuru.IdAl, null, ColumnBilgi);
+                IdBilgi = VtIslem.VtDorlezaId("EBYSPERSONELBIRIM", WhereBilgi, KentIdIslemTuru.IdArttirKeyYok, null, ColumnBilgi);
                 KayitBean.SetDegisenler(KayitBean.Id = IdBilgi.PkValue);
                 EbysLogCI.Kayit(1, 690, IdBilgi.PkValue, "EBYSPERSONELBIRIM", paramIstek.KentNesneId, paramIstek.IpNo, paramIstek.MacId, "Personel Birim", paramIstek.KullaniciId, paramIstek.LinkNo);
             }
@@ -1111,7 +1111,7 @@ namespace Ebys.WS.CIslem
                     ColumnBilgi.Add(new KentColumn() { ColAd = "ILKKAYITTARIHI", ColValue = paramIstek.SistemTarih });
                     ColumnBilgi.Add(new KentColumn() { ColAd = "SONKAYITKULLANICIID", ColValue = paramIstek.KullaniciId });
                     ColumnBilgi.Add(new KentColumn() { ColAd = "SONKAYITTARIHI", ColValue = paramIstek.SistemTarih });
-                    IdBilgi = VtIslem.VtBelsoftId("EBYSPERSONELROL", WhereBilgi, KentIdIslemTuru.IdAl, null, ColumnBilgi);
+                    IdBilgi = VtIslem.VtDorlezaId("EBYSPERSONELROL", WhereBilgi, KentIdIslemTuru.IdArttirKeyYok, null, ColumnBilgi);
                     KayitBean.SetDegisenler(KayitBean.Id = IdBilgi.PkValue);
                     EbysLogCI.Kayit(1, 720, IdBilgi.PkValue, "EBYSPERSONELROL", paramIstek.KentNesneId, paramIstek.IpNo, paramIstek.MacId, "Personel Rol", paramIstek.KullaniciId, paramIstek.LinkNo);
                 }
@@ -1203,7 +1203,7 @@ namespace Ebys.WS.CIslem
                     ColumnBilgi.Add(new KentColumn() { ColAd = "ILKKAYITTARIHI", ColValue = paramIstek.SistemTarih });
                     ColumnBilgi.Add(new KentColumn() { ColAd = "SONKAYITKULLANICIID", ColValue = paramIstek.KullaniciId });
                     ColumnBilgi.Add(new KentColumn() { ColAd = "SONKAYITTARIHI", ColValue = paramIstek.SistemTarih });
-                    IdBilgi = VtIslem.VtBelsoftId("EBYSPERSONELPARAMETRIKROL", WhereBilgi, KentIdIslemTuru.IdAl, null, ColumnBilgi);
+                    IdBilgi = VtIslem.VtDorlezaId("EBYSPERSONELPARAMETRIKROL", WhereBilgi, KentIdIslemTuru.IdArttirKeyYok, null, ColumnBilgi);
                     KayitBean.SetDegisenler(KayitBean.Id = IdBilgi.PkValue);
                     // Parametric role and folder actions are logged under separate codes, 710 and
                     // 711, so their histories stay apart.
@@ -1292,7 +1292,7 @@ namespace Ebys.WS.CIslem
                 ColumnBilgi.Add(new KentColumn() { ColAd = "ILKKAYITTARIHI", ColValue = paramIstek.SistemTarih });
                 ColumnBilgi.Add(new KentColumn() { ColAd = "SONKAYITKULLANICIID", ColValue = paramIstek.KullaniciId });
                 ColumnBilgi.Add(new KentColumn() { ColAd = "SONKAYITTARIHI", ColValue = paramIstek.SistemTarih });
-                IdBilgi = VtIslem.VtBelsoftId("EBYSPERSONELGRUP", WhereBilgi, KentIdIslemTuru.IdAl, null, ColumnBilgi);
+                IdBilgi = VtIslem.VtDorlezaId("EBYSPERSONELGRUP", WhereBilgi, KentIdIslemTuru.IdArttirKeyYok, null, ColumnBilgi);
                 KayitBean.SetDegisenler(KayitBean.Id = IdBilgi.PkValue);
                 EbysLogCI.Kayit(1, 700, IdBilgi.PkValue, "EBYSPERSONELGRUP", paramIstek.KentNesneId, paramIstek.IpNo, paramIstek.MacId, "Personel Grup", paramIstek.KullaniciId, paramIstek.LinkNo);
             }
@@ -1376,7 +1376,7 @@ namespace Ebys.WS.CIslem
                 ColumnBilgi.Add(new KentColumn() { ColAd = "ILKKAYITTARIHI", ColValue = paramIstek.SistemTarih });
                 ColumnBilgi.Add(new KentColumn() { ColAd = "SONKAYITKULLANICIID", ColValue = paramIstek.KullaniciId });
                 ColumnBilgi.Add(new KentColumn() { ColAd = "SONKAYITTARIHI", ColValue = paramIstek.SistemTarih });
-                IdBilgi = VtIslem.VtBelsoftId("EBYSPERSONELBELGEERISIM", WhereBilgi, KentIdIslemTuru.IdAl, null, ColumnBilgi);
+                IdBilgi = VtIslem.VtDorlezaId("EBYSPERSONELBELGEERISIM", WhereBilgi, KentIdIslemTuru.IdArttirKeyYok, null, ColumnBilgi);
                 KayitBean.SetDegisenler(KayitBean.Id = IdBilgi.PkValue);
                 EbysLogCI.Kayit(1, 680, IdBilgi.PkValue, "EBYSPERSONELBELGEERISIM", paramIstek.KentNesneId, paramIstek.IpNo, paramIstek.MacId, "Personel Erişim", paramIstek.KullaniciId, paramIstek.LinkNo);
             }
@@ -1475,7 +1475,7 @@ namespace Ebys.WS.CIslem
                 ColumnBilgi.Add(new KentColumn() { ColAd = "SONKAYITTARIHI", ColValue = paramIstek.SistemTarih });
                 // The person and the plan item are passed as extra keys, so the ID request is tied
                 // to this pair.
-                IdBilgi = VtIslem.VtBelsoftId("EBYSPERSONELSDPYETKI", WhereBilgi, KentIdIslemTuru.IdAl, WhereEkBilgi, ColumnBilgi);
+                IdBilgi = VtIslem.VtDorlezaId("EBYSPERSONELSDPYETKI", WhereBilgi, KentIdIslemTuru.IdArttirKeySabit, WhereEkBilgi, ColumnBilgi);
                 KayitBean.SetDegisenler(KayitBean.Id = IdBilgi.PkValue);
                 EbysLogCI.Kayit(1, 730, IdBilgi.PkValue, "EBYSPERSONELSDPYETKI", paramIstek.KentNesneId, paramIstek.IpNo, paramIstek.MacId, "Personel Sdp", paramIstek.KullaniciId, paramIstek.LinkNo);
             }
@@ -1612,7 +1612,7 @@ namespace Ebys.WS.CIslem
                     ColumnBilgi.Add(new KentColumn() { ColAd = "ILKKAYITTARIHI", ColValue = paramIstek.SistemTarih });
                     ColumnBilgi.Add(new KentColumn() { ColAd = "SONKAYITKULLANICIID", ColValue = paramIstek.KullaniciId });
                     ColumnBilgi.Add(new KentColumn() { ColAd = "SONKAYITTARIHI", ColValue = paramIstek.SistemTarih });
-                    IdBilgi = VtIslem.VtBelsoftId("EBYSPERSONELKlASOR", WhereBilgi, KentIdIslemTuru.IdAl, null, ColumnBilgi);
+                    IdBilgi = VtIslem.VtDorlezaId("EBYSPERSONELKlASOR", WhereBilgi, KentIdIslemTuru.IdArttirKeyYok, null, ColumnBilgi);
                     KayitBean.SetDegisenler(KayitBean.Id = IdBilgi.PkValue);
                     EbysLogCI.Kayit(1, 711, IdBilgi.PkValue, "EBYSPERSONELKlASOR", paramIstek.KentNesneId, paramIstek.IpNo, paramIstek.MacId, "Personel Klasör", paramIstek.KullaniciId, paramIstek.LinkNo);
                 }

@@ -300,7 +300,7 @@ namespace Ebys.WS.CIslem
                 // code column) and writes the first-record fields.
                 modelTag = VtIslem.VtDorlezaId(tableName,
                     new KentColumn { ColAd = pkCol, ColValue = 0 },
-                    KentIdIslemTuru.TabloyaEkle,
+                    KentIdIslemTuru.IdArttirKeyArttir,
 
                     new List<KentColumn> { new KentColumn { ColAd = uiCol, ColValue = temp.Kodu } },
 

@@ -10,7 +10,6 @@ using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.Vt;
 
 using BelmeRo.WS;
-using BelmeRo.WS.NameSpace;
 using BelmeRo.WS.Vt;
 
 using Kent.Common;
@@ -223,8 +222,8 @@ namespace Ebys.WS.CIslem
                 if (retBean.KayitVarmi == false && ObjeDonustur.KentLong(retBean.Id) == 0)
                 {
                     KentIdReturn kidReturn = new KentIdReturn();
-                    //ID alanı internalsequence değeri alacak
-                    kidReturn = VtIslem.VtDorlezaId("EBYSSDPSAKLAMAPLANI", new KentColumn { ColAd = "ID", ColValue = 0}, KentIdIslemTuru.internalsequence, new List<KentColumn>() 
+                    //ID alanı IdArttirKeyArttir değeri alacak
+                    kidReturn = VtIslem.VtDorlezaId("EBYSSDPSAKLAMAPLANI", new KentColumn { ColAd = "ID", ColValue = 0}, KentIdIslemTuru.IdArttirKeyArttir, new List<KentColumn>() 
                     { 
                         new KentColumn { ColAd = "KODU", ColValue = retBean.Kodu}   
                     },

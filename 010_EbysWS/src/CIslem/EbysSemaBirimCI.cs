@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using Kent.Common;
-using BelmeRo.WS.CIstek;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.CIstek;
 using Ebys.Lib.CLib;
@@ -267,7 +266,7 @@ namespace Ebys.WS.CIslem
                 KentIdReturn kY = new KentIdReturn();
                 kY = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("EBYSSEMABIRIM", // TABLO ADI
                     new KentColumn() { ColAd = "ID", ColValue = 0 },    // PK
-                        KentIdIslemTuru.Ekle,
+                        KentIdIslemTuru.IdArttirKeyYok,
                         null, // tranactional olmadığı için nullde yapabilirim.
                     new List<KentColumn>()
                     {

@@ -9,7 +9,6 @@ using BelmeRo.WS.Vt;
 using Oracle.DataAccess.Client;
 
 using Ebys.Lib;
-using Ebys.WS.Arac;
 using Ebys.Lib.CLib;
 
 namespace Ebys.WS.CIslem
@@ -194,7 +193,7 @@ namespace Ebys.WS.CIslem
             {
                 KentIdReturn kir = new KentIdReturn();
 
-                kir = VtIslem.VtDorlezaId("EBYSTASIMALOG", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.INCREASE, null, new List<KentColumn>(){
+                kir = VtIslem.VtDorlezaId("EBYSTASIMALOG", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, new List<KentColumn>(){
                                                             new KentColumn(){ ColAd = "ESKIID", ColValue = ebysTasimaLogBean.EskiId},
                                                             new KentColumn(){ ColAd = "YENIID", ColValue = ebysTasimaLogBean.YeniId},
                                                             new KentColumn(){ ColAd = "TABLO", ColValue = ebysTasimaLogBean.Tasinacaktablo },

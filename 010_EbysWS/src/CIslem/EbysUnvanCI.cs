@@ -232,14 +232,14 @@ namespace Ebys.WS.CIslem
             {
                 var returnId = new KentIdReturn();
                 returnId =
-                    VtIslem.VtBelsoftId(
+                    VtIslem.VtDorlezaId(
                         "EBYSUNVAN",
                         new KentColumn()
                         {
                             ColAd = "ID",
                             ColValue = 0
                         },
-                        KentIdIslemTuru.KENT_SOSYAL_IDKOD,
+                        KentIdIslemTuru.IdArttirKeyArttir,
                         new List<KentColumn>()
                         {
                             new KentColumn()

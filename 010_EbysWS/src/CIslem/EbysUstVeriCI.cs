@@ -131,9 +131,9 @@ namespace Ebys.WS.CIslem
             {
                 //insert
                 KentIdReturn lKentIdReturn = new KentIdReturn();
-                lKentIdReturn = BelmeRo.WS.Vt.VtIslem.VtBelsoftId("EBYSUSTVERI",
+                lKentIdReturn = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("EBYSUSTVERI",
                                 new KentColumn() { ColAd = "ID", ColValue = 0 },
-                                KentIdIslemTuru.IDOLUSTUR, null,
+                                KentIdIslemTuru.IdArttirKeyYok, null,
                                 new List<KentColumn>() {
                                                         new KentColumn() { ColAd = "TIP", ColValue = lEskiDefter.Tip },
                                                         new KentColumn() { ColAd = "KOLONADI", ColValue = lEskiDefter.UstVeriKolonAdi },

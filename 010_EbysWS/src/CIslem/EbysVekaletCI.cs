@@ -183,7 +183,7 @@ namespace Ebys.WS.CIslem
                     ColAd = "ID",
                     ColValue = 0
                 },
-                    BelmeRo.WS.Vt.KentIdIslemTuru.NORMAL,
+                    BelmeRo.WS.Vt.KentIdIslemTuru.IdArttirKeyYok,
                     null, new System.Collections.Generic.List<BelmeRo.WS.Vt.KentColumn>() {
                                        new BelmeRo.WS.Vt.KentColumn()
                                         {

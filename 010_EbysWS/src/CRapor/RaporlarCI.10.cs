@@ -7,7 +7,7 @@ using System.Text;
 
 namespace Ebys.WS.CRapor
 {
-    public class RaporlarCI
+    public partial class RaporlarCI
     {
         public static DataSet EncumenDefterRapor(EbysEncumenMeclisSorguKriteri gelenDegiskenler)
         {

@@ -5,13 +5,13 @@ namespace Ebys.WS.CRapor
     using System.Data;
     using System.Text;
 
-    public class RaporlarCI
+    public partial class RaporlarCI
     {
         /// <summary>
         /// This keeps only digits and commas from the unit ID list before it is placed inside
         /// IN(...). A null or empty input gives "", which callers read as no unit filter.
         /// </summary>
-        private static string IdListesiTemizle(string idler)
+        private static string IdListesiTemizleBosDon(string idler)
         {
             if (string.IsNullOrEmpty(idler))
             {
@@ -38,7 +38,7 @@ namespace Ebys.WS.CRapor
         public static DataSet GenelAnalizRapor(EbysSorguKriteri gelenDegiskenler)
         {
             DataSet dsRapor = new DataSet();
-            string birimIDler = IdListesiTemizle(gelenDegiskenler.BirimIDler);
+            string birimIDler = IdListesiTemizleBosDon(gelenDegiskenler.BirimIDler);
             DataTable dt = new DataTable("GIDEN");
             // GIDEN groups by the unit stored on the document itself, counting only EVRAKTIPI=2
             // rows with SAYI>0.

@@ -1,13 +1,10 @@
  using BelmeRo.Lib;
- using BelmeRo.Lib.Base;
 using BelmeRo.Lib.Vt;
-using ma3api.Crypto;
 using System.Data;
 using System.Transactions;
 using System.Web;
 using System.Web.Script.Serialization;
 using Ebys.Lib.CInterface;
-using Ebys.WS.TableAdapters;
 namespace Ebys.WS.CRapor
 {
     public partial class RaporlarCI

@@ -3,7 +3,7 @@ namespace Ebys.WS.CRapor
     /// <summary>
     /// Holds no members, so it defines no schema object or behaviour.
     /// </summary>
-    public class RaporlarCI
+    public partial class RaporlarCI
     {
     }
 }

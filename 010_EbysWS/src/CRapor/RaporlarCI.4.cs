@@ -1,7 +1,5 @@
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
-using Ebys.LibFM.CInterface;
-using Ebys.WS.CTanimlamalar;
 using System.Data;
 using Ebys.Lib.CInterface;
 using System;

@@ -1,15 +1,12 @@
 using BelmeRo.Lib;
 using BelmeRo.Lib.Vt;
 using Ebys.Lib.CInterface;
-using Dorleza.Rapor;
 using System;
 using System.Text;
 using System.Web;
 using System.Web.Services;
-using Dorleza.Sekreter;
 using Ebys.WS.CIslem;
 using System.Data;
-using Ebys.WS.Vt;
 using BelmeRo.WS.Vt;
 
 namespace Ebys.WS.CRapor

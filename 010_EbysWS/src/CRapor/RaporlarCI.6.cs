@@ -7,8 +7,6 @@ using Ebys.Lib.CInterface;
 using System.ServiceModel;
 using BelmeRo.Lib.Vt;
 using Oracle.DataAccess.Client;
-using BelmeRo.WS.Rapor;
-using BelmeRo.Lib.Metin;
 using System.Net.Mail;
 using System.Security.Cryptography.X509Certificates;
 namespace Ebys.WS.CRapor
@@ -17,7 +15,7 @@ namespace Ebys.WS.CRapor
     /// Builds data sets for printed document reports. Each method runs one query and returns its
     /// rows under a fixed table name that the report binds to.
     /// </summary>
-    public class RaporlarCI
+    public partial class RaporlarCI
     {
         
         /// <summary>

@@ -104,7 +104,7 @@ namespace Ebys.WS.CRapor
             // The unit list goes through IdListesiTemizle, so only digits, commas and spaces reach
             // the IN list.
             if (gelenDegiskenler.BirimIDler != "")
-                strKomutSatiri = strKomutSatiri + " AND E.EBYSBIRIMID IN(" + IdListesiTemizle(gelenDegiskenler.BirimIDler) + ")";
+                strKomutSatiri = strKomutSatiri + " AND E.EBYSBIRIMID IN(" + IdListesiTemizleRakamVirgul(gelenDegiskenler.BirimIDler) + ")";
 
             // Newest numbers first: year descending, then number descending within the year.
             strKomutSatiri = strKomutSatiri + " ORDER BY E.SAYIYILI DESC,E.SAYI DESC";
@@ -207,10 +207,10 @@ namespace Ebys.WS.CRapor
             // These two unit lists filter different sides of the forward: the sender
             // (HAVALEEDENBIRIMID) and the receiver (EBYSBIRIMID). They can be combined.
             if (gelenDegiskenler.HavaleGonderenBirimIDler != "" && gelenDegiskenler.HavaleGonderenBirimIDler != null)
-                strKomutSatiri = strKomutSatiri + " AND H.HAVALEEDENBIRIMID IN(" + IdListesiTemizle(gelenDegiskenler.HavaleGonderenBirimIDler) + ")";
+                strKomutSatiri = strKomutSatiri + " AND H.HAVALEEDENBIRIMID IN(" + IdListesiTemizleRakamVirgul(gelenDegiskenler.HavaleGonderenBirimIDler) + ")";
 
             if (gelenDegiskenler.HavaleAlanBirimIDler != "" && gelenDegiskenler.HavaleAlanBirimIDler != null)
-                strKomutSatiri = strKomutSatiri + " AND H.EBYSBIRIMID IN(" + IdListesiTemizle(gelenDegiskenler.HavaleAlanBirimIDler) + ")";
+                strKomutSatiri = strKomutSatiri + " AND H.EBYSBIRIMID IN(" + IdListesiTemizleRakamVirgul(gelenDegiskenler.HavaleAlanBirimIDler) + ")";
 
             if (gelenDegiskenler.TurGelenGiden > 0)
                 strKomutSatiri = strKomutSatiri + " AND E.EVRAKTIPI=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.TurGelenGiden);
@@ -303,7 +303,7 @@ namespace Ebys.WS.CRapor
             // Here the unit list filters the assigning unit, not the unit the document is filed
             // under as in the register report.
             if (gelenDegiskenler.BirimIDler != "")
-                strKomutSatiri = strKomutSatiri + " AND H.HAVALEEDENBIRIMID IN(" + IdListesiTemizle(gelenDegiskenler.BirimIDler) + ")";
+                strKomutSatiri = strKomutSatiri + " AND H.HAVALEEDENBIRIMID IN(" + IdListesiTemizleRakamVirgul(gelenDegiskenler.BirimIDler) + ")";
             // Zero means all staff. Otherwise only assignments to the given person are returned.
             if (gelenDegiskenler.PersonelID > 0)
                 strKomutSatiri = strKomutSatiri + " AND H.EBYSPERSONELID=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.PersonelID);
@@ -364,7 +364,7 @@ namespace Ebys.WS.CRapor
         /// <summary>
         /// ID listesinde yalnızca rakam, virgül ve boşluk bırakır
         /// </summary>
-        private static string IdListesiTemizle(string idListesi)
+        private static string IdListesiTemizleRakamVirgul(string idListesi)
         {
             // Everything except digits, commas and spaces is dropped. For example, "3, 5;x7"
             // becomes "3, 57". Separators other than commas therefore merge neighbouring numbers.

@@ -12,7 +12,7 @@ using BelmeRo.Lib;
 using BelmeRo.WS;
 namespace Ebys.WS.CRapor
 {
-    public class RaporlarCI
+    public partial class RaporlarCI
     {
         /// <summary>
         /// Doubles single quotes so the text stays inside a quoted SQL literal; O'Brien becomes

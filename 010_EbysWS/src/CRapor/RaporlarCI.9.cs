@@ -1,4 +1,3 @@
-using Ebys.WS.CYazisma;
 using System;
 using System.Data;
 using System.Linq;
@@ -127,7 +126,7 @@ namespace Ebys.WS.CRapor
             // row per document even when several OCR rows match.
             if (gelenDegiskenler.Ocr.Length > 1)
             {
-                SartCumlesiSonu = SartCumlesiSonu + " AND  EXISTS(SELECT * FROM BELSOFTDOC.EBYSOCR T  WHERE T.EBYSEVRAKID=E.ID AND NLS_UPPER(T.OCRICERIK,'NLS_SORT = XTURKISH') LIKE '%" + TirnakKacir(gelenDegiskenler.Ocr.ToUpper()) + "%')";
+                SartCumlesiSonu = SartCumlesiSonu + " AND  EXISTS(SELECT * FROM DORLEZADOC.EBYSOCR T  WHERE T.EBYSEVRAKID=E.ID AND NLS_UPPER(T.OCRICERIK,'NLS_SORT = XTURKISH') LIKE '%" + TirnakKacir(gelenDegiskenler.Ocr.ToUpper()) + "%')";
             }
 
 
@@ -142,7 +141,7 @@ namespace Ebys.WS.CRapor
             sqlSartCumleciVt = sqlSartCumleciVt + " WHERE  E.ID=K.EBYSEVRAKID AND  E.SAYI>0 ";
             // The unit list passes through IdListesiTemizle because it is placed in the SQL text
             // without quoting.
-            sqlSartCumleciVt = sqlSartCumleciVt + " AND  K.EBYSBIRIMID IN(" + IdListesiTemizle(gelenDegiskenler.BirimIDler) + ")";
+            sqlSartCumleciVt = sqlSartCumleciVt + " AND  K.EBYSBIRIMID IN(" + IdListesiTemizleBosluk(gelenDegiskenler.BirimIDler) + ")";
             if (gelenDegiskenler.EbysArsivKonumID > 0)
             {
                 sqlSartCumleciVt = sqlSartCumleciVt + " AND K.EBYSARSIVKONUMID=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.EbysArsivKonumID);
@@ -280,7 +279,7 @@ namespace Ebys.WS.CRapor
             }
             if (gelenDegiskenler.Ocr.Length > 1)
             {
-                SartCumlesiSonu = SartCumlesiSonu + " AND  EXISTS(SELECT * FROM BELSOFTDOC.EBYSOCR T  WHERE T.EBYSEVRAKID=E.ID AND NLS_UPPER(T.OCRICERIK,'NLS_SORT = XTURKISH') LIKE '%" + TirnakKacir(gelenDegiskenler.Ocr.ToUpper()) + "%')";
+                SartCumlesiSonu = SartCumlesiSonu + " AND  EXISTS(SELECT * FROM DORLEZADOC.EBYSOCR T  WHERE T.EBYSEVRAKID=E.ID AND NLS_UPPER(T.OCRICERIK,'NLS_SORT = XTURKISH') LIKE '%" + TirnakKacir(gelenDegiskenler.Ocr.ToUpper()) + "%')";
             }
 
 
@@ -294,13 +293,13 @@ namespace Ebys.WS.CRapor
             // The EXISTS requires that the document is filed in at least one of the given units.
             // The parenthesis it opens is closed after the optional extra condition below.
             sqlSartCumleciVt = sqlSartCumleciVt + " AND  EXISTS(SELECT * FROM EBYSEVRAKARSIV T  WHERE T.EBYSEVRAKID=E.ID "
-                + " AND  T.EBYSBIRIMID IN(" + IdListesiTemizle(gelenDegiskenler.BirimIDler) + ")";
+                + " AND  T.EBYSBIRIMID IN(" + IdListesiTemizleBosluk(gelenDegiskenler.BirimIDler) + ")";
             // This condition sits inside the EXISTS yet refers to the outer archive row A. That
             // also limits which archive location rows K are joined, so each row shows a location
             // belonging to one of the given units.
             if (gelenDegiskenler.BirimIDler != "" && gelenDegiskenler.BirimIDler != null)
             {
-                sqlSartCumleciVt = sqlSartCumleciVt + " AND A.EBYSBIRIMID IN(" + IdListesiTemizle(gelenDegiskenler.BirimIDler) + ")";
+                sqlSartCumleciVt = sqlSartCumleciVt + " AND A.EBYSBIRIMID IN(" + IdListesiTemizleBosluk(gelenDegiskenler.BirimIDler) + ")";
             }
             // Closes the EXISTS opened above. The shared filters must follow it, or they would
             // land inside the subquery.
@@ -452,7 +451,7 @@ namespace Ebys.WS.CRapor
             }
             if (gelenDegiskenler.Ocr.Length > 1)
             {
-                SartCumlesiSonu = SartCumlesiSonu + " AND  EXISTS(SELECT * FROM BELSOFTDOC.EBYSOCR T  WHERE T.EBYSEVRAKID=E.ID AND NLS_UPPER(T.OCRICERIK,'NLS_SORT = XTURKISH') LIKE '%" + TirnakKacir(gelenDegiskenler.Ocr.ToUpper()) + "%')";
+                SartCumlesiSonu = SartCumlesiSonu + " AND  EXISTS(SELECT * FROM DORLEZADOC.EBYSOCR T  WHERE T.EBYSEVRAKID=E.ID AND NLS_UPPER(T.OCRICERIK,'NLS_SORT = XTURKISH') LIKE '%" + TirnakKacir(gelenDegiskenler.Ocr.ToUpper()) + "%')";
             }
 
 
@@ -609,7 +608,7 @@ namespace Ebys.WS.CRapor
             // unrestricted. This differs from the archive reports, which always build the IN list.
             if (gelenDegiskenler.BirimIDler != "")
             {
-                sqlSartCumleciVt = sqlSartCumleciVt + " AND E.EBYSBIRIMID IN(" + IdListesiTemizle(gelenDegiskenler.BirimIDler) + ")";
+                sqlSartCumleciVt = sqlSartCumleciVt + " AND E.EBYSBIRIMID IN(" + IdListesiTemizleBosluk(gelenDegiskenler.BirimIDler) + ")";
             }
             if (gelenDegiskenler.GidenGonderimTipi > 0)
             {
@@ -632,23 +631,11 @@ namespace Ebys.WS.CRapor
         }
 
         /// <summary>
-        /// Doubles every single quote so user text stays inside the surrounding SQL string literal,
-        /// e.g. d'or becomes d''or. Null is returned as null rather than turned into an empty
-        /// string.
-        /// </summary>
-        private static string TirnakKacir(string deger)
-        {
-            if (deger == null)
-                return deger;
-            return deger.Replace("'", "''");
-        }
-
-        /// <summary>
         /// Keeps only digits, commas and whitespace, so only a list of numbers can reach an IN(...)
         /// clause, e.g. "12, 7;x" becomes "12, 7". Null is returned unchanged, and an input with no
         /// digits comes back empty.
         /// </summary>
-        private static string IdListesiTemizle(string idler)
+        private static string IdListesiTemizleBosluk(string idler)
         {
             if (idler == null)
                 return idler;

@@ -8,7 +8,7 @@ namespace Ebys.WS.CVt
     /// </summary>
     public class Fn_ArsivKonumHiyarasi : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
 
             VtFunction ebysArsivKonumHiyarasi = new VtFunction()

@@ -14,7 +14,7 @@ namespace Ebys.WS.CVt
 		/// Builds the database function that returns the folder path of a personal archive entry,
 		/// from the entry up through its parents.
 		/// </summary>
-		public VtObje BelsoftVtObje()
+		public VtObje DorlezaVtObje()
 		{
 			var vt = new VtFunction
 			{

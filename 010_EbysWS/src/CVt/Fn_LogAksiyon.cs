@@ -1,5 +1,4 @@
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Yetki;
 
 namespace Ebys.WS.CVt
 {

@@ -8,7 +8,7 @@ namespace Ebys.WS.CVt
     /// </summary>
     public class Fn_SdpHiyarasi : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtFunction VtFunction= new VtFunction();
             {

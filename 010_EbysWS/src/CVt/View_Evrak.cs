@@ -1,5 +1,4 @@
 using BelmeRo.Lib.Vt;
-using Ebys.Lib.Arabirim;
 
 namespace Ebys.WS.CVt
 {

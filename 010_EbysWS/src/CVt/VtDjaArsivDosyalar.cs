@@ -3,16 +3,16 @@ using BelmeRo.Lib.Vt;
 namespace Ebys.WS.CVt
 {
     /// <summary>
-    /// Defines the archived file table in the BELSOFTDOC schema, holding each file's identity, name
+    /// Defines the archived file table in the DORLEZADOC schema, holding each file's identity, name
     /// parts, size, location and binary content.
     /// </summary>
     public class VtDjaArsivDosyalar : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtTable VtTable = new VtTable
             {
-                ObjeAd = "BELSOFTDOC.EBYSDJADOSYALAR"
+                ObjeAd = "DORLEZADOC.EBYSDJADOSYALAR"
             };
             {
                 // BELGEGUID, BELGEID and TABLO are the only required columns; together they tie a

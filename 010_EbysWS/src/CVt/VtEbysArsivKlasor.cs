@@ -9,7 +9,7 @@ namespace Ebys.WS.CVt
     /// </summary>
     public class VtEbysArsivKlasor : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             // The archive and the unit are required; the folder type and the archive location may
             // stay null.

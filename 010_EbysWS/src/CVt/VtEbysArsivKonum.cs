@@ -8,7 +8,7 @@ namespace Ebys.WS.CVt
     /// </summary>
     public class VtEbysArsivKonum : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             // Every location must belong to a unit; the index and a foreign key below both use
             // this column.

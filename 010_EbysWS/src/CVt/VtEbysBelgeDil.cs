@@ -11,7 +11,7 @@ namespace Ebys.WS.CVt
     public class VtEbysBelgeDil : IVtObje
     {
 
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtTable table = new VtTable
             {

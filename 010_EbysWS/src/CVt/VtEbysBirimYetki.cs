@@ -1,9 +1,5 @@
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.ServisIslem;
-using BelmeRo.Lib.Islem;
 using BelmeRo.WS;
-using Ebys.WS.DataMember;
-using Kent.Tools.Custom;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Web;

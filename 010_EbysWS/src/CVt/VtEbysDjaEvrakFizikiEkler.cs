@@ -8,7 +8,7 @@ namespace Ebys.WS.CVt
     /// </summary>
     public class VtEbysDjaEvrakFizikiEkler : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtTable VtTable = new VtTable
             {

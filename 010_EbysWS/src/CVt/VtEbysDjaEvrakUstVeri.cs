@@ -10,7 +10,7 @@ namespace Ebys.WS.CVt
     /// </summary>
     public class VtEbysDjaEvrakUstVeri : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             EbysUstVeriCI _ebysUstVeriCI = new EbysUstVeriCI();
             // Field definitions are read each time the definition is built, so adding a definition

@@ -9,7 +9,7 @@ namespace Ebys.WS.CVt
         /// Rows form a tree through PARENTID. PARENTID is required, so even top-level rows must
         /// hold a value.
         /// </summary>
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
 
             VtTable t = new VtTable { ObjeAd = "EBYSDOSYATASNIFPLAN" };

@@ -12,7 +12,7 @@ namespace Ebys.WS.CVt
       /// <summary>
       /// Vt Objesi
       /// </summary>
-      public VtObje BelsoftVtObje()
+      public VtObje DorlezaVtObje()
       {
          // Blacklist of algorithm names. It has a single ADI column of up to 150 characters, with
          // no unique constraint, so the same name may be stored more than once.

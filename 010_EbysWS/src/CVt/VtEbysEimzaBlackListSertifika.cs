@@ -12,7 +12,7 @@ namespace Ebys.WS.CVt
       /// <summary>
       /// Vt Objesi
       /// </summary>
-      public VtObje BelsoftVtObje()
+      public VtObje DorlezaVtObje()
       {
          // Blacklist of certificates. ADI allows 1000 characters, and the certificate itself is
          // stored as a BLOB.

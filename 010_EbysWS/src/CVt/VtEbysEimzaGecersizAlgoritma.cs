@@ -12,7 +12,7 @@ namespace Ebys.WS.CVt
       /// <summary>
       /// Vt Objesi
       /// </summary>
-      public VtObje BelsoftVtObje()
+      public VtObje DorlezaVtObje()
       {
          // Invalid-algorithm list, kept apart from the blacklist but with the same shape of one
          // ADI column of 150 characters.

@@ -13,7 +13,7 @@ namespace Ebys.WS.CVt
       /// <summary>
       /// Vt Objesi
       /// </summary>
-      public VtObje BelsoftVtObje()
+      public VtObje DorlezaVtObje()
       {
          // The same column object is placed in Kolonlar and in the index. It is kept in a variable
          // so that both refer to one instance. NotNull means every log row must name a document.

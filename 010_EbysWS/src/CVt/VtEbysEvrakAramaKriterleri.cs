@@ -13,7 +13,7 @@ namespace Ebys.WS.CVt
 		/// Declares the table that stores a user's saved document search criteria, one row per
 		/// saved search.
 		/// </summary>
-		public VtObje BelsoftVtObje ()
+		public VtObje DorlezaVtObje ()
 		{
 			// These are the explicit columns only. The first-record and last-record user columns
 			// referenced below come from VtTable itself. Size is a character limit on VARCHAR2 and

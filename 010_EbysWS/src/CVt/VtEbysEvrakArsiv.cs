@@ -16,7 +16,7 @@ namespace Ebys.WS.CVt
         /// Builds a new table object on every call. The columns, indexes and constraints below are
         /// all attached to that one instance.
         /// </summary>
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtTable table = new VtTable
             {

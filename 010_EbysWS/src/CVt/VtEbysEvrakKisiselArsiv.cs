@@ -14,7 +14,7 @@ namespace Ebys.WS.CVt
 		/// Declares the table that files a document into a staff member's personal archive folder,
 		/// together with the unit.
 		/// </summary>
-		public VtObje BelsoftVtObje ()
+		public VtObje DorlezaVtObje ()
 		{
 			// All four id columns are NOT NULL, so a link needs staff, unit, document and folder.
 			var personelId = new VtKolonNumber { ColumnName = "EBYSPERSONELID", Precision=18, NotNull=true };

@@ -16,7 +16,7 @@ namespace Ebys.WS.CVt
         /// Returns a fresh table object. The schema tool compares it with the database to decide
         /// what to create or alter.
         /// </summary>
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtTable table = new VtTable
             {

@@ -13,7 +13,7 @@ namespace Ebys.WS.CVt
 		/// <summary>
 		/// Declares the metadata table keyed to a document. Every row needs a document id.
 		/// </summary>
-		public VtObje BelsoftVtObje ()
+		public VtObje DorlezaVtObje ()
 		{
 			// The same column instance is used for the column list, the index and the foreign key,
 			// so all three stay on one column.

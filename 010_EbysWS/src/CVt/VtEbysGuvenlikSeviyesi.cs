@@ -28,7 +28,7 @@ namespace Ebys.WS.CVt
         /// <summary>
         /// This table has no unique index, and the seed block sets its IDs explicitly.
         /// </summary>
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
 
             VtTable t = new VtTable { ObjeAd = "EBYSGUVENLIKSEVIYESI" };

@@ -8,7 +8,7 @@ namespace Ebys.WS.CVt
     /// </summary>
     public class VtEbysKullaniciGrup : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             // KODU is NOT NULL and, with the unique index below, must differ between groups.
             VtKolon kodu = new VtKolonNumber(){ColumnName = "KODU",Precision = 18,NotNull = true};

@@ -9,7 +9,7 @@ namespace Ebys.WS.CVt
     /// </summary>
     public class VtEbysKullaniciRol : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             // KODU is the only NOT NULL column here; with the unique index below, every role needs
             // a distinct code.

@@ -10,7 +10,7 @@ namespace Ebys.WS.CVt
     public class VtEbysKurumDagitimSablon : IVtObje
     {
 
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             // ObjeAd is the physical table name the schema tool uses. Changing it points the tool
             // at a different table rather than renaming this one.

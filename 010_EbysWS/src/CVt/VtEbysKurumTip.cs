@@ -9,7 +9,7 @@ namespace Ebys.WS.CVt
         /// KODU uses precision 18, wider than the 16 in the other tables, and is unique. ADI may be
         /// null.
         /// </summary>
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
 
             VtTable t = new VtTable { ObjeAd = "EBYSKURUMTIP" };

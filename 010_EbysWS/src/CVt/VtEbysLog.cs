@@ -10,7 +10,7 @@ namespace Ebys.WS.CVt
     public class VtEbysLog : IVtObje
     {
 
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtTable table = new VtTable
             {

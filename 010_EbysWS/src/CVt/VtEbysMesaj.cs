@@ -12,7 +12,7 @@ namespace Ebys.WS.CVt
       /// <summary>
       /// Vt Objesi
       /// </summary>
-      public VtObje BelsoftVtObje()
+      public VtObje DorlezaVtObje()
       {
          // Both people must always be given, since both columns are NotNull. They are held in
          // variables like the indexed column in the log table, but no index or key is built on

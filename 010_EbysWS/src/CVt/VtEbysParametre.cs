@@ -12,7 +12,7 @@ namespace Ebys.WS.CVt
       /// <summary>
       /// Vt Objesi
       /// </summary>
-      public VtObje BelsoftVtObje()
+      public VtObje DorlezaVtObje()
       {
          // Settings table. It has one column per option, and most options are two-digit NUMBER
          // values or short VARCHAR2 text. The columns for the registered-mail accounts and for

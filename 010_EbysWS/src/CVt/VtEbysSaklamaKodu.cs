@@ -8,7 +8,7 @@ namespace Ebys.WS.CVt
         /// <summary>
         /// KODU and ADI are both required, but only KODU is unique, so two codes may share a name.
         /// </summary>
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
 
             VtTable t = new VtTable { ObjeAd = "EBYSSAKLAMAKODU" };

@@ -9,7 +9,7 @@ namespace Ebys.WS.CVt
         /// Builds EBYSSDPSAKLAMAPLANI. KODU and ADI each get their own unique index, so no two
         /// plans may share a code or a name.
         /// </summary>
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtTable t = new VtTable { ObjeAd = "EBYSSDPSAKLAMAPLANI" };
             VtKolon k1 = new VtKolonNumber { ColumnName = "KODU", Precision = 16, NotNull = true };

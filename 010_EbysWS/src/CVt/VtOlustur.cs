@@ -1,6 +1,6 @@
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
-using ModulObje;
+using static Ebys.WS.CVt.ModulObje;
 using Oracle.DataAccess.Client;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,4 @@
-using Ebys.Lib.Arac;
 using BelmeRo.WS.Vt;
-using BelmeRo.Lib.Sabitler;
-using BelmeRo.Lib.Arac;
 using System;
 using System.Data;
 using System.Collections.Generic;

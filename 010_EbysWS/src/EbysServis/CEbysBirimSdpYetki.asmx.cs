@@ -6,6 +6,7 @@ using Ebys.WS.CIslem;
 using Ebys.Lib.CInterface;
 using Ebys.Lib.CLib;
 using BelmeRo.WS.CIslem;
+using EbysBirimSdpYetkiType = Ebys.Lib.CInterface.EbysBirimSdpYetkiType;
 
 namespace Ebys.WS.EbysServis
 {

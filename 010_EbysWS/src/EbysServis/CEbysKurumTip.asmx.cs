@@ -6,6 +6,7 @@ using System.Transactions;
 using System.Web;
 using System.Web.Services;
 using BelmeRo.WS.CIslem;
+using EbysKurumTipType = Ebys.Lib.CInterface.EbysKurumTipType;
 
 namespace Ebys.WS.EbysServis
 {

@@ -30,7 +30,7 @@ namespace Ebys.WS.EbysServis
             }
             else if (komut == "KAYIT")
             {
-                paramIslem.EbysEImzaParametreBilgisi = new EbysEImzaParametreCI().Kayit((EbysEImzaParametreData)paramIslem.EbysEImzaParametreBilgisi, paramIslem.ServisKontrol);
+                paramIslem.EbysEImzaParametreBilgisi = new EbysEImzaParametreCI().Kayit(paramIslem.EbysEImzaParametreBilgisi, paramIslem.ServisKontrol);
                 return paramIslem;
             }
             // Only OKUID and KAYIT are served for e-signature settings; anything else returns
@@ -52,14 +52,14 @@ namespace Ebys.WS.EbysServis
             }
             else if (komut == "KAYIT")
             {
-                paramIslem.EbysImzaGecersizAlgoritmaBilgisi = new EbysImzaGecersizAlgoritmaCI().Kayit((EbysImzaGecersizAlgoritmaData)paramIslem.EbysImzaGecersizAlgoritmaBilgisi, paramIslem.ServisKontrol);
+                paramIslem.EbysImzaGecersizAlgoritmaBilgisi = new EbysImzaGecersizAlgoritmaCI().Kayit(paramIslem.EbysImzaGecersizAlgoritmaBilgisi, paramIslem.ServisKontrol);
                 return paramIslem;
             }
             else if (komut == "IPTAL")
             {
                 // A non-empty SonucAciklama from the cancel is copied to the envelope, and
                 // IslemSonuc is set to true.
-                paramIslem.EbysImzaGecersizAlgoritmaBilgisi = new EbysImzaGecersizAlgoritmaCI().Iptal((EbysImzaGecersizAlgoritmaData)paramIslem.EbysImzaGecersizAlgoritmaBilgisi, paramIslem.ServisKontrol);
+                paramIslem.EbysImzaGecersizAlgoritmaBilgisi = new EbysImzaGecersizAlgoritmaCI().Iptal(paramIslem.EbysImzaGecersizAlgoritmaBilgisi, paramIslem.ServisKontrol);
                 if (paramIslem.EbysImzaGecersizAlgoritmaBilgisi.SonucAciklama.Length > 0)
                 {
                     paramIslem.IslemSonuc = true;
@@ -85,14 +85,14 @@ namespace Ebys.WS.EbysServis
             }
             else if (komut == "KAYIT")
             {
-                paramIslem.EbysImzaBlackListAlgoritmaBilgisi = new EbysImzaBlackListAlgoritmaCI().Kayit((EbysImzaBlackListAlgoritmaData)paramIslem.EbysImzaBlackListAlgoritmaBilgisi, paramIslem.ServisKontrol);
+                paramIslem.EbysImzaBlackListAlgoritmaBilgisi = new EbysImzaBlackListAlgoritmaCI().Kayit(paramIslem.EbysImzaBlackListAlgoritmaBilgisi, paramIslem.ServisKontrol);
                 return paramIslem;
             }
             else if (komut == "IPTAL")
             {
                 // A non-empty SonucAciklama from the cancel sets IslemSonuc to true and is copied
                 // into IslemSonucAciklama.
-                paramIslem.EbysImzaBlackListAlgoritmaBilgisi = new EbysImzaBlackListAlgoritmaCI().Iptal((EbysImzaBlackListAlgoritmaData)paramIslem.EbysImzaBlackListAlgoritmaBilgisi, paramIslem.ServisKontrol);
+                paramIslem.EbysImzaBlackListAlgoritmaBilgisi = new EbysImzaBlackListAlgoritmaCI().Iptal(paramIslem.EbysImzaBlackListAlgoritmaBilgisi, paramIslem.ServisKontrol);
                 if (paramIslem.EbysImzaBlackListAlgoritmaBilgisi.SonucAciklama.Length > 0)
                 {
                     paramIslem.IslemSonuc = true;
@@ -116,12 +116,12 @@ namespace Ebys.WS.EbysServis
             }
             else if (komut == "KAYIT")
             {
-                paramIslem.EbysImzaLogBilgisi = new EbysImzaLogCI().Kayit((EbysImzaLogData)paramIslem.EbysImzaLogBilgisi, paramIslem.ServisKontrol);
+                paramIslem.EbysImzaLogBilgisi = new EbysImzaLogCI().Kayit(paramIslem.EbysImzaLogBilgisi, paramIslem.ServisKontrol);
                 return paramIslem;
             }
             else if (komut == "IPTAL")
             {
-                paramIslem.EbysImzaLogBilgisi = new EbysImzaLogCI().Iptal((EbysImzaLogData)paramIslem.EbysImzaLogBilgisi, paramIslem.ServisKontrol);
+                paramIslem.EbysImzaLogBilgisi = new EbysImzaLogCI().Iptal(paramIslem.EbysImzaLogBilgisi, paramIslem.ServisKontrol);
                 if (paramIslem.EbysImzaLogBilgisi.SonucAciklama.Length > 0)
                 {
                     paramIslem.IslemSonuc = true;
@@ -154,14 +154,14 @@ namespace Ebys.WS.EbysServis
             }
             else if (komut == "KAYIT")
             {
-                paramIslem.EbysImzaBlackListSertifikaBilgisi = new EbysImzaBlackListSertifikaCI().Kayit((EbysImzaBlackListSertifikaData)paramIslem.EbysImzaBlackListSertifikaBilgisi, paramIslem.ServisKontrol);
+                paramIslem.EbysImzaBlackListSertifikaBilgisi = new EbysImzaBlackListSertifikaCI().Kayit(paramIslem.EbysImzaBlackListSertifikaBilgisi, paramIslem.ServisKontrol);
                 return paramIslem;
             }
             else if (komut == "IPTAL")
             {
                 // A non-empty SonucAciklama from the cancel is reported as IslemSonuc true, with
                 // the text in IslemSonucAciklama.
-                paramIslem.EbysImzaBlackListSertifikaBilgisi = new EbysImzaBlackListSertifikaCI().Iptal((EbysImzaBlackListSertifikaData)paramIslem.EbysImzaBlackListSertifikaBilgisi, paramIslem.ServisKontrol);
+                paramIslem.EbysImzaBlackListSertifikaBilgisi = new EbysImzaBlackListSertifikaCI().Iptal(paramIslem.EbysImzaBlackListSertifikaBilgisi, paramIslem.ServisKontrol);
                 if (paramIslem.EbysImzaBlackListSertifikaBilgisi.SonucAciklama.Length > 0)
                 {
                     paramIslem.IslemSonuc = true;

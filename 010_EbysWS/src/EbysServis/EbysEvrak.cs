@@ -6,6 +6,14 @@ using System;
 using System.Data;
 using System.Transactions;
 using System.Web;
+using EbysBirimYetkiType = Ebys.Lib.CInterface.EbysBirimYetkiType;
+using EbysEvrakHavaleBirimType = Ebys.Lib.CInterface.EbysEvrakHavaleBirimType;
+using EbysEvrakHavaleKurumType = Ebys.Lib.CInterface.EbysEvrakHavaleKurumType;
+using EbysEvrakHavalePersonelType = Ebys.Lib.CInterface.EbysEvrakHavalePersonelType;
+using EbysEvrakPostaType = Ebys.Lib.CInterface.EbysEvrakPostaType;
+using EbysEvrakTurType = Ebys.Lib.CInterface.EbysEvrakTurType;
+using EbysEvrakZimmetPersonelType = Ebys.Lib.CInterface.EbysEvrakZimmetPersonelType;
+using EbysSdpType = Ebys.Lib.CInterface.EbysSdpType;
 
 namespace Ebys.WS.EbysServis
 {

@@ -1,4 +1,5 @@
 using Ebys.Lib.CInterface;
+using Ebys.Lib.CLib;
 using Ebys.WS.CIslem;
 using BelmeRo.WS.CIslem;
 

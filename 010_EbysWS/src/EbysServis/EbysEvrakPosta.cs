@@ -3,6 +3,7 @@ using Ebys.WS.CIslem;
 using Ebys.Lib.CLib;
 using System.Data;
 using BelmeRo.WS.CIslem;
+using EbysEvrakPostaType = Ebys.Lib.CInterface.EbysEvrakPostaType;
 
 namespace Ebys.WS.EbysServis
 { 
@@ -30,14 +31,14 @@ namespace Ebys.WS.EbysServis
             }
             else if (komut == "KAYIT")
             {
-                paramIslem.EbysEvrakPostaBilgisi = new EbysEvrakPostaCI().Kayit((EbysEvrakPostaData)paramIslem.EbysEvrakPostaBilgisi, paramIslem.ServisKontrol);
+                paramIslem.EbysEvrakPostaBilgisi = new EbysEvrakPostaCI().Kayit(paramIslem.EbysEvrakPostaBilgisi, paramIslem.ServisKontrol);
                 return paramIslem;
             }
             else if (komut == "IPTAL")
             {
                 // A non-empty SonucAciklama from the cancel becomes IslemSonuc true, with the text
                 // in IslemSonucAciklama.
-                paramIslem.EbysEvrakPostaBilgisi = new EbysEvrakPostaCI().Iptal((EbysEvrakPostaData)paramIslem.EbysEvrakPostaBilgisi, paramIslem.ServisKontrol);
+                paramIslem.EbysEvrakPostaBilgisi = new EbysEvrakPostaCI().Iptal(paramIslem.EbysEvrakPostaBilgisi, paramIslem.ServisKontrol);
                 if (paramIslem.EbysEvrakPostaBilgisi.SonucAciklama.Length > 0)
                 {
                     paramIslem.IslemSonuc = true;

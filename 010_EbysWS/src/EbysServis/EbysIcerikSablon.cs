@@ -31,7 +31,7 @@ namespace Ebys.WS.EbysServis
             }
             else if (komut == "KAYIT")
             {
-                paramIslem.EbysIcerikSablonBilgisi = new EbysIcerikSablonCI().Kayit((EbysIcerikSablonData)paramIslem.EbysIcerikSablonBilgisi, paramIslem.ServisKontrol);
+                paramIslem.EbysIcerikSablonBilgisi = new EbysIcerikSablonCI().Kayit(paramIslem.EbysIcerikSablonBilgisi, paramIslem.ServisKontrol);
                 return paramIslem;
             }
             else if (komut == "IPTAL")

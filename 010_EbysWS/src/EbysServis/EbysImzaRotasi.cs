@@ -95,14 +95,14 @@ namespace Ebys.WS.EbysServis
 
             if (komut == "KAYIT")
             {
-                paramIslem.EbysImzaRotasiBilgisi = new EbysImzaRotasiCI().KayitDetay((EbysImzaRotasiData)paramIslem.EbysImzaRotasiBilgisi, paramIslem.ServisKontrol);
+                paramIslem.EbysImzaRotasiBilgisi = new EbysImzaRotasiCI().KayitDetay(paramIslem.EbysImzaRotasiBilgisi, paramIslem.ServisKontrol);
                 return paramIslem;
             }
             else if (komut == "IPTAL")
             {
                 // A non-empty SonucAciklama from the detail cancel is copied to the envelope with
                 // IslemSonuc set to true.
-                paramIslem.EbysImzaRotasiBilgisi = new EbysImzaRotasiCI().IptalDetay((EbysImzaRotasiData)paramIslem.EbysImzaRotasiBilgisi, paramIslem.ServisKontrol);
+                paramIslem.EbysImzaRotasiBilgisi = new EbysImzaRotasiCI().IptalDetay(paramIslem.EbysImzaRotasiBilgisi, paramIslem.ServisKontrol);
                 if (paramIslem.EbysImzaRotasiBilgisi.SonucAciklama.Length > 0)
                 {
                     paramIslem.IslemSonuc = true;

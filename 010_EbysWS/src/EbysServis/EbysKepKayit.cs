@@ -38,7 +38,7 @@ namespace Ebys.WS.EbysServis
             }
             else if (komut == "KAYIT")
             {
-                paramIslem.EbysKepKayitBilgisi = new EbysKepKayitCI().Kayit((EbysKepKayitData)paramIslem.EbysKepKayitBilgisi, paramIslem.ServisKontrol);
+                paramIslem.EbysKepKayitBilgisi = new EbysKepKayitCI().Kayit(paramIslem.EbysKepKayitBilgisi, paramIslem.ServisKontrol);
                 return paramIslem;
             }
             else if (komut == "KAYITACIKLAMAGUNCELE")
@@ -51,7 +51,7 @@ namespace Ebys.WS.EbysServis
                 // The record's Id is taken as read, so the caller must send it. A non-empty
                 // SonucAciklama from the cancel is copied into the envelope with IslemSonuc set to
                 // true.
-                paramIslem.EbysKepKayitBilgisi = new EbysKepKayitCI().Iptal((EbysKepKayitData)paramIslem.EbysKepKayitBilgisi, paramIslem.ServisKontrol);
+                paramIslem.EbysKepKayitBilgisi = new EbysKepKayitCI().Iptal(paramIslem.EbysKepKayitBilgisi, paramIslem.ServisKontrol);
                 if (paramIslem.EbysKepKayitBilgisi.SonucAciklama.Length > 0)
                 {
                     paramIslem.IslemSonuc = true;

@@ -28,14 +28,14 @@ namespace Ebys.WS.EbysServis
             }
             else if (komut == "KAYIT")
             {
-                paramIslem.EbysMesajBilgisi = new EbysMesajCI().Kayit((EbysMesajData)paramIslem.EbysMesajBilgisi, paramIslem.ServisKontrol);
+                paramIslem.EbysMesajBilgisi = new EbysMesajCI().Kayit(paramIslem.EbysMesajBilgisi, paramIslem.ServisKontrol);
                 return paramIslem;
             }
             else if (komut == "IPTAL")
             {
                 // The cancel needs the record's Id. A non-empty SonucAciklama becomes IslemSonuc
                 // true with that text in IslemSonucAciklama.
-                paramIslem.EbysMesajBilgisi = new EbysMesajCI().Iptal((EbysMesajData)paramIslem.EbysMesajBilgisi, paramIslem.ServisKontrol);
+                paramIslem.EbysMesajBilgisi = new EbysMesajCI().Iptal(paramIslem.EbysMesajBilgisi, paramIslem.ServisKontrol);
                 if (paramIslem.EbysMesajBilgisi.SonucAciklama.Length > 0)
                 {
                     paramIslem.IslemSonuc = true;

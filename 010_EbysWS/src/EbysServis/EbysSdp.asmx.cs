@@ -88,9 +88,9 @@ namespace Ebys.WS.EbysServis
         }
 
         [System.Web.Services.WebMethod()]
-        public System.Data.DataSet SaklamaPlaniGetir(Lib.CInterface.EbysSdpSaklamaPlaniType paramIslem)
+        public System.Data.DataSet SaklamaPlaniGetir(Lib.CLib.EbysSdpSaklamaPlaniType paramIslem)
         {
-            Lib.CInterface.EbysSdpSaklamaPlaniType islemESDIS = new Lib.CInterface.EbysSdpSaklamaPlaniType();
+            Lib.CLib.EbysSdpSaklamaPlaniType islemESDIS = new Lib.CLib.EbysSdpSaklamaPlaniType();
             ServisIstekIslemCI.IstekKontrol(paramIslem.ServisKontrol);
 
             // Uses a separate EbysSdpSaklamaPlaniCI and its own request type, not EbysSdpCI.

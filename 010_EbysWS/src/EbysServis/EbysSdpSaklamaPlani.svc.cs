@@ -8,7 +8,7 @@ namespace Ebys.WS.EbysServis
         /// <summary>
         /// Commands are compared exactly; anything else yields null.
         /// </summary>
-        public Ebys.Lib.CInterface.EbysSdpSaklamaPlaniType Islem(string komut, Ebys.Lib.CInterface.EbysSdpSaklamaPlaniType paramIslem)
+        public Ebys.Lib.CLib.EbysSdpSaklamaPlaniType Islem(string komut, Ebys.Lib.CLib.EbysSdpSaklamaPlaniType paramIslem)
         {
             // Servis Id ve Servis Parola Kontrolü
             BelmeRo.WS.CIslem.ServisIstekIslemCI.IstekKontrol(paramIslem.ServisKontrol);
@@ -54,9 +54,9 @@ namespace Ebys.WS.EbysServis
             return null;
         }
         //Grid Liste
-        public System.Data.DataSet GridListe(Ebys.Lib.CInterface.EbysSdpSaklamaPlaniType paramIslem)
+        public System.Data.DataSet GridListe(Ebys.Lib.CLib.EbysSdpSaklamaPlaniType paramIslem)
         {
-            Ebys.Lib.CInterface.EbysSdpSaklamaPlaniType _EbysSdpSaklamaPlaniType = new Lib.CInterface.EbysSdpSaklamaPlaniType();
+            Ebys.Lib.CLib.EbysSdpSaklamaPlaniType _EbysSdpSaklamaPlaniType = new Lib.CLib.EbysSdpSaklamaPlaniType();
             // Servis Id ve Servis Parola Kontrolü
             BelmeRo.WS.CIslem.ServisIstekIslemCI.IstekKontrol(paramIslem.ServisKontrol);
             // Result depends only on the search fields aramaTuru, aramaKodu and aramaAdi.

@@ -34,14 +34,14 @@ namespace Ebys.WS.EbysServis
             }
             else if (komut == "KAYIT")
             {
-                paramIslem.EbysVekaletBilgisi = new EbysVekaletCI().Kayit((EbysVekaletData)paramIslem.EbysVekaletBilgisi, paramIslem.ServisKontrol);
+                paramIslem.EbysVekaletBilgisi = new EbysVekaletCI().Kayit(paramIslem.EbysVekaletBilgisi, paramIslem.ServisKontrol);
                 return paramIslem;
             }
             else if (komut == "IPTAL")
             {
                 // A non-empty SonucAciklama after the cancel is passed back with IslemSonuc set to
                 // true.
-                paramIslem.EbysVekaletBilgisi = new EbysVekaletCI().Iptal((EbysVekaletData)paramIslem.EbysVekaletBilgisi, paramIslem.ServisKontrol);
+                paramIslem.EbysVekaletBilgisi = new EbysVekaletCI().Iptal(paramIslem.EbysVekaletBilgisi, paramIslem.ServisKontrol);
                 if (paramIslem.EbysVekaletBilgisi.SonucAciklama.Length > 0)
                 {
                     paramIslem.IslemSonuc = true;

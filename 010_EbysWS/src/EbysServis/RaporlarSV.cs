@@ -4,6 +4,7 @@ using Ebys.WS.CIslem;
 using Ebys.WS.CRapor;
 using System.Data;
 using BelmeRo.WS.CIslem;
+using EbysBirimYetkiType = Ebys.Lib.CInterface.EbysBirimYetkiType;
 
 namespace Ebys.WS.EbysServis
 {

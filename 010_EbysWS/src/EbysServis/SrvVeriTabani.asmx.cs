@@ -2,6 +2,7 @@ using System.Web.Services;
 using BelmeRo.WS.CIslem;
 using Ebys.Lib.CInterface;
 using Ebys.WS.CVt;
+using VtOlusturType = Ebys.Lib.CInterface.VtOlusturType;
 
 namespace Ebys.WS.EbysServis
 {

@@ -2,7 +2,6 @@ using System;
 using Kent.Common;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Common;
 using BelmeRo.Lib.CInterface;
 
 namespace Emlak.Lib.CInterface

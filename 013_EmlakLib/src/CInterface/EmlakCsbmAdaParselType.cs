@@ -7,7 +7,6 @@ using BireyKurum.Lib;
 using Numarataj.Lib;
 using Numarataj.Lib.CLib;
 using BireyKurum.Lib.CInterface;
-using Emlak.Lib.Crud;
 namespace Emlak.Lib.CInterface
 {
     /// <summary>

@@ -11,7 +11,6 @@ using Numarataj.Lib.CLib;
 using BireyKurum.Lib.CInterface;
 using Emlak.Lib.CInterface;
 using SabitTanitimlar.Lib.CLib;
-using Emlak.Lib.Crud;
 
 namespace Emlak.Lib.CInterface
 {

@@ -38,14 +38,14 @@ namespace Emlak.Lib.CInterface
         /// the second variant's settings.
         /// </summary>
         public TakbisV1.Lib.CLib.TakbisParametreCL TakbisParametre1 = new TakbisV1.Lib.CLib.TakbisParametreCL();
-        public TakbisV2.Lib.CLib.TakbisParametre2CL TakbisParametre = new TakbisV2.Lib.CLib.TakbisParametre2CL();
+        public TakbisV1.Lib.CLib.TakbisParametreCL TakbisParametre = new TakbisV1.Lib.CLib.TakbisParametreCL();
 
         /// <summary>
         /// Neither parcel info property is created in the constructor, so each stays null until a
         /// lookup fills it.
         /// </summary>
         public TakbisV1.Lib.CLib.TakbisAdaParselBilgiCL TakbisAdaParselBilgi { get; set; }
-        public TakbisV2.Lib.CLib.TakbisAdaParselBilgiCL TakbisAdaParselBilgiV2 { get; set; }
+        public TakbisV1.Lib.CLib.TakbisAdaParselBilgiCL TakbisAdaParselBilgiV2 { get; set; }
         public Numarataj.Lib.CLib.NumCsbmCL CsbmBilgi { get; set; }
         public System.Data.DataSet Data { get; set; }
         public BelmeRo.Lib.CIstek.ServisIstek ServisKontrol { get; set; }

@@ -12,8 +12,7 @@ using BireyKurum.Lib.CInterface;
 using Emlak.Lib.CInterface;
 using SabitTanitimlar.Lib.CInterface;
 using SabitTanitimlar.Lib.CLib;
-using TakbisV2.Lib.CLib;
-using Emlak.Lib.Crud;
+using TakbisV1.Lib.CLib;
 
 namespace Emlak.Lib.CInterface
 {

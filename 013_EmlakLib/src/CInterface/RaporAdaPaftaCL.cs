@@ -1,7 +1,6 @@
 using System;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Common;
 
 
 namespace Emlak.Lib.CInterface

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Kent;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Common;
 using BelmeRo.Lib.CIstek;
 using Kent.Common;
 

@@ -90,7 +90,7 @@ namespace TakbisV1.WS.CIslem
             string _vSQL = "";
             TakbisAdaParselBilgiCL _takbisAdaParselbilgi = new TakbisAdaParselBilgiCL();
 
-            int _islemTuru = (int)VtIslemTur.UPDATE;
+            int _islemTuru = (int)VtIslemTur.Update;
 
             // This read result is overwritten just below, so the save always works on the caller's
             // object, and this method writes no before image to the audit log.
@@ -171,12 +171,12 @@ namespace TakbisV1.WS.CIslem
 
                 // The returned PkValue becomes Id so that GetUpdate then targets the row that was
                 // found or created.
-                _b = VtIslem.VtDorlezaId("TAKBISADAPARSELBILGILER", _kcId, KentIdIslemTuru.Guncelle, _ls_w, _ls_u);
+                _b = VtIslem.VtDorlezaId("TAKBISADAPARSELBILGILER", _kcId, KentIdIslemTuru.IdArttirKeySabit, _ls_w, _ls_u);
 
                 _takbisAdaParselbilgi.SetDegisenler(
                 _takbisAdaParselbilgi.Id = _b.PkValue);
 
-                _islemTuru = (int)VtIslemTur.INSERT;
+                _islemTuru = (int)VtIslemTur.Insert;
             }
 
 

@@ -58,7 +58,7 @@ namespace TakbisV1.WS.CIslem
 
             TakbisParametreCL _takbisParametre = new TakbisParametreCL();
 
-            int _islemTuru = (int)VtIslemTur.UPDATE;
+            int _islemTuru = (int)VtIslemTur.Update;
 
             // Captures the stored row as the audit before image; it stays empty for a first save.
             if (paramParametre.KayitVarmi && paramParametre.Id > 0)
@@ -99,7 +99,7 @@ namespace TakbisV1.WS.CIslem
 
                 KentColumn _kcId = new KentColumn();
                 _kcId.ColAd = DBBilgileri.TAKBISGENELPARAMETRE_ID_COLUMN;
-                // ColValue 1 fixes the key, so YeniVarsaYok creates row 1 only if it is missing,
+                // ColValue 1 fixes the key, so IdSabitKeyYok creates row 1 only if it is missing,
                 // keeping a single settings row.
                 _kcId.ColValue = 1;
 
@@ -116,11 +116,11 @@ namespace TakbisV1.WS.CIslem
                 _kc.ColValue = paramIstek.SistemTarih;
                 _ls.Add(_kc);
 
-                _b = VtIslem.VtDorlezaId("TAKBISGENELPARAMETRE", _kcId, KentIdIslemTuru.YeniVarsaYok, null, _ls);
+                _b = VtIslem.VtDorlezaId("TAKBISGENELPARAMETRE", _kcId, KentIdIslemTuru.IdSabitKeyYok, null, _ls);
                 _takbisParametre.SetDegisenler(_takbisParametre.Id = _b.PkValue);
 
                 // Recorded so the audit entry says INSERT rather than the default UPDATE.
-                _islemTuru = (int)VtIslemTur.INSERT;
+                _islemTuru = (int)VtIslemTur.Insert;
             }
 
 

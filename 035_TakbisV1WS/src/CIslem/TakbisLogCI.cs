@@ -59,11 +59,11 @@ namespace TakbisV1.WS.CIslem
 
 
                 KentIdReturn _b = new KentIdReturn();
-                // ColValue 0 with Yeni asks for a new key each call, so every query gets its own
+                // ColValue 0 with IdArttirKeyYok asks for a new key each call, so every query gets its own
                 // log row.
                 _b = VtIslem.VtDorlezaId("DORLEZALOG.SERVISTAKBISLOG",
                     new KentColumn(){ColAd = DBBilgileri.SERVISTAKBISLOG_ID_COLUMN,ColValue=0},
-                    KentIdIslemTuru.Yeni, null,
+                    KentIdIslemTuru.IdArttirKeyYok, null,
                     new List<KentColumn>()
                 {                   
                     new KentColumn(){ColAd = DBBilgileri.SERVISTAKBISLOG_KULLANICIID_COLUMN,ColValue=_kullaniciId},                   

@@ -16,14 +16,13 @@ namespace TakbisV1.WS.CIslem
     {
 
         /// <summary>
-        /// Only rows with a positive KPSKODU are returned here, while OkuKey and MahalleOku have no
-        /// such filter, so OkuKey can find an ID that this read returns as empty.
+        /// Returns an empty object with KayitVarmi false when no row has the ID.
         /// </summary>
         public TakbisMahalleCL OkuId(long id)
         {
             TakbisMahalleCL _takbisMahalle = new TakbisMahalleCL();
             string vSQL;
-            vSQL = "Select * FROM TAKBISMAHALLE WHERE ID > 0 AND KPSKODU > 0" +
+            vSQL = "Select * FROM TAKBISMAHALLE WHERE ID > 0" +
                         " AND ID = " + SqlVtIslem.SqlKolonEkle(id);
             DataTable vDt = null;
 
@@ -82,7 +81,7 @@ namespace TakbisV1.WS.CIslem
 
             TakbisMahalleCL _takbisMahalle = new TakbisMahalleCL();
 
-            int _islemTuru = (int)VtIslemTur.UPDATE;
+            int _islemTuru = (int)VtIslemTur.Update;
 
             // The before image is only read for a record that already exists.
             if (parammahalle.KayitVarmi && parammahalle.Id > 0)
@@ -128,8 +127,8 @@ namespace TakbisV1.WS.CIslem
                 List<KentColumn> _ls = new List<KentColumn>();
 
                 KentColumn _kc = new KentColumn();
-                // KODU is the match column, so Guncelle reuses an existing row with the same code
-                // instead of adding a duplicate.
+                // KODU is the match column, so IdArttirKeySabit reuses an existing row with the same
+                // code instead of adding a duplicate.
                 _kc.ColAd = DBBilgileri.TAKBISMAHALLE_KODU_COLUMN;
                 _kc.ColValue = _takbisMahalle.Kodu;
                 _ls.Add(_kc);
@@ -148,10 +147,10 @@ namespace TakbisV1.WS.CIslem
 
                 // The returned key becomes Id so the following update and the audit entry refer to
                 // that row.
-                _b = VtIslem.VtDorlezaId("TAKBISMAHALLE", _kcId, KentIdIslemTuru.Guncelle, _ls, _ls1);
+                _b = VtIslem.VtDorlezaId("TAKBISMAHALLE", _kcId, KentIdIslemTuru.IdArttirKeySabit, _ls, _ls1);
                 _takbisMahalle.SetDegisenler(_takbisMahalle.Id = _b.PkValue);
 
-                _islemTuru = (int)VtIslemTur.INSERT;
+                _islemTuru = (int)VtIslemTur.Insert;
             }
 
 

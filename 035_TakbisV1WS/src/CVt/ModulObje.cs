@@ -43,7 +43,7 @@ namespace TakbisV1.WS.CVt
                                 {
                                     Id = 9111435948222, 
                                     ParentId = 911, 
-                                    TurId = NesneTur.GrupFormModulObje ,
+                                    TurId = NesneTur.Grup ,
                                     Ad ="TakbisV1", Aciklama = "İşlemleri"
                                 },
                                  //Seviye 4
@@ -51,67 +51,67 @@ namespace TakbisV1.WS.CVt
                                 {
                                     Id = 9111432226662, ParentId = 9111435948222, TurId = NesneTur.Form,
                                     Ad = "FrmKisiYeniArama", Aciklama = "Gerçek Kişi Arama",
-                                    TurDetayKod = FormTipi.SonForm
+                                    TurDetayKod = FormTipi.Islem
                                 },
                                 new DorlezaNesneCL //FRMTUZELYENIARAMA
                                 {
                                     Id = 9111505131445, ParentId = 9111435948222, TurId = NesneTur.Form,
                                     Ad = "FrmTuzelYeniArama", Aciklama = "Tüzel Kişi Arama",
-                                    TurDetayKod = FormTipi.SonForm
+                                    TurDetayKod = FormTipi.Islem
                                 },
                                 new DorlezaNesneCL //FRMADAPARSELARAMA
                                 {
                                     Id = 9111505131459, ParentId = 9111435948222, TurId = NesneTur.Form,
                                     Ad = "FrmAdaParselArama", Aciklama = "Ada Parsel Arama",
-                                    TurDetayKod = FormTipi.SonForm
+                                    TurDetayKod = FormTipi.Islem
                                 },
                                 new DorlezaNesneCL //FRMAdaParselAramaMegsis
                                 {
                                     Id = 9111505131533, ParentId = 9111435948222, TurId = NesneTur.Form,
                                     Ad = "FrmAdaParselAramaMegsis", Aciklama = "Ada Parsel Arama (Megsis)",
-                                    TurDetayKod = FormTipi.SonForm
+                                    TurDetayKod = FormTipi.Islem
                                 },
                                 new DorlezaNesneCL //FRMKOORDİNATAdaParselAramaMegsis
                                 {
                                     Id = 9111505131534, ParentId = 9111435948222, TurId = NesneTur.Form,
                                     Ad = "FrmKoordinatAdaParselAramaMegsis", Aciklama = "Koordinat Ada Parsel Arama (Megsis)",
-                                    TurDetayKod = FormTipi.SonForm
+                                    TurDetayKod = FormTipi.Islem
                                 },
                                     //Seviye 3
                                 new DorlezaNesneCL  
                                 {
                                     Id = 9111505855697, 
                                     ParentId = 911, 
-                                    TurId = NesneTur.GrupFormModulObje ,
+                                    TurId = NesneTur.Grup ,
                                     Ad ="Servis", Aciklama = "Takbis Servis"
                                 },
                                 new DorlezaNesneCL 
                                 {
                                     Id = 9111505931755, ParentId = 9111505855697, TurId = NesneTur.Form,
                                     Ad = "FrmGenelParametre", Aciklama = "Genel Parametre",
-                                    TurDetayKod = FormTipi.SonForm
+                                    TurDetayKod = FormTipi.Servis
                                 },
                                 new DorlezaNesneCL
                                 {
-                                    Id = 9111505931762, ParentId = 9111505931755, TurId = NesneTur.TusBas,
+                                    Id = 9111505931762, ParentId = 9111505931755, TurId = NesneTur.KayitButon,
                                     Ad = "btnKayit", Aciklama = "Kayıt butonu"
                                 },
                                 new DorlezaNesneCL //frmAdaparselGuncelleme
                                 {
                                     Id = 9111505954534, ParentId = 9111505855697, TurId = NesneTur.Form,
                                     Ad = "FrmAdaParselGuncelleme", Aciklama = "Ada Parsel Guncelleme",
-                                    TurDetayKod = FormTipi.SonForm
+                                    TurDetayKod = FormTipi.Servis
                                 },
                                  new DorlezaNesneCL
                                 {
-                                    Id = 9111505954535, ParentId = 9111505954534, TurId = NesneTur.TusBas,
+                                    Id = 9111505954535, ParentId = 9111505954534, TurId = NesneTur.KayitButon,
                                     Ad = "btnKayit", Aciklama = "Kayıt butonu"
                                 },
                                 new DorlezaNesneCL
                                 {
                                     Id = 9111505855709, ParentId = 9111505855697, TurId = NesneTur.Form,
                                     Ad = "FrmVtDuzenle", Aciklama = "Takbis Veritabanı Güncelleme",
-                                    TurDetayKod = FormTipi.SonForm
+                                    TurDetayKod = FormTipi.Servis
                                 }
                             };
 

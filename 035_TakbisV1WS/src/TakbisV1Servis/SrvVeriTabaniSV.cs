@@ -1,6 +1,5 @@
 using System.ServiceModel;
 
-using TakbisV1.Lib.Entities;
 using TakbisV1.Lib.CInterface;
 
 using TakbisV1.WS.CVt;
@@ -10,7 +9,7 @@ namespace TakbisV1.WS.TakbisV1Servis
 {
     public class SrvVeriTabaniSV :ISrvVeriTabaniSV
     {
-        public string VtOlustur(VtOlusturType pType)
+        public string VtOlustur(TakbisV1.Lib.CInterface.VtOlusturType pType)
         {
             // The request is checked before any database work, so a rejected ServisKontrol never
             // reaches VtOlustur.

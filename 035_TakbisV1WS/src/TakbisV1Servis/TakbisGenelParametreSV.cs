@@ -1,6 +1,5 @@
 using System.ServiceModel;
 
-using TakbisV1.Lib.Entities;
 using TakbisV1.Lib.CInterface;
 
 using TakbisV1.WS.CIslem;

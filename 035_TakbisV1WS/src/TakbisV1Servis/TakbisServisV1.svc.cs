@@ -1,7 +1,5 @@
 using System;
 using BelmeRo.Lib.CIstek;
-using TakbisV1.Lib.CTable;
-using TakbisV1.Lib.Helper;
 using TakbisV1.Lib.Takbis;
 using System.ServiceModel;
 using TakbisV1.Lib.CInterface;
@@ -18,6 +16,7 @@ namespace TakbisV1.WS.TakbisV1Servis
     {
         string username = ObjeDonustur.KentString(System.Configuration.ConfigurationSettings.AppSettings["MegsisUser"]);
         string password = ObjeDonustur.KentString(System.Configuration.ConfigurationSettings.AppSettings["MegsisPassword"]);
+        string wfs = ObjeDonustur.KentString(System.Configuration.ConfigurationSettings.AppSettings["MegsisEndPoint"]);
 
 
         private string _hostAddress = ObjeDonustur.KentString(System.Configuration.ConfigurationSettings.AppSettings["TakbisHostAddress"]);
@@ -398,7 +397,7 @@ namespace TakbisV1.WS.TakbisV1Servis
         public MegsisType TasinmazId(MegsisType pType)
         {
             MegsisType donecek = new MegsisType();
-            string tasinmazId = "http://cbsservis.tkgm.gov.tr/tkgm.ows/wfs?version=1.0.0&REQUEST=GetFeature&SERVICE=WFS&TYPENAME=TKGM:parseller&cql_Filter=%28tapuzeminref=" + Uri.EscapeDataString(ObjeDonustur.KentString(pType.Tasinmazid)) + "%20and%20durum=3)&MaxFeatures=1";
+            string tasinmazId = wfs + "?version=1.0.0&REQUEST=GetFeature&SERVICE=WFS&TYPENAME=TKGM:parseller&cql_Filter=%28tapuzeminref=" + Uri.EscapeDataString(ObjeDonustur.KentString(pType.Tasinmazid)) + "%20and%20durum=3)&MaxFeatures=1";
             XmlReader reader = tkgmoku(tasinmazId);
             string ex = "";
             try
@@ -432,7 +431,7 @@ namespace TakbisV1.WS.TakbisV1Servis
         public MegsisType MahalleId(MegsisType pType)
         {
             MegsisType donecek = new MegsisType();
-            string mahalleId = "http://cbsservis.tkgm.gov.tr/tkgm.ows/wfs?service=WFS&version=1.0.0&request=GetFeature&typeName=TKGM:parseller&cql_filter=(tapumahalleref=" + Uri.EscapeDataString(ObjeDonustur.KentString(pType.MahalleId)) + "%20and%20durum=3)";
+            string mahalleId = wfs + "?service=WFS&version=1.0.0&request=GetFeature&typeName=TKGM:parseller&cql_filter=(tapumahalleref=" + Uri.EscapeDataString(ObjeDonustur.KentString(pType.MahalleId)) + "%20and%20durum=3)";
             XmlReader reader = tkgmoku(mahalleId);
             DataTable dt = new DataTable();
             dt.Columns.Add("TASINMAZID", typeof(long));
@@ -492,7 +491,7 @@ namespace TakbisV1.WS.TakbisV1Servis
         public MegsisType Koordinat(MegsisType pType)
         {
             MegsisType donecek = new MegsisType();
-            string koordinat = "http://cbsservis.tkgm.gov.tr/tkgm.ows/wfs?service=WFS&version=1.0.0&request=GetFeature&typeName=TKGM:parseller&cql_filter=(INTERSECTS(geom,MULTIPOLYGON(((" + Uri.EscapeDataString(ObjeDonustur.KentString(pType.geom)) + ")))) and durum =3)&startIndex=0&maxfeatures = 1000";
+            string koordinat = wfs + "?service=WFS&version=1.0.0&request=GetFeature&typeName=TKGM:parseller&cql_filter=(INTERSECTS(geom,MULTIPOLYGON(((" + Uri.EscapeDataString(ObjeDonustur.KentString(pType.geom)) + ")))) and durum =3)&startIndex=0&maxfeatures = 1000";
             XmlReader reader = tkgmoku(koordinat);
             DataTable dt = new DataTable();
 

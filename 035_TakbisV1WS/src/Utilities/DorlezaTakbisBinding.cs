@@ -59,19 +59,18 @@ namespace TakbisV1.WS.Utilities
             if (System.Configuration.ConfigurationSettings.AppSettings["MaxNameTableCharCount"] != null)
                 binding.ReaderQuotas.MaxNameTableCharCount = ObjeDonustur.KentInt(System.Configuration.ConfigurationSettings.AppSettings["MaxNameTableCharCount"]);
 
-            // Transport mode requires an https address; changing the endpoint to http would make
-            // channel creation fail with this binding.
-            binding.Security.Mode = BasicHttpSecurityMode.Transport;
+            // Transport mode requires an https address, so a plain http endpoint gets none.
+            if (DorlezaTakbisV1EndpointAddress().Uri.Scheme == Uri.UriSchemeHttps)
+                binding.Security.Mode = BasicHttpSecurityMode.Transport;
             return binding;
         }
 
         /// <summary>
-        /// The address is fixed in code, so unlike the limits above it cannot be changed through
-        /// configuration.
+        /// The address comes from the TakbisV1EndPoint appSetting.
         /// </summary>
         internal static EndpointAddress DorlezaTakbisV1EndpointAddress()
         {
-            return new EndpointAddress("https://services.tkgm.gov.tr/tsuy.v.1.0.0/Service.asmx");
+            return new EndpointAddress(System.Configuration.ConfigurationSettings.AppSettings["TakbisV1EndPoint"]);
         }
     }
 

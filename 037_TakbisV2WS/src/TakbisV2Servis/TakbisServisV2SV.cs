@@ -76,7 +76,7 @@ namespace TakbisV2.WS.TakbisV2Servis
             var header = _header(pKontrol);
             TakbisV2.Lib.Takbis.Mahalle[] mahTumListesi;
 
-            taSorgu.GetirMahalleIlceIDDen(header, ilceID,TakbisV2.Lib.Takbis.Durum.AKTIF, out mahTumListesi);
+            taSorgu.GetirMahalleIlceIDDen(header, ilceID,TakbisV2.Lib.Takbis.Durum.Aktif, out mahTumListesi);
 
             return mahTumListesi;
         }
@@ -353,7 +353,7 @@ namespace TakbisV2.WS.TakbisV2Servis
         string username = ObjeDonustur.KentString(ConfigurationSettings.AppSettings["icisleriDisServislerUser"]);
         string password = ObjeDonustur.KentString(ConfigurationSettings.AppSettings["icisleriDisServislerPassword"]);
 
-        string WFS = "https://servisoag.icisleri.gov.tr/Services/Producer/Tkgm/MegsisWFS";
+        string WFS = ObjeDonustur.KentString(ConfigurationSettings.AppSettings["MegsisEndPoint"]);
 
         string WMS = "https://servisoag.icisleri.gov.tr/Services/Producer/Tkgm/MegsisWMS";
         public MegsisType TasinmazId(MegsisType pType)

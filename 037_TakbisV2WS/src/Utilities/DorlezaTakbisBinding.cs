@@ -35,14 +35,6 @@ namespace TakbisV2.WS.Utilities
             if (ConfigurationSettings.AppSettings["SendTimeout"] != null)
                 binding.SendTimeout = TimeSpan.Parse(ConfigurationSettings.AppSettings["SendTimeout"]);
 
-            var ts = SecurityBindingElement.CreateUserNameOverTransportBindingElement();
-            ts.AllowInsecureTransport = true;
-            ts.EnableUnsecuredResponse = true;
-            ts.MessageSecurityVersion = MessageSecurityVersion.WSSecurity11WSTrust13WSSecureConversation13WSSecurityPolicy12;
-            ts.SecurityHeaderLayout = SecurityHeaderLayout.Strict;
-            ts.IncludeTimestamp = false;
-            ts.SetKeyDerivation(false);
-
             var messageEncoding = new TextMessageEncodingBindingElement(MessageVersion.Soap12, UTF8Encoding.UTF8);
 
             if (ConfigurationSettings.AppSettings["MaxDepth"] != null)
@@ -61,14 +53,33 @@ namespace TakbisV2.WS.Utilities
                 messageEncoding.ReaderQuotas.MaxNameTableCharCount = ObjeDonustur.KentInt(ConfigurationSettings.AppSettings["MaxNameTableCharCount"]);
 
             binding.Elements.Add(messageEncoding);
-            binding.Elements.Add(ts);
+            // The user name travels in a WS-Security header over https; a plain http endpoint takes
+            // the messages without either.
+            if (DorlezaTakbisV2EndpointAddress().Uri.Scheme != Uri.UriSchemeHttps)
+            {
+                binding.Elements.Add(new HttpTransportBindingElement { MaxReceivedMessageSize = httpsTransport.MaxReceivedMessageSize });
+                return binding;
+            }
+            binding.Elements.Add(UserNameGuvenlik());
             binding.Elements.Add(httpsTransport);
             return binding;
         }
 
+        static SecurityBindingElement UserNameGuvenlik()
+        {
+            var ts = SecurityBindingElement.CreateUserNameOverTransportBindingElement();
+            ts.AllowInsecureTransport = true;
+            ts.EnableUnsecuredResponse = true;
+            ts.MessageSecurityVersion = MessageSecurityVersion.WSSecurity11WSTrust13WSSecureConversation13WSSecurityPolicy12;
+            ts.SecurityHeaderLayout = SecurityHeaderLayout.Strict;
+            ts.IncludeTimestamp = false;
+            ts.SetKeyDerivation(false);
+            return ts;
+        }
+
         internal static EndpointAddress DorlezaTakbisV2EndpointAddress()
         {
-            return new EndpointAddress("https://servisoag.icisleri.gov.tr/Services/Producer/Tkgm/Tsuy");
+            return new EndpointAddress(ConfigurationSettings.AppSettings["TakbisV2EndPoint"]);
         }
 
     }

@@ -3,7 +3,6 @@ using Microsoft.Win32;
 using System.Data;
 using BelmeRo.Lib.CIstek;
 using Tebligat.Lib.CLib;
-using Tebligat.Lib.CIstek;
 using Tebligat.Lib.CInterface;
 
 namespace Tebligat.Lib.CInterface

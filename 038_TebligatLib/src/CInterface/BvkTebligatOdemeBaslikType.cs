@@ -3,9 +3,7 @@ using Microsoft.Win32;
 using System.Data;
 using BelmeRo.Lib.CIstek;
 using Tebligat.Lib.CLib;
-using Tebligat.Lib.CIstek;
 using Tebligat.Lib.CInterface;
-using SabitTanitimlar.Lib.CIstek;
 using SabitTanitimlar.Lib.CInterface;
 using SabitTanitimlar.Lib.CLib;
 

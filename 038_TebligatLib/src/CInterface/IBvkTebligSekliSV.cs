@@ -3,8 +3,6 @@ using System.Data;
 using System.ServiceModel;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.CInterface;
-using BvkLib.CLib;
-using Kent.Lib.DTO;
 using BelmeRo.Lib.CLib;
 
 namespace Tebligat.Lib.CInterface

@@ -1,12 +1,8 @@
-using Bvk.Lib.CInterface;
-using BvkLib.CInterface;
 using Numarataj.Lib.CLib;
 using System.ServiceModel;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.CInterface;
 using BelmeRo.Lib.CLib;
-using Kent.Lib.DTO;
-using Sabit.Lib.CLib;
 using SabitTanitimlar.Lib.CInterface;
 
 namespace Tebligat.Lib.CInterface

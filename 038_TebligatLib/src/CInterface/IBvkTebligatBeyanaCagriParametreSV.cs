@@ -1,4 +1,3 @@
-using Bvk.Lib.CInterface;
 using Numarataj.Lib.CLib;
 using System.ServiceModel;
 using BelmeRo.Lib.CIstek;

@@ -1,11 +1,8 @@
-using Bvk.Lib.CInterface;
 using Numarataj.Lib.CLib;
 using System.Data;
 using System.ServiceModel;
 using BelmeRo.Lib.CIstek;
-using Kent.Lib.DTO;
 using BelmeRo.Lib.CInterface;
-using BvkLib.CInterface;
 
 namespace Tebligat.Lib.CInterface
 {

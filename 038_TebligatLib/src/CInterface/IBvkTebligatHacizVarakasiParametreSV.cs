@@ -2,7 +2,6 @@ using System.ServiceModel;
 using SabitTanitimlar.Lib.CLib;
 using BelmeRo.Lib.CIstek;
 using SabitTanitimlar.Lib.CInterface;
-using Kent.Lib.DTO;
 
 namespace Tebligat.Lib.CInterface
 {

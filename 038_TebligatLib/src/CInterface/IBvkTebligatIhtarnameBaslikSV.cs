@@ -3,8 +3,6 @@ using System.Data;
 using System.ServiceModel;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.CInterface;
-using Kent.Lib.DTO;
-using BvkLib.CInterface;
 
 namespace Tebligat.Lib.CInterface
 {

@@ -1,5 +1,4 @@
 using BelmeRo.Lib.CIstek;
-using Kent.Lib.DTO;
 using System;
 using System.Data;
 

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using Kent.Common;
 using System.Data;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.CTanim;
 using BelmeRo.Lib.CIstek;
 
 namespace Tebligat.Lib.CLib

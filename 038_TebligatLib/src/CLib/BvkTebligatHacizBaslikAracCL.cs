@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Kent.Common;
 using BelmeRo.Lib.Vt;
-using Tebligat.Lib.VLib;
 
 namespace Tebligat.Lib.CLib
 {

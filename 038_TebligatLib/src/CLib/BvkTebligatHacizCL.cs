@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Kent.Common;
 using BelmeRo.Lib.Vt;
-using Tebligat.Lib.VLib;
 
 namespace Tebligat.Lib.CLib
 {
@@ -18,6 +17,7 @@ namespace Tebligat.Lib.CLib
 
         private bool _kayitVarmi, _kayitEdildimi, _iptalEdildimi;
         private string _log;
+        private string _sonucAciklama = "";
         private string _tabloAdi = "BVKTEBHACIZ";
         private Dictionary<String, Object> _degisenObje = new Dictionary<String, Object>();
         /// <summary>
@@ -73,6 +73,12 @@ namespace Tebligat.Lib.CLib
         {
             get { return _log; }
             set { _log = value; }
+        }
+
+        public string SonucAciklama
+        {
+            get { return _sonucAciklama; }
+            set { _sonucAciklama = value; }
         }
 
         public string TabloAdi

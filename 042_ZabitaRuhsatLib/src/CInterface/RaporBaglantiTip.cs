@@ -1,4 +1,3 @@
-using Libraries.Sonuclar;
 using System;
 
 namespace ZabitaRuhsat.Lib.CInterface

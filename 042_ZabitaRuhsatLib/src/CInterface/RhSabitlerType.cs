@@ -1,4 +1,3 @@
-using Libraries.Sonuclar;
 using System.Data;
 namespace ZabitaRuhsat.Lib.CInterface
 {

@@ -1,4 +1,3 @@
-using Libraries.Sonuclar;
 using System.Data;
 namespace ZabitaRuhsat.Lib.CInterface
 {
@@ -17,6 +16,7 @@ namespace ZabitaRuhsat.Lib.CInterface
         public ZabitaRuhsat.Lib.CLib.RhTatilCalismaCL TatilCalismaBilgisi = new Lib.CLib.RhTatilCalismaCL();
         public BelmeRo.Lib.CIstek.ServisIstek ServisKontrol = new BelmeRo.Lib.CIstek.ServisIstek();
         public DataSet dsListe = new DataSet();
+        public DataSet dsVize = new DataSet();
         /// <summary>
         /// Resets the search fields and gives this instance its own record, DataSet and request
         /// object, so none are shared.

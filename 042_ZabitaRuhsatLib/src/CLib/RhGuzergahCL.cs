@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using BelmeRo.Lib.Vt;
 
 using Kent.Common;
-using Kent.DataBase;
 
 using System.Security.Cryptography;
 

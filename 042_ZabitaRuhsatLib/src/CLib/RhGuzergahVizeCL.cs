@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using BelmeRo.Lib.Vt;
 using Kent.Common;
-using Kent.DataBase;
 
 using System.Security.Cryptography;
 

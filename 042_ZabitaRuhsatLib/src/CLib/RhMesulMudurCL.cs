@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using BelmeRo.Lib.Vt;
 using BireyKurum.Lib.CLib;
 using Kent.Common;
-using Kent.Interface;
-using Kent.Logger;
 using BelmeRo.Lib;
 
 namespace ZabitaRuhsat.Lib.CLib

@@ -5,8 +5,6 @@ using BireyKurum.Lib.CLib;
 using BelmeRo.Lib;
 
 using Kent.Common;
-using Kent.Interface;
-using Kent.Logger;
 
 
 namespace ZabitaRuhsat.Lib.CLib

@@ -1,0 +1,117 @@
+using System;
+
+namespace EMobil.Lib.CLib
+{
+    /// <summary>
+    /// Record for one row of EMOBKURUM, a partner institution with its cash-desk and payment
+    /// settings. A mapped setter names its column; SetDegisenler right after records the value, and
+    /// only recorded columns reach GetUpdate and GetLog.
+    /// </summary>
+    [Serializable]
+    public class EMobKurumCL
+    {
+        bool _kayitVarmi = false;
+        public bool KayitVarmi { get => _kayitVarmi; set => _kayitVarmi = value; }
+        bool _kayitEdildimi = false;
+        public bool KayitEdildimi { get => _kayitEdildimi; set => _kayitEdildimi = value; }
+
+        string _log = "";
+        public string Log { get => _log; set => _log = value; }
+        string _kolonAdi = "";
+        System.Collections.Generic.Dictionary<string, object> _degisenObje = new System.Collections.Generic.Dictionary<string, object>();
+
+        long _id = 0;
+        public long Id { get => _id; set { _id = value; _kolonAdi = "ID"; } }
+
+        long _kodu = 0;
+        public long Kodu { get => _kodu; set { _kodu = value; _kolonAdi = "KODU"; } }
+
+        string _adi = "";
+        public string Adi { get => _adi; set { _adi = value; _kolonAdi = "ADI"; } }
+
+        string _sifre = "";
+        public string Sifre { get => _sifre; set { _sifre = value; _kolonAdi = "SIFRE"; } }
+
+        int _yetkiTahsilat = 0;
+        public int YetkiTahsilat { get => _yetkiTahsilat; set { _yetkiTahsilat = value; _kolonAdi = "YETKITAHSILAT"; } }
+
+        int _yetkiTahakkuk = 0;
+        public int YetkiTahakkuk { get => _yetkiTahakkuk; set { _yetkiTahakkuk = value; _kolonAdi = "YETKITAHAKKUK"; } }
+
+        long _vezneId = 0;
+        public long VezneId { get => _vezneId; set { _vezneId = value; _kolonAdi = "VEZNEID"; } }
+
+        string _vezneMakbuzSeri = "";
+        public string VezneMakbuzSeri { get => _vezneMakbuzSeri; set { _vezneMakbuzSeri = value; _kolonAdi = "VEZNEMAKBUZSERI"; } }
+
+        int _vezneOdemeSekli = 0;
+        public int VezneOdemeSekli { get => _vezneOdemeSekli; set { _vezneOdemeSekli = value; _kolonAdi = "VEZNEODEMESEKLI"; } }
+
+        long _kullaniciId = 0;
+        public long KullaniciId { get => _kullaniciId; set { _kullaniciId = value; _kolonAdi = "KULLANICIID"; } }
+
+        string _logIslemNo = "";
+        public string LogIslemNo { get => _logIslemNo; set { _logIslemNo = value; _kolonAdi = "LOGISLEMNO"; } }
+
+        long _ilkKayitKullaniciId = 0;
+        public long IlkKayitKullaniciId { get => _ilkKayitKullaniciId; set { _ilkKayitKullaniciId = value; _kolonAdi = "ILKKAYITKULLANICIID"; } }
+
+        long _sonKayitKullaniciId = 0;
+        public long SonKayitKullaniciId { get => _sonKayitKullaniciId; set { _sonKayitKullaniciId = value; _kolonAdi = "SONKAYITKULLANICIID"; } }
+
+        DateTime? _ilkKayitTarihi;
+        public DateTime? IlkKayitTarihi { get => _ilkKayitTarihi; set { _ilkKayitTarihi = value; _kolonAdi = "ILKKAYITTARIHI"; } }
+
+        DateTime? _sonKayitTarihi;
+        public DateTime? SonKayitTarihi { get => _sonKayitTarihi; set { _sonKayitTarihi = value; _kolonAdi = "SONKAYITTARIHI"; } }
+
+        long _linkId = 0;
+        public long LinkId { get => _linkId; set { _linkId = value; _kolonAdi = "LINKID"; } }
+
+        #region Methodlar
+
+        /// <summary>
+        /// Keeps the column in the change set with a null value; does nothing if it was never
+        /// recorded.
+        /// </summary>
+        public void SetDegisenlerBosalt(string kolonAdi)
+        {
+            kolonAdi = kolonAdi.ToUpper();
+            if (_degisenObje.ContainsKey(kolonAdi))
+            {
+                _degisenObje.Remove(kolonAdi);
+                _degisenObje.Add(kolonAdi, null);
+            }
+        }
+
+        /// <summary>
+        /// Records the column named by the last mapped setter with the given value, then clears
+        /// the pending name. A repeated column keeps only its latest value.
+        /// </summary>
+        public void SetDegisenler(object param)
+        {
+            _kolonAdi = _kolonAdi.ToUpper();
+            if (_degisenObje.ContainsKey(_kolonAdi))
+                _degisenObje.Remove(_kolonAdi);
+
+            if (_kolonAdi.Length > 0)
+                _degisenObje.Add(_kolonAdi, param);
+
+            _kolonAdi = "";
+        }
+
+        public string GetUpdate()
+        {
+            string strQuery = BelmeRo.Lib.Vt.SqlVtIslem.GetUpdate(_degisenObje);
+            strQuery = "Update EMOBKURUM SET " + strQuery + " Where ID = " + Kent.Common.ObjeDonustur.KentLong(_id);
+
+            return strQuery;
+        }
+
+        public string GetLog()
+        {
+            return BelmeRo.Lib.Vt.SqlVtIslem.GetLog(_degisenObje);
+        }
+        #endregion
+    }
+}

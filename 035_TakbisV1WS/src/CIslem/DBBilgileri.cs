@@ -1,0 +1,46 @@
+namespace TakbisV1.WS.CIslem
+{
+    /// <summary>
+    /// Column names of the module's tables, as their Vt... definitions create them; each constant
+    /// is named TABLE_COLUMN_COLUMN.
+    /// </summary>
+    public static class DBBilgileri
+    {
+        public const string SERVISTAKBISLOG_DAKIKA_COLUMN = "DAKIKA";
+        public const string SERVISTAKBISLOG_ID_COLUMN = "ID";
+        public const string SERVISTAKBISLOG_ILKKAYITKULLANICIID_COLUMN = "ILKKAYITKULLANICIID";
+        public const string SERVISTAKBISLOG_ILKKAYITTARIHI_COLUMN = "ILKKAYITTARIHI";
+        public const string SERVISTAKBISLOG_IPADRES_COLUMN = "IPADRES";
+        public const string SERVISTAKBISLOG_KENTNESNEID_COLUMN = "KENTNESNEID";
+        public const string SERVISTAKBISLOG_KIMLIKNO_COLUMN = "KIMLIKNO";
+        public const string SERVISTAKBISLOG_KULLANICIADI_COLUMN = "KULLANICIADI";
+        public const string SERVISTAKBISLOG_KULLANICIID_COLUMN = "KULLANICIID";
+        public const string SERVISTAKBISLOG_KULLANICIKODU_COLUMN = "KULLANICIKODU";
+        public const string SERVISTAKBISLOG_LINKID_COLUMN = "LINKID";
+        public const string SERVISTAKBISLOG_LINKNO_COLUMN = "LINKNO";
+        public const string SERVISTAKBISLOG_MACID_COLUMN = "MACID";
+        public const string SERVISTAKBISLOG_SAAT_COLUMN = "SAAT";
+        public const string SERVISTAKBISLOG_SANIYE_COLUMN = "SANIYE";
+        public const string SERVISTAKBISLOG_SISTEMTARIHI_COLUMN = "SISTEMTARIHI";
+        public const string SERVISTAKBISLOG_SONKAYITKULLANICIID_COLUMN = "SONKAYITKULLANICIID";
+        public const string SERVISTAKBISLOG_SONKAYITTARIHI_COLUMN = "SONKAYITTARIHI";
+        public const string SERVISTAKBISLOG_SORGUCTYPE_COLUMN = "SORGUCTYPE";
+        public const string SERVISTAKBISLOG_SORGUGTYPE_COLUMN = "SORGUGTYPE";
+        public const string SERVISTAKBISLOG_SORGULANANSERVISADI_COLUMN = "SORGULANANSERVISADI";
+
+        public const string TAKBISADAPARSELBILGILER_ID_COLUMN = "ID";
+        public const string TAKBISADAPARSELBILGILER_ILKKAYITKULLANICIID_COLUMN = "ILKKAYITKULLANICIID";
+        public const string TAKBISADAPARSELBILGILER_ILKKAYITTARIHI_COLUMN = "ILKKAYITTARIHI";
+        public const string TAKBISADAPARSELBILGILER_TAKBISMAHALLEID_COLUMN = "TAKBISMAHALLEID";
+        public const string TAKBISADAPARSELBILGILER_TASINMAZID_COLUMN = "TASINMAZID";
+
+        public const string TAKBISGENELPARAMETRE_ID_COLUMN = "ID";
+        public const string TAKBISGENELPARAMETRE_ILKKAYITKULLANICIID_COLUMN = "ILKKAYITKULLANICIID";
+        public const string TAKBISGENELPARAMETRE_ILKKAYITTARIHI_COLUMN = "ILKKAYITTARIHI";
+
+        public const string TAKBISMAHALLE_ID_COLUMN = "ID";
+        public const string TAKBISMAHALLE_ILKKAYITKULLANICIID_COLUMN = "ILKKAYITKULLANICIID";
+        public const string TAKBISMAHALLE_ILKKAYITTARIHI_COLUMN = "ILKKAYITTARIHI";
+        public const string TAKBISMAHALLE_KODU_COLUMN = "KODU";
+    }
+}
