@@ -1,9 +1,14 @@
 #!/usr/bin/env bash
-# The start: installs what is missing, starts MariaDB, builds, creates the base tables through
-# 002's own VtOlustur if they are missing, and runs the host in the foreground.
+# The start: installs what is missing, starts MariaDB and the outside services' stand-ins, builds,
+# creates the base tables through 002's own VtOlustur if they are missing, and runs the host in
+# the foreground.
 set -euo pipefail
 source "$(dirname "$0")/tools.sh"
 kur
 vt_baslat
 derle
+# Stand-ins (stubs/) listen on 127.0.0.1 at the addresses Host/App.config gives; stopped with
+# the host, together with a MariaDB started here.
+mono "$ROOT/stubs/SmsGateway/bin/Debug/SmsGateway.exe" >/dev/null &
+trap 'kill $(jobs -p) 2>/dev/null; wait' EXIT
 mono "$ROOT/Host/bin/Debug/Backend.Host.exe" --vt-olustur

@@ -20,8 +20,9 @@
 //   DELETE without FROM or with an alias, (+) outer joins, START WITH ... CONNECT BY on one
 //   table, "SELECT a INTO a FROM t" (column before variable), "--comment", the column name SQL,
 //   a backslash in a string literal (plain text in Oracle);
-// - functions MariaDB lacks or takes otherwise: TO_DATE, TRUNC, TO_NUMBER, TO_CHAR of a number,
-//   REGEXP_SUBSTR from a position, NLS_UPPER/NLS_LOWER/NLS_INITCAP (Turkish i), the MD5 of
+// - functions MariaDB lacks or takes otherwise: TO_DATE, TRUNC, MONTHS_BETWEEN, TO_NUMBER, TO_CHAR of a number,
+//   REGEXP_SUBSTR from a position, REGEXP_REPLACE of "x*" by nothing (MariaDB stops at the
+//   first empty match), NLS_UPPER/NLS_LOWER/NLS_INITCAP (Turkish i), the MD5 of
 //   DBMS_OBFUSCATION_TOOLKIT; and the dictionary views the code reads (USER_/ALL_ TABLES,
 //   OBJECTS, TAB_COLS, CONSTRAINTS, CONS_COLUMNS, INDEXES, TRIGGERS, ALL_USERS): stored functions
 //   and views created once in the database ORA_SOZLUK;

@@ -214,7 +214,8 @@ namespace Oracle.DataAccess.Client
         /// <summary>Turns a MariaDB error into Oracle's number and an "ORA-nnnnn: " message.</summary>
         internal static OracleException From(MySqlException ex)
         {
-            int number = OracleNumara(ex.Number);
+            // errno 150: the table a foreign key names is missing.
+            int number = ex.Number == 1005 && ex.Message.Contains("errno: 150") ? 942 : OracleNumara(ex.Number);
             return new OracleException(number, $"ORA-{number:00000}: {ex.Message}", ex);
         }
 

@@ -274,7 +274,7 @@ namespace Oracle.DataAccess
         }
 
         // The Oracle functions that MariaDB lacks, or takes with other arguments: TO_DATE, TRUNC
-        // and TO_NUMBER on a date or text, TO_CHAR of a number, REGEXP_SUBSTR from a position.
+        // and TO_NUMBER on a date or text, MONTHS_BETWEEN, TO_CHAR of a number, REGEXP_SUBSTR from a position.
         static string Islevler(string m, Maske maske)
         {
             return Cagrilar(m, (ad, args) =>
@@ -286,7 +286,12 @@ namespace Oracle.DataAccess
                     case "TRUNC":
                         if (args.Count == 2 && maske.Yazi(args[1]) == null)
                             return $"TRUNCATE({args[0]}, {args[1]})";
+                        // A month count is a number, not a date.
+                        if (args.Count == 1 && args[0].IndexOf("MONTHS_BETWEEN", StringComparison.OrdinalIgnoreCase) >= 0)
+                            return $"TRUNCATE({args[0]}, 0)";
                         return args.Count == 1 ? $"{Sozluk}.TRUNC({args[0]})" : null;
+                    case "MONTHS_BETWEEN":
+                        return args.Count == 2 ? $"{Sozluk}.MONTHS_BETWEEN({args[0]}, {args[1]})" : null;
                     case "TO_NUMBER":
                         return args.Count == 1 ? $"{Sozluk}.TO_NUMBER({args[0]})" : null;
                     case "TO_CHAR":
@@ -328,7 +333,7 @@ namespace Oracle.DataAccess
         // Calls "NAME(args)" of the names above; the callback gives the replacement or null.
         static string Cagrilar(string m, Func<string, List<string>, string> degistir)
         {
-            return Cagrilar(m, "TO_DATE|TRUNC|TO_NUMBER|TO_CHAR|REGEXP_SUBSTR|REGEXP_REPLACE|NLS_UPPER|NLS_LOWER|NLS_INITCAP", degistir);
+            return Cagrilar(m, "TO_DATE|TRUNC|MONTHS_BETWEEN|TO_NUMBER|TO_CHAR|REGEXP_SUBSTR|REGEXP_REPLACE|NLS_UPPER|NLS_LOWER|NLS_INITCAP", degistir);
         }
 
         static string Cagrilar(string m, string adlar, Func<string, List<string>, string> degistir)
@@ -707,7 +712,14 @@ namespace Oracle.DataAccess
                 string tAd = i == 0 ? ad : ad + "$" + olay.Substring(0, 1);
                 string sql = $"CREATE TRIGGER {tAd} {zaman} {olay} ON {tablo} FOR EACH ROW {OlayDallari(govde, olay)}";
                 var komut = new Komut { Sql = maske.Geri(sql) };
-                if (i == 0) ceviri.Ana = komut; else ceviri.Sonra.Add(komut);
+                if (i == 0)
+                {
+                    ceviri.Ana = komut;
+                    continue;
+                }
+                // The triggers of the other events are the stand-in's own: a left-over one goes.
+                ceviri.Once.Add(new Komut { Sql = $"DROP TRIGGER IF EXISTS {tAd}" });
+                ceviri.Once.Add(komut);
             }
             return ceviri;
         }
@@ -775,7 +787,7 @@ namespace Oracle.DataAccess
 
         #region ORA_SOZLUK
 
-        const string Surum = "4";
+        const string Surum = "5";
         static readonly object Kilit = new object();
         static bool _hazir;
 
@@ -836,6 +848,16 @@ namespace Oracle.DataAccess
             @"CREATE OR REPLACE FUNCTION ORA_SOZLUK.TRUNC(d DATE) RETURN DATE AS
               BEGIN
                 RETURN CAST(DATE(d) AS DATETIME);
+              END;",
+            // Whole months when the days of month match or both are month ends, else a fraction
+            // of a 31-day month, as Oracle counts.
+            @"CREATE OR REPLACE FUNCTION ORA_SOZLUK.MONTHS_BETWEEN(d1 DATE, d2 DATE) RETURN NUMBER AS
+                ay NUMBER;
+              BEGIN
+                IF d1 IS NULL OR d2 IS NULL THEN RETURN NULL; END IF;
+                ay := (YEAR(d1) - YEAR(d2)) * 12 + MONTH(d1) - MONTH(d2);
+                IF DAY(d1) = DAY(d2) OR (DATE(d1) = LAST_DAY(d1) AND DATE(d2) = LAST_DAY(d2)) THEN RETURN ay; END IF;
+                RETURN ay + (DAY(d1) - DAY(d2)) / 31 + (TIME_TO_SEC(d1) - TIME_TO_SEC(d2)) / 86400 / 31;
               END;",
             @"CREATE OR REPLACE FUNCTION ORA_SOZLUK.TO_NUMBER(s VARCHAR2) RETURN NUMBER AS
               BEGIN

@@ -5,7 +5,6 @@ using System.Data.Common;
 using Kent.Common;
 using BelmeRo.Lib.CLib;
 using BelmeRo.Lib.CIstek;
-using BelmeRo.Lib.CIslem;
 using BelmeRo.WS.CIslem;
 using BireyKurum.Lib.CInterface;
 using BireyKurum.Lib.CLib;

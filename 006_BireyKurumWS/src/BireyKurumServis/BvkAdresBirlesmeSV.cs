@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using BelmeRo.WS;
 using BelmeRo.WS.CIslem;
-using BelmeRo.Lib.Common;
 using BelmeRo.Lib;
 using BelmeRo.Lib.Vt;
 using System.Data;
@@ -366,7 +365,7 @@ namespace BireyKurum.WS.BireyKurumServis
                         KentIdReturn rvalue = new KentIdReturn();
                         // An ID is reserved for a new BVKBEYANTASIMA row first, and the UPDATE
                         // below then fills that row. One log row is written per moved declaration.
-                        rvalue = VtIslem.VtDorlezaId("BVKBEYANTASIMA", new KentColumn() { ColAd = "ID", ColValue = 0 });
+                        rvalue = VtIslem.VtDorlezaId("BVKBEYANTASIMA", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, null);
 
                         long bvkbeyantasimaid = rvalue.PkValue;
 

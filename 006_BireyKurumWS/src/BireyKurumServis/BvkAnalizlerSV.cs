@@ -3,29 +3,15 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using BireyKurum.Lib.CInterface;
-using BireyKurum.Lib.CRutin;
-using BelmeRo.Lib.Tablo;
 using SabitTanitimlar.Lib.CInterface;
 using SabitTanitimlar.WS.SabitTanitimlarServis;
 using BelmeRo.Lib.Vt;
-using BelmeRo.WS.CAppSettings;
-using BelmeRo.WS.CConnectionSetting;
 using BelmeRo.WS.Vt;
-using DorlezaKimlikWS.Global;
 using Kent;
-using BelmeRo.Lib.Hesap;
-using BelmeRo.Lib.Kimlik;
 using Kent.Common;
-using Kent.Lib.CAppSettings;
 using System.Security.Cryptography;
-using BelmeRo.Lib.CAppSettings;
-using Kent.Lib.KentWeb;
-using Kent.Lib.CInterface.Kimlik;
 using BelmeRo.WS.CIslem;
-using Kent.Lib.Transaction;
 using Numarataj.Lib.CInterface;
-using BireyKurum.WS.Kapsam;
-using BelmeRo.Lib.KentTran;
 namespace BireyKurum.WS.BireyKurumServis
 {
     public class BvkAnalizlerSV : IBvkAnalizlerSV

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using Kent.Ws.BelServis;
 using System.ServiceProcess;
 using System.ServiceModel;
-using Kent.Tool;
 using Kent.Common;
 
 using BireyKurum.Lib.CInterface;
@@ -18,7 +16,6 @@ using Numarataj.Lib.CLib;
 using Numarataj.Lib.CIslem;
 using Numarataj.WS.CIslem;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.CIslem;
 using System.ServiceModel.Channels;
 
 namespace BireyKurum.WS.BireyKurumServis
@@ -39,7 +36,7 @@ namespace BireyKurum.WS.BireyKurumServis
             ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
 
             //Bolgeler tanıtım web servisten okundu
-            vd_Type.BolgeListe = new SabitTanitimlar.WS.CIslem.SbtBolgeCI().Liste(KullanimDurumu.Evetgoster, 0, "");
+            vd_Type.BolgeListe = new SabitTanitimlar.WS.CIslem.SbtBolgeCI().Liste(BelmeRo.Lib.CIstek.CDefteri.AramaTuru.Kodu, 0, "");
 
             return vd_Type;
         }
@@ -446,7 +443,7 @@ namespace BireyKurum.WS.BireyKurumServis
             KentIdReturn vd_VtId = new KentIdReturn();
             // TabledanAl reserves a new log row whose fields are then filled in by the UPDATE
             // below.
-            vd_VtId = VtIslem.VtDorlezaId("BVKBEYANTASIMA", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.TabledanAl, null, null);
+            vd_VtId = VtIslem.VtDorlezaId("BVKBEYANTASIMA", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, null);
             long vd_TasimaId = vd_VtId.PkValue;
 
             vd_SQL = @"Update BVKBEYANTASIMA Set 

@@ -1,5 +1,4 @@
 using System;
-using Kent.Ws.BelServis;
 using System.ServiceProcess;
 using System.ServiceModel;
 using Kent.Common;

@@ -1,9 +1,7 @@
 using System.Data;
-using Kent.Ws.BelServis;
 using System.ServiceProcess;
 using System.ServiceModel;
 using Kent.Common;
-using Kent.Tool;
 using BireyKurum.Lib.CInterface;
 using BelmeRo.WS.CIslem; //istek kontrol icin gerekli
 using BireyKurum.WS.CIslem;

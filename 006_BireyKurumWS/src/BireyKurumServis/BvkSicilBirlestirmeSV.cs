@@ -343,7 +343,7 @@ namespace BireyKurum.WS.BireyKurumServis
                     // VtDorlezaId reserves a new ID in BVKBEYANTASIMA. The UPDATE below then fills
                     // that row, so the audit row is created and completed inside the same
                     // transaction.
-                    var crB = VtIslem.VtDorlezaId("BVKBEYANTASIMA", new KentColumn { ColAd = "ID", ColValue = 0 }  );
+                    var crB = VtIslem.VtDorlezaId("BVKBEYANTASIMA", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, null);
                     long pkIdBVKBEYANTASIMA = crB.PkValue;
 
                     SqlCumle = @"UPDATE BVKBEYANTASIMA Set 
@@ -525,7 +525,7 @@ namespace BireyKurum.WS.BireyKurumServis
                     int SaatInt = ObjeDonustur.KentInt(DateTime.Now.Hour);
                     int DakikaInt = ObjeDonustur.KentInt(DateTime.Now.Minute);
 
-                     var crB = VtIslem.VtDorlezaId("BVKBEYANTASIMA", new KentColumn { ColAd = "ID", ColValue = 0 }  );
+                     var crB = VtIslem.VtDorlezaId("BVKBEYANTASIMA", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, null);
                     long pkIdBVKBEYANTASIMA = crB.PkValue;
 
                     SqlCumle = @"Update BVKBEYANTASIMA Set 

@@ -3,16 +3,8 @@ using System.ServiceModel;
 using System.Data.OracleClient;
 using System.ServiceModel.Activation;
 using BireyKurum.Lib.CInterface;
-using BelmeRo.Lib.CDosya;
-using BelmeRo.Lib.CFTP;
-using BelmeRo.Lib.CPrinter;
-using BelmeRo.WS.CDosya;
 using BelmeRo.WS.CIslem;
-using BelmeRo.Lib.CWeb;
-using BelmeRo.Lib.CPrinter.CCrystal;
-using BelmeRo.Lib.CIslem;
 using Kent.Common;
-using BelmeRo.WS.CFTP;
 using BireyKurum.WS.CIslem;
 
 namespace BireyKurum.WS.BireyKurumServis

@@ -106,7 +106,7 @@ namespace BireyKurum.WS.BireyKurumServis
             }
             else if (komut == "SICILKODUDEGISTIR")
             {
-                string SQLCumle = "SELECT ID FROM PER_SICIL WHERE  BVKSICILID=" + VtIslem.SqlKolonEkle(pType.Sicil.Id);
+                string SQLCumle = "SELECT ID FROM PER_SICIL WHERE  BVKSICILID=" + SqlVtIslem.SqlKolonEkle(pType.Sicil.Id);
                 DataTable SicilDT = VtIslem.ExecuteReader(SQLCumle);
 
                 if (SicilDT.Rows.Count > 0)
@@ -167,11 +167,11 @@ namespace BireyKurum.WS.BireyKurumServis
             DataTable RaporDT = new BvkSicilCI().BorcOku(pType);
             Rapor.Data.Tables.Add(RaporDT);
             string SQLCumle = "";
-            SQLCumle = @"SELECT  SUM(V.BORCTOPLAM) + SUM(FN_GECIKMEHESAP( V.BVKTAHAKKUKDETAYID, " + VtIslem.SqlKolonEkle(ObjeDonustur.KentDateString(pType.aramaSonOdemeTarihi))+ @" )) TOPLAM
+            SQLCumle = @"SELECT  SUM(V.BORCTOPLAM) + SUM(FN_GECIKMEHESAP( V.BVKTAHAKKUKDETAYID, " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentDateString(pType.aramaSonOdemeTarihi))+ @" )) TOPLAM
 
                             FROM V_BVKBORC V 
 
-                            WHERE V.SICILKODU =" + VtIslem.SqlKolonEkle(pType.aramaKodu);
+                            WHERE V.SICILKODU =" + SqlVtIslem.SqlKolonEkle(pType.aramaKodu);
             Rapor.SicilToplamBorc = ObjeDonustur.KentDecimal(VtIslem.ExecuteScalar(SQLCumle));
             return Rapor;
         }
@@ -191,7 +191,7 @@ namespace BireyKurum.WS.BireyKurumServis
  "                            INNER JOIN omis.glr_tarife tt on b.tarife_id=tt.id\r\n"+
  "                            INNER JOIN omis.glr_beyan_turu bt on b.beyan_turu_id=bt.id\r\n"+
  "\r\n"+
- "                  WHERE  b.referans_borc_id is  null  and b.kalan>0 and  m.sicil_no =" + VtIslem.SqlKolonEkle(pType.aramaKodu) + " ORDER BY  b.son_odeme_tarihi";
+ "                  WHERE  b.referans_borc_id is  null  and b.kalan>0 and  m.sicil_no =" + SqlVtIslem.SqlKolonEkle(pType.aramaKodu) + " ORDER BY  b.son_odeme_tarihi";
 
             RaporDT = VtIslem.ExecuteReader(SQLCumle);
             RaporDT.TableName = "BORC";
@@ -354,7 +354,7 @@ namespace BireyKurum.WS.BireyKurumServis
             ServisIstekIslemCI.IstekKontrol(paramIslem.ServisKontrol);
             string SQLCumle = @"SELECT  *  FROM BVKTEBHACIZDETAY D 
                  INNER JOIN BVKTEBHACIZBASLIK B ON D.BVKTEBHACIZBASLIKID=B.ID
-                 WHERE  BVKTAHAKKUKDETAYID=" + VtIslem.SqlKolonEkle(paramIslem.aramaID);
+                 WHERE  BVKTAHAKKUKDETAYID=" + SqlVtIslem.SqlKolonEkle(paramIslem.aramaID);
             DataTable DT = VtIslem.ExecuteReader(SQLCumle);
             DT.TableName = "HACIZLISTESI";
             Uyruk.Data.Tables.Add(DT);
@@ -375,13 +375,13 @@ namespace BireyKurum.WS.BireyKurumServis
                             WHERE S.NUMBAGIMSIZBOLUMID IS NOT NULL";
 
                 if (pType.raporDegisken.MahalleId > 0)
-                    SQLCumle += @" AND N.NUMMAHALLEID	=" + VtIslem.SqlKolonEkle(pType.raporDegisken.MahalleId);
+                    SQLCumle += @" AND N.NUMMAHALLEID	=" + SqlVtIslem.SqlKolonEkle(pType.raporDegisken.MahalleId);
                 if (pType.raporDegisken.SokakId > 0)
-                    SQLCumle += @" AND N.NUMCSBMID=" + VtIslem.SqlKolonEkle(pType.raporDegisken.SokakId);
+                    SQLCumle += @" AND N.NUMCSBMID=" + SqlVtIslem.SqlKolonEkle(pType.raporDegisken.SokakId);
                 if (pType.raporDegisken.BinaId > 0)
-                    SQLCumle += @" AND N.NUMBINAID=" + VtIslem.SqlKolonEkle(pType.raporDegisken.BinaId);
+                    SQLCumle += @" AND N.NUMBINAID=" + SqlVtIslem.SqlKolonEkle(pType.raporDegisken.BinaId);
                 if (pType.raporDegisken.BagimsizBolumId > 0)
-                    SQLCumle += @" AND N.NUMBAGIMSIZBOLUMID=" + VtIslem.SqlKolonEkle(pType.raporDegisken.BagimsizBolumId);
+                    SQLCumle += @" AND N.NUMBAGIMSIZBOLUMID=" + SqlVtIslem.SqlKolonEkle(pType.raporDegisken.BagimsizBolumId);
                 SQLCumle += @" ORDER BY S.KODU";
                 DataTable BilgiIsyeri = new DataTable();
                 BilgiIsyeri = VtIslem.ExecuteReader(SQLCumle);
@@ -398,16 +398,16 @@ namespace BireyKurum.WS.BireyKurumServis
                             LEFT JOIN V_NUMADRES N ON N.NUMBAGIMSIZBOLUMID=B.NUMBAGIMSIZBOLUMID
 
                             WHERE S.NUMBAGIMSIZBOLUMID IS NOT NULL
-                            AND B.BOLUMTIPI=" + VtIslem.SqlKolonEkle(pType.raporDegisken.BolumTipi);
+                            AND B.BOLUMTIPI=" + SqlVtIslem.SqlKolonEkle(pType.raporDegisken.BolumTipi);
 
                 if (pType.raporDegisken.MahalleId > 0)
-                    SQLCumle += @" AND N.NUMMAHALLEID	=" + VtIslem.SqlKolonEkle(pType.raporDegisken.MahalleId);
+                    SQLCumle += @" AND N.NUMMAHALLEID	=" + SqlVtIslem.SqlKolonEkle(pType.raporDegisken.MahalleId);
                 if (pType.raporDegisken.SokakId > 0)
-                    SQLCumle += @" AND N.NUMCSBMID=" + VtIslem.SqlKolonEkle(pType.raporDegisken.SokakId);
+                    SQLCumle += @" AND N.NUMCSBMID=" + SqlVtIslem.SqlKolonEkle(pType.raporDegisken.SokakId);
                 if (pType.raporDegisken.BinaId > 0)
-                    SQLCumle += @" AND N.NUMBINAID=" + VtIslem.SqlKolonEkle(pType.raporDegisken.BinaId);
+                    SQLCumle += @" AND N.NUMBINAID=" + SqlVtIslem.SqlKolonEkle(pType.raporDegisken.BinaId);
                 if (pType.raporDegisken.BagimsizBolumId > 0)
-                    SQLCumle += @" AND N.NUMBAGIMSIZBOLUMID=" + VtIslem.SqlKolonEkle(pType.raporDegisken.BagimsizBolumId);
+                    SQLCumle += @" AND N.NUMBAGIMSIZBOLUMID=" + SqlVtIslem.SqlKolonEkle(pType.raporDegisken.BagimsizBolumId);
                 SQLCumle += @" ORDER BY S.KODU";
 
                 DataTable BilgiIsyeri = new DataTable();
@@ -443,7 +443,7 @@ namespace BireyKurum.WS.BireyKurumServis
 
             SQLCumle = @"SELECT ID SOKAKID,ADI SOKAKADI
                         FROM NUMCSBM
-                        WHERE NUMMAHALLEID = " + VtIslem.SqlKolonEkle(pType.MahalleId) + @"
+                        WHERE NUMMAHALLEID = " + SqlVtIslem.SqlKolonEkle(pType.MahalleId) + @"
                         ORDER BY SOKAKADI";
 
             DataTable BilgiIsyeri = new DataTable();
@@ -460,7 +460,7 @@ namespace BireyKurum.WS.BireyKurumServis
 
             SQLCumle = @"SELECT ID BINAID,SITEADI BINAADI
                         FROM NUMBINA
-                        WHERE NUMCSBMID = " + VtIslem.SqlKolonEkle(pType.SokakId) + @"
+                        WHERE NUMCSBMID = " + SqlVtIslem.SqlKolonEkle(pType.SokakId) + @"
                         ORDER BY BINAADI";
 
             DataTable BilgiIsyeri = new DataTable();
@@ -477,7 +477,7 @@ namespace BireyKurum.WS.BireyKurumServis
 
             SQLCumle = @"SELECT ID NUMBAGIMSIZBOLUMID,ICKAPINO DAIRENO
                         FROM NUMBAGIMSIZBOLUM
-                        WHERE NUMBINAID = " + VtIslem.SqlKolonEkle(pType.BinaId) + @"
+                        WHERE NUMBINAID = " + SqlVtIslem.SqlKolonEkle(pType.BinaId) + @"
                         ORDER BY DAIRENO";
 
             DataTable BilgiIsyeri = new DataTable();
@@ -534,7 +534,7 @@ namespace BireyKurum.WS.BireyKurumServis
                 Tarih = System.DateTime.Now.AddMonths(ObjeDonustur.KentInt(pType.aramaKodu));
             }
 
-            VtIslem.ExecuteNonQuery("UPDATE BVKGENELPARAMETRE SET KONTROL = 0,TARIHI=" + VtIslem.SqlKolonEkle(ObjeDonustur.KentDate(Tarih)) + " WHERE ID = 1");
+            VtIslem.ExecuteNonQuery("UPDATE BVKGENELPARAMETRE SET KONTROL = 0,TARIHI=" + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentDate(Tarih)) + " WHERE ID = 1");
 
             return BilgiGrup;
         }

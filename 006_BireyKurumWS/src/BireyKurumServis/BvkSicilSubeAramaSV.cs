@@ -5,7 +5,6 @@ using BireyKurum.Lib.CLib;
 using BireyKurum.Lib.CInterface;
 using BireyKurum.WS.CIslem;
 using Kent.Common;
-using Kent.KentException;
 using BelmeRo.WS.Vt;
 
 namespace BireyKurum.WS.BireyKurumServis

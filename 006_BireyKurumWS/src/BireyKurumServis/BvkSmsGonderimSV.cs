@@ -5,7 +5,6 @@ using BelmeRo.WS.Vt;
 using BireyKurum.Lib.CInterface;
 using BireyKurum.WS.CIslem;
 using Kent.Common;
-using Kent.KentException;
 using SabitTanitimlar.Lib.CLib;
 using SabitTanitimlar.Lib.CInterface;
 using SabitTanitimlar.WS.CIslem;

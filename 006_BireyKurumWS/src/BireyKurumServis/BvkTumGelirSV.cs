@@ -1,16 +1,11 @@
 using BireyKurum.Lib;
 using BireyKurum.Lib.CInterface;
-using BelmeRo.Lib.Main;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Common;
 using System.Data;
 using BelmeRo.WS.CIslem;
 using BelmeRo.WS.Vt;
-using BelmeRo.Lib.Performans;
 using System.IO.Compression;
-using BelmeRo.Lib.Common.ZipIslemleri;
 using System.Runtime.Serialization.Json;
-using BelmeRo.Lib.Json;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
 

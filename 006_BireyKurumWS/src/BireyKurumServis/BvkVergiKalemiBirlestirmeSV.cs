@@ -1,7 +1,3 @@
-using BelmeRo.Lib.Common;
-using BelmeRo.Lib.Json;
-using BelmeRo.Lib.Main;
-using BelmeRo.Lib.Performans;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.CIslem;
 using BelmeRo.WS.Vt;
@@ -10,7 +6,6 @@ using BireyKurum.Lib.BireyKurumServis;
 using Numarataj.WS.CIslem;
 using Oracle.DataAccess.Client;
 using SabitTanitimlar.Lib.CLib;
-using SabitTanitimlar.Lib.Metotlar;
 using SabitTanitimlar.WS.CIslem;
 using System;
 using System.Runtime.Serialization.Json;

@@ -4,8 +4,6 @@ using System.Data;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
 
-using BireyKurum.Lib.Ci;
-using BireyKurum.Lib.CI;
 using BireyKurum.Lib.CLib;
 using BireyKurum.Lib.CInterface;
 using Kent.Common;

@@ -5,7 +5,6 @@ using BireyKurum.Lib.CInterface;
 using System.Data;
 using SabitTanitimlar.Lib.CLib;
 using System.Transactions;
-using BireyKurum.Lib.Ortak;
 using BelmeRo.WS.Vt;
 using Kent.Common;
 using Oracle.DataAccess.Client;
@@ -152,7 +151,7 @@ namespace BireyKurum.WS.CIslem
 					{
 						ColAd = "ID",
 						ColValue = 0
-					}, KentIdIslemTuru.Insert, new List<KentColumn>()
+					}, KentIdIslemTuru.IdArttirKeySabit, new List<KentColumn>()
 					{
 						new KentColumn
 						{

@@ -515,6 +515,7 @@ namespace BireyKurum.WS.CIslem
                 bVarmi = Oncekiler.KayitVarmi;
             }
 
+            {
             BvkBeyanCL DClass = new BvkBeyanCL();
             DClass = pIslem;
 
@@ -566,7 +567,7 @@ namespace BireyKurum.WS.CIslem
                 // The row is created here with its key columns and first-record audit columns.
                 // EnYuksekAl is the ID mode passed to VtDorlezaIdSEQ. The first column list is the
                 // same key that OkuKey and OkuSonBeyanSira search by.
-                KayitPK = BelmeRo.WS.Vt.VtIslem.VtDorlezaIdSEQ("BVKBEYAN", new BelmeRo.WS.Vt.KentColumn() { ColAd = "ID", ColValue = 0 }, BelmeRo.WS.Vt.KentIdIslemTuru.EnYuksekAl,
+                KayitPK = BelmeRo.WS.Vt.VtIslem.VtDorlezaIdSEQ("BVKBEYAN", new BelmeRo.WS.Vt.KentColumn() { ColAd = "ID", ColValue = 0 }, BelmeRo.WS.Vt.KentIdIslemTuru.IdArttirKeyArttir,
                     new List<BelmeRo.WS.Vt.KentColumn>
                     {
                             new BelmeRo.WS.Vt.KentColumn(){ColAd="SBTBOLGEID",ColValue=DClass.BolgeId},
@@ -603,6 +604,7 @@ namespace BireyKurum.WS.CIslem
             DClass.KayitEdildimi = true;
 
             return DClass;
+            }
         }
 
 

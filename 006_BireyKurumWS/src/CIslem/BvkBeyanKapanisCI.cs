@@ -6,7 +6,6 @@ using System.Transactions;
 using Oracle.DataAccess.Client;
 using BireyKurum.Lib.CLib;
 using BelmeRo.WS.Vt;
-using BelmeRo.Lib.Tablolar ;  
 using BelmeRo.Lib.CIstek;  
 using BelmeRo.Lib.Vt;
 using Numarataj.WS;
@@ -160,7 +159,7 @@ namespace BireyKurum.WS.CIslem
                 // update below then fills in the remaining fields.
                 retVal = VtIslem.VtDorlezaId("BVKBEYANKAPANISBASLIK"
                     , new KentColumn() { ColAd = "ID", ColValue = 0 }
-                    , KentIdIslemTuru.MaxAddOne
+                    , KentIdIslemTuru.IdArttirKeyArttir
                     , new List<KentColumn>() {
                         new KentColumn() {ColAd ="BVKBEYANID" , ColValue = _entity.BeyanId  },
                         new KentColumn() {ColAd = "ISLEMNO" , ColValue = _entity.IslemNo }
@@ -416,7 +415,7 @@ namespace BireyKurum.WS.CIslem
                     // gives no defined order among these rows.
                     returnId = VtIslem.VtDorlezaId("BVKBEYANKAPANISDETAY"
                         , new KentColumn() { ColAd = "ID", ColValue = 0 }
-                        , KentIdIslemTuru.Normal
+                        , KentIdIslemTuru.IdArttirKeyYok
                         , null
                         , new List<KentColumn> { new KentColumn() { ColAd = "BVKBEYANKAPANISBASLIKID", ColValue = pBeyanKapanisBaslikId }
                                             , new KentColumn() { ColAd = "DETAYSIRA", ColValue = 1 }

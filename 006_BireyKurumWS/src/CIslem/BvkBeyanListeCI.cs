@@ -1,17 +1,12 @@
 using System;
 using System.Data;
 using System.Data.Common;
-using Belsoft.Bel;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.CLib;
-using BelmeRo.Lib.CVeriCrypt;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.CIslem;
 using BelmeRo.WS.Vt;
 using BireyKurum.Lib.CLib;
-using BireyKurum.Lib.Fonksiyon;
-using BireyKurum.Lib.CLib.Bvkeski;
-using BireyKurum.Lib.CMetod;
 using Kent.Common;
 using Oracle.DataAccess.Client;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Web;
 using System.Data;
 using Oracle.DataAccess.Client;
-using BelmeRo.WS.DorlezaYetki;
 using BelmeRo.WS.Vt;
 
 namespace BireyKurum.WS.CIslem
@@ -65,7 +64,7 @@ namespace BireyKurum.WS.CIslem
             if (!kayitVarmi)
             {
                 BelmeRo.WS.Vt.KentIdReturn returnEx = new BelmeRo.WS.Vt.KentIdReturn();
-                returnEx = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("BVKDUZELTMEIADEPARAMETRE", new BelmeRo.WS.Vt.KentColumn { ColAd = "ID", ColValue = 1 }, BelmeRo.WS.Vt.KentIdIslemTuru.StandartNoId, null,
+                returnEx = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("BVKDUZELTMEIADEPARAMETRE", new BelmeRo.WS.Vt.KentColumn { ColAd = "ID", ColValue = 1 }, BelmeRo.WS.Vt.KentIdIslemTuru.IdSabitKeyYok, null,
                     new List<BelmeRo.WS.Vt.KentColumn>()
                                                                 {
                                                                     new BelmeRo.WS.Vt.KentColumn{ColAd = "ILKKAYITKULLANICIID",ColValue = paramIstek.KullaniciId},

@@ -8,7 +8,6 @@ using BelmeRo.WS.Vt;
 using BireyKurum.Lib.CLib;
 using SabitTanitimlar.Lib.CLib;
 using BelmeRo.Lib.CIstek;
-using BelmeRo.Lib.CIslem;
 
 namespace BireyKurum.WS.CIslem
 {
@@ -114,9 +113,9 @@ namespace BireyKurum.WS.CIslem
                 if (!YeniKayit)
                 {
                     KentIdReturn _sonuc = new KentIdReturn();
-                    _sonuc = VtIslem.VtBelsoftId("BVKGENELPARAMETRE",
+                    _sonuc = VtIslem.VtDorlezaId("BVKGENELPARAMETRE",
                                                 new KentColumn { ColAd = "ID", ColValue = 1 },
-                                                 KentIdIslemTuru.Insert,
+                                                 KentIdIslemTuru.IdSabitKeyYok,
                                                  null,
                                                  new System.Collections.Generic.List<KentColumn>()
                                                  {

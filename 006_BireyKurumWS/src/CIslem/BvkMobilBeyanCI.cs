@@ -6,7 +6,6 @@ using Oracle.DataAccess.Client;
 using System.Transactions;
 using BelmeRo.Lib.CIstek;
 using Kent.Common;
-using BelmeRo.WS.DorlezaYetki;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
 
@@ -136,7 +135,7 @@ namespace BireyKurum.WS.CIslem
                 BelmeRo.WS.Vt.KentIdReturn returnEx = new BelmeRo.WS.Vt.KentIdReturn();
                 returnEx = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("BVKMOBILBEYAN",
                          new BelmeRo.WS.Vt.KentColumn { ColAd = "ID", ColValue = 0 },
-                         BelmeRo.WS.Vt.KentIdIslemTuru.StandartIdKey,
+                         BelmeRo.WS.Vt.KentIdIslemTuru.IdArttirKeySabit,
 
                             new List<BelmeRo.WS.Vt.KentColumn>()
                                 {                                 

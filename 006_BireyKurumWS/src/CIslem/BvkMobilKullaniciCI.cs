@@ -6,7 +6,6 @@ using System.Data;
 using Oracle.DataAccess.Client;
 using System.Transactions;
 using BelmeRo.Lib.CIstek;
-using BelmeRo.WS.DorlezaYetki;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.EMobil.Lib;
 using System.Configuration;
@@ -110,7 +109,7 @@ namespace BireyKurum.WS.CIslem
                     BelmeRo.WS.Vt.KentIdReturn returnEx = new BelmeRo.WS.Vt.KentIdReturn();
                     returnEx = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("BVKMOBILKULLANICI",
                               new BelmeRo.WS.Vt.KentColumn { ColAd = "ID", ColValue = 0 },
-                             BelmeRo.WS.Vt.KentIdIslemTuru.GuidPkIdVeStandartKey,
+                             BelmeRo.WS.Vt.KentIdIslemTuru.IdArttirKeySabit,
                       new List<BelmeRo.WS.Vt.KentColumn>()
                                 {
                                     new BelmeRo.WS.Vt.KentColumn{ColAd = "KODU",ColValue = _Islem.Kodu},

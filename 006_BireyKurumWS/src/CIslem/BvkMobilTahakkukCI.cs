@@ -2,7 +2,6 @@ namespace BireyKurum.WS.CIslem
 {
     using BireyKurum.Lib.CLib;
     using BelmeRo.Lib.CIstek;
-    using BelmeRo.Lib.Tablo;
     using BelmeRo.Lib.Vt;
     using BelmeRo.WS.Vt;
     using Kent.Common;
@@ -140,7 +139,7 @@ namespace BireyKurum.WS.CIslem
                 KentIdReturn vIdReturn = new KentIdReturn();
                 vIdReturn = VtIslem.VtDorlezaId("BVKMOBILTAHAKKUK", 
                     new KentColumn() { ColAd = "ID", ColValue = 0 }, 
-                    KentIdIslemTuru.Sp, 
+                    KentIdIslemTuru.IdArttirKeySabit, 
                     new List<KentColumn>() 
                     { 
                         new KentColumn() { ColAd = "BVKMOBILBEYANID", ColValue = vAlan.MobilBeyanId },

@@ -2,7 +2,6 @@ namespace BireyKurum.WS.CIslem
 {
     using BireyKurum.Lib.CLib;
     using BelmeRo.Lib.CIstek;
-    using BelmeRo.Lib.Tablo;
     using BelmeRo.Lib.Vt;
     using BelmeRo.WS.Vt;
     using Kent.Common;
@@ -153,7 +152,7 @@ namespace BireyKurum.WS.CIslem
                 // and price, status and the audit columns go in the other.
                 vIdReturn = VtIslem.VtDorlezaId("BVKMOBILVERGIKALEMI", 
                     new KentColumn() { ColAd = "ID", ColValue = 0 }, 
-                    KentIdIslemTuru.Sequence, 
+                    KentIdIslemTuru.IdArttirKeySabit, 
                     new List<KentColumn>() 
                     {
                         new KentColumn() { ColAd = "SBTBOLGEID", ColValue = vAlan.BolgeId },

@@ -1059,7 +1059,7 @@ namespace BireyKurum.WS.CIslem
                 //Idler Almak icin
                 BelmeRo.WS.Vt.KentIdReturn wIdReturn = new BelmeRo.WS.Vt.KentIdReturn();
                 wIdReturn = VtIslem.VtDorlezaId("BVKSICIL", new BelmeRo.WS.Vt.KentColumn() { ColAd = "ID", ColValue = 0 }
-                    , BelmeRo.WS.Vt.KentIdIslemTuru.KentOtomatik
+                    , BelmeRo.WS.Vt.KentIdIslemTuru.IdArttirKeyArttir
                     , new List<BelmeRo.WS.Vt.KentColumn>()
                     {
                         new BelmeRo.WS.Vt.KentColumn(){ColAd="KODU",ColValue=gelenSicil.Kodu}

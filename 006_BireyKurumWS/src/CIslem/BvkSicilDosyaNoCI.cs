@@ -8,10 +8,6 @@ using BelmeRo.WS.Vt;
 using BelmeRo.Lib.CIstek;
 using System.Transactions;
 using Oracle.DataAccess.Client;
-using BelmeRo.WS.Commons;
-using BelmeRo.Lib.CBase;
-using BelmeRo.WS.FonksiyonBelge;
-using BelmeRo.Lib.CExtension;
 
 namespace BireyKurum.WS.CIslem
 {
@@ -173,7 +169,7 @@ namespace BireyKurum.WS.CIslem
             KentIdReturn varPkDonus = new KentIdReturn();
             // The region, section, declaration and number form the key columns, and the taxpayer
             // and audit values are the data written with them.
-            varPkDonus = VtIslem.VtDorlezaId("BVKSICILDOSYANO", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Pasif, 
+            varPkDonus = VtIslem.VtDorlezaId("BVKSICILDOSYANO", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeySabit, 
             new List<KentColumn>() { 
                 new KentColumn { ColAd = "SBTBOLGEID", ColValue = pBolgeId } ,                 
                 new KentColumn { ColAd = "BOLUMTIPI", ColValue = pBolumTipi },

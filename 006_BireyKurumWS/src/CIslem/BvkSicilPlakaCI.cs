@@ -1,5 +1,3 @@
-using BelmeRo.WS.FonksiyonBelge;
-using BelmeRo.WS.Islem;
 using BelmeRo.WS.Vt;
 using System;
 using System.Collections.Generic;
@@ -9,7 +7,6 @@ using Kent.Common;
 using BelmeRo.Lib.Vt;
 using Oracle.DataAccess.Client;
 using System.Transactions;
-using BelmeRo.Lib.CExtension;
 
 namespace BireyKurum.WS.CIslem
 {
@@ -125,7 +122,7 @@ namespace BireyKurum.WS.CIslem
                 KentIdReturn varPkDonus = new KentIdReturn();
                 // The insert runs with the key columns and the full audit set. The new key comes
                 // back in PkValue and is tracked so the following update targets that row.
-                varPkDonus = VtIslem.VtDorlezaId("BVKSICILPLAKA", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Aktif, null, new List<KentColumn>() { new KentColumn{ColAd = "BVKSICILID", ColValue = varBvkSicilPlakaCL.BvkScilId }, new KentColumn { ColAd = "PLAKA1", ColValue = varBvkSicilPlakaCL.Plaka1 }, new KentColumn { ColAd = "PLAKA2", ColValue = varBvkSicilPlakaCL.Plaka2 }, new KentColumn { ColAd = "PLAKA3", ColValue = varBvkSicilPlakaCL.Plaka3 }, new KentColumn { ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId }, new KentColumn { ColAd = "ILKKAYITTARIHI", ColValue = paramIstek.SistemTarih }, new KentColumn { ColAd = "SONKAYITKULLANICIID", ColValue = paramIstek.KullaniciId }, new KentColumn { ColAd = "SONKAYITTARIHI", ColValue = paramIstek.SistemTarih }, new KentColumn { ColAd = "LOGISLEMNO", ColValue = paramSicil.LogIslemNo } });
+                varPkDonus = VtIslem.VtDorlezaId("BVKSICILPLAKA", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, new List<KentColumn>() { new KentColumn{ColAd = "BVKSICILID", ColValue = varBvkSicilPlakaCL.BvkScilId }, new KentColumn { ColAd = "PLAKA1", ColValue = varBvkSicilPlakaCL.Plaka1 }, new KentColumn { ColAd = "PLAKA2", ColValue = varBvkSicilPlakaCL.Plaka2 }, new KentColumn { ColAd = "PLAKA3", ColValue = varBvkSicilPlakaCL.Plaka3 }, new KentColumn { ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId }, new KentColumn { ColAd = "ILKKAYITTARIHI", ColValue = paramIstek.SistemTarih }, new KentColumn { ColAd = "SONKAYITKULLANICIID", ColValue = paramIstek.KullaniciId }, new KentColumn { ColAd = "SONKAYITTARIHI", ColValue = paramIstek.SistemTarih }, new KentColumn { ColAd = "LOGISLEMNO", ColValue = paramSicil.LogIslemNo } });
                 varBvkSicilPlakaCL.SetDegisenler(varBvkSicilPlakaCL.Id = varPkDonus.PkValue);
             }
             strSql = varBvkSicilPlakaCL.GetUpdate();

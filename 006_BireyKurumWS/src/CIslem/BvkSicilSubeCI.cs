@@ -1,7 +1,6 @@
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
 using BireyKurum.Lib.CLib;
-using BireyKurum.Lib.Common;
 using Kent.Common;
 using Numarataj.WS.CIslem;
 using System;
@@ -31,7 +30,7 @@ namespace BireyKurum.WS.CIslem
 
             strSql = "Select * FROM BVKSICILSUBE " +
                      "WHERE ID > 0 " +
-                     "AND ID = " + VtIslem.SqlKolonEkle(id) + "";
+                     "AND ID = " + SqlVtIslem.SqlKolonEkle(id) + "";
 
             DataTable dtTable = null;
             dtTable = VtIslem.ExecuteReader(strSql);
@@ -82,8 +81,8 @@ namespace BireyKurum.WS.CIslem
             // OkuId so both read paths fill the object the same way.
             strSql = "Select ID FROM BVKSICILSUBE " +
                      "WHERE ID > 0 " +
-                     " AND KODU = " + VtIslem.SqlKolonEkle(kodu) + "";
-            strSql = strSql + " AND BVKSICILID = " + VtIslem.SqlKolonEkle(bvkSicilId) + "";
+                     " AND KODU = " + SqlVtIslem.SqlKolonEkle(kodu) + "";
+            strSql = strSql + " AND BVKSICILID = " + SqlVtIslem.SqlKolonEkle(bvkSicilId) + "";
 
             DataTable dtTable = VtIslem.ExecuteReader(strSql);
 
@@ -135,7 +134,7 @@ namespace BireyKurum.WS.CIslem
             {
                 KentIdReturn objReturn = new KentIdReturn();
                 objReturn = VtIslem.VtDorlezaId("BVKSICILSUBE", new KentColumn { ColAd = "ID", ColValue = 0 },
-                                                 KentIdIslemTuru.SequenceMax,
+                                                 KentIdIslemTuru.IdArttirKeyArttir,
                                                  new List<KentColumn> {
                                                     new KentColumn { ColAd = "BVKSICILID", ColValue = objBelediye.BvkScilId },
                                                     new KentColumn { ColAd = "KODU", ColValue = objBelediye.Kodu },
@@ -191,7 +190,7 @@ namespace BireyKurum.WS.CIslem
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE ID = " + VtIslem.SqlKolonEkle(paramSicilSube.Id) + "", VtIslem.SqlKolonEkle(paramSicilSube.LogIslemNo), VtIslem.SqlKolonEkle(paramIstek.KullaniciId), VtIslem.SqlKolonEkle(paramIstek.SistemTarih));
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(paramSicilSube.Id) + "", SqlVtIslem.SqlKolonEkle(paramSicilSube.LogIslemNo), SqlVtIslem.SqlKolonEkle(paramIstek.KullaniciId), SqlVtIslem.SqlKolonEkle(paramIstek.SistemTarih));
                         VtIslem.ExecuteNonQuery(strSql);
                     }
                     catch(OracleException)
@@ -207,7 +206,7 @@ namespace BireyKurum.WS.CIslem
                     {
                         strSql = "Delete FROM BVKSICILSUBE " +
                                  "WHERE ID > 0 " +
-                                 "AND ID = " + VtIslem.SqlKolonEkle(paramSicilSube.Id) + "";
+                                 "AND ID = " + SqlVtIslem.SqlKolonEkle(paramSicilSube.Id) + "";
 
                         VtIslem.ExecuteNonQuery(strSql);
                     }
@@ -236,16 +235,16 @@ namespace BireyKurum.WS.CIslem
         public DataTable SubeTable(Int64 paramSicilId, Int64 paramSubeKodu, string paramSubeAdi, string paramSubeYetkiliAdi)
         {
             string strSql = @" SELECT * FROM BVKSICILSUBE 
-                           WHERE BVKSICILID = " + VtIslem.SqlKolonEkle(ObjeDonustur.KentLong(paramSicilId));
+                           WHERE BVKSICILID = " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(paramSicilId));
 
             if (paramSubeKodu > 0)
-                strSql = strSql + " AND KODU= " + VtIslem.SqlKolonEkle(ObjeDonustur.KentLong(paramSubeKodu));
+                strSql = strSql + " AND KODU= " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(paramSubeKodu));
 
             if (paramSubeAdi.Length > 0)
-                strSql = strSql + " AND ADI LIKE " + VtIslem.SqlKolonEkle("%" + ObjeDonustur.KentString(paramSubeAdi) + "%");
+                strSql = strSql + " AND ADI LIKE " + SqlVtIslem.SqlKolonEkle("%" + ObjeDonustur.KentString(paramSubeAdi) + "%");
 
             if (paramSubeYetkiliAdi.Length > 0)
-                strSql = strSql + " AND YETKILIADI LIKE " + VtIslem.SqlKolonEkle("%" + ObjeDonustur.KentString(paramSubeYetkiliAdi) + "%");
+                strSql = strSql + " AND YETKILIADI LIKE " + SqlVtIslem.SqlKolonEkle("%" + ObjeDonustur.KentString(paramSubeYetkiliAdi) + "%");
 
             strSql += " ORDER BY KODU ";
 

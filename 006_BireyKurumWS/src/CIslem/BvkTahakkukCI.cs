@@ -7,7 +7,6 @@ using BelmeRo.Lib.Vt;
 using BelmeRo.WS.CIslem;
 using SabitTanitimlar.WS.CIslem;
 using BireyKurum.Lib.CLib;
-using BireyKurum.Lib.HLib;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib;
 
@@ -417,7 +416,7 @@ namespace BireyKurum.WS.CIslem
             // two lists.
             retIdCIDr = VtIslem.VtDorlezaIdSEQ("BVKTAHAKKUKNO",
                                                                   new KentColumn { ColAd = "ID", ColValue = 0 },
-                                                                  KentIdIslemTuru.Yeni,
+                                                                  KentIdIslemTuru.IdArttirKeyArttir,
                                                                   new List<KentColumn>
                                                                   {
                                                                       new KentColumn {ColAd="MODULKODU",ColValue=pModulKodu},
@@ -462,10 +461,10 @@ namespace BireyKurum.WS.CIslem
             // KayitEdildimi is false until the header insert returns an Id below.
             tBCl.KayitEdildimi = false;
             // The header insert passes null for the first column list and uses
-            // KentIdIslemTuru.Belirle, unlike the number and detail inserts, which use Yeni.
+            // KentIdIslemTuru.IdArttirKeyYok, unlike the number and detail inserts, which use IdArttirKeyArttir.
             retIdCIDr = VtIslem.VtDorlezaIdSEQ("BVKTAHAKKUKBASLIK",
                                                                 new KentColumn { ColAd = "ID", ColValue = 0 },
-                                                                KentIdIslemTuru.Belirle,
+                                                                KentIdIslemTuru.IdArttirKeyYok,
                                                                 null,
                                                                 new List<KentColumn>
                                                                   {
@@ -513,7 +512,7 @@ namespace BireyKurum.WS.CIslem
                     Int64 tmpIntveSira = new BvkTahakkukCI().TahakkukDetaySonSiraNo(tDetayCl.TahakkukBaslikId, tDetayCl.VergiKalemiId, tDetayCl.VadeTarihi) + 1;
                     retIdCIDr = VtIslem.VtDorlezaIdSEQ("BVKTAHAKKUKDETAY",
                                                        new KentColumn { ColAd = "ID", ColValue = 0 },
-                                                       KentIdIslemTuru.Yeni,
+                                                       KentIdIslemTuru.IdArttirKeyArttir,
                                                        new List<KentColumn>
                                                       {
                                                           new KentColumn {ColAd="BVKTAHAKKUKBASLIKID",ColValue=tBCl.Id},

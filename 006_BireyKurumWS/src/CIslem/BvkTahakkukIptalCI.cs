@@ -4,11 +4,10 @@ using System.Data;
 using System.Transactions;
 
 using BireyKurum.Lib.CInterface;
-using BireyKurum.Lib.CIslem;
 using BireyKurum.Lib.CLib;
+using BireyKurum.Lib.CIslem;
 
 using BelmeRo.Lib.CIstek;
-using BelmeRo.Lib.CIslem;
 using BelmeRo.Lib.CLib;
 using BelmeRo.WS.CIslem;
 using BelmeRo.Lib.Vt;
@@ -270,7 +269,7 @@ namespace BireyKurum.WS.CIslem
                 KentIdReturn idNo = new KentIdReturn();
                 idNo = VtIslem.VtDorlezaIdSEQ("BVKTAHAKKUKIPTALBASLIK",
                                                new KentColumn { ColAd = "ID", ColValue = 0 },
-                                               KentIdIslemTuru.IdTransOnce,
+                                               KentIdIslemTuru.IdArttirKeyArttir,
                                                new List<KentColumn> { new KentColumn { ColAd = "YILI", ColValue = iptalBaslikCL.Yili },
                                                                       new KentColumn { ColAd = "ISLEMNO", ColValue = iptalBaslikCL.IslemNo } },
                                                new List<KentColumn> { new KentColumn { ColAd = "BVKSICILID", ColValue = iptalBaslikCL.SicilId },
@@ -821,7 +820,7 @@ namespace BireyKurum.WS.CIslem
                     // the optional deferral references are written by the update that follows.
                     idNo = VtIslem.VtDorlezaIdSEQ("BVKTAHAKKUKIPTALDETAY",
                                                    new KentColumn { ColAd = "ID", ColValue = 0 },
-                                                   KentIdIslemTuru.IdYok,
+                                                   KentIdIslemTuru.IdArttirKeyYok,
                                                    null,
                                                    new List<KentColumn> { new KentColumn { ColAd = "YILI", ColValue = pYili },
                                                                           new KentColumn { ColAd = "BVKTAHAKKUKIPTALBASLIKID", ColValue = pTahakkukIptalBaslikId },

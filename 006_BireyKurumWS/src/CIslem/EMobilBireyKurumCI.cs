@@ -61,7 +61,7 @@ namespace BireyKurum.WS.CIslem
 
             // Only the first matching subscriber row is used. AboneVarMi stays false when nothing
             // matches.
-            string sql = "Select ABONEID, ABONEKODU,SICILID,SICILKODU FROM V_SUABONEDETAY WHERE ABONEID > 0 AND ABONEKODU = " + VtIslem.SqlKolonEkle(pKodu) + " AND SBTBOLGEID=" + LisansBolgeId.ToString();
+            string sql = "Select ABONEID, ABONEKODU,SICILID,SICILKODU FROM V_SUABONEDETAY WHERE ABONEID > 0 AND ABONEKODU = " + SqlVtIslem.SqlKolonEkle(pKodu) + " AND SBTBOLGEID=" + LisansBolgeId.ToString();
 
             DataTable tableAbone = VtIslem.ExecuteReader(sql);
             if (tableAbone.Rows.Count > 0)
@@ -94,16 +94,16 @@ namespace BireyKurum.WS.CIslem
                 // example, 12345678901 is treated as an identity number and 1234 as a code.
                 if (TcKimlikNo.ToString().Length == 11)
                 {
-                    sql = " Select ID FROM BVKSICIL WHERE TCKIMLIKNO= " + VtIslem.SqlKolonEkle(ObjeDonustur.KentLong(TcKimlikNo));
+                    sql = " Select ID FROM BVKSICIL WHERE TCKIMLIKNO= " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(TcKimlikNo));
                     tableSicil = VtIslem.ExecuteReader(sql);
                 }
                 else
                 {
-                    sql = " Select ID FROM BVKSICIL WHERE KODU=" + VtIslem.SqlKolonEkle(ObjeDonustur.KentLong(TcKimlikNo));
+                    sql = " Select ID FROM BVKSICIL WHERE KODU=" + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(TcKimlikNo));
                     tableSicil = VtIslem.ExecuteReader(sql);
                     if (tableSicil.Rows.Count == 0)
                     {
-                        sql = " Select ID FROM BVKSICIL WHERE VERGINO=" + VtIslem.SqlKolonEkle(ObjeDonustur.KentLong(TcKimlikNo));
+                        sql = " Select ID FROM BVKSICIL WHERE VERGINO=" + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(TcKimlikNo));
                         tableSicil = VtIslem.ExecuteReader(sql);
                     }
                 }
@@ -114,13 +114,13 @@ namespace BireyKurum.WS.CIslem
                 // Only the non-empty parts are added to the filter. If all of them are empty,
                 // every taxpayer with ID > 0 is returned.
                 if (ObjeDonustur.KentString(Adi).Length > 0)
-                    sql = sql + " AND ADI= " + VtIslem.SqlKolonEkle(ObjeDonustur.KentString(Adi));
+                    sql = sql + " AND ADI= " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentString(Adi));
 
                 if (ObjeDonustur.KentString(Soyadi).Length > 0)
-                    sql = sql + " AND  SOYADI=" + VtIslem.SqlKolonEkle(ObjeDonustur.KentString(Soyadi));
+                    sql = sql + " AND  SOYADI=" + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentString(Soyadi));
 
                 if (ObjeDonustur.KentString(Babaadi).Length > 0)
-                    sql = sql + " AND  BABAADI= " + VtIslem.SqlKolonEkle(ObjeDonustur.KentString(Babaadi));
+                    sql = sql + " AND  BABAADI= " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentString(Babaadi));
 
                 sql = sql + " ORDER BY ADI,SOYADI ";
                 tableSicil = VtIslem.ExecuteReader(sql);
@@ -130,7 +130,7 @@ namespace BireyKurum.WS.CIslem
             {
                 // With a VergiNo of 0 there is no filter, and every taxpayer is returned.
                 if (ObjeDonustur.KentLong(VergiNo) > 0)
-                    sql = sql + " AND VERGINO= " + VtIslem.SqlKolonEkle(ObjeDonustur.KentLong(VergiNo));
+                    sql = sql + " AND VERGINO= " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(VergiNo));
 
                 tableSicil = VtIslem.ExecuteReader(sql);
             }
@@ -138,7 +138,7 @@ namespace BireyKurum.WS.CIslem
             if (Tipi == 4)
             {
                 if (ObjeDonustur.KentString(Unvan).Length > 0)
-                    sql = sql + " AND ADI= " + VtIslem.SqlKolonEkle(ObjeDonustur.KentString(Unvan));
+                    sql = sql + " AND ADI= " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentString(Unvan));
 
                 sql = sql + " ORDER BY ADI,SOYADI ";
                 tableSicil = VtIslem.ExecuteReader(sql);
@@ -216,11 +216,11 @@ namespace BireyKurum.WS.CIslem
             // or less.
             if (SicilKodu > 0)
             {
-                strSql = strSql + " AND V.SICILKODU= " + VtIslem.SqlKolonEkle(ObjeDonustur.KentLong(SicilKodu));
+                strSql = strSql + " AND V.SICILKODU= " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(SicilKodu));
             }
             else
             {
-                strSql= strSql + " AND V.BVKBEYANID= " + VtIslem.SqlKolonEkle(ObjeDonustur.KentLong(BeyanId));
+                strSql= strSql + " AND V.BVKBEYANID= " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(BeyanId));
             }
              
             strSql += "  ORDER BY YILI DESC ,TAKSITNO,VERGIKODU ";
@@ -254,11 +254,11 @@ namespace BireyKurum.WS.CIslem
             // The same precedence as in TahakkukList applies: SicilKodu first, then BeyanId.
             if (SicilKodu > 0)
             {
-                strSql = strSql + " AND V.SICILKODU= " + VtIslem.SqlKolonEkle(ObjeDonustur.KentLong(SicilKodu));
+                strSql = strSql + " AND V.SICILKODU= " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(SicilKodu));
             }
             else
             {
-                strSql = strSql + " AND V.BVKBEYANID= " + VtIslem.SqlKolonEkle(ObjeDonustur.KentLong(BeyanId));
+                strSql = strSql + " AND V.BVKBEYANID= " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(BeyanId));
             }
 
             strSql += " ORDER BY YILI DESC,MAKBUZTARIHI DESC,MAKBUZSERI DESC,MAKBUZNO DESC ";

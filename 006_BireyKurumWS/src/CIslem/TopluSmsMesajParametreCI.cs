@@ -93,7 +93,7 @@ namespace BireyKurum.WS.CIslem
                 // fields filled from the request.
                 var returnId = VtIslem.VtDorlezaId("TOPLUSMSMESAJPARAMETRE",
                                     new BelmeRo.WS.Vt.KentColumn { ColAd = "ID", ColValue = 1 },
-                                        BelmeRo.WS.Vt.KentIdIslemTuru.Insert,
+                                        BelmeRo.WS.Vt.KentIdIslemTuru.IdArttirKeySabit,
                                         new System.Collections.Generic.List<BelmeRo.WS.Vt.KentColumn>() {
                                          new BelmeRo.WS.Vt.KentColumn
                                          {

@@ -4,7 +4,6 @@ using System.Data;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
 using Kent.Common;
-using BelmeRo.Lib.Structs;
 using BireyKurum.Lib.CInterface;
 
 namespace BireyKurum.WS.CRapor

@@ -1,4 +1,3 @@
-using BireyKurum.Lib.Ci;
 using BireyKurum.Lib.CLib;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;

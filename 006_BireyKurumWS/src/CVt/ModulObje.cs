@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
-using BelmeRo.Lib.BelsoftNesne;
+using BelmeRo.Lib.DorlezaNesne;
+using BelsoftNesneCL = BelmeRo.Lib.DorlezaNesne.DorlezaNesneCL;
 
 namespace BireyKurum.WS.CVt
 {
@@ -14,7 +15,7 @@ namespace BireyKurum.WS.CVt
         /// tree. Nothing is loaded from outside.
         /// </summary>
         [Serializable]
-        public class ModObje : BelsoftNesneleri
+        public class ModObje : DorlezaNesneleri
         {
             /// <summary>
             /// Fills the header values and the full object list. The constructor has no parameters
@@ -52,29 +53,29 @@ namespace BireyKurum.WS.CVt
                     {
                         Id = 1051412931527, ParentId = 1051412931484, TurId = NesneTur.Form, Ad = "FrmSicil",
                         Aciklama = "Sicil Tanıtımı",
-                        TurDetayKod = FormTipi.Kilitlenebilir
+                        TurDetayKod = FormTipi.Islem
                     },
                     new BelsoftNesneCL()
-                        {Id = 1051412931534, ParentId = 1051412931527, TurId = NesneTur.KayitButton, Ad = "btnKayit", Aciklama = "Kayıt butonu"},
+                        {Id = 1051412931534, ParentId = 1051412931527, TurId = NesneTur.KayitButon, Ad = "btnKayit", Aciklama = "Kayıt butonu"},
                     new BelsoftNesneCL()
                     {
                         Id = 1051412931542, ParentId = 1051412931527, Ad = "btnSil", Aciklama = "Silme butonu",
-                        TurId = NesneTur.Button
+                        TurId = NesneTur.Buton
                     },
                     new BelsoftNesneCL()
-                        {Id = 1051412931544, ParentId = 1051412931527, TurId = NesneTur.KayitButton, Ad = "btnKayit", Aciklama = "Plaka Kayıt butonu"},
+                        {Id = 1051412931544, ParentId = 1051412931527, TurId = NesneTur.KayitButon, Ad = "btnKayit", Aciklama = "Plaka Kayıt butonu"},
                     new BelsoftNesneCL()
                     {
                         Id = 1051412931546, ParentId = 1051412931527, Ad = "btnSil",
                         Aciklama = "Plaka Silme butonu",
-                        TurId = NesneTur.Button
+                        TurId = NesneTur.Buton
                     },
                     new BelsoftNesneCL()
-                        {Id = 1051412931554, ParentId = 1051412931527, TurId = NesneTur.KayitButton, Ad = "btnKayit", Aciklama = "Sube Kayıt butonu"},
+                        {Id = 1051412931554, ParentId = 1051412931527, TurId = NesneTur.KayitButon, Ad = "btnKayit", Aciklama = "Sube Kayıt butonu"},
                     new BelsoftNesneCL()
                     {
                         Id = 1051412931556, ParentId = 1051412931527, Ad = "btnSil", Aciklama = "Sube Silme butonu",
-                        TurId = NesneTur.Button
+                        TurId = NesneTur.Buton
                     },
                     new BelsoftNesneCL()
                     {
@@ -128,7 +129,7 @@ namespace BireyKurum.WS.CVt
                     },
                     new BelsoftNesneCL()
                     {
-                        Id = 1051412931574, ParentId = 1051412931568, TurId = NesneTur.KayitButton, Ad = "btnKayit", Aciklama = "Kayıt butonu"
+                        Id = 1051412931574, ParentId = 1051412931568, TurId = NesneTur.KayitButon, Ad = "btnKayit", Aciklama = "Kayıt butonu"
                     },
                     new BelsoftNesneCL()
                     {
@@ -138,7 +139,7 @@ namespace BireyKurum.WS.CVt
                     },
                     new BelsoftNesneCL()
                     {
-                        Id = 1051412931591, ParentId = 1051412931583, TurId = NesneTur.Button, Ad = "btnOnay", Aciklama = "Onay butonu"
+                        Id = 1051412931591, ParentId = 1051412931583, TurId = NesneTur.Buton, Ad = "btnOnay", Aciklama = "Onay butonu"
                     },
                     new BelsoftNesneCL()
                     {
@@ -148,7 +149,7 @@ namespace BireyKurum.WS.CVt
                     },
                     new BelsoftNesneCL()
                     {
-                        Id = 1051504755485, ParentId = 1051504755472, TurId = NesneTur.Button, Ad = "btnOnay", Aciklama = "Onay butonu"
+                        Id = 1051504755485, ParentId = 1051504755472, TurId = NesneTur.Buton, Ad = "btnOnay", Aciklama = "Onay butonu"
                     },
                     new BelsoftNesneCL()
                     {
@@ -166,7 +167,7 @@ namespace BireyKurum.WS.CVt
                         TurDetayKod = FormTipi.Rapor
                     },
                     new BelsoftNesneCL()
-                        {Id = 1051412931614, ParentId = 1051412931606, TurId = NesneTur.KayitButton, Ad = "btnKayit", Aciklama = "Kayıt butonu"},
+                        {Id = 1051412931614, ParentId = 1051412931606, TurId = NesneTur.KayitButon, Ad = "btnKayit", Aciklama = "Kayıt butonu"},
                     new BelsoftNesneCL()
                     {
                         Id = 1051419145609, ParentId = 1051412931599, TurId = NesneTur.Form, Ad = "FrmBeyanTasima",
@@ -174,7 +175,7 @@ namespace BireyKurum.WS.CVt
                         TurDetayKod = FormTipi.Rapor
                     },
                     new BelsoftNesneCL()
-                        {Id = 1051419145620, ParentId = 1051419145609, TurId = NesneTur.Button, Ad = "btnOnay", Aciklama = "Onay butonu"},
+                        {Id = 1051419145620, ParentId = 1051419145609, TurId = NesneTur.Buton, Ad = "btnOnay", Aciklama = "Onay butonu"},
                     new BelsoftNesneCL()
                     {
                         Id = 1051419132469, ParentId = 1051412931599, TurId = NesneTur.Form, Ad = "FrmSicilBeyanTasima",
@@ -182,7 +183,7 @@ namespace BireyKurum.WS.CVt
                         TurDetayKod = FormTipi.Rapor
                     },
                     new BelsoftNesneCL()
-                        {Id = 1051419124100, ParentId = 1051419132469, TurId = NesneTur.Button, Ad = "btnOnay", Aciklama = "Onay butonu"},
+                        {Id = 1051419124100, ParentId = 1051419132469, TurId = NesneTur.Buton, Ad = "btnOnay", Aciklama = "Onay butonu"},
                     new BelsoftNesneCL()
                     {
                         Id = 1051419154871, ParentId = 1051412931599, TurId = NesneTur.Form, Ad = "FrmSicilBirlestirme",
@@ -190,14 +191,14 @@ namespace BireyKurum.WS.CVt
                         TurDetayKod = FormTipi.Rapor
                     },
                     new BelsoftNesneCL()
-                        {Id = 1051419197830, ParentId = 1051419154871, TurId = NesneTur.Button, Ad = "btnOnay", Aciklama = "Onay butonu"},
+                        {Id = 1051419197830, ParentId = 1051419154871, TurId = NesneTur.Buton, Ad = "btnOnay", Aciklama = "Onay butonu"},
                     new BelsoftNesneCL()
                     {
                         Id = 1051153345353, ParentId = 1051412931599, TurId = NesneTur.Form, Ad = "FrmBinaBirlestirme",
                         Aciklama = "Bina Birleştirme ", TurDetayKod = FormTipi.Rapor
                     },
                     new BelsoftNesneCL()
-                        {Id = 1051419433422, ParentId = 1051153345353, TurId = NesneTur.Button, Ad = "btnOnay", Aciklama = "Onay butonu"},
+                        {Id = 1051419433422, ParentId = 1051153345353, TurId = NesneTur.Buton, Ad = "btnOnay", Aciklama = "Onay butonu"},
                     new BelsoftNesneCL()
                     {
                         Id = 1051154322325, ParentId = 1051412931599, TurId = NesneTur.Form, Ad = "FrmBagimsizBirlestirme",
@@ -206,7 +207,7 @@ namespace BireyKurum.WS.CVt
                     new BelsoftNesneCL()
                     {
                         Id = 1051412324642, ParentId = 1051154322325, Ad = "btnOnay", Aciklama = "Onay butonu",
-                        TurId = NesneTur.KayitButton
+                        TurId = NesneTur.KayitButon
                     },
                     new BelsoftNesneCL()
                     {
@@ -216,23 +217,23 @@ namespace BireyKurum.WS.CVt
                     new BelsoftNesneCL()
                     {
                         Id = 1051412323535, ParentId = 1051154545455, Ad = "btnOnay", Aciklama = "Onay butonu",
-                        TurId = NesneTur.Button
+                        TurId = NesneTur.Buton
                     },
                     new BelsoftNesneCL()
                     {
                         Id = 1051412931520, ParentId = 1051412931599, TurId = NesneTur.Form, Ad = "FrmKpsSorgu", Aciklama = "T.C. Sorgulama",
-                        TurDetayKod = FormTipi.Kilitlenebilir
+                        TurDetayKod = FormTipi.Islem
                     },
                     new BelsoftNesneCL()
                     {
                         Id = 1051412931528, ParentId = 1051412931599, TurId = NesneTur.Form, Ad = "FrmKisiSorgulama", Aciklama = "Kişi Sorgulama",
-                        TurDetayKod = FormTipi.Kilitlenebilir
+                        TurDetayKod = FormTipi.Islem
                     },
                     new BelsoftNesneCL()
                     {
                         Id = 1051412931538, ParentId = 1051412931599, TurId = NesneTur.Form, Ad = "FrmNufusKayitOrnegi",
                         Aciklama = "Aile Nufus Kayit Örnegi",
-                        TurDetayKod = FormTipi.Kilitlenebilir
+                        TurDetayKod = FormTipi.Islem
                     },
                     new BelsoftNesneCL()
                     {
@@ -243,7 +244,7 @@ namespace BireyKurum.WS.CVt
                     new BelsoftNesneCL()
                     {
                         Id = 1051412324312, ParentId = 1051154322315, Ad = "btnOnay", Aciklama = "Onay butonu",
-                        TurId = NesneTur.KayitButton
+                        TurId = NesneTur.KayitButon
                     },
                     new BelsoftNesneCL()
                     {
@@ -254,7 +255,7 @@ namespace BireyKurum.WS.CVt
                     new BelsoftNesneCL()
                     {
                         Id = 1051412323312, ParentId = 1051154323315, Ad = "btnOnay", Aciklama = "Onay butonu",
-                        TurId = NesneTur.KayitButton
+                        TurId = NesneTur.KayitButon
                     },
                     new BelsoftNesneCL()
                     {
@@ -264,7 +265,7 @@ namespace BireyKurum.WS.CVt
                     new BelsoftNesneCL()
                     {
                         Id = 1051412325512, ParentId = 1051154344415, Ad = "btnOnay", Aciklama = "Onay butonu",
-                        TurId = NesneTur.KayitButton
+                        TurId = NesneTur.KayitButon
                     },
                     new BelsoftNesneCL()
                     {
@@ -485,12 +486,12 @@ namespace BireyKurum.WS.CVt
                             TurId = NesneTur.Form,
                             Ad = "FrmGenelParametre",
                             Aciklama = "Genel Parametre",
-                            TurDetayKod = FormTipi.Tanim
+                            TurDetayKod = FormTipi.Parametre
                         },
                     new BelsoftNesneCL()
                     {
                         Id = 1051412931762, ParentId = 1051412931755, Ad = "btnKayit", Aciklama = "Kayıt butonu",
-                        TurId = NesneTur.KayitButton
+                        TurId = NesneTur.KayitButon
                     },
                     new BelsoftNesneCL()
                     {
@@ -501,7 +502,7 @@ namespace BireyKurum.WS.CVt
                     new BelsoftNesneCL()
                     {
                         Id = 1051414345323, ParentId = 1051417322353, Ad = "btnKayit", Aciklama = "Kayıt butonu",
-                        TurId = NesneTur.KayitButton
+                        TurId = NesneTur.KayitButon
                     },
                     new BelsoftNesneCL()
                     {
@@ -512,7 +513,7 @@ namespace BireyKurum.WS.CVt
                     new BelsoftNesneCL()
                     {
                         Id = 1051805833414, ParentId = 1051432032643, Ad = "btnKayit", Aciklama = "Kayıt butonu",
-                        TurId = NesneTur.KayitButton
+                        TurId = NesneTur.KayitButon
                     },
                     new BelsoftNesneCL()
                     {
@@ -523,7 +524,7 @@ namespace BireyKurum.WS.CVt
                     new BelsoftNesneCL()
                     {
                         Id = 1051805833214, ParentId = 1051432044643, Ad = "btnKayit", Aciklama = "Kayıt butonu",
-                        TurId = NesneTur.KayitButton
+                        TurId = NesneTur.KayitButon
                     },
                     new BelsoftNesneCL()
                     {

@@ -8,7 +8,7 @@ namespace BireyKurum.WS.CVt
     /// </summary>
     public class VtV_BvkBorc : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             // Remaining debt for each of amount, VAT and total is accrued - (approved
             // cancellations + collections - refunds). For example, TOPLAM 100, cancelled 10,
@@ -250,7 +250,7 @@ namespace BireyKurum.WS.CVt
     /// </summary>
     public class VtV_BvkBeyan : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             // The inner join to BVKSICIL drops declarations whose registry is missing. The left
             // join to NUMBAGIMSIZBOLUM keeps declarations without an independent unit, and ADRESNO
@@ -299,7 +299,7 @@ namespace BireyKurum.WS.CVt
     /// </summary>
     public class VtFn_GecikmeHesap : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtFunction _vt = new VtFunction
             {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.App;
 
 namespace BireyKurum.WS.CVt
 {

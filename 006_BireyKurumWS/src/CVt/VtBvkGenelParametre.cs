@@ -1,13 +1,10 @@
 using BelmeRo.Lib;
 using BelmeRo.Lib.Vt;
-using BireyKurum.Lib.Vtys;
 using BelmeRo.WS;
 using BireyKurum.Lib;
 
-using BireyKurum.WS.Yetki;
 
 
-using BelmeRo.Lib.Sistemsel;
 
 
 

@@ -6,10 +6,6 @@ using Oracle.DataAccess.Client;
 
 
 
-using BelmeRo.WS.Ortak;
-using BelmeRo.Lib.Ortak;
-using SabitTanitimlar.WS.Ortak;
-using BelmeRo.Lib.Ortak.ModulAd;
 
 
 

@@ -9,7 +9,7 @@ namespace BireyKurum.WS.CVt
     /// </summary>
     public class VtBvkTahakkukBaslik : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtTable table = new VtTable
             {

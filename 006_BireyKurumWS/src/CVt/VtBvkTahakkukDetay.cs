@@ -5,7 +5,7 @@ namespace BireyKurum.WS.CVt
 {
     public class VtBvkTahakkukDetay : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtTable table = new VtTable
             {

@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
 using Oracle.DataAccess.Client;
-using SabitTanitimlar.WS.SbKonum;
-using ModulObje;
-using BelmeRo.Lib.Ortak.ModulAd;
 
 namespace BireyKurum.WS.CVt
 {

@@ -2,10 +2,6 @@ using System.Collections.Generic;
 
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Ortak;
-using BelmeRo.WS.Ortak;
-using SabitTanitimlar.Lib.ParaBirimi;
-using ModulObje;
 namespace BireyKurum.WS.CVt
 {
     public class VtOlustur : IVtOlustur
@@ -117,7 +113,7 @@ namespace BireyKurum.WS.CVt
             }
             // The module registration row is inserted only after all objects have been processed,
             // so it is the final step of setup.
-            sonuc += VtIslem.ExecuteNonQueryWithException(new ModObje().SqlInsert);
+            sonuc += VtIslem.ExecuteNonQueryWithException(new ModulObje.ModObje().SqlInsert);
             return sonuc;
         }
     }

@@ -1,8 +1,4 @@
-using BelmeRo.Lib.Oracle;
-using BelmeRo.Lib.Stabil;
 using BireyKurum.Lib;
-using BelmeRo.WS.CKullanicilar;
-using SabitTanitimlar.WS.API.Rapor;
 using BelmeRo.Lib.Vt;
 using System.Collections.Generic;
 

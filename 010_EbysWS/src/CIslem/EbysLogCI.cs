@@ -45,7 +45,7 @@ namespace Ebys.WS.CIslem
 
             // The sequence value is fetched before the INSERT so the same ID can be used in the
             // later UPDATE that fills LOGACIKLAMA.
-            DataTable gecici_Id = VtIslem.ExecuteReader("SELECT SEQ_EBYSLOG.NEXTVAL FROM DUAL");
+            DataTable gecici_Id = VtIslem.ExecuteReader("SELECT SQEBYSLOG.NEXTVAL FROM DUAL");
             loid = ObjeDonustur.KentLong(gecici_Id.Rows[0].ItemArray[0]);
 
             sqlString = "INSERT INTO EBYSLOG(ID,LOGTIP,AKSIYON,LOGTABLOID,LOGTABLO,FORMID,IPADRES,MAXADRES,AKSIYONACIKLAMA,ILKKAYITTARIHI,ILKKAYITKULLANICIID,LOGACIKLAMA,LINKNO)";
@@ -99,7 +99,7 @@ namespace Ebys.WS.CIslem
             VtBaglan vsBaglanti = new VtBaglan();
             vsBaglanti.Open();
 
-            DataTable gecici_Id = VtIslem.ExecuteReader("SELECT SEQ_EBYSLOG.NEXTVAL FROM DUAL");
+            DataTable gecici_Id = VtIslem.ExecuteReader("SELECT SQEBYSLOG.NEXTVAL FROM DUAL");
             loid = ObjeDonustur.KentLong(gecici_Id.Rows[0].ItemArray[0]);
 
             sqlString = "INSERT INTO EBYSLOG(ID,LOGTIP,AKSIYON,LOGTABLOID,LOGTABLO,FORMID,IPADRES,MAXADRES,AKSIYONACIKLAMA,ILKKAYITTARIHI,ILKKAYITKULLANICIID,LOGACIKLAMA,LINKNO)";
@@ -141,7 +141,7 @@ namespace Ebys.WS.CIslem
             VtBaglan vsBaglanti = new VtBaglan();
             vsBaglanti.Open();
 
-            DataTable gecici_Id = VtIslem.ExecuteReader("SELECT SEQ_EBYSLOG.NEXTVAL FROM DUAL");
+            DataTable gecici_Id = VtIslem.ExecuteReader("SELECT SQEBYSLOG.NEXTVAL FROM DUAL");
             loid = ObjeDonustur.KentLong(gecici_Id.Rows[0].ItemArray[0]);
 
             sqlString = "INSERT INTO EBYSLOG(ID,LOGTIP,AKSIYON,LOGTABLOID,LOGTABLO,FORMID,IPADRES,MAXADRES,AKSIYONACIKLAMA,ILKKAYITTARIHI,ILKKAYITKULLANICIID,LOGACIKLAMA,LINKNO)";

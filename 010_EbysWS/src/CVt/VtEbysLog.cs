@@ -16,7 +16,8 @@ namespace Ebys.WS.CVt
             {
 
 
-                ObjeAd = "EBYSLOG"
+                ObjeAd = "EBYSLOG",
+                SequenceVarMi = true
 
             };
             // LOGTIP and AKSIYON are NotNull numbers with precision 5, so each holds at most five

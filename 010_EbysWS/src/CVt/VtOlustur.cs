@@ -104,6 +104,14 @@ namespace Ebys.WS.CVt
                 vtObjeler.Add(new VtArsivOCR().DorlezaVtObje());
                 #endregion
 
+                #region Üst Veri ve Dijital Arşiv
+                vtObjeler.Add(new VtEbysUstVeri().DorlezaVtObje());
+                vtObjeler.Add(new VtEbysBelgeUstVeri().DorlezaVtObje());
+                vtObjeler.Add(new VtEbysEvrakUstVeri().DorlezaVtObje());
+                vtObjeler.Add(new VtEbysDjaEvrak().DorlezaVtObje());
+                vtObjeler.Add(new VtDjaArsivDosyalar().DorlezaVtObje());
+                #endregion
+
                 #region E-İmza
                 vtObjeler.Add(new VtEbysEImzaParametre().DorlezaVtObje());
                 vtObjeler.Add(new VtEbysEimzaGecersizAlgoritma().DorlezaVtObje());
@@ -126,6 +134,7 @@ namespace Ebys.WS.CVt
                 vtObjeler.Add(new VtEbysArsivKonum().DorlezaVtObje());
                 vtObjeler.Add(new VtEbysBirimArsiv().DorlezaVtObje());
                 vtObjeler.Add(new VtEbysEvrakFizikiEkler().DorlezaVtObje());
+                vtObjeler.Add(new VtEbysDjaEvrakFizikiEkler().DorlezaVtObje());
                 
                 #region Arşiv Klasörleme
                 vtObjeler.Add(new VtEbysKlasorTip().DorlezaVtObje());

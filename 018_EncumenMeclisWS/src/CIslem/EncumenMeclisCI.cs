@@ -231,7 +231,7 @@ namespace EncumenMeclis.WS.CIslem
                 // returns replace the ones sent in, so the code the caller proposed may change.
                 cevap = VtIslem.VtDorlezaId("YAZIENCUMEN"
                     , (new KentColumn() { ColAd = "ID", ColValue = 0 })
-                    , KentIdIslemTuru.NumberMax
+                    , KentIdIslemTuru.IdArttirKeyArttir
                     , (new List<KentColumn>()
                     {
                         new KentColumn() { ColAd = "KARARTIPI", ColValue = paramSicil.KaraTipi },

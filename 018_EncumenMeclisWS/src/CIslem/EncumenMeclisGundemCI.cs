@@ -196,7 +196,7 @@ namespace EncumenMeclis.WS.CIslem
                 kolon.ColValue = paramIstek.SistemTarih;
                 ListB.Add(kolon);
                 KentRetId = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("YAZIENCUMENGUNDEM", kolonId
-                    , KentIdIslemTuru.IdVarsa_SayacaGoreAl_DegilseSayacaGoreOlustur
+                    , KentIdIslemTuru.IdArttirKeyArttir
                     , ListBelgeKey, ListB);
                 tmpBilgi.SetDegisenler(tmpBilgi.Id = KentRetId.PkValue);
                 tmpBilgi.SetDegisenler(tmpBilgi.Kodu = ObjeDonustur.KentLong(KentRetId.UiValue));
@@ -268,7 +268,7 @@ namespace EncumenMeclis.WS.CIslem
                 Log.LinkId = paramIstek.LinkNo;
                 Log.Tablo = tmpKayit.TabloAdi;
                 Log.TabloKayitId = tmpKayit.Id;
-                Log.Islem = VtIslemTur.Sil;
+                Log.Islem = VtIslemTur.Delete;
                 Log.VeriOncekiKayit = VeriOncesi;
                 Log.VeriSonrakiKayit = "";
                 Log.LogYaz();

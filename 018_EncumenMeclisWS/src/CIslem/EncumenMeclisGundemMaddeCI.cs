@@ -7,7 +7,6 @@ using BelmeRo.WS.Vt;
 using Kent.Common;
 using EncumenMeclis.Lib.CLib;
 using BelmeRo.Lib.Vt;
-using Kent.DataBase;
 
 namespace EncumenMeclis.WS.CIslem
 {
@@ -118,7 +117,7 @@ namespace EncumenMeclis.WS.CIslem
             string vOncekiVeri = "";
             string vSonrakiVeri = "";
             EncumenMeclisGundemMaddeCL defter = new EncumenMeclisGundemMaddeCL();
-            byte vBIslemTuru = (byte)VtIslemTur.Edit;
+            byte vBIslemTuru = (byte)VtIslemTur.Update;
             // The before image is read only for records that already exist; for a new record
             // vOncekiVeri stays empty.
             if (paramDefter.KayitVarmi && paramDefter.Id > 0)
@@ -147,7 +146,7 @@ namespace EncumenMeclis.WS.CIslem
             log.LinkId = paramIstek.LinkNo;
             log.Tablo = defter.TabloAdi;
 
-            // A new row is inserted through a sequence with only the agenda link and audit
+            // A new row is inserted under the next free id with only the agenda link and audit
             // columns; every other field reaches it through the UPDATE below.
             if (!defter.KayitVarmi && ObjeDonustur.KentLong(defter.Id) == 0)
             {
@@ -159,7 +158,7 @@ namespace EncumenMeclis.WS.CIslem
                                               ColAd = "ID",
                                               ColValue = 0
                                           },
-                                          KentIdIslemTuru.Seq,
+                                          KentIdIslemTuru.IdArttirKeyYok,
                                           null,
                                           new List<KentColumn>{
                                 new KentColumn(){ColAd="YAZIENCUMENGUNDEMID",ColValue=defter.GundemId},
@@ -170,7 +169,7 @@ namespace EncumenMeclis.WS.CIslem
                                 });
 
                 defter.SetDegisenler(defter.Id = vKentIdReturn.PkValue);
-                vBIslemTuru = (byte)VtIslemTur.Yeni;
+                vBIslemTuru = (byte)VtIslemTur.Insert;
             }
 
             // The same UPDATE runs for both new and existing records and writes only the fields
@@ -240,7 +239,7 @@ namespace EncumenMeclis.WS.CIslem
                 log.LinkId = paramIstek.LinkNo;
                 log.Tablo = "YAZIGUNDEMMADDE";
                 log.TabloKayitId = defter.Id;
-                log.Islem = VtIslemTur.Sil;
+                log.Islem = VtIslemTur.Delete;
                 log.VeriOncekiKayit = vOncekiVeri;
                 log.VeriSonrakiKayit = "";
                 // The audit entry keeps the full before image and an empty after image, marking a

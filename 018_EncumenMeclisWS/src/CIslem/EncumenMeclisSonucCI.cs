@@ -151,7 +151,7 @@ namespace EncumenMeclis.WS.CIslem
                 ListB.Add(kolon);
                 // A plain new id with no business key, because result rows have no code of their
                 // own.
-                KentRetId = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("YAZIENCUMENSONUC", kolonId, KentIdIslemTuru.IdUret, null, ListB);
+                KentRetId = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("YAZIENCUMENSONUC", kolonId, KentIdIslemTuru.IdArttirKeyYok, null, ListB);
                 tmpBilgi.SetDegisenler(tmpBilgi.Id = KentRetId.PkValue);
                 islemTuru = 1;
             }
@@ -214,7 +214,7 @@ namespace EncumenMeclis.WS.CIslem
                 Log.LinkId = paramIstek.LinkNo;
                 Log.Tablo = "YAZIENCUMENSONUC";
                 Log.TabloKayitId = tmpKayit.Id;
-                Log.Islem = VtIslemTur.Sil;
+                Log.Islem = VtIslemTur.Delete;
                 Log.VeriOncekiKayit = VeriOncesi;
                 Log.VeriSonrakiKayit = "";
                 Log.LogYaz();

@@ -150,13 +150,13 @@ namespace EncumenMeclis.WS.CIslem
                 kCol6.ColValue = paramIstek.SistemTarih;
                 cols.Add(kCol6);
 
-                // The row is inserted with the columns above and its Id is taken from a sequence;
+                // The row is inserted with the columns above and its Id is the next free one;
                 // the returned key becomes the Id that the following UPDATE targets.
                 rtn = VtIslem.VtDorlezaId("YAZIENCUMENPERSONEL", new KentColumn()
                 {
                     ColAd = "ID",
                     ColValue = 0
-                }, KentIdIslemTuru.Sequence, null, cols);
+                }, KentIdIslemTuru.IdArttirKeyYok, null, cols);
 
                 eskiDefter.SetDegisenler(eskiDefter.Id = rtn.PkValue);
 

@@ -8,7 +8,6 @@ using BelmeRo.WS.Vt;
 using Kent.Common;
 using EncumenMeclis.Lib.CLib;
 using BelmeRo.Lib.Vt;
-using Kent.DataBase;
 
 namespace EncumenMeclis.WS.CIslem
 {
@@ -153,7 +152,7 @@ namespace EncumenMeclis.WS.CIslem
             string vOncekiVeri = "";
             string vSonrakiVeri = "";
             EncumenPersonelSablonCL defter = new EncumenPersonelSablonCL();
-            byte vBIslemTuru = (byte)VtIslemTur.Edit;
+            byte vBIslemTuru = (byte)VtIslemTur.Update;
             if (paramDefter.KayitVarmi && paramDefter.Id > 0)
             {
                 defter = OkuId(paramDefter.Id);
@@ -176,7 +175,7 @@ namespace EncumenMeclis.WS.CIslem
             log.LinkId = paramIstek.LinkNo;
             log.Tablo = defter.TabloAdi;
 
-            // KentIdIslemTuru.Max, with TIP and KODU passed as key columns, hands out the code per
+            // KentIdIslemTuru.IdArttirKeyArttir, with TIP and KODU passed as key columns, hands out the code per
             // type; the code that comes back replaces the one the caller sent.
             if (!defter.KayitVarmi && ObjeDonustur.KentLong(defter.Id) == 0)
             {
@@ -188,7 +187,7 @@ namespace EncumenMeclis.WS.CIslem
                                                 ColAd = "ID",
                                                 ColValue = 0
                                             },
-                                            KentIdIslemTuru.Max, 
+                                            KentIdIslemTuru.IdArttirKeyArttir, 
                                             new List<KentColumn>()
                                             {
                                                 new KentColumn() { ColAd="TIP", ColValue=defter.Tip },
@@ -206,7 +205,7 @@ namespace EncumenMeclis.WS.CIslem
                 // The assigned code is copied back so the caller sees the number actually stored,
                 // not the proposal from OkuSonKod.
                 defter.SetDegisenler(defter.Kodu = ObjeDonustur.KentLong(vKentIdReturn.UiValue));
-                vBIslemTuru = (byte)VtIslemTur.Yeni;
+                vBIslemTuru = (byte)VtIslemTur.Insert;
             }
 
             vKomut = defter.GetUpdate();
@@ -268,7 +267,7 @@ namespace EncumenMeclis.WS.CIslem
                 log.LinkId = paramIstek.LinkNo;
                 log.Tablo = "YAZIENCUMENPERSONELSABLON";
                 log.TabloKayitId = defter.Id;
-                log.Islem = VtIslemTur.Sil;
+                log.Islem = VtIslemTur.Delete;
                 log.VeriOncekiKayit = vOncekiVeri;
                 log.VeriSonrakiKayit = "";
                 log.LogYaz();

@@ -3,11 +3,9 @@ using System.Data;
 using System.Collections.Generic;
 using Oracle.DataAccess.Client;
 using EncumenMeclis.Lib.CLib;
-using EncumenMeclis.Lib.Enm;
 using BelmeRo.WS;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.CIstek;
-using BelmeRo.Lib.Enm;
 using BelmeRo.Lib.Vt;
 using Kent.Common;
 
@@ -175,7 +173,7 @@ namespace EncumenMeclis.WS.CIslem
             string LOGSONRAKI = "";
             EncumenPersonelTanimCL Nesne = new EncumenPersonelTanimCL();
 
-            VtIslemTur tur = VtIslemTur.GUNCELLEME;
+            VtIslemTur tur = VtIslemTur.Update;
 
             // The stored version is read before paramDefter is applied, so the log can hold the
             // state before the change.
@@ -203,13 +201,13 @@ namespace EncumenMeclis.WS.CIslem
             log.LinkId = paramIstek.LinkNo;
             log.Tablo = Nesne.TabloAdi;
             // A new entry is one with KayitVarmi false and Id 0. Only then is a row inserted.
-            // Otherwise tur stays GUNCELLEME and the row is only updated.
+            // Otherwise tur stays Update and the row is only updated.
             if (Nesne.KayitVarmi == false && ObjeDonustur.KentLong(Nesne.Id) == 0)
             {
                 KentIdReturn kent = new KentIdReturn();
                 kent = VtIslem.VtDorlezaId("YAZIENCUMENPERSONELTANIM",
                     new KentColumn() { ColAd = "ID", ColValue = 0 },
-                    KentIdIslemTuru.TABLO,
+                    KentIdIslemTuru.IdArttirKeyArttir,
                     new List<KentColumn>() { new KentColumn() { ColAd = "KODU", ColValue = Nesne.Kodu } },
                      new List<KentColumn>(){         new KentColumn() {ColAd="ADISOYADI", ColValue=Nesne.AdiSoyadi},
                                                      new KentColumn() {ColAd="UNVANI", ColValue=Nesne.Unvani},                                                     
@@ -223,7 +221,7 @@ namespace EncumenMeclis.WS.CIslem
                 // code can therefore differ from the one the caller proposed.
                 Nesne.SetDegisenler(Nesne.Id = kent.PkValue);
                 Nesne.SetDegisenler(Nesne.Kodu = ObjeDonustur.KentLong(kent.UiValue));
-                tur = VtIslemTur.EKLEME;
+                tur = VtIslemTur.Insert;
             }
             // The update runs in both cases, so a newly inserted row also gets LINKID and the
             // other changed columns written.
@@ -296,7 +294,7 @@ namespace EncumenMeclis.WS.CIslem
                 log.LinkId = paramIstek.LinkNo;
                 log.Tablo = "YAZIENCUMENPERSONELTANIM";
                 log.TabloKayitId = Nesne.Id;
-                log.Islem = VtIslemTur.SILME;
+                log.Islem = VtIslemTur.Delete;
                 log.VeriOncekiKayit = LOGONCEKI;
                 log.VeriSonrakiKayit = "";
                 log.LogYaz();

@@ -1,8 +1,6 @@
-using BelmeRo.WS.Util;
 using BelmeRo.WS.Vt;
 using Oracle.DataAccess.Client;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Helper;
 
 namespace EncumenMeclis.WS.CVt
 {   

@@ -1,6 +1,5 @@
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Helper;
 
 namespace EncumenMeclis.WS.CVt
 {

@@ -1,4 +1,3 @@
-using BelmeRo.WS.Util;
 using BelmeRo.WS.Vt;
 using Oracle.DataAccess.Client;
 using System.Collections.Generic;

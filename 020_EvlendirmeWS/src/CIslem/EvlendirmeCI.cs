@@ -708,7 +708,7 @@ namespace Evlendirme.WS.CIslem
 
 
                     },
-                    KentIdIslemTuru.Kodlama,
+                    KentIdIslemTuru.IdArttirKeyArttir,
                     new List<KentColumn>()
                     {
                         new KentColumn(){ColAd="YILI",ColValue=_Evlenme.IslemYili},

@@ -175,7 +175,7 @@ namespace Evlendirme.WS.CIslem
                 // Inserts the row with key 1 and the four audit columns only. Every other field
                 // reaches the row through the update that follows.
                 id = VtIslem.VtDorlezaId("EVLENDIRMEPARAMETRELER", new KentColumn() { ColAd = "ID", ColValue = 1 },
-                    KentIdIslemTuru.InsertStandard, null, new List<KentColumn>()
+                    KentIdIslemTuru.IdSabitKeyYok, null, new List<KentColumn>()
                     {
                         new KentColumn() { ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId},
                         new KentColumn() { ColAd = "ILKKAYITTARIHI", ColValue = paramIstek.SistemTarih},

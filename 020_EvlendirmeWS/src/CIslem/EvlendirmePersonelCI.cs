@@ -6,7 +6,6 @@ using BelmeRo.Lib.Vt;
 using Oracle.DataAccess.Client;
 using Evlendirme.WS.CLib;
 using BelmeRo.WS.Vt;
-using Evlendirme.Lib.Toolkit;
 using Kent.Common;
 
 namespace Evlendirme.WS.CIslem
@@ -181,9 +180,9 @@ namespace Evlendirme.WS.CIslem
             BelmeRo.WS.Vt.VtBaglan vb = new VtBaglan();
             vb.Open();
             string strSql = " SELECT (ROWNUM) AS SIRA,ID,KODU,ADI FROM EVLENDIRMEPERSONEL WHERE ID>0 AND KODU>0 ";
-            // The name filter and the ORDER BY are added only for the AY_ADI search type.
+            // The name filter and the ORDER BY are added only for search type 2 (by name).
             // Otherwise every row is returned in database order.
-            if (aramaturu == (int)VtAramaIslemleri.AY_ADI)
+            if (aramaturu == 2)
             {
                 if (adi.Length > 0)
                 {
@@ -233,7 +232,7 @@ namespace Evlendirme.WS.CIslem
 
             EvlendirmePersonelBean deger = new EvlendirmePersonelBean();
 
-            int islem = ((int)VtIslemTur.Guncelleme);
+            int islem = ((int)VtIslemTur.Update);
             // A before-image is taken only for a row that already exists.
             if (paramDefter.KayitVarmi && paramDefter.Id > 0)
             {
@@ -282,7 +281,7 @@ namespace Evlendirme.WS.CIslem
                     });
                 deger.SetDegisenler(deger.Id = iddegeri.PkValue);
                 deger.SetDegisenler(deger.Kodu = ObjeDonustur.KentLong(iddegeri.UiValue));
-                islem = ((int)VtIslemTur.Ekleme);
+                islem = ((int)VtIslemTur.Insert);
             }
 
             // The update runs for new and existing rows alike. For a new row it writes the fields
@@ -354,7 +353,7 @@ namespace Evlendirme.WS.CIslem
                 lg.LinkId = paramIstek.LinkNo;
                 lg.Tablo = "EVLENDIRMEPERSONEL";
                 lg.TabloKayitId = deger.Id;
-                lg.Islem = VtIslemTur.Silme;
+                lg.Islem = VtIslemTur.Delete;
                 lg.VeriOncekiKayit = oncekiKayit;
                 lg.VeriSonrakiKayit = "";
                 // The audit entry records a delete with an empty after-image.

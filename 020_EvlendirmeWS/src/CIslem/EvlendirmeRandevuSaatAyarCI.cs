@@ -4,13 +4,9 @@ using BelmeRo.Lib.CIstek;
 using System.Data;
 using Oracle.DataAccess.Client;
 using BelmeRo.WS.Vt;
-using BelmeRo.Lib.Nesneler;
 using BelmeRo.Lib.Vt;
 using Evlendirme.WS.CLib;
-using BelmeRo.Lib.Araclar;
-using Evlendirme.Lib.Tanim;
 using Kent.Common;
-using BelmeRo.Lib.Guvenlik;
 namespace Evlendirme.WS.CIslem
 {
 	/// <summary>
@@ -119,7 +115,7 @@ namespace Evlendirme.WS.CIslem
                 // Only audit columns are set at insert; SAAT is written by the update that
                 // follows.
                 kid = VtIslem.VtDorlezaId("EVLENDIRMERANDEVUSAATAYAR", new KentColumn() { ColAd = "ID", ColValue = 0 },
-                     KentIdIslemTuru.ID_OLUSTUR, null, new List<KentColumn> {
+                     KentIdIslemTuru.IdArttirKeyYok, null, new List<KentColumn> {
                         new KentColumn{ ColAd="ILKKAYITKULLANICIID" ,ColValue=paramIstek.KullaniciId},
                         new KentColumn{ ColAd="ILKKAYITTARIHI" ,ColValue=paramIstek.SistemTarih},
                         new KentColumn{ ColAd="SONKAYITKULLANICIID" ,ColValue=paramIstek.KullaniciId},

@@ -159,7 +159,7 @@ namespace Evlendirme.WS.CIslem
                 {
                     ColAd = "ID",
                     ColValue = 0
-                }, KentIdIslemTuru.IDENT_CURRENT,
+                }, KentIdIslemTuru.IdArttirKeyYok,
                    null,
                  new List<KentColumn>
                  {

@@ -4,13 +4,9 @@ using BelmeRo.Lib.CIstek;
 using System.Data;
 using Oracle.DataAccess.Client;
 using BelmeRo.WS.Vt;
-using BelmeRo.Lib.Nesneler;
 using BelmeRo.Lib.Vt;
 using Evlendirme.WS.CLib;
-using BelmeRo.Lib.Araclar;
-using Evlendirme.Lib.Tanim;
 using Kent.Common;
-using BelmeRo.Lib.Guvenlik;
 namespace Evlendirme.WS.CIslem
 {
     /// <summary>
@@ -146,7 +142,7 @@ namespace Evlendirme.WS.CIslem
                 // The insert sets only the audit columns. Date, name and the repeat flag reach the
                 // row through the GetUpdate that follows.
                 kid = VtIslem.VtDorlezaId("EVLENDIRMERANDEVUTATIL", new KentColumn() { ColAd = "ID", ColValue = 0 },
-                     KentIdIslemTuru.ID_OLUSTUR, null, new List<KentColumn> {
+                     KentIdIslemTuru.IdArttirKeyYok, null, new List<KentColumn> {
                         new KentColumn{ ColAd="ILKKAYITKULLANICIID" ,ColValue=paramIstek.KullaniciId},
                         new KentColumn{ ColAd="ILKKAYITTARIHI" ,ColValue=paramIstek.SistemTarih},
                         new KentColumn{ ColAd="SONKAYITKULLANICIID" ,ColValue=paramIstek.KullaniciId},
@@ -212,7 +208,7 @@ namespace Evlendirme.WS.CIslem
                 // eskiDefter still holds the record read before the delete, so the log must be
                 // filled before the bean is replaced below.
                 log.TabloKayitId = eskiDefter.Id;
-                log.Islem = VtIslemTur.SIL;
+                log.Islem = VtIslemTur.Delete;
                 log.VeriOncekiKayit = ekLog;
                 log.VeriSonrakiKayit = "";
                 log.LogYaz();

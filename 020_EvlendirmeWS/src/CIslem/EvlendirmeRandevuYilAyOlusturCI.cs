@@ -4,13 +4,9 @@ using BelmeRo.Lib.CIstek;
 using System.Data;
 using Oracle.DataAccess.Client;
 using BelmeRo.WS.Vt;
-using BelmeRo.Lib.Nesneler;
 using BelmeRo.Lib.Vt;
 using Evlendirme.WS.CLib;
-using BelmeRo.Lib.Araclar;
-using Evlendirme.Lib.Tanim;
 using Kent.Common;
-using BelmeRo.Lib.Guvenlik;
 namespace Evlendirme.WS.CIslem
 {
 	/// <summary>
@@ -134,7 +130,7 @@ namespace Evlendirme.WS.CIslem
                 KentIdReturn kid = new KentIdReturn();
                 // Creates the row with venue, year, month and both audit pairs already filled in.
                 kid = VtIslem.VtDorlezaId("EVLENDIRMERANDEVUYILAYOLUSTUR", new KentColumn() { ColAd = "ID", ColValue = 0 },
-                     KentIdIslemTuru.ID_OLUSTUR, null, new List<KentColumn> {
+                     KentIdIslemTuru.IdArttirKeyYok, null, new List<KentColumn> {
                         new KentColumn{ ColAd="EVLENDIRMENIKAHYERIID" ,ColValue=eskiDefter.EvlenmeNikahYeriId },
                         new KentColumn{ ColAd="YIL" ,ColValue=eskiDefter.Yil },
                         new KentColumn{ ColAd="AY" ,ColValue=eskiDefter.Ay },

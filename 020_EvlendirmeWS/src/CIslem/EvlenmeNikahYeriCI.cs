@@ -166,7 +166,7 @@ namespace Evlendirme.WS.CIslem
                 {
                     ColAd = "ID",
                     ColValue = 0
-                }, KentIdIslemTuru.MaxID,
+                }, KentIdIslemTuru.IdArttirKeyArttir,
                   new List<KentColumn>
                   {
 
@@ -260,7 +260,7 @@ namespace Evlendirme.WS.CIslem
                 Lo.LinkId = paramIstek.LinkNo;
                 Lo.Tablo = "EVLENDIRMENIKAHYERI";
                 Lo.TabloKayitId = rv.Id;
-                Lo.Islem = VtIslemTur.Sil;
+                Lo.Islem = VtIslemTur.Delete;
                 Lo.VeriOncekiKayit = sLog;
                 Lo.VeriSonrakiKayit = "";
                 Lo.LogYaz();

@@ -150,7 +150,7 @@ namespace Evlendirme.WS.CIslem
             string oncekiKayit = "";
             string sonrakiKayit = "";
             EvlendirmeSaglikOcagiBean Defter = new EvlendirmeSaglikOcagiBean();
-            int iptid = (int)VtIslemTur.UPDATE;
+            int iptid = (int)VtIslemTur.Update;
             //** ONCEKI KAYIT LOG
             if (paramDefter.KayitVarmi && paramDefter.Id > 0)
             {
@@ -179,8 +179,8 @@ namespace Evlendirme.WS.CIslem
             if (!Defter.KayitVarmi && (ObjeDonustur.KentLong(Defter.Id) == 0))
             {
                 KentIdReturn kImr = new KentIdReturn();
-                kImr = VtIslem.VtBelsoftId("EVLENDIRMESAGLIKOCAK", new KentColumn() { ColAd = "ID", ColValue = 0 },
-                                        KentIdIslemTuru.ID, new List<KentColumn> { new KentColumn() { ColAd = "KODU", ColValue = Defter.Kodu } },
+                kImr = VtIslem.VtDorlezaId("EVLENDIRMESAGLIKOCAK", new KentColumn() { ColAd = "ID", ColValue = 0 },
+                                        KentIdIslemTuru.IdArttirKeyArttir, new List<KentColumn> { new KentColumn() { ColAd = "KODU", ColValue = Defter.Kodu } },
                                         new List<KentColumn>{
                                                    new KentColumn(){ColAd="ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId},
                                                    new KentColumn(){ColAd="ILKKAYITTARIHI", ColValue = paramIstek.SistemTarih},
@@ -191,7 +191,7 @@ namespace Evlendirme.WS.CIslem
                     );
                 Defter.SetDegisenler(Defter.Id = kImr.PkValue);
                 Defter.SetDegisenler(Defter.Kodu = ObjeDonustur.KentLong(kImr.UiValue));
-                iptid = (int)VtIslemTur.INSERT;
+                iptid = (int)VtIslemTur.Insert;
             }
             //** UPDATE SQL KOMUT OLUŞTUR
             sqlKomut = Defter.GetUpdate();
@@ -248,7 +248,7 @@ namespace Evlendirme.WS.CIslem
                 logg.LinkId = paramIstek.LinkNo;
                 logg.Tablo = "EVLENDIRMESAGLIKOCAK";
                 logg.TabloKayitId = Defter.Id;
-                logg.Islem = VtIslemTur.DELETE;
+                logg.Islem = VtIslemTur.Delete;
                 logg.VeriOncekiKayit = oncekiKayit;
                 logg.VeriSonrakiKayit = "";
                 logg.LogYaz();

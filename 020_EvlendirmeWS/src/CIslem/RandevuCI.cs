@@ -90,8 +90,8 @@ FROM EVLENDIRMERANDEVU R,EVLENDIRME E
 WHERE R.RANDEVUTARIH IS NOT NULL  AND R.ID=E.EVLENDIRMERANDEVUID(+)";
             DataTable dt;
 
-            sql += " AND R.RANDEVUTARIH >=" + SqlKolonEkle(randevutarih1);
-            sql += " AND R.RANDEVUTARIH <=" + SqlKolonEkle(randevutarih2);
+            sql += " AND R.RANDEVUTARIH >=" + SqlVtIslem.SqlKolonEkle(randevutarih1);
+            sql += " AND R.RANDEVUTARIH <=" + SqlVtIslem.SqlKolonEkle(randevutarih2);
 
             if (evlenmeDurumu != 1)
                 sql += " AND E.EVLENMETARIH IS NOT NULL";
@@ -113,11 +113,11 @@ WHERE R.RANDEVUTARIH IS NOT NULL  AND R.ID=E.EVLENDIRMERANDEVUID(+)";
 FROM EVLENDIRMERANDEVU R,EVLENDIRME E
 WHERE R.RANDEVUTARIH IS NOT NULL  AND R.ID=E.EVLENDIRMERANDEVUID(+) ";
             if (gelenDegiskenler.raporDegisken.Yil > 0)
-                sql += " AND R.YILI =" + SqlKolonEkle(gelenDegiskenler.raporDegisken.Yil);
+                sql += " AND R.YILI =" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.Yil);
             if (gelenDegiskenler.raporDegisken.Kodu > 0)
-                sql += " AND R.KODU =" + SqlKolonEkle(gelenDegiskenler.raporDegisken.Kodu);
+                sql += " AND R.KODU =" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.Kodu);
             if (gelenDegiskenler.raporDegisken.KadintckimlikNo > 0)
-                sql += " AND R.KTCKIMLIK =" + SqlKolonEkle(gelenDegiskenler.raporDegisken.KadintckimlikNo);
+                sql += " AND R.KTCKIMLIK =" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.KadintckimlikNo);
             if (gelenDegiskenler.raporDegisken.KadinAdi != "")
                 sql += " AND NLS_UPPER(R.KADI,'NLS_SORT = XTURKISH') LIKE '%" + gelenDegiskenler.raporDegisken.KadinAdi.ToString().ToUpper().Replace("'", "''") + "%'";
             if (gelenDegiskenler.raporDegisken.KadinSoyadi != "")
@@ -129,11 +129,11 @@ WHERE R.RANDEVUTARIH IS NOT NULL  AND R.ID=E.EVLENDIRMERANDEVUID(+) ";
             if (gelenDegiskenler.raporDegisken.KadindogumYeri != "")
                 sql += " AND NLS_UPPER(R.KDOGUMYERI,'NLS_SORT = XTURKISH') LIKE '%" + gelenDegiskenler.raporDegisken.KadindogumYeri.ToString().ToUpper().Replace("'", "''") + "%'";
             if (gelenDegiskenler.raporDegisken.KadinDogumTarih != null)
-                sql += " AND R.KDOGUMTARIHI =" + SqlKolonEkle(gelenDegiskenler.raporDegisken.KadinDogumTarih);
+                sql += " AND R.KDOGUMTARIHI =" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.KadinDogumTarih);
             if (gelenDegiskenler.raporDegisken.KadinYas > 0)
-                sql += " AND R.KYASI =" + SqlKolonEkle(gelenDegiskenler.raporDegisken.KadinYas);
+                sql += " AND R.KYASI =" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.KadinYas);
             if (gelenDegiskenler.raporDegisken.ErkektckimlikNo > 0)
-                sql += " AND R.ETCKIMLIK =" + SqlKolonEkle(gelenDegiskenler.raporDegisken.ErkektckimlikNo);
+                sql += " AND R.ETCKIMLIK =" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.ErkektckimlikNo);
             if (gelenDegiskenler.raporDegisken.ErkekAdi != "")
                 sql += " AND NLS_UPPER(R.EADI,'NLS_SORT = XTURKISH') LIKE '%" + gelenDegiskenler.raporDegisken.ErkekAdi.ToString().ToUpper().Replace("'", "''") + "%'";
             if (gelenDegiskenler.raporDegisken.ErkekSoyadi != "")
@@ -145,13 +145,13 @@ WHERE R.RANDEVUTARIH IS NOT NULL  AND R.ID=E.EVLENDIRMERANDEVUID(+) ";
             if (gelenDegiskenler.raporDegisken.ErkekdogumYeri != "")
                 sql += " AND NLS_UPPER(R.EDOGUMYERI,'NLS_SORT = XTURKISH') LIKE '%" + gelenDegiskenler.raporDegisken.ErkekdogumYeri.ToString().ToUpper().Replace("'", "''") + "%'";
             if (gelenDegiskenler.raporDegisken.ErkekDogumTarih != null)
-                sql += " AND R.EDOGUMTARIHI =" + SqlKolonEkle(gelenDegiskenler.raporDegisken.ErkekDogumTarih);
+                sql += " AND R.EDOGUMTARIHI =" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.ErkekDogumTarih);
             if (gelenDegiskenler.raporDegisken.ErkekYas > 0)
-                sql += " AND R.EYASI =" + SqlKolonEkle(gelenDegiskenler.raporDegisken.ErkekYas);
+                sql += " AND R.EYASI =" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.ErkekYas);
             if (gelenDegiskenler.raporDegisken.RandevuTarih1 != null)
-                sql += " AND R.RANDEVUTARIH >=" + SqlKolonEkle(gelenDegiskenler.raporDegisken.RandevuTarih1);
+                sql += " AND R.RANDEVUTARIH >=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.RandevuTarih1);
             if (gelenDegiskenler.raporDegisken.RandevuTarih2 != null)
-                sql += " AND R.RANDEVUTARIH <=" + SqlKolonEkle(gelenDegiskenler.raporDegisken.RandevuTarih2);
+                sql += " AND R.RANDEVUTARIH <=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.RandevuTarih2);
             if (gelenDegiskenler.raporDegisken.RandevuIptal > 0)
                 sql += " AND R.RANDEVUIPTAL=1";
             if (gelenDegiskenler.raporDegisken.EvlendirmeIslemGerceklesenler > 0)
@@ -166,7 +166,7 @@ WHERE R.RANDEVUTARIH IS NOT NULL  AND R.ID=E.EVLENDIRMERANDEVUID(+) ";
         public RandevuBean OkuId(long id)
         {
             RandevuBean bean = new RandevuBean();
-            string sql = "SELECT * FROM EVLENDIRMERANDEVU  WHERE ID>0 AND KODU>0 AND ID= " + SqlKolonEkle(id);
+            string sql = "SELECT * FROM EVLENDIRMERANDEVU  WHERE ID>0 AND KODU>0 AND ID= " + SqlVtIslem.SqlKolonEkle(id);
             DataTable dt = null;
             dt = VtIslem.ExecuteReader(sql);
             if (dt.Rows.Count > 0)
@@ -313,7 +313,7 @@ WHERE R.RANDEVUTARIH IS NOT NULL  AND R.ID=E.EVLENDIRMERANDEVUID(+) ";
         public RandevuBean OkuKey(long yil, long kodu)
         {
             RandevuBean bean = new RandevuBean();
-            string sql = "SELECT * FROM EVLENDIRMERANDEVU WHERE ID>0 AND KODU>0  AND YILI=" + SqlKolonEkle(yil) + " AND KODU= " + SqlKolonEkle(kodu);
+            string sql = "SELECT * FROM EVLENDIRMERANDEVU WHERE ID>0 AND KODU>0  AND YILI=" + SqlVtIslem.SqlKolonEkle(yil) + " AND KODU= " + SqlVtIslem.SqlKolonEkle(kodu);
             DataTable dt = null;
             dt = VtIslem.ExecuteReader(sql);
             if (dt.Rows.Count > 0)
@@ -332,7 +332,7 @@ WHERE R.RANDEVUTARIH IS NOT NULL  AND R.ID=E.EVLENDIRMERANDEVUID(+) ";
             vt.Open();
             string VtSorguSonId = "";
             if (paramIslemTuru == "SONKOD")
-                VtSorguSonId = "Select MAX(KODU) AS KODU FROM EVLENDIRMERANDEVU WHERE ID > 0 AND KODU > 0  AND YILI=" + SqlKolonEkle(yil);
+                VtSorguSonId = "Select MAX(KODU) AS KODU FROM EVLENDIRMERANDEVU WHERE ID > 0 AND KODU > 0  AND YILI=" + SqlVtIslem.SqlKolonEkle(yil);
 
             vt.CmdIslem.CommandText = VtSorguSonId;
             OracleDataReader VtRow = vt.CmdIslem.ExecuteReader();
@@ -402,7 +402,7 @@ WHERE R.RANDEVUTARIH IS NOT NULL  AND R.ID=E.EVLENDIRMERANDEVUID(+) ";
             if (!ebean.KayitVarmi && ObjeDonustur.KentLong(ebean.Id) == 0)
             {
                 KentIdReturn kent_id_retu = new KentIdReturn();
-                kent_id_retu = VtIslem.VtDorlezaId("EVLENDIRMERANDEVU", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.ARTIR,
+                kent_id_retu = VtIslem.VtDorlezaId("EVLENDIRMERANDEVU", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                     new List<KentColumn>() {
                     new KentColumn(){ColAd ="YILI",ColValue = ebean.IslemYili},
                     new KentColumn(){ColAd ="KODU",ColValue = ebean.Kodu}},
@@ -448,14 +448,14 @@ WHERE R.RANDEVUTARIH IS NOT NULL  AND R.ID=E.EVLENDIRMERANDEVUID(+) ";
                                         SET                                        
                                         SONKAYITKULLANICIID = {0},
                                         SONKAYITTARIHI = {1}                                        
-                                        WHERE ID = " + SqlKolonEkle(paramDefter.Id), SqlKolonEkle(paramIstek.KullaniciId),
-                                                            SqlKolonEkle(paramIstek.SistemTarih));
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(paramDefter.Id), SqlVtIslem.SqlKolonEkle(paramIstek.KullaniciId),
+                                                            SqlVtIslem.SqlKolonEkle(paramIstek.SistemTarih));
                     VtIslem.ExecuteNonQuery(sql);
                 }
                 catch (OracleException) {
                     return paramDefter;
                 }
-                sql = "DELETE FROM EVLENDIRMERANDEVU WHERE ID= " + SqlKolonEkle(paramDefter.Id) ;
+                sql = "DELETE FROM EVLENDIRMERANDEVU WHERE ID= " + SqlVtIslem.SqlKolonEkle(paramDefter.Id) ;
                 vt.CmdIslem.CommandText = sql;
                 vt.CmdIslem.ExecuteNonQuery();
                 BelmeRo.WS.Vt.Log log = new BelmeRo.WS.Vt.Log();
@@ -463,7 +463,7 @@ WHERE R.RANDEVUTARIH IS NOT NULL  AND R.ID=E.EVLENDIRMERANDEVUID(+) ";
                 log.LinkId = paramIstek.LinkNo;
                 log.Tablo = "EVLENDIRMERANDEVU";
                 log.TabloKayitId = ebean.Id;
-                log.Islem = VtIslemTur.SIL;
+                log.Islem = VtIslemTur.Delete;
                 log.VeriOncekiKayit = LogOnceki;
                 log.VeriSonrakiKayit = "";
                 log.LogYaz();
@@ -480,13 +480,13 @@ WHERE R.RANDEVUTARIH IS NOT NULL  AND R.ID=E.EVLENDIRMERANDEVUID(+) ";
             vt.Open();
             string VtSorguSonId = "";
             if (paramIslemTuru == "KAYITILK")
-                VtSorguSonId = "Select MIN(KODU) AS KODU FROM EVLENDIRMERANDEVU WHERE ID > 0 AND YILI=" + SqlKolonEkle(yil) + " AND KODU > 0 ";
+                VtSorguSonId = "Select MIN(KODU) AS KODU FROM EVLENDIRMERANDEVU WHERE ID > 0 AND YILI=" + SqlVtIslem.SqlKolonEkle(yil) + " AND KODU > 0 ";
             if (paramIslemTuru == "KAYITONCEKI")
-                VtSorguSonId = "Select MAX(KODU) AS KODU FROM EVLENDIRMERANDEVU WHERE ID > 0 AND YILI=" + SqlKolonEkle(yil) + " AND KODU < " + SqlKolonEkle(paramKodu);
+                VtSorguSonId = "Select MAX(KODU) AS KODU FROM EVLENDIRMERANDEVU WHERE ID > 0 AND YILI=" + SqlVtIslem.SqlKolonEkle(yil) + " AND KODU < " + SqlVtIslem.SqlKolonEkle(paramKodu);
             if (paramIslemTuru == "KAYITSONRAKI")
-                VtSorguSonId = "Select MIN(KODU) AS KODU FROM EVLENDIRMERANDEVU WHERE ID > 0 AND YILI=" + SqlKolonEkle(yil) + " AND KODU > " + SqlKolonEkle(paramKodu);
+                VtSorguSonId = "Select MIN(KODU) AS KODU FROM EVLENDIRMERANDEVU WHERE ID > 0 AND YILI=" + SqlVtIslem.SqlKolonEkle(yil) + " AND KODU > " + SqlVtIslem.SqlKolonEkle(paramKodu);
             if (paramIslemTuru == "KAYITSON")
-                VtSorguSonId = "Select MAX(KODU) AS KODU FROM EVLENDIRMERANDEVU WHERE ID > 0 AND YILI=" + SqlKolonEkle(yil) + " AND KODU > 0 ";
+                VtSorguSonId = "Select MAX(KODU) AS KODU FROM EVLENDIRMERANDEVU WHERE ID > 0 AND YILI=" + SqlVtIslem.SqlKolonEkle(yil) + " AND KODU > 0 ";
        
 
             vt.CmdIslem.CommandText = VtSorguSonId;
@@ -520,7 +520,7 @@ WHERE R.RANDEVUTARIH IS NOT NULL  AND R.ID=E.EVLENDIRMERANDEVUID(+) ";
                 if (paramAdi2.Length > 0)
                 {
                     sayac = paramAdi2.Length;
-                    sql += " AND SubStr ( ADI, 0, " + SqlKolonEkle(sayac) + ") LIKE '" + paramAdi2.ToString().ToUpper().Replace("'", "''") + "%' ";
+                    sql += " AND SubStr ( ADI, 0, " + SqlVtIslem.SqlKolonEkle(sayac) + ") LIKE '" + paramAdi2.ToString().ToUpper().Replace("'", "''") + "%' ";
                 }
                 sql += "ORDER BY ADI";
             }

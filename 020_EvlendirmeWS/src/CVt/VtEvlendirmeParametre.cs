@@ -4,7 +4,7 @@ namespace Evlendirme.WS.CVt
 {
     public class VtEvlendirmeParametre : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             // Single settings table holding the module's defaults and document templates. No
             // column is NOT NULL and no unique index is declared, so every setting may stay empty

@@ -5,7 +5,7 @@ namespace Evlendirme.WS.CVt
 {
     public class VtEvlendirmePersonel : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtKolon c_kodu = new VtKolonNumber() { ColumnName = "KODU", Precision = 18, NotNull = true };
             VtKolon c_bvksicilid = new VtKolonNumber() { ColumnName = "BVKSICILID", Precision = 18, NotNull = true };

@@ -18,6 +18,7 @@ namespace Evlendirme.WS.CVt
                 // listed before it.
                 List<VtObje> vv = new List<VtObje>();
                 vv.Add(new VtEvlendirmePersonel().DorlezaVtObje());
+                vv.Add(new VtEvlendirmeParametre().DorlezaVtObje());
                 vv.Add(new VtEvlendirmeSaglikOcagi().DorlezaVtObje());
                 vv.Add(new VtRandevu().DorlezaVtObje());
                 vv.Add(new VtEvlendirmeNikahYeri().DorlezaVtObje());

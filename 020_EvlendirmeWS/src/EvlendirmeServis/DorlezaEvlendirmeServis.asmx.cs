@@ -3,7 +3,6 @@ using System.Web;
 using System.Web.Services;
 using Evlendirme.WS.CIslem;
 using Evlendirme.Lib.CInterface;
-using Evlendirme.Lib.CLib;
 using BelmeRo.WS.CIslem;
 using Evlendirme.WS.CLib;
 using System.Data;

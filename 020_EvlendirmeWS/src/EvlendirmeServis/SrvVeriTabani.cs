@@ -6,7 +6,7 @@ namespace Evlendirme.WS.EvlendirmeServis
 {
     public class SrvVeriTabani : ISrvVeriTabani
     {
-        public string VtOlustur(VtOlusturType pType)
+        public string VtOlustur(global::Evlendirme.Lib.CInterface.VtOlusturType pType)
         {
             ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
             return new VtOlustur().GetVtOlustur();

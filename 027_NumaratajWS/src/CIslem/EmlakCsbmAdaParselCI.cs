@@ -82,7 +82,7 @@ namespace Numarataj.WS.CIslem
                 // The insert writes the key columns and both audit pairs; PASIFMI is not in this
                 // list, so after insert it comes only from the following update if it was marked
                 // changed.
-                kentReturn = VtIslem.VtDorlezaId("EMLAKCSBMADAPARSEL", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Id, null, new System.Collections.Generic.List<KentColumn>() { new KentColumn() { ColAd = "NUMCSBMID", ColValue = cl.CsmbId },
+                kentReturn = VtIslem.VtDorlezaId("EMLAKCSBMADAPARSEL", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, new System.Collections.Generic.List<KentColumn>() { new KentColumn() { ColAd = "NUMCSBMID", ColValue = cl.CsmbId },
                                            new KentColumn() { ColAd = "TAPUMUDADA", ColValue = cl.Ada },
                                            new KentColumn() { ColAd = "TAPUMUDPARSEL", ColValue = cl.Parsel },
                                            new KentColumn() { ColAd = "ILKKAYITKULLANICIID", ColValue =paramIstek.KullaniciId },

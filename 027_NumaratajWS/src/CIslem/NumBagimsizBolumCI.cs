@@ -641,7 +641,7 @@ namespace Numarataj.WS.CIslem
                 // KPSKODU. Id and KPSKODU are then taken from the result, which can replace the
                 // code chosen above. The GetUpdate that follows writes the remaining changed
                 // fields onto this row.
-                KentIdReturn result = VtIslem.VtBelsoftId(nameof(Lib.Enum.TabloAd.NUMBAGIMSIZBOLUM), new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.EkleVeId, new System.Collections.Generic.List<KentColumn>
+                KentIdReturn result = VtIslem.VtDorlezaId(nameof(Lib.Enum.TabloAd.NUMBAGIMSIZBOLUM), new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir, new System.Collections.Generic.List<KentColumn>
                 {
                     new KentColumn {ColAd = "KPSKODU",ColValue = numBagimsizBolum.KpsKodu}
                 }, new System.Collections.Generic.List<KentColumn>
@@ -714,7 +714,7 @@ namespace Numarataj.WS.CIslem
             {
                 // Here the given KPSKODU and AdresNo are kept as they are (TANITIMSEKLI 1). Only
                 // the primary key is taken from the result.
-                KentIdReturn upresult = VtIslem.VtBelsoftId(nameof(Lib.Enum.TabloAd.NUMBAGIMSIZBOLUM), new KentColumn { ColAd = "ID", ColValue = 0 }, default(KentIdIslemTuru), null, new System.Collections.Generic.List<KentColumn>
+                KentIdReturn upresult = VtIslem.VtDorlezaId(nameof(Lib.Enum.TabloAd.NUMBAGIMSIZBOLUM), new KentColumn { ColAd = "ID", ColValue = 0 }, default(KentIdIslemTuru), null, new System.Collections.Generic.List<KentColumn>
                 {
                     new KentColumn {ColAd = "KPSKODU",ColValue = result.KpsKodu},
                      new KentColumn(){ColAd = "ADRESNO",ColValue = result.AdresNo},
@@ -762,7 +762,7 @@ namespace Numarataj.WS.CIslem
             result.KayitEdildimi = false;
             if (!paramBagimsizBolum.KayitVarmi && ObjeDonustur.KentLong(paramBagimsizBolum.Id) == 0)
             {
-                KentIdReturn upresult = VtIslem.VtBelsoftId(nameof(Lib.Enum.TabloAd.NUMBAGIMSIZBOLUM), new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.EkleVeId, new System.Collections.Generic.List<KentColumn>
+                KentIdReturn upresult = VtIslem.VtDorlezaId(nameof(Lib.Enum.TabloAd.NUMBAGIMSIZBOLUM), new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir, new System.Collections.Generic.List<KentColumn>
                 {
                     new KentColumn {ColAd = "KPSKODU",ColValue = result.KpsKodu}
                 }, new System.Collections.Generic.List<KentColumn>
@@ -857,10 +857,10 @@ namespace Numarataj.WS.CIslem
             string sqlSorgu;
             sqlSorgu = "";
 
-            if (paramIslemTuru == Lib.Enum.KOnumlanma.KAYITILK.ToString()) sqlSorgu = @"Select MIN(KPSKODU) AS KPSKODU FROM NUMBAGIMSIZBOLUM WHERE ID > 0 AND KPSKODU > 0 ";
-            if (paramIslemTuru == Lib.Enum.KOnumlanma.KAYITONCEKI.ToString()) sqlSorgu = @"Select MAX(KPSKODU) AS KPSKODU FROM NUMBAGIMSIZBOLUM WHERE ID > 0 AND KPSKODU < " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramKodu) + "";
-            if (paramIslemTuru == Lib.Enum.KOnumlanma.KAYITSONRAKI.ToString()) sqlSorgu = @"Select MIN(KPSKODU) AS KPSKODU FROM NUMBAGIMSIZBOLUM WHERE ID > 0 AND KPSKODU > " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramKodu) + "";
-            if (paramIslemTuru == Lib.Enum.KOnumlanma.KAYITSON.ToString()) sqlSorgu = @"Select MAX(KPSKODU) AS KPSKODU FROM NUMBAGIMSIZBOLUM WHERE ID > 0 AND KPSKODU > 0 ";
+            if (paramIslemTuru == Kent.Common.KentDbKomut.KAYITILK.ToString()) sqlSorgu = @"Select MIN(KPSKODU) AS KPSKODU FROM NUMBAGIMSIZBOLUM WHERE ID > 0 AND KPSKODU > 0 ";
+            if (paramIslemTuru == Kent.Common.KentDbKomut.KAYITONCEKI.ToString()) sqlSorgu = @"Select MAX(KPSKODU) AS KPSKODU FROM NUMBAGIMSIZBOLUM WHERE ID > 0 AND KPSKODU < " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramKodu) + "";
+            if (paramIslemTuru == Kent.Common.KentDbKomut.KAYITSONRAKI.ToString()) sqlSorgu = @"Select MIN(KPSKODU) AS KPSKODU FROM NUMBAGIMSIZBOLUM WHERE ID > 0 AND KPSKODU > " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramKodu) + "";
+            if (paramIslemTuru == Kent.Common.KentDbKomut.KAYITSON.ToString()) sqlSorgu = @"Select MAX(KPSKODU) AS KPSKODU FROM NUMBAGIMSIZBOLUM WHERE ID > 0 AND KPSKODU > 0 ";
             numBagimsizBolum.KpsKodu = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(sqlSorgu));
             if (numBagimsizBolum.KpsKodu > 0) numBagimsizBolum.KayitVarmi = true;
             return numBagimsizBolum;

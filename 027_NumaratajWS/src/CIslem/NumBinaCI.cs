@@ -589,8 +589,8 @@ namespace Numarataj.WS.CIslem
                 KentIdReturn idReturn = new KentIdReturn();
                 // Creates the row in Update mode, keyed on KPSKODU. TANITIMSEKLI 2 marks a record
                 // entered through Kent.
-                idReturn = VtIslem.VtBelsoftId(
-                 "NUMBINA", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Update
+                idReturn = VtIslem.VtDorlezaId(
+                 "NUMBINA", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir
                  , new List<KentColumn> {
                  new KentColumn{ColAd="KPSKODU", ColValue = num_cl.KpsKodu}
                  }
@@ -671,8 +671,8 @@ namespace Numarataj.WS.CIslem
                 KentIdReturn idReturn = new KentIdReturn();
                 // Creates the row in Identity mode. TANITIMSEKLI 1 marks a record that came from
                 // KPS.
-                idReturn = VtIslem.VtBelsoftId(
-                 "NUMBINA", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Identity
+                idReturn = VtIslem.VtDorlezaId(
+                 "NUMBINA", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok
                  , null
                  , new List<KentColumn> 
                  {

@@ -96,7 +96,7 @@ namespace Numarataj.WS.CIslem
                 var kentReturn = new KentIdReturn();
                 // Only year, building and audit columns go into the insert; ADA, PARSEL and PAFTA
                 // reach the row through the update that follows.
-                kentReturn = VtIslem.VtDorlezaId("NUMBINAPARSEL", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Id, null, new System.Collections.Generic.List<KentColumn>() {
+                kentReturn = VtIslem.VtDorlezaId("NUMBINAPARSEL", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, new System.Collections.Generic.List<KentColumn>() {
                                            new KentColumn() { ColAd = "YILI", ColValue = cl.Yil },
                                            new KentColumn() { ColAd = "NUMBINAID", ColValue = cl.NumBinaid },                                           
                                            new KentColumn() { ColAd = "ILKKAYITKULLANICIID", ColValue =paramIstek.KullaniciId },

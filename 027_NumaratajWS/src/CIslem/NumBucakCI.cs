@@ -176,7 +176,7 @@ namespace Numarataj.WS.CIslem
                 ReturnId = VtIslem.VtDorlezaId(
                                 "NUMBUCAK",
                                 new KentColumn { ColAd = "ID", ColValue = 0 },
-                                KentIdIslemTuru.Pk_Ui,
+                                KentIdIslemTuru.IdArttirKeyArttir,
                                 new List<KentColumn> 
                                 { 
                                     new KentColumn { ColAd = "KPSKODU", ColValue = NumIlce.KpsKodu }
@@ -234,7 +234,7 @@ namespace Numarataj.WS.CIslem
                 ReturnId = VtIslem.VtDorlezaId(
                                 "NUMBUCAK",
                                 new KentColumn { ColAd = "ID", ColValue = 0 },
-                                KentIdIslemTuru.Otomatik,
+                                KentIdIslemTuru.IdArttirKeyYok,
                                 null,
                                 new List<KentColumn> 
                                 { 

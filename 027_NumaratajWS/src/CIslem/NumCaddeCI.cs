@@ -131,7 +131,7 @@ namespace Numarataj.WS.CIslem
                     // KODU is read back from UiValue below.
                     KentIdReturn kid = new KentIdReturn();
                     // Tablo ismi, pkcolumn (ad, value)
-                    kid = VtIslem.VtDorlezaId("NUMCADDE", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.MaxArtir,
+                    kid = VtIslem.VtDorlezaId("NUMCADDE", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                         new List<KentColumn>() { new KentColumn() { ColAd = "KODU", ColValue = ret.Kodu } },
                                             new List<KentColumn>() {
                                                 new KentColumn() { ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId },

@@ -142,7 +142,7 @@ namespace Numarataj.WS.CIslem
                     // the Sabit id mode, and hands back the new primary key.
                     KentIdReturn kid = new KentIdReturn();
                     // Tablo ismi, pkcolumn (ad, value)
-                    kid = VtIslem.VtDorlezaId("NUMCADDEDETAY", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Sabit,
+                    kid = VtIslem.VtDorlezaId("NUMCADDEDETAY", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeySabit,
                         new List<KentColumn>() { new KentColumn() { ColAd = "NUMCADDEID", ColValue = ret.NumCaddeId },
                                             new KentColumn() { ColAd = "NUMCSBMID", ColValue = ret.NumCsbmId }},
                                             new List<KentColumn>() {

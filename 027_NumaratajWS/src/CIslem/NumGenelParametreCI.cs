@@ -62,7 +62,7 @@ namespace Numarataj.WS.CIslem
 
                 kentIdReturn = VtIslem.VtDorlezaId("NUMGENELPARAMETRE",
                              new KentColumn { ColAd = "ID", ColValue = 1 },
-                             KentIdIslemTuru.veriNumarator,
+                             KentIdIslemTuru.IdSabitKeyYok,
                              null,
                              new List<KentColumn>
                            {

@@ -14,7 +14,7 @@ namespace Numarataj.WS.CIslem
         {
             int paramAdiLen = 0;
             string sqlKomut = "SELECT A.*,'0' AS SEC,'0' AS TAMAM,'' AS GELEN,(SELECT COUNT(*) FROM NUMILCE WHERE NUMILID=A.ID) AS DATAILCESAYI FROM NUMIL A WHERE A.ID>0 ";
-            if (paramKpsKodu > 0) { sqlKomut += " AND A.KPSKODU" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramKpsKodu); }
+            if (paramKpsKodu > 0) { sqlKomut += " AND A.KPSKODU = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramKpsKodu); }
 
             if (paramAdi.Length > 0)
             {
@@ -31,7 +31,7 @@ namespace Numarataj.WS.CIslem
         {
             int paramAdiLen = 0;
             string sqlKomut = "SELECT A.* FROM NUMIL A WHERE A.ID>0 ";
-            if (paramKpsKodu > 0) { sqlKomut += " AND A.KPSKODU" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramKpsKodu); }
+            if (paramKpsKodu > 0) { sqlKomut += " AND A.KPSKODU = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramKpsKodu); }
 
             if (paramAdi.Length > 0)
             {
@@ -144,7 +144,7 @@ namespace Numarataj.WS.CIslem
 
                 kentIdReturn = VtIslem.VtDorlezaId("NUMIL",
                          new KentColumn { ColAd = "ID", ColValue = 0 },
-                         KentIdIslemTuru.kimlikNumarator,
+                         KentIdIslemTuru.IdArttirKeyArttir,
                          new List<KentColumn> { new KentColumn { ColAd = "KPSKODU", ColValue = obje.KpsKodu } },
                          new List<KentColumn>
                        {
@@ -197,7 +197,7 @@ namespace Numarataj.WS.CIslem
 
                 kentIdReturn = VtIslem.VtDorlezaId("NUMIL",
                          new KentColumn { ColAd = "ID", ColValue = 0 },
-                         KentIdIslemTuru.plsqlcon,
+                         KentIdIslemTuru.IdArttirKeyYok,
                          null,
                          new List<KentColumn>
                        {

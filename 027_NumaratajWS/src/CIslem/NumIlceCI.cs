@@ -441,7 +441,7 @@ namespace Numarataj.WS.CIslem
                 dal = VtIslem.VtDorlezaId(
                     "NUMILCE", 
                     new KentColumn { ColAd = "ID", ColValue = 0 },
-						KentIdIslemTuru.GetidGetui,
+						KentIdIslemTuru.IdArttirKeyArttir,
                         new List<KentColumn>
                         {
                             new KentColumn { ColAd = "KPSKODU", ColValue = numIlce.KpsKodu }
@@ -512,7 +512,7 @@ namespace Numarataj.WS.CIslem
                 dal = VtIslem.VtDorlezaId(
                     "NUMILCE",
                     new KentColumn { ColAd = "ID", ColValue = 0 },
-                        KentIdIslemTuru.GetidSekans,
+                        KentIdIslemTuru.IdArttirKeyYok,
                         null,
                         new List<KentColumn> {                            
                             new KentColumn { ColAd = "KPSKODU", ColValue = numIlce.KpsKodu },

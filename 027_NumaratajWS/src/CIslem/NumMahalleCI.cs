@@ -348,7 +348,7 @@ namespace Numarataj.WS.CIslem
             {
                 KentIdReturn paramIdReturn = new KentIdReturn();
 
-                paramIdReturn = VtIslem.VtDorlezaId("NUMMAHALLE", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Max,
+                paramIdReturn = VtIslem.VtDorlezaId("NUMMAHALLE", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                     new System.Collections.Generic.List<KentColumn> { new KentColumn { ColAd = "KPSKODU", ColValue = donenCL.KpsKodu } }, 
                     new System.Collections.Generic.List<KentColumn> 
                     { new KentColumn { ColAd = "NUMKOYID", ColValue = donenCL.NumKoyid },
@@ -415,7 +415,7 @@ namespace Numarataj.WS.CIslem
 
                 // Mode None with no unique-value columns means the registry code is stored as
                 // given, not generated.
-                paramIdReturn = VtIslem.VtDorlezaId("NUMMAHALLE", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.None, null,
+                paramIdReturn = VtIslem.VtDorlezaId("NUMMAHALLE", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null,
                     new System.Collections.Generic.List<KentColumn> 
                     { new KentColumn { ColAd = "KPSKODU", ColValue = paramCL.KpsKodu },
                     new KentColumn { ColAd = "NUMKOYID", ColValue = paramCL.NumKoyid },

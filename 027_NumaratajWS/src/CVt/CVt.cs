@@ -119,6 +119,7 @@ namespace Numarataj.WS.CVt
                                               new VtKolonVarChar2 {ColumnName = "YETKILIIDAREKODU" , Size = 50},
 
                                               new VtKolonDate {ColumnName = "KAYITTARIH"},
+                                              new VtKolonNumber {ColumnName = "PASIFMI" , Precision = 1},
                                               new VtKolonBlob {ColumnName = "GEOM"}
                                           },
                                Indexler =

@@ -8,7 +8,7 @@ namespace Numarataj.WS.CVt
     /// </summary>
     public class VtMaksYolOrtaHatYon : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             var t = new VtTable
             {
@@ -47,6 +47,7 @@ namespace Numarataj.WS.CVt
             t.Kolonlar.Add(new VtKolonNumber() { ColumnName = "YOLORTAHATKIMLIKNO", Precision = 18 });
             // KAYITTARIH is the only real date column and is the one to sort or filter by time.
             t.Kolonlar.Add(new VtKolonDate() { ColumnName = "KAYITTARIH" });
+            t.Kolonlar.Add(new VtKolonNumber() { ColumnName = "PASIFMI", Precision = 1 });
 
             // The unique index on GUID makes GUID the key for matching incoming direction records;
             // a second row with the same GUID is rejected by the database.
@@ -62,7 +63,7 @@ namespace Numarataj.WS.CVt
     /// </summary>
     public class VtMaksYolOrtaHatYonTur : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             var t = new VtTable
             {
@@ -77,7 +78,7 @@ namespace Numarataj.WS.CVt
 
     public class VtMaksYolTip : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             var t = new VtTable
             {
@@ -95,7 +96,7 @@ namespace Numarataj.WS.CVt
     public class VtMaks_Log : IVtObje
     {
 
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
 
         {
 

@@ -8,7 +8,7 @@ namespace Numarataj.WS.CVt
     /// </summary>
     public class VtFn_NumBagimsizBolumDurum : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             var function = new VtFunction
             {

@@ -14,7 +14,7 @@ namespace Numarataj.WS.CVt
         /// Returns a VtFunction whose ObjeAd matches the name in the CREATE statement, so the
         /// object name and the SQL body must be renamed together.
         /// </summary>
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             // ObjeAd must stay identical to the function name in the SQL text below, or the object
             // is registered under a name that the database never creates.

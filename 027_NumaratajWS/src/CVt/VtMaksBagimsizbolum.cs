@@ -1,4 +1,3 @@
-using Numarataj.WS.API;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Transactions;
@@ -15,7 +14,7 @@ namespace Numarataj.WS.CVt
 	{
 		#region IVtObje Members
 
-		public VtObje BelsoftVtObje()
+		public VtObje DorlezaVtObje()
 		{
 			VtTable ret = new VtTable();
 			ret.ObjeAd = "MAKSBAGIMSIZBOLUM";

@@ -1,5 +1,4 @@
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Vt.FieldNameBuilder;
 using System.Collections.Generic;
 
 namespace Numarataj.WS.CVt

@@ -1,5 +1,4 @@
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Vt.FieldNameBuilder;
 
 namespace Numarataj.WS.CVt
 {

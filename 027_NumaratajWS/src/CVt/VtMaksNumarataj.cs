@@ -16,7 +16,7 @@ namespace Numarataj.WS.CVt
         /// Builds a fresh table description on each call. Callers get a new VtTable every time, so
         /// changes to one result do not affect another.
         /// </summary>
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtTable VT = new VtTable();
             VT.ObjeAd = "MAKSNUMARATAJ";

@@ -7,7 +7,7 @@ namespace Numarataj.WS.CVt
     /// </summary>
     public class VtMaksYapiTip : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             return new VtTable
             {

@@ -12,7 +12,7 @@ namespace Numarataj.WS.CVt
         /// Returns a table with no index, so no column is unique and duplicate rows are not
         /// rejected.
         /// </summary>
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             return new VtTable
             {

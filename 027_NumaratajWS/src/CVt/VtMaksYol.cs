@@ -8,7 +8,7 @@ namespace Numarataj.WS.CVt
     /// </summary>
     public class VtMaksYol : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             // Holds the GUID column so the same object can be reused in the unique index below.
             VtKolon kolon;
@@ -90,6 +90,7 @@ namespace Numarataj.WS.CVt
                     {
                         ColumnName="KAYITTARIH"
                     },
+                    new VtKolonNumber { ColumnName="PASIFMI",Precision=1 },
                 },
                 Indexler=
                 {

@@ -9,7 +9,7 @@ namespace Numarataj.WS.CVt
     /// </summary>
     public class VtMaksYolOrtaHat : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             // Captured inside the column list and reused in the index, so the index refers to the
             // same column object rather than a copy with a matching name.
@@ -106,6 +106,7 @@ namespace Numarataj.WS.CVt
                     {
                        ColumnName="KAYITTARIH"
                     },
+                    new VtKolonNumber { ColumnName="PASIFMI",Precision=1 },
 
                       new VtKolonBlob
                     {

@@ -8,7 +8,7 @@ namespace Numarataj.WS.CVt
     /// </summary>
     public class VtMaksbagbolumkullanimaltturr : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             var vtTable = new VtTable
             {

@@ -1,4 +1,3 @@
-using Numarataj.WS.API;
 using System.Drawing;
 using System.Transactions;
 using System.Windows.Forms;
@@ -13,7 +12,7 @@ namespace Numarataj.WS.CVt
     {
         #region IVtObje Members
 
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtTable ret = new VtTable();
             ret.ObjeAd = "MAKSBAGIMSIZBOLUMTIP";

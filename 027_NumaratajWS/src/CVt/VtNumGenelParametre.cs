@@ -1,5 +1,4 @@
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Tip;
 
 namespace Numarataj.WS.CVt
 {
@@ -9,7 +8,7 @@ namespace Numarataj.WS.CVt
     /// </summary>
     public class VtNumGenelParametre: IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtObje vtObje;
             VtTable t = new VtTable();

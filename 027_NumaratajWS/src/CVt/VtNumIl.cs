@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Tip;
 
 namespace Numarataj.WS.CVt
 {
@@ -11,7 +10,7 @@ namespace Numarataj.WS.CVt
     /// </summary>
     public class VtNumIl: IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtObje vtObje;
             VtTable t = new VtTable();

@@ -5,7 +5,7 @@ namespace Numarataj.WS.CVt
 {
     public class VtNumBinaParsel : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             var t = new VtTable
             {
@@ -34,7 +34,7 @@ namespace Numarataj.WS.CVt
     /// </summary>
     public class VtNumCaddeDetay : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             var t = new VtTable
             {
@@ -55,7 +55,7 @@ namespace Numarataj.WS.CVt
 
     public class VtNumCadde : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             var t = new VtTable
             {

@@ -16,39 +16,49 @@ namespace Numarataj.WS.CVt
                 // function it reads.
                 List<VtObje> vtO = new List<VtObje>();
                 
-                vtO.Add(new VtNumCadde().BelsoftVtObje());
-                vtO.Add(new VtNumIl().BelsoftVtObje());
-                vtO.Add(new VtNumIlce().BelsoftVtObje());
-                vtO.Add(new VtNumBucak().BelsoftVtObje());
-                vtO.Add(new VtNumKoy().BelsoftVtObje());
-                vtO.Add(new VtNumMahalle().BelsoftVtObje());
-                vtO.Add(new VtNumCsbm().BelsoftVtObje());
-                vtO.Add(new VtNumBina().BelsoftVtObje());
-                vtO.Add(new VtNumBinaParsel().BelsoftVtObje());
-                vtO.Add(new VtNumBagimsizBolum().BelsoftVtObje());
-                vtO.Add(new VtNumGenelParametre().BelsoftVtObje());
-                vtO.Add(new VtNumCaddeDetay().BelsoftVtObje());
-                vtO.Add(new VtEmlakCsbmAdaParsel().BelsoftVtObje());
+                vtO.Add(new VtNumCadde().DorlezaVtObje());
+                vtO.Add(new VtNumIl().DorlezaVtObje());
+                vtO.Add(new VtNumIlce().DorlezaVtObje());
+                vtO.Add(new VtNumBucak().DorlezaVtObje());
+                vtO.Add(new VtNumKoy().DorlezaVtObje());
+                vtO.Add(new VtNumMahalle().DorlezaVtObje());
+                vtO.Add(new VtNumCsbm().DorlezaVtObje());
+                vtO.Add(new VtNumBina().DorlezaVtObje());
+                vtO.Add(new VtNumBinaParsel().DorlezaVtObje());
+                vtO.Add(new VtNumBagimsizBolum().DorlezaVtObje());
+                vtO.Add(new VtNumGenelParametre().DorlezaVtObje());
+                vtO.Add(new VtNumCaddeDetay().DorlezaVtObje());
+                vtO.Add(new VtEmlakCsbmAdaParsel().DorlezaVtObje());
 
                 // These functions come after the tables; V_NUMADRES calls FN_NUMADRES, so this one
                 // must stay ahead of the views.
-                vtO.Add(new VtFn_NumAdres().BelsoftVtObje());
-                vtO.Add(new VtFn_NumBinaAdres().BelsoftVtObje());
-                vtO.Add(new VtFn_NumBagimsizBolumDurum().BelsoftVtObje());
-                vtO.Add(new VtFn_NumBagimsizBolumKulAmac().BelsoftVtObje());
-                vtO.Add(new VtFn_NumBinaDurum().BelsoftVtObje());
-                vtO.Add(new VtFn_NumBinaNumaratajTipi().BelsoftVtObje());
-                vtO.Add(new VtFn_NumBinaYapiTipi().BelsoftVtObje());
+                vtO.Add(new VtFn_NumAdres().DorlezaVtObje());
+                vtO.Add(new VtFn_NumBinaAdres().DorlezaVtObje());
+                vtO.Add(new VtFn_NumBagimsizBolumDurum().DorlezaVtObje());
+                vtO.Add(new VtFn_NumBagimsizBolumKulAmac().DorlezaVtObje());
+                vtO.Add(new VtFn_NumBinaDurum().DorlezaVtObje());
+                vtO.Add(new VtFn_NumBinaNumaratajTipi().DorlezaVtObje());
+                vtO.Add(new VtFn_NumBinaYapiTipi().DorlezaVtObje());
 
-                vtO.Add(new VtV_NumAdres().BelsoftVtObje());
+                vtO.Add(new VtV_NumAdres().DorlezaVtObje());
 
-                vtO.Add(new VtV_NumBina().BelsoftVtObje());
-                vtO.Add(new VtV_NumBagimsiz().BelsoftVtObje());
+                vtO.Add(new VtV_NumBina().DorlezaVtObje());
+                vtO.Add(new VtV_NumBagimsiz().DorlezaVtObje());
 
-                vtO.Add(new VtV_MaksMahalle().BelsoftVtObje());
-                vtO.Add(new VtV_MaksMahalleSokak().BelsoftVtObje());
-                vtO.Add(new VtV_MaksBina().BelsoftVtObje());
-                vtO.Add(new VtV_MaksBagimsiz().BelsoftVtObje());                
+                // The MAKS tables that the MAKS views and MaksHaritaSV read.
+                vtO.Add(new VtMaksMahalle().DorlezaVtObje());
+                vtO.Add(new VtMaksYol().DorlezaVtObje());
+                vtO.Add(new VtMaksYolOrtaHat().DorlezaVtObje());
+                vtO.Add(new VtMaksYolOrtaHatYon().DorlezaVtObje());
+                vtO.Add(new VtMaksNumarataj().DorlezaVtObje());
+                vtO.Add(new VtMaksYapi().DorlezaVtObje());
+                vtO.Add(new VtMaksDigeryapi().DorlezaVtObje());
+                vtO.Add(new VtMaksBagimsizbolum().DorlezaVtObje());
+
+                vtO.Add(new VtV_MaksMahalle().DorlezaVtObje());
+                vtO.Add(new VtV_MaksMahalleSokak().DorlezaVtObje());
+                vtO.Add(new VtV_MaksBina().DorlezaVtObje());
+                vtO.Add(new VtV_MaksBagimsiz().DorlezaVtObje());                
 
                 return vtO;
             }

@@ -1,5 +1,4 @@
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Tip;
 namespace Numarataj.WS.CVt
 {
     /// <summary>
@@ -8,7 +7,7 @@ namespace Numarataj.WS.CVt
     /// </summary>
     public class VtV_MaksBina: IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtObje vtObje;
             VtView v = new VtView();

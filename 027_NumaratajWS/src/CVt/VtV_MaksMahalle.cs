@@ -1,5 +1,4 @@
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Tip;
 namespace Numarataj.WS.CVt
 {
     /// <summary>
@@ -7,7 +6,7 @@ namespace Numarataj.WS.CVt
     /// </summary>
     public class VtV_MaksMahalle: IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtObje vtObje;
             VtView v = new VtView();

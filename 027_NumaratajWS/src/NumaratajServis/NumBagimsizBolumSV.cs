@@ -3,13 +3,11 @@ using System.Data;
 using BelmeRo.WS.CIslem;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
-using SabitTanitimlar.Lib.Vt;
 using Numarataj.Lib.CLib;
 using Numarataj.Lib.CInterface;
 using Numarataj.WS.CIslem;
 using SabitTanitimlar.WS.CIslem;
 using Kent.Common;
-using Numarataj.Lib.Bilgi;
 
 namespace Numarataj.WS.NumaratajServis
 {

@@ -9,12 +9,10 @@ using BelmeRo.WS.Vt;
 using Kent.Common;
 using Numarataj.WS.CVt;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Kurum;
 using Numarataj.Lib.CLib;
 using Numarataj.WS.CIslem; 
 using Numarataj.Lib.CInterface;
 using BelmeRo.WS.CIslem;
-using Numarataj.WS.Utilities;
 
 namespace Numarataj.WS.NumaratajServis
 {

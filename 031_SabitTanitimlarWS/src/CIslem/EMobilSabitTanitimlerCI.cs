@@ -3,9 +3,7 @@ using SabitTanitimlar.Lib.CLib;
 using SabitTanitimlar.Lib.CInterface;
 using SabitTanitimlar.WS.CIslem;
 using System.Data;
-using SabitTanitimlar.WS.Classes;
 using Kent.Common;
-using SabitTanitimlar.Lib.EMobil.CLib;
 using SabitTanitimlar.Lib.EMobil.Lib;
 using BelmeRo.WS.Vt;
 

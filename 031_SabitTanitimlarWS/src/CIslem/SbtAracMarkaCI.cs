@@ -144,7 +144,7 @@ namespace SabitTanitimlar.WS.CIslem
                 // Creates or finds the row keyed on KODU with all stamps set. The assigned code is
                 // read back from UiValue, which may differ from the one sent.
                 kentIdReturn = VtIslem.VtDorlezaId("SBTARACMARKA",
-                    new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.SelectFirst,
+                    new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                     new List<KentColumn> { new KentColumn { ColAd = "KODU", ColValue = AracMarka.Kodu } },
                     new List<KentColumn>
                     {

@@ -1,5 +1,4 @@
 using BelmeRo.Lib.CIstek;
-using BelmeRo.Lib.Extension;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
 using Oracle.DataAccess.Client;
@@ -119,7 +118,7 @@ namespace SabitTanitimlar.WS.CIslem
                 if (!KayitVarmi)
                 {
                     KentIdReturn KentIdL = new KentIdReturn();
-                    KentIdL = VtIslem.VtDorlezaId("SBTARAZITIPIFIYATLARI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.SeqMak, new List<KentColumn>() { new KentColumn() { ColAd = "YILI", ColValue = pType.Yili },
+                    KentIdL = VtIslem.VtDorlezaId("SBTARAZITIPIFIYATLARI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeySabit, new List<KentColumn>() { new KentColumn() { ColAd = "YILI", ColValue = pType.Yili },
                         new KentColumn() { ColAd = "SBTARAZITIPIID", ColValue = araziTipiId }},
                                        new List<KentColumn>() { new KentColumn() { ColAd = "ILKKAYITKULLANICIID", ColValue = pType.ServisKontrol.KullaniciId },
                                                                  new KentColumn() { ColAd = "ILKKAYITTARIHI", ColValue = pType.ServisKontrol.SistemTarih },

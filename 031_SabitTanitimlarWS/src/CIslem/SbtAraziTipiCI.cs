@@ -113,7 +113,7 @@ namespace SabitTanitimlar.WS.CIslem
         KentIdReturn cSonuc = new KentIdReturn();
         // Inserts the row with its stamp columns when it is missing, otherwise updates it, so
         // GetUpdate always has a row.
-        cSonuc = VtIslem.VtDorlezaId("SBTARAZITIPI", new KentColumn { ColAd = "ID", ColValue = i }, KentIdIslemTuru.UpdateInsert, null, new List<KentColumn>()
+        cSonuc = VtIslem.VtDorlezaId("SBTARAZITIPI", new KentColumn { ColAd = "ID", ColValue = i }, KentIdIslemTuru.IdSabitKeyYok, null, new List<KentColumn>()
         {
                     new KentColumn { ColAd = "KODU", ColValue = i },
                     new KentColumn { ColAd = "ILKKAYITKULLANICIID", ColValue = pType.ServisKontrol.KullaniciId },

@@ -5,11 +5,9 @@ using System.Data.SqlClient;
 using System.Transactions;
 using Kent.Common;
 using BelmeRo.Lib;
-using BelmeRo.Lib.Ortak;
 using BelmeRo.Lib.Vt;
 
 using BelmeRo.WS.Vt;
-using BelmeRo.WS.Yonetim;
 using SabitTanitimlar.Lib.CLib;
 using SabitTanitimlar.Lib.CInterface;
 
@@ -117,7 +115,7 @@ namespace SabitTanitimlar.WS.CIslem
                 KentIdReturn retId = new KentIdReturn();
                 // Makes sure a row with ID and KODU equal to i exists before the update below,
                 // filling in the first-record user, date and log number for a new row.
-                retId = VtIslem.VtDorlezaId("SBTASINMAPAYICETVELI", new KentColumn { ColAd = "ID", ColValue = i }, KentIdIslemTuru.Idx, null, new List<KentColumn>{
+                retId = VtIslem.VtDorlezaId("SBTASINMAPAYICETVELI", new KentColumn { ColAd = "ID", ColValue = i }, KentIdIslemTuru.IdSabitKeyYok, null, new List<KentColumn>{
                                     new KentColumn{ ColAd = "KODU",ColValue = i },
                                     new KentColumn{ ColAd = "ILKKAYITKULLANICIID",ColValue = pType.ServisKontrol.KullaniciId},
                                     new KentColumn{ ColAd = "ILKKAYITTARIHI",ColValue =pType.ServisKontrol.SistemTarih},

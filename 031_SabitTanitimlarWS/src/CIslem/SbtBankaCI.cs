@@ -98,7 +98,7 @@ public SbtBankaCL Kayit(SbtBankaCL paramBanka, ServisIstek paramIstek)
                     // UiValue the code, so a code given by the caller can be replaced.
                     paramPreValue = VtIslem.VtDorlezaId("SBTBANKA",
                     new KentColumn { ColAd = "ID", ColValue = 0 },
-                    KentIdIslemTuru.KayitId, new List<KentColumn> 
+                    KentIdIslemTuru.IdArttirKeyArttir, new List<KentColumn> 
                     {  new KentColumn {ColAd="PARENTID", ColValue=retData.ParentId},
                         new KentColumn {ColAd="KODU", ColValue=retData.Kodu} }, new List<KentColumn> 
                     { new KentColumn {ColAd="ISLEM", ColValue=retData.Islem},

@@ -182,7 +182,7 @@ namespace SabitTanitimlar.WS.CIslem
                     // holds the identifying columns and the second holds the audit columns.
                     cReturn = VtIslem.VtDorlezaId("SBTBEYANTIPIVERGIKALEMI",
                                                     new KentColumn() { ColAd = "ID", ColValue = 0 },
-                                                    KentIdIslemTuru.TumKayitlardaId,
+                                                    KentIdIslemTuru.IdArttirKeySabit,
                                                     new List<KentColumn>()
                                                     {
                                                         new KentColumn() { ColAd = "BEYANTIPI", ColValue = deger.BeyanTipi },

@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
 using BelmeRo.Lib.CIstek;
+using CIstek = BelmeRo.Lib.CIstek;
 using System.Transactions;
 using BelmeRo.WS.CIslem;
 using Kent.Common;
@@ -170,7 +171,7 @@ namespace SabitTanitimlar.WS.CIslem
          if (!Birim.KayitVarmi && ObjeDonustur.KentLong(Birim.Id) == 0)
          {
             KentIdReturn kidR = new KentIdReturn();
-            kidR = VtIslem.VtDorlezaId("SBTBIRIM", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Auto, new List<KentColumn>() { new KentColumn() { ColAd = "KODU", ColValue = Birim.Kodu } }, new List<KentColumn>() { new KentColumn() { ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId },
+            kidR = VtIslem.VtDorlezaId("SBTBIRIM", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir, new List<KentColumn>() { new KentColumn() { ColAd = "KODU", ColValue = Birim.Kodu } }, new List<KentColumn>() { new KentColumn() { ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId },
             new KentColumn() { ColAd = "ILKKAYITTARIHI", ColValue = paramIstek.SistemTarih }, new KentColumn() { ColAd = "SONKAYITKULLANICIID", ColValue = paramIstek.KullaniciId }, new KentColumn() { ColAd = "SONKAYITTARIHI", ColValue = paramIstek.SistemTarih }, new KentColumn() { ColAd = "LOGISLEMNO", ColValue = Birim.LogIslemNo } });
             Birim.SetDegisenler(Birim.Id = kidR.PkValue);
             Birim.SetDegisenler(Birim.Kodu = ObjeDonustur.KentLong(kidR.UiValue));

@@ -95,10 +95,10 @@ namespace SabitTanitimlar.WS.CIslem
              if (!sbtBolgeCL.KayitVarmi && ObjeDonustur.KentLong(sbtBolgeCL.Id) == 0)
              {
                  KentIdReturn kentIdReturn = new KentIdReturn();
-                 // VtDorlezaIdSEQ in Insert mode creates the row with the audit columns and
+                 // VtDorlezaIdSEQ in IdArttirKeyArttir mode creates the row with the audit columns and
                  // returns the new id. It also returns UiValue, which becomes Kodu, so the stored
                  // code may differ from the one sent in.
-                 kentIdReturn = VtIslem.VtDorlezaIdSEQ("SBTBOLGE", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Insert,
+                 kentIdReturn = VtIslem.VtDorlezaIdSEQ("SBTBOLGE", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                                                                new List<KentColumn>{
                                                       new KentColumn { ColAd = "KODU", ColValue = sbtBolgeCL.Kodu }},
                                                                new List<KentColumn>{

@@ -99,14 +99,14 @@ namespace SabitTanitimlar.WS.CIslem
             // caller is never handed a flag that says the row was saved.
             eskiKayit.KayitEdildimi = false;
 	        
-            // A new row gets its ID from VtDorlezaId using KentIdIslemTuru.Max, with KODU as the
+            // A new row gets its ID from VtDorlezaId using KentIdIslemTuru.IdArttirKeySabit, with KODU as the
             // key column and the audit columns as initial values. The full row is then written by
             // the same UPDATE that saves existing records.
             if (!kayitVarmi)
             {
 	            KentIdReturn pkNo = new KentIdReturn();
 	            pkNo = Vt.VtIslem.VtDorlezaId("SBTBUTCEKODU", new KentColumn() { ColAd = "ID", ColValue = 0 },
-		            KentIdIslemTuru.Max, new List<KentColumn>() { new KentColumn() { ColAd = "KODU", ColValue = eskiKayit.Kodu }  },
+		            KentIdIslemTuru.IdArttirKeySabit, new List<KentColumn>() { new KentColumn() { ColAd = "KODU", ColValue = eskiKayit.Kodu }  },
                     new List<KentColumn>()
 	             {
 		             new KentColumn() {ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId },
@@ -537,11 +537,11 @@ namespace SabitTanitimlar.WS.CIslem
 				    kayit = OkuKey(kodu);
 					if (kayit.KayitVarmi == false)
 					{
-				        // Unlike Kayit, this uses KentIdIslemTuru.Insert with the fixed ID from
+				        // Unlike Kayit, this uses KentIdIslemTuru.IdSabitKeyYok with the fixed ID from
 				        // the table and writes every column in one call, with BUTCEADI set to the
 				        // same text as ADI.
 				        Vt.VtIslem.VtDorlezaId("SBTBUTCEKODU", new KentColumn() { ColAd = "ID", ColValue = id },
-					        KentIdIslemTuru.Insert, null,
+					        KentIdIslemTuru.IdSabitKeyYok, null,
 					        new List<KentColumn>()
 					        {
 						        new KentColumn() {ColAd = "KODU", ColValue = kodu},

@@ -95,7 +95,7 @@ namespace SabitTanitimlar.WS.CIslem
                 KentIdReturn kn = new KentIdReturn();
                 kn = VtIslem.VtDorlezaId("SBTCEZAMADDESI",
                                   new KentColumn { ColAd = "ID", ColValue = 0 },
-                                  KentIdIslemTuru.OtomatikMax,
+                                  KentIdIslemTuru.IdArttirKeyArttir,
                                   new List<KentColumn> { 
                                                          new KentColumn { ColAd = "KODU", ColValue = oKayit.Kodu}
                                                         }, 

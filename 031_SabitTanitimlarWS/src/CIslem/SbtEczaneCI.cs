@@ -3,15 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using Oracle.DataAccess.Client;
 using Kent.Common;
-using BelmeRo.Lib.CGenel;
-using BelmeRo.Lib.CGenel.Enum;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
-using BelmeRo.WS.CGenel;
-using SabitTanitimlar.Lib.Enum;
 using SabitTanitimlar.Lib.CLib;
-using SabitTanitimlar.WS.Resources.GlobalResources;
 using System.Transactions;
 
 namespace SabitTanitimlar.WS.CIslem
@@ -109,7 +104,7 @@ namespace SabitTanitimlar.WS.CIslem
                 KentIdReturn vrn = new KentIdReturn();
                 vrn = VtIslem.VtDorlezaId("SBTECZANE",
                                           new KentColumn { ColAd = "ID", ColValue = 0 },
-                                          KentIdIslemTuru.EklesilPK,
+                                          KentIdIslemTuru.IdArttirKeyArttir,
                                     new List<KentColumn> { new KentColumn { ColAd = "KODU", ColValue = paramBolge.Kodu } },
                                     new List<KentColumn> {  
                                             new KentColumn { ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId },

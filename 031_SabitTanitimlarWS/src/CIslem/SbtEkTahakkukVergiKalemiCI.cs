@@ -4,7 +4,6 @@ using System.Data;
 using SabitTanitimlar.Lib.CLib;
 using SabitTanitimlar.Lib.CInterface;
 using Kent.Common;
-using BelmeRo.WS.Common;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
 using BelmeRo.Lib.CIstek;
@@ -145,9 +144,9 @@ namespace SabitTanitimlar.WS.CIslem
                     if (s.KayitVarmi) continue;
 
                     KentIdReturn ir = new KentIdReturn();
-                    // InsertKontrol with BEYANTIPI and SBTVERGIKALEMIID as key columns creates the
+                    // IdArttirKeySabit with BEYANTIPI and SBTVERGIKALEMIID as key columns creates the
                     // row and returns its new primary key in PkValue.
-                    ir = VtIslem.VtDorlezaId("SBTEKTAKKUKVERGIKALEMI", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.InsertKontrol,
+                    ir = VtIslem.VtDorlezaId("SBTEKTAKKUKVERGIKALEMI", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeySabit,
                         new List<KentColumn>
                         { 
                             new KentColumn{ColAd="BEYANTIPI",ColValue=item.BeyanTipi}

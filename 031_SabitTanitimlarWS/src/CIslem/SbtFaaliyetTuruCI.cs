@@ -145,7 +145,7 @@ namespace SabitTanitimlar.WS.CIslem
                 // UiValue.
                 vcIdler = VtIslem.VtDorlezaId("SBTFAALIYETTURU",
                     new KentColumn { ColAd = ("ID"), ColValue = 0 },
-                    KentIdIslemTuru.BSID,
+                    KentIdIslemTuru.IdArttirKeyArttir,
                     new List<KentColumn>()
                     {
                         new KentColumn() { ColAd = "KODU",ColValue = cvFaaliyetTuru.Kodu},

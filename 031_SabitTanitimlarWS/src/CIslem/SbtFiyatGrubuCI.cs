@@ -103,7 +103,7 @@ namespace SabitTanitimlar.WS.CIslem
             if (paramFiyatGrubu.KayitVarmi == false && ObjeDonustur.KentLong(paramFiyatGrubu.Id) == 0)
             {
                 KentIdReturn Ret = new KentIdReturn();
-                Ret = VtIslem.VtDorlezaId("SBTFIYATGRUBU", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdVeKod
+                Ret = VtIslem.VtDorlezaId("SBTFIYATGRUBU", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir
                     , new List<KentColumn>() { new KentColumn() { ColAd = "SBTBOLGEID", ColValue = Veri.BolgeId }, new KentColumn() { ColAd = "KODU", ColValue = Veri.Kodu} }
                 , new List<KentColumn>() {
                       new KentColumn() { ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId }

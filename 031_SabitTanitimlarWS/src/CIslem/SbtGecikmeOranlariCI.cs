@@ -159,7 +159,7 @@ namespace SabitTanitimlar.WS.CIslem
                     idReturn = new KentIdReturn();
                     // The insert writes only the key columns and the audit columns. Rate, flag and
                     // link are filled by the GetUpdate that follows.
-                    idReturn = VtIslem.VtDorlezaId("SBTGECIKMEORANLARI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Input, new List<KentColumn>() {  
+                    idReturn = VtIslem.VtDorlezaId("SBTGECIKMEORANLARI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeySabit, new List<KentColumn>() {  
                     new KentColumn() { ColAd = "GECIKMETIPI", ColValue = GecikmeTipi},
                     new KentColumn() { ColAd = "TARIH", ColValue = tarih}}, new List<KentColumn>() {
 				    new KentColumn() { ColAd = "ILKKAYITKULLANICIID", ColValue = pType.ServisKontrol.KullaniciId },
@@ -216,7 +216,7 @@ namespace SabitTanitimlar.WS.CIslem
                 idReturn = new KentIdReturn();
                 // GecikmeTipi here still holds the value from the last table item, not
                 // pType.GecikmeTipi. With an empty table it is 0.
-                idReturn = VtIslem.VtDorlezaId("SBTGECIKMEORANLARI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Input, new List<KentColumn>() {
+                idReturn = VtIslem.VtDorlezaId("SBTGECIKMEORANLARI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeySabit, new List<KentColumn>() {
                     new KentColumn() { ColAd = "GECIKMETIPI", ColValue = GecikmeTipi},
                     new KentColumn() { ColAd = "TARIH", ColValue = tarih}}, new List<KentColumn>() {
 				    new KentColumn() { ColAd = "ILKKAYITKULLANICIID", ColValue = pType.ServisKontrol.KullaniciId },

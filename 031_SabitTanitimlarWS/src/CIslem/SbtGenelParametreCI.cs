@@ -121,9 +121,9 @@ namespace SabitTanitimlar.WS.CIslem
             if (Deger.KayitVarmi == false && ObjeDonustur.KentLong(Deger.Id) == 0)
             {
                 KentIdReturn KentReturn = new KentIdReturn();
-                // IdSabitBasla with ColValue 1 creates the row with the fixed ID 1 and its audit
+                // IdSabitKeyYok with ColValue 1 creates the row with the fixed ID 1 and its audit
                 // columns. The UPDATE then writes the rest.
-                KentReturn = VtIslem.VtDorlezaId("SBTGENELPARAMETRE", new KentColumn { ColAd = "ID", ColValue = 1 }, KentIdIslemTuru.IdSabitBasla, null, new List<KentColumn>
+                KentReturn = VtIslem.VtDorlezaId("SBTGENELPARAMETRE", new KentColumn { ColAd = "ID", ColValue = 1 }, KentIdIslemTuru.IdSabitKeyYok, null, new List<KentColumn>
                 {
                     new KentColumn {ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId},
                     new KentColumn {ColAd = "ILKKAYITTARIHI", ColValue = paramIstek.SistemTarih},

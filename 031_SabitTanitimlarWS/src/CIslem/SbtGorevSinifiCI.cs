@@ -113,7 +113,7 @@ namespace SabitTanitimlar.WS.CIslem
                 KentIdReturn vcIdler = new KentIdReturn();
                 vcIdler = VtIslem.VtDorlezaId("SBTGOREVSINIFI",
                     new KentColumn { ColAd = ("ID"), ColValue = 0 },
-                    KentIdIslemTuru.BSID,
+                    KentIdIslemTuru.IdArttirKeyArttir,
                     new List<KentColumn>()
                     {
                         new KentColumn() { ColAd = "KODU",ColValue = cvGorevSinifi.Kodu},

@@ -11,7 +11,6 @@ using Kent.Common;
 
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
-using BelmeRo.Lib.Temel;
 
 using SabitTanitimlar.Lib.CLib;
 using BelmeRo.Lib.CIstek;
@@ -130,7 +129,7 @@ namespace SabitTanitimlar.WS.CIslem{
                 KentIdReturn idreturn = new KentIdReturn();
                 idreturn = VtIslem.VtDorlezaId("SBTGOREVYERI",
                                                new KentColumn() { ColAd = "ID", ColValue = 0 },
-                                               KentIdIslemTuru.IDIDENT,
+                                               KentIdIslemTuru.IdArttirKeyArttir,
                                                new List<KentColumn>() { new KentColumn() { ColAd = "KODU", ColValue = GorevYeri.Kodu } },
                                                new List<KentColumn>() {
                                                      new KentColumn() { ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId },

@@ -105,7 +105,7 @@ namespace SabitTanitimlar.WS.CIslem
                         result = VtIslem.VtDorlezaId("SBTGRUPDERECEFIYATLARI",
                                                     new KentColumn()
                                                     { ColAd = "ID", ColValue = 0 },
-                                                    KentIdIslemTuru.ArttirGerial,
+                                                    KentIdIslemTuru.IdArttirKeySabit,
                                                     new System.Collections.Generic.List<KentColumn>()
                                                     {
                                                     new KentColumn { ColAd = "YILI", ColValue = pType.Yili},

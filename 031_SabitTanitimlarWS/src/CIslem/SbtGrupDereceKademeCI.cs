@@ -88,7 +88,7 @@ namespace SabitTanitimlar.WS.CIslem
                 KentIdReturn kntId = new KentIdReturn();
                 kntId = VtIslem.VtDorlezaId("SBTGRUPDERECEKADEME",
                             new KentColumn { ColAd = "ID", ColValue = 0 },
-                            KentIdIslemTuru.Yeni,
+                            KentIdIslemTuru.IdArttirKeySabit,
                     new List<KentColumn>
 					    {
                             new KentColumn { ColAd = "SBTFAALIYETTURUID",  ColValue = pType.FaaliyetTuruId }, 

@@ -130,7 +130,7 @@ namespace SabitTanitimlar.WS.CIslem
                     var rId = new KentIdReturn();
                     // A new record gets only its key columns and audit columns here. The costs
                     // arrive through the update that follows, so a new row takes two statements.
-                    rId = VtIslem.VtDorlezaId("SBTKULTURUINSMALIYETI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IlkId,
+                    rId = VtIslem.VtDorlezaId("SBTKULTURUINSMALIYETI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeySabit,
                        new List<KentColumn>() { new KentColumn { ColAd = "YILI", ColValue = pType.Yili },
                             new KentColumn { ColAd = "SBTKULLANIMTURUID", ColValue = pType.KullanimTuruId },
                             new KentColumn { ColAd = "SBTINSAATTURUID", ColValue = insaatTuruId },
@@ -254,7 +254,7 @@ namespace SabitTanitimlar.WS.CIslem
                 if (data.KayitVarmi == false)
                 {
                     var rId = new KentIdReturn();
-                    rId = VtIslem.VtDorlezaId("SBTKULTURUINSMALIYETI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IlkId,
+                    rId = VtIslem.VtDorlezaId("SBTKULTURUINSMALIYETI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeySabit,
                        new List<KentColumn>() { new KentColumn { ColAd = "YILI", ColValue = yili },
                             new KentColumn { ColAd = "SBTKULLANIMTURUID", ColValue = kullanimTuruId },
                             new KentColumn { ColAd = "SBTINSAATTURUID", ColValue = insaatTuruId },

@@ -8,8 +8,6 @@ using Kent.Common;
 
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.ObjSonuc;
-using BelmeRo.Lib.IslemSonuc;
 using SabitTanitimlar.Lib.CInterface;
 using SabitTanitimlar.Lib.CLib;
 
@@ -152,7 +150,7 @@ namespace SabitTanitimlar.WS.CIslem
 
                 // Creates row i if it is missing, with its code and the first-save stamps. The
                 // UPDATE below depends on that row existing.
-                kentReturn = VtIslem.VtDorlezaId("SBTINSAATSINIFI", new KentColumn { ColAd = "ID", ColValue = i }, KentIdIslemTuru.NewIdOlustur, null,
+                kentReturn = VtIslem.VtDorlezaId("SBTINSAATSINIFI", new KentColumn { ColAd = "ID", ColValue = i }, KentIdIslemTuru.IdSabitKeyYok, null,
 
                                new List<KentColumn>
                                {

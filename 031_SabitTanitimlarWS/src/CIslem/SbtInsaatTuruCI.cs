@@ -117,7 +117,7 @@ public SbtInsaatTuruType DataYukle(SbtInsaatTuruType pType)
         // a row created here starts with both sets of audit columns filled in.
         paramPreValue = VtIslem.VtDorlezaId("SBTINSAATTURU",
             new KentColumn { ColAd = "ID", ColValue = i },
-            KentIdIslemTuru.Kayit, null, new List<KentColumn>
+            KentIdIslemTuru.IdSabitKeyYok, null, new List<KentColumn>
             { 
                 new KentColumn {ColAd="KODU", ColValue= i},
                 new KentColumn {ColAd="ILKKAYITKULLANICIID", ColValue=pType.ServisKontrol.KullaniciId},

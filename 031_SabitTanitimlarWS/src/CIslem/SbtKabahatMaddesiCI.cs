@@ -113,7 +113,7 @@ namespace SabitTanitimlar.WS.CIslem
                 KentIdReturn kn = new KentIdReturn();
                 kn = VtIslem.VtDorlezaId("SBTKABAHATLERMADDESI",
                                   new KentColumn { ColAd = "ID", ColValue = 0 },
-                                  KentIdIslemTuru.OtomatikMax,
+                                  KentIdIslemTuru.IdArttirKeyArttir,
                                   new List<KentColumn> { 
                                                          new KentColumn { ColAd = "KODU", ColValue = oKayit.Kodu}
                                                         }, 

@@ -3,16 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using Oracle.DataAccess.Client;
 using Kent.Common;
-using BelmeRo.Lib.CGenel;
-using BelmeRo.Lib.CGenel.Enum;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
-using BelmeRo.WS.CGenel;
-using SabitTanitimlar.Lib.Enum;
 using SabitTanitimlar.Lib.CInterface;
 using SabitTanitimlar.Lib.CLib;
-using SabitTanitimlar.WS.Resources.GlobalResources;
 using System.Transactions;
 
 namespace SabitTanitimlar.WS.CIslem
@@ -174,7 +169,7 @@ namespace SabitTanitimlar.WS.CIslem
                         // that list.
                         vrn = VtIslem.VtDorlezaId("SBTKULANICIVERGIKALEMI", 
                                                   new KentColumn { ColAd = "ID", ColValue = 0 },
-                                                  KentIdIslemTuru.None, 
+                                                  KentIdIslemTuru.IdArttirKeySabit, 
                                                   new List<KentColumn>
                                                       {
                                                         new KentColumn {ColAd = "KULLANICIID", ColValue = item.KullaniciId},

@@ -4,7 +4,6 @@ using System.Transactions;
 using System.Data;
 using SabitTanitimlar.Lib.CLib;
 using Kent.Common;
-using BelmeRo.WS.Common;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
 using BelmeRo.Lib.CIstek;
@@ -112,7 +111,7 @@ namespace SabitTanitimlar.WS.CIslem
             if (s.KayitVarmi == false && ObjeDonustur.KentLong(s.Id) == 0 )
             {
                 KentIdReturn ir = new KentIdReturn();
-                ir = VtIslem.VtDorlezaId("SBTKULLANIMAMACI", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Insert,
+                ir = VtIslem.VtDorlezaId("SBTKULLANIMAMACI", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                     new List<KentColumn>
                       {
                         new KentColumn { ColAd = "KODU", ColValue = s.Kodu }

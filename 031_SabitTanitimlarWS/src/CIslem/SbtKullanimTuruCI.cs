@@ -8,8 +8,6 @@ using Kent.Common;
 
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.ObjSonuc;
-using BelmeRo.Lib.IslemSonuc;
 using SabitTanitimlar.Lib.CInterface;
 using SabitTanitimlar.Lib.CLib;
 
@@ -156,7 +154,7 @@ namespace SabitTanitimlar.WS.CIslem
                 // Makes sure a row with this id exists, passing KODU equal to the id and
                 // first-and-last-save stamps as column values. This is done before the UPDATE,
                 // which can only change rows that exist.
-                kentReturn = VtIslem.VtDorlezaId("SBTKULLANIMTURU", new KentColumn { ColAd = "ID", ColValue = i }, KentIdIslemTuru.NewIdOlustur, null,
+                kentReturn = VtIslem.VtDorlezaId("SBTKULLANIMTURU", new KentColumn { ColAd = "ID", ColValue = i }, KentIdIslemTuru.IdSabitKeyYok, null,
 
                                new List<KentColumn>
                                {

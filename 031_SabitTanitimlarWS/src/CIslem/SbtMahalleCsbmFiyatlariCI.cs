@@ -1,5 +1,4 @@
 using BelmeRo.Lib.CIstek;
-using BelmeRo.Lib.Extension;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
 using Oracle.DataAccess.Client;
@@ -132,7 +131,7 @@ namespace SabitTanitimlar.WS.CIslem
                 if (!KayitVarmi)
                 {
                     KentIdReturn KentIdL = new KentIdReturn();
-                    KentIdL = VtIslem.VtDorlezaId("SBTMAHALLECSBMFIYATLARI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.SeqMak, new List<KentColumn>() { new KentColumn() { ColAd = "YILI", ColValue = yili }, new KentColumn() { ColAd = "NUMCSBMID", ColValue = csbmId }},
+                    KentIdL = VtIslem.VtDorlezaId("SBTMAHALLECSBMFIYATLARI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeySabit, new List<KentColumn>() { new KentColumn() { ColAd = "YILI", ColValue = yili }, new KentColumn() { ColAd = "NUMCSBMID", ColValue = csbmId }},
                                        new List<KentColumn>() { new KentColumn() { ColAd = "ILKKAYITKULLANICIID", ColValue = pType.ServisKontrol.KullaniciId },
                                                                  new KentColumn() { ColAd = "ILKKAYITTARIHI", ColValue = pType.ServisKontrol.SistemTarih },
                                                                  new KentColumn() { ColAd = "SONKAYITKULLANICIID", ColValue = pType.ServisKontrol.KullaniciId },

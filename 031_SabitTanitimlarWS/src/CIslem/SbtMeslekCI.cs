@@ -107,7 +107,7 @@ namespace SabitTanitimlar.WS.CIslem
             {
                 KentIdReturn kayitId = new KentIdReturn();
                 kayitId = VtIslem.VtDorlezaId("SBTMESLEK", 
-                                              new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IncOnce,
+                                              new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                                               new List<KentColumn> { new KentColumn {ColAd = "KODU", ColValue = sonuc.Kodu} },
                                               new List<KentColumn>
                                                   {

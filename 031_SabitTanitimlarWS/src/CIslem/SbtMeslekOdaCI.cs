@@ -141,7 +141,7 @@ namespace SabitTanitimlar.WS.CIslem
                 // fields. The code may come back different from the one sent, so Kodu is taken
                 // from UiValue.
                 kentIdReturn = VtIslem.VtDorlezaId("SBTMESLEKODA",
-                    new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.SelectFirst,
+                    new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                     new List<KentColumn> { new KentColumn { ColAd = "KODU", ColValue = MeslekOda.Kodu } },
                     new List<KentColumn>
                     {

@@ -165,7 +165,7 @@ namespace SabitTanitimlar.WS.CIslem
                     // VtDorlezaId creates the row with a new ID appended after the current ones,
                     // keyed by BEYANTIPI and KODU, and fills the first and last record audit
                     // columns. The UPDATE below then fills in the business fields.
-                    KentReturn = VtIslem.VtDorlezaId("SBTMUAFIYET", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdSonaEkle, new List<KentColumn> { new KentColumn { ColAd = "BEYANTIPI", ColValue = item.Beyantipi }, new KentColumn { ColAd = "KODU", ColValue = item.Kodu } }, new List<KentColumn>
+                    KentReturn = VtIslem.VtDorlezaId("SBTMUAFIYET", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeySabit, new List<KentColumn> { new KentColumn { ColAd = "BEYANTIPI", ColValue = item.Beyantipi }, new KentColumn { ColAd = "KODU", ColValue = item.Kodu } }, new List<KentColumn>
                     {
                         new KentColumn {ColAd = "ILKKAYITKULLANICIID", ColValue = pType.ServisKontrol.KullaniciId},
                         new KentColumn {ColAd = "ILKKAYITTARIHI", ColValue = pType.ServisKontrol.SistemTarih},

@@ -155,11 +155,11 @@ namespace SabitTanitimlar.WS.CIslem
                 )
             {
                 KentIdReturn kayitId = new KentIdReturn();
-                // IncOnce with ID seeded as 0 has the helper produce the primary key, with KODU
+                // IdArttirKeyArttir with ID seeded as 0 has the helper produce the primary key, with KODU
                 // passed as its own column. The first-record audit fields and LOGISLEMNO are
                 // handed over for the insert.
                 kayitId = VtIslem.VtDorlezaId("SBTSICILGRUP", new KentColumn() { ColAd = "ID", ColValue = 0 },
-                                              KentIdIslemTuru.IncOnce,
+                                              KentIdIslemTuru.IdArttirKeyArttir,
                                               new List<KentColumn>
                                                   {
                                                       new KentColumn

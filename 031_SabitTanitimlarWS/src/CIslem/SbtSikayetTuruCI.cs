@@ -117,7 +117,7 @@ namespace SabitTanitimlar.WS.CIslem
                 // back in UiValue.
                 kentId = VtIslem.VtDorlezaId("SBTSIKAYETTURU",
                                              new KentColumn { ColAd = "ID", ColValue = 0 },
-                                             KentIdIslemTuru.VtBiggestValue,
+                                             KentIdIslemTuru.IdArttirKeyArttir,
                                              new List<KentColumn> {
                                              new KentColumn { ColAd="KODU",ColValue = aSikayetTuru.Kodu} },
                                              new List<KentColumn>{

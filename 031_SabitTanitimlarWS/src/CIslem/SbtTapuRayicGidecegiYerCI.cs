@@ -6,13 +6,9 @@ using System.Data.Common;
 using Kent.Common;
 using BelmeRo.Lib;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Table;
 using BelmeRo.Lib.CIstek;
-using BelmeRo.WS.OBBS;
 using SabitTanitimlar.Lib.CLib;
 using BelmeRo.WS.Vt;
-using BelmeRo.WS.Ex;
-using BelmeRo.WS.Ws;
 
 using Oracle.DataAccess.Client;
 
@@ -39,11 +35,11 @@ namespace SabitTanitimlar.WS.CIslem
                      +" WHERE"
                      + " ID > 0"
                      + " AND KODU > 0"
-                     + " AND ID = " + VtIslem.SqlKolonEkle(id) + "" ;
+                     + " AND ID = " + SqlVtIslem.SqlKolonEkle(id) + "" ;
                 //Sorgu Data
                 DataTable dt = null;
                 
-                // The id is spliced into the SQL text through VtIslem.SqlKolonEkle rather than
+                // The id is spliced into the SQL text through SqlVtIslem.SqlKolonEkle rather than
                 // bound as a parameter. Every query in this class is built the same way.
                 dt = BelmeRo.WS.Vt.VtIslem.ExecuteReader(sqlCumle);
                 
@@ -92,7 +88,7 @@ namespace SabitTanitimlar.WS.CIslem
                      + " FROM SBTRAYICGIDECEGIYER"
                      +" WHERE"
                      + " ID > 0 " 
-                     + " AND KODU = " + VtIslem.SqlKolonEkle(kodu) + "" ;
+                     + " AND KODU = " + SqlVtIslem.SqlKolonEkle(kodu) + "" ;
                 //Sorgu Data
                 DataTable dt = null;
                 
@@ -150,10 +146,10 @@ namespace SabitTanitimlar.WS.CIslem
                 if (result.KayitVarmi == false && ObjeDonustur.KentLong(result.Id) == 0)
                 {
                     KentIdReturn myId = new KentIdReturn();
-                    // Reserves a row through VtDorlezaId in IDENTITY mode, with KODU as the key
+                    // Reserves a row through VtDorlezaId in IdArttirKeyArttir mode, with KODU as the key
                     // column and ADI plus the audit columns as initial values. The generated ID
                     // and the code shown to the user are then copied back into the object.
-                    myId = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("SBTRAYICGIDECEGIYER", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru. IDENTITY, new List<KentColumn>() { new KentColumn() { ColAd = "KODU", ColValue = result.Kodu }  }, new List<KentColumn>() {
+                    myId = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("SBTRAYICGIDECEGIYER", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir, new List<KentColumn>() { new KentColumn() { ColAd = "KODU", ColValue = result.Kodu }  }, new List<KentColumn>() {
                        new KentColumn() { ColAd = "ADI", ColValue = result.Adi }
                        ,new KentColumn(){ColAd="ILKKAYITKULLANICIID",ColValue=paramIstek.KullaniciId}  
                        ,new KentColumn(){ColAd="ILKKAYITTARIHI",ColValue=paramIstek.SistemTarih}
@@ -197,13 +193,13 @@ namespace SabitTanitimlar.WS.CIslem
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE ID = " + VtIslem.SqlKolonEkle(paramIslem.Id) + ""
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(paramIslem.Id) + ""
                              
-                             , VtIslem.SqlKolonEkle(paramIslem.LogIslemNo)
+                             , SqlVtIslem.SqlKolonEkle(paramIslem.LogIslemNo)
                      
-                    , VtIslem.SqlKolonEkle(paramIstek.KullaniciId)
+                    , SqlVtIslem.SqlKolonEkle(paramIstek.KullaniciId)
                      
-                    , VtIslem.SqlKolonEkle(paramIstek.SistemTarih));
+                    , SqlVtIslem.SqlKolonEkle(paramIstek.SistemTarih));
                           BelmeRo.WS.Vt.VtIslem.ExecuteNonQuery(sqlCumle); 
                         }
                         catch(OracleException ex)
@@ -220,7 +216,7 @@ namespace SabitTanitimlar.WS.CIslem
                            sqlCumle = "Delete FROM SBTRAYICGIDECEGIYER"
                      +" WHERE"
                      + " ID > 0"
-                     + " AND ID = " + VtIslem.SqlKolonEkle(paramIslem.Id) +"";
+                     + " AND ID = " + SqlVtIslem.SqlKolonEkle(paramIslem.Id) +"";
                      
                           BelmeRo.WS.Vt.VtIslem.ExecuteNonQuery(sqlCumle); 
                         }
@@ -270,7 +266,7 @@ namespace SabitTanitimlar.WS.CIslem
                       + " FROM SBTRAYICGIDECEGIYER"
                      +" WHERE"
                      + " ID > 0"
-                     + " AND KODU < " + VtIslem.SqlKolonEkle(paramKodu) + "" ;
+                     + " AND KODU < " + SqlVtIslem.SqlKolonEkle(paramKodu) + "" ;
                         
                         if(paramIslemTuru=="KAYITSONRAKI") sqlCumle = "Select"
                             + " MIN(KODU) AS KODU"
@@ -278,7 +274,7 @@ namespace SabitTanitimlar.WS.CIslem
                       + " FROM SBTRAYICGIDECEGIYER"
                      +" WHERE"
                      + " ID > 0"
-                     + " AND KODU > " + VtIslem.SqlKolonEkle(paramKodu) + "" ;
+                     + " AND KODU > " + SqlVtIslem.SqlKolonEkle(paramKodu) + "" ;
                         
                         if(paramIslemTuru=="KAYITSON") sqlCumle = "Select"
                             + " MAX(KODU) AS KODU"
@@ -341,7 +337,7 @@ namespace SabitTanitimlar.WS.CIslem
                  
                 if(Arama==1)
                 {
-                    if (Kodu>0) sqlCumle = sqlCumle + " AND KODU >= " + VtIslem.SqlKolonEkle(Kodu) + "";
+                    if (Kodu>0) sqlCumle = sqlCumle + " AND KODU >= " + SqlVtIslem.SqlKolonEkle(Kodu) + "";
                     sqlCumle=sqlCumle+ " ORDER BY KODU";
                 }
                 else if(Arama==2)
@@ -352,7 +348,7 @@ namespace SabitTanitimlar.WS.CIslem
                         AdiIntar = Adi.Length;
                         // Oracle treats a SUBSTR start position of 0 as 1. With the prefix "ANK"
                         // this compares the first 3 characters of ADI to "ANK".
-                        sqlCumle = sqlCumle + " AND SubStr ( ADI, 0, " + VtIslem.SqlKolonEkle(AdiIntar) + ") = " + VtIslem.SqlKolonEkle(Adi)+ "";
+                        sqlCumle = sqlCumle + " AND SubStr ( ADI, 0, " + SqlVtIslem.SqlKolonEkle(AdiIntar) + ") = " + SqlVtIslem.SqlKolonEkle(Adi)+ "";
                     }
                     sqlCumle=sqlCumle+ " ORDER BY ADI";
                 }
@@ -363,7 +359,7 @@ namespace SabitTanitimlar.WS.CIslem
                         // The search text is wrapped as %text% before it is quoted, so a text of
                         // "TAP" matches any name that contains TAP.
                         Adi = "%" + Adi + "%";
-                        sqlCumle = sqlCumle + " AND ADI LIKE " + VtIslem.SqlKolonEkle(Adi) + "";
+                        sqlCumle = sqlCumle + " AND ADI LIKE " + SqlVtIslem.SqlKolonEkle(Adi) + "";
                     }
                     sqlCumle=sqlCumle+ " ORDER BY ADI";
                 }

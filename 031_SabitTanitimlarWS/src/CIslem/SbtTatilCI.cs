@@ -108,11 +108,11 @@ namespace SabitTanitimlar.WS.CIslem
                 if (!kayitVarmi)
                 {
                     KentIdReturn kentIdReturn = new KentIdReturn();
-                    // When no row exists, VtDorlezaId is called in Select mode with BSLTARIH as
+                    // When no row exists, VtDorlezaId is called in IdArttirKeySabit mode with BSLTARIH as
                     // the key and the audit columns as extra values. Only PkValue is used from the
                     // result.
                     kentIdReturn = VtIslem.VtDorlezaId("SBTTATIL",
-                                                                    new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Select,
+                                                                    new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeySabit,
                                                                     new List<KentColumn> {
                                                   new KentColumn { ColAd = "BSLTARIH", ColValue = bslTarih }},
                                                                     new List<KentColumn> {

@@ -113,7 +113,7 @@ namespace SabitTanitimlar.WS.CIslem
             if (!paramUnvan.KayitVarmi && Kent.Common.ObjeDonustur.KentLong(paramUnvan.Id) == 0)
             {
                 KentIdReturn returnValue = new KentIdReturn();
-                returnValue = VtIslem.VtDorlezaId("SBTUNVAN", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Yeni,
+                returnValue = VtIslem.VtDorlezaId("SBTUNVAN", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                                      new List<KentColumn> { new KentColumn { ColAd = "KODU", ColValue = ByUnvan.Kodu } },
                                      new List<KentColumn> { new KentColumn { ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId },
                                                             new KentColumn { ColAd = "ILKKAYITTARIHI", ColValue = paramIstek.SistemTarih },

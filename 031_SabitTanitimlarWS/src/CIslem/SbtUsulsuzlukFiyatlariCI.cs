@@ -6,14 +6,10 @@ using System.Data.Common;
 using Kent.Common;
 using BelmeRo.Lib;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Table;
 using BelmeRo.Lib.CIstek;
-using BelmeRo.WS.OBBS;
 using SabitTanitimlar.Lib.CLib;
 using SabitTanitimlar.Lib.CInterface;
 using BelmeRo.WS.Vt;
-using BelmeRo.WS.Ex;
-using BelmeRo.WS.Ws;
 
 namespace SabitTanitimlar.WS.CIslem
 {
@@ -35,7 +31,7 @@ namespace SabitTanitimlar.WS.CIslem
                      + " FROM SBTUSULSUZLUKFIYATLARI"
                      +" WHERE"
                      + " ID > 0"
-                     + " AND ID = " + VtIslem.SqlKolonEkle(id) + "" ;
+                     + " AND ID = " + SqlVtIslem.SqlKolonEkle(id) + "" ;
                 //Sorgu Data
                 DataTable dt = null;
                 
@@ -80,8 +76,8 @@ namespace SabitTanitimlar.WS.CIslem
                      + " FROM SBTUSULSUZLUKFIYATLARI"
                      +" WHERE"
                      + " ID > 0 " 
-                     + " AND YILI = " + VtIslem.SqlKolonEkle(yili) + "" 
-                     + " AND SBTVERGIKALEMIID = " + VtIslem.SqlKolonEkle(VergikalemiId) + "" ;
+                     + " AND YILI = " + SqlVtIslem.SqlKolonEkle(yili) + "" 
+                     + " AND SBTVERGIKALEMIID = " + SqlVtIslem.SqlKolonEkle(VergikalemiId) + "" ;
                 //Sorgu Data
                 DataTable dt = null;
                 
@@ -132,10 +128,10 @@ namespace SabitTanitimlar.WS.CIslem
                     if (KayitVarmi==false)
                     {
                         KentIdReturn myId = new KentIdReturn();
-                        // MAX mode with the (year, tax item) key. Only the audit columns are
+                        // IdArttirKeySabit mode with the (year, tax item) key. Only the audit columns are
                         // seeded here, and the price and limit values come from the UPDATE that
                         // follows.
-                        myId = VtIslem.VtDorlezaId("SBTUSULSUZLUKFIYATLARI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru. MAX, new List<KentColumn>() { new KentColumn() { ColAd = "YILI", ColValue = yili }, new KentColumn() { ColAd = "SBTVERGIKALEMIID", ColValue = item.VergikalemiId }  }, new List<KentColumn>() {
+                        myId = VtIslem.VtDorlezaId("SBTUSULSUZLUKFIYATLARI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeySabit, new List<KentColumn>() { new KentColumn() { ColAd = "YILI", ColValue = yili }, new KentColumn() { ColAd = "SBTVERGIKALEMIID", ColValue = item.VergikalemiId }  }, new List<KentColumn>() {
                            new KentColumn(){ColAd="ILKKAYITKULLANICIID",ColValue=pType.ServisKontrol.KullaniciId}  
                            ,new KentColumn(){ColAd="ILKKAYITTARIHI",ColValue=pType.ServisKontrol.SistemTarih}
                            ,new KentColumn(){ColAd="SONKAYITKULLANICIID",ColValue=pType.ServisKontrol.KullaniciId}  
@@ -173,7 +169,7 @@ namespace SabitTanitimlar.WS.CIslem
                        
                         // The year condition is placed in the ON clause, not in WHERE. This keeps
                         // the join a left join, so tax items without prices are still listed.
-                        sqlCumle = sqlCumle +  " AND F.YILI= " + VtIslem.SqlKolonEkle(pYili) + "";
+                        sqlCumle = sqlCumle +  " AND F.YILI= " + SqlVtIslem.SqlKolonEkle(pYili) + "";
                         
                         sqlCumle=sqlCumle+ " WHERE S.ID IN (100,101) ORDER BY S.KODU ";
                         
@@ -195,8 +191,8 @@ namespace SabitTanitimlar.WS.CIslem
                  
                 //secimler
                 string sqlCumle = "SELECT * FROM  SBTUSULSUZLUKFIYATLARI";
-                     sqlCumle = sqlCumle + " WHERE YILI >= " + VtIslem.SqlKolonEkle(pYili) + "";
-                        if(VergikalemiId >0 )  sqlCumle = sqlCumle + " AND SBTVERGIKALEMIID = " + VtIslem.SqlKolonEkle(VergikalemiId) + "";
+                     sqlCumle = sqlCumle + " WHERE YILI >= " + SqlVtIslem.SqlKolonEkle(pYili) + "";
+                        if(VergikalemiId >0 )  sqlCumle = sqlCumle + " AND SBTVERGIKALEMIID = " + SqlVtIslem.SqlKolonEkle(VergikalemiId) + "";
                             //Sorgu Data
                         DataTable dt = null;
                        

@@ -164,7 +164,7 @@ namespace SabitTanitimlar.WS.CIslem
                 // the assigned code comes back in UiValue and may differ from the one sent.
                 kentId = VtIslem.VtDorlezaId("SBTUYRUK",
                                              new KentColumn { ColAd = "ID", ColValue = 0 },
-                                             KentIdIslemTuru.VtBiggestValue,
+                                             KentIdIslemTuru.IdArttirKeyArttir,
                                              new List<KentColumn> {
                                              new KentColumn { ColAd="KODU",ColValue = aUyruk.Kodu} },
                                              new List<KentColumn>{

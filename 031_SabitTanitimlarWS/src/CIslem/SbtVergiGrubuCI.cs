@@ -133,7 +133,7 @@ namespace SabitTanitimlar.WS.CIslem
                 // object's values, so the caller sees the generated code.
                 kntId = VtIslem.VtDorlezaId("SBTVERGIGRUBU",
                             new KentColumn { ColAd = "ID", ColValue = 0 },
-                            KentIdIslemTuru.Yeni,
+                            KentIdIslemTuru.IdArttirKeyArttir,
                     new List<KentColumn>
 					    {
                             new KentColumn { ColAd = "KODU",  ColValue = sbtVergiGrubu.Kodu }, 

@@ -5,7 +5,6 @@ using System.Transactions;
 using Oracle.DataAccess.Client;
 using System.Collections.Generic;
 using BelmeRo.WS.Vt;
-using BelmeRo.WS.Islemler;
 using BelmeRo.Lib.Vt;
 using Kent.Common;
 using BelmeRo.Lib.CIstek;
@@ -259,7 +258,7 @@ namespace SabitTanitimlar.WS.CIslem
                 KentIdReturn pkUi = new KentIdReturn();
                 pkUi = VtIslem.VtDorlezaId("SBTVERGIKALEMI",
                                 new KentColumn() { ColAd = "ID", ColValue = 0 },
-                                                     KentIdIslemTuru.Artir,
+                                                     KentIdIslemTuru.IdArttirKeyArttir,
                                                      new List<KentColumn>()
                                                        {
                                                          new KentColumn() { ColAd="KODU", ColValue=VergiKalemi.Kodu}
@@ -586,8 +585,8 @@ namespace SabitTanitimlar.WS.CIslem
 
             foreach (DataRow dr in dtVergiKalemi.Rows)
             {
-                // ID and KODU are given explicitly here. KentIdIslemTuru.Tanimla uses the ID as
-                // given, whereas Kayit uses Artir to generate one.
+                // ID and KODU are given explicitly here. KentIdIslemTuru.IdSabitKeyYok uses the ID as
+                // given, whereas Kayit uses IdArttirKeyArttir to generate one.
                 long id = ObjeDonustur.KentLong(dr["ID"]);
                 long kodu = ObjeDonustur.KentLong(dr["KODU"]);
                 string adi = ObjeDonustur.KentString(dr["ADI"]);
@@ -604,7 +603,7 @@ namespace SabitTanitimlar.WS.CIslem
                     // names.
                     pkUi = VtIslem.VtDorlezaId("SBTVERGIKALEMI",
                                     new KentColumn() { ColAd = "ID", ColValue = id },
-                                                         KentIdIslemTuru.Tanimla, null,
+                                                         KentIdIslemTuru.IdSabitKeyYok, null,
                                                          new List<KentColumn>() 
                                                        { 
                                                          new KentColumn() { ColAd="KODU", ColValue=kodu},

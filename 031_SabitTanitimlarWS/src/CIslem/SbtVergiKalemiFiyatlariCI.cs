@@ -104,7 +104,7 @@ namespace SabitTanitimlar.WS.CIslem
                     result = VtIslem.VtDorlezaId("SBTVERGIKALEMIFIYATLARI",
                                                 new KentColumn()
                                                 { ColAd = "ID", ColValue = 0 },
-                                                KentIdIslemTuru.ArttirGerial,
+                                                KentIdIslemTuru.IdArttirKeySabit,
                                                 new System.Collections.Generic.List<KentColumn>()
                                                 {
                                             new KentColumn { ColAd = "YILI", ColValue = pType.Yili},

@@ -106,7 +106,7 @@ namespace SabitTanitimlar.WS.CIslem
                     KentIdReturn vKen = new KentIdReturn();
                     // The key columns and creation audit fields are written at insert time; the
                     // dates follow through the UPDATE below.
-                    vKen = VtIslem.VtDorlezaId("SBTVERGIKALEMIODEMEPLANI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Id, new System.Collections.Generic.List<KentColumn>()
+                    vKen = VtIslem.VtDorlezaId("SBTVERGIKALEMIODEMEPLANI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeySabit, new System.Collections.Generic.List<KentColumn>()
                     {
                         new KentColumn() { ColAd = "YILI",ColValue = pType.Yili},
                         new KentColumn() { ColAd = "SBTVERGIKALEMIID",ColValue = vVergiKalemiId},

@@ -83,7 +83,7 @@ namespace SabitTanitimlar.WS.CIslem
         KentIdReturn cSonuc = new KentIdReturn();
         // Makes sure a row with this ID exists before the update; an existing row is updated,
         // otherwise it is inserted with first-entry stamps.
-        cSonuc = VtIslem.VtDorlezaId("SBTYAPIGRUBU", new KentColumn { ColAd = "ID", ColValue = i }, KentIdIslemTuru.UpdateInsert, null, new List<KentColumn>()
+        cSonuc = VtIslem.VtDorlezaId("SBTYAPIGRUBU", new KentColumn { ColAd = "ID", ColValue = i }, KentIdIslemTuru.IdSabitKeyYok, null, new List<KentColumn>()
         {
                     new KentColumn { ColAd = "KODU", ColValue = i },
                     new KentColumn { ColAd = "ILKKAYITKULLANICIID", ColValue = pType.ServisKontrol.KullaniciId },

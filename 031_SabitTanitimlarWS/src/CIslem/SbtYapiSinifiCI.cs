@@ -75,8 +75,8 @@ namespace SabitTanitimlar.WS.CIslem
         cl.SetDegisenlerBosalt();
 
         KentIdReturn cSonuc = new KentIdReturn();
-        // UpdateInsert creates the row when it is missing so the following update has a target.
-        cSonuc = VtIslem.VtDorlezaId("SBTYAPISINIFI", new KentColumn { ColAd = "ID", ColValue = i }, KentIdIslemTuru.UpdateInsert, null, new List<KentColumn>()
+        // IdSabitKeyYok creates the row when it is missing so the following update has a target.
+        cSonuc = VtIslem.VtDorlezaId("SBTYAPISINIFI", new KentColumn { ColAd = "ID", ColValue = i }, KentIdIslemTuru.IdSabitKeyYok, null, new List<KentColumn>()
         {
                     new KentColumn { ColAd = "KODU", ColValue = i },
                     new KentColumn { ColAd = "ILKKAYITKULLANICIID", ColValue = pType.ServisKontrol.KullaniciId },

@@ -102,7 +102,7 @@ namespace SabitTanitimlar.WS.CIslem
                         ColAd = "ID",
                         ColValue = 0
                     },
-                    KentIdIslemTuru.Insert,
+                    KentIdIslemTuru.IdArttirKeySabit,
                     new List<KentColumn>()
                         {
                             new KentColumn()

@@ -108,7 +108,7 @@ namespace SabitTanitimlar.WS.CIslem
                 KentIdReturn vKen = new KentIdReturn();
                 // VtDorlezaId gets the id keyed on YILI and fills the creation and last-change
                 // audit columns in the same step.
-                vKen = VtIslem.VtDorlezaId("SBTYILLIKORANLAR", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Id, new System.Collections.Generic.List<KentColumn>()
+                vKen = VtIslem.VtDorlezaId("SBTYILLIKORANLAR", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeySabit, new System.Collections.Generic.List<KentColumn>()
                 {
                     new KentColumn() { ColAd = "YILI",ColValue = vSnc.Yili},
                 }, new System.Collections.Generic.List<KentColumn>()

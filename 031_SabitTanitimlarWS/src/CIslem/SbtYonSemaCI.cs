@@ -315,7 +315,7 @@ namespace SabitTanitimlar.WS.CIslem
                 KentIdReturn oReturn = new KentIdReturn();
                 oReturn = VtIslem.VtDorlezaId("SBTYONSEMA",
                     new KentColumn { ColAd = "ID", ColValue = 0 },
-                    KentIdIslemTuru.VtTablodaGoreYeni,
+                    KentIdIslemTuru.IdArttirKeyArttir,
                     new List<KentColumn> {
                             new KentColumn { ColAd = "PARENTID", ColValue = tKaydi.ParentId },
                             new KentColumn { ColAd = "KODU", ColValue = tKaydi.Kodu },

@@ -100,7 +100,7 @@ namespace SabitTanitimlar.WS.CIslem
                 // Allocates the new ID and creates the row with unit, order, first-save user, date
                 // and registry id. The remaining fields are written by the shared update that
                 // follows, so the insert path also runs GetUpdate.
-                idReturn = VtIslem.VtDorlezaId("SBTYONSEMAPERSONEL", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.MAXTangible,
+                idReturn = VtIslem.VtDorlezaId("SBTYONSEMAPERSONEL", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeySabit,
                     new List<KentColumn>() {
                         new KentColumn() { ColAd = "SBTYONSEMAID", ColValue = kayit.SbtYonSemaId },
                         new KentColumn() { ColAd = "SIRA", ColValue = kayit.Sira }

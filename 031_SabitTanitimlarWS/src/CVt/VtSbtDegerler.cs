@@ -6,7 +6,7 @@ namespace SabitTanitimlar.WS.CVt
     /// </summary>
     public class VtSbtDegerler : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             // Describes the SBTDEGERLER table, a general code list where each BOLUM holds its own
             // KODU values.

@@ -1,6 +1,4 @@
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Veri;
-using Kent.Veri;
 using System.Collections.Generic;
 
 namespace SabitTanitimlar.WS.CVt

@@ -6,7 +6,7 @@ namespace SabitTanitimlar.WS.CVt
     /// </summary>
     public class VtSbtGrupDereceFiyatlari : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             // Describes the SBTGRUPDERECEFIYATLARI table: one price per year, group and grade.
             VtTable _ = new VtTable() { ObjeAd = "SBTGRUPDERECEFIYATLARI" };

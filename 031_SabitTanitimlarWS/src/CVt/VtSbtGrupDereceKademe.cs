@@ -6,7 +6,7 @@ namespace SabitTanitimlar.WS.CVt
     /// </summary>
     public class VtSbtGrupDereceKademe : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             // Describes the SBTGRUPDERECEKADEME table, holding step ranges per activity type, TIP
             // and SIRA.

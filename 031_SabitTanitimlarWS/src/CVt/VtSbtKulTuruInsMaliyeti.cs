@@ -75,7 +75,7 @@ namespace SabitTanitimlar.WS.CVt
                 Scale = 2
             });
 
-            VtIndex ix;
+            VtIndexObject ix;
             // The unique key is the four columns together. For example, year 2020 with usage 1,
             // type 2 and class 3 may appear once, while year 2021 with the same three ids is a
             // separate row.

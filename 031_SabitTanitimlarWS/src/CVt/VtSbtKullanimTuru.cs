@@ -39,7 +39,7 @@ namespace SabitTanitimlar.WS.CVt
                 Precision = 18
             });
 
-            VtIndex ix;
+            VtIndexObject ix;
             // Unique index on KODU alone, so two rows can never share a code.
             ix = new VtUIndex
             {

@@ -31,7 +31,7 @@ namespace SabitTanitimlar.WS.CVt
                 Size = 200
             });
 
-            VtIndex ix;
+            VtIndexObject ix;
             // Unique index on KODU alone. A duplicate code is rejected when it is inserted.
             ix = new VtUIndex
             {

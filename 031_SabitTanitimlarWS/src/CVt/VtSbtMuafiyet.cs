@@ -10,7 +10,7 @@ namespace SabitTanitimlar.WS.CVt
         /// Describes the SBTMUAFIYET table: one row per code and declaration type, with its
         /// discount rate or amount, duration and warning settings.
         /// </summary>
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtTable _ = new VtTable() { ObjeAd = "SBTMUAFIYET" };
             // KODU and BEYANTIPI are both NOT NULL because together they form the unique key, so

@@ -6,7 +6,7 @@ namespace SabitTanitimlar.WS.CVt
     /// </summary>
     public class VtSbtTapuRayicGidecegiYer : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             // Describes the SBTRAYICGIDECEGIYER table; the class name differs from the table name,
             // so search by ObjeAd when tracing it in the database.

@@ -6,7 +6,7 @@ namespace SabitTanitimlar.WS.CVt
     /// </summary>
     public class VtSbtUsulsuzlukFiyatlari : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             // Holds one FIYATI and UZLASMALIMIT per year and tax item; the pair YILI plus
             // SBTVERGIKALEMIID is unique.

@@ -6,7 +6,7 @@ namespace SabitTanitimlar.WS.CVt
     /// </summary>
     public class VtSbtVergiGrubu : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             // Describes the SBTVERGIGRUBU table: one row per KODU, and ADI may be null.
             VtTable _ = new VtTable() { ObjeAd = "SBTVERGIGRUBU" };

@@ -3,9 +3,7 @@ using System.Data;
 
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
-using BelmeRo.Lib.IslemTakip;
 using BelmeRo.WS.CIslem;
-using BelmeRo.WS.Dal;
 
 
 

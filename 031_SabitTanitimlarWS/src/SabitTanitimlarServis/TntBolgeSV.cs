@@ -5,7 +5,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
-using BelmeRo.WS.Log;
 using Kent.Common;
 using SabitTanitimlar.Lib.CInterface;
 using SabitTanitimlar.WS.CIslem;

@@ -3,11 +3,9 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
-using BelmeRo.WS.Log;
 using Kent.Common;
 using SabitTanitimlar.Lib.CInterface;
 using SabitTanitimlar.WS.CIslem;
-using Kent.Common.KntLog;
 using SabitTanitimlar.Lib.CLib;
 
 namespace SabitTanitimlar.WS.SabitTanitimlarServis

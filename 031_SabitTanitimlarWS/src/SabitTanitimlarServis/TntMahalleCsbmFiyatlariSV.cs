@@ -3,9 +3,7 @@ using System.Data;
 
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
-using BelmeRo.Lib.IslemTakip;
 using BelmeRo.WS.CIslem;
-using BelmeRo.WS.Dal;
 
 
 
@@ -25,7 +23,7 @@ namespace SabitTanitimlar.WS.SabitTanitimlarServis
             SbtMahalleCsbmFiyatlariType a = new SbtMahalleCsbmFiyatlariType();
 
             ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
-            SbtMahalleCsbmFiyatlariTablo dtMahalle = new SbtMahalleCsbmFiyatlariCI().MahalleYukle();
+            System.Collections.Generic.List<SabitTanitimlar.Lib.CLib.SbtMahalleTablo> dtMahalle = new SbtMahalleCsbmFiyatlariCI().MahalleYukle();
             a.Mahalle = dtMahalle;
             return a;
         }

@@ -2,9 +2,7 @@ using System;
 
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
-using BelmeRo.Lib.IslemTakip;
 using BelmeRo.WS.CIslem;
-using BelmeRo.WS.Dal;
 
 
 

@@ -21,6 +21,11 @@ namespace TakbisV1.WS.CVt
             takbisGenelParametre.Kolonlar.Add(new VtKolonNumber { ColumnName = "TAKBISILCEID", Precision = 18 });
             // Precision 1 holds a single digit, used as a flag.
             takbisGenelParametre.Kolonlar.Add(new VtKolonNumber { ColumnName = "MEGSISVARMI", Precision = 1 });
+            // Names and choices that TakbisGenelParametreCI reads and saves beside the ids.
+            takbisGenelParametre.Kolonlar.Add(new VtKolonVarChar2 { ColumnName = "TAKBISILADI", Size = 100 });
+            takbisGenelParametre.Kolonlar.Add(new VtKolonVarChar2 { ColumnName = "TAKBISILCEADI", Size = 100 });
+            takbisGenelParametre.Kolonlar.Add(new VtKolonNumber { ColumnName = "HARITATURU", Precision = 2 });
+            takbisGenelParametre.Kolonlar.Add(new VtKolonNumber { ColumnName = "RAPORTIPI", Precision = 2 });
 
 
             // Links the creating user and the last-saving user to SERVISKULLANICI.ID, so those
