@@ -10,5 +10,6 @@ derle
 # Stand-ins (stubs/) listen on 127.0.0.1 at the addresses Host/App.config gives; stopped with
 # the host, together with a MariaDB started here.
 mono "$ROOT/stubs/SmsGateway/bin/Debug/SmsGateway.exe" >/dev/null &
+mono "$ROOT/stubs/Takbis/bin/Debug/Takbis.exe" >/dev/null &
 trap 'kill $(jobs -p) 2>/dev/null; wait' EXIT
 mono "$ROOT/Host/bin/Debug/Backend.Host.exe" --vt-olustur
