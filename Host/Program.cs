@@ -34,8 +34,8 @@ namespace Backend.Host
         {
             // Mono's thread pool adds a thread every half second once its minimum is reached, and
             // every host's listener holds some of them: let it start enough at once.
-            ThreadPool.SetMaxThreads(4000, 4000);
-            ThreadPool.SetMinThreads(2000, 2000);
+            ThreadPool.SetMaxThreads(8000, 8000);
+            ThreadPool.SetMinThreads(4000, 4000);
             List<ServiceHost> hosts = new List<ServiceHost>();
             string klasor = AppDomain.CurrentDomain.BaseDirectory;
             foreach (string dll in Directory.GetFiles(klasor, "*.WS.dll").OrderBy(d => d, StringComparer.Ordinal))

@@ -16,10 +16,13 @@
 //   VALIDATE, NOORDER, a MAXVALUE past BIGINT, an index name with a schema; a primary key keeps
 //   its name in the index comment; TYPE ... IS RECORD becomes ROW(...);
 //   a table's VARCHAR2 of 2000 or more becomes CLOB (MariaDB's 65535-byte row limit);
+//   a VARCHAR2 length's BYTE/CHAR unit is dropped;
+//   CREATE GLOBAL TEMPORARY TABLE ... ON COMMIT ... ROWS becomes a plain table;
 // - statements MariaDB writes otherwise: WITH that refers to itself (RECURSIVE), INSERT ALL,
 //   DELETE without FROM or with an alias, (+) outer joins, START WITH ... CONNECT BY on one
 //   table, "SELECT a INTO a FROM t" (column before variable), "--comment", the column name SQL,
-//   a backslash in a string literal (plain text in Oracle);
+//   a backslash in a string literal (plain text in Oracle), a number written against a following
+//   AND/OR ("5AND");
 // - functions MariaDB lacks or takes otherwise: TO_DATE, TRUNC, MONTHS_BETWEEN, TO_NUMBER, TO_CHAR of a number,
 //   REGEXP_SUBSTR from a position, REGEXP_REPLACE of "x*" by nothing (MariaDB stops at the
 //   first empty match), NLS_UPPER/NLS_LOWER/NLS_INITCAP (Turkish i), the MD5 of

@@ -67,14 +67,21 @@ namespace Oracle.DataAccess
             m = Islevler(m, maske);
             // SYSDATE plus or minus a number of days.
             m = Regex.Replace(m, @"\bSYSDATE\s*([-+])\s*(\d+)(?![\w.$#])", "(SYSDATE $1 INTERVAL $2 DAY)", Ro);
+            // A number written against a following AND/OR ("5AND"), which Oracle splits and MariaDB does not.
+            m = Regex.Replace(m, @"(?<![\w$#.])(\d+(\.\d+)?)(?=(AND|OR)\b)", "$1 ", Ro);
             m = Regex.Replace(m, @"\bNVARCHAR2\b", "NVARCHAR", Ro);
             // A table's VARCHAR2 of 2000 or more becomes CLOB: MariaDB counts a row's VARCHARs against
-            // 65535 bytes, which a wide table such as EBYSEVRAK passes.
+            // 65535 bytes, which a wide table such as EBYSEVRAK passes. MariaDB takes no BYTE/CHAR
+            // length unit: VARCHAR2(250 BYTE) becomes VARCHAR2(250).
             if (Regex.IsMatch(m, @"^\s*(CREATE|ALTER)\s+TABLE\b", Ro))
-                m = Regex.Replace(m, @"\bVARCHAR2\s*\(\s*(\d{4,})\s*(BYTE|CHAR)?\s*\)", x => int.Parse(x.Groups[1].Value) >= 2000 ? "CLOB" : x.Value, Ro);
+                m = Regex.Replace(m, @"\bVARCHAR2\s*\(\s*(\d+)\s*(BYTE|CHAR)?\s*\)", x => int.Parse(x.Groups[1].Value) >= 2000 ? "CLOB"
+                    : x.Groups[2].Success ? "VARCHAR2(" + x.Groups[1].Value + ")" : x.Value, Ro);
             // SQL is a reserved word in MariaDB, and a column name here.
             m = Regex.Replace(m, @"(?<![\w$#])SQL(?![\w$#]|\s*%)", "\"SQL\"", Ro);
             m = Regex.Replace(m, @"\bCREATE\s+(OR\s+REPLACE\s+)?(NO)?FORCE\s+VIEW\b", "CREATE $1VIEW", Ro);
+            // A global temporary table becomes a plain one, whose rows all sessions see: the code that
+            // makes one (SA_BVKBORCEX) deletes its own rows once it has read them.
+            m = Regex.Replace(m, @"^\s*CREATE\s+GLOBAL\s+TEMPORARY\s+TABLE\s+(" + NitelikliAd + @")\s+ON\s+COMMIT\s+(PRESERVE|DELETE)\s+ROWS\b", "CREATE TABLE $1", Ro);
             m = OzyineliWith(m);
             m = KayitTurleri(m);
             m = AyniAdliInto(m);
@@ -274,7 +281,7 @@ namespace Oracle.DataAccess
         }
 
         // The Oracle functions that MariaDB lacks, or takes with other arguments: TO_DATE, TRUNC
-        // and TO_NUMBER on a date or text, MONTHS_BETWEEN, TO_CHAR of a number, REGEXP_SUBSTR from a position.
+        // and TO_NUMBER on a date or text (with or without a digits-only format), MONTHS_BETWEEN, TO_CHAR of a number, REGEXP_SUBSTR from a position.
         static string Islevler(string m, Maske maske)
         {
             return Cagrilar(m, (ad, args) =>
@@ -293,6 +300,9 @@ namespace Oracle.DataAccess
                     case "MONTHS_BETWEEN":
                         return args.Count == 2 ? $"{Sozluk}.MONTHS_BETWEEN({args[0]}, {args[1]})" : null;
                     case "TO_NUMBER":
+                        // A format of digits only, such as 9999, changes nothing in the value.
+                        if (args.Count == 2 && Regex.IsMatch(maske.Yazi(args[1]) ?? args[1], @"^\s*'?[09]+'?\s*$"))
+                            return $"{Sozluk}.TO_NUMBER({args[0]})";
                         return args.Count == 1 ? $"{Sozluk}.TO_NUMBER({args[0]})" : null;
                     case "TO_CHAR":
                         if (args.Count == 1)

@@ -3,7 +3,7 @@ using BelmeRo.Lib.Vt;
 namespace BireyKurum.WS.CVt
 {
     /// <summary>
-    /// Creates FN_TCNODOGRULAMA, which gives 1 for a well-formed T.C. identity number (eleven
+    /// Creates FN_TCNODOGRUMU, which gives 1 for a well-formed T.C. identity number (eleven
     /// digits, no leading zero, the two check digits right) and 0 otherwise.
     /// </summary>
     public class VtFn_TcnoDogrulama : IVtObje
@@ -11,8 +11,8 @@ namespace BireyKurum.WS.CVt
         public VtObje DorlezaVtObje()
         {
             VtFunction vtFonk = new VtFunction();
-            vtFonk.ObjeAd = "FN_TCNODOGRULAMA";
-            vtFonk.Sql = @"CREATE OR REPLACE FUNCTION FN_TCNODOGRULAMA
+            vtFonk.ObjeAd = "FN_TCNODOGRUMU";
+            vtFonk.Sql = @"CREATE OR REPLACE FUNCTION FN_TCNODOGRUMU
                      ( pTcNo VARCHAR2 )
                      RETURN NUMBER AS
                      xTek NUMBER; xCift NUMBER; xToplam NUMBER;

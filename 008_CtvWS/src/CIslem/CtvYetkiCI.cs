@@ -134,11 +134,11 @@ namespace Ctv.WS.CIslem
                 if (ObjeDonustur.KentLong(pInLibC.KullaniciId) > 0)
                 {
                     KentIdReturn pRet = new KentIdReturn();
-                    // ID is given as 0 together with KentIdIslemTuru.Yeni, so VtBelsoftId
-                    // allocates the new key. The row is keyed by SERVISKULLANICIID.
-                    pRet = VtIslem.VtBelsoftId("CTVYETKI",
+                    // ID is given as 0 together with KentIdIslemTuru.IdArttirKeySabit, so VtDorlezaId
+                    // allocates the new key, or returns the existing one for the user. The row is keyed by SERVISKULLANICIID.
+                    pRet = VtIslem.VtDorlezaId("CTVYETKI",
                         new KentColumn() { ColAd = "ID", ColValue = 0 },
-                        KentIdIslemTuru.Yeni,
+                        KentIdIslemTuru.IdArttirKeySabit,
                         new List<KentColumn>() { 
                             new KentColumn() { ColAd = "SERVISKULLANICIID", ColValue = pInLibC.KullaniciId } 
                         },

@@ -1,6 +1,6 @@
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
-using ModulObje;
+using static Ctv.WS.CVt.ModulObje;
 using System.Collections.Generic;
 
 namespace Ctv.WS.CVt

@@ -164,7 +164,7 @@ namespace Ctv.WS.CtvServis
             string sSql = @"SELECT SK.ADI 
                                         FROM BVKBEYANKAPANISBASLIK BK
                                         LEFT JOIN SERVISKULLANICI SK ON BK.SONKAYITKULLANICIID=SK.ID
-                                        WHERE BK.BVKBEYANID=" + VtIslem.SqlKolonEkle(iType.Beyan.Id);
+                                        WHERE BK.BVKBEYANID=" + SqlVtIslem.SqlKolonEkle(iType.Beyan.Id);
 
             iType.sSatmaIsleminiYapanKullanici = ObjeDonustur.KentString(VtIslem.ExecuteScalar(sSql));
 
@@ -322,10 +322,10 @@ namespace Ctv.WS.CtvServis
             string sSql = @"Select GRUP, DERECE, BSLKADEME, BTSKADEME 
                             FROM SBTGRUPDERECEKADEME ";
 
-            sSql = sSql + " WHERE SBTFAALIYETTURUID = " + VtIslem.SqlKolonEkle(pType.FaaliyetTuruId);
-            sSql = sSql + " AND TIP = " + VtIslem.SqlKolonEkle(pType.GrupDereceTuru);
-            sSql = sSql + " AND BSLKADEME<= " + VtIslem.SqlKolonEkle(pType.GrupDereceKademe);
-            sSql = sSql + " AND BTSKADEME>= " + VtIslem.SqlKolonEkle(pType.GrupDereceKademe);
+            sSql = sSql + " WHERE SBTFAALIYETTURUID = " + SqlVtIslem.SqlKolonEkle(pType.FaaliyetTuruId);
+            sSql = sSql + " AND TIP = " + SqlVtIslem.SqlKolonEkle(pType.GrupDereceTuru);
+            sSql = sSql + " AND BSLKADEME<= " + SqlVtIslem.SqlKolonEkle(pType.GrupDereceKademe);
+            sSql = sSql + " AND BTSKADEME>= " + SqlVtIslem.SqlKolonEkle(pType.GrupDereceKademe);
 
             DataTable pTable = VtIslem.ExecuteReader(sSql);
 
@@ -462,18 +462,18 @@ namespace Ctv.WS.CtvServis
                         kSql = @" SELECT D.BVKTAHAKKUKDETAYID,D.TAHAKKUKTARIHI,VERGIADI,D.VADETARIHI, 
                             BORCTUTAR,BORCKDV, BORCTOPLAM,d.GECIKME " +
                             " FROM V_BVKBORCEX D WHERE D.SBTVERGIKALEMIID=50 " +
-                                "AND D.BVKBEYANID =" + VtIslem.SqlKolonEkle(pType.Beyan.Id) +
-                                " AND D.YILI=" + VtIslem.SqlKolonEkle(pYili) +
-                                " AND D.TAKSITNO=" + VtIslem.SqlKolonEkle(pTaksitNo);
+                                "AND D.BVKBEYANID =" + SqlVtIslem.SqlKolonEkle(pType.Beyan.Id) +
+                                " AND D.YILI=" + SqlVtIslem.SqlKolonEkle(pYili) +
+                                " AND D.TAKSITNO=" + SqlVtIslem.SqlKolonEkle(pTaksitNo);
                         DataTable tTable = VtIslem.ExecuteReader(kSql);
                         nTahsilatVaarmi = 0;
                         if (nFarkTahakkukVarmi == 1)
                         {
                             kSql = "SELECT COUNT(*) FROM V_BVKTAHSILATMAKBUZDETAY D WHERE " +
                                         " D.SBTVERGIKALEMIID =50 " +
-                                        "and BVKBEYANID = " + VtIslem.SqlKolonEkle(pType.Beyan.Id) +
-                                        " AND D.YILI=" + VtIslem.SqlKolonEkle(pYili) +
-                                        " AND D.TAKSITNO=" + VtIslem.SqlKolonEkle(pTaksitNo);
+                                        "and BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(pType.Beyan.Id) +
+                                        " AND D.YILI=" + SqlVtIslem.SqlKolonEkle(pYili) +
+                                        " AND D.TAKSITNO=" + SqlVtIslem.SqlKolonEkle(pTaksitNo);
                             nTahsilatVaarmi = ObjeDonustur.KentInt(VtIslem.ExecuteScalar(kSql));
                         }
                         if (nTahsilatVaarmi == 0)
@@ -491,7 +491,7 @@ namespace Ctv.WS.CtvServis
                                         SUM(IPTALONAYLIVEONAYSIZTOPLAM) AS IPTALONAYLIVEONAYSIZTOPLAM,
                                             SUM(TAHSILATGERCEKVEIPTALTOPLAM) AS TAHSILATGERCEKVEIPTALTOPLAM
                                          From V_BVKTAHAKKUKTAHSILATDETAY
-                                            Where BVKTAHAKKUKDETAYID = " + VtIslem.SqlKolonEkle(pDetay.Id);
+                                            Where BVKTAHAKKUKDETAYID = " + SqlVtIslem.SqlKolonEkle(pDetay.Id);
                                     DataTable pTable2 = VtIslem.ExecuteReader(kSql);
                                     DataRow pRow = pTable2.Rows[0];
                                     decimal nIptalMiktari = ObjeDonustur.KentDecimal(pRow["IPTALTOPLAM"]);
@@ -531,10 +531,10 @@ namespace Ctv.WS.CtvServis
                                                                     LOGISLEMNO = {0},
                                                                     SONKAYITKULLANICIID = {1},
                                                                     SONKAYITTARIHI = {2}
-                                                                    WHERE ID = " + VtIslem.SqlKolonEkle(ObjeDonustur.KentLong(DRow["BVKTAHAKKUKDETAYID"])),
-                                                            VtIslem.SqlKolonEkle(LogIslemNo),
-                                                            VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                                            VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
+                                                                    WHERE ID = " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(DRow["BVKTAHAKKUKDETAYID"])),
+                                                            SqlVtIslem.SqlKolonEkle(LogIslemNo),
+                                                            SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                                            SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                                             VtIslem.ExecuteNonQuery(kSql);
                                         }
                                         catch (Oracle.DataAccess.Client.OracleException)
@@ -543,7 +543,7 @@ namespace Ctv.WS.CtvServis
                                         }
                                         try
                                         {
-                                            kSql = "Delete From BvkTahakkukDetay Where ID = " + VtIslem.SqlKolonEkle(ObjeDonustur.KentLong(DRow["BVKTAHAKKUKDETAYID"]));
+                                            kSql = "Delete From BvkTahakkukDetay Where ID = " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(DRow["BVKTAHAKKUKDETAYID"]));
                                             VtIslem.ExecuteNonQuery(kSql);
                                         }
                                         catch (Oracle.DataAccess.Client.OracleException)
@@ -629,8 +629,8 @@ namespace Ctv.WS.CtvServis
                     pYili = pDetayList.Yili;
                     pTaksitNo = pDetayList.TaksitNo;
                     kSql = " SELECT SUM(nvl(TUTAR,0)-nvl(IPTALTUTAR,0)) TUTAR FROM V_BVKTAHAKKUKTAHSILATDETAY D " +
-                        "WHERE BVKBEYANID =" + VtIslem.SqlKolonEkle(pType.Beyan.Id) + "  AND SBTVERGIKALEMIID =50 " +
-                        "AND YILI=" + VtIslem.SqlKolonEkle(pYili) + " AND TAKSITNO= " + VtIslem.SqlKolonEkle(pTaksitNo);
+                        "WHERE BVKBEYANID =" + SqlVtIslem.SqlKolonEkle(pType.Beyan.Id) + "  AND SBTVERGIKALEMIID =50 " +
+                        "AND YILI=" + SqlVtIslem.SqlKolonEkle(pYili) + " AND TAKSITNO= " + SqlVtIslem.SqlKolonEkle(pTaksitNo);
                     DataTable oTable = VtIslem.ExecuteReader(kSql);
                     decimal nTutar = 0;
                     if (oTable.Rows.Count > 0)
@@ -736,7 +736,7 @@ namespace Ctv.WS.CtvServis
                             SUM(IPTALONAYLIVEONAYSIZTOPLAM) AS IPTALONAYLIVEONAYSIZTOPLAM,
                             SUM(TAHSILATGERCEKVEIPTALTOPLAM) AS TAHSILATGERCEKVEIPTALTOPLAM
                      From V_BVKTAHAKKUKTAHSILATDETAY
-                     Where BVKTAHAKKUKDETAYID = " + VtIslem.SqlKolonEkle(pTahakkukDetay.Id);
+                     Where BVKTAHAKKUKDETAYID = " + SqlVtIslem.SqlKolonEkle(pTahakkukDetay.Id);
             DataTable pTable = VtIslem.ExecuteReader(pSql);
             DataRow pRow = pTable.Rows[0];
             decimal nIptalMiktari = ObjeDonustur.KentDecimal(pRow["IPTALTOPLAM"]);
@@ -777,10 +777,10 @@ namespace Ctv.WS.CtvServis
                                                                     LOGISLEMNO = {0},
                                                                     SONKAYITKULLANICIID = {1},
                                                                     SONKAYITTARIHI = {2}
-                                                                    WHERE ID = " + VtIslem.SqlKolonEkle(pType.TahakkukDetayId),
-                                            VtIslem.SqlKolonEkle(LogIslemNo),
-                                            VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                            VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
+                                                                    WHERE ID = " + SqlVtIslem.SqlKolonEkle(pType.TahakkukDetayId),
+                                            SqlVtIslem.SqlKolonEkle(LogIslemNo),
+                                            SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                            SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                     VtIslem.ExecuteNonQuery(pSql);
                 }
                 catch (Oracle.DataAccess.Client.OracleException)
@@ -789,7 +789,7 @@ namespace Ctv.WS.CtvServis
                 }
                 try
                 {
-                    pSql = "Delete From BvkTahakkukDetay Where ID = " + VtIslem.SqlKolonEkle(pType.TahakkukDetayId);
+                    pSql = "Delete From BvkTahakkukDetay Where ID = " + SqlVtIslem.SqlKolonEkle(pType.TahakkukDetayId);
                     VtIslem.ExecuteNonQuery(pSql);
                 }
                 catch (Oracle.DataAccess.Client.OracleException)
@@ -851,13 +851,13 @@ namespace Ctv.WS.CtvServis
                                                                     LOGISLEMNO = {0},
                                                                     SONKAYITKULLANICIID = {1},
                                                                     SONKAYITTARIHI = {2}
-                                                                    WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(pCtv.BeyanId),
-                                            VtIslem.SqlKolonEkle(LogIslemNo),
-                                            VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                            VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
+                                                                    WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(pCtv.BeyanId),
+                                            SqlVtIslem.SqlKolonEkle(LogIslemNo),
+                                            SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                            SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                     VtIslem.ExecuteNonQuery(kSql);
 
-                    kSql = "Delete From BVKBEYANDETAYCTV Where BVKBEYANID = " + VtIslem.SqlKolonEkle(pCtv.BeyanId);
+                    kSql = "Delete From BVKBEYANDETAYCTV Where BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(pCtv.BeyanId);
                     VtIslem.ExecuteNonQuery(kSql);
                 }
                 catch (Exception ex)
@@ -906,13 +906,13 @@ namespace Ctv.WS.CtvServis
                                                                     LOGISLEMNO = {0},
                                                                     SONKAYITKULLANICIID = {1},
                                                                     SONKAYITTARIHI = {2}
-                                                                    WHERE ID = " + VtIslem.SqlKolonEkle(pTahakkukDetay.Id),
-                                                VtIslem.SqlKolonEkle(LogIslemNo),
-                                                VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                                VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
+                                                                    WHERE ID = " + SqlVtIslem.SqlKolonEkle(pTahakkukDetay.Id),
+                                                SqlVtIslem.SqlKolonEkle(LogIslemNo),
+                                                SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                                SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                             VtIslem.ExecuteNonQuery(kSql);
 
-                            kSql = "Delete From BVKTAHAKKUKDETAY Where ID = " + VtIslem.SqlKolonEkle(pTahakkukDetay.Id);
+                            kSql = "Delete From BVKTAHAKKUKDETAY Where ID = " + SqlVtIslem.SqlKolonEkle(pTahakkukDetay.Id);
                             VtIslem.ExecuteNonQuery(kSql);
                         }
                         catch (Exception ex)
@@ -930,13 +930,13 @@ namespace Ctv.WS.CtvServis
                                                                     LOGISLEMNO = {0},
                                                                     SONKAYITKULLANICIID = {1},
                                                                     SONKAYITTARIHI = {2}
-                                                                    WHERE ID = " + VtIslem.SqlKolonEkle(pTahakkukBaslik.Id),
-                                                VtIslem.SqlKolonEkle(LogIslemNo),
-                                                VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                                VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
+                                                                    WHERE ID = " + SqlVtIslem.SqlKolonEkle(pTahakkukBaslik.Id),
+                                                SqlVtIslem.SqlKolonEkle(LogIslemNo),
+                                                SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                                SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                         VtIslem.ExecuteNonQuery(kSql);
 
-                        kSql = "Delete From BVKTAHAKKUKBASLIK Where ID = " + VtIslem.SqlKolonEkle(pTahakkukBaslik.Id);
+                        kSql = "Delete From BVKTAHAKKUKBASLIK Where ID = " + SqlVtIslem.SqlKolonEkle(pTahakkukBaslik.Id);
                         VtIslem.ExecuteNonQuery(kSql);
                     }
                     catch (Exception ex)
@@ -1145,14 +1145,14 @@ namespace Ctv.WS.CtvServis
                 pBeyanSira = pBeyanSira + 1;
 
                 string kSql = @"UPDATE BVKBEYAN SET 
-                                HEDEFID = " + VtIslem.SqlKolonEkle(pBagimsizBolumId) + @",
+                                HEDEFID = " + SqlVtIslem.SqlKolonEkle(pBagimsizBolumId) + @",
                                 DETAYKOD = 0,
-                                BEYANSIRA = " + VtIslem.SqlKolonEkle(pBeyanSira) + @",
-                                SICILBEYANSIRA = " + VtIslem.SqlKolonEkle(pBeyan.SicilBeyanSira) + @",
-                                BVKSICILID = " + VtIslem.SqlKolonEkle(pBeyan.SicilId) + @",
-                                NUMBAGIMSIZBOLUMID = " + VtIslem.SqlKolonEkle(pBagimsizBolumId) + @",
-                                LOGISLEMNO = " + VtIslem.SqlKolonEkle(LogIslemNo) + @"
-                                WHERE ID = " + VtIslem.SqlKolonEkle(pBeyan.Id);
+                                BEYANSIRA = " + SqlVtIslem.SqlKolonEkle(pBeyanSira) + @",
+                                SICILBEYANSIRA = " + SqlVtIslem.SqlKolonEkle(pBeyan.SicilBeyanSira) + @",
+                                BVKSICILID = " + SqlVtIslem.SqlKolonEkle(pBeyan.SicilId) + @",
+                                NUMBAGIMSIZBOLUMID = " + SqlVtIslem.SqlKolonEkle(pBagimsizBolumId) + @",
+                                LOGISLEMNO = " + SqlVtIslem.SqlKolonEkle(LogIslemNo) + @"
+                                WHERE ID = " + SqlVtIslem.SqlKolonEkle(pBeyan.Id);
                 try
                 {
                     VtIslem.ExecuteNonQuery(kSql);
@@ -1172,10 +1172,10 @@ namespace Ctv.WS.CtvServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE ID = " + VtIslem.SqlKolonEkle(pBagimsizBolum.Id),
-                                                  VtIslem.SqlKolonEkle(LogIslemNo),
-                                                  VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                                  VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(pBagimsizBolum.Id),
+                                                  SqlVtIslem.SqlKolonEkle(LogIslemNo),
+                                                  SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                                  SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                         VtIslem.ExecuteNonQuery(kSql);
 
                     }
@@ -1184,7 +1184,7 @@ namespace Ctv.WS.CtvServis
                     }
                     try
                     {
-                        kSql = "Delete FROM NUMBAGIMSIZBOLUM WHERE ID > 0 AND ID = " + VtIslem.SqlKolonEkle(pBagimsizBolum.Id);
+                        kSql = "Delete FROM NUMBAGIMSIZBOLUM WHERE ID > 0 AND ID = " + SqlVtIslem.SqlKolonEkle(pBagimsizBolum.Id);
                         VtIslem.ExecuteNonQuery(kSql);
                     }
                     catch (Exception)
@@ -1203,10 +1203,10 @@ namespace Ctv.WS.CtvServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE ID = " + VtIslem.SqlKolonEkle(pBagimsizBolum.NumBinaid),
-                                                 VtIslem.SqlKolonEkle(LogIslemNo),
-                                                 VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                                 VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(pBagimsizBolum.NumBinaid),
+                                                 SqlVtIslem.SqlKolonEkle(LogIslemNo),
+                                                 SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                                 SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                         VtIslem.ExecuteNonQuery(kSql);
 
                     }
@@ -1216,7 +1216,7 @@ namespace Ctv.WS.CtvServis
                     }
                     try
                     {
-                        kSql = "Delete FROM NUMBINA WHERE ID > 0 AND ID = " + VtIslem.SqlKolonEkle(pBagimsizBolum.NumBinaid);
+                        kSql = "Delete FROM NUMBINA WHERE ID > 0 AND ID = " + SqlVtIslem.SqlKolonEkle(pBagimsizBolum.NumBinaid);
                         VtIslem.ExecuteNonQuery(kSql);
                     }
                     catch (Exception)
@@ -1230,32 +1230,32 @@ namespace Ctv.WS.CtvServis
 
                 KentIdReturn neID;
                 neID = new KentIdReturn();
-                neID = VtIslem.VtDorlezaId("BVKBEYANTASIMA", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.CREATEID, null, null);
+                neID = VtIslem.VtDorlezaId("BVKBEYANTASIMA", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, null);
                 long pID = neID.PkValue;
 
                 kSql = @"UPDATE BVKBEYANTASIMA SET 
-                        BVKBEYANID = " + VtIslem.SqlKolonEkle(pBeyan.Id) + @",
-                                BEYANTIPI = " + VtIslem.SqlKolonEkle(pBeyan.BeyanTipi) + @",
-                                ISLEMTARIHI = " + VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih) + @",  
-                                SAAT = " + VtIslem.SqlKolonEkle(pSaat) + @",  
-                                DAKIKA = " + VtIslem.SqlKolonEkle(pDakika) + @",  
-                                SICILIDESKI = " + VtIslem.SqlKolonEkle(pSicil.Id) + @",
-                                SICILKODUESKI = " + VtIslem.SqlKolonEkle(pSicil.Kodu) + @",
-                                NUMBAGIMSIZBOLUMIDESKI = " + VtIslem.SqlKolonEkle(ObjeDonustur.KentLong(pBagimsizBolum.Id)) + @",
-                                ADRESNOESKI = " + VtIslem.SqlKolonEkle(ObjeDonustur.KentLong(pBagimsizBolum.AdresNo)) + @",   
-                                BEYANSIRAESKI = " + VtIslem.SqlKolonEkle(pBeyan.BeyanSira) + @",     
-                                SICILIDYENI = " + VtIslem.SqlKolonEkle(pSicil.Id) + @",      
-                                SICILKODUYENI = " + VtIslem.SqlKolonEkle(pSicil.Kodu) + @",       
-                                NUMBAGIMSIZBOLUMIDYENI = " + VtIslem.SqlKolonEkle(pYeniBagimsizBolum.Id) + @",       
-                                ADRESNOYENI = " + VtIslem.SqlKolonEkle(pYeniBagimsizBolum.AdresNo) + @",       
-                                BEYANSIRAYENI = " + VtIslem.SqlKolonEkle(pBeyan.BeyanSira) + @",         
-                                ILKKAYITKULLANICIID = " + VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId) + @",       
-                                ILKKAYITTARIHI = " + VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih) + @",       
-                                SONKAYITKULLANICIID = " + VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId) + @",       
-                                SONKAYITTARIHI = " + VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih) + @",  
-                                LOGISLEMNO = " + VtIslem.SqlKolonEkle(LogIslemNo) + @",
+                        BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(pBeyan.Id) + @",
+                                BEYANTIPI = " + SqlVtIslem.SqlKolonEkle(pBeyan.BeyanTipi) + @",
+                                ISLEMTARIHI = " + SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih) + @",  
+                                SAAT = " + SqlVtIslem.SqlKolonEkle(pSaat) + @",  
+                                DAKIKA = " + SqlVtIslem.SqlKolonEkle(pDakika) + @",  
+                                SICILIDESKI = " + SqlVtIslem.SqlKolonEkle(pSicil.Id) + @",
+                                SICILKODUESKI = " + SqlVtIslem.SqlKolonEkle(pSicil.Kodu) + @",
+                                NUMBAGIMSIZBOLUMIDESKI = " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(pBagimsizBolum.Id)) + @",
+                                ADRESNOESKI = " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(pBagimsizBolum.AdresNo)) + @",   
+                                BEYANSIRAESKI = " + SqlVtIslem.SqlKolonEkle(pBeyan.BeyanSira) + @",     
+                                SICILIDYENI = " + SqlVtIslem.SqlKolonEkle(pSicil.Id) + @",      
+                                SICILKODUYENI = " + SqlVtIslem.SqlKolonEkle(pSicil.Kodu) + @",       
+                                NUMBAGIMSIZBOLUMIDYENI = " + SqlVtIslem.SqlKolonEkle(pYeniBagimsizBolum.Id) + @",       
+                                ADRESNOYENI = " + SqlVtIslem.SqlKolonEkle(pYeniBagimsizBolum.AdresNo) + @",       
+                                BEYANSIRAYENI = " + SqlVtIslem.SqlKolonEkle(pBeyan.BeyanSira) + @",         
+                                ILKKAYITKULLANICIID = " + SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId) + @",       
+                                ILKKAYITTARIHI = " + SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih) + @",       
+                                SONKAYITKULLANICIID = " + SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId) + @",       
+                                SONKAYITTARIHI = " + SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih) + @",  
+                                LOGISLEMNO = " + SqlVtIslem.SqlKolonEkle(LogIslemNo) + @",
                                 LINKID = 0 
-                                WHERE ID = " + VtIslem.SqlKolonEkle(pID);
+                                WHERE ID = " + SqlVtIslem.SqlKolonEkle(pID);
                 try
                 {
                     VtIslem.ExecuteNonQuery(kSql);

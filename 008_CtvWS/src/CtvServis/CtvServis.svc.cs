@@ -1,4 +1,3 @@
-using BelmeRo.WS.Log;
 using Ctv.Lib.CInterface;
 using Ctv.Lib.CLib;
 using Ctv.WS.CRapor;
@@ -8,22 +7,18 @@ using System.ServiceModel.Activation;
 using System.Web;
 using Kent.Common;
 using BelmeRo.WS.CIslem;
-using BelmeRo.Lib.Log;
-using BelmeRo.Lib.Exceptions;
-using BelmeRo.WS.Network;
 using BelmeRo.Lib.Vt;
 using System.ServiceModel.Channels;
 using BelmeRo.WS.Vt;
 using System.Data;
 using SabitTanitimlar.WS.CIslem;
-using BelmeRo.Lib.Dosya;
 using BireyKurum.WS.CIslem;
 using BireyKurum.Lib.CInterface;
 using Numarataj.WS.CIslem;
-using Numarataj.WS.Rapor;
 using Numarataj.Lib.CInterface;
 using SabitTanitimlar.Lib.CLib;
 using SabitTanitimlar.Lib.CInterface;
+using DosyaNoListesiType = Ctv.Lib.CInterface.DosyaNoListesiType;
 
 namespace Ctv.WS.CtvServis
 {

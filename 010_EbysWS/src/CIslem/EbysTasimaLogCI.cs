@@ -95,8 +95,7 @@ namespace Ebys.WS.CIslem
         }
 
         /// <summary>
-        /// Reads one transfer log by id. Rows whose KODU is not positive are treated as missing
-        /// too, leaving KayitVarmi false.
+        /// Reads one transfer log by id; a missing row leaves KayitVarmi false.
         /// </summary>
         public EbysTasimaLogBean OkuId(Int64 id)
         {
@@ -104,7 +103,7 @@ namespace Ebys.WS.CIslem
 
 
             string stringSql = "SELECT * FROM EBYSTASIMALOG ";
-            stringSql += " WHERE ID>0 AND KODU>0 AND ID= " + SqlVtIslem.SqlKolonEkle(id);
+            stringSql += " WHERE ID>0 AND ID= " + SqlVtIslem.SqlKolonEkle(id);
             DataTable dtEbysTasimaLog = null;
 
             dtEbysTasimaLog = VtIslem.ExecuteReader(stringSql);

@@ -34,27 +34,27 @@ namespace Emanet.WS.CVt
                     new DorlezaNesneCL { Id = 117, ParentId = 0, TurId = NesneTur.Modul, Ad = "Emanet", Aciklama = "Emanet Tahakkuk" },
 
                     //Emanet Tahakkuk Modülü - İşlemler
-                    new DorlezaNesneCL { Id = 1171513957643, ParentId = 117, TurId = NesneTur.MenuDirectory, Ad = "Islemler", Aciklama = "Emanet İşlemler" },
+                    new DorlezaNesneCL { Id = 1171513957643, ParentId = 117, TurId = NesneTur.Menu, Ad = "Islemler", Aciklama = "Emanet İşlemler" },
 
-                    new DorlezaNesneCL { Id = 1171513957658, ParentId = 1171513957643, TurId = NesneTur.Form, Ad = "FrmEmanetTahakkuk", Aciklama = "Emanet Tahakkuk İşlemi", TurDetayKod = FormTipi.Tahakkuk },
-                    new DorlezaNesneCL { Id = 1171513957662, ParentId = 1171513957658, TurId = NesneTur.Button, Ad = "btnKayit", Aciklama = "Kayıt butonu" },
+                    new DorlezaNesneCL { Id = 1171513957658, ParentId = 1171513957643, TurId = NesneTur.Form, Ad = "FrmEmanetTahakkuk", Aciklama = "Emanet Tahakkuk İşlemi", TurDetayKod = FormTipi.Islem },
+                    new DorlezaNesneCL { Id = 1171513957662, ParentId = 1171513957658, TurId = NesneTur.KayitButon, Ad = "btnKayit", Aciklama = "Kayıt butonu" },
 
-                    new DorlezaNesneCL { Id = 1171514063737, ParentId = 1171513957643, TurId = NesneTur.Form, Ad = "FrmEmanetMahsup", Aciklama = "Emanet Mahsup İşlemi", TurDetayKod = FormTipi.Tahakkuk },
-                    new DorlezaNesneCL { Id = 1171514063747, ParentId = 1171514063737, TurId = NesneTur.Button, Ad = "btnKayit", Aciklama = "Kayıt butonu" },
+                    new DorlezaNesneCL { Id = 1171514063737, ParentId = 1171513957643, TurId = NesneTur.Form, Ad = "FrmEmanetMahsup", Aciklama = "Emanet Mahsup İşlemi", TurDetayKod = FormTipi.Islem },
+                    new DorlezaNesneCL { Id = 1171514063747, ParentId = 1171514063737, TurId = NesneTur.KayitButon, Ad = "btnKayit", Aciklama = "Kayıt butonu" },
 
                     //Emanet Tahakkuk Modülü - Raporlar
-                    new DorlezaNesneCL { Id = 1171513957623, ParentId = 117, TurId = NesneTur.MenuDirectory, Ad = "Raporlar", Aciklama = "Emanet Raporlar" },
+                    new DorlezaNesneCL { Id = 1171513957623, ParentId = 117, TurId = NesneTur.Menu, Ad = "Raporlar", Aciklama = "Emanet Raporlar" },
                     
-                    new DorlezaNesneCL { Id = 1171514164723, ParentId = 1171513957623, TurId = NesneTur.Form, Ad = "RapTahakkuk", Aciklama = "Emanet Tahakkuk Listesi", TurDetayKod = FormTipi.SeciliListe },
-                    new DorlezaNesneCL { Id = 1171514164623, ParentId = 1171513957623, TurId = NesneTur.Form, Ad = "RapBakiye", Aciklama = "Emanet Tahakkuk Tahsilat Bakiye Listesi", TurDetayKod = FormTipi.SeciliListe },
-                    new DorlezaNesneCL { Id = 1171514164523, ParentId = 1171513957623, TurId = NesneTur.Form, Ad = "RapMahsupDurumu", Aciklama = "Emanet Mahsup Durumu Listesi", TurDetayKod = FormTipi.SeciliListe },
+                    new DorlezaNesneCL { Id = 1171514164723, ParentId = 1171513957623, TurId = NesneTur.Form, Ad = "RapTahakkuk", Aciklama = "Emanet Tahakkuk Listesi", TurDetayKod = FormTipi.Rapor },
+                    new DorlezaNesneCL { Id = 1171514164623, ParentId = 1171513957623, TurId = NesneTur.Form, Ad = "RapBakiye", Aciklama = "Emanet Tahakkuk Tahsilat Bakiye Listesi", TurDetayKod = FormTipi.Rapor },
+                    new DorlezaNesneCL { Id = 1171514164523, ParentId = 1171513957623, TurId = NesneTur.Form, Ad = "RapMahsupDurumu", Aciklama = "Emanet Mahsup Durumu Listesi", TurDetayKod = FormTipi.Rapor },
 
                     //Emanet Tahakkuk Modülü - Servis
-                    new DorlezaNesneCL { Id = 1171513957668, ParentId = 117, TurId = NesneTur.MenuDirectory, Ad = "Servis", Aciklama = "Emanet Servis" },
-                    new DorlezaNesneCL { Id = 1171514164718, ParentId = 1171513957668, TurId = NesneTur.Form, Ad = "FrmGenelParametre", Aciklama = "Emanet Genel Parametre", TurDetayKod = FormTipi.Parametreler },
-                    new DorlezaNesneCL { Id = 1171514164728, ParentId = 1171514164718, TurId = NesneTur.Button, Ad = "btnKayit", Aciklama = "Kayıt butonu" },
+                    new DorlezaNesneCL { Id = 1171513957668, ParentId = 117, TurId = NesneTur.Menu, Ad = "Servis", Aciklama = "Emanet Servis" },
+                    new DorlezaNesneCL { Id = 1171514164718, ParentId = 1171513957668, TurId = NesneTur.Form, Ad = "FrmGenelParametre", Aciklama = "Emanet Genel Parametre", TurDetayKod = FormTipi.Parametre },
+                    new DorlezaNesneCL { Id = 1171514164728, ParentId = 1171514164718, TurId = NesneTur.KayitButon, Ad = "btnKayit", Aciklama = "Kayıt butonu" },
                     
-                    new DorlezaNesneCL { Id = 1171513957675, ParentId = 1171513957668, TurId = NesneTur.Form, Ad = "FrmVtDuzenle", Aciklama = "Emanet Veritabanı Güncelleme", TurDetayKod = FormTipi.VtDuzenle }
+                    new DorlezaNesneCL { Id = 1171513957675, ParentId = 1171513957668, TurId = NesneTur.Form, Ad = "FrmVtDuzenle", Aciklama = "Emanet Veritabanı Güncelleme", TurDetayKod = FormTipi.Servis }
                 };
             }
         }

@@ -226,7 +226,7 @@ namespace Emanet.WS.EmanetServis
                     {
                         ColAd = "ID",
                         ColValue = 0
-                    }, BelmeRo.WS.Vt.KentIdIslemTuru.InsertKolon,
+                    }, BelmeRo.WS.Vt.KentIdIslemTuru.IdArttirKeyYok,
                     null,
                     new List<BelmeRo.WS.Vt.KentColumn>
                      {

@@ -2,12 +2,10 @@ using System.Collections.Generic;
 using System.Data;
 using BelmeRo.Lib;
 using BelmeRo.Lib.CIstek;
-using BelmeRo.WS.Common;
 using BelmeRo.WS.CIslem;
 using BelmeRo.WS.Vt;
 using Emlak.Lib.CLib;
 using Kent.Common;
-using Kent.IO;
 using Oracle.DataAccess.Client;
 
 namespace Emlak.WS.CIslem
@@ -271,7 +269,7 @@ namespace Emlak.WS.CIslem
                     // declaration type and the first/last audit columns. All other values reach
                     // the row through the GetUpdate statement that follows, so an insert without
                     // that update leaves a mostly empty record.
-                    outReturn = BelmeRo.WS.Vt.VtIslem.VtDorlezaIdSEQ("BVKBEYANHESAPEMLAK", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.SEQNEXT
+                    outReturn = BelmeRo.WS.Vt.VtIslem.VtDorlezaIdSEQ("BVKBEYANHESAPEMLAK", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok
                         , new List<KentColumn>()
                         {
                             new KentColumn() { ColAd = "BVKBEYANID", ColValue = Eleman.BeyanId },
@@ -400,7 +398,7 @@ namespace Emlak.WS.CIslem
                 if (kayitVarmi == false)
                 {
                     KentIdReturn outReturn = new KentIdReturn();
-                    outReturn = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("BVKBEYANHESAPEMLAK", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.SEQNEXT
+                    outReturn = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("BVKBEYANHESAPEMLAK", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok
                         , new List<KentColumn>()
                         {
                             new KentColumn() { ColAd = "BVKBEYANID", ColValue = Eleman.BeyanId },

@@ -2,7 +2,6 @@ using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
 using Emlak.Lib.CInterface;
 using Emlak.Lib.CLib;
-using Emlak.WS.CCommon;
 using Kent.Common;
 using System;
 using System.Data;
@@ -171,7 +170,7 @@ namespace Emlak.WS.CIslem
                         ColAd = "ID",
                         ColValue = 0
                     },
-                      KentIdIslemTuru.Sequence,
+                      KentIdIslemTuru.IdArttirKeyYok,
                           new System.Collections.Generic.List<KentColumn>()
                     {
                         new KentColumn()

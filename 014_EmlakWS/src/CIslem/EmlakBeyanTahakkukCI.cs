@@ -81,7 +81,7 @@ namespace Emlak.WS.CIslem
 
             string sSql = "";
 
-            sSql = "SELECT FN_EMLAKBEYANBOSALAN(" + Numbinaid.ToString() + "," + VtIslem.SqlKolonEkle(BagimsizBolumId) + ") BOSARSAALANI FROM DUAL  ";
+            sSql = "SELECT FN_EMLAKBEYANBOSALAN(" + Numbinaid.ToString() + "," + SqlVtIslem.SqlKolonEkle(BagimsizBolumId) + ") BOSARSAALANI FROM DUAL  ";
             numAlan = ObjeDonustur.KentDecimal(VtIslem.ExecuteScalar(sSql));
             return numAlan;
         }
@@ -649,10 +649,10 @@ namespace Emlak.WS.CIslem
                         ssqlistisna = "SELECT SUM(MUAFARAZI)FROM BVKBEYANHESAPEMLAK E\r\n" +
                           "                                   INNER JOIN BVKBEYAN B ON E.BVKBEYANID=B.ID \r\n" +
                           "                                    WHERE e.BVKBEYANID > 0 \r\n" +
-                          "                                    AND b.BVKSICILID = " + VtIslem.SqlKolonEkle(csSicil.Id) + "\r\n" +
-                          "                                    AND e.BEYANTURU = " + VtIslem.SqlKolonEkle(nBeyanTuruId) + "\r\n" +
-                          "                                    AND e.YILI = " + VtIslem.SqlKolonEkle(iYili) + "\r\n" +
-                          "                                    AND e.BVKBEYANID <> " + VtIslem.SqlKolonEkle(csBeyan.Id) + "\r\n" +
+                          "                                    AND b.BVKSICILID = " + SqlVtIslem.SqlKolonEkle(csSicil.Id) + "\r\n" +
+                          "                                    AND e.BEYANTURU = " + SqlVtIslem.SqlKolonEkle(nBeyanTuruId) + "\r\n" +
+                          "                                    AND e.YILI = " + SqlVtIslem.SqlKolonEkle(iYili) + "\r\n" +
+                          "                                    AND e.BVKBEYANID <> " + SqlVtIslem.SqlKolonEkle(csBeyan.Id) + "\r\n" +
                           "                                    AND  FN_BVKBEYANKAPANMISMI (B.ID) = 0 ";
 
                         numayniiyasltm = ObjeDonustur.KentDecimal(VtIslem.ExecuteScalar(ssqlistisna));
@@ -819,7 +819,7 @@ namespace Emlak.WS.CIslem
             DataTable dt = new DataTable();
 
             string sSql = " SELECT * FROM V_EMLAKBEYANHESAP \r\n" +
-                "                           WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(paramBeyanId);
+                "                           WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(paramBeyanId);
 
             sSql = sSql + " ORDER BY YILI DESC";
 
@@ -839,7 +839,7 @@ namespace Emlak.WS.CIslem
                 "                             LEFT JOIN BVKTAHAKKUKTECILBASLIK B ON D.BVKTAHAKKUKTECILBASLIKID=B.ID\r\n" +
                 "                             GROUP BY B.BASVURUIPTAL, D.BVKTAHAKKUKDETAYID ) T ON V.BVKTAHAKKUKDETAYID=T.BVKTAHAKKUKDETAYID  ";
 
-            sSql = sSql + " WHERE  V.BVKBEYANID = " + VtIslem.SqlKolonEkle(paramBeyanId);
+            sSql = sSql + " WHERE  V.BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(paramBeyanId);
 
             // The tax id list is appended only when it holds nothing but digits, commas, spaces
             // and parentheses, such as "(1,2,3)" from EmlakSabitVergiKalemIdleri.
@@ -1010,10 +1010,10 @@ namespace Emlak.WS.CIslem
                 "                     FROM V_BVKTAHAKKUKTAHSILATDETAY VT, V_NUMADRES VA\r\n" +
                 "                     WHERE VT.HEDEFID = VA.NUMBAGIMSIZBOLUMID\r\n" +
                 "                           AND VT.BEYANSEKLI = 1 \r\n" +
-                "                           AND VT.BEYANTIPI = " + VtIslem.SqlKolonEkle(iBeyanTipi) + " \r\n" +
-                "                           AND VT.SBTVERGIKALEMIID = " + VtIslem.SqlKolonEkle(nKalemId) + "\r\n" +
-                "                           AND VT.YILI = " + VtIslem.SqlKolonEkle(iIlkTahakkukYil) + "\r\n" +
-                "                           AND VA.ADRESNO  = " + VtIslem.SqlKolonEkle(nAdresNo);
+                "                           AND VT.BEYANTIPI = " + SqlVtIslem.SqlKolonEkle(iBeyanTipi) + " \r\n" +
+                "                           AND VT.SBTVERGIKALEMIID = " + SqlVtIslem.SqlKolonEkle(nKalemId) + "\r\n" +
+                "                           AND VT.YILI = " + SqlVtIslem.SqlKolonEkle(iIlkTahakkukYil) + "\r\n" +
+                "                           AND VA.ADRESNO  = " + SqlVtIslem.SqlKolonEkle(nAdresNo);
 
             DataTable dtTahakkuk1 = null;
             dtTahakkuk1 = BelmeRo.WS.Vt.VtIslem.ExecuteReader(sSql);
@@ -1545,12 +1545,12 @@ namespace Emlak.WS.CIslem
             {
                 // Mode 1 takes late interest from the view. Mode 2 computes it now with
                 // FN_GECIKME. Any other mode returns an empty table.
-                sSql = " SELECT 1 TIPI, SUM(BORCTOPLAM) +SUM(GECIKME) AS TOPLAM FROM V_BVKBORCEX WHERE  BVKSICILID = " + VtIslem.SqlKolonEkle(pSicilId);
+                sSql = " SELECT 1 TIPI, SUM(BORCTOPLAM) +SUM(GECIKME) AS TOPLAM FROM V_BVKBORCEX WHERE  BVKSICILID = " + SqlVtIslem.SqlKolonEkle(pSicilId);
 
                 dt = VtIslem.ExecuteReader(sSql);
 
                 if (pBvkBeyanId > 0)
-                    sSql = "SELECT 2 TIPI,SUM(BORCTOPLAM) +SUM(GECIKME) AS TOPLAM FROM V_BVKBORCEX WHERE  BVKSICILID = " + VtIslem.SqlKolonEkle(pSicilId) + " AND BVKBEYANID =" + VtIslem.SqlKolonEkle(pBvkBeyanId);
+                    sSql = "SELECT 2 TIPI,SUM(BORCTOPLAM) +SUM(GECIKME) AS TOPLAM FROM V_BVKBORCEX WHERE  BVKSICILID = " + SqlVtIslem.SqlKolonEkle(pSicilId) + " AND BVKBEYANID =" + SqlVtIslem.SqlKolonEkle(pBvkBeyanId);
                 else
                     sSql = "SELECT 2 TIPI,0 FROM DUAL   ";
 
@@ -1560,12 +1560,12 @@ namespace Emlak.WS.CIslem
                 // 8, 4 types 1 to 3 or 1 to 6.
                 if (dtFind.Rows.Count > 0) dt.Rows.Add(ObjeDonustur.KentDbInt(dtFind.Rows[0][0]), ObjeDonustur.KentDbDecimal(dtFind.Rows[0][1]));
 
-                sSql = "SELECT 3 TIPI,SUM(BORCTOPLAM) +SUM(GECIKME) AS TOPLAM FROM V_BVKBORCEX WHERE BEYANTIPI=8 AND BVKSICILID = " + VtIslem.SqlKolonEkle(pSicilId);
+                sSql = "SELECT 3 TIPI,SUM(BORCTOPLAM) +SUM(GECIKME) AS TOPLAM FROM V_BVKBORCEX WHERE BEYANTIPI=8 AND BVKSICILID = " + SqlVtIslem.SqlKolonEkle(pSicilId);
                 dtFind = VtIslem.ExecuteReader(sSql);
                 if (dtFind.Rows.Count > 0) dt.Rows.Add(ObjeDonustur.KentDbInt(dtFind.Rows[0][0]), ObjeDonustur.KentDbDecimal(dtFind.Rows[0][1]));
 
 
-                sSql = "SELECT 4 TIPI,SUM(BORCTOPLAM) +SUM(GECIKME) AS TOPLAM FROM V_BVKBORCEX WHERE BEYANTIPI IN(1,2,3) AND BVKSICILID = " + VtIslem.SqlKolonEkle(pSicilId);
+                sSql = "SELECT 4 TIPI,SUM(BORCTOPLAM) +SUM(GECIKME) AS TOPLAM FROM V_BVKBORCEX WHERE BEYANTIPI IN(1,2,3) AND BVKSICILID = " + SqlVtIslem.SqlKolonEkle(pSicilId);
                 dtFind = VtIslem.ExecuteReader(sSql);
                 if (dtFind.Rows.Count > 0) dt.Rows.Add(ObjeDonustur.KentDbInt(dtFind.Rows[0][0]), ObjeDonustur.KentDbDecimal(dtFind.Rows[0][1]));
             }
@@ -1573,7 +1573,7 @@ namespace Emlak.WS.CIslem
             if (_Seklim == 2)
             {
                 sSql = " SELECT 1 TIPI, SUM(BORCTOPLAM) +SUM(GECIKME) AS TOPLAM FROM V_BVKBORCEX \r\n" +
-                    "                               WHERE  BVKSICILID = " + VtIslem.SqlKolonEkle(pSicilId);
+                    "                               WHERE  BVKSICILID = " + SqlVtIslem.SqlKolonEkle(pSicilId);
 
                 dt = VtIslem.ExecuteReader(sSql);
 
@@ -1594,7 +1594,7 @@ namespace Emlak.WS.CIslem
                 if (dtFind.Rows.Count > 0) dt.Rows.Add(ObjeDonustur.KentDbInt(dtFind.Rows[0][0]), ObjeDonustur.KentDbDecimal(dtFind.Rows[0][1]));
 
 
-                sSql = "SELECT 3 TIPI,SUM(BORCTOPLAM) +SUM(GECIKME) AS TOPLAM FROM V_BVKBORCEX WHERE BEYANTIPI=8 AND BVKSICILID = " + VtIslem.SqlKolonEkle(pSicilId);
+                sSql = "SELECT 3 TIPI,SUM(BORCTOPLAM) +SUM(GECIKME) AS TOPLAM FROM V_BVKBORCEX WHERE BEYANTIPI=8 AND BVKSICILID = " + SqlVtIslem.SqlKolonEkle(pSicilId);
                 dtFind = VtIslem.ExecuteReader(sSql);
                 if (dtFind.Rows.Count > 0) dt.Rows.Add(ObjeDonustur.KentDbInt(dtFind.Rows[0][0]), ObjeDonustur.KentDbDecimal(dtFind.Rows[0][1]));
 
@@ -1619,24 +1619,24 @@ namespace Emlak.WS.CIslem
         public DataTable EmlakSicilAktifSayisi(long pBolgeId, long pSicilId)
         {
             string sSql = "  SELECT 'MERKEZ 'TUR,\r\n" +
-            "                         FN_EMLAKBEYANSAYI(" + VtIslem.SqlKolonEkle(pBolgeId) + "," + VtIslem.SqlKolonEkle(pSicilId) + ",0,1,0) BINA,                     \r\n" +
-            "                         FN_EMLAKBEYANSAYI(" + VtIslem.SqlKolonEkle(pBolgeId) + "," + VtIslem.SqlKolonEkle(pSicilId) + ",0,2,0)  ARSA,\r\n" +
-            "                         FN_EMLAKBEYANSAYI(" + VtIslem.SqlKolonEkle(pBolgeId) + "," + VtIslem.SqlKolonEkle(pSicilId) + ",0,3,0) ARAZI\r\n" +
+            "                         FN_EMLAKBEYANSAYI(" + SqlVtIslem.SqlKolonEkle(pBolgeId) + "," + SqlVtIslem.SqlKolonEkle(pSicilId) + ",0,1,0) BINA,                     \r\n" +
+            "                         FN_EMLAKBEYANSAYI(" + SqlVtIslem.SqlKolonEkle(pBolgeId) + "," + SqlVtIslem.SqlKolonEkle(pSicilId) + ",0,2,0)  ARSA,\r\n" +
+            "                         FN_EMLAKBEYANSAYI(" + SqlVtIslem.SqlKolonEkle(pBolgeId) + "," + SqlVtIslem.SqlKolonEkle(pSicilId) + ",0,3,0) ARAZI\r\n" +
             "                         FROM DUAL\r\n" +
             "                         UNION ALL\r\n" +
             "                         SELECT 'KÖY 'TUR,\r\n" +
-            "                         FN_EMLAKBEYANSAYI(" + VtIslem.SqlKolonEkle(pBolgeId) + "," + VtIslem.SqlKolonEkle(pSicilId) + ",1,1,0) BINA,                     \r\n" +
-            "                         FN_EMLAKBEYANSAYI(" + VtIslem.SqlKolonEkle(pBolgeId) + "," + VtIslem.SqlKolonEkle(pSicilId) + ",1,2,0)  ARSA,\r\n" +
-            "                         FN_EMLAKBEYANSAYI(" + VtIslem.SqlKolonEkle(pBolgeId) + "," + VtIslem.SqlKolonEkle(pSicilId) + ",1,3,0) ARAZI\r\n" +
+            "                         FN_EMLAKBEYANSAYI(" + SqlVtIslem.SqlKolonEkle(pBolgeId) + "," + SqlVtIslem.SqlKolonEkle(pSicilId) + ",1,1,0) BINA,                     \r\n" +
+            "                         FN_EMLAKBEYANSAYI(" + SqlVtIslem.SqlKolonEkle(pBolgeId) + "," + SqlVtIslem.SqlKolonEkle(pSicilId) + ",1,2,0)  ARSA,\r\n" +
+            "                         FN_EMLAKBEYANSAYI(" + SqlVtIslem.SqlKolonEkle(pBolgeId) + "," + SqlVtIslem.SqlKolonEkle(pSicilId) + ",1,3,0) ARAZI\r\n" +
             "                         FROM DUAL\r\n" +
             "                         UNION ALL\r\n" +
             "                         SELECT 'PASİF 'TUR,\r\n" +
-            "                         FN_EMLAKBEYANSAYI(" + VtIslem.SqlKolonEkle(pBolgeId) + "," + VtIslem.SqlKolonEkle(pSicilId) + ",0,1,1)+ \r\n" +
-            "                         FN_EMLAKBEYANSAYI(" + VtIslem.SqlKolonEkle(pBolgeId) + "," + VtIslem.SqlKolonEkle(pSicilId) + ",1,1,1) BINA,                     \r\n" +
-            "                         FN_EMLAKBEYANSAYI(" + VtIslem.SqlKolonEkle(pBolgeId) + "," + VtIslem.SqlKolonEkle(pSicilId) + ",0,2,1) +\r\n" +
-            "                         FN_EMLAKBEYANSAYI(" + VtIslem.SqlKolonEkle(pBolgeId) + "," + VtIslem.SqlKolonEkle(pSicilId) + ",1,2,1) ARSA ,\r\n" +
-            "                         FN_EMLAKBEYANSAYI(" + VtIslem.SqlKolonEkle(pBolgeId) + "," + VtIslem.SqlKolonEkle(pSicilId) + ",0,3,1) +\r\n" +
-            "                         FN_EMLAKBEYANSAYI(" + VtIslem.SqlKolonEkle(pBolgeId) + "," + VtIslem.SqlKolonEkle(pSicilId) + ",1,3,1) ARAZI\r\n" +
+            "                         FN_EMLAKBEYANSAYI(" + SqlVtIslem.SqlKolonEkle(pBolgeId) + "," + SqlVtIslem.SqlKolonEkle(pSicilId) + ",0,1,1)+ \r\n" +
+            "                         FN_EMLAKBEYANSAYI(" + SqlVtIslem.SqlKolonEkle(pBolgeId) + "," + SqlVtIslem.SqlKolonEkle(pSicilId) + ",1,1,1) BINA,                     \r\n" +
+            "                         FN_EMLAKBEYANSAYI(" + SqlVtIslem.SqlKolonEkle(pBolgeId) + "," + SqlVtIslem.SqlKolonEkle(pSicilId) + ",0,2,1) +\r\n" +
+            "                         FN_EMLAKBEYANSAYI(" + SqlVtIslem.SqlKolonEkle(pBolgeId) + "," + SqlVtIslem.SqlKolonEkle(pSicilId) + ",1,2,1) ARSA ,\r\n" +
+            "                         FN_EMLAKBEYANSAYI(" + SqlVtIslem.SqlKolonEkle(pBolgeId) + "," + SqlVtIslem.SqlKolonEkle(pSicilId) + ",0,3,1) +\r\n" +
+            "                         FN_EMLAKBEYANSAYI(" + SqlVtIslem.SqlKolonEkle(pBolgeId) + "," + SqlVtIslem.SqlKolonEkle(pSicilId) + ",1,3,1) ARAZI\r\n" +
             "                         FROM DUAL ";
 
             DataTable dt = VtIslem.ExecuteReader(sSql);
@@ -1674,7 +1674,7 @@ namespace Emlak.WS.CIslem
                 "                    FROM BVKBEYAN B \r\n" +
                 "                     LEFT JOIN   V_EMLAKBEYANHESAP BH ON B.ID=BH.BVKBEYANID AND BH.YILI=FN_EMLAKBEYANSONYILI(B.ID)\r\n" +
                 "                     INNER  JOIN V_NUMBAGIMSIZ BB ON B.NUMBAGIMSIZBOLUMID =BB.BAGIMSIZBOLUMID  INNER  JOIN SBTBOLGE SB ON B.SBTBOLGEID=SB.ID WHERE BH.BVKBEYANID > 0  \r\n" +
-                "                   AND B.BVKSICILID = " + VtIslem.SqlKolonEkle(pSicilId) + " AND BH.BVKBEYANID != " + VtIslem.SqlKolonEkle(pBeyanId) + " ORDER BY B.BEYANTIPI,BH.SICILBEYANSIRA";
+                "                   AND B.BVKSICILID = " + SqlVtIslem.SqlKolonEkle(pSicilId) + " AND BH.BVKBEYANID != " + SqlVtIslem.SqlKolonEkle(pBeyanId) + " ORDER BY B.BEYANTIPI,BH.SICILBEYANSIRA";
 
 
             dt = VtIslem.ExecuteReader(sSql);
@@ -1696,7 +1696,7 @@ namespace Emlak.WS.CIslem
                 "                     BB.BINABLOKADI,BB.BINADISKAPINO,BB.BAGIMSIZICKAPINO,BH.*  FROM BVKBEYAN B \r\n" +
                 "                     LEFT JOIN   V_EMLAKBEYANHESAP BH ON B.ID=BH.BVKBEYANID AND BH.YILI=FN_EMLAKBEYANSONYILI(B.ID)\r\n" +
                 "                     INNER  JOIN V_NUMBAGIMSIZ BB ON B.NUMBAGIMSIZBOLUMID =BB.BAGIMSIZBOLUMID  INNER  JOIN SBTBOLGE SB ON B.SBTBOLGEID=SB.ID WHERE BH.BVKBEYANID > 0  \r\n" +
-                "                   AND BB.BAGIMSIZBOLUMID = " + VtIslem.SqlKolonEkle(pBagimsizbolumid) + " AND BH.BVKBEYANID != " + VtIslem.SqlKolonEkle(pBeyanId) + " ORDER BY B.BEYANTIPI";
+                "                   AND BB.BAGIMSIZBOLUMID = " + SqlVtIslem.SqlKolonEkle(pBagimsizbolumid) + " AND BH.BVKBEYANID != " + SqlVtIslem.SqlKolonEkle(pBeyanId) + " ORDER BY B.BEYANTIPI";
 
             dt = VtIslem.ExecuteReader(sSql);
             dt.TableName = "EMLAKDIGERADRESNOBEYANLAR";
@@ -1750,7 +1750,7 @@ namespace Emlak.WS.CIslem
 
             if (gelenDegiskenler.raporDegisken.sicilid > 0)
             {
-                SSql = SSql + " AND B.BVKSICILID = " + VtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.sicilid);
+                SSql = SSql + " AND B.BVKSICILID = " + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.sicilid);
             }
 
             // Block and parcel ranges apply only when no taxpayer is selected. Zero is a valid
@@ -1778,15 +1778,15 @@ namespace Emlak.WS.CIslem
             }
             if (gelenDegiskenler.raporDegisken.MahalleId > 0)
             {
-                SSql = SSql + " AND BB.MAHALLEID = " + VtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.MahalleId);
+                SSql = SSql + " AND BB.MAHALLEID = " + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.MahalleId);
             }
             if (gelenDegiskenler.raporDegisken.CsbmId > 0)
             {
-                SSql = SSql + " AND BB.CSBMID = " + VtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.CsbmId);
+                SSql = SSql + " AND BB.CSBMID = " + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.CsbmId);
             }
             if (gelenDegiskenler.raporDegisken.Beyantipi > 0)
             {
-                SSql = SSql + " AND B.BEYANTIPI = " + VtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.Beyantipi);
+                SSql = SSql + " AND B.BEYANTIPI = " + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.Beyantipi);
             }
             if (gelenDegiskenler.raporDegisken.Aktifliktipi > -1)
             {
@@ -1842,13 +1842,13 @@ namespace Emlak.WS.CIslem
 
             // Here block 0 means no limit, unlike in the parcel list.
             if (gelenDegiskenler.raporDegisken.Ada1 > 0)
-                sSql = sSql + " AND B.TAPUMUDADA>=" + VtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.Ada1);
+                sSql = sSql + " AND B.TAPUMUDADA>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.Ada1);
             if (gelenDegiskenler.raporDegisken.Ada2 > 0)
-                sSql = sSql + " AND B.TAPUMUDADA<=" + VtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.Ada2);
+                sSql = sSql + " AND B.TAPUMUDADA<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.Ada2);
             if (gelenDegiskenler.raporDegisken.Parsel1.Length > 0)
-                sSql = sSql + " AND B.TAPUMUDPARSEL>=" + VtIslem.SqlKolonEkle((gelenDegiskenler.raporDegisken.Parsel1).ToString());
+                sSql = sSql + " AND B.TAPUMUDPARSEL>=" + SqlVtIslem.SqlKolonEkle((gelenDegiskenler.raporDegisken.Parsel1).ToString());
             if (gelenDegiskenler.raporDegisken.Parsel2.Length > 0)
-                sSql = sSql + " AND B.TAPUMUDPARSEL<=" + VtIslem.SqlKolonEkle((gelenDegiskenler.raporDegisken.Parsel2).ToString());
+                sSql = sSql + " AND B.TAPUMUDPARSEL<=" + SqlVtIslem.SqlKolonEkle((gelenDegiskenler.raporDegisken.Parsel2).ToString());
             if (gelenDegiskenler.raporDegisken.Pafta != "")
             {
                 sSql = sSql + " AND B.TAPUMUDPAFTA LIKE '%' || :pTAPUMUDPAFTA || '%'";
@@ -1866,19 +1866,19 @@ namespace Emlak.WS.CIslem
             }
             if (gelenDegiskenler.raporDegisken.sicilid > 0)
             {
-                sSql = sSql + " AND B.BVKSICILID = " + VtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.sicilid);
+                sSql = sSql + " AND B.BVKSICILID = " + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.sicilid);
             }
             if (gelenDegiskenler.raporDegisken.Beyantipi > 0)
             {
-                sSql = sSql + " AND B.BEYANTIPI = " + VtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.Beyantipi);
+                sSql = sSql + " AND B.BEYANTIPI = " + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.Beyantipi);
             }
             if (gelenDegiskenler.raporDegisken.MahalleId > 0)
             {
-                sSql = sSql + " AND BB.MAHALLEID = " + VtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.MahalleId);
+                sSql = sSql + " AND BB.MAHALLEID = " + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.MahalleId);
             }
             if (gelenDegiskenler.raporDegisken.CsbmId > 0)
             {
-                sSql = sSql + " AND BB.CSBMID = " + VtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.CsbmId);
+                sSql = sSql + " AND BB.CSBMID = " + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.CsbmId);
             }
             if (gelenDegiskenler.raporDegisken.Aktifliktipi > -1)
             {
@@ -1912,13 +1912,13 @@ namespace Emlak.WS.CIslem
                 "                          LEFT JOIN BVKBEYANKAPANISBASLIK K ON B.BVKBEYANID=K.BVKBEYANID where B.BVKBEYANID>0 ";
 
             if (gelenDegiskenler.raporDegisken.Ada1 > 0)
-                sSql = sSql + " AND B.TAPUMUDADA>=" + VtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.Ada1);
+                sSql = sSql + " AND B.TAPUMUDADA>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.Ada1);
             if (gelenDegiskenler.raporDegisken.Ada2 > 0)
-                sSql = sSql + " AND B.TAPUMUDADA<=" + VtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.Ada2);
+                sSql = sSql + " AND B.TAPUMUDADA<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.Ada2);
             if (gelenDegiskenler.raporDegisken.Parsel1.Length > 0)
-                sSql = sSql + " AND B.TAPUMUDPARSEL>=" + VtIslem.SqlKolonEkle((gelenDegiskenler.raporDegisken.Parsel1).ToString());
+                sSql = sSql + " AND B.TAPUMUDPARSEL>=" + SqlVtIslem.SqlKolonEkle((gelenDegiskenler.raporDegisken.Parsel1).ToString());
             if (gelenDegiskenler.raporDegisken.Parsel2.Length > 0)
-                sSql = sSql + " AND B.TAPUMUDPARSEL<=" + VtIslem.SqlKolonEkle((gelenDegiskenler.raporDegisken.Parsel2).ToString());
+                sSql = sSql + " AND B.TAPUMUDPARSEL<=" + SqlVtIslem.SqlKolonEkle((gelenDegiskenler.raporDegisken.Parsel2).ToString());
             if (gelenDegiskenler.raporDegisken.Pafta != "")
             {
                 sSql = sSql + " AND B.TAPUMUDPAFTA LIKE '%' || :pTAPUMUDPAFTA || '%'";
@@ -1936,19 +1936,19 @@ namespace Emlak.WS.CIslem
             }
             if (gelenDegiskenler.raporDegisken.sicilid > 0)
             {
-                sSql = sSql + " AND B.BVKSICILID = " + VtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.sicilid);
+                sSql = sSql + " AND B.BVKSICILID = " + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.sicilid);
             }
             if (gelenDegiskenler.raporDegisken.Beyantipi > 0)
             {
-                sSql = sSql + " AND B.BEYANTIPI = " + VtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.Beyantipi);
+                sSql = sSql + " AND B.BEYANTIPI = " + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.Beyantipi);
             }
             if (gelenDegiskenler.raporDegisken.MahalleId > 0)
             {
-                sSql = sSql + " AND BB.MAHALLEID = " + VtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.MahalleId);
+                sSql = sSql + " AND BB.MAHALLEID = " + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.MahalleId);
             }
             if (gelenDegiskenler.raporDegisken.CsbmId > 0)
             {
-                sSql = sSql + " AND BB.CSBMID = " + VtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.CsbmId);
+                sSql = sSql + " AND BB.CSBMID = " + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.CsbmId);
             }
             if (gelenDegiskenler.raporDegisken.Aktifliktipi > -1)
             {

@@ -93,7 +93,7 @@ namespace Emlak.WS.CIslem
                         ColAd = "ID",
                         ColValue = 1
                     },
-                    KentIdIslemTuru.KayitVeSelect,
+                    KentIdIslemTuru.IdSabitKeyYok,
                     null, new System.Collections.Generic.List<KentColumn>() {
                            new KentColumn () { ColAd="ILKKAYITKULLANICIID",ColValue=paramIstek.KullaniciId},
                            new KentColumn () { ColAd="ILKKAYITTARIHI",ColValue=paramIstek.SistemTarih},

@@ -131,7 +131,7 @@ namespace Emlak.WS.CIslem
                 // The insert writes only the listed columns. Fields such as Aciklama and LinkId
                 // reach the row through the update that follows.
                 retId = VtIslem.VtDorlezaId("BVKEMLAKMUAFIYET", new KentColumn() { ColAd = "ID", ColValue = 0 },
-                    KentIdIslemTuru.Yeni, new List<KentColumn>()
+                    KentIdIslemTuru.IdArttirKeyArttir, new List<KentColumn>()
                         { new KentColumn(){ColAd="YILI",ColValue=cevap.Yili},
                           new KentColumn(){ColAd="ISLEMNO",ColValue=cevap.IslemNo}},
                     new List<KentColumn>()
@@ -216,7 +216,7 @@ namespace Emlak.WS.CIslem
                     // The insert carries only keys and audit columns. The amounts and dates go
                     // through the update built below.
                     retId = VtIslem.VtDorlezaId("BVKEMLAKMUAFIYETDETAY", new KentColumn() { ColAd = "ID", ColValue = 0 },
-                        KentIdIslemTuru.Eski,null,
+                        KentIdIslemTuru.IdArttirKeyYok,null,
                         new List<KentColumn>()
                         {
                             new KentColumn() { ColAd = "BVKEMLAKMUAFIYETID", ColValue = pEmlakMuafiyetId },

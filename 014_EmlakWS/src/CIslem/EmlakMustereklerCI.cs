@@ -6,6 +6,7 @@ using System.Transactions;
 using Emlak.Lib.CInterface;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
+using Kent.Common;
 
 
 namespace Emlak.WS.CIslem
@@ -205,10 +206,9 @@ namespace Emlak.WS.CIslem
                     _sinif = OkuKey(item.BeyanId);
                     KentIdReturn _dr = new KentIdReturn();
                     // VtDorlezaId is given ID = 0 with the declaration and identity number as key
-                    // columns, and the names and audit fields as values. Per its mode name, the id
-                    // it returns is the highest existing ID plus one, or a set starting number for
-                    // an empty table.
-                    _dr = VtIslem.VtDorlezaId("EMLAKMUSTEREKLER", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.VAR_OLANIN_MAX_DEGERINI_BUL_YOKSA_BELIRLENEN_NUMARATAJI_DONDUR_VARSA_ARTIRIP_DONDUR,
+                    // columns, and the names and audit fields as values. The id it returns is
+                    // the highest existing ID plus one (1 for an empty table).
+                    _dr = VtIslem.VtDorlezaId("EMLAKMUSTEREKLER", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                         new List<KentColumn>() { 
                 new KentColumn(){ColAd = "BVKBEYANID",ColValue = item.BeyanId},
                 new KentColumn(){ColAd = "TCKIMLIKNO",ColValue =item.Tc}},

@@ -204,11 +204,11 @@ namespace Emlak.WS.CIslem
                     Int64 sonkayitnovthaline = ObjeDonustur.KentLong(sonkayıtno.Rows[0]["TAPUID"]) + 1;
 
                     BelmeRo.WS.Vt.KentIdReturn kentIdReturn = new BelmeRo.WS.Vt.KentIdReturn();
-                    // Creates the row with an ID from the numbering service and fills in the key
+                    // Creates the row with the next ID (highest plus one) and fills in the key
                     // and first-record columns. The remaining fields are written by the GetUpdate
                     // that follows.
                     kentIdReturn = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("BVKEMLAKTAPUALISSATIS", new BelmeRo.WS.Vt.KentColumn() { ColAd = "ID", ColValue = 0 },
-                       BelmeRo.WS.Vt.KentIdIslemTuru.IdNumaratoru,
+                       BelmeRo.WS.Vt.KentIdIslemTuru.IdArttirKeyYok,
                        new List<BelmeRo.WS.Vt.KentColumn>()
                        {
                            new BelmeRo.WS.Vt.KentColumn() { ColAd = "YEVMIYENO", ColValue = paramMEmlakTapuAlisSatis.YevmiyeNo}

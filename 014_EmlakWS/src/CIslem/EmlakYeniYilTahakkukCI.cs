@@ -2,14 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Transactions;
-using BelmeRo.Lib.CIslem;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
 using Kent.Common;
-using BireyKurum.Lib.CDeger;
 using BireyKurum.Lib.CInterface;
 using BireyKurum.Lib.CLib;
-using BireyKurum.Lib.CCrList;
 using BireyKurum.WS.CIslem;
 
 using Emlak.Lib.CInterface;

@@ -126,12 +126,12 @@ namespace Emlak.WS.CIslem
             foreach (EmlakYetkiCL row in pType.Liste) {
                 if (ObjeDonustur.KentLong(row.KullaniciId) > 0L) {
                     KentIdReturn kentIdReturn = new KentIdReturn();
-                    // The new row is created with ID obtained through a database function, keyed
+                    // The new row is created with the next ID (or the existing row's ID), keyed
                     // by SERVISKULLANICIID. Only the columns listed here are written at insert
                     // time.
                     kentIdReturn = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("EMLAKYETKI", new KentColumn() {
                         ColAd = "ID", ColValue = 0
-                    }, KentIdIslemTuru.UseFunction, new List<KentColumn>() {
+                    }, KentIdIslemTuru.IdArttirKeySabit, new List<KentColumn>() {
                         new KentColumn() {ColAd = "SERVISKULLANICIID", ColValue = row.KullaniciId}
                     }, new List<KentColumn>() {
                         new KentColumn() {ColAd = "BEYANDUZETME", ColValue = row.Beyanduzeltme},

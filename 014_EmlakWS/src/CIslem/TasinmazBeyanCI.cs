@@ -157,13 +157,11 @@ namespace Emlak.WS.CIslem
 				// The first-record and last-record user and time are both set from the same
 				// request values, so on creation they are equal.
 				BelmeRo.WS.Vt.KentIdReturn kentIdReturn = new BelmeRo.WS.Vt.KentIdReturn();
-				kentIdReturn = BelmeRo.WS.Vt.VtIslem.VtBelsoftId(
-					"BVKEMLAKMUAFIYET",
+				kentIdReturn = BelmeRo.WS.Vt.VtIslem.VtDorlezaId(
+					"TASINMAZBEYAN",
 					new BelmeRo.WS.Vt.KentColumn { ColAd = "ID", ColValue = 0 },
-					BelmeRo.WS.Vt.KentIdIslemTuru.GuncelleVeEkle,
-					new System.Collections.Generic.List<BelmeRo.WS.Vt.KentColumn>() {
-							null,
-					},
+					BelmeRo.WS.Vt.KentIdIslemTuru.IdArttirKeyYok,
+					null,
 					new System.Collections.Generic.List<BelmeRo.WS.Vt.KentColumn>() {
 						new BelmeRo.WS.Vt.KentColumn { ColAd = "KISITURU", ColValue = liste.Kisituru },
 						new BelmeRo.WS.Vt.KentColumn { ColAd = "ILETISIMADRES", ColValue = liste.Iletisimadres },

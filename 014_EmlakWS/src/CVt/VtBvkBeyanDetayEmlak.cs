@@ -1,4 +1,3 @@
-using BelmeRo.Lib.Common;
 using BelmeRo.Lib.Vt;
 using System.Web;
 
@@ -6,7 +5,7 @@ namespace Emlak.WS.CVt
 {
     public class VtBvkBeyanDetayEmlak : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtTable _VtTable = new VtTable();
             // One detail row per BVK declaration. The key column BVKBEYANID is also a foreign key

@@ -9,7 +9,7 @@ namespace Emlak.WS.CVt
 	/// </summary>
 	public class VtBvkBeyanHesapEmlak : IVtObje
 	{
-		public VtObje BelsoftVtObje()
+		public VtObje DorlezaVtObje()
 		{
 			VtTable vtTable = new VtTable();
 			vtTable.ObjeAd = "BVKBEYANHESAPEMLAK";

@@ -9,7 +9,7 @@ namespace Emlak.WS.CVt
     /// </summary>
     public class VtBvkTakbisBilgileri : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtTable vt = new VtTable
             {

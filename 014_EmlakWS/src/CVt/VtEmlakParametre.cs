@@ -11,7 +11,7 @@ namespace Emlak.WS.CVt
         /// <summary>
         /// Only builds the description; nothing is sent to the database here.
         /// </summary>
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtTable tablo = new VtTable();
             tablo.ObjeAd = "EMLAKGENELPARAMETRE";

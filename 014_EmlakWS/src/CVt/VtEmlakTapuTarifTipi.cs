@@ -8,7 +8,7 @@ namespace Emlak.WS.CVt
     /// </summary>
     public class VtEmlakTapuTarifTipi : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtTable vt = new VtTable
             {

@@ -1,6 +1,6 @@
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
-using Emlak.WS.CLib.ModulObje;
+using static Emlak.WS.CLib.ModulObje;
 using System.Collections.Generic;
 
 namespace Emlak.WS.CVt
@@ -21,46 +21,46 @@ namespace Emlak.WS.CVt
 
                 // Tables come first so the functions and views added later can refer to them when
                 // created.
-                list.Add(new VtEmlakParametre().BelsoftVtObje());
-                list.Add(new VtBvkBeyanDetayEmlak().BelsoftVtObje());
-                list.Add(new VtBvkBeyanHesapEmlak().BelsoftVtObje());
-                list.Add(new VtEmlakMuafiyet().BelsoftVtObje());
-                list.Add(new VtEmlakMuafiyetDetay().BelsoftVtObje());
-                list.Add(new VtEmlakYetki().BelsoftVtObje());
-                list.Add(new VtEmlakMusterekler().BelsoftVtObje());
-                list.Add(new VtBvkTakbisBilgileri().BelsoftVtObje());
-                list.Add(new VtEmlakTapuAlisSatis().BelsoftVtObje());
-                list.Add(new VtEmlakTapuTarifTipi().BelsoftVtObje());
+                list.Add(new VtEmlakParametre().DorlezaVtObje());
+                list.Add(new VtBvkBeyanDetayEmlak().DorlezaVtObje());
+                list.Add(new VtBvkBeyanHesapEmlak().DorlezaVtObje());
+                list.Add(new VtEmlakMuafiyet().DorlezaVtObje());
+                list.Add(new VtEmlakMuafiyetDetay().DorlezaVtObje());
+                list.Add(new VtEmlakYetki().DorlezaVtObje());
+                list.Add(new VtEmlakMusterekler().DorlezaVtObje());
+                list.Add(new VtBvkTakbisBilgileri().DorlezaVtObje());
+                list.Add(new VtEmlakTapuAlisSatis().DorlezaVtObje());
+                list.Add(new VtEmlakTapuTarifTipi().DorlezaVtObje());
                 
-                list.Add(new VtTasinmazBeyan().BelsoftVtObje());
-                list.Add(new VtTasinmazBeyanEmlak().BelsoftVtObje());
+                list.Add(new VtTasinmazBeyan().DorlezaVtObje());
+                list.Add(new VtTasinmazBeyanEmlak().DorlezaVtObje());
 
                 #endregion
 
                 #region Fonksiyonlar
-                list.Add(new VTFn_EmlakThkBeyanYilTumVergiler().BelsoftVtObje());
-                list.Add(new VTFn_EmlakIptBeyanYilTumVergiler().BelsoftVtObje());
-                list.Add(new VTFn_EmlakTahBeyanYilTumVergiler().BelsoftVtObje());
+                list.Add(new VTFn_EmlakThkBeyanYilTumVergiler().DorlezaVtObje());
+                list.Add(new VTFn_EmlakIptBeyanYilTumVergiler().DorlezaVtObje());
+                list.Add(new VTFn_EmlakTahBeyanYilTumVergiler().DorlezaVtObje());
 
-                list.Add(new VTFn_EmlakThkBeyanVergiYilTaksit().BelsoftVtObje());
-                list.Add(new VTFn_EmlakThkBeyanTecilYilTaksit().BelsoftVtObje());
+                list.Add(new VTFn_EmlakThkBeyanVergiYilTaksit().DorlezaVtObje());
+                list.Add(new VTFn_EmlakThkBeyanTecilYilTaksit().DorlezaVtObje());
 
-                list.Add(new VTFn_EmlakBeyanSayilari().BelsoftVtObje());
-                list.Add(new VTFn_EmlakBeyanSonYili().BelsoftVtObje());
-                list.Add(new VTFn_EmlakBeyanDoluAlan().BelsoftVtObje());
-                list.Add(new VTFn_EmlakBeyanBosAlan().BelsoftVtObje());
+                list.Add(new VTFn_EmlakBeyanSayilari().DorlezaVtObje());
+                list.Add(new VTFn_EmlakBeyanSonYili().DorlezaVtObje());
+                list.Add(new VTFn_EmlakBeyanDoluAlan().DorlezaVtObje());
+                list.Add(new VTFn_EmlakBeyanBosAlan().DorlezaVtObje());
 
-                list.Add(new VTFn_EmlakArsaFiyat().BelsoftVtObje());
-                list.Add(new VTFn_EmlakAraziFiyat().BelsoftVtObje());
-                list.Add(new VTFn_EmlakInsaatMaliyetFiyati().BelsoftVtObje());
-                list.Add(new VTFn_EmlakInsaatAsinmaOrani().BelsoftVtObje());
-                list.Add(new VTFn_EmlakBeyanAdaParsel().BelsoftVtObje());
+                list.Add(new VTFn_EmlakArsaFiyat().DorlezaVtObje());
+                list.Add(new VTFn_EmlakAraziFiyat().DorlezaVtObje());
+                list.Add(new VTFn_EmlakInsaatMaliyetFiyati().DorlezaVtObje());
+                list.Add(new VTFn_EmlakInsaatAsinmaOrani().DorlezaVtObje());
+                list.Add(new VTFn_EmlakBeyanAdaParsel().DorlezaVtObje());
 
                 #endregion
 
                 #region Viewler
                 // The view is added last, after the tables and functions it may read.
-                list.Add(new VtV_EmlakBeyanHesap().BelsoftVtObje());
+                list.Add(new VtV_EmlakBeyanHesap().DorlezaVtObje());
                 #endregion
 
                 return list;

@@ -1,9 +1,5 @@
 using BelmeRo.Lib;
-using BelmeRo.Lib.Kullanici;
 using System.Transactions;
-using BelmeRo.Lib.Parametre;
-using BelmeRo.Lib.Tablo;
-using BelmeRo.Helper;
     
 namespace Emlak.WS.CVt
 {

@@ -1,6 +1,5 @@
 using BelmeRo.Lib.EMobil.Lib;
 using BelmeRo.WS.CIslem;
-using BelmeRo.WS.Hata;
 using BireyKurum.WS.CIslem;
 using Emlak.Lib.CInterface;
 using Emlak.Lib.EMobil.Type;

@@ -3,7 +3,6 @@ using BelmeRo.WS.CIslem;
 using BelmeRo.WS.Vt;
 using BireyKurum.Lib.CLib;
 using BireyKurum.WS.CIslem;
-using BireyKurum.WS.Vt;
 using Emlak.Lib.CInterface;
 using Emlak.Lib.CLib;
 using Emlak.WS.CIslem;

@@ -186,7 +186,7 @@ namespace Emlak.WS.EmlakServis
                 {
                     aSql = @"SELECT E.SBTMUAFIYETID FROM BVKBEYAN B
                         INNER JOIN BVKBEYANHESAPEMLAK E ON B.ID=E.BVKBEYANID
-                        WHERE B.BEYANTIPI=1 AND E.YILI=FN_EMLAKBEYANSONYILI(B.ID) AND B.BVKSICILID=" + VtIslem.SqlKolonEkle(aReturn.Sicil.Id);
+                        WHERE B.BEYANTIPI=1 AND E.YILI=FN_EMLAKBEYANSONYILI(B.ID) AND B.BVKSICILID=" + SqlVtIslem.SqlKolonEkle(aReturn.Sicil.Id);
                     aSql = aSql + " AND E.SBTMUAFIYETID IN (" + aEmlakGenelParametreCL.EmeklimuafiyetIdler + ")" ;
                     DataTable aDataMuafiyet = VtIslem.ExecuteReader(aSql);
                     if (aDataMuafiyet.Rows.Count>0) aReturn.emeklilikVarmi = true;
@@ -199,7 +199,7 @@ namespace Emlak.WS.EmlakServis
             aReturn.SatinKisi = new BvkSicilCI().OkuId(aBvkBeyanKapanisBaslik.SicilId);
             aSql = @"SELECT SK.ADI  FROM BVKBEYANKAPANISBASLIK BK
                           LEFT JOIN SERVISKULLANICI SK ON BK.SONKAYITKULLANICIID=SK.ID
-                          WHERE BK.BVKBEYANID=" + VtIslem.SqlKolonEkle(aReturn.Beyan.Id);
+                          WHERE BK.BVKBEYANID=" + SqlVtIslem.SqlKolonEkle(aReturn.Beyan.Id);
             aReturn.sSatmaIsleminiYapanKullanici = ObjeDonustur.KentString(VtIslem.ExecuteScalar(aSql));
 
             aReturn.BagimsizBolum = new NumBagimsizBolumCI().OkuId(aReturn.Beyan.BagimsizBolumId);
@@ -419,13 +419,13 @@ namespace Emlak.WS.EmlakServis
                             {
                                 int aYil = item.Yili;
                                 aSql = @" SELECT D.BVKTAHAKKUKDETAYID,D.TAHAKKUKTARIHI,VERGIADI,D.VADETARIHI, 
-                            BORCTUTAR,BORCKDV, BORCTOPLAM,d.GECIKME  FROM V_BVKBORCEX D WHERE D.SBTVERGIKALEMIID <7 AND D.BVKBEYANID =" + VtIslem.SqlKolonEkle(pType.BeyanId) + @" AND D.YILI=" + VtIslem.SqlKolonEkle(aYil);
+                            BORCTUTAR,BORCKDV, BORCTOPLAM,d.GECIKME  FROM V_BVKBORCEX D WHERE D.SBTVERGIKALEMIID <7 AND D.BVKBEYANID =" + SqlVtIslem.SqlKolonEkle(pType.BeyanId) + @" AND D.YILI=" + SqlVtIslem.SqlKolonEkle(aYil);
                                 DataTable aDataBorc = VtIslem.ExecuteReader(aSql);
                                 aTahSilIslVarmi = 0;
                                 if (aTahakkukvrmi == 1)
                                 {
                                     //------------tahsilat ya da iptal var mı kontrolu??
-                                    aSql = "SELECT COUNT(*) FROM V_BVKTAHSILATMAKBUZDETAY D WHERE  D.SBTVERGIKALEMIID <7 and BVKBEYANID = " + VtIslem.SqlKolonEkle(pType.BeyanId) + @" AND D.YILI=" + VtIslem.SqlKolonEkle(aYil);
+                                    aSql = "SELECT COUNT(*) FROM V_BVKTAHSILATMAKBUZDETAY D WHERE  D.SBTVERGIKALEMIID <7 and BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(pType.BeyanId) + @" AND D.YILI=" + SqlVtIslem.SqlKolonEkle(aYil);
                                     aTahSilIslVarmi = ObjeDonustur.KentInt(VtIslem.ExecuteScalar(aSql));
                                 }
 
@@ -446,7 +446,7 @@ namespace Emlak.WS.EmlakServis
                                             SUM(IPTALONAYLIVEONAYSIZTOPLAM) AS IPTALONAYLIVEONAYSIZTOPLAM,
                                              SUM(TAHSILATGERCEKVEIPTALTOPLAM) AS TAHSILATGERCEKVEIPTALTOPLAM
                                              From V_BVKTAHAKKUKTAHSILATDETAY
-                                           Where BVKTAHAKKUKDETAYID = " + VtIslem.SqlKolonEkle(aBvkTahakkukDetay.Id);
+                                           Where BVKTAHAKKUKDETAYID = " + SqlVtIslem.SqlKolonEkle(aBvkTahakkukDetay.Id);
                                             DataTable aDataT1 = VtIslem.ExecuteReader(aSql);
                                             DataRow dr1 = aDataT1.Rows[0];
                                             decimal aIptalTutar = ObjeDonustur.KentDecimal(dr1["IPTALTOPLAM"]);
@@ -489,13 +489,13 @@ namespace Emlak.WS.EmlakServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE ID = " + VtIslem.SqlKolonEkle(ObjeDonustur.KentLong(aBvkTahakkukBaslik.Id))
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(aBvkTahakkukBaslik.Id))
                                         ,
-                                                VtIslem.SqlKolonEkle(aLogIslemNo)
+                                                SqlVtIslem.SqlKolonEkle(aLogIslemNo)
                                                 ,
-                                                VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
+                                                SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
                                                 , 
-                                                VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                                SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                                                 );
 
                                                 VtIslem.ExecuteNonQuery(aSql);
@@ -513,13 +513,13 @@ namespace Emlak.WS.EmlakServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE ID = " + VtIslem.SqlKolonEkle(ObjeDonustur.KentLong(dr["BVKTAHAKKUKDETAYID"]))
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(dr["BVKTAHAKKUKDETAYID"]))
                                         ,
-                                                VtIslem.SqlKolonEkle(aLogIslemNo)
+                                                SqlVtIslem.SqlKolonEkle(aLogIslemNo)
                                                 ,
-                                                VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
+                                                SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
                                         , 
-                                                VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                                SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                                                 );
 
                                                 VtIslem.ExecuteNonQuery(aSql);
@@ -532,7 +532,7 @@ namespace Emlak.WS.EmlakServis
 
                                             try
                                             {
-                                                aSql = @"Delete From BvkTahakkukDetay Where ID = " + VtIslem.SqlKolonEkle(ObjeDonustur.KentLong(dr["BVKTAHAKKUKDETAYID"]));
+                                                aSql = @"Delete From BvkTahakkukDetay Where ID = " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(dr["BVKTAHAKKUKDETAYID"]));
                                                 VtIslem.ExecuteNonQuery(aSql);
                                             }
 
@@ -642,7 +642,7 @@ namespace Emlak.WS.EmlakServis
                             LEFT JOIN (SELECT D.BVKTAHAKKUKDETAYID, CASE WHEN B.BASVURUIPTAL=1 THEN 0 ELSE SUM(NVL(D.BORCTOPLAM,0 )) END  TECIL FROM BVKTAHAKKUKTECILDETAY D
                              LEFT JOIN BVKTAHAKKUKTECILBASLIK B ON D.BVKTAHAKKUKTECILBASLIKID=B.ID
                              GROUP BY B.BASVURUIPTAL, D.BVKTAHAKKUKDETAYID ) T ON D.BVKTAHAKKUKDETAYID=T.BVKTAHAKKUKDETAYID 
-                            WHERE BVKBEYANID =" + VtIslem.SqlKolonEkle(pType.BeyanId) + "  AND SBTVERGIKALEMIID =" + VtIslem.SqlKolonEkle(aVergiKalemiId) + " AND YILI=" + VtIslem.SqlKolonEkle(aYili) + " AND TAKSITNO= " + VtIslem.SqlKolonEkle(aTaksitNo);
+                            WHERE BVKBEYANID =" + SqlVtIslem.SqlKolonEkle(pType.BeyanId) + "  AND SBTVERGIKALEMIID =" + SqlVtIslem.SqlKolonEkle(aVergiKalemiId) + " AND YILI=" + SqlVtIslem.SqlKolonEkle(aYili) + " AND TAKSITNO= " + SqlVtIslem.SqlKolonEkle(aTaksitNo);
                         DataTable aDataTahakkuk = VtIslem.ExecuteReader(aSql);
                         decimal aOncekiTutar = 0;
                         decimal aTecilTutar = ObjeDonustur.KentDbDecimal(aDataTahakkuk.Rows[0]["TECIL"]);
@@ -654,7 +654,7 @@ namespace Emlak.WS.EmlakServis
                         aTahSilIslVarmi = 0;
                         if (aTahakkukvrmi == 1)
                         {
-                            aSql = "SELECT COUNT(*) FROM V_BVKTAHSILATMAKBUZDETAY D WHERE  D.SBTVERGIKALEMIID <7 and BVKBEYANID = " + VtIslem.SqlKolonEkle(pType.BeyanId) + @" AND D.YILI=" + VtIslem.SqlKolonEkle(aYili);
+                            aSql = "SELECT COUNT(*) FROM V_BVKTAHSILATMAKBUZDETAY D WHERE  D.SBTVERGIKALEMIID <7 and BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(pType.BeyanId) + @" AND D.YILI=" + SqlVtIslem.SqlKolonEkle(aYili);
                             aTahSilIslVarmi = ObjeDonustur.KentInt(VtIslem.ExecuteScalar(aSql));
                         }
 
@@ -1011,13 +1011,13 @@ namespace Emlak.WS.EmlakServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(aBvkBeyanDetayEmlakCL.BeyanId)
+                                        WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(aBvkBeyanDetayEmlakCL.BeyanId)
                                     ,
-                                        VtIslem.SqlKolonEkle(aLogIslemNo)
+                                        SqlVtIslem.SqlKolonEkle(aLogIslemNo)
                                             ,
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
                                             , 
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                                         );
 
                         VtIslem.ExecuteNonQuery(aSql);
@@ -1030,7 +1030,7 @@ namespace Emlak.WS.EmlakServis
                     }
 
                     // DELETE----
-                    aSql = @"Delete From BVKBEYANDETAYEMLAK Where BVKBEYANID = " + VtIslem.SqlKolonEkle(aBvkBeyanDetayEmlakCL.BeyanId);
+                    aSql = @"Delete From BVKBEYANDETAYEMLAK Where BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(aBvkBeyanDetayEmlakCL.BeyanId);
 
                     
                     try
@@ -1064,13 +1064,13 @@ namespace Emlak.WS.EmlakServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE ID = " + VtIslem.SqlKolonEkle(aBvkBeyanHesapEmlakCL.Id)
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(aBvkBeyanHesapEmlakCL.Id)
                     ,
-                                        VtIslem.SqlKolonEkle(aLogIslemNo)
+                                        SqlVtIslem.SqlKolonEkle(aLogIslemNo)
                             ,
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
                             , 
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                         );
 
                         VtIslem.ExecuteNonQuery(aSql);
@@ -1083,7 +1083,7 @@ namespace Emlak.WS.EmlakServis
                     }
 
                     // DELETE
-                    aSql = @"Delete From BvkBeyanHesapEmlak Where ID = " + VtIslem.SqlKolonEkle(aBvkBeyanHesapEmlakCL.Id);
+                    aSql = @"Delete From BvkBeyanHesapEmlak Where ID = " + SqlVtIslem.SqlKolonEkle(aBvkBeyanHesapEmlakCL.Id);
 
                     try
                     {
@@ -1152,13 +1152,13 @@ namespace Emlak.WS.EmlakServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE ID = " + VtIslem.SqlKolonEkle(aBvkTahakkukDetay.Id)
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(aBvkTahakkukDetay.Id)
                         ,
-                                            VtIslem.SqlKolonEkle(aLogIslemNo)
+                                            SqlVtIslem.SqlKolonEkle(aLogIslemNo)
                                 ,
-                                            VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
+                                            SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
                                 , 
-                                            VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                            SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                                 );
 
                             VtIslem.ExecuteNonQuery(aSql);
@@ -1170,7 +1170,7 @@ namespace Emlak.WS.EmlakServis
                         }
 
                         // DELETE
-                        aSql = @"Delete From BVKTAHAKKUKDETAY Where ID = " + VtIslem.SqlKolonEkle(aBvkTahakkukDetay.Id);
+                        aSql = @"Delete From BVKTAHAKKUKDETAY Where ID = " + SqlVtIslem.SqlKolonEkle(aBvkTahakkukDetay.Id);
 
                         try
                         {
@@ -1194,13 +1194,13 @@ namespace Emlak.WS.EmlakServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE ID = " + VtIslem.SqlKolonEkle(aBvkTahakkukBaslik.Id)
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(aBvkTahakkukBaslik.Id)
                     ,
-                                        VtIslem.SqlKolonEkle(aLogIslemNo)
+                                        SqlVtIslem.SqlKolonEkle(aLogIslemNo)
                             ,
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
                             , 
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                         );
 
                         VtIslem.ExecuteNonQuery(aSql);
@@ -1211,7 +1211,7 @@ namespace Emlak.WS.EmlakServis
                         scope.Dispose();
                     }
                     // DELETE
-                    aSql = @"Delete From BVKTAHAKKUKBASLIK Where ID = " + VtIslem.SqlKolonEkle(aBvkTahakkukBaslik.Id);
+                    aSql = @"Delete From BVKTAHAKKUKBASLIK Where ID = " + SqlVtIslem.SqlKolonEkle(aBvkTahakkukBaslik.Id);
 
                     try
                     {
@@ -1287,8 +1287,8 @@ namespace Emlak.WS.EmlakServis
             string aVergiKalemleri = new EmlakBeyanTahakkukCI().EmlakSabitVergiKalemIdleri(); // Emlak Vergi Kalemlerinin Getirilmesi
             aSql = "";
             aSql = aSql + " SELECT COUNT(BVKBEYANID) AS ADET FROM V_BVKTAHAKKUKDETAY ";
-            aSql = aSql + " WHERE TOPLAM-IPTALTOPLAM>0 AND BVKBEYANID = " + VtIslem.SqlKolonEkle(pType.BeyanId);
-            aSql = aSql + "       AND YILI = " + VtIslem.SqlKolonEkle(aBvkBeyanHesapEmlakCL.Yili);
+            aSql = aSql + " WHERE TOPLAM-IPTALTOPLAM>0 AND BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(pType.BeyanId);
+            aSql = aSql + "       AND YILI = " + SqlVtIslem.SqlKolonEkle(aBvkBeyanHesapEmlakCL.Yili);
             aSql = aSql + "       AND SBTVERGIKALEMIID IN " + aVergiKalemleri;
 
             int aTahIslemKontrol = ObjeDonustur.KentInt(VtIslem.ExecuteScalar(aSql));
@@ -1300,15 +1300,15 @@ namespace Emlak.WS.EmlakServis
             }
 
                 aSql = " SELECT IKTISAPTARIHI FROM BVKBEYANHESAPEMLAK ";
-                aSql = aSql + " WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(pType.BeyanId);
+                aSql = aSql + " WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(pType.BeyanId);
                 aSql = aSql + " ORDER BY YILI DESC ";
                 int aSon1YilVarmi = ObjeDonustur.KentDateYil(VtIslem.ExecuteScalar(aSql));
 
                 if (aSon1YilVarmi <= pType.Yili)
                 {
                     aSql = " SELECT COUNT(BVKBEYANID) AS SAYI FROM BVKBEYANHESAPEMLAK ";
-                    aSql = aSql + " WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(pType.BeyanId);
-                    aSql = aSql + " AND YILI > " + VtIslem.SqlKolonEkle(pType.Yili);
+                    aSql = aSql + " WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(pType.BeyanId);
+                    aSql = aSql + " AND YILI > " + SqlVtIslem.SqlKolonEkle(pType.Yili);
                     
                     int aBuyukYilVarmi = ObjeDonustur.KentInt(VtIslem.ExecuteScalar(aSql));
                     if (aBuyukYilVarmi > 0)
@@ -1322,7 +1322,7 @@ namespace Emlak.WS.EmlakServis
 
 //---------------------SON DÖNEM KONTROLÜ---------------------------------
                 aSql = " SELECT COUNT(BVKBEYANID) AS SAYI FROM BVKBEYANHESAPEMLAK ";
-                aSql = aSql + " WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(pType.BeyanId);
+                aSql = aSql + " WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(pType.BeyanId);
                 int aSayi = ObjeDonustur.KentInt(VtIslem.ExecuteScalar(aSql));
                 if (aSayi == 1)
                 {
@@ -1346,13 +1346,13 @@ namespace Emlak.WS.EmlakServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE ID = " + VtIslem.SqlKolonEkle(pType.EmlakHesapId)
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(pType.EmlakHesapId)
                     ,
-                                        VtIslem.SqlKolonEkle(aLogIslemNo)
+                                        SqlVtIslem.SqlKolonEkle(aLogIslemNo)
                             ,
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
                             , 
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                         );
 
                         VtIslem.ExecuteNonQuery(aSql);
@@ -1368,7 +1368,7 @@ namespace Emlak.WS.EmlakServis
                     //----EMLAK BEYAN HESAP DELETE
                     try
                     {
-                        aSql = @"Delete From BvkBeyanHesapEmlak Where ID = " + VtIslem.SqlKolonEkle(pType.EmlakHesapId);
+                        aSql = @"Delete From BvkBeyanHesapEmlak Where ID = " + SqlVtIslem.SqlKolonEkle(pType.EmlakHesapId);
                         VtIslem.ExecuteNonQuery(aSql);
                     }
                     catch (Oracle.DataAccess.Client.OracleException e)
@@ -1493,7 +1493,7 @@ namespace Emlak.WS.EmlakServis
 
 //-------------------------tahakkuk iptal kayıda müsait mi kontrol et ---------------
             string aSql = "";
-            aSql = "SELECT SUM(IPTALTOPLAM) AS IPTALTOPLAM,\r\n                            SUM(TAHSILATTOPLAM) AS TAHSILATTOPLAM,\r\n                            SUM(IPTALONAYLIVEONAYSIZTOPLAM) AS IPTALONAYLIVEONAYSIZTOPLAM,\r\n                            SUM(TAHSILATGERCEKVEIPTALTOPLAM) AS TAHSILATGERCEKVEIPTALTOPLAM\r\n                     From V_BVKTAHAKKUKTAHSILATDETAY\r\n                     Where BVKTAHAKKUKDETAYID = " + VtIslem.SqlKolonEkle(aBvkTahakkukDetay1.Id);
+            aSql = "SELECT SUM(IPTALTOPLAM) AS IPTALTOPLAM,\r\n                            SUM(TAHSILATTOPLAM) AS TAHSILATTOPLAM,\r\n                            SUM(IPTALONAYLIVEONAYSIZTOPLAM) AS IPTALONAYLIVEONAYSIZTOPLAM,\r\n                            SUM(TAHSILATGERCEKVEIPTALTOPLAM) AS TAHSILATGERCEKVEIPTALTOPLAM\r\n                     From V_BVKTAHAKKUKTAHSILATDETAY\r\n                     Where BVKTAHAKKUKDETAYID = " + SqlVtIslem.SqlKolonEkle(aBvkTahakkukDetay1.Id);
             DataTable aData = VtIslem.ExecuteReader(aSql);
             DataRow dr = aData.Rows[0];
             decimal aIptalTutar = ObjeDonustur.KentDecimal(dr["IPTALTOPLAM"]);
@@ -1548,13 +1548,13 @@ namespace Emlak.WS.EmlakServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE ID = " + VtIslem.SqlKolonEkle(pType.TahakkukDetayId)
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(pType.TahakkukDetayId)
                     ,
-                                        VtIslem.SqlKolonEkle(aLogIslemNo)
+                                        SqlVtIslem.SqlKolonEkle(aLogIslemNo)
                             ,
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
                             , 
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                     );
 
                     VtIslem.ExecuteNonQuery(aSql);
@@ -1569,7 +1569,7 @@ namespace Emlak.WS.EmlakServis
                 //----DELETE
                 try
                 {
-                    aSql = @"Delete From BvkTahakkukDetay Where ID = " + VtIslem.SqlKolonEkle(pType.TahakkukDetayId);
+                    aSql = @"Delete From BvkTahakkukDetay Where ID = " + SqlVtIslem.SqlKolonEkle(pType.TahakkukDetayId);
                     VtIslem.ExecuteNonQuery(aSql);
                 }
                 catch (Exception ep)
@@ -1861,7 +1861,7 @@ namespace Emlak.WS.EmlakServis
 
                 string aSql;
                 aSql =
-                    "UPDATE BVKBEYAN SET \r\n                                HEDEFID = " + VtIslem.SqlKolonEkle(aYeniBagimsizId) + ",\r\n                                DETAYKOD = 0,\r\n                                BEYANSIRA = " + VtIslem.SqlKolonEkle(aBeyanSira) + ",\r\n                                SICILBEYANSIRA = " + VtIslem.SqlKolonEkle(aBvkBeyancl.SicilBeyanSira) + ",\r\n                                BVKSICILID = " + VtIslem.SqlKolonEkle(aBvkBeyancl.SicilId) + ",\r\n                                NUMBAGIMSIZBOLUMID = " + VtIslem.SqlKolonEkle(aYeniBagimsizId) + ",\r\n                                LOGISLEMNO = " + VtIslem.SqlKolonEkle(aLogIslemNo) + "\r\n                                WHERE ID = " + VtIslem.SqlKolonEkle(aBvkBeyancl.Id);
+                    "UPDATE BVKBEYAN SET \r\n                                HEDEFID = " + SqlVtIslem.SqlKolonEkle(aYeniBagimsizId) + ",\r\n                                DETAYKOD = 0,\r\n                                BEYANSIRA = " + SqlVtIslem.SqlKolonEkle(aBeyanSira) + ",\r\n                                SICILBEYANSIRA = " + SqlVtIslem.SqlKolonEkle(aBvkBeyancl.SicilBeyanSira) + ",\r\n                                BVKSICILID = " + SqlVtIslem.SqlKolonEkle(aBvkBeyancl.SicilId) + ",\r\n                                NUMBAGIMSIZBOLUMID = " + SqlVtIslem.SqlKolonEkle(aYeniBagimsizId) + ",\r\n                                LOGISLEMNO = " + SqlVtIslem.SqlKolonEkle(aLogIslemNo) + "\r\n                                WHERE ID = " + SqlVtIslem.SqlKolonEkle(aBvkBeyancl.Id);
 
 
                 try
@@ -1884,13 +1884,13 @@ namespace Emlak.WS.EmlakServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE ID = " + VtIslem.SqlKolonEkle(aOncekiBagimsiz.Id)
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(aOncekiBagimsiz.Id)
                     ,
-                                        VtIslem.SqlKolonEkle(aLogIslemNo)
+                                        SqlVtIslem.SqlKolonEkle(aLogIslemNo)
                             ,
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
                             , 
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                         );
                         VtIslem.ExecuteNonQuery(aSql);
 
@@ -1900,7 +1900,7 @@ namespace Emlak.WS.EmlakServis
                     {
                     }
 
-                    aSql = @"Delete FROM NUMBAGIMSIZBOLUM WHERE ID > 0 AND ID = " + VtIslem.SqlKolonEkle(aOncekiBagimsiz.Id);
+                    aSql = @"Delete FROM NUMBAGIMSIZBOLUM WHERE ID > 0 AND ID = " + SqlVtIslem.SqlKolonEkle(aOncekiBagimsiz.Id);
 
                     try
                     {
@@ -1921,13 +1921,13 @@ namespace Emlak.WS.EmlakServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE ID = " + VtIslem.SqlKolonEkle(aOncekiBagimsiz.NumBinaid)
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(aOncekiBagimsiz.NumBinaid)
                         ,
-                                            VtIslem.SqlKolonEkle(aLogIslemNo)
+                                            SqlVtIslem.SqlKolonEkle(aLogIslemNo)
                                 ,
-                                            VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
+                                            SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
                                 , 
-                                            VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                            SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                             );
                         VtIslem.ExecuteNonQuery(aSql);
 
@@ -1937,7 +1937,7 @@ namespace Emlak.WS.EmlakServis
                     {
                     }
 
-                    aSql = @"Delete FROM NUMBINA WHERE ID > 0 AND ID = " + VtIslem.SqlKolonEkle(aOncekiBagimsiz.NumBinaid);
+                    aSql = @"Delete FROM NUMBINA WHERE ID > 0 AND ID = " + SqlVtIslem.SqlKolonEkle(aOncekiBagimsiz.NumBinaid);
 
                     try
                     {
@@ -1951,11 +1951,11 @@ namespace Emlak.WS.EmlakServis
                 int aIslemTarihDakika = ObjeDonustur.KentInt(DateTime.Now.Minute);
                 BelmeRo.WS.Vt.KentIdReturn aKentIdReturn = new BelmeRo.WS.Vt.KentIdReturn();
 
-                aKentIdReturn = VtIslem.VtBelsoftId("BVKBEYANTASIMA", new KentColumn { ColAd = "ID", ColValue = 0 }, 0);
+                aKentIdReturn = VtIslem.VtDorlezaId("BVKBEYANTASIMA", new KentColumn { ColAd = "ID", ColValue = 0 }, 0, null, null);
                 long aNewBvkBeyanTasimaId = aKentIdReturn.PkValue;
 
 
-                aSql = "UPDATE BVKBEYANTASIMA SET \r\n                        BVKBEYANID = " + VtIslem.SqlKolonEkle(aBvkBeyancl.Id) + ",\r\n                                BEYANTIPI = " + VtIslem.SqlKolonEkle(aBvkBeyancl.BeyanTipi) + ",\r\n                                ISLEMTARIHI = " + VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih) + ",  \r\n                                SAAT = " + VtIslem.SqlKolonEkle(aIslemTarihSaat) + ",  \r\n                                DAKIKA = " + VtIslem.SqlKolonEkle(aIslemTarihDakika) + ",  \r\n                                SICILIDESKI = " + VtIslem.SqlKolonEkle(aBvkSicilCL.Id) + ",\r\n                                SICILKODUESKI = " + VtIslem.SqlKolonEkle(aBvkSicilCL.Kodu) + ",\r\n                                NUMBAGIMSIZBOLUMIDESKI = " + VtIslem.SqlKolonEkle(ObjeDonustur.KentLong(aOncekiBagimsiz.Id)) + ",\r\n                                ADRESNOESKI = " + VtIslem.SqlKolonEkle(ObjeDonustur.KentLong(aOncekiBagimsiz.AdresNo)) + ",   \r\n                                BEYANSIRAESKI = " + VtIslem.SqlKolonEkle(aBvkBeyancl.BeyanSira) + ",     \r\n                                SICILIDYENI = " + VtIslem.SqlKolonEkle(aBvkSicilCL.Id) + ",      \r\n                                SICILKODUYENI = " + VtIslem.SqlKolonEkle(aBvkSicilCL.Kodu) + ",       \r\n                                NUMBAGIMSIZBOLUMIDYENI = " + VtIslem.SqlKolonEkle(aNumBagimsizBolum.Id) + ",       \r\n                                ADRESNOYENI = " + VtIslem.SqlKolonEkle(aNumBagimsizBolum.AdresNo) + ",       \r\n                                BEYANSIRAYENI = " + VtIslem.SqlKolonEkle(aBvkBeyancl.BeyanSira) + ",         \r\n                                ILKKAYITKULLANICIID = " + VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId) + ",       \r\n                                ILKKAYITTARIHI = " + VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih) + ",       \r\n                                SONKAYITKULLANICIID = " + VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId) + ",       \r\n                                SONKAYITTARIHI = " + VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih) + ",  \r\n                                LOGISLEMNO = " + VtIslem.SqlKolonEkle(aLogIslemNo) + ",\r\n                                LINKID = 0 \r\n                                WHERE ID = " + VtIslem.SqlKolonEkle(aNewBvkBeyanTasimaId);
+                aSql = "UPDATE BVKBEYANTASIMA SET \r\n                        BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(aBvkBeyancl.Id) + ",\r\n                                BEYANTIPI = " + SqlVtIslem.SqlKolonEkle(aBvkBeyancl.BeyanTipi) + ",\r\n                                ISLEMTARIHI = " + SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih) + ",  \r\n                                SAAT = " + SqlVtIslem.SqlKolonEkle(aIslemTarihSaat) + ",  \r\n                                DAKIKA = " + SqlVtIslem.SqlKolonEkle(aIslemTarihDakika) + ",  \r\n                                SICILIDESKI = " + SqlVtIslem.SqlKolonEkle(aBvkSicilCL.Id) + ",\r\n                                SICILKODUESKI = " + SqlVtIslem.SqlKolonEkle(aBvkSicilCL.Kodu) + ",\r\n                                NUMBAGIMSIZBOLUMIDESKI = " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(aOncekiBagimsiz.Id)) + ",\r\n                                ADRESNOESKI = " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(aOncekiBagimsiz.AdresNo)) + ",   \r\n                                BEYANSIRAESKI = " + SqlVtIslem.SqlKolonEkle(aBvkBeyancl.BeyanSira) + ",     \r\n                                SICILIDYENI = " + SqlVtIslem.SqlKolonEkle(aBvkSicilCL.Id) + ",      \r\n                                SICILKODUYENI = " + SqlVtIslem.SqlKolonEkle(aBvkSicilCL.Kodu) + ",       \r\n                                NUMBAGIMSIZBOLUMIDYENI = " + SqlVtIslem.SqlKolonEkle(aNumBagimsizBolum.Id) + ",       \r\n                                ADRESNOYENI = " + SqlVtIslem.SqlKolonEkle(aNumBagimsizBolum.AdresNo) + ",       \r\n                                BEYANSIRAYENI = " + SqlVtIslem.SqlKolonEkle(aBvkBeyancl.BeyanSira) + ",         \r\n                                ILKKAYITKULLANICIID = " + SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId) + ",       \r\n                                ILKKAYITTARIHI = " + SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih) + ",       \r\n                                SONKAYITKULLANICIID = " + SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId) + ",       \r\n                                SONKAYITTARIHI = " + SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih) + ",  \r\n                                LOGISLEMNO = " + SqlVtIslem.SqlKolonEkle(aLogIslemNo) + ",\r\n                                LINKID = 0 \r\n                                WHERE ID = " + SqlVtIslem.SqlKolonEkle(aNewBvkBeyanTasimaId);
 
                 try
                 {
@@ -2019,7 +2019,7 @@ namespace Emlak.WS.EmlakServis
             }
             new EmlakMustereklerCI().Kayit(pType);
 
-            string aSql = " SELECT ID FROM BVKBEYAN WHERE BVKSICILID=" + VtIslem.SqlKolonEkle(aBvkSicilCL.Id)+ " AND ID !=" + VtIslem.SqlKolonEkle(pType.BeyanId);
+            string aSql = " SELECT ID FROM BVKBEYAN WHERE BVKSICILID=" + SqlVtIslem.SqlKolonEkle(aBvkSicilCL.Id)+ " AND ID !=" + SqlVtIslem.SqlKolonEkle(pType.BeyanId);
             DataTable aData = VtIslem.ExecuteReader(aSql);
             foreach (DataRow dr in aData.Rows)
             {

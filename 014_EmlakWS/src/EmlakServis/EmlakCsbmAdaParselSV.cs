@@ -5,7 +5,6 @@ using Emlak.WS.CIslem;
 using SabitTanitimlar.WS.CIslem;
 using System.Data;
 using Kent.Common;
-using Emlak.Lib.CAyar;
 
 using Numarataj.Lib.CLib;
 using Numarataj.WS.CIslem;
@@ -24,7 +23,7 @@ namespace Emlak.WS.EmlakServis
         {
             // The current tick count becomes the log operation number, so all changes tracked by
             // SetDegisenler share one timestamp-based id.
-            pType.EmlakCsbmAdaParsel.LogIslemNo = pType.EmlakCsbmAdaParsel.SetDegisenler(ObjeDonustur.KentString(DateTime.Now.Ticks));
+            pType.EmlakCsbmAdaParsel.SetDegisenler(pType.EmlakCsbmAdaParsel.LogIslemNo = ObjeDonustur.KentString(DateTime.Now.Ticks));
             EmlakCsbmAdaParselType type = new EmlakCsbmAdaParselType();
 
             ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);

@@ -1,6 +1,5 @@
 using System;
 using BelmeRo.WS.CIslem;
-using BireyKurum.Lib.CAyar;
 using BireyKurum.WS.CIslem;
 using Emlak.Lib;
 using Kent;
@@ -25,7 +24,7 @@ namespace Emlak.WS.EmlakServis
 
         public EmlakEmekliGirisType Kayit(EmlakEmekliGirisType pType)
         {
-            pType.Sicil.LogIslemNo = pType.Sicil.SetDegisenler(ObjeDonustur.KentString(DateTime.Now.Ticks));
+            pType.Sicil.SetDegisenler(pType.Sicil.LogIslemNo = ObjeDonustur.KentString(DateTime.Now.Ticks));
             EmlakEmekliGirisType type = new EmlakEmekliGirisType();
 
             ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);

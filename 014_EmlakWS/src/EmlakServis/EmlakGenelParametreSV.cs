@@ -3,8 +3,6 @@ using Emlak.Lib.CInterface;
 using Emlak.Lib.CLib;
 
 using BelmeRo.WS.CIslem;
-using BelmeRo.WS.CInterface;
-using BelmeRo.WS.CLib;
 
 using Kent.Common;
 using BelmeRo.Lib.CLib;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Emlak.WS.CIslem;
-using Emlak.Lib.CAyar;
 using BireyKurum.WS.CIslem;
 using BireyKurum.Lib.CInterface;
 using BireyKurum.Lib.CLib;
@@ -10,7 +9,6 @@ using Emlak.Lib.CInterface;
 using Emlak.Lib.CLib;
 
 using Numarataj.WS.CIslem;
-using Numarataj.Lib.CAyar;
 
 using System.Data;
 using BelmeRo.WS.CIslem;
@@ -169,7 +167,7 @@ namespace Emlak.WS.EmlakServis
             {
 
                 #region #Muafiyet Kayit
-                pType.EmlakMuafiye.LogIslemNo = pType.EmlakMuafiye.SetDegisenler(logIslemNo);
+                pType.EmlakMuafiye.SetDegisenler(pType.EmlakMuafiye.LogIslemNo = logIslemNo);
                 type.EmlakMuafiye = new EmlakMuafiyetCI().MuafiyetKayit(pType.EmlakMuafiye, pType.ServisKontrol);
                 if (!type.EmlakMuafiye.KayitEdildimi)
                 {
@@ -193,13 +191,13 @@ namespace Emlak.WS.EmlakServis
                 {
                     BvkBeyanHesapEmlakCL bvkBeyanHesapEmlak = new BvkBeyanHesapEmlakCI().OkuKey(pType.EmlakMuafiye.BeyanId, yil);
                     pType.BeyanId = pType.EmlakMuafiye.BeyanId;
-                    bvkBeyanHesapEmlak.Id = bvkBeyanHesapEmlak.SetDegisenler(bvkBeyanHesapEmlak.Id);
-                    bvkBeyanHesapEmlak.BeyanId = bvkBeyanHesapEmlak.SetDegisenler(bvkBeyanHesapEmlak.BeyanId);
-                    bvkBeyanHesapEmlak.Yili = bvkBeyanHesapEmlak.SetDegisenler(bvkBeyanHesapEmlak.Yili);
-                    bvkBeyanHesapEmlak.MuafiyetId = bvkBeyanHesapEmlak.SetDegisenler(pType.EmlakMuafiye.MuafiyetId);
+                    bvkBeyanHesapEmlak.SetDegisenler(bvkBeyanHesapEmlak.Id = bvkBeyanHesapEmlak.Id);
+                    bvkBeyanHesapEmlak.SetDegisenler(bvkBeyanHesapEmlak.BeyanId = bvkBeyanHesapEmlak.BeyanId);
+                    bvkBeyanHesapEmlak.SetDegisenler(bvkBeyanHesapEmlak.Yili = bvkBeyanHesapEmlak.Yili);
+                    bvkBeyanHesapEmlak.SetDegisenler(bvkBeyanHesapEmlak.MuafiyetId = pType.EmlakMuafiye.MuafiyetId);
                     // KayitVarmi is forced true so each account is written as an update of an
                     // existing row carrying the new exemption id.
-                    bvkBeyanHesapEmlak.KayitVarmi = bvkBeyanHesapEmlak.SetDegisenler(true);
+                    bvkBeyanHesapEmlak.SetDegisenler(bvkBeyanHesapEmlak.KayitVarmi = true);
                     // Rows are appended to the incoming list, so entries already sent by the
                     // caller are saved together with these.
                     pType.EmlakHesapList.Add(bvkBeyanHesapEmlak);
@@ -208,7 +206,7 @@ namespace Emlak.WS.EmlakServis
 
                 foreach (BvkBeyanHesapEmlakCL item in pType.EmlakHesapList)
                 {
-                    item.LogIslemNo = item.SetDegisenler(logIslemNo);
+                    item.SetDegisenler(item.LogIslemNo = logIslemNo);
                 }
                 // An empty result string means success; any text is treated as an error and rolls
                 // back.
@@ -230,7 +228,7 @@ namespace Emlak.WS.EmlakServis
                 {
                     foreach (EmlakMuafiyetDetayCL item in pType.EmlakMuafiyetDetayList)
                     {
-                        item.LogIslemNo = item.SetDegisenler(logIslemNo);
+                        item.SetDegisenler(item.LogIslemNo = logIslemNo);
                     }
                     sonucAciklamaDetay = new EmlakMuafiyetCI().EmlakMuafiyetDetayKayit(muafiyetId, pType.EmlakMuafiyetDetayList, pType.ServisKontrol);
                     if (sonucAciklamaDetay.Length > 0)
@@ -258,22 +256,22 @@ namespace Emlak.WS.EmlakServis
                     #region*Baslik CL Standart Degerlerini Doldur
 
                     BvkTahakkukIptalBaslikCL tahakkukIptalBaslik = new BvkTahakkukIptalBaslikCL();
-                    tahakkukIptalBaslik.Id = tahakkukIptalBaslik.SetDegisenler(0L);
-                    tahakkukIptalBaslik.Yili = tahakkukIptalBaslik.SetDegisenler(yili);
-                    tahakkukIptalBaslik.IslemNo = tahakkukIptalBaslik.SetDegisenler(islemNo);
+                    tahakkukIptalBaslik.SetDegisenler(tahakkukIptalBaslik.Id = 0L);
+                    tahakkukIptalBaslik.SetDegisenler(tahakkukIptalBaslik.Yili = yili);
+                    tahakkukIptalBaslik.SetDegisenler(tahakkukIptalBaslik.IslemNo = islemNo);
                     // 1 marks the cancellation as belonging to the declaration section.
-                    tahakkukIptalBaslik.BolumTipi = tahakkukIptalBaslik.SetDegisenler(1);//Bvk Bolum Tipi
-                    tahakkukIptalBaslik.SicilId = tahakkukIptalBaslik.SetDegisenler(sicilType.Sicil.Id);
-                    tahakkukIptalBaslik.IptalTarihi = tahakkukIptalBaslik.SetDegisenler(ObjeDonustur.KentDate(pType.EmlakMuafiye.DuzenlemeTarihi));
-                    tahakkukIptalBaslik.IptalAciklama = tahakkukIptalBaslik.SetDegisenler(ObjeDonustur.KentString(pType.EmlakMuafiye.Aciklama));
-                    tahakkukIptalBaslik.DuzenlemeTarihi = tahakkukIptalBaslik.SetDegisenler(ObjeDonustur.KentDate(pType.EmlakMuafiye.DuzenlemeTarihi));
-                    tahakkukIptalBaslik.DuzenleyenKullaniciId = tahakkukIptalBaslik.SetDegisenler(pType.ServisKontrol.KullaniciId);
+                    tahakkukIptalBaslik.SetDegisenler(tahakkukIptalBaslik.BolumTipi = 1);//Bvk Bolum Tipi
+                    tahakkukIptalBaslik.SetDegisenler(tahakkukIptalBaslik.SicilId = sicilType.Sicil.Id);
+                    tahakkukIptalBaslik.SetDegisenler(tahakkukIptalBaslik.IptalTarihi = ObjeDonustur.KentDate(pType.EmlakMuafiye.DuzenlemeTarihi));
+                    tahakkukIptalBaslik.SetDegisenler(tahakkukIptalBaslik.IptalAciklama = ObjeDonustur.KentString(pType.EmlakMuafiye.Aciklama));
+                    tahakkukIptalBaslik.SetDegisenler(tahakkukIptalBaslik.DuzenlemeTarihi = ObjeDonustur.KentDate(pType.EmlakMuafiye.DuzenlemeTarihi));
+                    tahakkukIptalBaslik.SetDegisenler(tahakkukIptalBaslik.DuzenleyenKullaniciId = pType.ServisKontrol.KullaniciId);
                     // False makes the header save insert a new record; Id 0 goes with it.
-                    tahakkukIptalBaslik.KayitVarmi = tahakkukIptalBaslik.SetDegisenler(false);
+                    tahakkukIptalBaslik.SetDegisenler(tahakkukIptalBaslik.KayitVarmi = false);
                     // The header is stored as already approved, with the current user as approver.
-                    tahakkukIptalBaslik.OnayDurumu = tahakkukIptalBaslik.SetDegisenler(1);
-                    tahakkukIptalBaslik.OnayKullaniciId = tahakkukIptalBaslik.SetDegisenler(pType.ServisKontrol.KullaniciId);
-                    tahakkukIptalBaslik.LogIslemNo = tahakkukIptalBaslik.SetDegisenler(logIslemNo);
+                    tahakkukIptalBaslik.SetDegisenler(tahakkukIptalBaslik.OnayDurumu = 1);
+                    tahakkukIptalBaslik.SetDegisenler(tahakkukIptalBaslik.OnayKullaniciId = pType.ServisKontrol.KullaniciId);
+                    tahakkukIptalBaslik.SetDegisenler(tahakkukIptalBaslik.LogIslemNo = logIslemNo);
 
                     #endregion
 
@@ -298,22 +296,22 @@ namespace Emlak.WS.EmlakServis
                     foreach (EmlakMuafiyetDetayCL item in pType.EmlakMuafiyetDetayList)
                     {
                         BvkTahakkukIptalDetayCL tahakkukIptalDetay = new BvkTahakkukIptalDetayCL();
-                        tahakkukIptalDetay.Id = tahakkukIptalDetay.SetDegisenler(0L);
-                        tahakkukIptalDetay.Yili = tahakkukIptalDetay.SetDegisenler(yili);
+                        tahakkukIptalDetay.SetDegisenler(tahakkukIptalDetay.Id = 0L);
+                        tahakkukIptalDetay.SetDegisenler(tahakkukIptalDetay.Yili = yili);
                         // Each detail row points to the header id returned by the save, so the
                         // header must be saved first.
-                        tahakkukIptalDetay.TahakkukIptalBaslikId = tahakkukIptalDetay.SetDegisenler(tahakkukIptalBaslikDonen.Id);
-                        tahakkukIptalDetay.TahakkukDetayId = tahakkukIptalDetay.SetDegisenler(item.TahakkukDetayId);
-                        tahakkukIptalDetay.TahakkukAciklama = tahakkukIptalDetay.SetDegisenler(item.Aciklama);
-                        tahakkukIptalDetay.BorcTutar = tahakkukIptalDetay.SetDegisenler(item.BorcTutar);
-                        tahakkukIptalDetay.BorcKdv = tahakkukIptalDetay.SetDegisenler(item.BorcKdv);
-                        tahakkukIptalDetay.BorcToplam = tahakkukIptalDetay.SetDegisenler(item.BorcToplam);
+                        tahakkukIptalDetay.SetDegisenler(tahakkukIptalDetay.TahakkukIptalBaslikId = tahakkukIptalBaslikDonen.Id);
+                        tahakkukIptalDetay.SetDegisenler(tahakkukIptalDetay.TahakkukDetayId = item.TahakkukDetayId);
+                        tahakkukIptalDetay.SetDegisenler(tahakkukIptalDetay.TahakkukAciklama = item.Aciklama);
+                        tahakkukIptalDetay.SetDegisenler(tahakkukIptalDetay.BorcTutar = item.BorcTutar);
+                        tahakkukIptalDetay.SetDegisenler(tahakkukIptalDetay.BorcKdv = item.BorcKdv);
+                        tahakkukIptalDetay.SetDegisenler(tahakkukIptalDetay.BorcToplam = item.BorcToplam);
                         // Cancelled amounts equal the full debt amounts, so each chosen accrual is
                         // cancelled in full, including VAT.
-                        tahakkukIptalDetay.IptalTutar = tahakkukIptalDetay.SetDegisenler(item.BorcTutar);
-                        tahakkukIptalDetay.IptalKdv = tahakkukIptalDetay.SetDegisenler(item.BorcKdv);
-                        tahakkukIptalDetay.IptalToplam = tahakkukIptalDetay.SetDegisenler(item.BorcToplam);
-                        tahakkukIptalDetay.LogIslemNo = tahakkukIptalDetay.SetDegisenler(logIslemNo);
+                        tahakkukIptalDetay.SetDegisenler(tahakkukIptalDetay.IptalTutar = item.BorcTutar);
+                        tahakkukIptalDetay.SetDegisenler(tahakkukIptalDetay.IptalKdv = item.BorcKdv);
+                        tahakkukIptalDetay.SetDegisenler(tahakkukIptalDetay.IptalToplam = item.BorcToplam);
+                        tahakkukIptalDetay.SetDegisenler(tahakkukIptalDetay.LogIslemNo = logIslemNo);
                         tahakkukIptalDetaylar.Add(tahakkukIptalDetay);
 
                     }

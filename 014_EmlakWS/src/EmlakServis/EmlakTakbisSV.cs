@@ -46,7 +46,7 @@ namespace Emlak.WS.EmlakServis
                 rec.LogIslemNo = logIslemNo;
                 rec.SetDegisenler(rec.LogIslemNo);
             }
-            var pTekrarliBilgiGuncelle = new BvkTakbisBilgileriCI().Kayit(pType);
+            new BvkTakbisBilgileriCI().Kayit(pType);
 
             DataTable dt = new DataTable();
             dt = new BvkTakbisBilgileriCI().Liste(1, TipDon.Sicil.Id, "", pType.HisseId, pType.TapuDurum);

@@ -54,7 +54,7 @@ namespace Emlak.WS.EmlakServis
                 rec.SetDegisenler(rec.SicilId = TipDon.Sicil.Id);
                 rec.SetDegisenler(rec.LogIslemNo = logIslemNo);
             }
-            var pTekrarliBilgiGuncelle = new BvkTakbisBilgileriCI().Kayit(pType);
+            new BvkTakbisBilgileriCI().Kayit(pType);
 
             DataTable dt = new DataTable();
             dt = new BvkTakbisBilgileriCI().Liste(1, TipDon.Sicil.Id, "", 0L, "Hepsi");
@@ -73,7 +73,7 @@ namespace Emlak.WS.EmlakServis
             {
                 rec.SetDegisenler(rec.LogIslemNo = logIslemNo);
             }
-            var pTekrarliBilgiGuncelle = new BvkTakbisBilgileriCI().Kayit(pType);
+            new BvkTakbisBilgileriCI().Kayit(pType);
 
             DataTable dt = new DataTable();
             dt = new BvkTakbisBilgileriCI().Liste(1, TipDon.Sicil.Id, "", 0L, "Hepsi");

@@ -1,7 +1,7 @@
 using BelmeRo.WS.CIslem;
 using System.Data;
 using System.Web;
-using BelmeRo.Lib.Common;
+using Kent.Common;
 using BelmeRo.WS.Vt;
 using Emlak.Lib.CInterface;
 using BelmeRo.Lib.Vt;

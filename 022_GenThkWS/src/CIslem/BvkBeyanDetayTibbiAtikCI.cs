@@ -138,9 +138,9 @@ public class BvkBeyanDetayTibbiAtikCI {
           {
              
               KentIdReturn kid = new KentIdReturn();
-              // Ekle is called with BVKBEYANID and GUNSIRA as key columns plus the first-record
+              // IdArttirKeyArttir is called with BVKBEYANID and GUNSIRA as key columns plus the first-record
               // audit columns; the returned PkValue becomes the entry's Id.
-              kid = VtIslem.VtBelsoftId("BVKBEYANTIBBIATIK", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Ekle, new System.Collections.Generic.List<KentColumn> { new KentColumn { ColAd = "BVKBEYANID", ColValue = dataCL.BeyanId },
+              kid = VtIslem.VtDorlezaId("BVKBEYANTIBBIATIK", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir, new System.Collections.Generic.List<KentColumn> { new KentColumn { ColAd = "BVKBEYANID", ColValue = dataCL.BeyanId },
                 new KentColumn { ColAd = "GUNSIRA", ColValue =  dataCL.GunSira}},
                                                                 new System.Collections.Generic.List<KentColumn>{
                                                                  new KentColumn {ColAd = "ILKKAYITKULLANICIID", ColValue = pIstek.KullaniciId },

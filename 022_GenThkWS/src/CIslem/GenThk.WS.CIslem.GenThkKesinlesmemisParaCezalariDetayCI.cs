@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Runtime.Remoting.Messaging;
 using BelmeRo.Lib.Vt;
-using BelmeRo.WS.Login;
 using BelmeRo.WS.Vt;
 using GenThk.Lib.CInterface;
 using GenThk.Lib.CLib;
 using Kent.Common;
-using Kent.Localization;
 using Oracle.DataAccess.Client;
 
 namespace GenThk.WS.CIslem
@@ -136,7 +134,7 @@ namespace GenThk.WS.CIslem
                         // A new row is first created with only its key, parent, tax item, audit
                         // and log columns. The generated key is then set as the line's Id so the
                         // update below can find the row.
-                        lastInsert = VtIslem.VtDorlezaId("GENTHKKESPARACEZALARIDETAY", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Tavsiye, null, new List<KentColumn>
+                        lastInsert = VtIslem.VtDorlezaId("GENTHKKESPARACEZALARIDETAY", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, new List<KentColumn>
                         {
                             new KentColumn {ColAd="GENTHKKESPARACEZALARIID",         ColValue= pIslem.GenThkKesinlesmemisParaCezalariId},
                             new KentColumn {ColAd="SBTVERGIKALEMIID",                ColValue= _GenThkKesinlesmemisParaCezalariDetayCL.SbtVergiKalemiId},

@@ -4,7 +4,6 @@ using System.Transactions;
 using Oracle.DataAccess.Client;
 using Kent.Common;
 using BelmeRo.WS.Vt;
-using BelmeRo.Lib.Belge;
 using BelmeRo.Lib.Vt;
 using Common = Kent.Common;
 

@@ -197,7 +197,7 @@ namespace GenThk.WS.CIslem
                     ColAd = "ID",
                     ColValue = 0
                 },
-                KentIdIslemTuru.DorlezaTablodanAl
+                KentIdIslemTuru.IdArttirKeyArttir
                  , new System.Collections.Generic.List<KentColumn>() {
                      new KentColumn() { ColAd="SBTBOLGEID",ColValue=Donen.BolgeId },
                      new KentColumn() { ColAd="BVKSICILID",ColValue=Donen.SicilId },

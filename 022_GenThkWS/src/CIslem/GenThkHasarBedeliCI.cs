@@ -108,7 +108,7 @@ namespace GenThk.WS.CIslem
                 idReturn = VtIslem.VtDorlezaId(
                        "GENTHKHASARBEDELI",
                        new KentColumn() { ColAd = "ID", ColValue = 0 },
-                       KentIdIslemTuru.MaxArti,
+                       KentIdIslemTuru.IdArttirKeyArttir,
                        new System.Collections.Generic.List<KentColumn>()
                        {
                              new KentColumn(){ColAd = "BVKSICILID",ColValue=l.SicilId},

@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using GenThk.Lib.CLib;
-using GenThk.Lib.CIstek;
 using System.Data;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
 using Kent.Common;
 using GenThk.Lib.CInterface;
-using Dorleza.Lib;
 
 namespace GenThk.WS.CIslem
 {
@@ -116,13 +114,13 @@ namespace GenThk.WS.CIslem
                     if (!trRegisterToDb)
                     {
                         KentIdReturn PkValue = new KentIdReturn();
-                        // The key is requested with KentIdIslemTuru.Max on column ID. The parent
+                        // The key is requested with KentIdIslemTuru.IdArttirKeyYok on column ID. The parent
                         // key, the tax item, the log number and the user and date from pIstek are
                         // passed as column values. Both the first-record and last-record user and
                         // date come from the request.
                         PkValue = VtIslem.VtDorlezaId("GENTHKHASARBEDELIDETAY",
                                  new KentColumn { ColAd = "ID", ColValue = 0 },
-                                 KentIdIslemTuru.Max, null,
+                                 KentIdIslemTuru.IdArttirKeyYok, null,
                                  new List<KentColumn>
                          {
                              new KentColumn { ColAd = "GENTHKHASARBEDELIID", ColValue = pIslem.GenThkHasarBedeliId},

@@ -2,10 +2,7 @@ using System.Data;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
 using Kent.Common;
-using Kent.WS.AbstractClass;
-using Kent.WS.Table;
 using Oracle.DataAccess.Client;
-using BelmeRo.Lib.Txt;
 using BelmeRo.Lib.Vt;
 
 using GenThk.Lib.CLib;

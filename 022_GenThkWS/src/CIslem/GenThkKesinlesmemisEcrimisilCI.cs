@@ -3,9 +3,7 @@ using System.Data;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
 using Kent.Common;
-using Kent.WS.AbstractClass;
 using Oracle.DataAccess.Client;
-using BelmeRo.Lib.Txt;
 using BelmeRo.Lib.Vt;
 
 using GenThk.Lib.CLib;
@@ -110,7 +108,7 @@ namespace GenThk.WS.CIslem
                 // only needs to fill the remaining fields.
                 ret = VtIslem.VtDorlezaId("GENTHKKESECRIMISIL",
                                             new KentColumn { ColAd = "ID", ColValue = 0 },
-                                            KentIdIslemTuru.KENTIDECEKLE,
+                                            KentIdIslemTuru.IdArttirKeyArttir,
                                             new List<KentColumn> {
                                                 new KentColumn { ColAd = "SBTBOLGEID", ColValue = pDonen.BolgeId },
                                                 new KentColumn { ColAd = "BVKSICILID", ColValue = pDonen.SicilId },

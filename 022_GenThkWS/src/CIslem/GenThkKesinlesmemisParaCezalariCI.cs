@@ -7,7 +7,6 @@ using System.Transactions;
 using GenThk.Lib.CLib;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.CStandart;
 using BelmeRo.Lib.CIstek;
 using Kent.Common;
 using Numarataj.WS.CIslem;
@@ -122,7 +121,7 @@ namespace GenThk.WS.CIslem
             {
                 // ID alınıyor...............
                 KentIdReturn dbId = new KentIdReturn();
-                dbId = VtIslem.VtDorlezaId("GENTHKKESPARACEZALARI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Insert,
+                dbId = VtIslem.VtDorlezaId("GENTHKKESPARACEZALARI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                                                                     new List<KentColumn>() {new KentColumn() { ColAd = "SBTBOLGEID", ColValue = cl.BolgeId },
                                                                                             new KentColumn() { ColAd = "BVKSICILID", ColValue = cl.SicilId },
                                                                                             new KentColumn() { ColAd = "SICILBEYANSIRA", ColValue = cl.SicilBeyanSira }},

@@ -4,12 +4,10 @@ using System.Data;
 using System.Transactions;
 using GenThk.Lib.CInterface;
 using GenThk.Lib.CLib;
-using GenThk.Lib.CLibGrid;
 using Oracle.DataAccess.Client;
 using Kent.Common;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.CIstek;
-using BelmeRo.Lib.Belge;
 using BelmeRo.Lib.Vt;
 using Common = Kent.Common;
 
@@ -201,7 +199,7 @@ namespace GenThk.WS.CIslem
                         // VtDorlezaId creates the key row with year, tax item and audit columns.
                         // The remaining fields are then written with an UPDATE on the new ID.
                         pKeyOtobuspar = VtIslem.VtDorlezaId("GENTHKOTOBILPAR", new KentColumn() { ColAd = "ID", ColValue = 0 },
-                            KentIdIslemTuru.HERZAMAN, new List<KentColumn>() {
+                            KentIdIslemTuru.IdArttirKeySabit, new List<KentColumn>() {
                                                                                      new KentColumn() { ColAd = "YILI", ColValue = _Par.Yili },
                                                                     new BelmeRo.WS.Vt.KentColumn() {ColAd = "SBTVERGIKALEMIID",ColValue = _Par.SbtVergiKalemiId}
                                                                                         },
@@ -262,7 +260,7 @@ namespace GenThk.WS.CIslem
                 KentIdReturn kentId = new KentIdReturn();
 
                 kentId = VtIslem.VtDorlezaId("GENTHKOTOBILPAR", new KentColumn() { ColAd = "ID", ColValue = 0 },
-                    KentIdIslemTuru.HERZAMAN, new List<KentColumn>() {
+                    KentIdIslemTuru.IdArttirKeySabit, new List<KentColumn>() {
                                                                                      new KentColumn() { ColAd = "YILI", ColValue = pIslem.Yili },
                                                                     new BelmeRo.WS.Vt.KentColumn() {ColAd = "SBTVERGIKALEMIID",ColValue = pIslem.SbtVergiKalemiId}
                                                                                         },

@@ -8,6 +8,7 @@ using Oracle.DataAccess.Client;
 using SabitTanitimlar.WS.CIslem;
 using BelmeRo.Lib.CIstek;
 using static BelmeRo.Lib.Vt.SqlVtIslem;
+using BelmeRo.Lib.Vt;
 
 namespace GenThk.WS.CIslem
 {
@@ -21,7 +22,7 @@ namespace GenThk.WS.CIslem
         {
             GenThkPazarYeriFisBaslikCL rtval = new GenThkPazarYeriFisBaslikCL();
 
-            string sql = @"Select * FROM GENTHKPAZARYERIFISBASLIK WHERE ID = " + SqlKolonEkle(id);
+            string sql = @"Select * FROM GENTHKPAZARYERIFISBASLIK WHERE ID = " + SqlVtIslem.SqlKolonEkle(id);
             DataTable dt = null;
             dt = BelmeRo.WS.Vt.VtIslem.ExecuteReader(sql);
 
@@ -67,7 +68,7 @@ namespace GenThk.WS.CIslem
         {
             GenThkPazarYeriFisBaslikCL rtval = new GenThkPazarYeriFisBaslikCL();
 
-            string sql = @"Select * FROM GENTHKPAZARYERIFISBASLIK WHERE FISNO = " + SqlKolonEkle(kodu);
+            string sql = @"Select * FROM GENTHKPAZARYERIFISBASLIK WHERE FISNO = " + SqlVtIslem.SqlKolonEkle(kodu);
             DataTable dt = null;
             dt = BelmeRo.WS.Vt.VtIslem.ExecuteReader(sql);
 
@@ -114,10 +115,10 @@ namespace GenThk.WS.CIslem
             if (rtval.KayitVarmi == false && ObjeDonustur.KentLong(rtval.Id) == 0)
             {
                 KentIdReturn vtId;
-                // OlusturMax with FISNO as the key column makes the database step produce the slip
+                // IdArttirKeyArttir with FISNO as the key column makes the database step produce the slip
                 // number. The number it hands back in UiValue replaces whatever FisNo the caller
                 // sent.
-                vtId = VtIslem.VtDorlezaId("GENTHKPAZARYERIFISBASLIK", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.OlusturMax, 
+                vtId = VtIslem.VtDorlezaId("GENTHKPAZARYERIFISBASLIK", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir, 
                     new List<KentColumn>() { new KentColumn() { ColAd = "FISNO", ColValue = rtval.FisNo } },
                  new List<KentColumn>() {
                             new KentColumn() { ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId },
@@ -164,10 +165,10 @@ namespace GenThk.WS.CIslem
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE ID = " + SqlKolonEkle(paramgenThkPazarYeriFisBaslik.Id),
-                                       SqlKolonEkle(paramgenThkPazarYeriFisBaslik.LogIslemNo),
-                                       SqlKolonEkle(pIstek.KullaniciId),
-                                       SqlKolonEkle(pIstek.SistemTarih));
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(paramgenThkPazarYeriFisBaslik.Id),
+                                       SqlVtIslem.SqlKolonEkle(paramgenThkPazarYeriFisBaslik.LogIslemNo),
+                                       SqlVtIslem.SqlKolonEkle(pIstek.KullaniciId),
+                                       SqlVtIslem.SqlKolonEkle(pIstek.SistemTarih));
                         VtIslem.ExecuteNonQuery(sql);
                     }
                     catch (OracleException ex)
@@ -186,7 +187,7 @@ namespace GenThk.WS.CIslem
                     {
                         // The ID > 0 guard keeps rows with non-positive ids from ever being
                         // deleted here.
-                        sql = @"Delete FROM GENTHKPAZARYERIFISBASLIK WHERE ID > 0 AND ID = " + SqlKolonEkle(paramgenThkPazarYeriFisBaslik.Id);
+                        sql = @"Delete FROM GENTHKPAZARYERIFISBASLIK WHERE ID > 0 AND ID = " + SqlVtIslem.SqlKolonEkle(paramgenThkPazarYeriFisBaslik.Id);
                         VtIslem.ExecuteNonQuery(sql);
                     }
                     catch (OracleException ex)
@@ -227,14 +228,14 @@ namespace GenThk.WS.CIslem
             {
                 // Previous is the largest number below the current one. For slips 3, 7 and 9 with
                 // current 7, it returns 3.
-                sql = "Select MAX(FISNO) AS KODU FROM GENTHKPAZARYERIFISBASLIK WHERE ID > 0 AND FISNO < " + SqlKolonEkle(paramKodu);
+                sql = "Select MAX(FISNO) AS KODU FROM GENTHKPAZARYERIFISBASLIK WHERE ID > 0 AND FISNO < " + SqlVtIslem.SqlKolonEkle(paramKodu);
             }
 
             if (paramIslemTuru == "KAYITSONRAKI")
             {
                 // Next is the smallest number above the current one; with current 9 nothing
                 // matches, so the result is 0.
-                sql = "Select MIN(FISNO) AS KODU FROM GENTHKPAZARYERIFISBASLIK WHERE ID > 0 AND FISNO > " + SqlKolonEkle(paramKodu);
+                sql = "Select MIN(FISNO) AS KODU FROM GENTHKPAZARYERIFISBASLIK WHERE ID > 0 AND FISNO > " + SqlVtIslem.SqlKolonEkle(paramKodu);
             }
 
             if (paramIslemTuru == "KAYITSON")

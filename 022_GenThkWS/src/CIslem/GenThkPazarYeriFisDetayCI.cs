@@ -5,6 +5,7 @@ using Kent.Common;
 using System.Collections.Generic;
 using System.Data;
 using static BelmeRo.Lib.Vt.SqlVtIslem;
+using BelmeRo.Lib.Vt;
 
 namespace GenThk.WS.CIslem
 {
@@ -22,7 +23,7 @@ namespace GenThk.WS.CIslem
         {
             GenThkPazarYeriFisDetayCL rtval = new GenThkPazarYeriFisDetayCL();
 
-            string sql = @"Select * FROM GENTHKPAZARYERIFISDETAY WHERE ID = " + SqlKolonEkle(id);
+            string sql = @"Select * FROM GENTHKPAZARYERIFISDETAY WHERE ID = " + SqlVtIslem.SqlKolonEkle(id);
             DataTable dt = null;
             dt = BelmeRo.WS.Vt.VtIslem.ExecuteReader(sql);
 
@@ -71,7 +72,7 @@ namespace GenThk.WS.CIslem
         {
             GenThkPazarYeriFisDetayCL rtval = new GenThkPazarYeriFisDetayCL();
 
-            string sql = @"Select * FROM GENTHKPAZARYERIFISDETAY WHERE GENTHKPAZARYERIFISBASLIKID = " + SqlKolonEkle(kodu);
+            string sql = @"Select * FROM GENTHKPAZARYERIFISDETAY WHERE GENTHKPAZARYERIFISBASLIKID = " + SqlVtIslem.SqlKolonEkle(kodu);
             DataTable dt = null;
             dt = BelmeRo.WS.Vt.VtIslem.ExecuteReader(sql);
 
@@ -109,9 +110,9 @@ namespace GenThk.WS.CIslem
             if (rtval.KayitVarmi == false && ObjeDonustur.KentLong(rtval.Id) == 0)
             {
                 KentIdReturn vtId;
-                // KentIdIslemTuru.Genel is passed with no key columns, so a line gets a new id
+                // KentIdIslemTuru.IdArttirKeyYok is passed with no key columns, so a line gets a new id
                 // without any uniqueness check on its contents.
-                vtId = VtIslem.VtDorlezaId("GENTHKPAZARYERIFISDETAY", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Genel, null,
+                vtId = VtIslem.VtDorlezaId("GENTHKPAZARYERIFISDETAY", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null,
                  new List<KentColumn>() {
                             new KentColumn() { ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId },
                             new KentColumn() { ColAd = "ILKKAYITTARIHI", ColValue = paramIstek.SistemTarih },

@@ -131,7 +131,7 @@ namespace GenThk.WS.CIslem
 
                 // The helper inserts the row with the first-save audit columns and returns the
                 // generated primary key and unique value for KODU.
-                _id = VtIslem.VtDorlezaId("GENTHKPAZARYERITANBASLIK", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.UniqueId,
+                _id = VtIslem.VtDorlezaId("GENTHKPAZARYERITANBASLIK", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                     new List<KentColumn>
                     {
                         new KentColumn{ ColAd = "KODU", ColValue =  _result.Kodu}

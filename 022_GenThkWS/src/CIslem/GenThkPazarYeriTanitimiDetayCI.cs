@@ -9,6 +9,7 @@ using Oracle.DataAccess.Client;
 using BireyKurum.WS.CIslem;
 using BelmeRo.Lib.CIstek;
 using static BelmeRo.Lib.Vt.SqlVtIslem;
+using BelmeRo.Lib.Vt;
 
 namespace GenThk.WS.CIslem
 {
@@ -22,7 +23,7 @@ namespace GenThk.WS.CIslem
         {
             GenThkPazarYeriTanitimDetayCL rtval = new GenThkPazarYeriTanitimDetayCL();
 
-            string sql = @"Select * FROM GENTHKPAZARYERITANDETAY WHERE ID = " + SqlKolonEkle(id);
+            string sql = @"Select * FROM GENTHKPAZARYERITANDETAY WHERE ID = " + SqlVtIslem.SqlKolonEkle(id);
             DataTable dt = null;
             dt = BelmeRo.WS.Vt.VtIslem.ExecuteReader(sql);
 
@@ -61,7 +62,7 @@ namespace GenThk.WS.CIslem
         {
             GenThkPazarYeriTanitimDetayCL rtval = new GenThkPazarYeriTanitimDetayCL();
 
-            string sql = @"Select * FROM GENTHKPAZARYERITANDETAY WHERE GENTHKPAZARYERITANBASLIKID = " + SqlKolonEkle(kodu);
+            string sql = @"Select * FROM GENTHKPAZARYERITANDETAY WHERE GENTHKPAZARYERITANBASLIKID = " + SqlVtIslem.SqlKolonEkle(kodu);
             DataTable dt = null;
             dt = BelmeRo.WS.Vt.VtIslem.ExecuteReader(sql);
 
@@ -103,9 +104,9 @@ namespace GenThk.WS.CIslem
             if (rtval.KayitVarmi == false && ObjeDonustur.KentLong(rtval.Id) == 0)
             {
                 KentIdReturn vtId;
-                // GuncelleniyorMu is passed the header, group code and area code as key columns,
+                // IdArttirKeySabit is passed the header, group code and area code as key columns,
                 // so a stall is identified by those three values within its marketplace.
-                vtId = VtIslem.VtDorlezaId("GENTHKPAZARYERITANDETAY", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.GuncelleniyorMu,
+                vtId = VtIslem.VtDorlezaId("GENTHKPAZARYERITANDETAY", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeySabit,
                     new List<KentColumn>() {
                             new KentColumn() { ColAd = "GENTHKPAZARYERITANBASLIKID", ColValue = rtval.GenThkPazarYeriBaslikId },
                             new KentColumn() { ColAd = "GRUPKODU", ColValue =  rtval.GrupKodu},
@@ -148,10 +149,10 @@ namespace GenThk.WS.CIslem
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE GENTHKPAZARYERITANBASLIKID = " + SqlKolonEkle(pId),
-                                       SqlKolonEkle(ObjeDonustur.KentString(System.DateTime.Now.Ticks)),
-                                       SqlKolonEkle(pIstek.KullaniciId),
-                                       SqlKolonEkle(pIstek.SistemTarih));
+                                        WHERE GENTHKPAZARYERITANBASLIKID = " + SqlVtIslem.SqlKolonEkle(pId),
+                                       SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentString(System.DateTime.Now.Ticks)),
+                                       SqlVtIslem.SqlKolonEkle(pIstek.KullaniciId),
+                                       SqlVtIslem.SqlKolonEkle(pIstek.SistemTarih));
                         VtIslem.ExecuteNonQuery(sql);
                     }
                     catch (OracleException ex)
@@ -168,7 +169,7 @@ namespace GenThk.WS.CIslem
                     {
                         // Deletes every stall of the header. With no stalls this removes nothing
                         // and still counts as cancelled.
-                        sql = @"Delete FROM GENTHKPAZARYERITANDETAY WHERE GENTHKPAZARYERITANBASLIKID = " + SqlKolonEkle(pId);
+                        sql = @"Delete FROM GENTHKPAZARYERITANDETAY WHERE GENTHKPAZARYERITANBASLIKID = " + SqlVtIslem.SqlKolonEkle(pId);
                         VtIslem.ExecuteNonQuery(sql);
                     }
                     catch (OracleException ex)

@@ -7,7 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Transactions;
-using static Kent.Common;
+using Kent.Common;
 
 namespace GenThk.WS.CIslem
 {
@@ -107,7 +107,7 @@ namespace GenThk.WS.CIslem
                 // Allocates the next ID, inserts a row with KODU and the audit columns, and
                 // returns the new key and the code that was stored.
                 bilgiCL = VtIslem.VtDorlezaId("SULAMAISTURU", new KentColumn() { ColAd = "ID", ColValue = 0 },
-                            KentIdIslemTuru.ArttirVeOku,
+                            KentIdIslemTuru.IdArttirKeyArttir,
                             new List<KentColumn> { new KentColumn() { ColAd = "KODU", ColValue = veriCL.Kodu } },
                             new List<KentColumn>
                             {

@@ -7,7 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Transactions;
-using static Kent.Common;
+using Kent.Common;
 
 namespace GenThk.WS.CIslem
 {
@@ -100,7 +100,7 @@ namespace GenThk.WS.CIslem
                 // The insert row gets KODU and both the first and last audit stamps from the
                 // request. The ID and code actually stored are read back below.
                 bilgiCL = VtIslem.VtDorlezaId("SULAMAKANAL", new KentColumn() { ColAd = "ID", ColValue = 0 },
-                            KentIdIslemTuru.ArttirVeOku,
+                            KentIdIslemTuru.IdArttirKeyArttir,
                             new List<KentColumn> { new KentColumn() { ColAd = "KODU", ColValue = veriCL.Kodu } },
                             new List<KentColumn>
                             {

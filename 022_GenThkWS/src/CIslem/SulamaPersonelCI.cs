@@ -126,10 +126,10 @@ public class SulamaPersonelCI
                 if (ObjeDonustur.KentLong(veriCL.Id) == 0)
                 {
                     KentIdReturn kid = new KentIdReturn();
-                    // IdAta is called with KODU as key column and the first-record audit columns;
+                    // IdArttirKeyArttir is called with KODU as key column and the first-record audit columns;
                     // the returned PkValue and UiValue become Id and Kodu, so the caller's Kodu
                     // can be replaced by the assigned one.
-                    kid = VtIslem.VtBelsoftId("SULAMAPERSONEL", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdAta, new System.Collections.Generic.List<KentColumn> { new KentColumn { ColAd = "KODU", ColValue = veriCL.Kodu } },
+                    kid = VtIslem.VtDorlezaId("SULAMAPERSONEL", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir, new System.Collections.Generic.List<KentColumn> { new KentColumn { ColAd = "KODU", ColValue = veriCL.Kodu } },
                                                                 new System.Collections.Generic.List<KentColumn>{
                                                                  new KentColumn {ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId }, 
                                                                  new KentColumn {ColAd = "ILKKAYITTARIHI", ColValue = paramIstek.SistemTarih }, 

@@ -1,7 +1,7 @@
 using System.Collections.Generic; 
 using BelmeRo.Lib.Vt; 
 using BelmeRo.WS.Vt;
-using ModulObje;
+using static GenThk.WS.CVt.ModulObje;
 
 namespace GenThk.WS.CVt
 {

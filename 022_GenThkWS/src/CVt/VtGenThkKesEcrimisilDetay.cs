@@ -1,6 +1,5 @@
 using String = System.String;
 using System;
-using GenThk.WS.BVt;
 using BelmeRo.Lib.Vt;
 
 namespace GenThk.WS.CVt
@@ -14,7 +13,7 @@ namespace GenThk.WS.CVt
 		/// Describes the detail lines of an occupancy charge, each tied to a parent row and a tax
 		/// item.
 		/// </summary>
-		public BelmeRo.Lib.Vt.VtObje BelsoftVtObje()
+		public BelmeRo.Lib.Vt.VtObje DorlezaVtObje()
 		{
 			BelmeRo.Lib.Vt.VtTable r = new BelmeRo.Lib.Vt.VtTable();
 			r.ObjeAd = "GENTHKKESECRIMISILDETAY";

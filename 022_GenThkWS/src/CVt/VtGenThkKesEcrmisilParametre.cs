@@ -1,6 +1,5 @@
 using String = System.String;
 using System;
-using GenThk.WS.BVt;
 using BelmeRo.Lib.Vt;
 
 namespace GenThk.WS.CVt
@@ -14,7 +13,7 @@ namespace GenThk.WS.CVt
 		/// Same layout as the fine parameter table, column for column, so a change to one usually
 		/// belongs in the other as well.
 		/// </summary>
-		public BelmeRo.Lib.Vt.VtObje BelsoftVtObje()
+		public BelmeRo.Lib.Vt.VtObje DorlezaVtObje()
 		{
 			BelmeRo.Lib.Vt.VtTable r = new BelmeRo.Lib.Vt.VtTable();
 			// The class name is spelled differently from this table name; the table name is what

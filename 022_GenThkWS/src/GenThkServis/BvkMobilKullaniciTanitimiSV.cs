@@ -2,15 +2,13 @@ using System;
 using System.ServiceModel;
 using System.Data;
 using GenThk.Lib.CInterface;
-using GenThk.Lib.Dal;
-using GenThk.Lib.Ifadeler;
 using Kent.Common;
 using BireyKurum.Lib;
-using BelmeRo.Lib.Ifadeler;
 using BelmeRo.WS.Vt;
 using SabitTanitimlar.Lib;
 using Numarataj.WS;
 using BireyKurum.WS;
+using BelmeRo.Lib.Vt;
 
 namespace GenThk.WS.GenThkServis
 {
@@ -44,7 +42,7 @@ namespace GenThk.WS.GenThkServis
             // and does not throw.
             komut = @"SELECT ID,KODU,ADI FROM SERVISKULLANICI K 
                         WHERE K.ID > 0 " +
-                        " AND K.KODU=" + Vt.SqlKolonEkle(pType.ServisKodu);
+                        " AND K.KODU=" + SqlVtIslem.SqlKolonEkle(pType.ServisKodu);
 
             DataTable dt = BelmeRo.WS.Vt.VtIslem.ExecuteReader(komut);
             dt.TableName = "SERVISKULLANICI";
@@ -122,12 +120,12 @@ namespace GenThk.WS.GenThkServis
             {
                 // For previous and next, MAX or MIN yields NULL when there is no neighbour, for
                 // example "next" from the highest code.
-                sorgu = "Select MAX(KODU) AS KODU FROM BVKMOBILKULLANICI WHERE ID > 0 AND KODU < " + Vt.SqlKolonEkle(pType.Kodu);
+                sorgu = "Select MAX(KODU) AS KODU FROM BVKMOBILKULLANICI WHERE ID > 0 AND KODU < " + SqlVtIslem.SqlKolonEkle(pType.Kodu);
 
             }
             if (komut == "KAYITSONRAKI")
             {
-                sorgu = "Select MIN(KODU) AS KODU FROM BVKMOBILKULLANICI WHERE ID > 0 AND KODU > " + Vt.SqlKolonEkle(pType.Kodu);
+                sorgu = "Select MIN(KODU) AS KODU FROM BVKMOBILKULLANICI WHERE ID > 0 AND KODU > " + SqlVtIslem.SqlKolonEkle(pType.Kodu);
 
             }
             if (komut == "KAYITSON")

@@ -3,14 +3,12 @@ using System.ServiceModel;
 using System.Data;
 
 using GenThk.Lib.CInterface;
-using GenThk.Lib.Dal;
-using GenThk.Lib.Ifadeler;
 using Kent.Common;
 using BireyKurum.Lib;
-using BelmeRo.Lib.Ifadeler;
 using BelmeRo.WS.Vt;
 using SabitTanitimlar.WS.CIslem;
 using BireyKurum.WS.CIslem;
+using BelmeRo.Lib.Vt;
 
 namespace GenThk.WS.GenThkServis
 {
@@ -34,9 +32,9 @@ namespace GenThk.WS.GenThkServis
             BvkMobilVergiGrubuTanitimiType islemTip = new BvkMobilVergiGrubuTanitimiType();
             BelmeRo.WS.CIslem.ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
 
-            // Region list for one fixed sample constant. The 0 and "" arguments apply no further
-            // filter within BolgeListe.
-            DataTable dt = new SbtBolgeCI().BolgeListe((long) Orneklem.Belediye_Renranix,0,"");
+            // Full region list: search type 1 with the 0 and "" arguments applies no filter within
+            // BolgeListe.
+            DataTable dt = new SbtBolgeCI().BolgeListe(1,0,"");
             islemTip.Data.Tables.Add(dt);
             
             return islemTip;
@@ -75,15 +73,15 @@ namespace GenThk.WS.GenThkServis
             // year and group.
             if (pType.BolgeId>0)
             {
-                komut+=" AND V.SBTBOLGEID="+Vt.SqlKolonEkle(pType.BolgeId);
+                komut+=" AND V.SBTBOLGEID="+SqlVtIslem.SqlKolonEkle(pType.BolgeId);
             }
             if (pType.Yili > 0)
             {
-                komut += " AND V.YILI=" + Vt.SqlKolonEkle(pType.Yili);
+                komut += " AND V.YILI=" + SqlVtIslem.SqlKolonEkle(pType.Yili);
             }
             if (pType.VergiGrubu >0)
             {
-                komut += " AND V.VERGIGRUBU=" + Vt.SqlKolonEkle(pType.VergiGrubu);
+                komut += " AND V.VERGIGRUBU=" + SqlVtIslem.SqlKolonEkle(pType.VergiGrubu);
             }
             komut+=" ORDER BY K.KODU";
             

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using GenThk.Lib.CInterface;
 using GenThk.Lib.CLib;
-using GenThk.Lib.CTanim;
-using GenThk.WS.Vt;
 using GenThk.WS.CIslem;
 
 using BelmeRo.Lib.Vt;

@@ -16,19 +16,16 @@ using Numarataj.Lib.CLib;
 using Numarataj.Lib.CInterface;
 
 using Numarataj.WS.CIslem;
-using Numarataj.WS.CServis;
 
 using BireyKurum.Lib.CLib;
 using BireyKurum.Lib.CInterface;
 
 using BireyKurum.WS.CIslem;
-using BireyKurum.WS.CServis;
 
 using SabitTanitimlar.Lib.CLib;
 using SabitTanitimlar.Lib.CInterface;
 
 using SabitTanitimlar.WS.CIslem;
-using SabitTanitimlar.WS.CServis;
 
 using GenThk.Lib.CLib;
 using GenThk.Lib.CInterface;
@@ -236,7 +233,7 @@ namespace GenThk.WS.GenThkServis
                 string sSql = @"SELECT SK.ADI 
                                         FROM BVKBEYANKAPANISBASLIK BK
                                         LEFT JOIN SERVISKULLANICI SK ON BK.SONKAYITKULLANICIID=SK.ID
-                                        WHERE BK.BVKBEYANID="+ VtIslem.SqlKolonEkle(RetVal.Beyan.Id) + "";
+                                        WHERE BK.BVKBEYANID="+ SqlVtIslem.SqlKolonEkle(RetVal.Beyan.Id) + "";
                 RetVal.sSatmaIsleminiYapanKullanici = ObjeDonustur.KentString(VtIslem.ExecuteScalar(sSql));
                 GelirBeyanTipleri BeyanTipi = new GelirBeyanTipleri();
                 // Each declaration type fills only its own detail member of the result. All other
@@ -359,7 +356,7 @@ namespace GenThk.WS.GenThkServis
                             SUM(IPTALONAYLIVEONAYSIZTOPLAM) AS IPTALONAYLIVEONAYSIZTOPLAM,
                             SUM(TAHSILATGERCEKVEIPTALTOPLAM) AS TAHSILATGERCEKVEIPTALTOPLAM
                      From V_BVKTAHAKKUKTAHSILATDETAY 
-                     Where BVKTAHAKKUKDETAYID = " + VtIslem.SqlKolonEkle(TahakkukDetay.Id);
+                     Where BVKTAHAKKUKDETAYID = " + SqlVtIslem.SqlKolonEkle(TahakkukDetay.Id);
             DataTable dt = VtIslem.ExecuteReader(sSql);
             DataRow dr = dt.Rows[0];
             Decimal dIptalTutar = ObjeDonustur.KentDecimal(dr["IPTALTOPLAM"]);
@@ -408,11 +405,11 @@ namespace GenThk.WS.GenThkServis
                                     LOGISLEMNO = {0},
                                     SONKAYITKULLANICIID = {1},
                                     SONKAYITTARIHI = {2}
-                                    WHERE ID = " + VtIslem.SqlKolonEkle(pType.TahakkukDetayId) + "";
+                                    WHERE ID = " + SqlVtIslem.SqlKolonEkle(pType.TahakkukDetayId) + "";
                     sSql = string.Format(sSql,
-                                        VtIslem.SqlKolonEkle(ObjeDonustur.KentString(DateTime.Now.Ticks)),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentString(DateTime.Now.Ticks)),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                                         );
                     VtIslem.ExecuteNonQuery(sSql);
                 }
@@ -427,7 +424,7 @@ namespace GenThk.WS.GenThkServis
                 //Tahakkuk Detay Silinsin
                 try
                 {
-                    sSql = "Delete From BvkTahakkukDetay Where ID = " + VtIslem.SqlKolonEkle(pType.TahakkukDetayId) + "";
+                    sSql = "Delete From BvkTahakkukDetay Where ID = " + SqlVtIslem.SqlKolonEkle(pType.TahakkukDetayId) + "";
                     VtIslem.ExecuteNonQuery(sSql);
                 }
                 catch (OracleException OraEx)
@@ -467,7 +464,7 @@ namespace GenThk.WS.GenThkServis
                             FROM SBTVERGIKALEMI V
                             LEFT JOIN SBTVERGIKALEMIFIYATLARI F ON F.SBTVERGIKALEMIID=V.ID
 
-                            WHERE SBTVERGIKALEMIID=" + VtIslem.SqlKolonEkle(RetVal.VergiKalemi.Id) + " AND YILI=" + VtIslem.SqlKolonEkle(pType.BeyanYili);
+                            WHERE SBTVERGIKALEMIID=" + SqlVtIslem.SqlKolonEkle(RetVal.VergiKalemi.Id) + " AND YILI=" + SqlVtIslem.SqlKolonEkle(pType.BeyanYili);
             //
             DataTable dt = VtIslem.ExecuteReader(sSql);
             // When no price row exists for the year, the price defaults to 0 and the instalment
@@ -501,7 +498,7 @@ namespace GenThk.WS.GenThkServis
             {
                 // The database function returns a count for this user and tax item. Any positive
                 // count denies access.
-                sSql = @"SELECT FN_SBTKULANICIVERGIKALEMI(" + VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId) + "," + VtIslem.SqlKolonEkle(RetVal.VergiKalemi.Id) + ") SAYI  FROM DUAL";
+                sSql = @"SELECT FN_SBTKULANICIVERGIKALEMI(" + SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId) + "," + SqlVtIslem.SqlKolonEkle(RetVal.VergiKalemi.Id) + ") SAYI  FROM DUAL";
                 dt = VtIslem.ExecuteReader(sSql);
                 if (ObjeDonustur.KentDbLong(dt.Rows[0]["SAYI"]) > 0)
                 {
@@ -536,7 +533,7 @@ namespace GenThk.WS.GenThkServis
                             FROM SBTVERGIKALEMI V
                             LEFT JOIN SBTVERGIKALEMIFIYATLARI F ON F.SBTVERGIKALEMIID=V.ID
 
-                            WHERE SBTVERGIKALEMIID=" + VtIslem.SqlKolonEkle(RetVal.VergiKalemi.Id) + " AND YILI=" + VtIslem.SqlKolonEkle(pType.BeyanYili);
+                            WHERE SBTVERGIKALEMIID=" + SqlVtIslem.SqlKolonEkle(RetVal.VergiKalemi.Id) + " AND YILI=" + SqlVtIslem.SqlKolonEkle(pType.BeyanYili);
             //
             dt = VtIslem.ExecuteReader(sSql);
             if (dt.Rows.Count == 0)
@@ -685,7 +682,7 @@ namespace GenThk.WS.GenThkServis
             //
             using (TransactionScope Scope = new TransactionScope())
             {
-                sSql = "SELECT ID FROM BVKTAHAKKUKBASLIK WHERE BVKBEYANID= " + VtIslem.SqlKolonEkle(pType.BeyanId);
+                sSql = "SELECT ID FROM BVKTAHAKKUKBASLIK WHERE BVKBEYANID= " + SqlVtIslem.SqlKolonEkle(pType.BeyanId);
                 DataTable dt = VtIslem.ExecuteReader(sSql);
 
                 foreach (DataRow dr in dt.Rows)
@@ -737,10 +734,10 @@ namespace GenThk.WS.GenThkServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE ID = " + VtIslem.SqlKolonEkle(TahakkukDetay.Id) + "",
-                                        VtIslem.SqlKolonEkle(sLogIslemNo),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(TahakkukDetay.Id) + "",
+                                        SqlVtIslem.SqlKolonEkle(sLogIslemNo),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                                             );
                         try
                         {
@@ -754,7 +751,7 @@ namespace GenThk.WS.GenThkServis
                             return RetVal;
                         }
 
-                        sSql = "Delete From BVKTAHAKKUKDETAY Where ID = " + VtIslem.SqlKolonEkle(TahakkukDetay.Id) + "";
+                        sSql = "Delete From BVKTAHAKKUKDETAY Where ID = " + SqlVtIslem.SqlKolonEkle(TahakkukDetay.Id) + "";
                         try
                         {
                             VtIslem.ExecuteNonQuery(sSql);
@@ -774,10 +771,10 @@ namespace GenThk.WS.GenThkServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE ID = " + VtIslem.SqlKolonEkle(Baslik.Id) + "",
-                                        VtIslem.SqlKolonEkle(sLogIslemNo),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(Baslik.Id) + "",
+                                        SqlVtIslem.SqlKolonEkle(sLogIslemNo),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                                         );
                     try
                     {
@@ -790,7 +787,7 @@ namespace GenThk.WS.GenThkServis
                         Scope.Dispose();
                         return RetVal;
                     }
-                    sSql = "Delete From BVKTAHAKKUKBASLIK Where ID = " + VtIslem.SqlKolonEkle(Baslik.Id) + "";
+                    sSql = "Delete From BVKTAHAKKUKBASLIK Where ID = " + SqlVtIslem.SqlKolonEkle(Baslik.Id) + "";
                     try
                     {
                         VtIslem.ExecuteNonQuery(sSql);
@@ -820,10 +817,10 @@ namespace GenThk.WS.GenThkServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(Eglence.BeyanId) + "",
-                                        VtIslem.SqlKolonEkle(sLogIslemNo),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(Eglence.BeyanId) + "",
+                                        SqlVtIslem.SqlKolonEkle(sLogIslemNo),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                                         );
                     try
                     {
@@ -836,7 +833,7 @@ namespace GenThk.WS.GenThkServis
                         Scope.Dispose();
                         return RetVal;
                     }
-                    sSql = "Delete From BVKBEYANDETAYEGLENCE Where BVKBEYANID = " + VtIslem.SqlKolonEkle(Eglence.BeyanId) + "";
+                    sSql = "Delete From BVKBEYANDETAYEGLENCE Where BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(Eglence.BeyanId) + "";
                     try
                     {
                         VtIslem.ExecuteNonQuery(sSql);
@@ -864,10 +861,10 @@ namespace GenThk.WS.GenThkServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(ParaCezalari.BeyanId) + "",
-                                        VtIslem.SqlKolonEkle(sLogIslemNo),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(ParaCezalari.BeyanId) + "",
+                                        SqlVtIslem.SqlKolonEkle(sLogIslemNo),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                                         );
                     try
                     {
@@ -880,7 +877,7 @@ namespace GenThk.WS.GenThkServis
                         Scope.Dispose();
                         return RetVal;
                     }
-                    sSql = "Delete From BVKBEYANDETAYPARACEZALARI Where BVKBEYANID = " + VtIslem.SqlKolonEkle(ParaCezalari.BeyanId) + "";
+                    sSql = "Delete From BVKBEYANDETAYPARACEZALARI Where BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(ParaCezalari.BeyanId) + "";
                     try
                     {
                         VtIslem.ExecuteNonQuery(sSql);
@@ -908,10 +905,10 @@ namespace GenThk.WS.GenThkServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(Kabahatler.BeyanId) + "",
-                                        VtIslem.SqlKolonEkle(sLogIslemNo),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(Kabahatler.BeyanId) + "",
+                                        SqlVtIslem.SqlKolonEkle(sLogIslemNo),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                                         );
                     try
                     {
@@ -924,7 +921,7 @@ namespace GenThk.WS.GenThkServis
                         Scope.Dispose();
                         return RetVal;
                     }
-                    sSql = "Delete From BVKBEYANDETAYKABAHATLER Where BVKBEYANID = " + VtIslem.SqlKolonEkle(Kabahatler.BeyanId) + "";
+                    sSql = "Delete From BVKBEYANDETAYKABAHATLER Where BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(Kabahatler.BeyanId) + "";
                     try
                     {
                         VtIslem.ExecuteNonQuery(sSql);
@@ -952,10 +949,10 @@ namespace GenThk.WS.GenThkServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(Isgaliye.BeyanId) + "",
-                                        VtIslem.SqlKolonEkle(sLogIslemNo),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(Isgaliye.BeyanId) + "",
+                                        SqlVtIslem.SqlKolonEkle(sLogIslemNo),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                                         );
                     try
                     {
@@ -968,7 +965,7 @@ namespace GenThk.WS.GenThkServis
                         Scope.Dispose();
                         return RetVal;
                     }
-                    sSql = "Delete From BVKBEYANDETAYISGALIYE Where BVKBEYANID = " + VtIslem.SqlKolonEkle(Isgaliye.BeyanId) + "";
+                    sSql = "Delete From BVKBEYANDETAYISGALIYE Where BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(Isgaliye.BeyanId) + "";
                     try
                     {
                         VtIslem.ExecuteNonQuery(sSql);
@@ -996,10 +993,10 @@ namespace GenThk.WS.GenThkServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(YanginSigorta.BeyanId) + "",
-                                        VtIslem.SqlKolonEkle(sLogIslemNo),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(YanginSigorta.BeyanId) + "",
+                                        SqlVtIslem.SqlKolonEkle(sLogIslemNo),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                                         );
                     try
                     {
@@ -1012,7 +1009,7 @@ namespace GenThk.WS.GenThkServis
                         Scope.Dispose();
                         return RetVal;
                     }
-                    sSql = "Delete From BVKBEYANDETAYYANGINSIGORTA Where BVKBEYANID = " + VtIslem.SqlKolonEkle(YanginSigorta.BeyanId) + "";
+                    sSql = "Delete From BVKBEYANDETAYYANGINSIGORTA Where BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(YanginSigorta.BeyanId) + "";
                     try
                     {
                         VtIslem.ExecuteNonQuery(sSql);
@@ -1040,10 +1037,10 @@ namespace GenThk.WS.GenThkServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(Ecrimisil.BeyanId) + "",
-                                        VtIslem.SqlKolonEkle(sLogIslemNo),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(Ecrimisil.BeyanId) + "",
+                                        SqlVtIslem.SqlKolonEkle(sLogIslemNo),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                                         );
                     try
                     {
@@ -1056,7 +1053,7 @@ namespace GenThk.WS.GenThkServis
                         Scope.Dispose();
                         return RetVal;
                     }
-                    sSql = "Delete From BVKBEYANDETAYECRIMISIL Where BVKBEYANID = " + VtIslem.SqlKolonEkle(Ecrimisil.BeyanId) + "";
+                    sSql = "Delete From BVKBEYANDETAYECRIMISIL Where BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(Ecrimisil.BeyanId) + "";
                     try
                     {
                         VtIslem.ExecuteNonQuery(sSql);
@@ -1084,10 +1081,10 @@ namespace GenThk.WS.GenThkServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(Bilet.BeyanId) + "",
-                                        VtIslem.SqlKolonEkle(sLogIslemNo),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(Bilet.BeyanId) + "",
+                                        SqlVtIslem.SqlKolonEkle(sLogIslemNo),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                     );
                     try
                     {
@@ -1100,7 +1097,7 @@ namespace GenThk.WS.GenThkServis
                         Scope.Dispose();
                         return RetVal;
                     }
-                    sSql = "Delete From BVKBEYANDETAYOTOBUSBILET Where BVKBEYANID = " + VtIslem.SqlKolonEkle(Bilet.BeyanId) + "";
+                    sSql = "Delete From BVKBEYANDETAYOTOBUSBILET Where BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(Bilet.BeyanId) + "";
                     try
                     {
                         VtIslem.ExecuteNonQuery(sSql);
@@ -1128,10 +1125,10 @@ namespace GenThk.WS.GenThkServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(YatLimanElektrik.BeyanId) + "",
-                                        VtIslem.SqlKolonEkle(sLogIslemNo),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(YatLimanElektrik.BeyanId) + "",
+                                        SqlVtIslem.SqlKolonEkle(sLogIslemNo),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                                         );
                     try
                     {
@@ -1144,7 +1141,7 @@ namespace GenThk.WS.GenThkServis
                         Scope.Dispose();
                         return RetVal;
                     }
-                    sSql = "Delete From BVKBEYANDETAYYATLIMANELK Where BVKBEYANID = " + VtIslem.SqlKolonEkle(YatLimanElektrik.BeyanId) + "";
+                    sSql = "Delete From BVKBEYANDETAYYATLIMANELK Where BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(YatLimanElektrik.BeyanId) + "";
                     try
                     {
                         VtIslem.ExecuteNonQuery(sSql);
@@ -1172,10 +1169,10 @@ namespace GenThk.WS.GenThkServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(YatLimanKira.BeyanId) + "",
-                                        VtIslem.SqlKolonEkle(sLogIslemNo),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(YatLimanKira.BeyanId) + "",
+                                        SqlVtIslem.SqlKolonEkle(sLogIslemNo),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                                         );
                     try
                     {
@@ -1188,7 +1185,7 @@ namespace GenThk.WS.GenThkServis
                         Scope.Dispose();
                         return RetVal;
                     }
-                    sSql = "Delete From BVKBEYANDETAYYATLIMANKIRA Where BVKBEYANID = " + VtIslem.SqlKolonEkle(YatLimanKira.BeyanId) + "";
+                    sSql = "Delete From BVKBEYANDETAYYATLIMANKIRA Where BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(YatLimanKira.BeyanId) + "";
                     try
                     {
                         VtIslem.ExecuteNonQuery(sSql);
@@ -1216,10 +1213,10 @@ namespace GenThk.WS.GenThkServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(KoyGaraji.BeyanId) + "",
-                                        VtIslem.SqlKolonEkle(sLogIslemNo),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(KoyGaraji.BeyanId) + "",
+                                        SqlVtIslem.SqlKolonEkle(sLogIslemNo),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                                         );
                     try
                     {
@@ -1232,7 +1229,7 @@ namespace GenThk.WS.GenThkServis
                         Scope.Dispose();
                         return RetVal;
                     }
-                    sSql = "Delete From BVKBEYANDETAYKOYGARAJI Where BVKBEYANID = " + VtIslem.SqlKolonEkle(KoyGaraji.BeyanId) + "";
+                    sSql = "Delete From BVKBEYANDETAYKOYGARAJI Where BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(KoyGaraji.BeyanId) + "";
                     try
                     {
                         VtIslem.ExecuteNonQuery(sSql);
@@ -1261,10 +1258,10 @@ namespace GenThk.WS.GenThkServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(Vezne.BeyanId) + "",
-                                        VtIslem.SqlKolonEkle(sLogIslemNo),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(Vezne.BeyanId) + "",
+                                        SqlVtIslem.SqlKolonEkle(sLogIslemNo),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                                         );
                     try
                     {
@@ -1277,7 +1274,7 @@ namespace GenThk.WS.GenThkServis
                         Scope.Dispose();
                         return RetVal;
                     }
-                    sSql = "Delete From BVKBEYANDETAYEKSPRESVEZNE Where BVKBEYANID = " + VtIslem.SqlKolonEkle(Vezne.BeyanId) + "";
+                    sSql = "Delete From BVKBEYANDETAYEKSPRESVEZNE Where BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(Vezne.BeyanId) + "";
                     try
                     {
                         VtIslem.ExecuteNonQuery(sSql);
@@ -1305,10 +1302,10 @@ namespace GenThk.WS.GenThkServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(SulamaSuyuCL.BeyanId) + "",
-                                        VtIslem.SqlKolonEkle(sLogIslemNo),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(SulamaSuyuCL.BeyanId) + "",
+                                        SqlVtIslem.SqlKolonEkle(sLogIslemNo),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                                         );
                     try
                     {
@@ -1321,7 +1318,7 @@ namespace GenThk.WS.GenThkServis
                         Scope.Dispose();
                         return RetVal;
                     }
-                    sSql = "Delete From BVKBEYANDETAYSULAMA Where BVKBEYANID = " + VtIslem.SqlKolonEkle(SulamaSuyuCL.BeyanId) + "";
+                    sSql = "Delete From BVKBEYANDETAYSULAMA Where BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(SulamaSuyuCL.BeyanId) + "";
                     try
                     {
                         VtIslem.ExecuteNonQuery(sSql);
@@ -1354,10 +1351,10 @@ namespace GenThk.WS.GenThkServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE ID = " + VtIslem.SqlKolonEkle(TibbiAtik.Id) + "",
-                                        VtIslem.SqlKolonEkle(sLogIslemNo),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(TibbiAtik.Id) + "",
+                                        SqlVtIslem.SqlKolonEkle(sLogIslemNo),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                                         );
                         try
                         {
@@ -1370,7 +1367,7 @@ namespace GenThk.WS.GenThkServis
                             Scope.Dispose();
                             return RetVal;
                         }
-                        sSql = "Delete From BVKBEYANTIBBIATIK Where ID = " + VtIslem.SqlKolonEkle(TibbiAtik.Id) + "";
+                        sSql = "Delete From BVKBEYANTIBBIATIK Where ID = " + SqlVtIslem.SqlKolonEkle(TibbiAtik.Id) + "";
                         try
                         {
                             VtIslem.ExecuteNonQuery(sSql);
@@ -1399,10 +1396,10 @@ namespace GenThk.WS.GenThkServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(MasaSandalyeCL.BeyanId) + "",
-                                        VtIslem.SqlKolonEkle(sLogIslemNo),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(MasaSandalyeCL.BeyanId) + "",
+                                        SqlVtIslem.SqlKolonEkle(sLogIslemNo),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                     );
                     try
                     {
@@ -1415,7 +1412,7 @@ namespace GenThk.WS.GenThkServis
                         Scope.Dispose();
                         return RetVal;
                     }
-                    sSql = "Delete From BVKBEYANDETAYMASA Where BVKBEYANID = " + VtIslem.SqlKolonEkle(MasaSandalyeCL.BeyanId) + "";
+                    sSql = "Delete From BVKBEYANDETAYMASA Where BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(MasaSandalyeCL.BeyanId) + "";
                     try
                     {
                         VtIslem.ExecuteNonQuery(sSql);
@@ -1443,10 +1440,10 @@ namespace GenThk.WS.GenThkServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(CesitliGelir.BeyanId) + "",
-                                        VtIslem.SqlKolonEkle(sLogIslemNo),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                        VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(CesitliGelir.BeyanId) + "",
+                                        SqlVtIslem.SqlKolonEkle(sLogIslemNo),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                     );
                     try
                     {
@@ -1459,7 +1456,7 @@ namespace GenThk.WS.GenThkServis
                         Scope.Dispose();
                         return RetVal;
                     }
-                    sSql = "Delete From BVKBEYANDETAYGENTHKCESITLI Where BVKBEYANID = " + VtIslem.SqlKolonEkle(CesitliGelir.BeyanId) + "";
+                    sSql = "Delete From BVKBEYANDETAYGENTHKCESITLI Where BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(CesitliGelir.BeyanId) + "";
                     try
                     {
                         VtIslem.ExecuteNonQuery(sSql);
@@ -1987,7 +1984,7 @@ namespace GenThk.WS.GenThkServis
             // digits reach the query text.
             string sSql = @"SELECT FIYATI FROM SBTMAHALLECSBMFIYATLARI F
                         INNER JOIN NUMBINA B ON F.NUMCSBMID = B.EMLAKFIYATCSBMID
-                        WHERE F.YILI = " + ObjeDonustur.KentString(ObjeDonustur.KentLong(pType.BeyanYili)) + " AND B.KPSKODU = " + VtIslem.SqlKolonEkle(pType.BinaKodu) + "";
+                        WHERE F.YILI = " + ObjeDonustur.KentString(ObjeDonustur.KentLong(pType.BeyanYili)) + " AND B.KPSKODU = " + SqlVtIslem.SqlKolonEkle(pType.BinaKodu) + "";
             DataTable dt = VtIslem.ExecuteReader(sSql);
             // Only the first row is used when several prices match.
             if (dt.Rows.Count > 0)

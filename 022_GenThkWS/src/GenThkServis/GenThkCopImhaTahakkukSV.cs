@@ -7,7 +7,6 @@ using BelmeRo.Lib.Vt;
 using BelmeRo.WS.CIslem;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib;
-using BelmeRo.WS.Log;
 using BireyKurum.Lib.CLib;
 using BireyKurum.WS.CIslem;
 using Kent.Common;

@@ -1,20 +1,16 @@
 using System.Data;
 
 using GenThk.Lib.CInterface;
-using GenThk.Lib.CTanim;
 
-using GenThk.WS.Vt;
 using GenThk.WS.CIslem;
 using GenThk.Lib.CLib;
 
-using BelmeRo.Lib.Islem;
 using BelmeRo.WS.Vt;
 using BelmeRo.WS.CIslem;
 using BelmeRo.Lib.Vt;
 
 using Kent.Common;
 
-using BireyKurum.Lib.CTanim;
 
 using Numarataj.WS.CIslem;
 using BireyKurum.WS.CIslem;

@@ -1,7 +1,6 @@
 using System;
 using GenThk.Lib.CInterface;
 using GenThk.WS.CIslem;
-using GenThk.WS.Vt;
 using Kent.Common;
 using BelmeRo.WS.CIslem;
 

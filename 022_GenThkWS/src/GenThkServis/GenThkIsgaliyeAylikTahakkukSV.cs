@@ -9,9 +9,9 @@ using Kent.Common;
 using BelmeRo.WS.Vt;
 using BelmeRo.WS.CIslem;
 using SabitTanitimlar.WS.CIslem;
-using SabitTanitimlar.Lib.Veri;
 using BireyKurum.WS.CIslem;
 using GenThk.WS.CIslem;
+using BelmeRo.Lib.Vt;
 
 namespace GenThk.WS.GenThkServis
 {
@@ -68,13 +68,13 @@ namespace GenThk.WS.GenThkServis
                      LEFT JOIN (SELECT TB.BVKBEYANID
                                     FROM BVKTAHAKKUKBASLIK TB
                                     LEFT JOIN BVKTAHAKKUKDETAY TD ON TB.ID=TD.BVKTAHAKKUKBASLIKID
-                                    WHERE TD.SBTVERGIKALEMIID = " + VtIslem.SqlKolonEkle(pType.VergiKalemiId) + @" ) T ON I.BVKBEYANID=T.BVKBEYANID
+                                    WHERE TD.SBTVERGIKALEMIID = " + SqlVtIslem.SqlKolonEkle(pType.VergiKalemiId) + @" ) T ON I.BVKBEYANID=T.BVKBEYANID
 
-                           WHERE I.CALISMASEKLI = " + VtIslem.SqlKolonEkle(pType.CalismaSekli) + @"
-                           AND B.SBTBOLGEID = " + VtIslem.SqlKolonEkle(pType.BolgeId) + @"
-                           AND B.BEYANTIPI = " + VtIslem.SqlKolonEkle(GelirBeyanTipleri.BeyanTipi_Isgaliye) + @"
-                           AND I.YIL = " + VtIslem.SqlKolonEkle(pType.EskiYil) + @" 
-                           AND I.DONEM = " + VtIslem.SqlKolonEkle(pType.EskiDonem) + @" 
+                           WHERE I.CALISMASEKLI = " + SqlVtIslem.SqlKolonEkle(pType.CalismaSekli) + @"
+                           AND B.SBTBOLGEID = " + SqlVtIslem.SqlKolonEkle(pType.BolgeId) + @"
+                           AND B.BEYANTIPI = " + SqlVtIslem.SqlKolonEkle(GelirBeyanTipleri.BeyanTipi_Isgaliye) + @"
+                           AND I.YIL = " + SqlVtIslem.SqlKolonEkle(pType.EskiYil) + @" 
+                           AND I.DONEM = " + SqlVtIslem.SqlKolonEkle(pType.EskiDonem) + @" 
                            AND B.BEYANKAPANMISMI = 0 
                            AND B.BEYANKAPANISTARIHI IS NULL 
                            AND T.BVKBEYANID IS NOT NULL
@@ -105,11 +105,11 @@ namespace GenThk.WS.GenThkServis
                      FROM BVKBEYANDETAYISGALIYE I, V_BVKBEYAN B, SBTFIYATGRUBU FG
                      WHERE I.BVKBEYANID = B.BVKBEYANID
                            AND I.SBTFIYATGRUBUID = FG.ID
-                           AND I.CALISMASEKLI = " + VtIslem.SqlKolonEkle(pType.CalismaSekli) + @"
-                           AND B.SBTBOLGEID = " + VtIslem.SqlKolonEkle(pType.BolgeId) + @"
-                           AND B.BEYANTIPI = " + VtIslem.SqlKolonEkle(GelirBeyanTipleri.BeyanTipi_Isgaliye) + @"
-                           AND I.YIL = " + VtIslem.SqlKolonEkle(pType.YeniYil) + @" 
-                           AND I.DONEM = " + VtIslem.SqlKolonEkle(pType.YeniDonem) + @" 
+                           AND I.CALISMASEKLI = " + SqlVtIslem.SqlKolonEkle(pType.CalismaSekli) + @"
+                           AND B.SBTBOLGEID = " + SqlVtIslem.SqlKolonEkle(pType.BolgeId) + @"
+                           AND B.BEYANTIPI = " + SqlVtIslem.SqlKolonEkle(GelirBeyanTipleri.BeyanTipi_Isgaliye) + @"
+                           AND I.YIL = " + SqlVtIslem.SqlKolonEkle(pType.YeniYil) + @" 
+                           AND I.DONEM = " + SqlVtIslem.SqlKolonEkle(pType.YeniDonem) + @" 
                            AND B.BEYANKAPANMISMI = 0 
                            AND B.BEYANKAPANISTARIHI IS NULL 
                      ORDER BY SICILKODU";
@@ -250,12 +250,12 @@ namespace GenThk.WS.GenThkServis
                             SUM(TAHSILATGERCEKVEIPTALTOPLAM) AS TAHSILATGERCEKVEIPTALTOPLAM 
                          From V_BVKTAHAKKUKTAHSILATDETAY
                          WHERE BVKBEYANID > 0 
-                               AND BEYANTIPI = " + VtIslem.SqlKolonEkle(GelirBeyanTipleri.BeyanTipi_Isgaliye) + @"
-                               AND BVKBEYANID = " + VtIslem.SqlKolonEkle(bvkBeyanCL.Id) + @"
-                               AND BVKSICILID = " + VtIslem.SqlKolonEkle(pType.SicilId) + @"                                
-                               AND SBTVERGIKALEMIID = " + VtIslem.SqlKolonEkle(pType.VergiKalemiId) + @"                               
-                               AND YILI = " + VtIslem.SqlKolonEkle(pType.YeniYil) + @"
-                               AND DONEM = " + VtIslem.SqlKolonEkle(pType.YeniDonem);
+                               AND BEYANTIPI = " + SqlVtIslem.SqlKolonEkle(GelirBeyanTipleri.BeyanTipi_Isgaliye) + @"
+                               AND BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(bvkBeyanCL.Id) + @"
+                               AND BVKSICILID = " + SqlVtIslem.SqlKolonEkle(pType.SicilId) + @"                                
+                               AND SBTVERGIKALEMIID = " + SqlVtIslem.SqlKolonEkle(pType.VergiKalemiId) + @"                               
+                               AND YILI = " + SqlVtIslem.SqlKolonEkle(pType.YeniYil) + @"
+                               AND DONEM = " + SqlVtIslem.SqlKolonEkle(pType.YeniDonem);
 
 
 
@@ -302,12 +302,12 @@ namespace GenThk.WS.GenThkServis
             // Only detail lines without a cancelled amount are picked for removal.
             strSQL = @"Select BVKTAHAKKUKDETAYID From V_BVKTAHAKKUKDETAY
                          WHERE BVKBEYANID > 0 
-                               AND BEYANTIPI = " + VtIslem.SqlKolonEkle(GelirBeyanTipleri.BeyanTipi_Isgaliye) + @"
-                               AND BVKBEYANID = " + VtIslem.SqlKolonEkle(bvkBeyanCL.Id) + @"
-                               AND BVKSICILID = " + VtIslem.SqlKolonEkle(pType.SicilId) + @"                                
-                               AND SBTVERGIKALEMIID = " + VtIslem.SqlKolonEkle(pType.VergiKalemiId) + @"                               
-                               AND YILI = " + VtIslem.SqlKolonEkle(pType.YeniYil) + @"
-                               AND DONEM = " + VtIslem.SqlKolonEkle(pType.YeniDonem) + @"
+                               AND BEYANTIPI = " + SqlVtIslem.SqlKolonEkle(GelirBeyanTipleri.BeyanTipi_Isgaliye) + @"
+                               AND BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(bvkBeyanCL.Id) + @"
+                               AND BVKSICILID = " + SqlVtIslem.SqlKolonEkle(pType.SicilId) + @"                                
+                               AND SBTVERGIKALEMIID = " + SqlVtIslem.SqlKolonEkle(pType.VergiKalemiId) + @"                               
+                               AND YILI = " + SqlVtIslem.SqlKolonEkle(pType.YeniYil) + @"
+                               AND DONEM = " + SqlVtIslem.SqlKolonEkle(pType.YeniDonem) + @"
                                AND IPTALTOPLAM = 0 ";
 
 
@@ -327,13 +327,13 @@ namespace GenThk.WS.GenThkServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE ID = " + VtIslem.SqlKolonEkle(BvkTahakkukDetayId)
-                                        , VtIslem.SqlKolonEkle(logIslemNo)
-                                        , VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
-                                        , VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(BvkTahakkukDetayId)
+                                        , SqlVtIslem.SqlKolonEkle(logIslemNo)
+                                        , SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
+                                        , SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                 VtIslem.ExecuteNonQuery(strSQL);
 
-                strSQL = @" DELETE FROM BVKTAHAKKUKDETAY WHERE ID = " + VtIslem.SqlKolonEkle(BvkTahakkukDetayId);
+                strSQL = @" DELETE FROM BVKTAHAKKUKDETAY WHERE ID = " + SqlVtIslem.SqlKolonEkle(BvkTahakkukDetayId);
 
                 VtIslem.ExecuteNonQuery(strSQL);
             }
@@ -592,10 +592,10 @@ namespace GenThk.WS.GenThkServis
                             IPTALONAYLIVEONAYSIZTOPLAM, TAHSILATGERCEKVEIPTALTOPLAM, VADETARIHI
                      From V_BVKTAHAKKUKTAHSILATDETAY 
                          WHERE BVKBEYANID > 0 
-                               AND BEYANTIPI = " + VtIslem.SqlKolonEkle(GelirBeyanTipleri.BeyanTipi_Isgaliye) + @"                                                              
-                               AND BVKBEYANID = " + VtIslem.SqlKolonEkle(bvkBeyanCL.Id) + @"
-                               AND BVKSICILID = " + VtIslem.SqlKolonEkle(pType.SicilId) + @"                                
-                               AND SBTVERGIKALEMIID = " + VtIslem.SqlKolonEkle(pType.VergiKalemiId);
+                               AND BEYANTIPI = " + SqlVtIslem.SqlKolonEkle(GelirBeyanTipleri.BeyanTipi_Isgaliye) + @"                                                              
+                               AND BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(bvkBeyanCL.Id) + @"
+                               AND BVKSICILID = " + SqlVtIslem.SqlKolonEkle(pType.SicilId) + @"                                
+                               AND SBTVERGIKALEMIID = " + SqlVtIslem.SqlKolonEkle(pType.VergiKalemiId);
 
 
 
@@ -653,10 +653,10 @@ namespace GenThk.WS.GenThkServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE ID = " + VtIslem.SqlKolonEkle(BvkTahakkukDetayId)
-                                        , VtIslem.SqlKolonEkle(logIslemNo)
-                                        , VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
-                                        , VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(BvkTahakkukDetayId)
+                                        , SqlVtIslem.SqlKolonEkle(logIslemNo)
+                                        , SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
+                                        , SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                         VtIslem.ExecuteNonQuery(strSQL);
                     }
                     catch (Oracle.DataAccess.Client.OracleException)
@@ -667,7 +667,7 @@ namespace GenThk.WS.GenThkServis
                     }
                     try
                     {
-                        strSQL = @"DELETE BVKTAHAKKUKDETAY WHERE ID = " + VtIslem.SqlKolonEkle(BvkTahakkukDetayId);
+                        strSQL = @"DELETE BVKTAHAKKUKDETAY WHERE ID = " + SqlVtIslem.SqlKolonEkle(BvkTahakkukDetayId);
 
                         VtIslem.ExecuteNonQuery(strSQL);
                     }
@@ -688,12 +688,12 @@ namespace GenThk.WS.GenThkServis
             strSQL = @"Select SUM(TOPLAM) AS TOPLAM
                      From V_BVKTAHAKKUKTAHSILATDETAY 
                          WHERE BVKBEYANID > 0 
-                               AND BEYANTIPI = " + VtIslem.SqlKolonEkle(GelirBeyanTipleri.BeyanTipi_Isgaliye) + @"                                                              
-                               AND BVKBEYANID = " + VtIslem.SqlKolonEkle(bvkBeyanCL.Id) + @"
-                               AND BVKSICILID = " + VtIslem.SqlKolonEkle(pType.SicilId) + @"                                
-                               AND SBTVERGIKALEMIID = " + VtIslem.SqlKolonEkle(pType.VergiKalemiId) + @"                               
-                               AND YILI = " + VtIslem.SqlKolonEkle(pType.YeniYil) + @"
-                               AND DONEM = " + VtIslem.SqlKolonEkle(pType.YeniDonem);
+                               AND BEYANTIPI = " + SqlVtIslem.SqlKolonEkle(GelirBeyanTipleri.BeyanTipi_Isgaliye) + @"                                                              
+                               AND BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(bvkBeyanCL.Id) + @"
+                               AND BVKSICILID = " + SqlVtIslem.SqlKolonEkle(pType.SicilId) + @"                                
+                               AND SBTVERGIKALEMIID = " + SqlVtIslem.SqlKolonEkle(pType.VergiKalemiId) + @"                               
+                               AND YILI = " + SqlVtIslem.SqlKolonEkle(pType.YeniYil) + @"
+                               AND DONEM = " + SqlVtIslem.SqlKolonEkle(pType.YeniDonem);
             Toplam = ObjeDonustur.KentDecimal(VtIslem.ExecuteScalar(strSQL));
             // Zero also covers the case where no rows are left, since the null sum converts to 0.
             // The declaration's records are then removed, children before parents: occupancy
@@ -712,15 +712,15 @@ namespace GenThk.WS.GenThkServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(bvkBeyanCL.Id)
-                                       , VtIslem.SqlKolonEkle(logIslemNo)
-                                       , VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
-                                       , VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
+                                        WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(bvkBeyanCL.Id)
+                                       , SqlVtIslem.SqlKolonEkle(logIslemNo)
+                                       , SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
+                                       , SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                         VtIslem.ExecuteNonQuery(strSQLUpdate);
 
 
                         string strSQLDelete = "";
-                        strSQLDelete = @"DELETE BVKBEYANDETAYISGALIYE WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(bvkBeyanCL.Id);
+                        strSQLDelete = @"DELETE BVKBEYANDETAYISGALIYE WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(bvkBeyanCL.Id);
 
                         VtIslem.ExecuteNonQuery(strSQLDelete);
 
@@ -730,14 +730,14 @@ namespace GenThk.WS.GenThkServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(bvkBeyanCL.Id)
-                                       , VtIslem.SqlKolonEkle(logIslemNo)
-                                       , VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
-                                       , VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
+                                        WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(bvkBeyanCL.Id)
+                                       , SqlVtIslem.SqlKolonEkle(logIslemNo)
+                                       , SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
+                                       , SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                         VtIslem.ExecuteNonQuery(strSQLUpdate);
 
 
-                        strSQLDelete = @"DELETE BVKTAHAKKUKBASLIK WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(bvkBeyanCL.Id);
+                        strSQLDelete = @"DELETE BVKTAHAKKUKBASLIK WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(bvkBeyanCL.Id);
 
                         VtIslem.ExecuteNonQuery(strSQLDelete);
 
@@ -748,14 +748,14 @@ namespace GenThk.WS.GenThkServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE ID = " + VtIslem.SqlKolonEkle(bvkBeyanCL.Id)
-                                       , VtIslem.SqlKolonEkle(logIslemNo)
-                                       , VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
-                                       , VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(bvkBeyanCL.Id)
+                                       , SqlVtIslem.SqlKolonEkle(logIslemNo)
+                                       , SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId)
+                                       , SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                         VtIslem.ExecuteNonQuery(strSQLUpdate);
 
 
-                        strSQLDelete = @"DELETE BVKBEYAN WHERE ID = " + VtIslem.SqlKolonEkle(bvkBeyanCL.Id);
+                        strSQLDelete = @"DELETE BVKBEYAN WHERE ID = " + SqlVtIslem.SqlKolonEkle(bvkBeyanCL.Id);
 
                         VtIslem.ExecuteNonQuery(strSQLDelete);
                     }

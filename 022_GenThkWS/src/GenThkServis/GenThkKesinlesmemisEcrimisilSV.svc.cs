@@ -64,7 +64,7 @@ namespace GenThk.WS.GenThkServis
             ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
             Rt.Sicil = new BvkSicilCI().OkuKey(pType.SicilKodu);
             String lSql = "select fn_bvksiciladres(" + Rt.Sicil.Id.SqlKolonEkle() + ") from bvksicil";
-            Rt.Sicil.DuzAdres = lSql.ExecuteScalar().KentString();
+            Rt.Sicil.DuzAdres = VtIslem.ExecuteScalar(lSql).KentString();
             if (Rt.Sicil.KayitVarmi)
             {
                 // NVL makes the query return 0 instead of null when nothing matches, so the first
@@ -73,12 +73,12 @@ namespace GenThk.WS.GenThkServis
                        "WHERE ID > 0  " +
                        "AND SBTBOLGEID = " + pType.BolgeId.SqlKolonEkle() + " " +
                        "AND BEYANSEKLI = " + pType.BeyanSekli.SqlKolonEkle();
-                Rt.SonBeyanSira = lSql.ExecuteScalar().KentLong();
+                Rt.SonBeyanSira = VtIslem.ExecuteScalar(lSql).KentLong();
                 lSql = "Select NVL(MAX(SICILBEYANSIRA),0) AS SONSIRA FROM GENTHKKESECRIMISIL " +
                        "WHERE ID > 0 " +
                        "and SBTBOLGEID=" + pType.BolgeId.SqlKolonEkle() + " " +
                        "AND BVKSICILID = " + Rt.Sicil.Id.SqlKolonEkle();
-                Rt.SonSicilBeyanSira = lSql.ExecuteScalar().KentLong();
+                Rt.SonSicilBeyanSira = VtIslem.ExecuteScalar(lSql).KentLong();
             }
             return Rt;
         }
@@ -100,7 +100,7 @@ namespace GenThk.WS.GenThkServis
                    "WHERE ID > 0  AND SBTBOLGEID=" + pType.BolgeId.SqlKolonEkle() + " " +
                    "AND BVKSICILID = " + Rt.Sicil.Id.SqlKolonEkle() + " " +
                    "AND SICILBEYANSIRA = " + pType.BeyanSira.SqlKolonEkle();
-            long lId = lSql.ExecuteScalar().KentLong();
+            long lId = VtIslem.ExecuteScalar(lSql).KentLong();
             Rt.GenThkKesinlesmemisEcrimisil = new GenThkKesinlesmemisEcrimisilCI().OkuId(lId);
             return Rt;
         }
@@ -134,7 +134,7 @@ namespace GenThk.WS.GenThkServis
                        "AND SBTBOLGEID=" + pType.BolgeId.SqlKolonEkle() + " " +
                        "AND BVKSICILID = " + pType.Sicil.Id.SqlKolonEkle() + " " +
                        "AND SICILBEYANSIRA = " + pType.BeyanSira.SqlKolonEkle();
-                long lId = lSql.ExecuteScalar().KentLong();
+                long lId = VtIslem.ExecuteScalar(lSql).KentLong();
                 Rt.GenThkKesinlesmemisEcrimisil = new GenThkKesinlesmemisEcrimisilCI().OkuId(lId);
             }
             if (komut == "ID")
@@ -144,7 +144,7 @@ namespace GenThk.WS.GenThkServis
                         "WHERE ID > 0 " +
                         "and SBTBOLGEID = " + pType.BolgeId.SqlKolonEkle() + " " +
                         "AND BVKSICILID = " + Rt.Sicil.Id.SqlKolonEkle();
-                Rt.SonSicilBeyanSira = lSql.ExecuteScalar().KentLong();
+                Rt.SonSicilBeyanSira = VtIslem.ExecuteScalar(lSql).KentLong();
                 // For the "ID" path, the region-wide last sequence is set to the taxpayer's last
                 // sequence.
                 Rt.SonBeyanSira = Rt.SonSicilBeyanSira;
@@ -160,7 +160,7 @@ namespace GenThk.WS.GenThkServis
                       "AND SBTBOLGEID=" + Rt.GenThkKesinlesmemisEcrimisil.BolgeId.SqlKolonEkle() + " " +
                       "AND BVKSICILID = " + Rt.GenThkKesinlesmemisEcrimisil.SicilId.SqlKolonEkle() + " " +
                       "AND SICILBEYANSIRA = " + Rt.GenThkKesinlesmemisEcrimisil.DuzeltmeBeyanSira.SqlKolonEkle();
-                long lDuzeltmeId = lSql.ExecuteScalar().KentLong();
+                long lDuzeltmeId = VtIslem.ExecuteScalar(lSql).KentLong();
                 Rt.GenThkYanlisKesinlesmemisEcrimisil = new GenThkKesinlesmemisEcrimisilCI().OkuId(lDuzeltmeId);
             }
 
@@ -177,13 +177,13 @@ namespace GenThk.WS.GenThkServis
                         Rt.IslemSonucAciklama = "Beyan şekli tanımlı değil(1-2)(GenThkBeyanTahakkuk.Svc_BeyanOku)";
                         return Rt;
                     }
-                    Rt.BvkBeyan = new BvkBeyanCI().SicilBeyanTipiOkuKey(pType.BolgeId, pType.SicilId, NumaratajIslemTipi.EcriMisil, pType.BeyanSira);
+                    Rt.BvkBeyan = new BvkBeyanCI().SicilBeyanTipiOkuKey(pType.BolgeId, pType.SicilId, new GelirBeyanTipleri().BeyanTipi_Ecrimisil, pType.BeyanSira);
                 }
                 if (komut == "ID")
                 {
                     Rt.BvkBeyan = new BvkBeyanCI().OkuId(Rt.GenThkKesinlesmemisEcrimisil.BeyanId);
                     // This call overwrites the SonBeyanSira value set a few lines above.
-                    Rt.SonBeyanSira = new BvkBeyanCI().OkuSonSicilBeyanSira(Rt.BolgeId, Rt.SicilId, NumaratajIslemTipi.EcriMisil);
+                    Rt.SonBeyanSira = new BvkBeyanCI().OkuSonSicilBeyanSira(Rt.BolgeId, Rt.SicilId, new GelirBeyanTipleri().BeyanTipi_Ecrimisil);
                 }
                 //Beyanın tahakkuk detaylarını okuduk
                 lDT = new GenThkBeyanTahakkukCI().TahakkukDetayBeyandanOku(Rt.BvkBeyan.Id);
@@ -215,7 +215,7 @@ namespace GenThk.WS.GenThkServis
                 {
                     Rt.Sicil = new BvkSicilCI().OkuId(Rt.BvkBeyan.SicilId);
                     lSql = "select fn_bvksiciladres(" + Rt.Sicil.Id.SqlKolonEkle() + ") from bvksicil";
-                    Rt.Sicil.DuzAdres = lSql.ExecuteScalar().KentString();
+                    Rt.Sicil.DuzAdres = VtIslem.ExecuteScalar(lSql).KentString();
 
                     Rt.BagimsizBolum = new NumBagimsizBolumCI().OkuId(Rt.BvkBeyan.BagimsizBolumId);
 
@@ -223,7 +223,7 @@ namespace GenThk.WS.GenThkServis
                     Rt.Data.Tables.Add(lDT);
 
                     lSql = " SELECT ID FROM GENTHKKESECRIMISIL WHERE BVKBEYANID=" + Rt.BvkBeyan.Id.SqlKolonEkle();
-                    long lKesinlesmemisEcrimisilDetayId = lSql.ExecuteScalar().KentLong();
+                    long lKesinlesmemisEcrimisilDetayId = VtIslem.ExecuteScalar(lSql).KentLong();
                     Rt.GenThkKesinlesmemisEcrimisilDetay = new GenThkKesinlesmemisEcrimisilDetayCI().OkuParentId(lKesinlesmemisEcrimisilDetayId);
                 }
             }
@@ -233,7 +233,7 @@ namespace GenThk.WS.GenThkServis
                 lSql = " Select D.*, FN_PESINODEMEINDIRIMIHESAP(D.BVKBEYANID,D.SBTVERGIKALEMIID, D.TAHAKKUKTARIHI, D.TOPLAM) AS INDIRIMTUTARI,\r\n" +
                                 "D.TOPLAM-FN_PESINODEMEINDIRIMIHESAP(D.BVKBEYANID,D.SBTVERGIKALEMIID, D.TAHAKKUKTARIHI, D.TOPLAM) AS INDIRIMSONRASITOPLAM \r\n" +
                                 "FROM GENTHKKESECRIMISILDETAY D WHERE D.GENTHKKESECRIMISILID = " + Rt.GenThkKesinlesmemisEcrimisil.Id.SqlKolonEkle();
-                lDT = lSql.ExecuteReader();
+                lDT = VtIslem.ExecuteReader(lSql);
                 foreach (DataRow lDR in lDT.Rows)
                 {
                     // This writes into a TAHAKKUKBUGUNMU column that is not added on this path, so
@@ -255,7 +255,7 @@ namespace GenThk.WS.GenThkServis
                 {
                     Rt.Sicil = new BvkSicilCI().OkuId(Rt.GenThkKesinlesmemisEcrimisil.SicilId);
                     lSql = "select fn_bvksiciladres(" + Rt.Sicil.Id.SqlKolonEkle() + ") from bvksicil";
-                    Rt.Sicil.DuzAdres = lSql.ExecuteScalar().KentString();
+                    Rt.Sicil.DuzAdres = VtIslem.ExecuteScalar(lSql).KentString();
 
                     Rt.BagimsizBolum = new NumBagimsizBolumCI().OkuId(Rt.GenThkKesinlesmemisEcrimisil.BagimsizBolumId);
 
@@ -265,7 +265,7 @@ namespace GenThk.WS.GenThkServis
                     // BvkBeyan is not loaded on this path, so this lookup uses the Id of a freshly
                     // constructed declaration.
                     lSql = " SELECT ID FROM GENTHKKESECRIMISIL WHERE BVKBEYANID=" + Rt.BvkBeyan.Id.SqlKolonEkle();
-                    long lKesinlesmemisEcrimisilDetayId = lSql.ExecuteScalar().KentLong();
+                    long lKesinlesmemisEcrimisilDetayId = VtIslem.ExecuteScalar(lSql).KentLong();
                     Rt.GenThkKesinlesmemisEcrimisilDetay = new GenThkKesinlesmemisEcrimisilDetayCI().OkuParentId(lKesinlesmemisEcrimisilDetayId);
                 }
             }
@@ -318,9 +318,9 @@ namespace GenThk.WS.GenThkServis
             Rt.GenThkKesinlesmemisEcrimisilId = new GenThkKesinlesmemisEcrimisilCI().KayitKonumlan(param, pType.BolgeId, pType.SicilKodu, pType.BeyanYili, pType.BeyanSira);
 
 
-            Rt.Sicil = new BvkSicilCI().OkuId(("SELECT H.BVKSICILID FROM GENTHKKESECRIMISIL H where Id=" + Rt.GenThkKesinlesmemisEcrimisilId.SqlKolonEkle()).ExecuteScalar().KentLong());
+            Rt.Sicil = new BvkSicilCI().OkuId(VtIslem.ExecuteScalar("SELECT H.BVKSICILID FROM GENTHKKESECRIMISIL H where Id=" + Rt.GenThkKesinlesmemisEcrimisilId.SqlKolonEkle()).KentLong());
             String lSql = "select fn_bvksiciladres(" + Rt.Sicil.Id.SqlKolonEkle() + ") from bvksicil";
-            Rt.Sicil.DuzAdres = lSql.ExecuteScalar().KentString();
+            Rt.Sicil.DuzAdres = VtIslem.ExecuteScalar(lSql).KentString();
             return Rt;
 
         }
@@ -592,7 +592,7 @@ namespace GenThk.WS.GenThkServis
                        "WHERE ID > 0  " +
                        "AND SBTBOLGEID = " + pType.GenThkKesinlesmemisEcrimisil.BolgeId.SqlKolonEkle() + " " +
                        "AND BEYANSEKLI = " + pType.GenThkKesinlesmemisEcrimisil.BeyanSekli.SqlKolonEkle();
-                pType.GenThkKesinlesmemisEcrimisil.SicilBeyanSira = lSql.ExecuteScalar().KentLong();
+                pType.GenThkKesinlesmemisEcrimisil.SicilBeyanSira = VtIslem.ExecuteScalar(lSql).KentLong();
             }
 
             using (TransactionScope lTransactionScope = new TransactionScope())
@@ -705,7 +705,7 @@ namespace GenThk.WS.GenThkServis
                    "SUM(TAHSILATGERCEKVEIPTALTOPLAM) AS TAHSILATGERCEKVEIPTALTOPLAM\r\n" +
                    "From V_BVKTAHAKKUKTAHSILATDETAY \r\n" +
                    "Where BVKTAHAKKUKDETAYID = " + lBvkTahakkukDetay.Id.SqlKolonEkle();
-            DataTable lDT = lSql.ExecuteReader();
+            DataTable lDT = VtIslem.ExecuteReader(lSql);
             DataRow lDR = lDT.Rows[0];
             Decimal lIptalTutar = lDR["IPTALTOPLAM"].KentDecimal();
             Decimal lTahsilatTutar = lDR["TAHSILATTOPLAM"].KentDecimal();
@@ -758,7 +758,7 @@ namespace GenThk.WS.GenThkServis
                     pType.ServisKontrol.KullaniciId.SqlKolonEkle(),
                     pType.ServisKontrol.SistemTarih.SqlKolonEkle()
                     );
-                    lSql.ExecuteNonQuery();
+                    VtIslem.ExecuteNonQuery(lSql);
                 }
                 catch (OracleException)
                 {
@@ -768,7 +768,7 @@ namespace GenThk.WS.GenThkServis
                 {
                     lSql = "Delete From BvkTahakkukDetay Where ID = " +
                             pType.GenThkKesinlesmemisEcrimisilDetay.BvkTahakkukDetayId.SqlKolonEkle();
-                    lSql.ExecuteNonQuery();
+                    VtIslem.ExecuteNonQuery(lSql);
                 }
                 catch (OracleException)
                 {
@@ -816,7 +816,7 @@ namespace GenThk.WS.GenThkServis
                     pType.ServisKontrol.KullaniciId.SqlKolonEkle(),
                     pType.ServisKontrol.SistemTarih.SqlKolonEkle()
                     );
-                    lSql.ExecuteNonQuery();
+                    VtIslem.ExecuteNonQuery(lSql);
                 }
                 catch (OracleException)
                 {
@@ -826,7 +826,7 @@ namespace GenThk.WS.GenThkServis
                 {
                     lSql = "Delete From GENTHKKESECRIMISILDETAY Where ID = " +
                             pType.GenThkKesinlesmemisEcrimisilDetay.Id.SqlKolonEkle();
-                    lSql.ExecuteNonQuery();
+                    VtIslem.ExecuteNonQuery(lSql);
                 }
                 catch (OracleException)
                 {
@@ -886,7 +886,7 @@ namespace GenThk.WS.GenThkServis
             lSql =  "Select id " +
                     "FROM GENTHKKESECRIMISIL " +
                     "WHERE ID > 0 and bvkbeyanid = " + pType.BvkBeyan.Id.SqlKolonEkle();
-            long lGenThkKesinlesmemisEcrimisilId = lSql.ExecuteScalar().KentLong();
+            long lGenThkKesinlesmemisEcrimisilId = VtIslem.ExecuteScalar(lSql).KentLong();
             if (lGenThkKesinlesmemisEcrimisilId <= 0)
             {
                 return Rt;
@@ -897,13 +897,13 @@ namespace GenThk.WS.GenThkServis
                         "WHERE ID > 0 " +
                         "and SBTBOLGEID = " + Rt.GenThkKesinlesmemisEcrimisil.BolgeId.SqlKolonEkle() + " " +
                         "AND BVKSICILID = " + Rt.GenThkKesinlesmemisEcrimisil.SicilId.SqlKolonEkle();
-            Rt.SonSicilBeyanSira = lSql.ExecuteScalar().KentLong();
+            Rt.SonSicilBeyanSira = VtIslem.ExecuteScalar(lSql).KentLong();
             // This value is overwritten at line 788 by the declaration-based last sequence.
             Rt.SonBeyanSira = Rt.SonSicilBeyanSira;
 
             DataTable lDT = new DataTable();
             Rt.BvkBeyan = new BvkBeyanCI().OkuId(Rt.GenThkKesinlesmemisEcrimisil.BeyanId);
-            Rt.SonBeyanSira = new BvkBeyanCI().OkuSonSicilBeyanSira(Rt.BolgeId, Rt.SicilId, NumaratajIslemTipi.EcriMisil);
+            Rt.SonBeyanSira = new BvkBeyanCI().OkuSonSicilBeyanSira(Rt.BolgeId, Rt.SicilId, new GelirBeyanTipleri().BeyanTipi_Ecrimisil);
 
 
             //Beyanın tahakkuk detaylarını okuduk
@@ -931,7 +931,7 @@ namespace GenThk.WS.GenThkServis
             {
                 Rt.Sicil = new BvkSicilCI().OkuId(Rt.BvkBeyan.SicilId);
                 lSql = "select fn_bvksiciladres(" + Rt.Sicil.Id.SqlKolonEkle() + ") from bvksicil";
-                Rt.Sicil.DuzAdres = lSql.ExecuteScalar().KentString();
+                Rt.Sicil.DuzAdres = VtIslem.ExecuteScalar(lSql).KentString();
 
                 Rt.BagimsizBolum = new NumBagimsizBolumCI().OkuId(Rt.BvkBeyan.BagimsizBolumId);
 
@@ -939,7 +939,7 @@ namespace GenThk.WS.GenThkServis
                 Rt.Data.Tables.Add(lDT);
 
                 lSql = " SELECT ID FROM GENTHKKESECRIMISIL WHERE BVKBEYANID=" + Rt.BvkBeyan.Id.SqlKolonEkle();
-                long lKesinlesmemisEcrimisilDetayId = lSql.ExecuteScalar().KentLong();
+                long lKesinlesmemisEcrimisilDetayId = VtIslem.ExecuteScalar(lSql).KentLong();
                 Rt.GenThkKesinlesmemisEcrimisilDetay = new GenThkKesinlesmemisEcrimisilDetayCI().OkuParentId(lKesinlesmemisEcrimisilDetayId);
             }
             return Rt;

@@ -1,15 +1,10 @@
 using System.ServiceModel;
 using System.Data;
 using GenThk.Lib.CInterface;
-using GenThk.Lib.Dal;
-using GenThk.Lib.Ifadeler;
 using Kent.Common;
-using BelmeRo.Lib.Ifadeler;
 using BelmeRo.WS.Vt;
-using SabitTanitimlar.Lib.Ifadeler;
 using Oracle.DataAccess.Client;
-using BireyKurum.Lib.Ifadeler;
-using Numarataj.Lib.Ifadeler;
+using BelmeRo.Lib.Vt;
 
 namespace GenThk.WS.GenThkServis
 {
@@ -83,7 +78,7 @@ namespace GenThk.WS.GenThkServis
                 @" K ON B.ID=K.BVKBEYANID
                         LEFT JOIN BVKSICIL S ON S.ID=B.BVKSICILID
 
-                        WHERE B.ID=" + Vt.SqlKolonEkle(pType.BeyanId);
+                        WHERE B.ID=" + SqlVtIslem.SqlKolonEkle(pType.BeyanId);
 
             // The header query can return several rows when the detail table holds more than one
             // row per declaration, because of the LEFT JOIN on K.
@@ -102,7 +97,7 @@ namespace GenThk.WS.GenThkServis
                             LEFT JOIN BVKTAHAKKUKBASLIK B ON D.BVKTAHAKKUKBASLIKID=B.ID
                             LEFT JOIN SBTVERGIKALEMI V ON V.ID=D.SBTVERGIKALEMIID
 
-                            WHERE B.BVKBEYANID=" + Vt.SqlKolonEkle(pType.BeyanId) + @"
+                            WHERE B.BVKBEYANID=" + SqlVtIslem.SqlKolonEkle(pType.BeyanId) + @"
 
                         ORDER BY D.VADETARIHI";
 

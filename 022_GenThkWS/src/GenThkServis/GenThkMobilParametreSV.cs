@@ -1,8 +1,6 @@
 using System;
 using System.ServiceModel;
 using GenThk.Lib.CInterface;
-using GenThk.Lib.Dal;
-using GenThk.Lib.Ifadeler;
 using Kent.Common;
 using GenThk.WS.CIslem;
 

@@ -3,18 +3,13 @@ using System.ServiceModel;
 using System.Data;
 
 using GenThk.Lib.CInterface;
-using GenThk.Lib.Dal;
-using GenThk.Lib.Ifadeler;
 using Kent.Common;
-using BireyKurum.Lib.Dal;
 using BireyKurum.Lib;
 using BireyKurum.WS.CIslem;
 using GenThk.WS.CIslem;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
-using BireyKurum.Lib.Ifadeler;
 using System.Collections.Generic;
-using SabitTanitimlar.Lib.Dal;
 using System.Linq;
 using Numarataj.Lib;
 
@@ -74,16 +69,16 @@ namespace GenThk.WS.GenThkServis
                       // the range can be left open.
                       if (ObjeDonustur.KentIsDate(pType.BslTahakkukTarihi))
                       {
-                          komut += " AND THS.TAHAKKUKTARIHI >= " + Vt.SqlKolonEkle(pType.BslTahakkukTarihi);
+                          komut += " AND THS.TAHAKKUKTARIHI >= " + SqlVtIslem.SqlKolonEkle(pType.BslTahakkukTarihi);
                       }
                       if (ObjeDonustur.KentIsDate(pType.BtsTahakkukTarihi))
                       {
-                          komut += " AND THS.TAHAKKUKTARIHI <= " + Vt.SqlKolonEkle(pType.BtsTahakkukTarihi);
+                          komut += " AND THS.TAHAKKUKTARIHI <= " + SqlVtIslem.SqlKolonEkle(pType.BtsTahakkukTarihi);
                       }
                       // A group id of zero or below means all revenue groups.
                       if (pType.GelirGrubuId > 0)
                       {
-                           komut += " AND B.VERGIGRUBU= "+Vt.SqlKolonEkle(pType.GelirGrubuId);
+                           komut += " AND B.VERGIGRUBU= "+SqlVtIslem.SqlKolonEkle(pType.GelirGrubuId);
                       }
                       komut+=@"   ORDER BY SK.KODU,THS.YILI,THS.MAKBUZSERI,THS.MAKBUZNO";
                     
@@ -104,15 +99,15 @@ namespace GenThk.WS.GenThkServis
 
                       if (ObjeDonustur.KentIsDate(pType.BslTahakkukTarihi))
                       {
-                          komut += " AND THS.TAHAKKUKTARIHI >= " + Vt.SqlKolonEkle(pType.BslTahakkukTarihi);
+                          komut += " AND THS.TAHAKKUKTARIHI >= " + SqlVtIslem.SqlKolonEkle(pType.BslTahakkukTarihi);
                       }
                       if (ObjeDonustur.KentIsDate(pType.BtsTahakkukTarihi))
                       {
-                          komut += " AND THS.TAHAKKUKTARIHI <= " + Vt.SqlKolonEkle(pType.BtsTahakkukTarihi);
+                          komut += " AND THS.TAHAKKUKTARIHI <= " + SqlVtIslem.SqlKolonEkle(pType.BtsTahakkukTarihi);
                       }
                       if (pType.GelirGrubuId > 0)
                       {
-                          komut += " AND B.VERGIGRUBU= " + Vt.SqlKolonEkle(pType.GelirGrubuId);
+                          komut += " AND B.VERGIGRUBU= " + SqlVtIslem.SqlKolonEkle(pType.GelirGrubuId);
                       }
                       komut+="   ORDER BY SK.KODU,THS.YILI,THS.MAKBUZSERI,THS.MAKBUZNO";
                    
@@ -136,15 +131,15 @@ namespace GenThk.WS.GenThkServis
                       }
                       if (ObjeDonustur.KentIsDate(pType.BslTahakkukTarihi))
                       {
-                          komut += " AND THS.TAHAKKUKTARIHI >= " + Vt.SqlKolonEkle(pType.BslTahakkukTarihi);
+                          komut += " AND THS.TAHAKKUKTARIHI >= " + SqlVtIslem.SqlKolonEkle(pType.BslTahakkukTarihi);
                       }
                       if (ObjeDonustur.KentIsDate(pType.BtsTahakkukTarihi))
                       {
-                          komut += " AND THS.TAHAKKUKTARIHI <= " + Vt.SqlKolonEkle(pType.BtsTahakkukTarihi);
+                          komut += " AND THS.TAHAKKUKTARIHI <= " + SqlVtIslem.SqlKolonEkle(pType.BtsTahakkukTarihi);
                       }
                       if (pType.GelirGrubuId > 0)
                       {
-                          komut += " AND B.VERGIGRUBU= " + Vt.SqlKolonEkle(pType.GelirGrubuId);
+                          komut += " AND B.VERGIGRUBU= " + SqlVtIslem.SqlKolonEkle(pType.GelirGrubuId);
                       }
                       komut += @"   ORDER BY SK.KODU,THS.YILI,THS.MAKBUZSERI,THS.MAKBUZNO";
                     break;
@@ -192,7 +187,7 @@ namespace GenThk.WS.GenThkServis
                         LEFT JOIN SBTVERGIKALEMI V ON V.ID=VK.SBTVERGIKALEMIID ";
             if (pType.GelirGrubuId > 0)
             {
-                komut += " WHERE VK.VERGIGRUBU=" + Vt.SqlKolonEkle(pType.GelirGrubuId);
+                komut += " WHERE VK.VERGIGRUBU=" + SqlVtIslem.SqlKolonEkle(pType.GelirGrubuId);
             }
             
             DataTable dt = new DataTable();

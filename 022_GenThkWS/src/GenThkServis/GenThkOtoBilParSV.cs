@@ -9,7 +9,6 @@ using BireyKurum.WS.CIslem;
 using Numarataj.WS.CIslem;
 using SabitTanitimlar.WS.CIslem;
 using Kent.Common;
-using Kent.Lib;
 
 namespace GenThk.WS.GenThkServis
 {

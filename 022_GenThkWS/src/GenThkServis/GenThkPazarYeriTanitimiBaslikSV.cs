@@ -9,11 +9,9 @@ using BireyKurum.WS.CIslem;
 using Numarataj.WS.CIslem;
 using SabitTanitimlar.WS.CIslem;
 using Kent.Common;
-using Kent.Lib;
 using System.Data;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
-using Kent.Lib.Tablo.Entity;
 
 
 namespace GenThk.WS.GenThkServis

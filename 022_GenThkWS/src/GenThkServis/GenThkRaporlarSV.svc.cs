@@ -132,7 +132,7 @@ namespace GenThk.WS.GenThkServis
             return vType;
         }
         /// <summary>
-        /// Lookup lists for the market-stall screen: the region list from BolgeListe(1, 0) and the
+        /// Lookup lists for the market-stall screen: the region list from BolgeListe(1, 0, "") and the
         /// market places as table PAZARLAR.
         /// </summary>
         public GenThkPazarYeriType SabitYukleme(GenThkPazarYeriType pType)
@@ -140,7 +140,7 @@ namespace GenThk.WS.GenThkServis
             GenThkPazarYeriType vType = new GenThkPazarYeriType();
             // The request is checked before anything is read from the database.
             ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
-            DataTable dtBolge = new SabitTanitimlar.WS.CIslem.SbtBolgeCI().BolgeListe(1, 0);
+            DataTable dtBolge = new SabitTanitimlar.WS.CIslem.SbtBolgeCI().BolgeListe(1, 0, "");
 
             string vSql = @"SELECT ID,ADI FROM GENTHKPAZARYERITANBASLIK";
             DataTable dtPazarlar = VtIslem.ExecuteReader(vSql);
@@ -155,9 +155,9 @@ namespace GenThk.WS.GenThkServis
             GenParaCezalariType vType = new GenParaCezalariType();
             ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
 
-            DataTable dtBolge = new SabitTanitimlar.WS.CIslem.SbtBolgeCI().BolgeListe(1, 0);
+            DataTable dtBolge = new SabitTanitimlar.WS.CIslem.SbtBolgeCI().BolgeListe(1, 0, "");
             vType.Data.Tables.Add(dtBolge);
-            vType.SicilGrubuListesi = new SabitTanitimlar.WS.CIslem.SbtSicilGrupCI().Liste(1, 0);
+            vType.SicilGrubuListesi = new SabitTanitimlar.WS.CIslem.SbtSicilGrupCI().Liste(1, 0, "");
 
             // Only cash desks with a positive ID and KODU are listed, in KODU order, as table
             // VEZNELER.

@@ -180,12 +180,12 @@ namespace GenThk.WS.GenThkServis
                 long TahakkukNo = new BvkTahakkukCI().TahakkukNoSonTahakkukNo(pType.ModulKodu, Yili) + 1;
 
                 KentIdReturn tRetVal = new KentIdReturn();
-                // Ekle inserts the number row with the key columns and the audit columns. PkValue
+                // IdArttirKeyArttir inserts the number row with the key columns and the audit columns. PkValue
                 // is the new row's ID, and UiValue is the number as stored, which is kept in place
                 // of the locally computed one.
                 tRetVal = VtIslem.VtDorlezaId("BVKTAHAKKUKNO"
                                                 , new KentColumn { ColAd = "ID", ColValue = 0 }
-                                                , KentIdIslemTuru.Ekle
+                                                , KentIdIslemTuru.IdArttirKeyArttir
                                                 , new List<KentColumn>
                                                 {
                                                     new KentColumn{ColAd= "MODULKODU" , ColValue = pType.ModulKodu },
@@ -231,11 +231,11 @@ namespace GenThk.WS.GenThkServis
                 tTahakkukBaslik.SetDegisenler(tTahakkukBaslik.SonKayitTarihi = pType.ServisKontrol.SistemTarih);
                 tTahakkukBaslik.KayitEdildimi = false;
 
-                // SadeceId asks only for an ID, with no key columns. The detail rows use the
+                // IdArttirKeyYok asks only for an ID, with no key columns. The detail rows use the
                 // returned PkValue as their header ID.
                 tRetVal = VtIslem.VtDorlezaId("BVKTAHAKKUKBASLIK"
                                                 , new KentColumn { ColAd = "ID", ColValue = 0 }
-                                                , KentIdIslemTuru.SadeceId
+                                                , KentIdIslemTuru.IdArttirKeyYok
                                                 , null
                                                 , new List<KentColumn>
                                                 {
@@ -283,11 +283,11 @@ namespace GenThk.WS.GenThkServis
                         // line gets 3.
                         long altSira = new BvkTahakkukCI().TahakkukDetaySonSiraNo(tTahakkukDetay.TahakkukBaslikId, tTahakkukDetay.VergiKalemiId,
                             tTahakkukDetay.VadeTarihi) + 1;
-                        // Insertion happens in two steps. Ekle creates the row with its key and
+                        // Insertion happens in two steps. IdArttirKeyArttir creates the row with its key and
                         // audit columns, then GetUpdate fills in the amounts on that same row.
                         tRetVal = VtIslem.VtDorlezaId("BVKTAHAKKUKDETAY"
                                                 , new KentColumn { ColAd = "ID", ColValue = 0 }
-                                                , KentIdIslemTuru.Ekle
+                                                , KentIdIslemTuru.IdArttirKeyArttir
                                                 , new List<KentColumn>
                                                 {
                                                     new KentColumn{ColAd= "BVKTAHAKKUKBASLIKID" , ColValue = tTahakkukBaslik.Id },
@@ -522,7 +522,7 @@ namespace GenThk.WS.GenThkServis
                         tTahakkukDetay.VadeTarihi) + 1;
                     tRetVal = VtIslem.VtDorlezaId("BVKTAHAKKUKDETAY"
                                         , new KentColumn { ColAd = "ID", ColValue = 0 }
-                                        , KentIdIslemTuru.Ekle
+                                        , KentIdIslemTuru.IdArttirKeyArttir
                                         , new List<KentColumn>
                                             {
                                                     new KentColumn{ColAd= "BVKTAHAKKUKBASLIKID" , ColValue = pType.BvkTahakkukBaslikId },

@@ -288,7 +288,8 @@ namespace Kent.Common
             return Math.Round(value);
         }
 
-        public static decimal KentSayiYuvarla(this decimal value, YuvarlamaSekli ys, int basamak)
+        // Callers that give no digits round money amounts, to the kuruş.
+        public static decimal KentSayiYuvarla(this decimal value, YuvarlamaSekli ys, int basamak = 2)
         {
             decimal retSayi = new decimal();
             int carpan;
@@ -307,9 +308,15 @@ namespace Kent.Common
                 case YuvarlamaSekli.Normal:
                 case YuvarlamaSekli.Oto:
                 case YuvarlamaSekli.Arthmetik:
+                case YuvarlamaSekli.UstAlt:
+                case YuvarlamaSekli.SifırDanUzaklaş:
+                case YuvarlamaSekli.Tam:
+                case YuvarlamaSekli.KureselYuvarlama:
+                case YuvarlamaSekli.ToplamaGore:
                     retSayi = decimal.Round(value, basamak, MidpointRounding.AwayFromZero);
                     break;
                 case YuvarlamaSekli.Asagi:
+                case YuvarlamaSekli.Down:
                      dblCarpan = Math.Pow(10, basamak);
                      retSayi = Math.Floor(value * Convert.ToDecimal(dblCarpan)) / Convert.ToDecimal(dblCarpan);
                     break;

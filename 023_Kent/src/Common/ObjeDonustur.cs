@@ -6,7 +6,7 @@ namespace Kent.Common
     #endregion
     public enum YuvarlamaSekli
     {
-        Sabit, Normal, Yukari, Asagi, Oto, Arthmetik
+        Sabit, Normal, Yukari, Asagi, Oto, Arthmetik, UstAlt, SifırDanUzaklaş, Tam, KureselYuvarlama, ToplamaGore, Down
     }
     public enum KentDbKomut
     {

@@ -187,7 +187,7 @@ namespace Kira.WS.CIslem
                 // BVKBEYANID and DONEMI are passed as the key columns. The returned UiValue
                 // replaces Donemi, so the saved period number can differ from the one requested.
                 kenId = aktarWS.VtIslem.VtDorlezaId("BVKBEYANHESAPKIRA",
-                   new aktarWS.KentColumn() { ColAd = "ID", ColValue = 0 }, aktarWS.KentIdIslemTuru.Pk,
+                   new aktarWS.KentColumn() { ColAd = "ID", ColValue = 0 }, aktarWS.KentIdIslemTuru.IdArttirKeyArttir,
                    new List<aktarWS.KentColumn>
                    {
                         new aktarWS.KentColumn() {ColAd = "BVKBEYANID", ColValue = nesne.BeyanId},

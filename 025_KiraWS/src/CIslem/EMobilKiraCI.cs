@@ -1,5 +1,3 @@
-using BelmeRo.Lib.Metot;
-using BelmeRo.Lib.ServisKontrol;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
 using Kent.Common;

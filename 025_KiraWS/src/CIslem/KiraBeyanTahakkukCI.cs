@@ -3,7 +3,6 @@ using BelmeRo.WS.Vt;
 
 using BelmeRo.Lib.Vt;
 using Kira.Lib.CLib;
-using Kira.Lib.CTablo;
 using Kent.Common;
 
 namespace Kira.WS.CIslem

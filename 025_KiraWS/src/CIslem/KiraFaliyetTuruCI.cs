@@ -1,4 +1,3 @@
-using BelmeRo.Lib.NumaratajKurum;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
 using Kent.Common;
@@ -100,13 +99,13 @@ namespace Kira.WS.CIslem
             if (!rtn.KayitVarmi && ObjeDonustur.KentLong(rtn.Id) == 0)
             {
                 KentIdReturn Donen = new KentIdReturn();
-                Donen = VtIslem.VtBelsoftId("KIRAFALIYETTURU",
+                Donen = VtIslem.VtDorlezaId("KIRAFALIYETTURU",
                 new KentColumn()
                 {
                     ColAd = "ID",
                     ColValue = 0
                 },
-                KentIdIslemTuru.UretVeDonHepsi,
+                KentIdIslemTuru.IdArttirKeyArttir,
                 new List<KentColumn> {
                     new KentColumn{
                         // KODU is passed in the key list, and after the call the code is taken

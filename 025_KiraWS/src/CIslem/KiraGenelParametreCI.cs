@@ -7,7 +7,6 @@ using Kent.Common;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.Vt;
 using Kira.Lib.CLib;
-using Kira.Lib.CTablo;
 
 namespace Kira.WS.CIslem
 {

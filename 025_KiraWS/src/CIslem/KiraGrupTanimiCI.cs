@@ -121,7 +121,7 @@ namespace Kira.WS.CIslem
                 // stored is the one copied back from UiValue.
                 kentidreturn = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("KIRAGRUPTANIMI",
                                     new KentColumn { ColAd = "ID", ColValue = 0 },
-                                    BelmeRo.WS.Vt.KentIdIslemTuru.Yeni,
+                                    BelmeRo.WS.Vt.KentIdIslemTuru.IdArttirKeyArttir,
                                     new List<KentColumn> { 
                                     new KentColumn { ColAd = "KODU", ColValue = pSonDeger.Kodu } },
                                     new List<KentColumn> { 

@@ -118,7 +118,7 @@ namespace Kira.WS.CIslem
             {
                 KentIdReturn kenId = new KentIdReturn();
                 kenId = VtIslem.VtDorlezaId("KIRAMENKULTANIMI",
-                    new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Pk,
+                    new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                     new List<KentColumn>
                     {
                             new KentColumn() {ColAd = "KODU", ColValue = nesne.Kodu },

@@ -123,13 +123,13 @@ namespace Kira.WS.CIslem
                 if (ObjeDonustur.KentLong(item.KullaniciId) > 0)
                 {
                     KentIdReturn Donen = new KentIdReturn();
-                    Donen = VtIslem.VtBelsoftId("KIRAYETKI",
+                    Donen = VtIslem.VtDorlezaId("KIRAYETKI",
                     new KentColumn()
                     {
                         ColAd = "ID",
                         ColValue = 0
                     },
-                    KentIdIslemTuru.SonKayitPkVer,
+                    KentIdIslemTuru.IdArttirKeySabit,
                     new List<KentColumn> {
                     new KentColumn{
                         ColAd = "SERVISKULLANICIID",

@@ -1,4 +1,3 @@
-using BelmeRo.Lib.YonetimAraclari;
 using BelmeRo.WS.Vt;
 using Kent.Common;
 using System;
@@ -8,7 +7,6 @@ using System.Globalization;
 using System.Linq;
 using System.Transactions;
 using Kira.Lib.CInterface;
-using BelmeRo.WS.Raporlama;
 using BelmeRo.Lib.Vt;
 
 namespace Kira.WS.CRapor

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using BelmeRo.WS.CIslem;
 using Kira.WS.CIslem;
 using BelmeRo.WS.CVt;
-using BelmeRo.Lib.DorlezaFormatlar;
 using BelmeRo.Lib.DorlezaNesne;
 namespace Kira.WS.CVt
 {
@@ -56,7 +55,7 @@ namespace Kira.WS.CVt
                     //kira beyan tahakkuk                  
                     new DorlezaNesneCL()
                        {Id = 1111412855593, ParentId = 1111412855589, TurId = NesneTur.Form, Ad = "FrmBeyanTahakkuk", 
-                       Aciklama = "Kira Beyan Tahakkuk" ,TurDetayKod=FormTipi.EkGiris},                               
+                       Aciklama = "Kira Beyan Tahakkuk" ,TurDetayKod=FormTipi.Islem},                               
                     new DorlezaNesneCL()
                        {Id = 1111412855598, ParentId = 1111412855593, TurId = NesneTur.Buton, Ad = "btnKayit", Aciklama = "Kayıt butonu"},                               
                     new DorlezaNesneCL()
@@ -85,12 +84,12 @@ namespace Kira.WS.CVt
                         {Id = 1111412855607, ParentId = 111, TurId =NesneTur.Menu, Ad ="TahakkukIptal" , Aciklama = "Kira Tahakkuk İptal İşlemleri"},                                                                        
                    new DorlezaNesneCL()
                        {Id = 1111412855614, ParentId = 1111412855607, TurId = NesneTur.Form, Ad = "FrmTahakkukIptal", 
-                       Aciklama = "Kira Tahakkuk İptali" ,TurDetayKod=FormTipi.EkGiris},                               
+                       Aciklama = "Kira Tahakkuk İptali" ,TurDetayKod=FormTipi.Islem},                               
                     new DorlezaNesneCL()
                        {Id = 1111412855620, ParentId = 1111412855614, TurId = NesneTur.Buton, Ad = "btnKayit", Aciklama = "Kayıt butonu"},                               
                    new DorlezaNesneCL()
                        {Id = 1111412855625, ParentId = 1111412855607, TurId = NesneTur.Form, Ad = "FrmTahakkukIptalOnay", 
-                       Aciklama = "Kira Tahakkuk İptal Onayı" ,TurDetayKod=FormTipi.EkGiris},                               
+                       Aciklama = "Kira Tahakkuk İptal Onayı" ,TurDetayKod=FormTipi.Islem},                               
                     new DorlezaNesneCL()
                        {Id = 1111412855629, ParentId = 1111412855625, TurId = NesneTur.Buton, Ad = "btnOnay", Aciklama = "Onay butonu"},                               
 				//Kira Beyan Kapama
@@ -98,7 +97,7 @@ namespace Kira.WS.CVt
                         {Id = 1111412855634, ParentId = 111, TurId =NesneTur.Menu, Ad ="Islemler" , Aciklama = "Kira İşlemler"},                                                                        
                    new DorlezaNesneCL()
                        {Id = 1111417622444, ParentId = 1111412855634, TurId = NesneTur.Form, Ad = "FrmKiraBeyanKapatma", 
-                       Aciklama = "Kira Beyan Kapanış" ,TurDetayKod=FormTipi.EkGiris},                               
+                       Aciklama = "Kira Beyan Kapanış" ,TurDetayKod=FormTipi.Islem},                               
                    new DorlezaNesneCL()
                        {Id = 1111417633425, ParentId = 1111417622444, TurId = NesneTur.Buton, Ad = "btnBeyanKapatmaKayit", Aciklama = "Beyan Kapatma butonu"},                               
                     new DorlezaNesneCL()
@@ -106,7 +105,7 @@ namespace Kira.WS.CVt
 				 //Tasinir Menkul
                     new DorlezaNesneCL()
                        {Id = 1111417634424, ParentId = 1111412855634, TurId = NesneTur.Form, Ad = "FrmMenkulTasima", 
-                       Aciklama = "Kira Menkul Taşıma" ,TurDetayKod=FormTipi.EkGiris},                               
+                       Aciklama = "Kira Menkul Taşıma" ,TurDetayKod=FormTipi.Islem},                               
 					new DorlezaNesneCL()
                        {Id = 1111412343545, ParentId = 1111417622444, TurId = NesneTur.Buton, Ad = "btnKayit", Aciklama = "Kayıt butonu"},                               
 					
@@ -117,7 +116,7 @@ namespace Kira.WS.CVt
 					//Menkul Tanımı
                    new DorlezaNesneCL()
                        {Id = 1111417343213, ParentId = 1111735550256, TurId = NesneTur.Form, Ad = "FrmKiraMenkulTanimi", 
-                       Aciklama = "Kira Menkul Tanımı" ,TurDetayKod=FormTipi.Listele},                               
+                       Aciklama = "Kira Menkul Tanımı" ,TurDetayKod=FormTipi.Tanitim},                               
                    new DorlezaNesneCL()
                        {Id = 1111417342454, ParentId = 1111417343213, TurId = NesneTur.Buton, Ad = "btnKayit", Aciklama = "Kayıt butonu"},                               
                    new DorlezaNesneCL()
@@ -127,7 +126,7 @@ namespace Kira.WS.CVt
  				    //kira grubu
                    new DorlezaNesneCL()
                        {Id = 1111417645544, ParentId = 1111735550256, TurId = NesneTur.Form, Ad = "FrmKiraGrupTanimi", 
-                       Aciklama = "Kira Grup Tanımı" ,TurDetayKod=FormTipi.Listele},                               
+                       Aciklama = "Kira Grup Tanımı" ,TurDetayKod=FormTipi.Tanitim},                               
                    new DorlezaNesneCL()
                        {Id = 1111417635654, ParentId = 1111417645544, TurId = NesneTur.Buton, Ad = "btnKayit", Aciklama = "Kayıt butonu"},                               
                     new DorlezaNesneCL()
@@ -136,7 +135,7 @@ namespace Kira.WS.CVt
 					 //faliyet turu
                    new DorlezaNesneCL()
                        {Id = 1111735440750, ParentId = 1111735550256, TurId = NesneTur.Form, Ad = "FrmKiraFaliyetTuru", 
-                       Aciklama = "Kira Faliyet Türü" ,TurDetayKod=FormTipi.Listele},                               
+                       Aciklama = "Kira Faliyet Türü" ,TurDetayKod=FormTipi.Tanitim},                               
                    new DorlezaNesneCL()
                        {Id = 1111735440764, ParentId = 1111735440750, TurId = NesneTur.Buton, Ad = "btnKayit", Aciklama = "Kayıt butonu"},                               
                      new DorlezaNesneCL()
@@ -155,46 +154,46 @@ namespace Kira.WS.CVt
                     // kira beyan listesi
                     new DorlezaNesneCL()
                        {Id = 1111412855650, ParentId = 1111412855645, TurId = NesneTur.Form, Ad = "RapBeyanListesi", 
-                       Aciklama = "Kira Beyan Listesi" ,TurDetayKod=FormTipi.ExcelCSV},                               
+                       Aciklama = "Kira Beyan Listesi" ,TurDetayKod=FormTipi.Liste},                               
                     // kira dosyalar listesi
                     new DorlezaNesneCL()
                        {Id = 1111412855651, ParentId = 1111412855645, TurId = NesneTur.Form, Ad = "RapDosyaNoListesi", 
-                       Aciklama = "Kira Dosya No Listesi" ,TurDetayKod=FormTipi.ExcelCSV},                      
+                       Aciklama = "Kira Dosya No Listesi" ,TurDetayKod=FormTipi.Liste},                      
                    // kira beyan kapama listesi
                     new DorlezaNesneCL()
                        {Id = 1111425438012, ParentId = 1111412855645, TurId = NesneTur.Form, Ad = "RapBeyanKapamaListesi", 
-                       Aciklama = "Kira Beyan Kapama Listesi" ,TurDetayKod=FormTipi.ExcelCSV},  
+                       Aciklama = "Kira Beyan Kapama Listesi" ,TurDetayKod=FormTipi.Liste},  
 					// Kira menkul raporu
 					 new DorlezaNesneCL()
                        {Id = 1111425438023, ParentId = 1111412855645, TurId = NesneTur.Form, Ad = "RapKiraMenkulRaporlari", 
-                       Aciklama = "Kira Menkul Raporları" ,TurDetayKod=FormTipi.ExcelCSV},   
+                       Aciklama = "Kira Menkul Raporları" ,TurDetayKod=FormTipi.Liste},   
 					// Gayri Menkul Raporu
 					 new DorlezaNesneCL()
                        {Id = 1111734532959, ParentId = 1111412855645, TurId = NesneTur.Form, Ad = "RapGayriMenkulRaporu", 
-                       Aciklama = "Gayri Menkul Raporu" ,TurDetayKod=FormTipi.ExcelCSV},   
+                       Aciklama = "Gayri Menkul Raporu" ,TurDetayKod=FormTipi.Liste},   
 					// Tahakkuk Raporlari
                    new DorlezaNesneCL()
                         {Id = 1111412855655, ParentId = 111, TurId =NesneTur.Menu, Ad ="TahakkukRaporlari" , Aciklama = "Kira Tahakkuk Raporları"}, 
                     // kira tahakkuk listesi
                     new DorlezaNesneCL()
                        {Id = 1111412855659, ParentId = 1111412855655, TurId = NesneTur.Form, Ad = "RapTahakkuk", 
-                       Aciklama = "Kira Tahakkuk Listesi" ,TurDetayKod=FormTipi.ExcelCSV},                       
+                       Aciklama = "Kira Tahakkuk Listesi" ,TurDetayKod=FormTipi.Liste},                       
                     // kira tahakkuk iptal listesi
                     new DorlezaNesneCL()
                        {Id = 1111412855663, ParentId = 1111412855655, TurId = NesneTur.Form, Ad = "RapTahakkukIptal", 
-                       Aciklama = "Kira Tahakkuk İptal Listesi" ,TurDetayKod=FormTipi.ExcelCSV},                                             
+                       Aciklama = "Kira Tahakkuk İptal Listesi" ,TurDetayKod=FormTipi.Liste},                                             
                    //Kira Tahakkuk Tahsilat Bakiye
                    new DorlezaNesneCL()
                        {Id = 1111412855667, ParentId = 1111412855655, TurId = NesneTur.Form, Ad = "RapTahakkukTahsilatBakiye", 
-                       Aciklama = "Kira Tahakkuk Tahsilat Bakiye Listesi" ,TurDetayKod=FormTipi.ExcelCSV},     
+                       Aciklama = "Kira Tahakkuk Tahsilat Bakiye Listesi" ,TurDetayKod=FormTipi.Liste},     
 			        // Kira tahsilat
                     new DorlezaNesneCL()
                        {Id = 1111412855670, ParentId = 1111412855655, TurId = NesneTur.Form, Ad = "RapTahsilat", 
-                       Aciklama = "Kira Tahsilat Listesi" ,TurDetayKod=FormTipi.ExcelCSV},  
+                       Aciklama = "Kira Tahsilat Listesi" ,TurDetayKod=FormTipi.Liste},  
 			        // Kira borclular 
                     new DorlezaNesneCL()
                        {Id = 1111412855674, ParentId = 1111412855655, TurId = NesneTur.Form, Ad = "RapTahakkukBorclular", 
-                       Aciklama = "Kira Borçlular Listesi" ,TurDetayKod=FormTipi.ExcelCSV},                          
+                       Aciklama = "Kira Borçlular Listesi" ,TurDetayKod=FormTipi.Liste},                          
 					
 					//Kira muhasebe
                    new DorlezaNesneCL()
@@ -202,41 +201,41 @@ namespace Kira.WS.CVt
                     // Kira Muhasbe tahakkuk
                     new DorlezaNesneCL()
                        {Id = 1111412855681, ParentId = 1111412855678, TurId = NesneTur.Form, Ad = "RapMuhTahakkuk", 
-                       Aciklama = "Kira Tahakkuk Listesi" ,TurDetayKod=FormTipi.ExcelCSV},                       
+                       Aciklama = "Kira Tahakkuk Listesi" ,TurDetayKod=FormTipi.Liste},                       
                     // Kira Muhasebe tahakkuk iptal
                     new DorlezaNesneCL()
                        {Id = 1111412855685, ParentId = 1111412855678, TurId = NesneTur.Form, Ad = "RapMuhTahakkukIptal", 
-                       Aciklama = "Kira Tahakkuk İptal Listesi" ,TurDetayKod=FormTipi.ExcelCSV},                                             
+                       Aciklama = "Kira Tahakkuk İptal Listesi" ,TurDetayKod=FormTipi.Liste},                                             
                    //Kira Muhasebe Tahsilat
                    new DorlezaNesneCL()
                        {Id = 1111412855689, ParentId = 1111412855678, TurId = NesneTur.Form, Ad = "RapMuhTahsilat", 
-                       Aciklama = "Kira Tahsilat Listesi" ,TurDetayKod=FormTipi.ExcelCSV},     
+                       Aciklama = "Kira Tahsilat Listesi" ,TurDetayKod=FormTipi.Liste},     
 			        // Kira Muhasebe Bakiye
                     new DorlezaNesneCL()
                        {Id = 1111412855692, ParentId = 1111412855678, TurId = NesneTur.Form, Ad = "RapMuhBakiye", 
-                       Aciklama = "Kira Bakiye Listesi" ,TurDetayKod=FormTipi.ExcelCSV},  
+                       Aciklama = "Kira Bakiye Listesi" ,TurDetayKod=FormTipi.Liste},  
 				   
                    //servis
                     new DorlezaNesneCL()
                         {Id = 1111412855697, ParentId = 111, TurId =NesneTur.Menu, Ad ="Servis" , Aciklama = "Kira Servis"},                                                                        
                     new DorlezaNesneCL()
                        {Id = 1111412855701, ParentId = 1111412855697, TurId = NesneTur.Form, Ad = "FrmGenelParametre", 
-                       Aciklama = "Kira Genel Parametre" ,TurDetayKod=FormTipi.EkRapor},               
+                       Aciklama = "Kira Genel Parametre" ,TurDetayKod=FormTipi.Parametre},               
                    new DorlezaNesneCL()
                        {Id = 1111412855705, ParentId = 1111412855701, TurId = NesneTur.Buton, Ad = "btnKayit", Aciklama = "Kayıt butonu"},                   
                    new DorlezaNesneCL()
                        {Id = 1111417322353, ParentId = 1111412855697, TurId = NesneTur.Form, Ad = "FrmKiraYetki", 
-                       Aciklama = "Kira Yetki Parametre" ,TurDetayKod=FormTipi.EkListeTabPages},                                                                                 
+                       Aciklama = "Kira Yetki Parametre" ,TurDetayKod=FormTipi.Servis},                                                                                 
                     new DorlezaNesneCL()
                        {Id = 1111414345323, ParentId = 1111417322353, TurId = NesneTur.Buton, Ad = "btnKayit", Aciklama = "Kayıt butonu"},                               
                     //kira kontroller
 					new DorlezaNesneCL()
                        {Id = 1111417645543, ParentId = 1111412855697, TurId = NesneTur.Form, Ad = "FrmKiraKontroller", 
-                       Aciklama = "Kira Kontroller" ,TurDetayKod=FormTipi.EkListeTabPages},                                                                                 
+                       Aciklama = "Kira Kontroller" ,TurDetayKod=FormTipi.Servis},                                                                                 
                     //VT Düzenle
                    new DorlezaNesneCL()
                        {Id = 1111412855709, ParentId = 1111412855697, TurId = NesneTur.Form, Ad = "FrmVtDuzenle", 
-                       Aciklama = "Kira Veritabanı Güncelleme" ,TurDetayKod=FormTipi.EkListeTabPages},                                                                                 
+                       Aciklama = "Kira Veritabanı Güncelleme" ,TurDetayKod=FormTipi.Servis},                                                                                 
 				
                 };
             }

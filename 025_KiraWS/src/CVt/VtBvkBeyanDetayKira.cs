@@ -1,13 +1,7 @@
 using System.Transactions;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Dt;
-using BelmeRo.Lib.Tr;
-using BelmeRo.Lib.Msj;
-using BelmeRo.Lib.Ls;
 using BelmeRo.Lib;
 using System.Data.OracleClient;
-using BelmeRo.Lib.Crp;
-using KentLib;
 using Oracle.DataAccess.Client;
 
 namespace Kira.WS.CVt
@@ -18,7 +12,7 @@ namespace Kira.WS.CVt
         /// Describes the lease detail table, with contract dates, council and approval references,
         /// guarantee amounts and late-payment settings.
         /// </summary>
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtTable tabloSon = new VtTable();
             tabloSon.ObjeAd = "BVKBEYANDETAYKIRA";

@@ -1,16 +1,9 @@
 using System.Transactions;
 using System.Collections.Generic;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Dt;
-using BelmeRo.Lib.Tr;
-using BelmeRo.Lib.Msj;
-using BelmeRo.Lib.Ls;
 using BelmeRo.Lib;
 using System.Data.OracleClient;
-using BelmeRo.Lib.Crp;
-using KentLib;
 using Oracle.DataAccess.Client;
-using Numarataj.Lib.Vt;
 
 namespace Kira.WS.CVt
 {
@@ -20,7 +13,7 @@ namespace Kira.WS.CVt
          /// Describes the per-period rent accrual table. Each row links to a declaration and,
          /// optionally, to a tax item.
          /// </summary>
-         public VtObje BelsoftVtObje()
+         public VtObje DorlezaVtObje()
          {
              VtTable tabloSon = new VtTable();
              tabloSon.ObjeAd = "BVKBEYANHESAPKIRA";

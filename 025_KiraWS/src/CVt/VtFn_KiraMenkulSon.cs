@@ -1,20 +1,13 @@
 using System.Transactions;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Dt;
-using BelmeRo.Lib.Tr;
-using BelmeRo.Lib.Msj;
-using BelmeRo.Lib.Ls;
 using BelmeRo.Lib;
 using System.Data.OracleClient;
-using BelmeRo.Lib.Crp;
-using KentLib;
-using Belsoft.Kira.App_Code;
 
 namespace Kira.WS.CVt
 {
     public class VtFn_KiraMenkulSon : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
 
             // The function returns the newest declaration for the given registry code and property

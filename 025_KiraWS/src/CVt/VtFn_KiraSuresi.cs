@@ -1,20 +1,13 @@
 using System.Transactions;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Dt;
-using BelmeRo.Lib.Tr;
-using BelmeRo.Lib.Msj;
-using BelmeRo.Lib.Ls;
 using BelmeRo.Lib;
 using System.Data.OracleClient;
-using BelmeRo.Lib.Crp;
-using KentLib;
-using Belsoft.Kira.App_Code;
 
 namespace Kira.WS.CVt
 {
     public class VtFn_KiraSuresi : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
 
             // Joins three lease dates into one string. For example, start 01.01.2024, end

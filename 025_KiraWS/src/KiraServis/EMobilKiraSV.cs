@@ -8,9 +8,7 @@ using Kira.Lib.Lib.EMobil.Type;
 using BelmeRo.WS.CIslem;
 using BelmeRo.Lib.EMobil.Lib;
 using BelmeRo.WS.Vt;
-using BelmeRo.Lib.EMobil.Type;
 using BelmeRo.Lib.Vt;
-using BireyKurum.Lib.Lib.EMobil.Type;
 
 namespace Kira.WS.KiraServis
 {

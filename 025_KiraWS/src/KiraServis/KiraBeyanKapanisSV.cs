@@ -13,6 +13,7 @@ using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
 using System.Data;
 using BireyKurum.Lib.CLib;
+using OrtakGenelCS = Kent.Common.Enums.SbtEvetHayirEnum;
 
 namespace Kira.WS.KiraServis
 {

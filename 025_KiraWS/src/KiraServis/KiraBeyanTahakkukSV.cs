@@ -691,7 +691,7 @@ namespace Kira.WS.KiraServis
             sLog.LinkId = pType.ServisKontrol.LinkNo;
             sLog.Tablo = tahakkukDetay.TabloAdi;
             sLog.TabloKayitId = tahakkukDetay.Id;
-            sLog.Islem = VtIslemTur.Sil;
+            sLog.Islem = VtIslemTur.Delete;
             sLog.VeriOncekiKayit = pLog;
             sLog.VeriSonrakiKayit = "";
             // The log is written only after the delete has run, so a failed delete leaves no audit
@@ -777,7 +777,7 @@ namespace Kira.WS.KiraServis
                     sLog.LinkId = pType.ServisKontrol.LinkNo;
                     sLog.Tablo = hesapKira.TabloAdi;
                     sLog.TabloKayitId = hesapKira.Id;
-                    sLog.Islem = VtIslemTur.Sil;
+                    sLog.Islem = VtIslemTur.Delete;
                     sLog.VeriOncekiKayit = pLog;
                     sLog.VeriSonrakiKayit = "";
                     sLog.LogYaz();
@@ -831,7 +831,7 @@ namespace Kira.WS.KiraServis
                 sLog.LinkId = pType.ServisKontrol.LinkNo;
                 sLog.Tablo = detayKira.TabloAdi;
                 sLog.TabloKayitId = detayKira.BeyanId;
-                sLog.Islem = VtIslemTur.Sil;
+                sLog.Islem = VtIslemTur.Delete;
                 sLog.VeriOncekiKayit = pLog;
                 sLog.VeriSonrakiKayit = "";
                 sLog.LogYaz();
@@ -911,7 +911,7 @@ namespace Kira.WS.KiraServis
                         sLog.LinkId = pType.ServisKontrol.LinkNo;
                         sLog.Tablo = tahakkukDetay.TabloAdi;
                         sLog.TabloKayitId = tahakkukDetay.Id;
-                        sLog.Islem = VtIslemTur.Sil;
+                        sLog.Islem = VtIslemTur.Delete;
                         sLog.VeriOncekiKayit = pLog;
                         sLog.VeriSonrakiKayit = "";
                         sLog.LogYaz();
@@ -944,7 +944,7 @@ namespace Kira.WS.KiraServis
                     sLog.LinkId = pType.ServisKontrol.LinkNo;
                     sLog.Tablo = tahakkukBaslik.TabloAdi;
                     sLog.TabloKayitId = tahakkukBaslik.Id;
-                    sLog.Islem = VtIslemTur.Sil;
+                    sLog.Islem = VtIslemTur.Delete;
                     sLog.VeriOncekiKayit = pLog;
                     sLog.VeriSonrakiKayit = "";
                     sLog.LogYaz();

@@ -220,9 +220,9 @@ namespace Kira.WS.KiraServis
                     int vDakika = ObjeDonustur.KentInt(System.DateTime.Now.Minute);
 
                     KentIdReturn vRetDet = new KentIdReturn();
-                    // Obtains a new id from the sequence for the history table; the following
+                    // Obtains a new id (MAX+1) for the history table; the following
                     // UPDATE fills that row by this id.
-                    vRetDet = VtIslem.VtDorlezaId("BVKBEYANTASIMA", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.SeqIslem);
+                    vRetDet = VtIslem.VtDorlezaId("BVKBEYANTASIMA", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, null);
                     long vPkCode = vRetDet.PkValue;
                     // Old and new registry fields hold the same values, since the registry does
                     // not change; old and new unit and address come from the declaration's

@@ -1,5 +1,6 @@
 using BelmeRo.WS.CIslem;
 using BelmeRo.WS.Vt;
+using BelmeRo.Lib.Vt;
 using BireyKurum.Lib.CInterface;
 using BireyKurum.WS.CIslem;
 using Kent.Common;
@@ -135,18 +136,18 @@ namespace Kira.WS.KiraServis
             // Each range bound is added only when it is positive, so zero means no limit on that
             // side. These filters refer to the KB, KGT and KMT aliases, so every case's query has
             // to define all three.
-            if (pType.BolgeId>0)  strAra += " AND KB.SBTBOLGEID=" + VtIslem.SqlKolonEkle(pType.BolgeId) + "";
-            if (pType.BslMenkulGrupKodu > 0) strAra += " AND KGT.KODU>=" + VtIslem.SqlKolonEkle(pType.BslMenkulGrupKodu) + "";
-            if (pType.BtsMenkulGrupKodu > 0) strAra += " AND KGT.KODU<=" + VtIslem.SqlKolonEkle(pType.BtsMenkulGrupKodu) + "";
-            if (pType.BslMenkulKodu > 0) strAra += " AND KMT.KODU>=" + VtIslem.SqlKolonEkle(pType.BslMenkulKodu) + "";
-            if (pType.BtsMenkulKodu > 0) strAra += " AND KMT.KODU<=" + VtIslem.SqlKolonEkle(pType.BtsMenkulKodu) + "";
+            if (pType.BolgeId>0)  strAra += " AND KB.SBTBOLGEID=" + SqlVtIslem.SqlKolonEkle(pType.BolgeId) + "";
+            if (pType.BslMenkulGrupKodu > 0) strAra += " AND KGT.KODU>=" + SqlVtIslem.SqlKolonEkle(pType.BslMenkulGrupKodu) + "";
+            if (pType.BtsMenkulGrupKodu > 0) strAra += " AND KGT.KODU<=" + SqlVtIslem.SqlKolonEkle(pType.BtsMenkulGrupKodu) + "";
+            if (pType.BslMenkulKodu > 0) strAra += " AND KMT.KODU>=" + SqlVtIslem.SqlKolonEkle(pType.BslMenkulKodu) + "";
+            if (pType.BtsMenkulKodu > 0) strAra += " AND KMT.KODU<=" + SqlVtIslem.SqlKolonEkle(pType.BtsMenkulKodu) + "";
             switch (pType.RaporlandirmaSekli)
             {
                 case 1:
                     // Year and month filter on the contract end date, and each is applied on its
                     // own. For example, Ay 3 with Yili 0 matches every March in any year.
-                    if (pType.Yili > 0) strAra += " AND TO_NUMBER(TO_CHAR(BDK.SOZLESMEBITISTARIHI,'YYYY'))=" + VtIslem.SqlKolonEkle(pType.Yili) + "";
-                    if (pType.Ay > 0) strAra += " AND TO_NUMBER(TO_CHAR(BDK.SOZLESMEBITISTARIHI,'MM'))=" + VtIslem.SqlKolonEkle(pType.Ay) + "";
+                    if (pType.Yili > 0) strAra += " AND TO_NUMBER(TO_CHAR(BDK.SOZLESMEBITISTARIHI,'YYYY'))=" + SqlVtIslem.SqlKolonEkle(pType.Yili) + "";
+                    if (pType.Ay > 0) strAra += " AND TO_NUMBER(TO_CHAR(BDK.SOZLESMEBITISTARIHI,'MM'))=" + SqlVtIslem.SqlKolonEkle(pType.Ay) + "";
 
                     // ANA splits the FN_MENKULDURUMU result by character position. The first
                     // character is the status code, the field after the first dot is the registry
@@ -195,8 +196,8 @@ namespace Kira.WS.KiraServis
 
                     // Date bounds are added only when KentIsDate accepts the value, so an invalid
                     // date leaves that bound open.
-                    if (ObjeDonustur.KentIsDate(pType.BslTarih)) strAra += " AND BDK.SOZLESMEBITISTARIHI>=" + VtIslem.SqlKolonEkle(pType.BslTarih) + "";
-                    if (ObjeDonustur.KentIsDate(pType.BtsTarih)) strAra += " AND BDK.SOZLESMEBITISTARIHI<=" + VtIslem.SqlKolonEkle(pType.BtsTarih) + "";
+                    if (ObjeDonustur.KentIsDate(pType.BslTarih)) strAra += " AND BDK.SOZLESMEBITISTARIHI>=" + SqlVtIslem.SqlKolonEkle(pType.BslTarih) + "";
+                    if (ObjeDonustur.KentIsDate(pType.BtsTarih)) strAra += " AND BDK.SOZLESMEBITISTARIHI<=" + SqlVtIslem.SqlKolonEkle(pType.BtsTarih) + "";
                     // BeyanRaporTipi 1, or any value not listed here, adds no status filter, so
                     // every status is included.
                     if (pType.BeyanRaporTipi == 2) strAra += " AND ANA.DURUM='B'";
@@ -249,11 +250,11 @@ namespace Kira.WS.KiraServis
                     strSql = @"SELECT KGT.KODU GRUPKODU,KGT.ADI GRUPADI,KMT.KODU MENKULKODU, KMT.ADI MENKULADI,S.KODU SICILKODU,S.ADI||' '||S.SOYADI ADISOYADI,KB.SICILBEYANSIRA
                                 , BHK.MATRAH
 
-                                FROM (SELECT ID,KIRAGRUPTANIMIID,SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + VtIslem.SqlKolonEkle(pType.Yili) + "), 1,1) DURUM,NVL(TO_NUMBER(REGEXP_SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + VtIslem.SqlKolonEkle(pType.Yili) + "), '[^.]+', 2, 1)),0) SICILID,TO_NUMBER(REGEXP_SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + VtIslem.SqlKolonEkle(pType.Yili) + @"), '[^.]+', 1, 2)) BVKBEYANID
+                                FROM (SELECT ID,KIRAGRUPTANIMIID,SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + SqlVtIslem.SqlKolonEkle(pType.Yili) + "), 1,1) DURUM,NVL(TO_NUMBER(REGEXP_SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + SqlVtIslem.SqlKolonEkle(pType.Yili) + "), '[^.]+', 2, 1)),0) SICILID,TO_NUMBER(REGEXP_SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + SqlVtIslem.SqlKolonEkle(pType.Yili) + @"), '[^.]+', 1, 2)) BVKBEYANID
 
                                         FROM KIRAMENKULTANIMI
 
-                                        WHERE SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + VtIslem.SqlKolonEkle(pType.Yili) + @"), 1,1) IS NOT NULL) ANA 
+                                        WHERE SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + SqlVtIslem.SqlKolonEkle(pType.Yili) + @"), 1,1) IS NOT NULL) ANA 
                                 LEFT JOIN KIRAMENKULTANIMI KMT ON ANA.ID=KMT.ID
                                 LEFT JOIN KIRAGRUPTANIMI KGT ON ANA.KIRAGRUPTANIMIID=KGT.ID
                                 LEFT JOIN BVKSICIL S ON ANA.SICILID=S.ID
@@ -269,22 +270,22 @@ namespace Kira.WS.KiraServis
                 case 4:
                     // This case mixes two date filters: year and month apply to the due date,
                     // while BslTarih and BtsTarih apply to the accrual date.
-                    if (pType.Yili > 0) strAra += " AND TO_NUMBER(TO_CHAR(TD.VADETARIHI,'YYYY'))=" + VtIslem.SqlKolonEkle(pType.Yili) + "";
-                    if (pType.Ay > 0) strAra += " AND TO_NUMBER(TO_CHAR(TD.VADETARIHI,'MM'))=" + VtIslem.SqlKolonEkle(pType.Ay) + "";
+                    if (pType.Yili > 0) strAra += " AND TO_NUMBER(TO_CHAR(TD.VADETARIHI,'YYYY'))=" + SqlVtIslem.SqlKolonEkle(pType.Yili) + "";
+                    if (pType.Ay > 0) strAra += " AND TO_NUMBER(TO_CHAR(TD.VADETARIHI,'MM'))=" + SqlVtIslem.SqlKolonEkle(pType.Ay) + "";
 
-                    if (ObjeDonustur.KentIsDate(pType.BslTarih)) strAra += " AND TD.TAHAKKUKTARIHI>=" + VtIslem.SqlKolonEkle(pType.BslTarih) + "";
-                    if (ObjeDonustur.KentIsDate(pType.BtsTarih)) strAra += " AND TD.TAHAKKUKTARIHI<=" + VtIslem.SqlKolonEkle(pType.BtsTarih) + "";
+                    if (ObjeDonustur.KentIsDate(pType.BslTarih)) strAra += " AND TD.TAHAKKUKTARIHI>=" + SqlVtIslem.SqlKolonEkle(pType.BslTarih) + "";
+                    if (ObjeDonustur.KentIsDate(pType.BtsTarih)) strAra += " AND TD.TAHAKKUKTARIHI<=" + SqlVtIslem.SqlKolonEkle(pType.BtsTarih) + "";
 
                     // BHK is joined per period, matching BEYANALTSIRA to DONEMI. Amounts are
                     // summed per registry, property, year and declaration sequence.
                     strSql = @"SELECT S.KODU SICILKODU,S.ADI||' '||S.SOYADI ADISOYADI,KMT.KODU MENKULKODU, KMT.ADI MENKULADI,BHK.YILI,KB.SICILBEYANSIRA,
                                 SUM(TD.TUTAR) TUTAR,SUM(TD.KDV) KDV,SUM(TD.TOPLAM) TOPLAM
 
-                                FROM (SELECT ID,KIRAGRUPTANIMIID,SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + VtIslem.SqlKolonEkle(pType.Yili) + "), 1,1) DURUM,NVL(TO_NUMBER(REGEXP_SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + VtIslem.SqlKolonEkle(pType.Yili) + "), '[^.]+', 2, 1)),0) SICILID,TO_NUMBER(REGEXP_SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + VtIslem.SqlKolonEkle(pType.Yili) + @"), '[^.]+', 1, 2)) BVKBEYANID
+                                FROM (SELECT ID,KIRAGRUPTANIMIID,SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + SqlVtIslem.SqlKolonEkle(pType.Yili) + "), 1,1) DURUM,NVL(TO_NUMBER(REGEXP_SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + SqlVtIslem.SqlKolonEkle(pType.Yili) + "), '[^.]+', 2, 1)),0) SICILID,TO_NUMBER(REGEXP_SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + SqlVtIslem.SqlKolonEkle(pType.Yili) + @"), '[^.]+', 1, 2)) BVKBEYANID
 
                                         FROM KIRAMENKULTANIMI
 
-                                        WHERE SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + VtIslem.SqlKolonEkle(pType.Yili) + @"), 1,1) IS NOT NULL) ANA 
+                                        WHERE SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + SqlVtIslem.SqlKolonEkle(pType.Yili) + @"), 1,1) IS NOT NULL) ANA 
                                 LEFT JOIN KIRAMENKULTANIMI KMT ON ANA.ID=KMT.ID
                                 LEFT JOIN KIRAGRUPTANIMI KGT ON ANA.KIRAGRUPTANIMIID=KGT.ID
                                 LEFT JOIN BVKSICIL S ON ANA.SICILID=S.ID
@@ -306,16 +307,16 @@ namespace Kira.WS.KiraServis
                     // This year filter is applied to BHK.YILI and is separate from the Yili passed
                     // to the status function. If Yili is 0, the filter is skipped but the function
                     // still receives 0.
-                    if (pType.Yili > 0) strAra += " AND BHK.YILI=" + VtIslem.SqlKolonEkle(pType.Yili) + "";
+                    if (pType.Yili > 0) strAra += " AND BHK.YILI=" + SqlVtIslem.SqlKolonEkle(pType.Yili) + "";
 
                     strSql = @"SELECT S.KODU SICILKODU,S.ADI||' '||S.SOYADI ADISOYADI,KMT.ADI MENKULADI, KB.SICILBEYANSIRA,KB.MAHALLEADI, KB.CSBMADI, KB.BINADISKAPINO,
                                 BDK.ENCUMENTARIHI,BDK.ENCUMENNO,BHK.MATRAH
 
-                                FROM (SELECT ID,KIRAGRUPTANIMIID,SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + VtIslem.SqlKolonEkle(pType.Yili) + "), 1,1) DURUM,NVL(TO_NUMBER(REGEXP_SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + VtIslem.SqlKolonEkle(pType.Yili) + "), '[^.]+', 2, 1)),0) SICILID,TO_NUMBER(REGEXP_SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + VtIslem.SqlKolonEkle(pType.Yili) + @"), '[^.]+', 1, 2)) BVKBEYANID
+                                FROM (SELECT ID,KIRAGRUPTANIMIID,SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + SqlVtIslem.SqlKolonEkle(pType.Yili) + "), 1,1) DURUM,NVL(TO_NUMBER(REGEXP_SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + SqlVtIslem.SqlKolonEkle(pType.Yili) + "), '[^.]+', 2, 1)),0) SICILID,TO_NUMBER(REGEXP_SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + SqlVtIslem.SqlKolonEkle(pType.Yili) + @"), '[^.]+', 1, 2)) BVKBEYANID
 
                                         FROM KIRAMENKULTANIMI
 
-                                        WHERE SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + VtIslem.SqlKolonEkle(pType.Yili) + @"), 1,1) IS NOT NULL) ANA 
+                                        WHERE SUBSTR(FN_YILAGOREMENKULDURUMU(ID," + SqlVtIslem.SqlKolonEkle(pType.Yili) + @"), 1,1) IS NOT NULL) ANA 
                                 LEFT JOIN KIRAMENKULTANIMI KMT ON ANA.ID=KMT.ID
                                 LEFT JOIN KIRAGRUPTANIMI KGT ON ANA.KIRAGRUPTANIMIID=KGT.ID
                                 LEFT JOIN BVKSICIL S ON ANA.SICILID=S.ID
@@ -398,8 +399,8 @@ namespace Kira.WS.KiraServis
             // Registry code bounds apply only when they are positive, so zero leaves that side of
             // the range open. They are added inside TABLO, before its GROUP BY, which means they
             // must come after the WHERE text built above.
-            if (pType.BslSicilKodu > 0) strSql += " AND B.SICILKODU>=" + VtIslem.SqlKolonEkle(pType.BslSicilKodu) + "";
-            if (pType.BtsSicilKodu > 0) strSql += " AND B.SICILKODU<=" + VtIslem.SqlKolonEkle(pType.BtsSicilKodu) + "";
+            if (pType.BslSicilKodu > 0) strSql += " AND B.SICILKODU>=" + SqlVtIslem.SqlKolonEkle(pType.BslSicilKodu) + "";
+            if (pType.BtsSicilKodu > 0) strSql += " AND B.SICILKODU<=" + SqlVtIslem.SqlKolonEkle(pType.BtsSicilKodu) + "";
             // The inner TABLO groups by registry and property, so each declaration's yearly sums
             // land on one row per registry and property pair. The outer query then shows a single
             // declaration per pair, the one FN_KIRAMENKULSON picks, so the address and area

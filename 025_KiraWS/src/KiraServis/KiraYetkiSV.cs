@@ -1,13 +1,8 @@
 using System;
-using BelmeRo.Lib.DorlezaServis;
-using Kira.Lib.DorlezaServis;
 using Kira.WS.CIslem;
 using Kira.WS.CVt;
-using SabitTanitimlar.Lib.SabitTanitimlar;
-using SabitTanitimlar.WS.CParametre;
 using BelmeRo.WS.CIslem;
 using BelmeRo.WS.CVt;
-using BelmeRo.Lib.DorlezaFormatlar;
 using Kira.Lib.CInterface;
 using Kent;
 using Kent.Common;

@@ -1,5 +1,3 @@
-using BelmeRo.Lib.DorlezaServis;
-using Kira.Lib.DorlezaServis;
 using Kira.WS.CVt;
 using BelmeRo.WS.CIslem;
 using Kent;

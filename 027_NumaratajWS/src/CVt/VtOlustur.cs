@@ -29,6 +29,7 @@ namespace Numarataj.WS.CVt
                 vtO.Add(new VtNumGenelParametre().DorlezaVtObje());
                 vtO.Add(new VtNumCaddeDetay().DorlezaVtObje());
                 vtO.Add(new VtEmlakCsbmAdaParsel().DorlezaVtObje());
+                vtO.Add(new VtHzmKayit().DorlezaVtObje());
 
                 // These functions come after the tables; V_NUMADRES calls FN_NUMADRES, so this one
                 // must stay ahead of the views.

@@ -255,7 +255,7 @@ namespace Reklam.WS.CIslem
                 // object.
                 deIdReturn = VtIslem.VtDorlezaId("BVKBEYANKAPSAMREKLAM",
                     new KentColumn() { ColAd = "ID", ColValue = 0 },
-                   KentIdIslemTuru.InsertDegisken,
+                   KentIdIslemTuru.IdArttirKeyArttir,
                    new List<KentColumn>() {
                         new KentColumn() { ColAd="BVKBEYANID", ColValue = pReturn.BeyanId },
                         new KentColumn() { ColAd="REKLAMSIRA", ColValue = pReturn.ReklamSira }

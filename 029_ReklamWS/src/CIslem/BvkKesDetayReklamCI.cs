@@ -194,7 +194,7 @@ public class BvkKesDetayReklamCI
             // remaining columns as a second list. The generated key is read back from PkValue.
             kentIdReturn = VtIslem.VtDorlezaId("BVKKESDETAYREKLAM",
                 new KentColumn { ColAd = "ID", ColValue = 0 },
-                KentIdIslemTuru.Ekle,
+                KentIdIslemTuru.IdArttirKeyYok,
                 new List<KentColumn>
                 {
                     new()

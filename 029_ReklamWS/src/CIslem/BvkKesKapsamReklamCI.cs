@@ -242,15 +242,15 @@ namespace Reklam.WS.CIslem
             pSonuc.SetDegisenlerBosalt("ILKKAYITTARIHI");
 
             // Only an Id of 0 creates a new row. A positive Id skips this block and goes straight
-            // to the update below. VtBelsoftId takes the table sequence (TabloSeq) and the detail
+            // to the update below. VtDorlezaId takes MAX+1 as Id (IdArttirKeyArttir) and the detail
             // id plus REKLAMSIRA as key columns, and inserts the listed columns. Its PkValue and
             // UiValue then become the entry's Id and ReklamSira.
             if (!bYeniKayit && lgId == 0)
             {
                 KentIdReturn vReturn = new KentIdReturn();
-                vReturn = VtIslem.VtBelsoftId("BVKKESKAPSAMREKLAM",
+                vReturn = VtIslem.VtDorlezaId("BVKKESKAPSAMREKLAM",
                   new KentColumn { ColAd = "ID", ColValue = 0 },
-                  KentIdIslemTuru.TabloSeq,
+                  KentIdIslemTuru.IdArttirKeyArttir,
                   new List<KentColumn>
                   {
                       new KentColumn{ColAd="BVKKESDETAYREKLAMID",ColValue=pSonuc.BvkKesDetayReklamBeyanId },

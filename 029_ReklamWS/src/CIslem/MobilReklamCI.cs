@@ -676,8 +676,8 @@ namespace Reklam.WS.CIslem
                     _ReklamTable.FiyatGrubuId = pType.FiyatGrubuId; _ReklamTable.SetDegisenler(_ReklamTable.FiyatGrubuId);
                     _ReklamTable.VergiKalemiId = pType.VergiKalemiId; _ReklamTable.SetDegisenler(_ReklamTable.VergiKalemiId);
                     _ReklamTable.Aciklama = pType.ReklamAciklama; _ReklamTable.SetDegisenler(_ReklamTable.Aciklama);
-                    _ReklamTable.Ebat1 = (System.Nullable<Decimal>)pType.Ebat1; _ReklamTable.SetDegisenler(_ReklamTable.Ebat1);
-                    _ReklamTable.Ebat2 = (System.Nullable<Decimal>)pType.Ebat2; _ReklamTable.SetDegisenler(_ReklamTable.Ebat2);
+                    _ReklamTable.Ebat1 = pType.Ebat1; _ReklamTable.SetDegisenler(_ReklamTable.Ebat1);
+                    _ReklamTable.Ebat2 = pType.Ebat2; _ReklamTable.SetDegisenler(_ReklamTable.Ebat2);
                     _ReklamTable.HesaplananAlan = pType.HesaplananAlan; _ReklamTable.SetDegisenler(_ReklamTable.HesaplananAlan);
                     _ReklamTable.Yuvarlama = pType.Yuvarlama; _ReklamTable.SetDegisenler(_ReklamTable.Yuvarlama);
                     _ReklamTable.MuafAlan = pType.MuafAlan; _ReklamTable.SetDegisenler(_ReklamTable.MuafAlan);
@@ -2013,7 +2013,7 @@ namespace Reklam.WS.CIslem
 
                 KentIdReturn _Id = new KentIdReturn();
                 _Id = VtIslem.VtDorlezaId("BVKTAHAKKUKNO", new KentColumn { ColAd = "ID", ColValue = 0 },
-                              KentIdIslemTuru.TabloVeKolonlar,
+                              KentIdIslemTuru.IdArttirKeyArttir,
                                 new List<KentColumn>
                                 {
                                     new KentColumn { ColAd = "MODULKODU", ColValue = 1 },
@@ -2053,7 +2053,7 @@ namespace Reklam.WS.CIslem
                 _Baslik.KayitEdildimi = false;
 
                 _Id = VtIslem.VtDorlezaId("BVKTAHAKKUKBASLIK", new KentColumn { ColAd = "ID", ColValue = 0 },
-                              KentIdIslemTuru.TabloKolonlarVeSequence,
+                              KentIdIslemTuru.IdArttirKeyYok,
                                 null,
                                 new List<KentColumn>
                                 {
@@ -2089,7 +2089,7 @@ namespace Reklam.WS.CIslem
 
                         long _Sonsira = new BvkTahakkukCI().TahakkukDetaySonSiraNo(_DetayCL.TahakkukBaslikId, _DetayCL.VergiKalemiId, _DetayCL.VadeTarihi) + 1;
                         _Id = VtIslem.VtDorlezaId("BVKTAHAKKUKDETAY", new KentColumn { ColAd = "ID", ColValue = 0 },
-                              KentIdIslemTuru.TabloVeKolonlar,
+                              KentIdIslemTuru.IdArttirKeyArttir,
                                 new List<KentColumn>
                                 {
                                     new KentColumn { ColAd = "BVKTAHAKKUKBASLIKID", ColValue = _Baslik.Id },

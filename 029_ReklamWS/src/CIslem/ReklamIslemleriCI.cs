@@ -5,7 +5,6 @@ using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
 using Reklam.Lib.CLib;
 using SabitTanitimlar.Lib.CLib;
-using SabitTanitimlar.WS.ClassSabitTanitimlarCI;
 using Kent.Common;
 
 #endregion

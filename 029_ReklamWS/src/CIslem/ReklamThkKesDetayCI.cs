@@ -69,7 +69,7 @@ namespace Reklam.WS.CIslem
                     // audit columns. The key is the current maximum ID plus one. The UPDATE
                     // afterwards fills in the remaining columns.
                     KentIdReturn IdReturn = new KentIdReturn();
-                    IdReturn = VtIslem.VtDorlezaId("REKLAMTHKKESDETAY", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.EnBuyukArti1, null, new List<KentColumn>(){
+                    IdReturn = VtIslem.VtDorlezaId("REKLAMTHKKESDETAY", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, new List<KentColumn>(){
                                                                                                               new KentColumn { ColAd = "YILI", ColValue = cevap.Yili },
                                                                                                               new KentColumn { ColAd = "BVKKESKAPSAMREKLAMID", ColValue = cevap.BvkKesDetayReklamBeyanId },
                                                                                                               new KentColumn { ColAd = "SBTVERGIKALEMIID", ColValue = cevap.SbtVergiKalemiId },

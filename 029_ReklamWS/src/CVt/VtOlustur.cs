@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
-using ModulObje;
+using static Reklam.WS.CVt.ModulObje;
 
 namespace Reklam.WS.CVt
 {
@@ -33,8 +33,8 @@ namespace Reklam.WS.CVt
                 vtObjeList.Add(new VtBvkBeyanKapsamReklam().DorlezaVtObje());
                 vtObjeList.Add(new VtEbl_ReklamBeyan().DorlezaVtObje());
                 vtObjeList.Add(new VtEbl_ReklamSicil().DorlezaVtObje());
-                vtObjeList.Add(new VtEbl_ReklamIlceYetki().DorlezaVtObje());
                 vtObjeList.Add(new VtEbl_ReklamBolge().DorlezaVtObje());
+                vtObjeList.Add(new VtEbl_ReklamIlceYetki().DorlezaVtObje());
                 vtObjeList.Add(new VtEbl_ReklamFiyat().DorlezaVtObje());
                 vtObjeList.Add(new VtEbl_ReklamVergi().DorlezaVtObje());
 

@@ -75,7 +75,6 @@ namespace Reklam.WS.CVt
                             Precision = 1                        
                         },
                         damgaVergiKalemiKolon,
-                        damgaVergiKalemiKolon,
                          new VtKolonVarChar2
                         {
                             ColumnName = "DUZENLEYENUNVAN",
@@ -146,7 +145,7 @@ namespace Reklam.WS.CVt
             };
             vtTable.Kisitlamalar.Add(kisFk2);
 
-            // Kolonlar[9] is the first entry of damgaVergiKalemiKolon, counted after the four
+            // Kolonlar[9] is damgaVergiKalemiKolon, counted after the four
             // headings, four account fields and TAHAKKUKIPTALMI. Any column inserted or removed
             // before it moves this index and points the key at the wrong column.
             var kisFk3 = new VtKisitlamaForeignKey

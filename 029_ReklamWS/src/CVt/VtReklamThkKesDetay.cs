@@ -8,7 +8,7 @@ namespace Reklam.WS.CVt
     /// </summary>
     public class VtReklamThkKesDetay : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             // Amount columns use scale 2, so stored money values round to two decimals; YILI and
             // TAKSITNO allow at most four digits, and TAHAKKUKBUGUNMU holds a single digit.

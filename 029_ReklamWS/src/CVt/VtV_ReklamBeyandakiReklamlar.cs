@@ -4,7 +4,7 @@ namespace Reklam.WS.CVt
 
     public class VtV_ReklamBeyandakiReklamlar : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtView vt = new VtView();
             vt.ObjeAd = "V_REKLAMBEYANDAKIREKLAMLAR";

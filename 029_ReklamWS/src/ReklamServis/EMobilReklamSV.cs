@@ -1,17 +1,12 @@
 using Reklam.Lib.CInterface;
 using Reklam.Lib.EMobil.Type;
 using Reklam.WS.CIslem;
-using BelmeRo.Lib.Cinterface;
 using BelmeRo.WS.CIslem;
 using System;
 using BelmeRo.Lib.EMobil.Lib;
 using Reklam.Lib.CLib;
-using BelmeRo.WS.Lib;
 using Numarataj.WS.CIslem;
 using Numarataj.Lib.CLib;
-using Numarataj.Lib.Type;
-using BelmeRo.WS.CMenkul;
-using Reklam.WS.CLib;
 
 namespace Reklam.WS.ReklamServis
 {

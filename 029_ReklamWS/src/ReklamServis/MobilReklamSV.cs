@@ -1,5 +1,4 @@
 using Reklam.WS.CIslem;
-using Reklam.WS.CLib;
 
 namespace Reklam.WS.ReklamServis
 {

@@ -4,13 +4,10 @@ using Reklam.Lib.CLib;
 using Reklam.Lib.CInterface;
 using BelmeRo.WS.Vt;
 using BelmeRo.WS.CIslem;
-using Reklam.Lib.CIslem;
 using SabitTanitimlar.WS.CIslem;
 using BireyKurum.WS.CIslem;
 using Reklam.WS.CIslem;
 using System.ServiceModel;
-using Reklam.Lib.CServiceContract;
-using Reklam.Lib.CErrorFaultContract;
 using Numarataj.WS.CIslem;
 using System.Transactions;
 using SabitTanitimlar.Lib.CLib;
@@ -153,7 +150,7 @@ namespace Reklam.WS.ReklamServis
             // The next sign number for a declaration is derived from this last number. The price
             // groups of the region are returned alongside so the caller can price the new sign.
             _rType.SonReklamSira = new BvkBeyanKapsamReklamCI().OkuSonReklamSira(pType.BeyanId);
-            DataTable _dtMain = new SbtFiyatGrubuCI().FiyatGrubuTableListe(pType.BolgeId,1);
+            DataTable _dtMain = new SbtFiyatGrubuCI().FiyatGrubuTableListe(pType.BolgeId,1, 0, "");
             _rType.GridListe.Tables.Add(_dtMain);
 
             return _rType;
@@ -879,7 +876,7 @@ namespace Reklam.WS.ReklamServis
                 // sign's own Id.
                 DataTable _dtMain = new ReklamBeyanTahakkukCI().ReklamSiraTahakkukDetayOku(_rType.KapsamReklam.BeyanId, _rType.KapsamReklam.ReklamSira);
                 _rType.GridListe.Tables.Add(_dtMain);
-                _dtMain = new SbtFiyatGrubuCI().FiyatGrubuTableListe(pType.BolgeId, 1);
+                _dtMain = new SbtFiyatGrubuCI().FiyatGrubuTableListe(pType.BolgeId, 1, 0, "");
                 _rType.GridListe.Tables.Add(_dtMain);
             }
 
@@ -1450,7 +1447,7 @@ namespace Reklam.WS.ReklamServis
                 _KentIdReturn = VtIslem.VtDorlezaId(
                 "BVKBEYANTASIMA",
                  new KentColumn { ColAd = "ID", ColValue = ObjeDonustur.KentInt(0) },
-                 KentIdIslemTuru.New,
+                 KentIdIslemTuru.IdArttirKeyYok,
                  null,null);
                 long _lId = _KentIdReturn.PkValue;
                 _sqlCommand = @"UPDATE BVKBEYANTASIMA SET 

@@ -1,4 +1,3 @@
-using Reklam.Lib.GenelReklam;
 using System;
 
 namespace Reklam.WS.ReklamServis

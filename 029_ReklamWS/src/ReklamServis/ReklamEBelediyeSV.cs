@@ -6,9 +6,7 @@ using System.Linq;
 
 using Kent.Common;
 
-using BelmeRo.Lib.Genel;
 using BelmeRo.Lib.Vt;
-using BelmeRo.WS.Genel;
 using BelmeRo.WS.CIslem;
 using BelmeRo.WS.Vt;
 using Reklam.Lib.CInterface;
@@ -276,7 +274,7 @@ namespace Reklam.WS.ReklamServis
                 {
                     KentIdReturn vReturnIslem = new KentIdReturn();
                     vReturnIslem = VtIslem.VtDorlezaId("EBL_REKLAMILCEYETKI",
-                                new KentColumn { ColAd = "ID", ColValue = 0 }, BelmeRo.WS.Vt.KentIdIslemTuru.Kaydet,
+                                new KentColumn { ColAd = "ID", ColValue = 0 }, BelmeRo.WS.Vt.KentIdIslemTuru.IdArttirKeySabit,
                                                         new List<KentColumn>
                                                             {
                                                             new KentColumn { ColAd = "KULLANICIID", ColValue = vKullaniciId },

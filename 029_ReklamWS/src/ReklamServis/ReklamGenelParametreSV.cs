@@ -2,7 +2,6 @@ using System;
 
 using System.ServiceModel;
 using BelmeRo.WS.CIslem;
-using Kent.Entity;
 using SabitTanitimlar.WS.CIslem;
 
 namespace Reklam.WS.ReklamServis

@@ -14,7 +14,6 @@ using BelmeRo.Lib.CLib;
 using Oracle.DataAccess.Client;
 using Kent.Common;
 using BireyKurum.Lib.CLib;
-using Reklam.Lib.CInterface.Sikayet;
 using BelmeRo.WS.Vt;
 using BelmeRo.WS.CIslem;
 
@@ -1307,7 +1306,7 @@ namespace Reklam.WS.ReklamServis
             {
                 ColAd = "ID",
                 ColValue = 0
-            });
+            }, KentIdIslemTuru.IdArttirKeyYok, null, null);
 
             long id = kent.PkValue;
             // The registry is unchanged by a move, so its old and new columns hold the same

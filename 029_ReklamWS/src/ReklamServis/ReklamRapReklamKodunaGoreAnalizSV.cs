@@ -1,7 +1,6 @@
 using System.Data;
 using System.ServiceModel;
 using BelmeRo.WS.Vt;
-using Kent.Entity;
 using SabitTanitimlar.WS.CIslem;
 
 using BelmeRo.WS.CIslem;

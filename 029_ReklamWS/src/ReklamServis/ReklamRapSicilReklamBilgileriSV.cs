@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.ServiceModel;
 using BelmeRo.WS.Vt;
-using Kent.Entity;
 using SabitTanitimlar.WS.CIslem;
 
 using BelmeRo.WS.CIslem;

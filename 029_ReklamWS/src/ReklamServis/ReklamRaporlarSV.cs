@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using Oracle.DataAccess.Client;
 
-using BelmeRo.Lib.Interfaces;
-using BelmeRo.WS.Exceptions;
 using Reklam.Lib.CLib;
 using Reklam.Lib.CInterface;
-using BelmeRo.Lib.Exceptions;
 using Reklam.WS.CRapor;
 using BelmeRo.WS.CIslem;
 using Reklam.WS.CIslem;

@@ -438,27 +438,27 @@ namespace Reklam.WS.ReklamServis
             // Installment 1 is always created. Matrah holds the full base, while NetMatrah, Vergi,
             // Tutar and Toplam hold the per-installment amount.
             takdetay = new BvkTahakkukDetayCL();
-            takdetay.Id.SetDegisenler(0);
-            takdetay.TahakkukBaslikId.SetDegisenler(0);
-            takdetay.VergiKalemiId.SetDegisenler(_BeyanKapsamReklam.VergiKalemiId.KentLong());
-            takdetay.VadeTarihi.SetDegisenler(_VergiKalemiOdemePlani.VadeTarihi1.KentDate());
-            takdetay.TahakkukSira.SetDegisenler(0);
-            takdetay.BeyanAltSira.SetDegisenler(_BeyanKapsamReklam.ReklamSira);
-            takdetay.Yili.SetDegisenler(yil);
-            takdetay.Donem.SetDegisenler(0);
-            takdetay.DonemSira.SetDegisenler(0);
-            takdetay.TaksitNo.SetDegisenler(1);
-            takdetay.Carpan.SetDegisenler(1);
-            takdetay.Bolen.SetDegisenler(1);
-            takdetay.Matrah.SetDegisenler(_Matrah.KentDecimal());
-            takdetay.Muafiyet.SetDegisenler(0);
-            takdetay.NetMatrah.SetDegisenler(_Vergi.KentDecimal());
-            takdetay.Vergi.SetDegisenler(_Vergi.KentDecimal());
-            takdetay.Tutar.SetDegisenler(_Vergi.KentDecimal());
-            takdetay.Kdv.SetDegisenler(0);
-            takdetay.Toplam.SetDegisenler(_Vergi.KentDecimal());
-            takdetay.TahakkukTecilBaslikId.SetDegisenler(0);
-            takdetay.LogIslemNo.SetDegisenler(logIslemNo);
+            takdetay.SetDegisenler(takdetay.Id = 0);
+            takdetay.SetDegisenler(takdetay.TahakkukBaslikId = 0);
+            takdetay.SetDegisenler(takdetay.VergiKalemiId = _BeyanKapsamReklam.VergiKalemiId.KentLong());
+            takdetay.SetDegisenler(takdetay.VadeTarihi = _VergiKalemiOdemePlani.VadeTarihi1.KentDate());
+            takdetay.SetDegisenler(takdetay.TahakkukSira = 0);
+            takdetay.SetDegisenler(takdetay.BeyanAltSira = _BeyanKapsamReklam.ReklamSira);
+            takdetay.SetDegisenler(takdetay.Yili = yil);
+            takdetay.SetDegisenler(takdetay.Donem = 0);
+            takdetay.SetDegisenler(takdetay.DonemSira = 0);
+            takdetay.SetDegisenler(takdetay.TaksitNo = 1);
+            takdetay.SetDegisenler(takdetay.Carpan = 1);
+            takdetay.SetDegisenler(takdetay.Bolen = 1);
+            takdetay.SetDegisenler(takdetay.Matrah = _Matrah.KentDecimal());
+            takdetay.SetDegisenler(takdetay.Muafiyet = 0);
+            takdetay.SetDegisenler(takdetay.NetMatrah = _Vergi.KentDecimal());
+            takdetay.SetDegisenler(takdetay.Vergi = _Vergi.KentDecimal());
+            takdetay.SetDegisenler(takdetay.Tutar = _Vergi.KentDecimal());
+            takdetay.SetDegisenler(takdetay.Kdv = 0);
+            takdetay.SetDegisenler(takdetay.Toplam = _Vergi.KentDecimal());
+            takdetay.SetDegisenler(takdetay.TahakkukTecilBaslikId = 0);
+            takdetay.SetDegisenler(takdetay.LogIslemNo = logIslemNo);
             _TakDetayList.Add(takdetay);
 
             //2 taksit olacaksa
@@ -469,27 +469,27 @@ namespace Reklam.WS.ReklamServis
                 if (taksitsayisi == 2)
                 {
                     takdetay = new BvkTahakkukDetayCL();
-                    takdetay.Id.SetDegisenler(0);
-                    takdetay.TahakkukBaslikId.SetDegisenler(0);
-                    takdetay.VergiKalemiId.SetDegisenler(_BeyanKapsamReklam.VergiKalemiId.KentLong());
-                    takdetay.VadeTarihi.SetDegisenler(_VergiKalemiOdemePlani.VadeTarihi2.KentDate());
-                    takdetay.TahakkukSira.SetDegisenler(0);
-                    takdetay.BeyanAltSira.SetDegisenler(_BeyanKapsamReklam.ReklamSira);
-                    takdetay.Yili.SetDegisenler(yil);
-                    takdetay.Donem.SetDegisenler(0);
-                    takdetay.DonemSira.SetDegisenler(0);
-                    takdetay.TaksitNo.SetDegisenler(2);
-                    takdetay.Carpan.SetDegisenler(1);
-                    takdetay.Bolen.SetDegisenler(1);
-                    takdetay.Matrah.SetDegisenler(_Matrah.KentDecimal());
-                    takdetay.Muafiyet.SetDegisenler(0);
-                    takdetay.NetMatrah.SetDegisenler(_Vergi.KentDecimal());
-                    takdetay.Vergi.SetDegisenler(_Vergi.KentDecimal());
-                    takdetay.Tutar.SetDegisenler(_Vergi.KentDecimal());
-                    takdetay.Kdv.SetDegisenler(0);
-                    takdetay.Toplam.SetDegisenler(_Vergi.KentDecimal());
-                    takdetay.TahakkukTecilBaslikId.SetDegisenler(0);
-                    takdetay.LogIslemNo.SetDegisenler(logIslemNo);
+                    takdetay.SetDegisenler(takdetay.Id = 0);
+                    takdetay.SetDegisenler(takdetay.TahakkukBaslikId = 0);
+                    takdetay.SetDegisenler(takdetay.VergiKalemiId = _BeyanKapsamReklam.VergiKalemiId.KentLong());
+                    takdetay.SetDegisenler(takdetay.VadeTarihi = _VergiKalemiOdemePlani.VadeTarihi2.KentDate());
+                    takdetay.SetDegisenler(takdetay.TahakkukSira = 0);
+                    takdetay.SetDegisenler(takdetay.BeyanAltSira = _BeyanKapsamReklam.ReklamSira);
+                    takdetay.SetDegisenler(takdetay.Yili = yil);
+                    takdetay.SetDegisenler(takdetay.Donem = 0);
+                    takdetay.SetDegisenler(takdetay.DonemSira = 0);
+                    takdetay.SetDegisenler(takdetay.TaksitNo = 2);
+                    takdetay.SetDegisenler(takdetay.Carpan = 1);
+                    takdetay.SetDegisenler(takdetay.Bolen = 1);
+                    takdetay.SetDegisenler(takdetay.Matrah = _Matrah.KentDecimal());
+                    takdetay.SetDegisenler(takdetay.Muafiyet = 0);
+                    takdetay.SetDegisenler(takdetay.NetMatrah = _Vergi.KentDecimal());
+                    takdetay.SetDegisenler(takdetay.Vergi = _Vergi.KentDecimal());
+                    takdetay.SetDegisenler(takdetay.Tutar = _Vergi.KentDecimal());
+                    takdetay.SetDegisenler(takdetay.Kdv = 0);
+                    takdetay.SetDegisenler(takdetay.Toplam = _Vergi.KentDecimal());
+                    takdetay.SetDegisenler(takdetay.TahakkukTecilBaslikId = 0);
+                    takdetay.SetDegisenler(takdetay.LogIslemNo = logIslemNo);
                     _TakDetayList.Add(takdetay);
 
                     toptaksit = 2;

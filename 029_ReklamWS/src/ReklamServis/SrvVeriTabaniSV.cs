@@ -3,7 +3,6 @@ using Reklam.WS.CVt;
 using BelmeRo.WS.Vt;
 using BelmeRo.WS.CVt;
 using BelmeRo.WS.CIslem;
-using Kent.Entity;
 using Kent.Common;
 
 namespace Reklam.WS.ReklamServis

@@ -21,9 +21,9 @@ namespace Tahsilat.Lib.CLib
         public long AboneKodu { get; set; }
         public long BolgeId { get; set; }
         public long IslemNosu { get; set; }
-        public string Plaka1 { get; set; } = "";
+        public int Plaka1 { get; set; }
         public string Plaka2 { get; set; } = "";
-        public string Plaka3 { get; set; } = "";
+        public int Plaka3 { get; set; }
         public long PlakaSicilId { get; set; }
         public int EmlakBorcSekli { get; set; }
     }

@@ -12,7 +12,6 @@ using ElbeDor.Lib.KimlikNoSorgulaAdresServis;
 using ElbeDor.Lib;
 using BelmeRo.Lib.CIstek;
 using BireyKurum.WS.CIslem;
-using Kent.Common.KurumIslemleri;
 using BelmeRo.WS.CIslem;
 
 

@@ -3,26 +3,15 @@ using System.Collections.Generic;
 using System.Data;
 using System.Transactions;
 using Kent.Common;
-using TB = BelmeRo.WS.Tanim.TanimBilgi;
 using DIRECTORY = System.IO.Directory;
 using PATH = System.IO.Path;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
 using BelmeRo.Lib;
 using BelmeRo.WS;
-using BelmeRo.WS.Enum;
-using BelmeRo.WS.Util;
 using BvkSicil = BireyKurum.Lib.CLib.BvkSicilCL;
-using CuziGiris = BireyKurum.Lib.CLib.CuziHattiGirisCL;
 using BireyKurum.Lib.CLib;
 using BireyKurum.WS.CIslem;
-using EksVezne = Tahsilat.Lib.EksVezne.Lib.EksVezneCL;
-using VerSicilBorc = Tahsilat.Lib.Sicil.Lib.VergiSicilBorcCL;
-using Vezne = Tahsilat.Lib.Genel.Lib.TahsilatVezneCL;
-using Iptal = Tahsilat.Lib.EksVezne.Lib.TahsilatIptalCL;
-using Denetim = Tahsilat.Lib.Denetim.Lib.TahsilatDenetimCL;
-using MakbuzSeri = Tahsilat.Lib.Genel.Lib.TahsilatVezneMakbuzSeriCL;
-using CKontrol = BelmeRo.WS.Kontrol.Kontrol;
 using Tahsilat.Lib.CLib;
 using Tahsilat.Lib.EMobil.Lib;
 
@@ -286,7 +275,7 @@ namespace Tahsilat.WS.CIslem
                     // number, so that the generated ID is known; the update below then fills every
                     // other column by that ID. Each debt row gets its own new ID, so one query
                     // with N debts writes N records sharing the same ISLEMNO.
-                    idr = VtIslem.VtBelsoftId("EMOBSICILBORCSORGU", new KentColumn() { ColAd = "ID", ColValue = 1 }, KentIdIslemTuru.MaxArtir, null, kolonlar);
+                    idr = VtIslem.VtDorlezaId("EMOBSICILBORCSORGU", new KentColumn() { ColAd = "ID", ColValue = 1 }, KentIdIslemTuru.IdArttirKeyYok, null, kolonlar);
 
                     // The new primary key value; the update below targets exactly this row.
                     BorcId = idr.PkValue;

@@ -3,7 +3,6 @@ using System.Data;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
-using ElbeDor.WS.Kitle;
 using Kent.Common;
 using Oracle.DataAccess.Client;
 using Tahsilat.Lib.CLib;
@@ -192,13 +191,13 @@ namespace Tahsilat.WS.CIslem
                     // fields, then hands back its new primary key; all other settings are filled
                     // in by the update below.
                     tablePk = VtIslem.VtDorlezaId("TAHSGENELPARAMETRE", new KentColumn() { ColAd = "ID", ColValue = 0 }
-                       , islemTuru: KentIdIslemTuru.InsertUpdate
-                       , wColumns: new List<KentColumn>()
+                       , KentIdIslemTuru.IdArttirKeySabit
+                       , new List<KentColumn>()
                      {
                      new KentColumn(){ColAd="KAYITTIPI",ColValue=item.KayitTipi},
                      new KentColumn(){ColAd="SIRA",ColValue=item.Sira}
                      }
-                     , uColumns: new List<KentColumn>()
+                     , new List<KentColumn>()
                      {
                      new KentColumn(){ColAd="ILKKAYITKULLANICIID",ColValue=paramIstek.KullaniciId},
                      new KentColumn(){ColAd="ILKKAYITTARIHI",ColValue=paramIstek.SistemTarih},

@@ -1183,7 +1183,7 @@ namespace Tahsilat.WS.CIslem
             // detail written below. It ties a multi-receipt payment together.
             rId = VtIslem.VtDorlezaIdSEQ("BVKTAHSILATNO",
              new KentColumn() { ColAd = "ID", ColValue = 0 },
-             KentIdIslemTuru.InsertYoksaInsert,
+             KentIdIslemTuru.IdArttirKeyArttir,
              new List<KentColumn>()
              {
                 new KentColumn() { ColAd = "YILI", ColValue = pMakbuzBaslik.TahsilatYili },
@@ -1459,7 +1459,7 @@ namespace Tahsilat.WS.CIslem
 
                 rId = VtIslem.VtDorlezaIdSEQ("BVKTAHSILATMAKBUZBASLIK",
                  new KentColumn() { ColAd = "ID", ColValue = 0 },
-                 KentIdIslemTuru.Insert,
+                 KentIdIslemTuru.IdArttirKeyArttir,
                  new List<KentColumn>()
              {
                 new KentColumn() { ColAd = "YILI", ColValue = pBaslik.TahsilatYili },
@@ -1514,7 +1514,7 @@ namespace Tahsilat.WS.CIslem
 
                 rId = VtIslem.VtDorlezaIdSEQ("BVKTAHSILATMAKBUZBASLIK",
                  new KentColumn() { ColAd = "ID", ColValue = 0 },
-                 KentIdIslemTuru.InsertYoksaInsert,
+                 KentIdIslemTuru.IdArttirKeyArttir,
                  new List<KentColumn>()
              {
                 new KentColumn() { ColAd = "YILI", ColValue = pBaslik.TahsilatYili },
@@ -1607,7 +1607,7 @@ namespace Tahsilat.WS.CIslem
             // TahsilatKayit use counter 0, and spread rows use 11 and up.
             rId = VtIslem.VtDorlezaIdSEQ("BVKTAHSILATMAKBUZDETAY",
                new KentColumn() { ColAd = "ID", ColValue = 0 },
-               KentIdIslemTuru.Insert,
+               KentIdIslemTuru.IdArttirKeyArttir,
                new List<KentColumn>()
              {
                 new KentColumn() { ColAd = "BVKTAHSILATMAKBUZBASLIKID", ColValue = pDetay.MakbuzBaslikId },
@@ -1714,7 +1714,7 @@ namespace Tahsilat.WS.CIslem
                         nSiraEk += 1;
                         rId = VtIslem.VtDorlezaIdSEQ("BVKTAHSILATMAKBUZDETAY",
                           new KentColumn() { ColAd = "ID", ColValue = 0 },
-                         KentIdIslemTuru.Insert,
+                         KentIdIslemTuru.IdArttirKeyArttir,
                           new List<KentColumn>()
                      {
                         new KentColumn() { ColAd = "BVKTAHSILATMAKBUZBASLIKID", ColValue = pDetay.MakbuzBaslikId },
@@ -1828,7 +1828,7 @@ namespace Tahsilat.WS.CIslem
                         nSiraEk += 1;
                         rId = VtIslem.VtDorlezaIdSEQ("BVKTAHSILATMAKBUZDETAY",
                           new KentColumn() { ColAd = "ID", ColValue = 0 },
-                           KentIdIslemTuru.Insert,
+                           KentIdIslemTuru.IdArttirKeyArttir,
                           new List<KentColumn>()
                      {
                         new KentColumn() { ColAd = "BVKTAHSILATMAKBUZBASLIKID", ColValue = pDetay.MakbuzBaslikId },

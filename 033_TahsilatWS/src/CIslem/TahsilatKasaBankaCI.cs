@@ -139,7 +139,7 @@ namespace Tahsilat.WS.CIslem
                 // VtDorlezaId creates the row and hands back both the new primary key (PkValue)
                 // and the operation number (UiValue) for the cash office and year, with the listed
                 // columns as the row's first values.
-                vIdUi = VtIslem.VtDorlezaId("TAHSKASABANKABASLIK", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.KentId,
+                vIdUi = VtIslem.VtDorlezaId("TAHSKASABANKABASLIK", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                     new System.Collections.Generic.List<KentColumn>() { new KentColumn() { ColAd = "TAHSKASAID", ColValue = vR.KasaId },
                 new KentColumn() { ColAd = "YILI", ColValue = vR.Yili },
                 new KentColumn() { ColAd = "ISLEMNO", ColValue = vR.IslemNo }}, new System.Collections.Generic.List<KentColumn> { new KentColumn() { ColAd = "ISLEMTARIHI",

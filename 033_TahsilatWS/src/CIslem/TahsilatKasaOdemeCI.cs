@@ -124,7 +124,7 @@ namespace Tahsilat.WS.CIslem
                 // Creates the row and returns its new primary key and operation number; amount,
                 // payer and bank are not among the first values and are written by the UPDATE that
                 // follows.
-                vIdUi = VtIslem.VtDorlezaId("TAHSKASAODEME", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.KentId,
+                vIdUi = VtIslem.VtDorlezaId("TAHSKASAODEME", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                     new System.Collections.Generic.List<KentColumn>() { new KentColumn() { ColAd = "TAHSKASAID", ColValue = vR.KasaId },
                 new KentColumn() { ColAd = "YILI", ColValue = vR.Yili },
                 new KentColumn() { ColAd = "ISLEMNO", ColValue = vR.IslemNo }}, new System.Collections.Generic.List<KentColumn> { new KentColumn() { ColAd = "TARIH",

@@ -121,7 +121,7 @@ namespace Tahsilat.WS.CIslem
                 BelmeRo.WS.Vt.KentIdReturn IdRetur = new BelmeRo.WS.Vt.KentIdReturn();
                 // The code is numbered automatically within the same PARENTID, so sibling boxes
                 // get their own sequence of codes.
-                IdRetur = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("TAHSKASATANITIMI", new BelmeRo.WS.Vt.KentColumn { ColAd = "ID", ColValue = 0 }, BelmeRo.WS.Vt.KentIdIslemTuru.OtomatikArti,
+                IdRetur = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("TAHSKASATANITIMI", new BelmeRo.WS.Vt.KentColumn { ColAd = "ID", ColValue = 0 }, BelmeRo.WS.Vt.KentIdIslemTuru.IdArttirKeyArttir,
                                                          new System.Collections.Generic.List<BelmeRo.WS.Vt.KentColumn>
                                                          {
                                                              new BelmeRo.WS.Vt.KentColumn { ColAd = "PARENTID", ColValue = nesne.ParentId},

@@ -138,7 +138,7 @@ namespace Tahsilat.WS.CIslem
                 KentIdReturn vVtAlanBul = new KentIdReturn();
 
                 // Yeni Kayıt
-                vVtAlanBul = VtIslem.VtDorlezaId("TAHSKASATEMINAT", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.icin,
+                vVtAlanBul = VtIslem.VtDorlezaId("TAHSKASATEMINAT", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                                                     new System.Collections.Generic.List<KentColumn>
                                                     {   new KentColumn { ColAd = "TAHSKASAID", ColValue = vVtNesne.KasaId }, 
                                                         new KentColumn { ColAd = "ISLEMNO", ColValue = vVtNesne.IslemNo },},

@@ -107,7 +107,7 @@ namespace Tahsilat.WS.CIslem
             if (!guncelle)
             {
                 KentIdReturn islem = new KentIdReturn();
-                islem = VtIslem.VtDorlezaId("TAHSKASATEMINATISTANITIMI", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.InsertMaxIdInreturning,
+                islem = VtIslem.VtDorlezaId("TAHSKASATEMINATISTANITIMI", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                             new List<KentColumn> { new KentColumn { ColAd = "KODU", ColValue = deger.Kodu }, },
                             new List<KentColumn> { 
                                                     new KentColumn { ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId }, 

@@ -154,7 +154,7 @@ namespace Tahsilat.WS.CIslem
                 // Creates the row with an auto-incremented ID and a number under the box and year
                 // columns given in the first list; the second list gives the remaining initial
                 // column values.
-                IdRetur = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("TAHSKASAVEZNEMAKBUZBASLIK", new BelmeRo.WS.Vt.KentColumn { ColAd = "ID", ColValue = 0 }, BelmeRo.WS.Vt.KentIdIslemTuru.OtomatikArti,
+                IdRetur = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("TAHSKASAVEZNEMAKBUZBASLIK", new BelmeRo.WS.Vt.KentColumn { ColAd = "ID", ColValue = 0 }, BelmeRo.WS.Vt.KentIdIslemTuru.IdArttirKeyArttir,
                                                      new System.Collections.Generic.List<BelmeRo.WS.Vt.KentColumn>
                                                      {
                                                          new BelmeRo.WS.Vt.KentColumn { ColAd = "TAHSKASAID", ColValue = nesne.KasaId},

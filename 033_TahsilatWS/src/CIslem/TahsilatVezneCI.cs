@@ -156,7 +156,7 @@ namespace Tahsilat.WS.CIslem
 					{
 						ColAd = "ID",
 						ColValue = 0
-					}, BelmeRo.WS.Vt.KentIdIslemTuru.SerialDegistir,
+					}, BelmeRo.WS.Vt.KentIdIslemTuru.IdArttirKeyArttir,
 
 					new List<BelmeRo.WS.Vt.KentColumn>()
 					{

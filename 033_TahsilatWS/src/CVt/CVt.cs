@@ -1,4 +1,3 @@
-using BireyKurum.WS.Vt;
 using BelmeRo.WS.Vt;
 using Kent;
 using System.Collections.Generic;

@@ -57,13 +57,13 @@ namespace Tahsilat.WS.CVt
           TurId = NesneTur.Form,
           Ad = "FrmTahsilat",
           Aciklama = "Tahsilat Girişi",
-          TurDetayKod = FormTipi.Giris
+          TurDetayKod = FormTipi.Islem
         },
         new DorlezaNesneCL
         {
           Id = 1501410648568L,
           ParentId = 1501410648564L,
-          TurId = NesneTur.Metot,
+          TurId = NesneTur.KayitButon,
           Ad = "btnKayit",
           Aciklama = "Kayıt butonu"
         },
@@ -71,7 +71,7 @@ namespace Tahsilat.WS.CVt
         {
           Id = 1501501665370L,
           ParentId = 1501410648564L,
-          TurId = NesneTur.Islem,
+          TurId = NesneTur.Buton,
           Ad = "btnGenThk",
           Aciklama = "Genel tahakkuk butonu"
         },
@@ -82,7 +82,7 @@ namespace Tahsilat.WS.CVt
           TurId = NesneTur.Form,
           Ad = "FrmMakbuzTekrari",
           Aciklama = "Tahsilat Makbuz Tekrarı",
-          TurDetayKod = FormTipi.Giris
+          TurDetayKod = FormTipi.Islem
         },
         new DorlezaNesneCL
         {
@@ -91,13 +91,13 @@ namespace Tahsilat.WS.CVt
           TurId = NesneTur.Form,
           Ad = "FrmMakbuzIptali",
           Aciklama = "Tahsilat Makbuz İptali",
-          TurDetayKod = FormTipi.Giris
+          TurDetayKod = FormTipi.Islem
         },
         new DorlezaNesneCL
         {
           Id = 1501410648589L,
           ParentId = 1501410648581L,
-          TurId = NesneTur.Islem,
+          TurId = NesneTur.Buton,
           Ad = "btnOnay",
           Aciklama = "Onay butonu"
         },
@@ -105,7 +105,7 @@ namespace Tahsilat.WS.CVt
         {
           Id = 1501410648595L,
           ParentId = 1501410648581L,
-          TurId = NesneTur.Islem,
+          TurId = NesneTur.Buton,
           Ad = "btnIptalDon",
           Aciklama = "İptal geri dön butonu"
         },
@@ -116,13 +116,13 @@ namespace Tahsilat.WS.CVt
           TurId = NesneTur.Form,
           Ad = "FrmMakbuzDuzenleme",
           Aciklama = "Tahsilat Makbuz Düzenleme/Güncelleme",
-          TurDetayKod = FormTipi.Giris
+          TurDetayKod = FormTipi.Islem
         },
         new DorlezaNesneCL
         {
           Id = 1501410648605L,
           ParentId = 1501410648600L,
-          TurId = NesneTur.Islem,
+          TurId = NesneTur.Buton,
           Ad = "btnOnay",
           Aciklama = "Onay butonu"
         },
@@ -133,13 +133,13 @@ namespace Tahsilat.WS.CVt
           TurId = NesneTur.Form,
           Ad = "FrmMakbuzDegistirme",
           Aciklama = "Tahsilat Makbuz Numarası Değiştirme",
-          TurDetayKod = FormTipi.Giris
+          TurDetayKod = FormTipi.Islem
         },
         new DorlezaNesneCL
         {
           Id = 1501410648614L,
           ParentId = 1501410648610L,
-          TurId = NesneTur.Islem,
+          TurId = NesneTur.Buton,
           Ad = "btnOnay",
           Aciklama = "Onay butonu"
         },
@@ -150,13 +150,13 @@ namespace Tahsilat.WS.CVt
           TurId = NesneTur.Form,
           Ad = "FrmTahsilatIade",
           Aciklama = "Tahsilat İade İşlemleri",
-          TurDetayKod = FormTipi.Giris
+          TurDetayKod = FormTipi.Islem
         },
         new DorlezaNesneCL
         {
           Id = 1501410648714L,
           ParentId = 1501410648710L,
-          TurId = NesneTur.Islem,
+          TurId = NesneTur.Buton,
           Ad = "btnOnay",
           Aciklama = "Onay butonu"
         },
@@ -164,7 +164,7 @@ namespace Tahsilat.WS.CVt
         {
           Id = 1502016434448L,
           ParentId = 1501410648710L,
-          TurId = NesneTur.Islem,
+          TurId = NesneTur.Buton,
           Ad = "btnSil",
           Aciklama = "Silme butonu"
         },
@@ -351,13 +351,13 @@ namespace Tahsilat.WS.CVt
           TurId = NesneTur.Form,
           Ad = "FrmKasaTanitimi",
           Aciklama = "Kasa Tanıtımı",
-          TurDetayKod = FormTipi.TanimGiris
+          TurDetayKod = FormTipi.Tanitim
         },
         new DorlezaNesneCL
         {
           Id = 1501430351072L,
           ParentId = 1501430351064L,
-          TurId = NesneTur.Metot,
+          TurId = NesneTur.KayitButon,
           Ad = "btnKayit",
           Aciklama = "Kayıt butonu"
         },
@@ -365,7 +365,7 @@ namespace Tahsilat.WS.CVt
         {
           Id = 1501430351076L,
           ParentId = 1501430351064L,
-          TurId = NesneTur.Islem,
+          TurId = NesneTur.Buton,
           Ad = "btnSil",
           Aciklama = "Silme butonu"
         },
@@ -376,13 +376,13 @@ namespace Tahsilat.WS.CVt
           TurId = NesneTur.Form,
           Ad = "FrmKasaTeminatIsTanitimi",
           Aciklama = "Kasa Teminat İş Tanıtımı",
-          TurDetayKod = FormTipi.TanimGiris
+          TurDetayKod = FormTipi.Tanitim
         },
         new DorlezaNesneCL
         {
           Id = 1501433040826L,
           ParentId = 1501433040815L,
-          TurId = NesneTur.Metot,
+          TurId = NesneTur.KayitButon,
           Ad = "btnKayit",
           Aciklama = "Kayıt butonu"
         },
@@ -390,7 +390,7 @@ namespace Tahsilat.WS.CVt
         {
           Id = 1501433040831L,
           ParentId = 1501433040815L,
-          TurId = NesneTur.Islem,
+          TurId = NesneTur.Buton,
           Ad = "btnSil",
           Aciklama = "Silme butonu"
         },
@@ -401,13 +401,13 @@ namespace Tahsilat.WS.CVt
           TurId = NesneTur.Form,
           Ad = "FrmKasaVezneMakbuzTransfer",
           Aciklama = "Kasa Vezne Makbuz Transfer",
-          TurDetayKod = FormTipi.Giris
+          TurDetayKod = FormTipi.Islem
         },
         new DorlezaNesneCL
         {
           Id = 1501430740490L,
           ParentId = 1501430740479L,
-          TurId = NesneTur.Metot,
+          TurId = NesneTur.KayitButon,
           Ad = "btnKayit",
           Aciklama = "Kayıt butonu"
         },
@@ -415,7 +415,7 @@ namespace Tahsilat.WS.CVt
         {
           Id = 1501430842587L,
           ParentId = 1501430740479L,
-          TurId = NesneTur.Islem,
+          TurId = NesneTur.Buton,
           Ad = "btnSil",
           Aciklama = "Silme butonu"
         },
@@ -426,13 +426,13 @@ namespace Tahsilat.WS.CVt
           TurId = NesneTur.Form,
           Ad = "FrmKasaOdeme",
           Aciklama = "Kasa Ödeme İşlemi",
-          TurDetayKod = FormTipi.Giris
+          TurDetayKod = FormTipi.Islem
         },
         new DorlezaNesneCL
         {
           Id = 1501432151147L,
           ParentId = 1501432151129L,
-          TurId = NesneTur.Metot,
+          TurId = NesneTur.KayitButon,
           Ad = "btnKayit",
           Aciklama = "Kayıt butonu"
         },
@@ -440,7 +440,7 @@ namespace Tahsilat.WS.CVt
         {
           Id = 1501432151153L,
           ParentId = 1501432151129L,
-          TurId = NesneTur.Islem,
+          TurId = NesneTur.Buton,
           Ad = "btnSil",
           Aciklama = "Silme butonu"
         },
@@ -451,13 +451,13 @@ namespace Tahsilat.WS.CVt
           TurId = NesneTur.Form,
           Ad = "FrmKasaBankaTransfer",
           Aciklama = "Kasa Banka Transfer",
-          TurDetayKod = FormTipi.Giris
+          TurDetayKod = FormTipi.Islem
         },
         new DorlezaNesneCL
         {
           Id = 1501432457032L,
           ParentId = 1501432457020L,
-          TurId = NesneTur.Metot,
+          TurId = NesneTur.KayitButon,
           Ad = "btnKayit",
           Aciklama = "Kayıt butonu"
         },
@@ -465,7 +465,7 @@ namespace Tahsilat.WS.CVt
         {
           Id = 1501432457037L,
           ParentId = 1501432457020L,
-          TurId = NesneTur.Islem,
+          TurId = NesneTur.Buton,
           Ad = "btnSil",
           Aciklama = "Silme butonu"
         },
@@ -476,13 +476,13 @@ namespace Tahsilat.WS.CVt
           TurId = NesneTur.Form,
           Ad = "FrmKasaTeminat",
           Aciklama = "Kasa Teminat Girişi",
-          TurDetayKod = FormTipi.Giris
+          TurDetayKod = FormTipi.Islem
         },
         new DorlezaNesneCL
         {
           Id = 1501433539895L,
           ParentId = 1501433539882L,
-          TurId = NesneTur.Metot,
+          TurId = NesneTur.KayitButon,
           Ad = "btnKayit",
           Aciklama = "Kayıt butonu"
         },
@@ -490,7 +490,7 @@ namespace Tahsilat.WS.CVt
         {
           Id = 1501433539900L,
           ParentId = 1501433539882L,
-          TurId = NesneTur.Islem,
+          TurId = NesneTur.Buton,
           Ad = "btnSil",
           Aciklama = "Silme butonu"
         },
@@ -509,13 +509,13 @@ namespace Tahsilat.WS.CVt
           TurId = NesneTur.Form,
           Ad = "FrmVezne",
           Aciklama = "Vezne Tanıtımı",
-          TurDetayKod = FormTipi.TanimGiris
+          TurDetayKod = FormTipi.Tanitim
         },
         new DorlezaNesneCL
         {
           Id = 1501410648707L,
           ParentId = 1501410648703L,
-          TurId = NesneTur.Metot,
+          TurId = NesneTur.KayitButon,
           Ad = "btnKayit",
           Aciklama = "Kayıt butonu"
         },
@@ -523,7 +523,7 @@ namespace Tahsilat.WS.CVt
         {
           Id = 1501410648712L,
           ParentId = 1501410648703L,
-          TurId = NesneTur.Islem,
+          TurId = NesneTur.Buton,
           Ad = "btnSil",
           Aciklama = "Silme butonu"
         },
@@ -548,7 +548,7 @@ namespace Tahsilat.WS.CVt
         {
           Id = 1501410648774L,
           ParentId = 1501410648766L,
-          TurId = NesneTur.Metot,
+          TurId = NesneTur.KayitButon,
           Ad = "btnKayit",
           Aciklama = "Kayıt butonu"
         },
@@ -559,13 +559,13 @@ namespace Tahsilat.WS.CVt
           TurId = NesneTur.Form,
           Ad = "FrmVezneSifreDegistir",
           Aciklama = "Vezne Şifre Değiştirme",
-          TurDetayKod = FormTipi.Onay
+          TurDetayKod = FormTipi.Servis
         },
         new DorlezaNesneCL
         {
           Id = 1501435844654L,
           ParentId = 1501435844640L,
-          TurId = NesneTur.Metot,
+          TurId = NesneTur.KayitButon,
           Ad = "btnKayit",
           Aciklama = "Kayıt butonu"
         },
@@ -576,13 +576,13 @@ namespace Tahsilat.WS.CVt
           TurId = NesneTur.Form,
           Ad = "FrmKasaVezneYetki",
           Aciklama = "Kasa Vezne Yetki",
-          TurDetayKod = FormTipi.Onay
+          TurDetayKod = FormTipi.Servis
         },
         new DorlezaNesneCL
         {
           Id = 1501435834997L,
           ParentId = 1501435834983L,
-          TurId = NesneTur.Metot,
+          TurId = NesneTur.KayitButon,
           Ad = "btnKayit",
           Aciklama = "Kayıt butonu"
         },
@@ -593,7 +593,7 @@ namespace Tahsilat.WS.CVt
           TurId = NesneTur.Form,
           Ad = "FrmThsMobilSistemYukleme",
           Aciklama = "Mobil Tahsilat Cihaz Güncelleme",
-          TurDetayKod = FormTipi.Onay
+          TurDetayKod = FormTipi.Servis
         },
         new DorlezaNesneCL
         {
@@ -602,7 +602,7 @@ namespace Tahsilat.WS.CVt
           TurId = NesneTur.Form,
           Ad = "FrmTahsilatKontrol",
           Aciklama = "Tahsilat Kontrol",
-          TurDetayKod = FormTipi.Onay
+          TurDetayKod = FormTipi.Servis
         },
         new DorlezaNesneCL
         {
@@ -611,7 +611,7 @@ namespace Tahsilat.WS.CVt
           TurId = NesneTur.Form,
           Ad = "FrmVtDuzenle",
           Aciklama = "Veritabanı Güncelleme",
-          TurDetayKod = FormTipi.Onay
+          TurDetayKod = FormTipi.Servis
         }
       };
 

@@ -11,7 +11,7 @@ namespace Tahsilat.WS.CVt
         /// The SELECT INTO raises when there are no rows and also when there are several; WHEN
         /// OTHERS turns both into 0, so a detail transferred twice reads as not transferred.
         /// </summary>
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtFunction f = new VtFunction
             {
@@ -58,7 +58,7 @@ namespace Tahsilat.WS.CVt
         /// <summary>
         /// nIslem picks the column to sum: 0 SONUCTOPLAM, 1 TUTAR, 2 KDV, 3 TOPLAM, 4 GECIKME.
         /// </summary>
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             // Any other nIslem makes the CASE null, and a detail with no bank rows gives a null
             // SUM; both are then returned as 0, so 0 does not tell those cases apart.

@@ -1,10 +1,5 @@
 using System.Collections.Generic;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.VersionKontrol.Base;
-using BelmeRo.Lib.Excption;
-using BelmeRo.Lib.TabloSubeYetki;
-using Tahsilat.Lib.Response.Tahsilat.KasaBankaOdemeBaslik;
-using Tahsilat.Lib.Request.Tahsilat.KasaBankaOdemeBaslik;
 
 namespace Tahsilat.WS.CVt
 {
@@ -46,7 +41,7 @@ namespace Tahsilat.WS.CVt
 
             // A unique key on cash office, year and transaction number rejects a duplicate
             // transaction number within the same year.
-            VtIndex UIX01 = new VtUIndex { Sira = 1, Kolonlar = new List<VtKolon> { TAHSKASAID, YILI, ISLEMNO }, };
+            VtIndexObject UIX01 = new VtUIndex { Sira = 1, Kolonlar = new List<VtKolon> { TAHSKASAID, YILI, ISLEMNO }, };
             Table.Indexler.Add(UIX01);
 
 

@@ -1,10 +1,5 @@
 using System.Collections.Generic;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.VersionKontrol.Base;
-using BelmeRo.Lib.Excption;
-using BelmeRo.Lib.TabloSubeYetki;
-using Tahsilat.Lib.Response.Tahsilat.KasaBankaOdemeDetay;
-using Tahsilat.Lib.Request.Tahsilat.KasaBankaOdemeDetay;
 
 namespace Tahsilat.WS.CVt
 {

@@ -1,10 +1,5 @@
 using System.Collections.Generic;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.VersionKontrol.Base;
-using BelmeRo.Lib.Excption;
-using BelmeRo.Lib.TabloSubeYetki;
-using Tahsilat.Lib.Response.Tahsilat.KasaOdeme;
-using Tahsilat.Lib.Request.Tahsilat.KasaOdeme;
 
 namespace Tahsilat.WS.CVt
 {
@@ -44,7 +39,7 @@ namespace Tahsilat.WS.CVt
 
             // The unique index and the first plain index both have order 1, so order numbers
             // restart for each index kind.
-            VtIndex UIX01 = new VtUIndex { Sira = 1, Kolonlar = new List<VtKolon> { TAHSKASAID, YILI, ISLEMNO }, };
+            VtIndexObject UIX01 = new VtUIndex { Sira = 1, Kolonlar = new List<VtKolon> { TAHSKASAID, YILI, ISLEMNO }, };
             Table.Indexler.Add(UIX01);
             VtIndex IX01 = new VtIndex { Sira = 1, Kolonlar = new List<VtKolon> { BVKSICILID }, };
             Table.Indexler.Add(IX01);

@@ -8,7 +8,7 @@ namespace Tahsilat.WS.CVt
     /// </summary>
     public class VtTahsilatKasaTeminat : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             // Audit user columns come from the table object itself; the foreign keys below rely on
             // t.IlkKayitKullaniciId and t.SonKayitKullaniciId existing.

@@ -8,7 +8,7 @@ namespace Tahsilat.WS.CVt
     /// </summary>
     public class VtTahsilatKasaTeminatIsTanitimi : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             // Only KODU and ADI are added here; the audit user columns that the foreign keys use
             // come from the table object.

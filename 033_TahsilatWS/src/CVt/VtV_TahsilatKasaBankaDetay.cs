@@ -11,7 +11,7 @@ namespace Tahsilat.WS.CVt
         /// Inner joins only: a bank detail row is left out if any link in the chain is missing, for
         /// example a tax item with no budget code.
         /// </summary>
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             // The MAKBUZ columns come from the cash office receipt detail, while the unprefixed
             // TUTAR through SONUCTOPLAM come from the bank detail row, so the two sets can differ

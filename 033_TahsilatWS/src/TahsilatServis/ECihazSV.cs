@@ -31,7 +31,6 @@ using SabitTanitimlar.Lib.EMobil.Lib;
 using SabitTanitimlar.WS.CIslem;
 
 using ElbeDor.WS.CIslem;
-using ElbeDor.Lib.CLib;
 
 using Kent.Common;
 using Tahsilat.Lib.CInterface;
@@ -132,7 +131,7 @@ namespace Tahsilat.WS.TahsilatServis
             try
             {
                 // Borçlar Dorleza'taki ortak havuza çekiliyor
-                string vHataMesaj = new EMobilTahsilatCI().DorleZaSicilBorcOku(vEMobilSicilCLib.SicilKodu, vEMobilSicilCLib.Id, 0, vTahsVezneCLib.Id, vBvkMobilKullaniciCLib.Kodu, vIslemNo, vTarih);
+                string vHataMesaj = new EMobilTahsilatCI().BelSoftSicilBorcOku(vEMobilSicilCLib.SicilKodu, vEMobilSicilCLib.Id, 0, vTahsVezneCLib.Id, vBvkMobilKullaniciCLib.Kodu, vIslemNo, vTarih);
                 if (vHataMesaj.Length > 0)
                 {
                     vDonenDeger.HataCLib.HataKodu = 15099;
@@ -739,7 +738,7 @@ namespace Tahsilat.WS.TahsilatServis
                         vSonucKolonlar.Add(new KentColumn() { ColAd = "DAKIKA", ColValue = DateTime.Now.Minute });
                         vSonucKolonlar.Add(new KentColumn() { ColAd = "SANIYE", ColValue = DateTime.Now.Second });
 
-                        VtIslem.VtDorlezaId("EMOBBANKASONUC", vIdKolon, KentIdIslemTuru.YeniKayit, vReferansKolonlar, vSonucKolonlar);
+                        VtIslem.VtDorlezaId("EMOBBANKASONUC", vIdKolon, KentIdIslemTuru.IdArttirKeySabit, vReferansKolonlar, vSonucKolonlar);
                         return vDonenDeger;
                     }
 
@@ -2415,7 +2414,7 @@ namespace Tahsilat.WS.TahsilatServis
             string vIslemNo = ObjeDonustur.KentString(DateTime.Now.Ticks);
 
             // Borçlar Dorleza'taki ortak havuza çekiliyor
-            string vMesaj = new EMobilTahsilatCI().DorleZaSicilBorcOku(vEMobilSicilCLib.SicilKodu, vEMobilSicilCLib.Id, 0, vTahsVezneCLib.Id, vBvkMobilKullaniciCLib.Kodu, vIslemNo, vTarih);
+            string vMesaj = new EMobilTahsilatCI().BelSoftSicilBorcOku(vEMobilSicilCLib.SicilKodu, vEMobilSicilCLib.Id, 0, vTahsVezneCLib.Id, vBvkMobilKullaniciCLib.Kodu, vIslemNo, vTarih);
             if (vMesaj.Length > 0)
             {
                 vDonenDeger.HataCLib.HataKodu = 15099;

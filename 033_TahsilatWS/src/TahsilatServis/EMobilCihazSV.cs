@@ -131,7 +131,7 @@ namespace Tahsilat.WS.TahsilatServis
             //Borç sorgula
             try
             {
-                string lHataAciklama = new EMobilTahsilatCI().DorleZaSicilBorcOku(lClassSicil.SicilKodu, lClassSicil.Id, (long)0, lClassVezne.Id,
+                string lHataAciklama = new EMobilTahsilatCI().BelSoftSicilBorcOku(lClassSicil.SicilKodu, lClassSicil.Id, (long)0, lClassVezne.Id,
                     lClassKurum.Kodu, lIslemNo, lTarih);
                 if (lHataAciklama.Length > 0)
                 {
@@ -736,7 +736,7 @@ namespace Tahsilat.WS.TahsilatServis
                         lKlmn.ColAd = "ID";
                         lKlmn.ColValue = 0;
 
-                        KentIdIslemTuru lIslemTuru = KentIdIslemTuru.Kayit;
+                        KentIdIslemTuru lIslemTuru = KentIdIslemTuru.IdArttirKeySabit;
 
                         List<KentColumn> lListeWhere = new List<KentColumn>();
                         lListeWhere.Add(new KentColumn() { ColAd = "DORLEZAREFERANSNO", ColValue = lTahsilatReferansNo });
@@ -2440,7 +2440,7 @@ namespace Tahsilat.WS.TahsilatServis
             string lIslemNo = Kent.Common.ObjeDonustur.KentString(DateTime.Now.Ticks);
 
             //Borç sorgula
-            string lHataAciklama = new EMobilTahsilatCI().DorleZaSicilBorcOku(lClassSicil.SicilKodu, lClassSicil.Id, (long)0, lClassVezne.Id,
+            string lHataAciklama = new EMobilTahsilatCI().BelSoftSicilBorcOku(lClassSicil.SicilKodu, lClassSicil.Id, (long)0, lClassVezne.Id,
                 lClassKurum.Kodu, lIslemNo, lTarih);
             if (lHataAciklama.Length > 0)
             {

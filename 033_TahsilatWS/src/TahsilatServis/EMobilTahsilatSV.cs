@@ -11,13 +11,10 @@ using BelmeRo.WS.Vt;
 using BireyKurum.Lib.CLib;
 using BireyKurum.Lib.EMobil.Lib;
 using Tahsilat.Lib.CLib;
-using Tahsilat.Lib.CIslem;
 using Tahsilat.Lib.CInterface;
 using Tahsilat.Lib.EMobil.Lib;
 using Tahsilat.Lib.EMobil.Type;
 using BelmeRo.Lib.CIstek;
-using Tahsilat.Lib.CSorgu;
-using Tahsilat.Lib.EDevlet.Type;
 using BelmeRo.WS.CIslem;
 using Tahsilat.WS.CIslem;
 
@@ -167,7 +164,7 @@ namespace Tahsilat.WS.TahsilatServis
 
                try
                {
-                    string sResult = new CIslem.EMobilTahsilatCI().DorleZaSicilBorcOku(eMobilSicilCL.SicilKodu, eMobilSicilCL.Id, eMobilAboneCL.AboneKodu, tahsilatVezneCL.Id, eMobilKurumCL.Kodu, sIslemNo, dtTahsilatTarihi);
+                    string sResult = new CIslem.EMobilTahsilatCI().BelSoftSicilBorcOku(eMobilSicilCL.SicilKodu, eMobilSicilCL.Id, eMobilAboneCL.AboneKodu, tahsilatVezneCL.Id, eMobilKurumCL.Kodu, sIslemNo, dtTahsilatTarihi);
                     if (sResult.Length > 0)
                     {
                          cResult.HataCLib.HataKodu = 15099;
@@ -830,7 +827,7 @@ namespace Tahsilat.WS.TahsilatServis
                               VtIslem.VtDorlezaId(
                                    sTableName,
                                    vtxEditLogIdVeri,
-                                   KentIdIslemTuru.IlkKayit,
+                                   KentIdIslemTuru.IdArttirKeySabit,
                                    new List<KentColumn>()
                                    {
                                         new KentColumn()

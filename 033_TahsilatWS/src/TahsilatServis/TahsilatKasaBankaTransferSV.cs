@@ -144,11 +144,11 @@ namespace Tahsilat.WS.TahsilatServis
                 // columns, then returns the new ID. The amounts are written by the UPDATE that
                 // follows, using that ID.
                 idReturn = VtDorlezaId(
-                tableName: "TAHSKASABANKADETAY",
-                pkColumn: new KentColumn { ColAd = "ID", ColValue = 0 },
-                tur: KentIdIslemTuru.Yeni,
-                extColumnsSelect: null,
-                extColumnsInsert: new List<KentColumn>
+                "TAHSKASABANKADETAY",
+                new KentColumn { ColAd = "ID", ColValue = 0 },
+                KentIdIslemTuru.IdArttirKeyYok,
+                null,
+                new List<KentColumn>
                 {
                 new KentColumn { ColAd = "TAHSKASABANKABASLIKID" , ColValue  = tType.KasaBankaBaslik.Id},
                 new KentColumn { ColAd = "TAHSKASAVEZNEMAKBUZDETAYID" , ColValue  = item.KasaVezneMakbuzDetayId},
@@ -162,12 +162,12 @@ namespace Tahsilat.WS.TahsilatServis
                 long kasaBankaDetayId = idReturn.PkValue;
 
                 sqlKayit = $@"UPDATE TAHSKASABANKADETAY SET
-                            TUTAR = {SqlKolonEkle(item.Tutar)},
-                            KDV = {SqlKolonEkle(item.Kdv)},
-                            TOPLAM = {SqlKolonEkle(item.Toplam)},
-                            GECIKME = {SqlKolonEkle(item.Gecikme)},
-                            SONUCTOPLAM = {SqlKolonEkle(item.SonucToplam)}
-                        WHERE ID = {SqlKolonEkle(kasaBankaDetayId)}";
+                            TUTAR = {SqlVtIslem.SqlKolonEkle(item.Tutar)},
+                            KDV = {SqlVtIslem.SqlKolonEkle(item.Kdv)},
+                            TOPLAM = {SqlVtIslem.SqlKolonEkle(item.Toplam)},
+                            GECIKME = {SqlVtIslem.SqlKolonEkle(item.Gecikme)},
+                            SONUCTOPLAM = {SqlVtIslem.SqlKolonEkle(item.SonucToplam)}
+                        WHERE ID = {SqlVtIslem.SqlKolonEkle(kasaBankaDetayId)}";
 
                 VtIslem.ExecuteNonQuery(sqlKayit);
             }
@@ -208,10 +208,10 @@ namespace Tahsilat.WS.TahsilatServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE TAHSKASABANKABASLIKID = " + SqlKolonEkle(pType.KasaBankaBaslik.Id),
-                    SqlKolonEkle(logisleno),
-                    SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                    SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        WHERE TAHSKASABANKABASLIKID = " + SqlVtIslem.SqlKolonEkle(pType.KasaBankaBaslik.Id),
+                    SqlVtIslem.SqlKolonEkle(logisleno),
+                    SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                    SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                     );
                     VtIslem.ExecuteNonQuery(sqlKayit);
 
@@ -230,7 +230,7 @@ namespace Tahsilat.WS.TahsilatServis
 
                     // Detail rows are removed before the header they point to. The header goes
                     // last.
-                    sqlKayit = @"Delete TAHSKASABANKADETAY WHERE TAHSKASABANKABASLIKID = " + SqlKolonEkle(pType.KasaBankaBaslik.Id);
+                    sqlKayit = @"Delete TAHSKASABANKADETAY WHERE TAHSKASABANKABASLIKID = " + SqlVtIslem.SqlKolonEkle(pType.KasaBankaBaslik.Id);
                     VtIslem.ExecuteNonQuery(sqlKayit);
                 }
                 catch (OracleException err)
@@ -249,10 +249,10 @@ namespace Tahsilat.WS.TahsilatServis
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE ID = " + SqlKolonEkle(pType.KasaBankaBaslik.Id),
-                    SqlKolonEkle(logisleno),
-                    SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                    SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(pType.KasaBankaBaslik.Id),
+                    SqlVtIslem.SqlKolonEkle(logisleno),
+                    SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                    SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
                     );
                     VtIslem.ExecuteNonQuery(sqlKayit);
                 }
@@ -266,7 +266,7 @@ namespace Tahsilat.WS.TahsilatServis
                 try
                 {
 
-                    sqlKayit = @"Delete TAHSKASABANKABASLIK WHERE ID  = " + SqlKolonEkle(pType.KasaBankaBaslik.Id);
+                    sqlKayit = @"Delete TAHSKASABANKABASLIK WHERE ID  = " + SqlVtIslem.SqlKolonEkle(pType.KasaBankaBaslik.Id);
                     VtIslem.ExecuteNonQuery(sqlKayit);
                 }
                 catch (OracleException err)
@@ -322,8 +322,8 @@ namespace Tahsilat.WS.TahsilatServis
             // makes of it.
             sqlKayit = $@"SELECT SUM(TUTAR) AS TUTAR FROM TAHSKASAODEME
                      WHERE TAHSKASAID = {pType.KasaBankaBaslik.KasaId}
-                           AND TARIH = {SqlKolonEkle(pType.KasaBankaBaslik.IslemTarihi)}
-                           AND SBTBANKAID = {SqlKolonEkle(pType.KasaBankaBaslik.BankaId)}";
+                           AND TARIH = {SqlVtIslem.SqlKolonEkle(pType.KasaBankaBaslik.IslemTarihi)}
+                           AND SBTBANKAID = {SqlVtIslem.SqlKolonEkle(pType.KasaBankaBaslik.BankaId)}";
             tType.OdemeToplami = ObjeDonustur.KentDecimal(VtIslem.ExecuteScalar(sqlKayit));
 
 
@@ -338,7 +338,7 @@ namespace Tahsilat.WS.TahsilatServis
                             GECIKME-ODENENGECIKME AS KALANGECIKME,
                             SONUCTOPLAM-ODENENSONUCTOPLAM AS KALANSONUCTOPLAM
                      FROM V_TAHSILATKASAVEZNEDETAY
-                     WHERE KASAID = " + SqlKolonEkle(pType.KasaBankaBaslik.KasaId) + $@"                           
+                     WHERE KASAID = " + SqlVtIslem.SqlKolonEkle(pType.KasaBankaBaslik.KasaId) + $@"                           
                            AND SONUCTOPLAM > ODENENSONUCTOPLAM ";
             if (pType.MakbuzOdemeTurleri.Length > 0)
                 sqlKayit += @"  AND ODEMESEKLI IN ( " + SqlListeEkle(pType.MakbuzOdemeTurleri) + ")";
@@ -346,16 +346,16 @@ namespace Tahsilat.WS.TahsilatServis
             // The bank filter is added only when the payment types are exactly "6", "8" or "6,8".
             // Input such as "8,6" or "6, 8" does not add it.
             if (pType.MakbuzOdemeTurleri.Equals("6") || pType.MakbuzOdemeTurleri.Equals("8") || pType.MakbuzOdemeTurleri.Equals("6,8"))
-                sqlKayit += @" AND MAKBUZBANKAID = " + SqlKolonEkle(pType.KasaBankaBaslik.BankaId);
+                sqlKayit += @" AND MAKBUZBANKAID = " + SqlVtIslem.SqlKolonEkle(pType.KasaBankaBaslik.BankaId);
 
             if (pType.VergiTuru.Length > 0)
                 sqlKayit += @"  AND VERGITURU IN ( " + SqlListeEkle(pType.VergiTuru) + ")";
             // The dates were already validated above, so in this method these checks always add
             // both bounds.
             if (ObjeDonustur.KentIsDate(pType.KasaBankaBaslik.BslKasaTarihi))
-                sqlKayit += @" AND ISLEMTARIHI >= " + SqlKolonEkle(pType.KasaBankaBaslik.BslKasaTarihi);
+                sqlKayit += @" AND ISLEMTARIHI >= " + SqlVtIslem.SqlKolonEkle(pType.KasaBankaBaslik.BslKasaTarihi);
             if (ObjeDonustur.KentIsDate(pType.KasaBankaBaslik.BtsKasaTarihi))
-                sqlKayit += @" AND ISLEMTARIHI <= " + SqlKolonEkle(pType.KasaBankaBaslik.BtsKasaTarihi);
+                sqlKayit += @" AND ISLEMTARIHI <= " + SqlVtIslem.SqlKolonEkle(pType.KasaBankaBaslik.BtsKasaTarihi);
             // Rows are ordered by receipt date and then receipt number.
             sqlKayit += " ORDER BY MAKBUZTARIHI, MAKBUZNO";
             DataTable dt = VtIslem.ExecuteReader(sqlKayit);
@@ -402,9 +402,9 @@ namespace Tahsilat.WS.TahsilatServis
                 sqlKayit += @"  AND ODEMESEKLI IN ( " + SqlListeEkle(pType.MakbuzOdemeTurleri) + ")";
 
             if (ObjeDonustur.KentIsDate(pType.KasaBankaBaslik.BslKasaTarihi))
-                sqlKayit += @" AND ISLEMTARIHI >= " + SqlKolonEkle(pType.KasaBankaBaslik.BslKasaTarihi);
+                sqlKayit += @" AND ISLEMTARIHI >= " + SqlVtIslem.SqlKolonEkle(pType.KasaBankaBaslik.BslKasaTarihi);
             if (ObjeDonustur.KentIsDate(pType.KasaBankaBaslik.BtsKasaTarihi))
-                sqlKayit += @" AND ISLEMTARIHI <= " + SqlKolonEkle(pType.KasaBankaBaslik.BtsKasaTarihi);
+                sqlKayit += @" AND ISLEMTARIHI <= " + SqlVtIslem.SqlKolonEkle(pType.KasaBankaBaslik.BtsKasaTarihi);
             sqlKayit += @" GROUP BY VERGITURU
                        ORDER BY VERGITURU";
             DataTable dt = VtIslem.ExecuteReader(sqlKayit);
@@ -425,15 +425,15 @@ namespace Tahsilat.WS.TahsilatServis
 
             // A zero or negative cash desk or transaction number means no filter on that column.
             if (pType.KasaId > 0)
-                sqlKayit += @" AND T.KASAID = " + SqlKolonEkle(pType.KasaId);
+                sqlKayit += @" AND T.KASAID = " + SqlVtIslem.SqlKolonEkle(pType.KasaId);
 
             if (pType.IslemNo > 0)
-                sqlKayit += @" AND T.ISLEMNO = " + SqlKolonEkle(pType.IslemNo);
+                sqlKayit += @" AND T.ISLEMNO = " + SqlVtIslem.SqlKolonEkle(pType.IslemNo);
 
             if (ObjeDonustur.KentIsDate(pType.BslIslemTarihi))
-                sqlKayit = sqlKayit + @" AND T.ISLEMTARIHI >= " + SqlKolonEkle(pType.BslIslemTarihi);
+                sqlKayit = sqlKayit + @" AND T.ISLEMTARIHI >= " + SqlVtIslem.SqlKolonEkle(pType.BslIslemTarihi);
             if (ObjeDonustur.KentIsDate(pType.BtsIslemTarihi))
-                sqlKayit = sqlKayit + @" AND T.ISLEMTARIHI <= " + SqlKolonEkle(pType.BtsIslemTarihi);
+                sqlKayit = sqlKayit + @" AND T.ISLEMTARIHI <= " + SqlVtIslem.SqlKolonEkle(pType.BtsIslemTarihi);
 
             // The filters are built first and wrapped here. The always-true condition
             // KASABANKABASLIKID > 0 lets every filter start with AND.
@@ -468,9 +468,9 @@ namespace Tahsilat.WS.TahsilatServis
 
                                 FROM V_TAHSILATKASABANKADETAY T
 
-                                WHERE T.KASAID={SqlKolonEkle(pType.KasaId)}
-                                AND T.YILI={SqlKolonEkle(pType.Yili)}
-                                AND T.ISLEMNO>{SqlKolonEkle(pType.IslemNo)}";
+                                WHERE T.KASAID={SqlVtIslem.SqlKolonEkle(pType.KasaId)}
+                                AND T.YILI={SqlVtIslem.SqlKolonEkle(pType.Yili)}
+                                AND T.ISLEMNO>{SqlVtIslem.SqlKolonEkle(pType.IslemNo)}";
             tType.IslemNo = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(sqlKayit));
 
             return tType;
@@ -486,9 +486,9 @@ namespace Tahsilat.WS.TahsilatServis
 
                                 FROM V_TAHSILATKASABANKADETAY T
 
-                                WHERE T.KASAID={SqlKolonEkle(pType.KasaId)}
-                                AND T.YILI={SqlKolonEkle(pType.Yili)}
-                                AND T.ISLEMNO<{SqlKolonEkle(pType.IslemNo)}";
+                                WHERE T.KASAID={SqlVtIslem.SqlKolonEkle(pType.KasaId)}
+                                AND T.YILI={SqlVtIslem.SqlKolonEkle(pType.Yili)}
+                                AND T.ISLEMNO<{SqlVtIslem.SqlKolonEkle(pType.IslemNo)}";
             tType.IslemNo = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(sqlKayit));
 
             return tType;
@@ -502,8 +502,8 @@ namespace Tahsilat.WS.TahsilatServis
 
                                 FROM V_TAHSILATKASABANKADETAY T
 
-                                WHERE T.KASAID={SqlKolonEkle(pType.KasaId)}
-                                AND T.YILI={SqlKolonEkle(pType.Yili)}";
+                                WHERE T.KASAID={SqlVtIslem.SqlKolonEkle(pType.KasaId)}
+                                AND T.YILI={SqlVtIslem.SqlKolonEkle(pType.Yili)}";
             tType.IslemNo = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(sqlKayit));
 
             return tType;

@@ -127,8 +127,8 @@ namespace Tahsilat.WS.TahsilatServis
 
             DataTable sabitTablo1 = new TahsilatKasaTanitimiCI().ListeTable(1);
             DataTable sabitTablo2 = new SbtBankaCI().ListeTable(1);  
-            DataTable sabitTablo3 = new TahsilatVezneCI().ListeTable(1);
-            TahsilatKasaRaporlariSorguKriteriCL.BolgeListe = new SbtBolgeWS().Liste(1);
+            DataTable sabitTablo3 = new TahsilatVezneCI().ListeTable(1, 0, "");
+            TahsilatKasaRaporlariSorguKriteriCL.BolgeListe = new SbtBolgeCI().Liste(1, 0, "");
             String pSQLSatiri = @"SELECT *
                             FROM TAHSKASATEMINATISTANITIMI
                             ORDER BY ADI";

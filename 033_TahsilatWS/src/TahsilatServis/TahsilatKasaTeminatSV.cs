@@ -18,7 +18,6 @@ using BelmeRo.WS.CIslem;
 using BelmeRo.WS.Vt;
 using Kent.Common;
 
-using Tahsilat.WS.CIslem.Common;
 using SabitTanitimlar.Lib.CLib;
 using SabitTanitimlar.WS.CIslem;
 

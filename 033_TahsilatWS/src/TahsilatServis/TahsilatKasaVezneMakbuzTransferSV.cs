@@ -149,7 +149,7 @@ namespace Tahsilat.WS.TahsilatServis
                     // generated primary key comes back in PkValue and is needed for the update
                     // below.
                     pkKentIdReturn = VtIslem.VtDorlezaId("TAHSKASAVEZNEMAKBUZDETAY",
-                        new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.SetNull, null,
+                        new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null,
                         new System.Collections.Generic.List<KentColumn> {
                         new KentColumn() { ColAd = "TAHSKASAVEZNEMAKBUZBASLIKID", ColValue = l_TAHSKASAVEZNEMAKBUZBASLIKID },
                         new KentColumn() { ColAd = "BVKTAHSILATMAKBUZBASLIKID", ColValue = l_BVKTAHSILATMAKBUZBASLIKID },

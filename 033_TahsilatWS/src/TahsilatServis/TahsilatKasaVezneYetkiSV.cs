@@ -19,7 +19,6 @@ using BelmeRo.WS.CIslem;
 using BelmeRo.WS.Vt;
 using Kent.Common;
 
-using Tahsilat.WS.CIslem.Common;
 namespace Tahsilat.WS.TahsilatServis
 {
     public class TahsilatKasaVezneYetkiSV : ITahsilatKasaVezneYetkiSV
@@ -125,7 +124,7 @@ namespace Tahsilat.WS.TahsilatServis
                     KentIdReturn retVal = new KentIdReturn();
                     retVal = VtIslem.VtDorlezaId("TAHSKASAVEZNEYETKI",
                         new KentColumn { ColAd = "ID", ColValue = 0 },
-                        KentIdIslemTuru.DorlezaIdAtaExt,
+                        KentIdIslemTuru.IdArttirKeySabit,
                         new List<KentColumn>()
                         {
                             new KentColumn { ColAd = "TAHSKASAID" , ColValue = paramIslem.KasaId},

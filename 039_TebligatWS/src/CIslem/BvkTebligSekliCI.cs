@@ -163,14 +163,14 @@ namespace Tebligat.WS.CIslem
             {
                 KentIdReturn rtn = new KentIdReturn();
 
-                // NumaratajFormatli generates the ID and takes KODU as the numbering column. The
+                // IdArttirKeyArttir generates the ID and takes KODU as the numbering column. The
                 // stored code comes back in UiValue and replaces the caller's Kodu.
                 rtn = VtIslem.VtDorlezaId("BVKTEBLIGSEKLI", new KentColumn
                 {
                     ColAd = "ID",
                     ColValue = 0
                 },
-                                    KentIdIslemTuru.NumaratajFormatli, new List<KentColumn> { new KentColumn { ColAd = "KODU", ColValue = Sicil.Kodu } },
+                                    KentIdIslemTuru.IdArttirKeyArttir, new List<KentColumn> { new KentColumn { ColAd = "KODU", ColValue = Sicil.Kodu } },
                                     new List<KentColumn> { new KentColumn { ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId },
                                           new KentColumn { ColAd = "ILKKAYITTARIHI", ColValue = paramIstek.SistemTarih },
                                           new KentColumn { ColAd = "SONKAYITKULLANICIID", ColValue = paramIstek.KullaniciId},

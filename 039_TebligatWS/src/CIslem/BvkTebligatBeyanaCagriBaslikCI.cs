@@ -177,9 +177,9 @@ namespace Tebligat.WS.CIslem
                 // fields, then takes back the new primary key and the notice number the helper
                 // settled on. The number it returns replaces whatever the caller put in
                 // TebligatNo.
-                myReturn = BelmeRo.WS.Vt.VtIslem.VtBelsoftId("BVKTEBBEYANACAGRIBASLIK",
+                myReturn = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("BVKTEBBEYANACAGRIBASLIK",
                                                                     new BelmeRo.WS.Vt.KentColumn { ColAd = "ID", ColValue = 0 },
-                                                                    BelmeRo.WS.Vt.KentIdIslemTuru.TabloMaksSayi,
+                                                                    BelmeRo.WS.Vt.KentIdIslemTuru.IdArttirKeyArttir,
                                                                     new List<BelmeRo.WS.Vt.KentColumn> { new BelmeRo.WS.Vt.KentColumn { ColAd = "YILI", ColValue = myset.Yil }, 
                                                                         new BelmeRo.WS.Vt.KentColumn { ColAd = "TEBLIGATNO", ColValue = myset.TebligatNo }}, 
                                                                     new List<BelmeRo.WS.Vt.KentColumn> { new BelmeRo.WS.Vt.KentColumn { ColAd = "BVKSICILID", ColValue = myset.BvkSicilId }, 

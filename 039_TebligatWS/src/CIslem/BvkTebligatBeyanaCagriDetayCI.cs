@@ -1,10 +1,8 @@
 using System;
 using System.Data;
 using Tebligat.Lib.CLib;
-using Tebligat.Lib.CIstek;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
-using Tebligat.Lib.CServis;
 using BelmeRo.Lib.CIstek;
 using Kent.Common;
 
@@ -131,7 +129,7 @@ namespace Tebligat.WS.CIslem
                 BelmeRo.WS.Vt.KentIdReturn paramIdReturn = new BelmeRo.WS.Vt.KentIdReturn();
                 paramIdReturn = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("BVKTEBBEYANACAGRIDETAY",
                             new BelmeRo.WS.Vt.KentColumn() { ColAd = "ID", ColValue = 0 },
-                            BelmeRo.WS.Vt.KentIdIslemTuru.NORMAL,
+                            BelmeRo.WS.Vt.KentIdIslemTuru.IdArttirKeyYok,
                             null,
                             new System.Collections.Generic.List<BelmeRo.WS.Vt.KentColumn>
                   {

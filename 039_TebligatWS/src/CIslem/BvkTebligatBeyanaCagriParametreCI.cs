@@ -1,9 +1,7 @@
 using System.Data;
 using Tebligat.Lib.CLib;
-using Tebligat.Lib.CIstek;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
-using Tebligat.Lib.CServis;
 using BelmeRo.Lib.CIstek;
 using Kent.Common;
 using BelmeRo.Lib.CLib;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Xml.Serialization;
 using Kent.Common;
-using Kent.Exceptions;
 using System.Data;
 using Kent;
 using System.Transactions;
@@ -28,9 +27,6 @@ using Numarataj.Lib;
 using Numarataj.WS;
 using Tebligat.WS.CIslem;
 using Tebligat.WS;
-using BireyKurum.Lib.StructClass;
-using Tebligat.WS.CInterface;
-using CKentTransfer = Kent.Kutuphane.IslemTakip.CIslem.CIslemNetTransfer;
 
 namespace Tebligat.WS.CIslem
 {

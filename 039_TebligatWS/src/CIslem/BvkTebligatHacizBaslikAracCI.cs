@@ -137,7 +137,7 @@ namespace Tebligat.WS.CIslem
 
                 // The insert already carries the plate parts with the header link and audit
                 // columns. The update below writes the remaining fields once the key is known.
-                idReturn = VtIslem.VtDorlezaId("BVKTEBHACIZARAC", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Insert, null, new System.Collections.Generic.List<KentColumn> {
+                idReturn = VtIslem.VtDorlezaId("BVKTEBHACIZARAC", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, new System.Collections.Generic.List<KentColumn> {
                     new KentColumn {
                         ColAd = "BVKTEBHACIZBASLIKID",
                         ColValue = veri.BvkTebligatHacizBaslikId

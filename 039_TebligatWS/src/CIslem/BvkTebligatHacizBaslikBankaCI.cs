@@ -92,7 +92,7 @@ namespace Tebligat.WS.CIslem
             {
                 KentIdReturn kIdR = new KentIdReturn();
                 
-                kIdR = VtIslem.VtBelsoftId("BVKTEBHACIZBANKA", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.InsertInto,
+                kIdR = VtIslem.VtDorlezaId("BVKTEBHACIZBANKA", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok,
                     null
                     , new List<KentColumn> { 
                     new KentColumn{ ColAd="BVKTEBHACIZBASLIKID" , ColValue=_ReturnClass.BvkTebligatHacizBaslikId },

@@ -399,7 +399,7 @@ namespace Tebligat.WS.CIslem
                 // This call creates the row and assigns both the primary key and the notice
                 // number. The number is scoped by YILI, and the second list gives the column
                 // values the new row starts with.
-                _DokumanReturn = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("BVKTEBHACIZBASLIK", new BelmeRo.WS.Vt.KentColumn() { ColAd = "ID", ColValue = 0 }, BelmeRo.WS.Vt.KentIdIslemTuru.Tablo,
+                _DokumanReturn = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("BVKTEBHACIZBASLIK", new BelmeRo.WS.Vt.KentColumn() { ColAd = "ID", ColValue = 0 }, BelmeRo.WS.Vt.KentIdIslemTuru.IdArttirKeyArttir,
                     new System.Collections.Generic.List<BelmeRo.WS.Vt.KentColumn>()
                     {
                         new BelmeRo.WS.Vt.KentColumn() { ColAd = "YILI", ColValue = _Sicil.Yil },

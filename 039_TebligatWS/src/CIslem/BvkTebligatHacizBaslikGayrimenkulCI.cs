@@ -158,7 +158,7 @@ namespace Tebligat.WS.CIslem
 
                 // Inserts a skeleton row holding the header link and audit columns and returns the
                 // generated key. The rest of the fields are filled in by the update that follows.
-                idReturn = VtIslem.VtDorlezaId("BVKTEBHACIZGAYRIMENKUL", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Insert, null, new System.Collections.Generic.List<KentColumn> {
+                idReturn = VtIslem.VtDorlezaId("BVKTEBHACIZGAYRIMENKUL", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, new System.Collections.Generic.List<KentColumn> {
                     new KentColumn {
                         ColAd = "BVKTEBHACIZBASLIKID",
                         ColValue = veri.BvkTebligatHacizBaslikId

@@ -3,7 +3,6 @@
 using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
 using Tebligat.Lib.CInterface;
-using Tebligat.WS.SqlCumle;
 using Tebligat.Lib.CLib;
 using BelmeRo.WS.Vt;
 using Kent.Common;
@@ -13,7 +12,6 @@ using System.Web.Services;
 using System.Transactions;
 using BelmeRo.Lib.CIstek;
 using Oracle.DataAccess.Client;
-using BelmeRo.Lib.Enum;
 using BelmeRo.Lib.Vt;
 #endregion
 
@@ -57,7 +55,7 @@ namespace Tebligat.WS.CIslem
                 // only writes the remaining changed fields.
                 kentIdReturn = VtIslem.VtDorlezaId("BVKTEBHACIZBILDIRISIBASLIK",
                     new KentColumn() { ColAd = "ID", ColValue = 0 },
-                    KentIdIslemTuru.Primary,
+                    KentIdIslemTuru.IdArttirKeyYok,
                     null,
                     new List<KentColumn> {
                         new KentColumn() { ColAd = "KURUMID", ColValue = sicil.KurumId },

@@ -1,5 +1,4 @@
 using Tebligat.Lib.CInterface;
-using Tebligat.WS.SqlCumle;
 using Tebligat.Lib.CLib;
 using BelmeRo.WS.Vt;
 using Kent.Common;
@@ -9,7 +8,6 @@ using System.Data;
 using System.Transactions;
 using BelmeRo.Lib.CIstek;
 using Oracle.DataAccess.Client;
-using BelmeRo.Lib.Enum;
 using BelmeRo.Lib.Vt;
 
 namespace Tebligat.WS.CIslem
@@ -52,7 +50,7 @@ namespace Tebligat.WS.CIslem
                 // number before the general update runs.
                 kentIdReturn = VtIslem.VtDorlezaId("BVKTEBHACIZBILDIRISIDETAY",
                     new KentColumn() { ColAd = "ID", ColValue = 0 },
-                    KentIdIslemTuru.Primary,
+                    KentIdIslemTuru.IdArttirKeyYok,
                     null,
                     new List<KentColumn> {
                         new KentColumn() { ColAd = "HACIZBASLIKID", ColValue = sicil.HacizBaslikId },

@@ -130,7 +130,7 @@ namespace Tebligat.WS.CIslem
                     ColAd = "ID",
                     ColValue = 0
                 },
-                  KentIdIslemTuru.Otomatik
+                  KentIdIslemTuru.IdArttirKeyYok
                   , null,
                   new List<KentColumn> { new KentColumn { ColAd = "BVKTEBHACIZBASLIKID", ColValue = paramSicil.BvkTebligatHacizBaslikId },
                                           new KentColumn { ColAd = "BVKTEBODEMEBASLIKID", ColValue = paramSicil.BvkTebOdemeId },

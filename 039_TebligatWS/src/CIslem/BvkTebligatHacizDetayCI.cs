@@ -121,7 +121,7 @@ namespace Tebligat.WS.CIslem
 				idReturn = VtIslem.VtDorlezaId(
 				"BVKTEBHACIZDETAY",
 				new KentColumn() { ColAd = "ID", ColValue = 0 },
-				KentIdIslemTuru.Artir,
+				KentIdIslemTuru.IdArttirKeyYok,
 				null,
 				new System.Collections.Generic.List<KentColumn>()
 				{

@@ -1,5 +1,4 @@
 using Tebligat.Lib.CInterface;
-using Tebligat.WS.SqlCumle;
 using Tebligat.Lib.CLib;
 using BelmeRo.WS.Vt;
 using Kent.Common;
@@ -10,7 +9,6 @@ using System.Data;
 using System.Transactions;
 using BelmeRo.Lib.CIstek;
 using Oracle.DataAccess.Client;
-using BelmeRo.Lib.Enum;
 using BelmeRo.Lib.Vt;
 
 namespace Tebligat.WS.CIslem
@@ -45,11 +43,11 @@ namespace Tebligat.WS.CIslem
             {
                 //Id bilgisi alanını al.
                 KentIdReturn kentIdReturn = new KentIdReturn();
-                // Uses KentIdIslemTuru.Add with KURUMTIPI as key column, unlike the header and
-                // detail saves, which use Primary with no key list.
+                // Uses KentIdIslemTuru.IdArttirKeyYok with KURUMTIPI as key column, like the header and
+                // detail saves, which pass no key list.
                 kentIdReturn = VtIslem.VtDorlezaId("BVKTEBHACIZKURUM",
                     new KentColumn() { ColAd = "ID", ColValue = 0 },
-                    KentIdIslemTuru.Add,
+                    KentIdIslemTuru.IdArttirKeyYok,
                      new List<KentColumn> {
                         new KentColumn() { ColAd="KURUMTIPI",ColValue=sicil.KurumTipi},
                      },

@@ -5,20 +5,16 @@ using System.Data;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
 using BelmeRo.Lib.CIstek;
-using BelmeRo.WS.CHata;
 using Kent.Common;
 using Tebligat.Lib.CLib;
 using Numarataj.WS.CIslem;
 
 using System.Transactions;
-using BelmeRo.WS.CSql;
-using Kent.Islem;
 using BireyKurum.WS.CIslem;
 using BireyKurum.Lib.CLib;
 using Numarataj.Lib.CLib;
 using SabitTanitimlar.WS.CIslem;
 using SabitTanitimlar.Lib.CLib;
-using Tebligat.WS.CSql;
 using Oracle.DataAccess.Client;
 
 namespace Tebligat.WS.CIslem
@@ -241,7 +237,7 @@ namespace Tebligat.WS.CIslem
                 {
                     ColAd = "ID",
                     ColValue = 0
-                }, KentIdIslemTuru.UniqueNull,
+                }, KentIdIslemTuru.IdArttirKeyArttir,
                 new List<KentColumn>() { new KentColumn() {
                 ColAd ="YILI",
                 ColValue = paramTebligatIhtarnameBaslik.Yil

@@ -236,7 +236,7 @@ namespace Tebligat.WS.CIslem
                 // the number it assigned (UiValue). YILI and TEBLIGATNO are passed as the key
                 // group for that number.
                 retVal = VtIslem.VtDorlezaId("BVKTEBODEMEBASLIK", new KentColumn {ColAd = "ID", ColValue = 0},
-                    KentIdIslemTuru.Ekle,
+                    KentIdIslemTuru.IdArttirKeyArttir,
                     new List<KentColumn>
                     {
                         new KentColumn

@@ -1,10 +1,7 @@
-using Dorleza.Akilli;
 using BelmeRo.WS.Vt;
-using BelmeRo.WS.Vt.Tanimlama;
 using Kent.Common;
 using System.Collections.Generic;
 using Tebligat.Lib.CLib;
-using Tebligat.Lib.ILib;
 
 namespace Tebligat.WS.CIslem
 {
@@ -217,7 +214,7 @@ namespace Tebligat.WS.CIslem
                 _VtDorlezaId = BelmeRo.WS.Vt.VtIslem.VtDorlezaId(
                     "BVKTEBODEMEYECAGRIBASLIK",                    
                     new BelmeRo.WS.Vt.KentColumn { ColAd = "ID", ColValue = 0 },
-                    KentIdIslemTuru.UpdateIDArti_InsertMaxArti1,
+                    KentIdIslemTuru.IdArttirKeyArttir,
                     new List<BelmeRo.WS.Vt.KentColumn>
                        {
                            new BelmeRo.WS.Vt.KentColumn { ColAd = "YILI", ColValue = paramBirim.Yil },

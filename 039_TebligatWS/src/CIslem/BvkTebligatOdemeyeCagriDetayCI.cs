@@ -117,7 +117,7 @@ namespace Tebligat.WS.CIslem
 				idReturn = VtIslem.VtDorlezaId(
 				"BVKTEBODEMEYECAGRIDETAY",
 				new KentColumn() { ColAd = "ID", ColValue = 0 },
-				KentIdIslemTuru.Artir,
+				KentIdIslemTuru.IdArttirKeyYok,
 				null,
 				new System.Collections.Generic.List<KentColumn>()
 				{

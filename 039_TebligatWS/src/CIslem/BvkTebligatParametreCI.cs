@@ -179,7 +179,7 @@ namespace Tebligat.WS.CIslem
                     // and fills the first and last record audit columns and LOGISLEMNO from the
                     // request.
                     retParametreIndex = VtIslem.VtDorlezaId("BVKTEBLIGATPARAMETRE",
-                                        new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.PrimaryKey,
+                                        new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                                         new System.Collections.Generic.List<KentColumn>()
                                         {
                                      new KentColumn{ ColAd="BELGETIPI",ColValue=bvkTebligatParametre.BelgeTipi},

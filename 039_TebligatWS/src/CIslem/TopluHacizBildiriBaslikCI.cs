@@ -64,9 +64,9 @@ namespace Tebligat.WS.CIslem
             {
                 KentIdReturn lReturn = new KentIdReturn();
                 // New row: BILDIRINO and KURUMID are passed in a separate list from the other
-                // initial columns, with the VeritabanindanSifirAlirsa mode. An exception here is
+                // initial columns, with the IdArttirKeyArttir mode. An exception here is
                 // not caught and reaches the caller.
-                lReturn = VtIslem.VtDorlezaId("TOPLUHACIZBILDIRISIBASLIK", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.VeritabanindanSifirAlirsa,
+                lReturn = VtIslem.VtDorlezaId("TOPLUHACIZBILDIRISIBASLIK", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                     new System.Collections.Generic.List<KentColumn>()
                     {
                         new KentColumn() {ColAd = "BILDIRINO",ColValue = lObje.BildiriNo},

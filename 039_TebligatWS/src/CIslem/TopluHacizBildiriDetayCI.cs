@@ -35,7 +35,7 @@ namespace Tebligat.WS.CIslem
             if (lObje.KayitVarmi == false && Kent.Common.ObjeDonustur.KentLong(lObje.Id) == 0)
             {
                 KentIdReturn lReturn = new KentIdReturn();
-                lReturn = VtIslem.VtDorlezaId("TOPLUHACIZBILDIRISIDETAY", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Veritabanindan,
+                lReturn = VtIslem.VtDorlezaId("TOPLUHACIZBILDIRISIDETAY", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok,
                     null,
                     new System.Collections.Generic.List<KentColumn>()
                     {

@@ -7,7 +7,6 @@ using Tebligat.Lib.CInterface;
 using SabitTanitimlar.Lib.CInterface;
 using System.Data;
 using System.Transactions;
-using BelmeRo.Lib.UserInterface;
 
 namespace Tebligat.WS.CRapor
 {

@@ -1,7 +1,6 @@
 #region Using Directives
 
 using Tebligat.Lib.CInterface;
-using Tebligat.WS.SqlCumle;
 using Tebligat.Lib.CLib;
 using BelmeRo.WS.Vt;
 using Kent.Common;
@@ -11,14 +10,13 @@ using System.Data;
 using System.Transactions;
 using BelmeRo.Lib.CIstek;
 using Oracle.DataAccess.Client;
-using BelmeRo.Lib.Enum;
 using BelmeRo.Lib.Vt;
 
 #endregion
 
 namespace Tebligat.WS.CRapor
 {
-    public class BvkTebligatRaporlarCI
+    public partial class BvkTebligatRaporlarCI
     {
 		public static DataSet HacizTakipBankaListesi(TebligatBorcListesiSorguKriteri gelenDegiskenler)
         {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data;
 using Kent.Common;
 
-using BelmeRo.Lib.Receteler;
 using Tebligat.Lib.CInterface;
 using BelmeRo.WS.Vt;
 

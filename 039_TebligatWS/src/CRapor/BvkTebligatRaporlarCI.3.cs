@@ -4,20 +4,14 @@
     using System.Globalization;
     using System.Transactions;
     using Kent.Common;
-    using Tebligat.Lib.VTKatmanlari;
     using Tebligat.Lib.CInterface;
-    using Tebligat.Lib.Kullanici;
-    using BireyKurum.Lib.VTKatmanlari;
-    using BelmeRo.WS.Caching;
-    using BelmeRo.WS.Security;
-    using BelmeRo.WS.Exception;
     using BelmeRo.WS.Vt;
     using SabitTanitimlar.WS.CRapor;
     using BelmeRo.Lib.Vt;
 
     namespace Tebligat.WS.CRapor
     {
-        public class BvkTebligatRaporlarCI
+        public partial class BvkTebligatRaporlarCI
         {
             /// <summary>
             /// Returns a DataSet with a header table named BVKTEBLIGATBASLIK and a detail table

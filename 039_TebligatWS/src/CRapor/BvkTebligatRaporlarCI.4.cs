@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using BelmeRo.Lib;
-using BelmeRo.Lib.Hata;
-using BelmeRo.Lib.Result;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
 using Kent.Common;
@@ -151,10 +149,10 @@ namespace Tebligat.WS.CRapor
                 if (gelenDegiskenler.AnaAdi.Length != 0) SQL += ($@"  AND S.ANAADI LIKE '%{SqlMetinKacir(ObjeDonustur.KentString(gelenDegiskenler.AnaAdi))}%'");
                 if (gelenDegiskenler.BabaAdi.Length != 0) SQL += ($@"  AND S.BABAADI LIKE '%{SqlMetinKacir(ObjeDonustur.KentString(gelenDegiskenler.BabaAdi))}%'");
                 // An empty string means all declaration types. The list text goes through
-                // BeyanTipiListesi to make the IN list.
+                // BeyanTipiInListesi to make the IN list.
                 if (gelenDegiskenler.BeyanTipleri != "")
                 {
-                    SQL += ($@" AND VB.BEYANTIPI IN({BeyanTipiListesi(gelenDegiskenler.BeyanTipleri)})");
+                    SQL += ($@" AND VB.BEYANTIPI IN({BeyanTipiInListesi(gelenDegiskenler.BeyanTipleri)})");
 
                 }
                 // The file-number filter here tests S.ID because this view has no notice header.
@@ -207,7 +205,7 @@ namespace Tebligat.WS.CRapor
                 if (gelenDegiskenler.BabaAdi.Length != 0) SQL += ($@"  AND S.BABAADI LIKE '%{SqlMetinKacir(ObjeDonustur.KentString(gelenDegiskenler.BabaAdi))}%'");
                 if (gelenDegiskenler.BeyanTipleri != "")
                 {
-                    SQL += ($@" AND VB.BEYANTIPI IN({BeyanTipiListesi(gelenDegiskenler.BeyanTipleri)})");
+                    SQL += ($@" AND VB.BEYANTIPI IN({BeyanTipiInListesi(gelenDegiskenler.BeyanTipleri)})");
 
                 }
                 if (gelenDegiskenler.DosyaNo1 != 0) SQL += ($@"  AND S.ID IN(SELECT BVKSICILID FROM BVKSICILDOSYANO  WHERE DOSYANO>={SqlVtIslem.SqlKolonEkle(gelenDegiskenler.DosyaNo1)})");
@@ -235,7 +233,7 @@ namespace Tebligat.WS.CRapor
         /// stay bare, and all others are quoted with inner quotes doubled. For example " 1, 2,ab"
         /// gives 1,2,'ab'. Null is returned as null.
         /// </summary>
-        private static string BeyanTipiListesi(string liste)
+        private static string BeyanTipiInListesi(string liste)
         {
             if (liste == null) return liste;
             string[] parcalar = liste.Split(',');

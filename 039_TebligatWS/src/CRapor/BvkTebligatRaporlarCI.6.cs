@@ -6,7 +6,6 @@ using System.Data.OleDb;
 using System.Transactions;
 using Oracle.DataAccess.Client;
 using Oracle.DataAccess.Types;
-using Tebligat.WS.DorlezaTebligat;
 using BelmeRo.WS;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;

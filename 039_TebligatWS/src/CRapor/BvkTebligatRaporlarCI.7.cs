@@ -10,7 +10,7 @@ namespace Tebligat.WS.CRapor
     /// Builds the header and detail lists for bulk payment-demand notices. Each list is a pair of
     /// tables joined on BASLIKID, or on BVKSICILID for old assessments.
     /// </summary>
-    public class BvkTebligatRaporlarCI
+    public partial class BvkTebligatRaporlarCI
     {
 
         /// <summary>
@@ -419,7 +419,7 @@ namespace Tebligat.WS.CRapor
                 if (gelenDegiskenler.MukellefTipi > 0) sqlKomut += " AND S.MUKELLEFTIPI = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.MukellefTipi);
                 if (gelenDegiskenler.BeyanTipleri != "")
                 {
-                    sqlKomut = sqlKomut + " AND V.BEYANTIPI IN(" + BeyanTipiListesi(gelenDegiskenler.BeyanTipleri) + ")";
+                    sqlKomut = sqlKomut + " AND V.BEYANTIPI IN(" + BeyanTipiSayiListesi(gelenDegiskenler.BeyanTipleri) + ")";
                 }
 
                 // The GROUP BY must match the address choice. Type 2 adds the unit id so that the
@@ -589,7 +589,7 @@ namespace Tebligat.WS.CRapor
 
                 if (gelenDegiskenler.BeyanTipleri != "")
                 {
-                    sqlKomut = sqlKomut + " AND V.BEYANTIPI IN(" + BeyanTipiListesi(gelenDegiskenler.BeyanTipleri) + ")";
+                    sqlKomut = sqlKomut + " AND V.BEYANTIPI IN(" + BeyanTipiSayiListesi(gelenDegiskenler.BeyanTipleri) + ")";
                 }
                 if (gelenDegiskenler.DosyaNo1 != 0)
                     sqlKomut += "  AND V.BVKSICILID IN(SELECT BVKSICILID FROM BVKSICILDOSYANO  WHERE DOSYANO>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.DosyaNo1) + ")";
@@ -620,7 +620,7 @@ namespace Tebligat.WS.CRapor
         /// Example: " 1, 'A''B', -3" becomes "1,'A''''B',-3". An empty token, such as the one a
         /// trailing comma leaves, cannot parse and throws.
         /// </summary>
-        private static string BeyanTipiListesi(string liste)
+        private static string BeyanTipiSayiListesi(string liste)
         {
             return string.Join(",", liste.Split(',').Select(parca =>
             {

@@ -18,7 +18,7 @@ namespace Tebligat.WS.CRapor
         /// x" becomes 1,'A''B','x'. Callers only use it when the input is not "". An input of only
         /// spaces still yields one item, which becomes ''.
         /// </summary>
-        private static string BeyanTipiListesi(string beyanTipleri)
+        private static string BeyanTipiTamSayiListesi(string beyanTipleri)
         {
             List<string> ogeler = new List<string>();
             foreach (string parca in beyanTipleri.Split(','))
@@ -348,10 +348,10 @@ namespace Tebligat.WS.CRapor
                         "  AND B.YILI =" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BelgeYili);
 
                 // Only an exact empty string skips the declaration-type filter. The list is
-                // normalised by BeyanTipiListesi before it goes into IN.
+                // normalised by BeyanTipiTamSayiListesi before it goes into IN.
                 if (gelenDegiskenler.BeyanTipleri != "")
                 {
-                    BloomeOdemeEmriBaslikSQL = BloomeOdemeEmriBaslikSQL + " AND BEYAN.BEYANTIPI IN(" + BeyanTipiListesi(gelenDegiskenler.BeyanTipleri) + ")";
+                    BloomeOdemeEmriBaslikSQL = BloomeOdemeEmriBaslikSQL + " AND BEYAN.BEYANTIPI IN(" + BeyanTipiTamSayiListesi(gelenDegiskenler.BeyanTipleri) + ")";
                 }
 
                 if (gelenDegiskenler.DosyaNo1 != 0)
@@ -442,7 +442,7 @@ namespace Tebligat.WS.CRapor
 
                 if (gelenDegiskenler.BeyanTipleri != "")
                 {
-                    BloomeOdemeEmriDetaySQL = BloomeOdemeEmriDetaySQL + " AND BEYAN.BEYANTIPI IN(" + BeyanTipiListesi(gelenDegiskenler.BeyanTipleri) + ")";
+                    BloomeOdemeEmriDetaySQL = BloomeOdemeEmriDetaySQL + " AND BEYAN.BEYANTIPI IN(" + BeyanTipiTamSayiListesi(gelenDegiskenler.BeyanTipleri) + ")";
                 }
 
                 if (gelenDegiskenler.DosyaNo1 != 0)
@@ -548,7 +548,7 @@ namespace Tebligat.WS.CRapor
                 // Here the declaration type is read from the view's own column, not from BVKBEYAN.
                 if (gelenDegiskenler.BeyanTipleri != "")
                 {
-                    TakipBaslikSQL = TakipBaslikSQL + " AND VB.BEYANTIPI IN(" + BeyanTipiListesi(gelenDegiskenler.BeyanTipleri) + ")";
+                    TakipBaslikSQL = TakipBaslikSQL + " AND VB.BEYANTIPI IN(" + BeyanTipiTamSayiListesi(gelenDegiskenler.BeyanTipleri) + ")";
                 }
 
                 // The file-number filters use S.ID because this branch has no order or notice
@@ -649,7 +649,7 @@ namespace Tebligat.WS.CRapor
 
                 if (gelenDegiskenler.BeyanTipleri != "")
                 {
-                    TakipDetaySQL = TakipDetaySQL + " AND VB.BEYANTIPI IN(" + BeyanTipiListesi(gelenDegiskenler.BeyanTipleri) + ")";
+                    TakipDetaySQL = TakipDetaySQL + " AND VB.BEYANTIPI IN(" + BeyanTipiTamSayiListesi(gelenDegiskenler.BeyanTipleri) + ")";
                 }
 
                 if (gelenDegiskenler.DosyaNo1 != 0)

@@ -1,19 +1,11 @@
-using BelmeRo.Lib.Belge;
-using BelmeRo.Lib.Dil;
-using BelmeRo.Lib.Hata;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
-using BireyKurum.WS.CDosyaIslemleri;
-using BireyKurum.WS.CVeriDonustur;
 using Kent.Common;
 using System;
 using System.Data;
 using System.Runtime.Remoting;
-using Tebligat.Lib.Belge;
 using Tebligat.Lib.CInterface;
-using Tebligat.Lib.Entity;
 using Tebligat.WS.CRapor;
-using Tebligat.WS.Vt;
 
 namespace Tebligat.WS.CRapor
 {

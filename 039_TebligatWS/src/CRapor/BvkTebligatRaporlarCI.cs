@@ -1,15 +1,13 @@
 using System;
-using BelmeRo.Lib.Constant;
 using System.Data;
 using BelmeRo.Lib.Vt;
-using Tebligat.Lib.CConstant;
 using Tebligat.Lib.CInterface;
 using Kent.Common;
 
 
 namespace Tebligat.WS.CRapor
 {
-    public class BvkTebligatRaporlarCI
+    public partial class BvkTebligatRaporlarCI
     {
         private static string TirnakKacir(string deger)
         {

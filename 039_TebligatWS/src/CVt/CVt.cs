@@ -1,7 +1,4 @@
-using Dorleza.WS;
-using BelmeRo.Lib.Listeleme;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Ptt;
 using SabitTanitimlar.Lib;
 
 namespace Tebligat.WS.CVt

@@ -4,21 +4,16 @@ using System.Transactions;
 using System.Drawing;
 using Oracle.DataAccess.Client;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Internet;
 using BelmeRo.Lib;
-using Utility = BelmeRo.Lib.Utility;
 using Tebligat.Lib;
 using BireyKurum.WS;
 using System.Net.Mail;
-using BelmeRo.Lib.Pdf;
-using BelmeRo.Lib.Bantlvm;
 using Numarataj.WS;
 using Numarataj.Lib;
 using System.Xml.Serialization;
 using SabitTanitimlar.WS;
 using SabitTanitimlar.Lib;
 using BireyKurum.Lib;
-using BelmeRo.Lib.Vt.Attributes;
 
 namespace Tebligat.WS.CVt
 {

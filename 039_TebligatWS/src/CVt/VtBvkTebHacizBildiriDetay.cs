@@ -9,7 +9,7 @@ namespace Tebligat.WS.CVt
     {
 
         #region BelsoftVtObje
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtTable Me = new VtTable();
             Me.ObjeAd = "BVKTEBHACIZBILDIRISIDETAY";

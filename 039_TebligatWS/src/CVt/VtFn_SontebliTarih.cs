@@ -10,7 +10,7 @@ namespace Tebligat.WS.CVt
         /// Builds FN_SONTEBLITARIH. It looks at the seizure, payment-order and notice documents
         /// recorded for one accrual detail. The three sources are combined with UNION ALL.
         /// </summary>
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtFunction Me = new VtFunction();
             Me.ObjeAd = "FN_SONTEBLITARIH";

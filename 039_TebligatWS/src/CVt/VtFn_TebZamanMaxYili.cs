@@ -10,7 +10,7 @@ namespace Tebligat.WS.CVt
         /// The object is registered as FN_BVKTEBLIGATCSBM, but the script creates
         /// RALTAREX.FN_TEBZAMANXYILI.
         /// </summary>
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtFunction Me = new VtFunction();
             Me.ObjeAd = "FN_BVKTEBLIGATCSBM";

@@ -10,7 +10,7 @@ namespace Tebligat.WS.CVt
         /// Builds FN_TEBLIGZAMANASIM. It returns the year of the latest event for one accrual
         /// detail, with the event kind chosen by nTur.
         /// </summary>
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtFunction Me = new VtFunction();
             Me.ObjeAd = "FN_TEBLIGZAMANASIM";

@@ -11,7 +11,7 @@ namespace Tebligat.WS.CVt
         /// id, counting only receipts that are not cancelled, are dated on or before xOdemeTarihi,
         /// and have TutarSekli 1 or 2.
         /// </summary>
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtFunction Me = new VtFunction();
             Me.ObjeAd = "FN_TEBLIGATTECILTAHSILATI";

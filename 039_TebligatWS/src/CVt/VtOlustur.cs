@@ -5,7 +5,7 @@ namespace Tebligat.WS.CVt
     using BelmeRo.Lib.Vt;
     using BelmeRo.WS.Vt;
 
-    using ModulObje;
+    using static ModulObje;
 
     /// <summary>
     /// Supplies the ordered list of tables and functions to create, and runs their creation.

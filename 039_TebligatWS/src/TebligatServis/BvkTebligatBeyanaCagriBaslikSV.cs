@@ -8,11 +8,6 @@ using System.Linq;
 using System.Security.Cryptography;
 
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.Belge;
-using BelmeRo.Lib.CBaglanti;
-using BelmeRo.Lib.CKullanici;
-using BelmeRo.Lib.CGenel;
-using BelmeRo.Lib.CIslemTipi;
 using BelmeRo.WS.Vt;
 using BelmeRo.WS.CIslem;
 
@@ -20,7 +15,6 @@ using BireyKurum.WS.CIslem;
 using SabitTanitimlar.WS.CIslem;
 using Numarataj.WS.CIslem;
 using Kent.Common;
-using Kent.Common.Formatlama;
 using Tebligat.WS.CIslem;
 using Tebligatlar.WS.CIslem;
 using Kent;
@@ -297,6 +291,22 @@ namespace Tebligat.WS.TebligatServis
             }
             else
                 return null;
+        }
+
+        /// <summary>
+        /// Loads the region list that the screen offers before editing, as the other notice
+        /// headers do. The table is named BOLGELER so clients find it by name.
+        /// </summary>
+        public BvkTebligatBeyanaCagriBaslikType SabitYukleme(BvkTebligatBeyanaCagriBaslikType pType)
+        {
+            BvkTebligatBeyanaCagriBaslikType Sonuc = new BvkTebligatBeyanaCagriBaslikType();
+            ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
+
+            DataTable dtBolge = new SbtBolgeCI().BolgeListe(0, 0, "");
+            dtBolge.TableName = "BOLGELER";
+            Sonuc.dsTebligatBaslikListesi.Tables.Add(dtBolge);
+
+            return Sonuc;
         }
 
         public BvkTebligatBeyanaCagriBaslikType OkuSonKodu(BvkTebligatBeyanaCagriBaslikType pType)

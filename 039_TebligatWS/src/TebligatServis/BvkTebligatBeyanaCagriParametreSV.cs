@@ -8,7 +8,7 @@ using SabitTanitimlar.Lib.CInterface;
 
 using Tebligat.Lib.CInterface;
 using Tebligat.WS.CIslem;
-using static Kent.Common.ObjeDonustur;
+using Kent.Common;
 
 namespace Tebligat.WS.TebligatServis
 {
@@ -30,7 +30,7 @@ namespace Tebligat.WS.TebligatServis
 
             // Unlike the other parameter services, the log number is stamped on the object only
             // when saving.
-            String strLogIslemNo = KentString(System.DateTime.Now.Ticks);
+            String strLogIslemNo = ObjeDonustur.KentString(System.DateTime.Now.Ticks);
 
             if (komut == "OKU")
             {

@@ -53,7 +53,7 @@ namespace Tebligat.WS.TebligatServis
 
                                 WHERE SBTFIYATGRUBUID=1
                                 AND YILI=TO_CHAR(SYSDATE,'YYYY')
-                                AND SBTVERGIKALEMIID=" + VtIslem.SqlKolonEkle(donen.HacizVarakasiParametre.SbtVergiKalemiId);
+                                AND SBTVERGIKALEMIID=" + SqlVtIslem.SqlKolonEkle(donen.HacizVarakasiParametre.SbtVergiKalemiId);
 
 				donen.PostaUcretiTutari = ObjeDonustur.KentDecimal(VtIslem.ExecuteScalar(komutPostaUcreti));
 
@@ -305,7 +305,7 @@ namespace Tebligat.WS.TebligatServis
 					// Section type 4 is the one the returned value is stored under, as
 					// ReklamDosyaNo. A debtor with no such row gets the KentLong conversion of an
 					// empty result.
-					string Komut = @"SELECT DOSYANO FROM BVKSICILDOSYANO WHERE BOLUMTIPI=4 AND BVKSICILID=" + VtIslem.SqlKolonEkle(donen.Sicil.Id);
+					string Komut = @"SELECT DOSYANO FROM BVKSICILDOSYANO WHERE BOLUMTIPI=4 AND BVKSICILID=" + SqlVtIslem.SqlKolonEkle(donen.Sicil.Id);
 					donen.ReklamDosyaNo = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(Komut));
 				}
 				return donen;
@@ -376,7 +376,7 @@ namespace Tebligat.WS.TebligatServis
 			string komut = "";
 
 			komut = @"SELECT ACIKLAMA,ID,TUR FROM SERVISRAPOR
-                            WHERE BUTTONID =" + VtIslem.SqlKolonEkle(pType.butonId);
+                            WHERE BUTTONID =" + SqlVtIslem.SqlKolonEkle(pType.butonId);
 
 			DataTable dt = VtIslem.ExecuteReader(komut);
 			dt.TableName = "KURUMRAPORLARI";
@@ -456,14 +456,14 @@ namespace Tebligat.WS.TebligatServis
 				}
 
 				string Komut = "";
-				Komut = "SELECT BVKBEYANID FROM BVKBEYANDETAYGENTHKCESITLI WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(donenVeri.Beyan.Id);
+				Komut = "SELECT BVKBEYANID FROM BVKBEYANDETAYGENTHKCESITLI WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(donenVeri.Beyan.Id);
 				long BvkBeyanId = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(Komut));
 				if (BvkBeyanId > 0)
 				{
 					Komut = @"UPDATE BVKBEYANDETAYGENTHKCESITLI SET 
 							 ENCUMENNO = 0, CILTNO = 0, SAHIFENO = 0, MATRAH = 0, TAKSITSAYISI = 0,
-							 ENCUMENTARIH = " + VtIslem.SqlKolonEkle(pType.Beyan.BeyanTarihi) + @"
-						 WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(BvkBeyanId);
+							 ENCUMENTARIH = " + SqlVtIslem.SqlKolonEkle(pType.Beyan.BeyanTarihi) + @"
+						 WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(BvkBeyanId);
 					VtIslem.ExecuteNonQuery(Komut);
 				}
 				if (BvkBeyanId == 0)
@@ -471,8 +471,8 @@ namespace Tebligat.WS.TebligatServis
 					Komut = @"INSERT INTO BVKBEYANDETAYGENTHKCESITLI 
                             (BVKBEYANID,ENCUMENNO,CILTNO,SAHIFENO,MATRAH,TAKSITSAYISI,ENCUMENTARIH) 
                             VALUES
-                            ( " + VtIslem.SqlKolonEkle(donenVeri.Beyan.Id) + ",\r\n" +
-							"                            0,0,0,0,0," + VtIslem.SqlKolonEkle(pType.Beyan.BeyanTarihi) + ")";
+                            ( " + SqlVtIslem.SqlKolonEkle(donenVeri.Beyan.Id) + ",\r\n" +
+							"                            0,0,0,0,0," + SqlVtIslem.SqlKolonEkle(pType.Beyan.BeyanTarihi) + ")";
 
 					VtIslem.ExecuteNonQuery(Komut);
 				}
@@ -499,7 +499,7 @@ namespace Tebligat.WS.TebligatServis
 
 			// This read runs outside the transaction, after the commit, so it sees the accrual
 			// lines just saved.
-			string komutTahakkuk = "SELECT BVKTAHAKKUKDETAYID FROM V_BVKTAHAKKUKDETAY WHERE BVKBEYANID=" + VtIslem.SqlKolonEkle(donenVeri.Beyan.Id);
+			string komutTahakkuk = "SELECT BVKTAHAKKUKDETAYID FROM V_BVKTAHAKKUKDETAY WHERE BVKBEYANID=" + SqlVtIslem.SqlKolonEkle(donenVeri.Beyan.Id);
 			donenVeri.PostaTahakkukDetayId = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(komutTahakkuk));
 
 
@@ -518,8 +518,8 @@ namespace Tebligat.WS.TebligatServis
                             FROM SBTVERGIKALEMIFIYATLARI
 
                             WHERE SBTFIYATGRUBUID=1
-                            AND YILI= " + VtIslem.SqlKolonEkle(pType.VergiFiyatiYili) + @"
-                            AND SBTVERGIKALEMIID=" + VtIslem.SqlKolonEkle(pType.VergiKalemiId);
+                            AND YILI= " + SqlVtIslem.SqlKolonEkle(pType.VergiFiyatiYili) + @"
+                            AND SBTVERGIKALEMIID=" + SqlVtIslem.SqlKolonEkle(pType.VergiKalemiId);
 
 			donenVeri.PostaVergiKalemiFiyati = ObjeDonustur.KentDecimal(VtIslem.ExecuteScalar(komut));
 			return donenVeri;
@@ -604,7 +604,7 @@ namespace Tebligat.WS.TebligatServis
                                                     FROM BVKTAHAKKUKBASLIK TB
                                                     LEFT JOIN BVKTAHAKKUKDETAY TD ON TB.ID=TD.BVKTAHAKKUKBASLIKID
                                                     LEFT JOIN BVKBEYAN B ON TB.BVKBEYANID = B.ID) BB ON BB.THKDETAYID=D.BVKTAHAKKUKDETAYID
-                                        WHERE B.ID = {0} ORDER BY D.DETAYSIRA", VtIslem.SqlKolonEkle(pType.aramaID));
+                                        WHERE B.ID = {0} ORDER BY D.DETAYSIRA", SqlVtIslem.SqlKolonEkle(pType.aramaID));
 
 			DataTable dt = VtIslem.ExecuteReader(komut);
 			dt.TableName = "DETAY";
@@ -622,7 +622,7 @@ namespace Tebligat.WS.TebligatServis
 			donenVeri.Sicil = new BvkSicilCI().OkuKey(pType.Sicil.Kodu);
 			if (donenVeri.Sicil.KayitVarmi)
 			{
-				string Komut = @"SELECT DOSYANO FROM BVKSICILDOSYANO WHERE BOLUMTIPI=4 AND BVKSICILID=" + VtIslem.SqlKolonEkle(donenVeri.Sicil.Id);
+				string Komut = @"SELECT DOSYANO FROM BVKSICILDOSYANO WHERE BOLUMTIPI=4 AND BVKSICILID=" + SqlVtIslem.SqlKolonEkle(donenVeri.Sicil.Id);
 				donenVeri.ReklamDosyaNo = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(Komut));
 			}
 
@@ -643,8 +643,8 @@ namespace Tebligat.WS.TebligatServis
                         BB.BEYANTIPIADI || ' - ' || V.VERGIADI || ' - ' || V.SICILBEYANSIRA || ' - ' || V.VADEYILI || ' - ' || V.TAKSITNO AS ACIKLAMA,
                         TO_CHAR(V.VADEYILI)||'/'||TO_CHAR(V.TAKSITNO) AS TAKSITNO, V.TAHAKKUKTARIHI,
                         V.VADETARIHI, V.BORCTUTAR AS TUTAR, V.BORCKDV AS KDV, V.BORCTOPLAM AS TOPLAM,
-                        FN_GECIKMEHESAP( V.BVKTAHAKKUKDETAYID, " + VtIslem.SqlKolonEkle(ObjeDonustur.KentDateString(VtIslem.VtOracleTarih())) + " ) AS GECIKME, \r\n" + @"
-                        V.BORCTOPLAM + FN_GECIKMEHESAP( V.BVKTAHAKKUKDETAYID, " + VtIslem.SqlKolonEkle(ObjeDonustur.KentDateString(VtIslem.VtOracleTarih())) + " ) AS SONUCTOPLAM, BB.BOLUMTIPI, \r\n" + @"
+                        FN_GECIKMEHESAP( V.BVKTAHAKKUKDETAYID, " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentDateString(VtIslem.VtOracleTarih())) + " ) AS GECIKME, \r\n" + @"
+                        V.BORCTOPLAM + FN_GECIKMEHESAP( V.BVKTAHAKKUKDETAYID, " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentDateString(VtIslem.VtOracleTarih())) + " ) AS SONUCTOPLAM, BB.BOLUMTIPI, \r\n" + @"
                         BB.BEYANTIPI,BB.BEYANTIPIADI,V.BVKTAHAKKUKDETAYID,
                                         (SELECT OB.YILI||'/'||OB.TEBLIGATNO FROM BVKTEBODEMEBASLIK OB 
                                                                 WHERE OB.IPTALDURUMU=0 AND OB.ID=( SELECT MAX(H.BVKTEBODEMEBASLIKID) 
@@ -675,7 +675,7 @@ namespace Tebligat.WS.TebligatServis
 			// which served payment orders count, and through the OD condition that also decides
 			// which debts pass.
 			if (pType.aramaYil > 0)
-				komut = komut + " AND B.YILI=" + VtIslem.SqlKolonEkle(pType.aramaYil);
+				komut = komut + " AND B.YILI=" + SqlVtIslem.SqlKolonEkle(pType.aramaYil);
 
 			komut = komut + @"  ) OD ON OD.BVKTAHAKKUKDETAYID = V.BVKTAHAKKUKDETAYID
                         LEFT JOIN (SELECT FN_BVKBEYANBOLUMTIPI(B.BEYANTIPI) AS BOLUMTIPI,
@@ -685,7 +685,7 @@ namespace Tebligat.WS.TebligatServis
                                     FROM BVKTAHAKKUKBASLIK TB
                                     LEFT JOIN BVKTAHAKKUKDETAY TD ON TB.ID=TD.BVKTAHAKKUKBASLIKID
                                     LEFT JOIN BVKBEYAN B ON TB.BVKBEYANID = B.ID) BB ON BB.THKDETAYID=V.BVKTAHAKKUKDETAYID                                     
-                        WHERE S.KODU=" + VtIslem.SqlKolonEkle(pType.aramaSicilNo);
+                        WHERE S.KODU=" + SqlVtIslem.SqlKolonEkle(pType.aramaSicilNo);
 
 
 			// A debt line is offered for seizure only if it is not already on a served
@@ -709,22 +709,22 @@ namespace Tebligat.WS.TebligatServis
 				komut = komut + " AND V.BEYANTIPI IN ( " + SayiListesiTemizle(ObjeDonustur.KentString(pType.DetayliAramaType.BeyanTipleri)) + " )";
 
 			if (pType.DetayliAramaType.BslBeyanSira > 0)
-				komut = komut + " AND V.SICILBEYANSIRA>=" + VtIslem.SqlKolonEkle(pType.DetayliAramaType.BslBeyanSira);
+				komut = komut + " AND V.SICILBEYANSIRA>=" + SqlVtIslem.SqlKolonEkle(pType.DetayliAramaType.BslBeyanSira);
 
 			if (pType.DetayliAramaType.BtsBeyanSira > 0)
-				komut = komut + " AND V.SICILBEYANSIRA<=" + VtIslem.SqlKolonEkle(pType.DetayliAramaType.BtsBeyanSira);
+				komut = komut + " AND V.SICILBEYANSIRA<=" + SqlVtIslem.SqlKolonEkle(pType.DetayliAramaType.BtsBeyanSira);
 
 			if (pType.DetayliAramaType.BslVadeYili > 0)
-				komut = komut + " AND V.VADEYILI>=" + VtIslem.SqlKolonEkle(pType.DetayliAramaType.BslVadeYili);
+				komut = komut + " AND V.VADEYILI>=" + SqlVtIslem.SqlKolonEkle(pType.DetayliAramaType.BslVadeYili);
 
 			if (pType.DetayliAramaType.BtsVadeYili > 0)
-				komut = komut + " AND V.VADEYILI<=" + VtIslem.SqlKolonEkle(pType.DetayliAramaType.BtsVadeYili);
+				komut = komut + " AND V.VADEYILI<=" + SqlVtIslem.SqlKolonEkle(pType.DetayliAramaType.BtsVadeYili);
 
 			if (pType.DetayliAramaType.BslTaksitNo > 0)
-				komut = komut + " AND V.TAKSITNO>=" + VtIslem.SqlKolonEkle(pType.DetayliAramaType.BslTaksitNo);
+				komut = komut + " AND V.TAKSITNO>=" + SqlVtIslem.SqlKolonEkle(pType.DetayliAramaType.BslTaksitNo);
 
 			if (pType.DetayliAramaType.BtsTaksitNo > 0)
-				komut = komut + " AND V.TAKSITNO<=" + VtIslem.SqlKolonEkle(pType.DetayliAramaType.BtsTaksitNo);
+				komut = komut + " AND V.TAKSITNO<=" + SqlVtIslem.SqlKolonEkle(pType.DetayliAramaType.BtsTaksitNo);
 
 			komut += " ORDER BY V.VADETARIHI,V.BVKTAHAKKUKDETAYID";
 
@@ -800,11 +800,11 @@ namespace Tebligat.WS.TebligatServis
                                     SONKAYITKULLANICIID = {1},
                                     SONKAYITTARIHI = {2},
                                     TEBLIGATGONDERILMEZ = 1
-                                    WHERE KODU = " + VtIslem.SqlKolonEkle(donenVeri.tebligatBaslik.SicilKodu),
+                                    WHERE KODU = " + SqlVtIslem.SqlKolonEkle(donenVeri.tebligatBaslik.SicilKodu),
 
-							VtIslem.SqlKolonEkle(logIslemNo),//logislemno
-							VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),//sonkayitkullaniciid
-							VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)//sonkayittarihi
+							SqlVtIslem.SqlKolonEkle(logIslemNo),//logislemno
+							SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),//sonkayitkullaniciid
+							SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)//sonkayittarihi
 						);
 						VtIslem.ExecuteNonQuery(komutGonderilmeyecek);
 					}
@@ -945,14 +945,14 @@ namespace Tebligat.WS.TebligatServis
 				// If the row exists, every numeric field is reset to 0 and its committee date is
 				// set to the declaration date. If it does not exist, a row is inserted with those
 				// same values.
-				Komut = "SELECT BVKBEYANID FROM BVKBEYANDETAYGENTHKCESITLI WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(donenVeri.Beyan.Id);
+				Komut = "SELECT BVKBEYANID FROM BVKBEYANDETAYGENTHKCESITLI WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(donenVeri.Beyan.Id);
 				long BvkBeyanId = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(Komut));
 				if (BvkBeyanId > 0)
 				{
 					Komut = @"UPDATE BVKBEYANDETAYGENTHKCESITLI SET 
 							 ENCUMENNO = 0, CILTNO = 0, SAHIFENO = 0, MATRAH = 0, TAKSITSAYISI = 0,
-							 ENCUMENTARIH = " + VtIslem.SqlKolonEkle(pType.Beyan.BeyanTarihi) + @"
-						 WHERE BVKBEYANID = " + VtIslem.SqlKolonEkle(BvkBeyanId);
+							 ENCUMENTARIH = " + SqlVtIslem.SqlKolonEkle(pType.Beyan.BeyanTarihi) + @"
+						 WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(BvkBeyanId);
 					VtIslem.ExecuteNonQuery(Komut);
 				}
 				if (BvkBeyanId == 0)
@@ -960,8 +960,8 @@ namespace Tebligat.WS.TebligatServis
 					Komut = @"INSERT INTO BVKBEYANDETAYGENTHKCESITLI 
                             (BVKBEYANID,ENCUMENNO,CILTNO,SAHIFENO,MATRAH,TAKSITSAYISI,ENCUMENTARIH) 
                             VALUES
-                            ( " + VtIslem.SqlKolonEkle(donenVeri.Beyan.Id) + ",\r\n" +
-							"                            0,0,0,0,0," + VtIslem.SqlKolonEkle(pType.Beyan.BeyanTarihi) + ")";
+                            ( " + SqlVtIslem.SqlKolonEkle(donenVeri.Beyan.Id) + ",\r\n" +
+							"                            0,0,0,0,0," + SqlVtIslem.SqlKolonEkle(pType.Beyan.BeyanTarihi) + ")";
 
 					VtIslem.ExecuteNonQuery(Komut);
 				}
@@ -993,7 +993,7 @@ namespace Tebligat.WS.TebligatServis
 			// This runs after the scope has ended. If the accrual was skipped, ExecuteScalar finds
 			// no row and the ID converts to whatever KentLong yields for an empty result. If
 			// several lines exist, only the first row returned is taken.
-			string komutTahakkuk = "SELECT BVKTAHAKKUKDETAYID FROM V_BVKTAHAKKUKDETAY WHERE BVKBEYANID=" + VtIslem.SqlKolonEkle(donenVeri.Beyan.Id);
+			string komutTahakkuk = "SELECT BVKTAHAKKUKDETAYID FROM V_BVKTAHAKKUKDETAY WHERE BVKBEYANID=" + SqlVtIslem.SqlKolonEkle(donenVeri.Beyan.Id);
 			donenVeri.PostaTahakkukDetayId = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(komutTahakkuk));
 			donenVeri.IslemSonuc = true;
 			return donenVeri;
@@ -1073,35 +1073,35 @@ namespace Tebligat.WS.TebligatServis
 			string komut = "";
 
 			if (pType.BelgeYili > 0)
-				komut = komut + " AND B.YILI=" + VtIslem.SqlKolonEkle(pType.BelgeYili);
+				komut = komut + " AND B.YILI=" + SqlVtIslem.SqlKolonEkle(pType.BelgeYili);
 
 			if (pType.BslBelgeNo > 0)
-				komut = komut + " AND B.TEBLIGATNO>=" + VtIslem.SqlKolonEkle(pType.BslBelgeNo);
+				komut = komut + " AND B.TEBLIGATNO>=" + SqlVtIslem.SqlKolonEkle(pType.BslBelgeNo);
 
 			if (pType.BtsBelgeNo > 0)
-				komut = komut + " AND B.TEBLIGATNO<=" + VtIslem.SqlKolonEkle(pType.BtsBelgeNo);
+				komut = komut + " AND B.TEBLIGATNO<=" + SqlVtIslem.SqlKolonEkle(pType.BtsBelgeNo);
 
 			if (pType.BslSicilKodu > 0)
-				komut = komut + " AND B.SICILKODU>=" + VtIslem.SqlKolonEkle(pType.BslSicilKodu);
+				komut = komut + " AND B.SICILKODU>=" + SqlVtIslem.SqlKolonEkle(pType.BslSicilKodu);
 
 			if (pType.BtsSicilKodu > 0)
-				komut = komut + " AND B.SICILKODU<=" + VtIslem.SqlKolonEkle(pType.BtsSicilKodu);
+				komut = komut + " AND B.SICILKODU<=" + SqlVtIslem.SqlKolonEkle(pType.BtsSicilKodu);
 
 			if (ObjeDonustur.KentIsDate(pType.BslBelgeTarihi))
-				komut = komut + " AND B.BELGETARIHI>=" + VtIslem.SqlKolonEkle(pType.BslBelgeTarihi);
+				komut = komut + " AND B.BELGETARIHI>=" + SqlVtIslem.SqlKolonEkle(pType.BslBelgeTarihi);
 
 			if (ObjeDonustur.KentIsDate(pType.BtsBelgeTarihi))
-				komut = komut + " AND B.BELGETARIHI<=" + VtIslem.SqlKolonEkle(pType.BtsBelgeTarihi);
+				komut = komut + " AND B.BELGETARIHI<=" + SqlVtIslem.SqlKolonEkle(pType.BtsBelgeTarihi);
 
 			// The filter values are shifted by one so that 0 can mean "no filter". A request value
 			// of 1 selects stored status 0, 2 selects 1, and 3 selects 2.
 			if (pType.TebligDurumu > 0)
-				komut = komut + " AND B.TEBLIGDURUMU=" + VtIslem.SqlKolonEkle(pType.TebligDurumu - 1);
+				komut = komut + " AND B.TEBLIGDURUMU=" + SqlVtIslem.SqlKolonEkle(pType.TebligDurumu - 1);
 
 			// Same shift for cancellation status: 1 selects active rows (0) and 2 selects
 			// cancelled rows (1).
 			if (pType.IptalDurumu > 0)
-				komut = komut + " AND B.IPTALDURUMU=" + VtIslem.SqlKolonEkle(pType.IptalDurumu - 1);
+				komut = komut + " AND B.IPTALDURUMU=" + SqlVtIslem.SqlKolonEkle(pType.IptalDurumu - 1);
 
 			// A section or declaration type filter keeps a notice only if at least one of its
 			// detail lines maps to an accrual line of that type.
@@ -1113,10 +1113,10 @@ namespace Tebligat.WS.TebligatServis
                                                                     WHERE D.BVKTEBHACIZBASLIKID = B.ID";
 
 				if (pType.BolumTipi > 0)
-					komut = komut + " AND BOLUMTIPI = " + VtIslem.SqlKolonEkle(pType.BolumTipi);
+					komut = komut + " AND BOLUMTIPI = " + SqlVtIslem.SqlKolonEkle(pType.BolumTipi);
 
 				if (pType.BeyanTipi > 0)
-					komut = komut + " AND BEYANTIPI = " + VtIslem.SqlKolonEkle(pType.BeyanTipi);
+					komut = komut + " AND BEYANTIPI = " + SqlVtIslem.SqlKolonEkle(pType.BeyanTipi);
 
 				komut = komut + ")";
 
@@ -1151,25 +1151,25 @@ namespace Tebligat.WS.TebligatServis
 			string komut = "";
 
 			if (pType.BelgeYili > 0)
-				komut = komut + " AND B.YILI=" + VtIslem.SqlKolonEkle(pType.BelgeYili);
+				komut = komut + " AND B.YILI=" + SqlVtIslem.SqlKolonEkle(pType.BelgeYili);
 
 			if (pType.BslBelgeNo > 0)
-				komut = komut + " AND B.TEBLIGATNO>=" + VtIslem.SqlKolonEkle(pType.BslBelgeNo);
+				komut = komut + " AND B.TEBLIGATNO>=" + SqlVtIslem.SqlKolonEkle(pType.BslBelgeNo);
 
 			if (pType.BtsBelgeNo > 0)
-				komut = komut + " AND B.TEBLIGATNO<=" + VtIslem.SqlKolonEkle(pType.BtsBelgeNo);
+				komut = komut + " AND B.TEBLIGATNO<=" + SqlVtIslem.SqlKolonEkle(pType.BtsBelgeNo);
 
 			if (pType.BslSicilKodu > 0)
-				komut = komut + " AND B.SICILKODU>=" + VtIslem.SqlKolonEkle(pType.BslSicilKodu);
+				komut = komut + " AND B.SICILKODU>=" + SqlVtIslem.SqlKolonEkle(pType.BslSicilKodu);
 
 			if (pType.BtsSicilKodu > 0)
-				komut = komut + " AND B.SICILKODU<=" + VtIslem.SqlKolonEkle(pType.BtsSicilKodu);
+				komut = komut + " AND B.SICILKODU<=" + SqlVtIslem.SqlKolonEkle(pType.BtsSicilKodu);
 
 			if (ObjeDonustur.KentIsDate(pType.BslBelgeTarihi))
-				komut = komut + " AND B.BELGETARIHI>=" + VtIslem.SqlKolonEkle(pType.BslBelgeTarihi);
+				komut = komut + " AND B.BELGETARIHI>=" + SqlVtIslem.SqlKolonEkle(pType.BslBelgeTarihi);
 
 			if (ObjeDonustur.KentIsDate(pType.BtsBelgeTarihi))
-				komut = komut + " AND B.BELGETARIHI<=" + VtIslem.SqlKolonEkle(pType.BtsBelgeTarihi);
+				komut = komut + " AND B.BELGETARIHI<=" + SqlVtIslem.SqlKolonEkle(pType.BtsBelgeTarihi);
 
 			string komut2 = "";
 			// Only active notices still in first-entry state (TEBLIGDURUMU=0) are listed, because
@@ -1237,11 +1237,11 @@ namespace Tebligat.WS.TebligatServis
                                     SONKAYITKULLANICIID = {1},
                                     SONKAYITTARIHI = {2},
                                     TEBLIGATGONDERILMEZ = 1
-                                    WHERE KODU = " + VtIslem.SqlKolonEkle(donenVeri.hacizBaslik.SicilKodu),
+                                    WHERE KODU = " + SqlVtIslem.SqlKolonEkle(donenVeri.hacizBaslik.SicilKodu),
 
-							VtIslem.SqlKolonEkle(logIslemNo),//logislemno
-							VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),//sonkayitkullaniciid
-							VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)//sonkayittarihi
+							SqlVtIslem.SqlKolonEkle(logIslemNo),//logislemno
+							SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),//sonkayitkullaniciid
+							SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)//sonkayittarihi
 						);
 						VtIslem.ExecuteNonQuery(komutGonderilmeyecek);
 					}
@@ -1283,12 +1283,12 @@ namespace Tebligat.WS.TebligatServis
                                     SONKAYITKULLANICIID = {1},
                                     SONKAYITTARIHI = {2},
                                     POSTAUCRETIBEYANID = {3}
-                                    WHERE ID = " + VtIslem.SqlKolonEkle(pType.tebligatBaslik.Id),
+                                    WHERE ID = " + SqlVtIslem.SqlKolonEkle(pType.tebligatBaslik.Id),
 
-					VtIslem.SqlKolonEkle(logIslemNo),//logislemno
-					VtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),//sonkayitkullaniciid
-					VtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih),//sonkayittarihi
-					VtIslem.SqlKolonEkle(pType.BeyanId)//postaucretibeyanid
+					SqlVtIslem.SqlKolonEkle(logIslemNo),//logislemno
+					SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),//sonkayitkullaniciid
+					SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih),//sonkayittarihi
+					SqlVtIslem.SqlKolonEkle(pType.BeyanId)//postaucretibeyanid
 
 				);
 				VtIslem.ExecuteNonQuery(komutGonderilmeyecek);
@@ -1393,7 +1393,7 @@ namespace Tebligat.WS.TebligatServis
                             SELECT DISTINCT EXTRACT(YEAR FROM VADETARIHI) AS VADETARIHI,
                             BVKTEBHACIZBASLIKID
                             FROM BVKTEBHACIZDETAY
-                            ) T WHERE T.BVKTEBHACIZBASLIKID=" + VtIslem.SqlKolonEkle(pType.aramaID);
+                            ) T WHERE T.BVKTEBHACIZBASLIKID=" + SqlVtIslem.SqlKolonEkle(pType.aramaID);
 
 			donenVeri.bildiriVadeYillari = ObjeDonustur.KentString(VtIslem.ExecuteScalar(komut));
 

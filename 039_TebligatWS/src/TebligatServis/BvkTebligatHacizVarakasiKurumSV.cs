@@ -6,7 +6,7 @@ using Tebligat.WS.CIslem;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.CIslem;
 using BelmeRo.WS.Vt;
-using static Kent.Common.ObjeDonustur;
+using Kent.Common;
 
 namespace Tebligat.WS.TebligatServis
 {
@@ -29,7 +29,7 @@ namespace Tebligat.WS.TebligatServis
 
             // The current clock ticks become the log number, set before the command is known, so
             // reads carry one too.
-            String strLogIslemNo = KentString(System.DateTime.Now.Ticks);
+            String strLogIslemNo = ObjeDonustur.KentString(System.DateTime.Now.Ticks);
             pType.HacizVarakasiKurum.LogIslemNo = strLogIslemNo; pType.HacizVarakasiKurum.SetDegisenler(pType.HacizVarakasiKurum.LogIslemNo);
 
             if (komut == "KAYIT")

@@ -9,7 +9,7 @@ using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
 using Tebligat.WS.CIslem;
 using SabitTanitimlar.Lib.CLib;
-using static Kent.Common.ObjeDonustur;
+using Kent.Common;
 
 namespace Tebligat.WS.TebligatServis
 {
@@ -29,7 +29,7 @@ namespace Tebligat.WS.TebligatServis
             ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
 
             // The log number is stamped even for OKU, though only KAYIT passes the object on.
-            String strLogIslemNo = KentString(System.DateTime.Now.Ticks);
+            String strLogIslemNo = ObjeDonustur.KentString(System.DateTime.Now.Ticks);
             pType.HacizVarakasiParametre.LogIslemNo = strLogIslemNo; pType.HacizVarakasiParametre.SetDegisenler(pType.HacizVarakasiParametre.LogIslemNo);
 
             if (komut == "OKU")

@@ -1,5 +1,4 @@
 using BelmeRo.WS.CIslem;
-using BelmeRo.WS.CRapor;
 using BelmeRo.WS.Vt;
 using BireyKurum.WS.CIslem;
 using BireyKurum.WS.CRapor;
@@ -460,10 +459,10 @@ namespace Tebligat.WS.TebligatServis
                 paramIslem.IslemSonucAciklama = "Sicil tanımlı değil(BvkSicilTahakkukSV.Svc_Kayit)";
                 return paramIslem;
             }
-            // BeyanSekli must be GayriMenkulden or Sicilden. Any other value stops the save before
+            // BeyanSekli must be Manuel (on an independent unit) or Sicilden. Any other value stops the save before
             // a transaction is opened.
-            if (pType.Beyan.BeyanSekli.KentInt() != (int)BeyanSekliTipi.GayriMenkulden
-                && pType.Beyan.BeyanSekli.KentInt() != (int)BeyanSekliTipi.Sicilden)
+            if (pType.Beyan.BeyanSekli.KentInt() != (int)Kent.Common.Enums.BvkBeyanSekliEnum.Manuel
+                && pType.Beyan.BeyanSekli.KentInt() != (int)Kent.Common.Enums.BvkBeyanSekliEnum.Sicilden)
             {
                 paramIslem.IslemSonuc = true;
                 paramIslem.IslemSonucAciklama = "Beyan alma şekli hatalı (GayriMenkülden veya Sicilden) (1 veya 2)-(BvkSicilTahakkukSV.Svc_Kayit)";
@@ -1146,8 +1145,8 @@ namespace Tebligat.WS.TebligatServis
                 paramIslem.IslemSonucAciklama = "Sicil tanımlı değil(BvkSicilTahakkukSV.Svc_Kayit)";
                 return paramIslem;
             }
-            if (pType.Beyan.BeyanSekli.KentInt() != (int)BeyanSekliTipi.GayriMenkulden
-                && pType.Beyan.BeyanSekli.KentInt() != (int)BeyanSekliTipi.Sicilden)
+            if (pType.Beyan.BeyanSekli.KentInt() != (int)Kent.Common.Enums.BvkBeyanSekliEnum.Manuel
+                && pType.Beyan.BeyanSekli.KentInt() != (int)Kent.Common.Enums.BvkBeyanSekliEnum.Sicilden)
             {
                 paramIslem.IslemSonuc = false;
                 paramIslem.IslemSonucAciklama = "Beyan alma şekli hatalı (GayriMenkülden veya Sicilden) (1 veya 2)-(BvkSicilTahakkukSV.Svc_Kayit)";

@@ -7,7 +7,6 @@ using BelmeRo.WS.CIslem;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
 using BireyKurum.WS.CIslem;
-using BireyKurum.Lib.Vt;
 using BireyKurum.Lib.CLib;
 using Tebligat.WS.CIslem;
 using Tebligat.Lib.CLib;

@@ -5,7 +5,7 @@ using BelmeRo.WS.Vt;
 using SabitTanitimlar.Lib.CInterface;
 using Tebligat.Lib.CInterface;
 using Tebligat.WS.CIslem;
-using static Kent.Common.ObjeDonustur;
+using Kent.Common;
 
 namespace Tebligat.WS.TebligatServis
 {
@@ -26,7 +26,7 @@ namespace Tebligat.WS.TebligatServis
             ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
 
             // The log number comes from clock ticks and is set before the command is checked.
-            String strLogIslemNo = KentString(System.DateTime.Now.Ticks);
+            String strLogIslemNo = ObjeDonustur.KentString(System.DateTime.Now.Ticks);
             pType.OdemeyeCagriParametre.LogIslemNo = strLogIslemNo; pType.OdemeyeCagriParametre.SetDegisenler(pType.OdemeyeCagriParametre.LogIslemNo);
 
             if (komut == "OKU")

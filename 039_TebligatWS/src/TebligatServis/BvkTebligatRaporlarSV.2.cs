@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
-using BelmeRo.WS.Islem;
 using BelmeRo.WS.CIslem;
-using BelmeRo.Lib.Entity;
 using Kent.Common;
 using BelmeRo.WS.Vt;
-using Tebligat.Lib.CEntity;
 using BelmeRo.Lib.Vt;
 using Tebligat.Lib.CInterface;
 

@@ -1,16 +1,8 @@
-using BelmeRo.WS.CIslem.Vt;
-using BelmeRo.WS.LogIslem;
 using System;
-using BelmeRo.Lib.CIslem.Vt;
-using Tebligat.Lib.DAO.Tablolar;
-using BelmeRo.WS.MmoIslem.MmoVt;
 using Tebligat.Lib.CInterface;
-using BelmeRo.WS.ListeSineleme;
 using System.Text.RegularExpressions;
 using Kent.Common;
-using BelmeRo.WS.MmoIslem;
 using BelmeRo.Lib.Vt;
-using Tebligat.Lib.DAO.Vt;
 using System.Data;
 using Oracle.DataAccess.Client;
 using BelmeRo.WS.CIslem;

@@ -10,7 +10,7 @@ using Tebligat.WS.CIslem;
 
 namespace Tebligat.WS.TebligatServis
 {
-    public class BvkTebligatRaporlarSV : IBvkTebligatRaporlarSV
+    public partial class BvkTebligatRaporlarSV : IBvkTebligatRaporlarSV
     {
        /// <summary>
        /// Builds the debt and payment totals for one kind of notice, one row per notice.

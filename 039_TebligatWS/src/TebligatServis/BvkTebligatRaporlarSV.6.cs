@@ -1,12 +1,9 @@
 using System.Data;
-using BelmeRo.Lib.SP;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
 using Tebligat.Lib.CInterface;
 using Oracle.DataAccess.Client;
 using Kent.Common;
-using BelmeRo.Lib.Tablolar;
-using BelmeRo.WS.Common;
 
 
 

@@ -1,4 +1,3 @@
-using BelmeRo.Lib.CG;
 using BelmeRo.WS.CIslem;
 using BireyKurum.Lib.CInterface;
 using BireyKurum.WS.CIslem;
@@ -10,7 +9,7 @@ using Tebligat.WS.CRapor;
 
 namespace Tebligat.WS.TebligatServis
 {
-    public class BvkTebligatRaporlarSV : IBvkTebligatRaporlarSV
+    public partial class BvkTebligatRaporlarSV : IBvkTebligatRaporlarSV
     {
         public DataTable TebligatGenelListesi(TebligatBorcListesiSorguKriteri kriter)
         {

@@ -1,11 +1,9 @@
 using System.Data;
-using BelmeRo.Lib.CBenzer;
 using BelmeRo.WS.Vt;
 using Tebligat.Lib.CInterface;
 using Tebligat.Lib.CLib;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.CIslem;
-using BelmeRo.WS.CBenzer;
 
 namespace Tebligat.WS.TebligatServis
 {

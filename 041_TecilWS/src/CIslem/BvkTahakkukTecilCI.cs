@@ -178,12 +178,12 @@ namespace Tecil.WS.CIslem
             {
                 //----ID VER YENI EKLE---
                 KentIdReturn Iadeler = new KentIdReturn();
-                // MaxArtir with the key columns TECILTIPI, BVKSICILID and ISLEMNO allocates a new
+                // IdArttirKeyArttir with the key columns TECILTIPI, BVKSICILID and ISLEMNO allocates a new
                 // ID. It also returns UiValue, which replaces IslemNo below. The caller's IslemNo
                 // is thus overwritten for new records.
-                Iadeler = VtIslem.VtBelsoftId("BVKTAHAKKUKTECILBASLIK",
+                Iadeler = VtIslem.VtDorlezaId("BVKTAHAKKUKTECILBASLIK",
                                                  new KentColumn() { ColAd = "ID", ColValue = 0 }                                                                                                   
-                                                 , KentIdIslemTuru.MaxArtir
+                                                 , KentIdIslemTuru.IdArttirKeyArttir
                                                  , new List<KentColumn>(){ new KentColumn() { ColAd = "TECILTIPI", ColValue = DonenDeger.TecilTipi }
                                                                          , new KentColumn() { ColAd = "BVKSICILID", ColValue = DonenDeger.SicilId }
                                                                          , new KentColumn() { ColAd = "ISLEMNO", ColValue = DonenDeger.IslemNo }  }
@@ -479,7 +479,7 @@ namespace Tecil.WS.CIslem
                     //----ID VER YENI EKLE---
                     long pTempPkId = 0;
                     KentIdReturn Iadeler = new KentIdReturn();
-                    Iadeler = VtIslem.VtBelsoftId("BVKTAHAKKUKTECILDETAY",
+                    Iadeler = VtIslem.VtDorlezaId("BVKTAHAKKUKTECILDETAY",
                                                      new KentColumn() { ColAd = "ID", ColValue = 0 }
                                                      , default(KentIdIslemTuru)
                                                      , null

@@ -2,12 +2,7 @@ using System.Data;
 using Oracle.DataAccess.Client;
 using Kent.Common;
 using BelmeRo.WS.Vt;
-using BelmeRo.Lib.Common;
-using BelmeRo.WS.Common;
-using BelmeRo.Lib.Guvenlik;
 using BelmeRo.Lib.CIstek;
-using BelmeRo.Lib.CIslem;
-using BelmeRo.WS.Guvenlik;
 using Tecil.Lib.CLib;
 
 namespace Tecil.WS.CIslem

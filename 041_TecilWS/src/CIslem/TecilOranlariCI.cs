@@ -186,7 +186,7 @@ namespace Tecil.WS.CIslem
                     // id; the rate is set afterwards by the update built from getrow.
                     result = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("TECILORANLARI",
                                                new BelmeRo.WS.Vt.KentColumn { ColAd = "ID", ColValue = 0 },
-                                               BelmeRo.WS.Vt.KentIdIslemTuru.WebOtoArtirici,
+                                               BelmeRo.WS.Vt.KentIdIslemTuru.IdArttirKeySabit,
                                                new List<BelmeRo.WS.Vt.KentColumn> {
                                         new BelmeRo.WS.Vt.KentColumn{ ColAd = "TECILTIPI", ColValue = _Teciltipi },
                                         new BelmeRo.WS.Vt.KentColumn{ ColAd = "YILI", ColValue = _Yili },

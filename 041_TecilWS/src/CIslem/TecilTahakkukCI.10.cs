@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Transactions;
 using System.Collections.Generic;
-using BelmeRo.Lib.Cl;
 using BelmeRo.Lib.CIstek;
-using BelmeRo.Lib.CSayfa;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
 using Tecil.Lib.CLib;
@@ -19,7 +17,7 @@ namespace Tecil.WS.CIslem
     /// <summary>
     /// Tecil Bvk Tahakkuk Tecil Servisi
     /// </summary>
-    public class TecilTahakkukCI
+    public partial class TecilTahakkukCI
     {
         /// <summary>
         /// Bvk Tahakkuk Tecil Iptal Islemi

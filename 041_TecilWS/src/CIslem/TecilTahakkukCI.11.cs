@@ -11,13 +11,12 @@ using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
 using BelmeRo.Lib.CIstek;
 using Tecil.WS.CIslem;
-using Kent.Common.IBaglanti;
 using System.Data.SqlClient;
 using BireyKurum.Lib.CLib;
 
 namespace Tecil.WS.CIslem
 {
-    public class TecilTahakkukCI
+    public partial class TecilTahakkukCI
     {
       
         #region Tahakkuk Taksitleri Dağılım İşlemi
@@ -475,7 +474,7 @@ else ROUND(TC.BORCTOPLAM/2,2) end BORCTOPLAM, ";
                 KentIdReturn ReturnBvkTahakkukTecilDetay = new KentIdReturn();
                 ReturnBvkTahakkukTecilDetay = VtIslem.VtDorlezaId("BVKTAHAKKUKTECILTAKSITDETAY",
                                                        new KentColumn { ColAd = "ID", ColValue = 0 },
-                                                       KentIdIslemTuru.Insert,
+                                                       KentIdIslemTuru.IdArttirKeyYok,
                                                        new List<KentColumn>
                                                    {  
                                                      new KentColumn {ColAd = "BVKTAHAKKUKTECILBASLIKID", 

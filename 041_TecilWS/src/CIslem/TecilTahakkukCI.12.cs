@@ -7,7 +7,7 @@ using System;
 
 namespace Tecil.WS.CIslem
 {
-    public class TecilTahakkukCI
+    public partial class TecilTahakkukCI
     {
         /// <summary>
         /// Returns the id of the inserted detail line, or 0 when the declaration is missing or the
@@ -41,7 +41,7 @@ namespace Tecil.WS.CIslem
             KentIdReturn tahakkukId = new KentIdReturn();
             tahakkukId = VtIslem.VtDorlezaId("BVKTAHAKKUKNO",
                 new KentColumn { ColAd = "ID", ColValue = 0 },
-                KentIdIslemTuru.IDGetirAlanaEkle,
+                KentIdIslemTuru.IdArttirKeyArttir,
                 new System.Collections.Generic.List<KentColumn>
                 {
                     new KentColumn { ColAd = "MODULKODU", ColValue = pModulKodu },
@@ -99,11 +99,11 @@ namespace Tecil.WS.CIslem
             tahakkukBaslik.SonKayitTarihi = pIstek.SistemTarih;
             tahakkukBaslik.SetDegisenler(pIstek.SistemTarih);
             tahakkukBaslik.KayitEdildimi = false;
-            // The header is inserted with IDGetir and no key columns, so only a fresh id is
+            // The header is inserted with IdArttirKeyYok and no key columns, so only a fresh id is
             // fetched and every field goes into the insert list.
             tahakkukId = VtIslem.VtDorlezaId("BVKTAHAKKUKBASLIK",
                 new KentColumn { ColAd = "ID", ColValue = 0 },
-                KentIdIslemTuru.IDGetir,
+                KentIdIslemTuru.IdArttirKeyYok,
                 null,
                 new System.Collections.Generic.List<KentColumn>
                 {
@@ -158,7 +158,7 @@ namespace Tecil.WS.CIslem
                 // so the update keeps the original creator and creation date.
                 tahakkukId = VtIslem.VtDorlezaId("BVKTAHAKKUKDETAY",
                     new KentColumn { ColAd = "ID", ColValue = 0 },
-                    KentIdIslemTuru.IDGetirAlanaEkle,
+                    KentIdIslemTuru.IdArttirKeyArttir,
                     new System.Collections.Generic.List<KentColumn>
                     {
                         new KentColumn { ColAd = "BVKTAHAKKUKBASLIKID", ColValue = tahakkukBaslik.Id },

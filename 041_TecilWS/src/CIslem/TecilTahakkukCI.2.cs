@@ -1,12 +1,9 @@
 using System.Transactions;
 using Kent.Common;
 using BelmeRo.Lib;
-using BelmeRo.Lib.TabloBirlestirme;
 using SabitTanitimlar.Lib;
 using BireyKurum.Lib;
 using Tecil.Lib;
-using Kent.Arama;
-using Kent.Arama.Dinamik;
 
 namespace Tecil.WS.CIslem
 {

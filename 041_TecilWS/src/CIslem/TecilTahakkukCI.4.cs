@@ -1,13 +1,10 @@
 using BelmeRo.Lib;
 using BelmeRo.WS;
-using Kent.Bulunduguyer;
 using Kent.Common;
-using Kent.Log;
 using Oracle.DataAccess.Client;
 using SabitTanitimlar.Lib;
 using SabitTanitimlar.WS;
 using Tecil.Lib;
-using Tecil.Lib.Sorgu;
 using BireyKurum.WS;
 using BireyKurum.Lib;
 

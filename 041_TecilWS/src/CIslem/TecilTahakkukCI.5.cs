@@ -1,8 +1,5 @@
 using Oracle.DataAccess.Client;
-using Kent.Logger;
 using Kent.Common;
-using BireyKurum.NesneSHT;
-using Tecil.Lib.Arac;
 
 namespace Tecil.WS.CIslem
 {

@@ -1,21 +1,15 @@
 #region "Using"
-using SabitTanitimlar.Lib.CItem;
 using SabitTanitimlar.WS.CIslem;
-using SabitTanitimlar.WS.CLib;
 using System;
 using System.Data;
 using static Kent.Common.KentCommon;
 using Kent.Common;
 using SabitTanitimlar.Lib.CInterface;
 using SabitTanitimlar.Lib.CLib;
-using SabitTanitimlar.Lib.CStatic;
 using BireyKurum.WS.CIslem;
 using Tecil.Lib.CLib;
-using BelmeRo.WS.CLib;
 using BelmeRo.WS.CIslem;
-using BireyKurum.WS.CStatic;
 using System.Transactions;
-using Tecil.Lib.CServis;
 #endregion
 namespace Tecil.WS.CIslem
 {

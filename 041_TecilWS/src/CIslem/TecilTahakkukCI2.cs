@@ -1,19 +1,10 @@
-using Tecil.Lib.DaireIslem;
 using Kent.Common;
 using System.Transactions;
 using System.Data.OleDb;
 using Oracle.DataAccess.Client;
-using BireyKurum.Lib.AbstractClasses;
-using DorlezaIslem = BelmeRo.Lib.Islem;
 using Kent;
 using Diagnostic = System.Diagnostics;
-using Tecil.Lib.TahakkukIslem;
-using Tecil.Lib.BorcIslem;
-using Tecil.Lib.BinaIslem;
-using Tecil.Lib.Config;
 using Tecil.WS.CIslem;
-using BorcOdeme = Tecil.Lib.BorcIslem.BorcOdeme;
-using Tecil.Lib.TakbisIslem;
 
 namespace Tecil.WS.CIslem
 {

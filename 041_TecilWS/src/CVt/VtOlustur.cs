@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
-using ModulObje;
+using static Tecil.WS.CVt.ModulObje;
 
 namespace Tecil.WS.CVt
 {

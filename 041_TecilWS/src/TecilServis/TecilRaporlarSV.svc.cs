@@ -6,7 +6,6 @@ using BvkSicil = BireyKurum.WS.CIslem.BvkSicilCI;
 using System.Data;
 using BelmeRo.WS.Vt;
 using Kent.Common;
-using Kent.Common.VtResult;
 using Tecil.Lib.CInterface;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.CIslem;

@@ -588,24 +588,24 @@ namespace Tecil.WS.TecilServis
                 if (pType.TecilBaslikId == 0) // Belediye Tecil İşlemi Için
                 {
                     BvkBeyanCL BeyanCL = new BvkBeyanCL();
-                    BeyanCL.Id.SetDegisenler(0);
-                    BeyanCL.BeyanTipi.SetDegisenler(new GelirBeyanTipleri().BeyanTipi_Tecil);
-                    BeyanCL.SicilId.SetDegisenler(pType.SicilId);
-                    BeyanCL.BeyanSekli.SetDegisenler((int)KomutVar.GelirBeyanSekil.Resmi);
-                    BeyanCL.BolgeId.SetDegisenler(pType.BolgeId);
+                    BeyanCL.SetDegisenler(BeyanCL.Id = 0);
+                    BeyanCL.SetDegisenler(BeyanCL.BeyanTipi = new GelirBeyanTipleri().BeyanTipi_Tecil);
+                    BeyanCL.SetDegisenler(BeyanCL.SicilId = pType.SicilId);
+                    BeyanCL.SetDegisenler(BeyanCL.BeyanSekli = (int)Kent.Common.Enums.BvkBeyanSekliEnum.Sicilden);
+                    BeyanCL.SetDegisenler(BeyanCL.BolgeId = pType.BolgeId);
                     // The declaration sequence is the last sequence for the same region, form,
                     // sicil and declaration type, plus one.
                     long BeyanSira = new BvkBeyanCI().OkuSonBeyanSira(BeyanCL.BolgeId, BeyanCL.BeyanSekli, BeyanCL.SicilId, 0, BeyanCL.BeyanTipi) + 1;
-                    BeyanCL.BeyanSira.SetDegisenler(BeyanSira);
-                    BeyanCL.BeyanTarihi.SetDegisenler(pType.TecilBaslik.BasvuruTarihi);
-                    BeyanCL.KabulTarihi.SetDegisenler(pType.TecilBaslik.BasvuruTarihi);
-                    BeyanCL.Aciklama.SetDegisenler(pType.TecilBaslik.Aciklama);
-                    BeyanCL.DosyaNo.SetDegisenler(0);
-                    BeyanCL.BeyanVerilisSekli.SetDegisenler((int)KomutVar.GelirBeyanVerilisSekli.Vergileme);
-                    BeyanCL.LinkId.SetDegisenler(pType.ServisKontrol.LinkNo);
-                    BeyanCL.IlkKayitKullaniciId.SetDegisenler(pType.ServisKontrol.KullaniciId);
-                    BeyanCL.SonKayitKullaniciId.SetDegisenler(pType.ServisKontrol.KullaniciId);
-                    BeyanCL.LogIslemNo.SetDegisenler(LogIslemNo);
+                    BeyanCL.SetDegisenler(BeyanCL.BeyanSira = BeyanSira);
+                    BeyanCL.SetDegisenler(BeyanCL.BeyanTarihi = pType.TecilBaslik.BasvuruTarihi);
+                    BeyanCL.SetDegisenler(BeyanCL.KabulTarihi = pType.TecilBaslik.BasvuruTarihi);
+                    BeyanCL.SetDegisenler(BeyanCL.Aciklama = pType.TecilBaslik.Aciklama);
+                    BeyanCL.SetDegisenler(BeyanCL.DosyaNo = 0);
+                    BeyanCL.SetDegisenler(BeyanCL.BeyanVerilisSekli = (int)KomutVar.GelirBeyanVerilisSekli.Vergileme);
+                    BeyanCL.SetDegisenler(BeyanCL.LinkId = pType.ServisKontrol.LinkNo);
+                    BeyanCL.SetDegisenler(BeyanCL.IlkKayitKullaniciId = pType.ServisKontrol.KullaniciId);
+                    BeyanCL.SetDegisenler(BeyanCL.SonKayitKullaniciId = pType.ServisKontrol.KullaniciId);
+                    BeyanCL.SetDegisenler(BeyanCL.LogIslemNo = LogIslemNo);
                     BeyanCL.HedefId = BeyanCL.SicilId;
                     BeyanCL.DetayKod = 0;
                     BeyanCL = new BvkBeyanCI().Kayit(BeyanCL, pType.ServisKontrol);
@@ -618,12 +618,12 @@ namespace Tecil.WS.TecilServis
                         tr.Dispose();
                         return type;
                     }
-                    TecilBaslikCL.BeyanId.SetDegisenler(BeyanCL.Id);
+                    TecilBaslikCL.SetDegisenler(TecilBaslikCL.BeyanId = BeyanCL.Id);
                 }
 
                 // One LogIslemNo, taken from the clock ticks at the start of the request, stamps
                 // every row written by this call, so the rows can be traced together.
-                TecilBaslikCL.LogIslemNo.SetDegisenler(LogIslemNo);
+                TecilBaslikCL.SetDegisenler(TecilBaslikCL.LogIslemNo = LogIslemNo);
                 type.TecilBaslik = new BvkTahakkukTecilCI().TahakkukTecilBaslikKayit(TecilBaslikCL, pType.ServisKontrol);
                 if (!type.TecilBaslik.KayitEdildimi)
                 {
@@ -722,7 +722,7 @@ namespace Tecil.WS.TecilServis
                         sira++;
                         KentIdReturn IdReturn = new KentIdReturn();
                         IdReturn = VtIslem.VtDorlezaId("BVKTAHAKKUKTECILTEMINAT",
-                            new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Ekle,
+                            new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                             new List<KentColumn>() { new KentColumn() { ColAd = "BVKTAHAKKUKTECILBASLIKID", ColValue = type.TecilBaslik.Id },
                         new KentColumn() { ColAd = "DETAYSIRA", ColValue = sira } 
                         }, new List<KentColumn>() { new KentColumn() { ColAd = "TURUOZELLIK", ColValue = item.TurOzellik },
@@ -746,7 +746,7 @@ namespace Tecil.WS.TecilServis
                 {
                     foreach (BvkTahakkukTecilDetayCL item in pType.TecilDetayList)
                     {
-                        item.LogIslemNo.SetDegisenler(LogIslemNo);
+                        item.SetDegisenler(item.LogIslemNo = LogIslemNo);
                     }
 
                     // Plan detail rows for the chosen debts are written first.
@@ -763,7 +763,7 @@ namespace Tecil.WS.TecilServis
                     /* Tecil Baslik Için Kayıt Hareketi Olmusmu Bunu Iptal Hareketi Olarak Kaydediyoruz */
                     foreach (BvkTahakkukTecilDetayCL item in pType.TecilDetayList)
                     {
-                        item.LogIslemNo.SetDegisenler(LogIslemNo);
+                        item.SetDegisenler(item.LogIslemNo = LogIslemNo);
                     }
 
                     Sonuc = new TecilTahakkukCI().TahakkukTecilliYapKayit(type.TecilBaslik.Id, pType.TecilDetayList, pType.ServisKontrol);
@@ -782,23 +782,23 @@ namespace Tecil.WS.TecilServis
                     long IslemNo = new BvkTahakkukIptalCI().TahakkukIptalSonIslemNo(Yil) + 1; // Iptal Baslik Tablosuna yazarken islemno bulunmali..
 
                     BvkTahakkukIptalBaslikCL IptalBaslik = new BvkTahakkukIptalBaslikCL();
-                    IptalBaslik.Id.SetDegisenler(0);
-                    IptalBaslik.Yili.SetDegisenler(Yil);
-                    IptalBaslik.IslemNo.SetDegisenler(IslemNo);
+                    IptalBaslik.SetDegisenler(IptalBaslik.Id = 0);
+                    IptalBaslik.SetDegisenler(IptalBaslik.Yili = Yil);
+                    IptalBaslik.SetDegisenler(IptalBaslik.IslemNo = IslemNo);
                     GelirBolumleri GelirBolumSabit = new GelirBolumleri();
-                    IptalBaslik.BolumTipi.SetDegisenler(GelirBolumSabit.BolumTipi_GenThk);
-                    IptalBaslik.SicilId.SetDegisenler(pType.SicilId);
-                    IptalBaslik.IptalTarihi.SetDegisenler(ObjeDonustur.KentDate(pType.TecilBaslik.BasvuruTarihi));
-                    IptalBaslik.IptalAciklama.SetDegisenler(ObjeDonustur.KentString(pType.TecilBaslik.Aciklama));
-                    IptalBaslik.DuzenlemeTarihi.SetDegisenler(ObjeDonustur.KentDate(pType.TecilBaslik.BasvuruTarihi));
-                    IptalBaslik.DuzenlemeVtTarihi.SetDegisenler(ObjeDonustur.KentDate(pType.TecilBaslik.BasvuruTarihi));
-                    IptalBaslik.DuzenleyenKullaniciId.SetDegisenler(pType.ServisKontrol.KullaniciId);
+                    IptalBaslik.SetDegisenler(IptalBaslik.BolumTipi = GelirBolumSabit.BolumTipi_GenThk);
+                    IptalBaslik.SetDegisenler(IptalBaslik.SicilId = pType.SicilId);
+                    IptalBaslik.SetDegisenler(IptalBaslik.IptalTarihi = ObjeDonustur.KentDate(pType.TecilBaslik.BasvuruTarihi));
+                    IptalBaslik.SetDegisenler(IptalBaslik.IptalAciklama = ObjeDonustur.KentString(pType.TecilBaslik.Aciklama));
+                    IptalBaslik.SetDegisenler(IptalBaslik.DuzenlemeTarihi = ObjeDonustur.KentDate(pType.TecilBaslik.BasvuruTarihi));
+                    IptalBaslik.SetDegisenler(IptalBaslik.DuzenlemeVtTarihi = ObjeDonustur.KentDate(pType.TecilBaslik.BasvuruTarihi));
+                    IptalBaslik.SetDegisenler(IptalBaslik.DuzenleyenKullaniciId = pType.ServisKontrol.KullaniciId);
                     IptalBaslik.SetDegisenler(IptalBaslik.KayitVarmi = false);
-                    IptalBaslik.OnayTarihi.SetDegisenler(ObjeDonustur.KentDate(pType.TecilBaslik.BasvuruTarihi));
-                    IptalBaslik.OnayVtTarihi.SetDegisenler(ObjeDonustur.KentDate(pType.TecilBaslik.BasvuruTarihi));
-                    IptalBaslik.OnayDurumu.SetDegisenler(1);
-                    IptalBaslik.OnayKullaniciId.SetDegisenler(pType.ServisKontrol.KullaniciId);
-                    IptalBaslik.LogIslemNo.SetDegisenler(LogIslemNo);
+                    IptalBaslik.SetDegisenler(IptalBaslik.OnayTarihi = ObjeDonustur.KentDate(pType.TecilBaslik.BasvuruTarihi));
+                    IptalBaslik.SetDegisenler(IptalBaslik.OnayVtTarihi = ObjeDonustur.KentDate(pType.TecilBaslik.BasvuruTarihi));
+                    IptalBaslik.SetDegisenler(IptalBaslik.OnayDurumu = 1);
+                    IptalBaslik.SetDegisenler(IptalBaslik.OnayKullaniciId = pType.ServisKontrol.KullaniciId);
+                    IptalBaslik.SetDegisenler(IptalBaslik.LogIslemNo = LogIslemNo);
 
                     BvkTahakkukIptalBaslikCL IptalReturn = new BvkTahakkukIptalBaslikCL();
                     IptalReturn = new BvkTahakkukIptalCI().TahakkukIptalBaslikKayit(IptalBaslik, pType.ServisKontrol);
@@ -816,21 +816,21 @@ namespace Tecil.WS.TecilServis
                     foreach (BvkTahakkukTecilDetayCL item in pType.TecilDetayList)
                     {
                         BvkTahakkukIptalDetayCL IptalDetay = new BvkTahakkukIptalDetayCL();
-                        IptalDetay.Id.SetDegisenler(0);
-                        IptalDetay.Yili.SetDegisenler(Yil);
-                        IptalDetay.TahakkukIptalBaslikId.SetDegisenler(IptalReturn.Id);
-                        IptalDetay.TahakkukDetayId.SetDegisenler(item.TahakkukDetayId);
-                        IptalDetay.TahakkukAciklama.SetDegisenler(item.Aciklama);
-                        IptalDetay.BorcTutar.SetDegisenler(item.BorcTutar);
-                        IptalDetay.BorcKdv.SetDegisenler(item.BorcKdv);
-                        IptalDetay.BorcToplam.SetDegisenler(item.BorcToplam);
+                        IptalDetay.SetDegisenler(IptalDetay.Id = 0);
+                        IptalDetay.SetDegisenler(IptalDetay.Yili = Yil);
+                        IptalDetay.SetDegisenler(IptalDetay.TahakkukIptalBaslikId = IptalReturn.Id);
+                        IptalDetay.SetDegisenler(IptalDetay.TahakkukDetayId = item.TahakkukDetayId);
+                        IptalDetay.SetDegisenler(IptalDetay.TahakkukAciklama = item.Aciklama);
+                        IptalDetay.SetDegisenler(IptalDetay.BorcTutar = item.BorcTutar);
+                        IptalDetay.SetDegisenler(IptalDetay.BorcKdv = item.BorcKdv);
+                        IptalDetay.SetDegisenler(IptalDetay.BorcToplam = item.BorcToplam);
                         // Each debt put into the plan is cancelled in full, so the installments
                         // below replace it.
-                        IptalDetay.IptalTutar.SetDegisenler(item.BorcTutar);
-                        IptalDetay.IptalKdv.SetDegisenler(item.BorcKdv);
-                        IptalDetay.IptalToplam.SetDegisenler(item.BorcToplam);
-                        IptalDetay.TahakkukTecilBaslikId.SetDegisenler(type.TecilBaslik.Id);
-                        IptalDetay.LogIslemNo.SetDegisenler(LogIslemNo);
+                        IptalDetay.SetDegisenler(IptalDetay.IptalTutar = item.BorcTutar);
+                        IptalDetay.SetDegisenler(IptalDetay.IptalKdv = item.BorcKdv);
+                        IptalDetay.SetDegisenler(IptalDetay.IptalToplam = item.BorcToplam);
+                        IptalDetay.SetDegisenler(IptalDetay.TahakkukTecilBaslikId = type.TecilBaslik.Id);
+                        IptalDetay.SetDegisenler(IptalDetay.LogIslemNo = LogIslemNo);
                         IptalDetayList.Add(IptalDetay);
                     }
 
@@ -853,45 +853,45 @@ namespace Tecil.WS.TecilServis
                         foreach (TecilTahakkukYeniTaksitler item in pType.TecilYeniTaksitList)
                         {
                             Detay = new BvkTahakkukDetayCL();
-                            Detay.Id.SetDegisenler(0);
-                            Detay.TahakkukBaslikId.SetDegisenler(0);
-                            Detay.VergiKalemiId.SetDegisenler(TecilGenel.VergiKalemiIdTecil); // Tecil Idsi
-                            Detay.VadeTarihi.SetDegisenler(item.VadeTarihi);
-                            Detay.TahakkukSira.SetDegisenler(0);
-                            Detay.BeyanAltSira.SetDegisenler(1);
-                            Detay.Yili.SetDegisenler(Yil);
-                            Detay.TaksitNo.SetDegisenler(item.TaksitNo);
+                            Detay.SetDegisenler(Detay.Id = 0);
+                            Detay.SetDegisenler(Detay.TahakkukBaslikId = 0);
+                            Detay.SetDegisenler(Detay.VergiKalemiId = TecilGenel.VergiKalemiIdTecil); // Tecil Idsi
+                            Detay.SetDegisenler(Detay.VadeTarihi = item.VadeTarihi);
+                            Detay.SetDegisenler(Detay.TahakkukSira = 0);
+                            Detay.SetDegisenler(Detay.BeyanAltSira = 1);
+                            Detay.SetDegisenler(Detay.Yili = Yil);
+                            Detay.SetDegisenler(Detay.TaksitNo = item.TaksitNo);
                             // Matrah, NetMatrah, Vergi, Tutar and Toplam all carry the installment
                             // amount with no KDV, so every total equals the installment.
-                            Detay.Matrah.SetDegisenler(item.Tutar);
-                            Detay.Muafiyet.SetDegisenler(0);
-                            Detay.NetMatrah.SetDegisenler(item.Tutar);
-                            Detay.Vergi.SetDegisenler(item.Tutar);
-                            Detay.Tutar.SetDegisenler(item.Tutar);
-                            Detay.Kdv.SetDegisenler(0);
-                            Detay.Toplam.SetDegisenler(item.Tutar);
-                            Detay.LogIslemNo.SetDegisenler(LogIslemNo);
+                            Detay.SetDegisenler(Detay.Matrah = item.Tutar);
+                            Detay.SetDegisenler(Detay.Muafiyet = 0);
+                            Detay.SetDegisenler(Detay.NetMatrah = item.Tutar);
+                            Detay.SetDegisenler(Detay.Vergi = item.Tutar);
+                            Detay.SetDegisenler(Detay.Tutar = item.Tutar);
+                            Detay.SetDegisenler(Detay.Kdv = 0);
+                            Detay.SetDegisenler(Detay.Toplam = item.Tutar);
+                            Detay.SetDegisenler(Detay.LogIslemNo = LogIslemNo);
                             DetayList.Add(Detay);
                             #region Teminat Bobum Parası icin eklemek için
                             if ((pType.TecilTipi == 1 || pType.TecilTipi == 10) && item.TecilFaizi > 0)
                             {
                                 Detay = new BvkTahakkukDetayCL();
-                                Detay.Id.SetDegisenler(0);
-                                Detay.TahakkukBaslikId.SetDegisenler(0);
-                                Detay.VergiKalemiId.SetDegisenler(TecilGenel.VergiKalemiIdTecilFaizi);
-                                Detay.VadeTarihi.SetDegisenler(item.VadeTarihi);
-                                Detay.TahakkukSira.SetDegisenler(0);
-                                Detay.BeyanAltSira.SetDegisenler(1);
-                                Detay.Yili.SetDegisenler(Yil);
-                                Detay.TaksitNo.SetDegisenler(item.TaksitNo);
-                                Detay.Matrah.SetDegisenler(item.TecilFaizi);
-                                Detay.Muafiyet.SetDegisenler(0);
-                                Detay.NetMatrah.SetDegisenler(item.TecilFaizi);
-                                Detay.Vergi.SetDegisenler(item.TecilFaizi);
-                                Detay.Tutar.SetDegisenler(item.TecilFaizi);
-                                Detay.Kdv.SetDegisenler(0);
-                                Detay.Toplam.SetDegisenler(item.TecilFaizi);
-                                Detay.LogIslemNo.SetDegisenler(LogIslemNo);
+                                Detay.SetDegisenler(Detay.Id = 0);
+                                Detay.SetDegisenler(Detay.TahakkukBaslikId = 0);
+                                Detay.SetDegisenler(Detay.VergiKalemiId = TecilGenel.VergiKalemiIdTecilFaizi);
+                                Detay.SetDegisenler(Detay.VadeTarihi = item.VadeTarihi);
+                                Detay.SetDegisenler(Detay.TahakkukSira = 0);
+                                Detay.SetDegisenler(Detay.BeyanAltSira = 1);
+                                Detay.SetDegisenler(Detay.Yili = Yil);
+                                Detay.SetDegisenler(Detay.TaksitNo = item.TaksitNo);
+                                Detay.SetDegisenler(Detay.Matrah = item.TecilFaizi);
+                                Detay.SetDegisenler(Detay.Muafiyet = 0);
+                                Detay.SetDegisenler(Detay.NetMatrah = item.TecilFaizi);
+                                Detay.SetDegisenler(Detay.Vergi = item.TecilFaizi);
+                                Detay.SetDegisenler(Detay.Tutar = item.TecilFaizi);
+                                Detay.SetDegisenler(Detay.Kdv = 0);
+                                Detay.SetDegisenler(Detay.Toplam = item.TecilFaizi);
+                                Detay.SetDegisenler(Detay.LogIslemNo = LogIslemNo);
                                 DetayList.Add(Detay);
                             }
                             #endregion
@@ -903,22 +903,22 @@ namespace Tecil.WS.TecilServis
                                 && item.TecilTefeUfe > 0)
                             {
                                 Detay = new BvkTahakkukDetayCL();
-                                Detay.Id.SetDegisenler(0);
-                                Detay.TahakkukBaslikId.SetDegisenler(0);
-                                Detay.VergiKalemiId.SetDegisenler(TecilGenel.VergiKalemiIdTecilTefeUfe);
-                                Detay.VadeTarihi.SetDegisenler(item.VadeTarihi);
-                                Detay.TahakkukSira.SetDegisenler(0);
-                                Detay.BeyanAltSira.SetDegisenler(1);
-                                Detay.Yili.SetDegisenler(Yil);
-                                Detay.TaksitNo.SetDegisenler(item.TaksitNo);
-                                Detay.Matrah.SetDegisenler(item.TecilTefeUfe);
-                                Detay.Muafiyet.SetDegisenler(0);
-                                Detay.NetMatrah.SetDegisenler(item.TecilTefeUfe);
-                                Detay.Vergi.SetDegisenler(item.TecilTefeUfe);
-                                Detay.Tutar.SetDegisenler(item.TecilTefeUfe);
-                                Detay.Kdv.SetDegisenler(0);
-                                Detay.Toplam.SetDegisenler(item.TecilTefeUfe);
-                                Detay.LogIslemNo.SetDegisenler(LogIslemNo);
+                                Detay.SetDegisenler(Detay.Id = 0);
+                                Detay.SetDegisenler(Detay.TahakkukBaslikId = 0);
+                                Detay.SetDegisenler(Detay.VergiKalemiId = TecilGenel.VergiKalemiIdTecilTefeUfe);
+                                Detay.SetDegisenler(Detay.VadeTarihi = item.VadeTarihi);
+                                Detay.SetDegisenler(Detay.TahakkukSira = 0);
+                                Detay.SetDegisenler(Detay.BeyanAltSira = 1);
+                                Detay.SetDegisenler(Detay.Yili = Yil);
+                                Detay.SetDegisenler(Detay.TaksitNo = item.TaksitNo);
+                                Detay.SetDegisenler(Detay.Matrah = item.TecilTefeUfe);
+                                Detay.SetDegisenler(Detay.Muafiyet = 0);
+                                Detay.SetDegisenler(Detay.NetMatrah = item.TecilTefeUfe);
+                                Detay.SetDegisenler(Detay.Vergi = item.TecilTefeUfe);
+                                Detay.SetDegisenler(Detay.Tutar = item.TecilTefeUfe);
+                                Detay.SetDegisenler(Detay.Kdv = 0);
+                                Detay.SetDegisenler(Detay.Toplam = item.TecilTefeUfe);
+                                Detay.SetDegisenler(Detay.LogIslemNo = LogIslemNo);
                                 DetayList.Add(Detay);
                             }
                             #endregion
@@ -1012,23 +1012,23 @@ namespace Tecil.WS.TecilServis
                 long IslemNo = new BvkTahakkukIptalCI().TahakkukIptalSonIslemNo(Yil) + 1; // Iptal Baslik Tablosuna yazarken islemno bulunmali..
 
                 BvkTahakkukIptalBaslikCL IptalBaslik = new BvkTahakkukIptalBaslikCL();
-                IptalBaslik.Id.SetDegisenler(0);
-                IptalBaslik.Yili.SetDegisenler(Yil);
-                IptalBaslik.IslemNo.SetDegisenler(IslemNo);
+                IptalBaslik.SetDegisenler(IptalBaslik.Id = 0);
+                IptalBaslik.SetDegisenler(IptalBaslik.Yili = Yil);
+                IptalBaslik.SetDegisenler(IptalBaslik.IslemNo = IslemNo);
                 GelirBolumleri GelirBolumSabit = new GelirBolumleri();
-                IptalBaslik.BolumTipi.SetDegisenler(GelirBolumSabit.BolumTipi_GenThk);
-                IptalBaslik.SicilId.SetDegisenler(pType.SicilId);
-                IptalBaslik.IptalTarihi.SetDegisenler(ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
-                IptalBaslik.IptalAciklama.SetDegisenler((Aciklama));
-                IptalBaslik.DuzenlemeTarihi.SetDegisenler(ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
-                IptalBaslik.DuzenlemeVtTarihi.SetDegisenler(ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
-                IptalBaslik.DuzenleyenKullaniciId.SetDegisenler(pType.ServisKontrol.KullaniciId);
+                IptalBaslik.SetDegisenler(IptalBaslik.BolumTipi = GelirBolumSabit.BolumTipi_GenThk);
+                IptalBaslik.SetDegisenler(IptalBaslik.SicilId = pType.SicilId);
+                IptalBaslik.SetDegisenler(IptalBaslik.IptalTarihi = ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
+                IptalBaslik.SetDegisenler(IptalBaslik.IptalAciklama = (Aciklama));
+                IptalBaslik.SetDegisenler(IptalBaslik.DuzenlemeTarihi = ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
+                IptalBaslik.SetDegisenler(IptalBaslik.DuzenlemeVtTarihi = ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
+                IptalBaslik.SetDegisenler(IptalBaslik.DuzenleyenKullaniciId = pType.ServisKontrol.KullaniciId);
                 IptalBaslik.SetDegisenler(IptalBaslik.KayitVarmi = false);
-                IptalBaslik.OnayTarihi.SetDegisenler(ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
-                IptalBaslik.OnayVtTarihi.SetDegisenler(ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
-                IptalBaslik.OnayDurumu.SetDegisenler(1);
-                IptalBaslik.OnayKullaniciId.SetDegisenler(pType.ServisKontrol.KullaniciId);
-                IptalBaslik.LogIslemNo.SetDegisenler(LogIslemNo);
+                IptalBaslik.SetDegisenler(IptalBaslik.OnayTarihi = ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
+                IptalBaslik.SetDegisenler(IptalBaslik.OnayVtTarihi = ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
+                IptalBaslik.SetDegisenler(IptalBaslik.OnayDurumu = 1);
+                IptalBaslik.SetDegisenler(IptalBaslik.OnayKullaniciId = pType.ServisKontrol.KullaniciId);
+                IptalBaslik.SetDegisenler(IptalBaslik.LogIslemNo = LogIslemNo);
 
                 BvkTahakkukIptalBaslikCL IptalReturn = new BvkTahakkukIptalBaslikCL();
                 IptalReturn = new BvkTahakkukIptalCI().TahakkukIptalBaslikKayit(IptalBaslik, pType.ServisKontrol);
@@ -1048,19 +1048,19 @@ namespace Tecil.WS.TecilServis
                 foreach (BvkTahakkukIptalDetayCL item in pType.IptalDetayList)
                 {
                     IptalDetay = new BvkTahakkukIptalDetayCL();
-                    IptalDetay.Id.SetDegisenler(0);
-                    IptalDetay.Yili.SetDegisenler(Yil);
-                    IptalDetay.TahakkukIptalBaslikId.SetDegisenler(IptalReturn.Id);
-                    IptalDetay.TahakkukDetayId.SetDegisenler(item.TahakkukDetayId);
-                    IptalDetay.TahakkukAciklama.SetDegisenler("Tecil Faizi");
-                    IptalDetay.BorcTutar.SetDegisenler(item.BorcTutar);
-                    IptalDetay.BorcKdv.SetDegisenler(item.BorcKdv);
-                    IptalDetay.BorcToplam.SetDegisenler(item.BorcToplam);
-                    IptalDetay.IptalTutar.SetDegisenler(item.IptalTutar);
-                    IptalDetay.IptalKdv.SetDegisenler(item.IptalKdv);
-                    IptalDetay.IptalToplam.SetDegisenler(item.IptalToplam);
-                    IptalDetay.TahakkukTecilBaslikId.SetDegisenler(pType.TecilBaslikId);
-                    IptalDetay.LogIslemNo.SetDegisenler(LogIslemNo);
+                    IptalDetay.SetDegisenler(IptalDetay.Id = 0);
+                    IptalDetay.SetDegisenler(IptalDetay.Yili = Yil);
+                    IptalDetay.SetDegisenler(IptalDetay.TahakkukIptalBaslikId = IptalReturn.Id);
+                    IptalDetay.SetDegisenler(IptalDetay.TahakkukDetayId = item.TahakkukDetayId);
+                    IptalDetay.SetDegisenler(IptalDetay.TahakkukAciklama = "Tecil Faizi");
+                    IptalDetay.SetDegisenler(IptalDetay.BorcTutar = item.BorcTutar);
+                    IptalDetay.SetDegisenler(IptalDetay.BorcKdv = item.BorcKdv);
+                    IptalDetay.SetDegisenler(IptalDetay.BorcToplam = item.BorcToplam);
+                    IptalDetay.SetDegisenler(IptalDetay.IptalTutar = item.IptalTutar);
+                    IptalDetay.SetDegisenler(IptalDetay.IptalKdv = item.IptalKdv);
+                    IptalDetay.SetDegisenler(IptalDetay.IptalToplam = item.IptalToplam);
+                    IptalDetay.SetDegisenler(IptalDetay.TahakkukTecilBaslikId = pType.TecilBaslikId);
+                    IptalDetay.SetDegisenler(IptalDetay.LogIslemNo = LogIslemNo);
                     IptalDetayList.Add(IptalDetay);
                 }
 
@@ -1126,7 +1126,7 @@ namespace Tecil.WS.TecilServis
                     tr.Dispose();
                     return type;
                 }
-                TahakkukTecilBaslik.LogIslemNo.SetDegisenler(LogIslemNo);
+                TahakkukTecilBaslik.SetDegisenler(TahakkukTecilBaslik.LogIslemNo = LogIslemNo);
                 Sonuc = new TecilTahakkukCI().TecilIptal(TahakkukTecilBaslik, pType.ServisKontrol);
                 if (Sonuc.Length > 0)
                 {
@@ -1371,23 +1371,23 @@ namespace Tecil.WS.TecilServis
                 // the transaction.
                 long IslemNo = new BvkTahakkukIptalCI().TahakkukIptalSonIslemNo(Yil) + 1;
                 BvkTahakkukIptalBaslikCL IptalBaslik = new BvkTahakkukIptalBaslikCL();
-                IptalBaslik.Id.SetDegisenler(0);
-                IptalBaslik.Yili.SetDegisenler(Yil);
-                IptalBaslik.IslemNo.SetDegisenler(IslemNo);
+                IptalBaslik.SetDegisenler(IptalBaslik.Id = 0);
+                IptalBaslik.SetDegisenler(IptalBaslik.Yili = Yil);
+                IptalBaslik.SetDegisenler(IptalBaslik.IslemNo = IslemNo);
                 GelirBolumleri GelirBolumSabit = new GelirBolumleri();
-                IptalBaslik.BolumTipi.SetDegisenler(GelirBolumSabit.BolumTipi_GenThk);
-                IptalBaslik.SicilId.SetDegisenler(pType.SicilId);
-                IptalBaslik.IptalTarihi.SetDegisenler(ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
-                IptalBaslik.IptalAciklama.SetDegisenler((Aciklama));
-                IptalBaslik.DuzenlemeTarihi.SetDegisenler(ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
-                IptalBaslik.DuzenlemeVtTarihi.SetDegisenler(ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
-                IptalBaslik.DuzenleyenKullaniciId.SetDegisenler(pType.ServisKontrol.KullaniciId);
+                IptalBaslik.SetDegisenler(IptalBaslik.BolumTipi = GelirBolumSabit.BolumTipi_GenThk);
+                IptalBaslik.SetDegisenler(IptalBaslik.SicilId = pType.SicilId);
+                IptalBaslik.SetDegisenler(IptalBaslik.IptalTarihi = ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
+                IptalBaslik.SetDegisenler(IptalBaslik.IptalAciklama = (Aciklama));
+                IptalBaslik.SetDegisenler(IptalBaslik.DuzenlemeTarihi = ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
+                IptalBaslik.SetDegisenler(IptalBaslik.DuzenlemeVtTarihi = ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
+                IptalBaslik.SetDegisenler(IptalBaslik.DuzenleyenKullaniciId = pType.ServisKontrol.KullaniciId);
                 IptalBaslik.SetDegisenler(IptalBaslik.KayitVarmi = false);
-                IptalBaslik.OnayTarihi.SetDegisenler(ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
-                IptalBaslik.OnayVtTarihi.SetDegisenler(ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
-                IptalBaslik.OnayDurumu.SetDegisenler(1);
-                IptalBaslik.OnayKullaniciId.SetDegisenler(pType.ServisKontrol.KullaniciId);
-                IptalBaslik.LogIslemNo.SetDegisenler(LogIslemNo);
+                IptalBaslik.SetDegisenler(IptalBaslik.OnayTarihi = ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
+                IptalBaslik.SetDegisenler(IptalBaslik.OnayVtTarihi = ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
+                IptalBaslik.SetDegisenler(IptalBaslik.OnayDurumu = 1);
+                IptalBaslik.SetDegisenler(IptalBaslik.OnayKullaniciId = pType.ServisKontrol.KullaniciId);
+                IptalBaslik.SetDegisenler(IptalBaslik.LogIslemNo = LogIslemNo);
 
                 BvkTahakkukIptalBaslikCL IptalReturn = new BvkTahakkukIptalBaslikCL();
                 IptalReturn = new BvkTahakkukIptalCI().TahakkukIptalBaslikKayit(IptalBaslik, pType.ServisKontrol);
@@ -1426,19 +1426,19 @@ namespace Tecil.WS.TecilServis
                         string VergiAdi = ObjeDonustur.KentString(BorcDetayTablo.Rows[i]["VERGIADI"]);
 
                         IptalDetay = new BvkTahakkukIptalDetayCL();
-                        IptalDetay.Id.SetDegisenler(0);
-                        IptalDetay.Yili.SetDegisenler(Yil);
-                        IptalDetay.TahakkukIptalBaslikId.SetDegisenler(IptalReturn.Id);
-                        IptalDetay.TahakkukDetayId.SetDegisenler(BorcDetayId);
-                        IptalDetay.TahakkukAciklama.SetDegisenler(VergiAdi);
-                        IptalDetay.BorcTutar.SetDegisenler(BorcTutar);
-                        IptalDetay.BorcKdv.SetDegisenler(BorcKdv);
-                        IptalDetay.BorcToplam.SetDegisenler(BorcToplam);
-                        IptalDetay.IptalTutar.SetDegisenler(BorcTutar);
-                        IptalDetay.IptalKdv.SetDegisenler(BorcKdv);
-                        IptalDetay.IptalToplam.SetDegisenler(BorcToplam);
-                        IptalDetay.LogIslemNo.SetDegisenler(LogIslemNo);
-                        IptalDetay.TahakkukTecilBaslikTclTksId.SetDegisenler(Tecil.Id);
+                        IptalDetay.SetDegisenler(IptalDetay.Id = 0);
+                        IptalDetay.SetDegisenler(IptalDetay.Yili = Yil);
+                        IptalDetay.SetDegisenler(IptalDetay.TahakkukIptalBaslikId = IptalReturn.Id);
+                        IptalDetay.SetDegisenler(IptalDetay.TahakkukDetayId = BorcDetayId);
+                        IptalDetay.SetDegisenler(IptalDetay.TahakkukAciklama = VergiAdi);
+                        IptalDetay.SetDegisenler(IptalDetay.BorcTutar = BorcTutar);
+                        IptalDetay.SetDegisenler(IptalDetay.BorcKdv = BorcKdv);
+                        IptalDetay.SetDegisenler(IptalDetay.BorcToplam = BorcToplam);
+                        IptalDetay.SetDegisenler(IptalDetay.IptalTutar = BorcTutar);
+                        IptalDetay.SetDegisenler(IptalDetay.IptalKdv = BorcKdv);
+                        IptalDetay.SetDegisenler(IptalDetay.IptalToplam = BorcToplam);
+                        IptalDetay.SetDegisenler(IptalDetay.LogIslemNo = LogIslemNo);
+                        IptalDetay.SetDegisenler(IptalDetay.TahakkukTecilBaslikTclTksId = Tecil.Id);
                         IptalDetayList.Add(IptalDetay);
                     }
                 }
@@ -1587,26 +1587,26 @@ namespace Tecil.WS.TecilServis
                         // back to the cancelled plan.
                         List<BvkTahakkukDetayCL> DetayList = new List<BvkTahakkukDetayCL>();
                         BvkTahakkukDetayCL Detay = new BvkTahakkukDetayCL();
-                        Detay.Id.SetDegisenler(0);
-                        Detay.TahakkukBaslikId.SetDegisenler(0);
-                        Detay.VergiKalemiId.SetDegisenler(VergiKalemi);
-                        Detay.SuEndexId.SetDegisenler(Endex);
-                        Detay.VadeTarihi.SetDegisenler(VadeTarihi);
-                        Detay.TahakkukSira.SetDegisenler(0);
-                        Detay.BeyanAltSira.SetDegisenler(1);
+                        Detay.SetDegisenler(Detay.Id = 0);
+                        Detay.SetDegisenler(Detay.TahakkukBaslikId = 0);
+                        Detay.SetDegisenler(Detay.VergiKalemiId = VergiKalemi);
+                        Detay.SetDegisenler(Detay.SuEndexId = Endex);
+                        Detay.SetDegisenler(Detay.VadeTarihi = VadeTarihi);
+                        Detay.SetDegisenler(Detay.TahakkukSira = 0);
+                        Detay.SetDegisenler(Detay.BeyanAltSira = 1);
                         // The year of a reinstated debt follows its own due date, not the year of
                         // the cancellation.
-                        Detay.Yili.SetDegisenler(VadeTarihi.KentDateYil());
-                        Detay.TaksitNo.SetDegisenler(TaksitNo);
-                        Detay.Matrah.SetDegisenler(BorcTutar);
-                        Detay.Muafiyet.SetDegisenler(0);
-                        Detay.NetMatrah.SetDegisenler(BorcTutar);
-                        Detay.Vergi.SetDegisenler(BorcTutar);
-                        Detay.Tutar.SetDegisenler(BorcTutar);
-                        Detay.Kdv.SetDegisenler(BorcKdv);
-                        Detay.Toplam.SetDegisenler(BorcToplam);
-                        Detay.LogIslemNo.SetDegisenler(LogIslemNo);
-                        Detay.TahakkukTecilBaslikIdIptGel.SetDegisenler(Tecil.Id); // Böyle yaptım mecbur
+                        Detay.SetDegisenler(Detay.Yili = VadeTarihi.KentDateYil());
+                        Detay.SetDegisenler(Detay.TaksitNo = TaksitNo);
+                        Detay.SetDegisenler(Detay.Matrah = BorcTutar);
+                        Detay.SetDegisenler(Detay.Muafiyet = 0);
+                        Detay.SetDegisenler(Detay.NetMatrah = BorcTutar);
+                        Detay.SetDegisenler(Detay.Vergi = BorcTutar);
+                        Detay.SetDegisenler(Detay.Tutar = BorcTutar);
+                        Detay.SetDegisenler(Detay.Kdv = BorcKdv);
+                        Detay.SetDegisenler(Detay.Toplam = BorcToplam);
+                        Detay.SetDegisenler(Detay.LogIslemNo = LogIslemNo);
+                        Detay.SetDegisenler(Detay.TahakkukTecilBaslikIdIptGel = Tecil.Id); // Böyle yaptım mecbur
                         DetayList.Add(Detay);
 
                         int IslemTuru = 1; // Ekleme
@@ -1714,23 +1714,23 @@ namespace Tecil.WS.TecilServis
                 int Yil = pType.ServisKontrol.SistemTarih.KentDateYil();
                 long IslemNo = new BvkTahakkukIptalCI().TahakkukIptalSonIslemNo(Yil) + 1;
                 BvkTahakkukIptalBaslikCL IptalBaslik = new BvkTahakkukIptalBaslikCL();
-                IptalBaslik.Id.SetDegisenler(0);
-                IptalBaslik.Yili.SetDegisenler(Yil);
-                IptalBaslik.IslemNo.SetDegisenler(IslemNo);
+                IptalBaslik.SetDegisenler(IptalBaslik.Id = 0);
+                IptalBaslik.SetDegisenler(IptalBaslik.Yili = Yil);
+                IptalBaslik.SetDegisenler(IptalBaslik.IslemNo = IslemNo);
                 GelirBolumleri GelirBolumSabit = new GelirBolumleri();
-                IptalBaslik.BolumTipi.SetDegisenler(GelirBolumSabit.BolumTipi_GenThk);
-                IptalBaslik.SicilId.SetDegisenler(pType.SicilId);
-                IptalBaslik.IptalTarihi.SetDegisenler(ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
-                IptalBaslik.IptalAciklama.SetDegisenler((Aciklama));
-                IptalBaslik.DuzenlemeTarihi.SetDegisenler(ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
-                IptalBaslik.DuzenlemeVtTarihi.SetDegisenler(ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
-                IptalBaslik.DuzenleyenKullaniciId.SetDegisenler(pType.ServisKontrol.KullaniciId);
+                IptalBaslik.SetDegisenler(IptalBaslik.BolumTipi = GelirBolumSabit.BolumTipi_GenThk);
+                IptalBaslik.SetDegisenler(IptalBaslik.SicilId = pType.SicilId);
+                IptalBaslik.SetDegisenler(IptalBaslik.IptalTarihi = ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
+                IptalBaslik.SetDegisenler(IptalBaslik.IptalAciklama = (Aciklama));
+                IptalBaslik.SetDegisenler(IptalBaslik.DuzenlemeTarihi = ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
+                IptalBaslik.SetDegisenler(IptalBaslik.DuzenlemeVtTarihi = ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
+                IptalBaslik.SetDegisenler(IptalBaslik.DuzenleyenKullaniciId = pType.ServisKontrol.KullaniciId);
                 IptalBaslik.SetDegisenler(IptalBaslik.KayitVarmi = false);
-                IptalBaslik.OnayTarihi.SetDegisenler(ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
-                IptalBaslik.OnayVtTarihi.SetDegisenler(ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
-                IptalBaslik.OnayDurumu.SetDegisenler(1);
-                IptalBaslik.OnayKullaniciId.SetDegisenler(pType.ServisKontrol.KullaniciId);
-                IptalBaslik.LogIslemNo.SetDegisenler(LogIslemNo);
+                IptalBaslik.SetDegisenler(IptalBaslik.OnayTarihi = ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
+                IptalBaslik.SetDegisenler(IptalBaslik.OnayVtTarihi = ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih));
+                IptalBaslik.SetDegisenler(IptalBaslik.OnayDurumu = 1);
+                IptalBaslik.SetDegisenler(IptalBaslik.OnayKullaniciId = pType.ServisKontrol.KullaniciId);
+                IptalBaslik.SetDegisenler(IptalBaslik.LogIslemNo = LogIslemNo);
 
                 BvkTahakkukIptalBaslikCL IptalReturn = new BvkTahakkukIptalBaslikCL();
                 IptalReturn = new BvkTahakkukIptalCI().TahakkukIptalBaslikKayit(IptalBaslik, pType.ServisKontrol);
@@ -1768,19 +1768,19 @@ namespace Tecil.WS.TecilServis
                         string VergiAdi = ObjeDonustur.KentString(BorcDetayTablo.Rows[i]["VERGIADI"]);
 
                         IptalDetay = new BvkTahakkukIptalDetayCL();
-                        IptalDetay.Id.SetDegisenler(0);
-                        IptalDetay.Yili.SetDegisenler(Yil);
-                        IptalDetay.TahakkukIptalBaslikId.SetDegisenler(IptalReturn.Id);
-                        IptalDetay.TahakkukDetayId.SetDegisenler(BorcDetayId);
-                        IptalDetay.TahakkukAciklama.SetDegisenler(VergiAdi);
-                        IptalDetay.BorcTutar.SetDegisenler(BorcTutar1);
-                        IptalDetay.BorcKdv.SetDegisenler(BorcKdv);
-                        IptalDetay.BorcToplam.SetDegisenler(BorcToplam1);
-                        IptalDetay.IptalTutar.SetDegisenler(BorcTutar1);
-                        IptalDetay.IptalKdv.SetDegisenler(BorcKdv);
-                        IptalDetay.IptalToplam.SetDegisenler(BorcToplam1);
-                        IptalDetay.LogIslemNo.SetDegisenler(LogIslemNo);
-                        IptalDetay.TahakkukTecilBaslikTclTksId.SetDegisenler(pType.TecilBaslikId);
+                        IptalDetay.SetDegisenler(IptalDetay.Id = 0);
+                        IptalDetay.SetDegisenler(IptalDetay.Yili = Yil);
+                        IptalDetay.SetDegisenler(IptalDetay.TahakkukIptalBaslikId = IptalReturn.Id);
+                        IptalDetay.SetDegisenler(IptalDetay.TahakkukDetayId = BorcDetayId);
+                        IptalDetay.SetDegisenler(IptalDetay.TahakkukAciklama = VergiAdi);
+                        IptalDetay.SetDegisenler(IptalDetay.BorcTutar = BorcTutar1);
+                        IptalDetay.SetDegisenler(IptalDetay.BorcKdv = BorcKdv);
+                        IptalDetay.SetDegisenler(IptalDetay.BorcToplam = BorcToplam1);
+                        IptalDetay.SetDegisenler(IptalDetay.IptalTutar = BorcTutar1);
+                        IptalDetay.SetDegisenler(IptalDetay.IptalKdv = BorcKdv);
+                        IptalDetay.SetDegisenler(IptalDetay.IptalToplam = BorcToplam1);
+                        IptalDetay.SetDegisenler(IptalDetay.LogIslemNo = LogIslemNo);
+                        IptalDetay.SetDegisenler(IptalDetay.TahakkukTecilBaslikTclTksId = pType.TecilBaslikId);
                         IptalDetayList.Add(IptalDetay);
                     }
 
@@ -1806,23 +1806,23 @@ namespace Tecil.WS.TecilServis
                 foreach (DataRow item in TahakkukTablosu.Rows)
                 {
                     BvkTahakkukDetayCL Detay = new BvkTahakkukDetayCL();
-                    Detay.Id.SetDegisenler(0);
-                    Detay.TahakkukBaslikId.SetDegisenler(0);
-                    Detay.VergiKalemiId.SetDegisenler(item["SBTVERGIKALEMIID"].KentDbLong());
-                    Detay.VadeTarihi.SetDegisenler(item["VADETARIHI"].KentDbDate());
-                    Detay.TahakkukSira.SetDegisenler(0);
-                    Detay.BeyanAltSira.SetDegisenler(1);
-                    Detay.Yili.SetDegisenler(item["YILI"].KentDbInt());
-                    Detay.TaksitNo.SetDegisenler(item["TAKSITNO"].KentDbInt());
-                    Detay.Matrah.SetDegisenler(item["MATRAH"].KentDbDecimal());
-                    Detay.Muafiyet.SetDegisenler(0);
-                    Detay.NetMatrah.SetDegisenler(item["MATRAH"].KentDbDecimal());
-                    Detay.Vergi.SetDegisenler(item["VERGI"].KentDbDecimal());
-                    Detay.Tutar.SetDegisenler(item["TUTAR"].KentDbDecimal());
-                    Detay.Kdv.SetDegisenler(item["KDV"].KentDbDecimal());
-                    Detay.Toplam.SetDegisenler(item["TOPLAM"].KentDbDecimal());
-                    Detay.LogIslemNo.SetDegisenler(LogIslemNo);
-                    Detay.TahakkukTecilBaslikIdIptGel.SetDegisenler(pType.TecilBaslikId); // Böyle yaptım mecbur
+                    Detay.SetDegisenler(Detay.Id = 0);
+                    Detay.SetDegisenler(Detay.TahakkukBaslikId = 0);
+                    Detay.SetDegisenler(Detay.VergiKalemiId = item["SBTVERGIKALEMIID"].KentDbLong());
+                    Detay.SetDegisenler(Detay.VadeTarihi = item["VADETARIHI"].KentDbDate());
+                    Detay.SetDegisenler(Detay.TahakkukSira = 0);
+                    Detay.SetDegisenler(Detay.BeyanAltSira = 1);
+                    Detay.SetDegisenler(Detay.Yili = item["YILI"].KentDbInt());
+                    Detay.SetDegisenler(Detay.TaksitNo = item["TAKSITNO"].KentDbInt());
+                    Detay.SetDegisenler(Detay.Matrah = item["MATRAH"].KentDbDecimal());
+                    Detay.SetDegisenler(Detay.Muafiyet = 0);
+                    Detay.SetDegisenler(Detay.NetMatrah = item["MATRAH"].KentDbDecimal());
+                    Detay.SetDegisenler(Detay.Vergi = item["VERGI"].KentDbDecimal());
+                    Detay.SetDegisenler(Detay.Tutar = item["TUTAR"].KentDbDecimal());
+                    Detay.SetDegisenler(Detay.Kdv = item["KDV"].KentDbDecimal());
+                    Detay.SetDegisenler(Detay.Toplam = item["TOPLAM"].KentDbDecimal());
+                    Detay.SetDegisenler(Detay.LogIslemNo = LogIslemNo);
+                    Detay.SetDegisenler(Detay.TahakkukTecilBaslikIdIptGel = pType.TecilBaslikId); // Böyle yaptım mecbur
 
                     int IslemTuru = 1; // Ekleme
                     DateTime? KayitTarihi = ObjeDonustur.KentDate(pType.ServisKontrol.SistemTarih);
@@ -1840,7 +1840,7 @@ namespace Tecil.WS.TecilServis
                     {
                         KentIdReturn IdReturn = new KentIdReturn();
                         IdReturn = VtIslem.VtDorlezaId("BVKTAHAKKUKTECILTAKSITDETAY",
-                            new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.EkleDevamKontrol,
+                            new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeySabit,
                             new List<KentColumn>() { new KentColumn() { ColAd = "BVKTAHAKKUKTECILBASLIKID", ColValue = item2["BVKTAHAKKUKTECILBASLIKID"].KentDbLong() },
                         new KentColumn() { ColAd = "BVKTAHAKKUKDETAYID", ColValue = YeniDetayId },
                         new KentColumn() { ColAd = "BVKTAHAKKUKDETAYESKIBORCID", ColValue = item2["BVKTAHAKKUKDETAYESKIBORCID"].KentDbLong() },

@@ -266,7 +266,7 @@ namespace ZabitaRuhsat.WS.CIslem
                 // replaces entSicil.Kodu.
                 sonuc = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("RHARACUYGUNLUK",
                     new BelmeRo.WS.Vt.KentColumn { ColAd = "ID", ColValue = 0 },
-                    BelmeRo.WS.Vt.KentIdIslemTuru.odtIdDegerKarsilastir,
+                    BelmeRo.WS.Vt.KentIdIslemTuru.IdArttirKeyArttir,
                     new List<BelmeRo.WS.Vt.KentColumn>
                         {
                             new BelmeRo.WS.Vt.KentColumn { ColAd = "YILI", ColValue = entSicil.Yili},
@@ -362,7 +362,7 @@ namespace ZabitaRuhsat.WS.CIslem
                 log.TabloKayitId = entSicil.Id;
                 // Deletes are logged under the edit type with an empty after image; only the
                 // before image shows what was removed.
-                log.Islem = BelmeRo.WS.Vt.VtIslemTur.odtVtDuzenleme;
+                log.Islem = BelmeRo.WS.Vt.VtIslemTur.Update;
                 log.VeriOncekiKayit = strLog;
                 log.VeriSonrakiKayit = "";
                 log.LogYaz();

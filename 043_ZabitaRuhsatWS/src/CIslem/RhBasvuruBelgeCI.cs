@@ -145,7 +145,7 @@ namespace ZabitaRuhsat.WS.CIslem
                         // update statement below.
                         setFirstIdReturnValue = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("RHBASVURUBELGE",
                             new KentColumn { ColAd = "ID", ColValue = 0 },
-                            KentIdIslemTuru.Otomatik,
+                            KentIdIslemTuru.IdArttirKeyYok,
                             null,
                             new List<KentColumn>() {    new KentColumn() {ColAd = "RHBASVURUID",ColValue = rtrClass.RhBasvuruId},
                                                         new KentColumn() {ColAd = "ILKKAYITKULLANICIID",ColValue = paramIstek.KullaniciId},

@@ -389,7 +389,7 @@ namespace ZabitaRuhsat.WS.CIslem
                                                                         ColAd = "ID",
                                                                         ColValue = 0
                                                                     },
-                                                                    BelmeRo.WS.Vt.KentIdIslemTuru.Insert,
+                                                                    BelmeRo.WS.Vt.KentIdIslemTuru.IdArttirKeyArttir,
                                                                     new List<KentColumn>()
                                                                     {
                                                                         new KentColumn{ ColAd="TUR",ColValue=objSicil.Tur},

@@ -203,7 +203,7 @@ namespace ZabitaRuhsat.WS.CIslem
             RhCanliMuzikCL eskiData = new RhCanliMuzikCL();
 
 
-            int logIslem = (int)VtIslemTur.GUNCELLEME;
+            int logIslem = (int)VtIslemTur.Update;
 
             if (paramSicil.KayitVarmi == true && paramSicil.Id > 0)
             {
@@ -280,13 +280,13 @@ namespace ZabitaRuhsat.WS.CIslem
 
                 };
 
-                kentIdReturn = VtIslem.VtDorlezaId("RHCANLIMUZIK", bagSiniri, KentIdIslemTuru.KAYIT_TABLODA_VAR_AYNI_KOD_YOKTU_OZGUN_YOK, distinctCols, columnList);
+                kentIdReturn = VtIslem.VtDorlezaId("RHCANLIMUZIK", bagSiniri, KentIdIslemTuru.IdArttirKeyArttir, distinctCols, columnList);
                 eskiData.SetDegisenler(eskiData.Id = kentIdReturn.PkValue);
                 // Kodu is overwritten with the value from the id routine, so the code the caller
                 // sent may differ from the one saved.
                 eskiData.SetDegisenler(eskiData.Kodu = ObjeDonustur.KentLong(kentIdReturn.UiValue));
 
-                logIslem = (int)VtIslemTur.EKLEME;
+                logIslem = (int)VtIslemTur.Insert;
 
             }
 
@@ -374,7 +374,7 @@ namespace ZabitaRuhsat.WS.CIslem
                 loglama.LinkId = paramIstek.LinkNo;
                 loglama.Tablo = kayitsicil.TabloAdi;
                 loglama.TabloKayitId = kayitsicil.Id;
-                loglama.Islem = VtIslemTur.SILME;
+                loglama.Islem = VtIslemTur.Delete;
                 loglama.VeriOncekiKayit = veriOncekiKayit;
                 loglama.VeriSonrakiKayit = "";
                 loglama.LogYaz();

@@ -239,9 +239,9 @@ namespace ZabitaRuhsat.WS.CIslem
                 {
 
                      KentIdReturn storedObj = new KentIdReturn();
-                    // ArtirmaliId with YILI and KODU as key columns lets the helper assign the
+                    // IdArttirKeyArttir with YILI and KODU as key columns lets the helper assign the
                     // code within the year; the code it returns replaces the posted one.
-                    storedObj = VtIslem.VtDorlezaId("RHGIDASICIL", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.ArtirmaliId,
+                    storedObj = VtIslem.VtDorlezaId("RHGIDASICIL", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                     new List<KentColumn>
                     {
                         new KentColumn {ColAd = "YILI", ColValue = ObjEski.Yili},
@@ -337,7 +337,7 @@ namespace ZabitaRuhsat.WS.CIslem
                     LinkId = paramIstek.LinkNo,
                     Tablo = ObjEski.TabloAdi,
                     TabloKayitId = ObjEski.Id,
-                    Islem = BelmeRo.WS.Vt.VtIslemTur.Silme,
+                    Islem = BelmeRo.WS.Vt.VtIslemTur.Delete,
                     VeriOncekiKayit = EskiLog,
                     VeriSonrakiKayit = ""
                 };

@@ -80,21 +80,21 @@ namespace ZabitaRuhsat.WS.CIslem
                 {
                     Cl.KayitVarmi = true;
 
-                    KentDbLong(dr.Rows[i]["ID"]);
+                    ObjeDonustur.KentDbLong(dr.Rows[i]["ID"]);
                     // Each assignment is wrapped in SetDegisenler so the object records which
                     // columns to write. Kayit later builds its UPDATE from that record through
                     // GetUpdate.
-                    Cl.SetDegisenler((Cl.Id = KentDbLong(dr.Rows[i]["ID"])));
-                    Cl.SetDegisenler((Cl.Yili = KentDbLong(dr.Rows[i]["YILI"])));
-                    Cl.SetDegisenler((Cl.Kodu = KentDbLong(dr.Rows[i]["KODU"])));
-                    Cl.SetDegisenler((Cl.Tur = KentDbLong(dr.Rows[i]["KULLANIMTURU"])));
-                    Cl.SetDegisenler((Cl.VerilisTarihi = KentDbDate(dr.Rows[i]["VERILISTARIH"])));
-                    Cl.SetDegisenler((Cl.Adi = KentDbString(dr.Rows[i]["ADI"])));
+                    Cl.SetDegisenler((Cl.Id = ObjeDonustur.KentDbLong(dr.Rows[i]["ID"])));
+                    Cl.SetDegisenler((Cl.Yili = ObjeDonustur.KentDbLong(dr.Rows[i]["YILI"])));
+                    Cl.SetDegisenler((Cl.Kodu = ObjeDonustur.KentDbLong(dr.Rows[i]["KODU"])));
+                    Cl.SetDegisenler((Cl.Tur = ObjeDonustur.KentDbLong(dr.Rows[i]["KULLANIMTURU"])));
+                    Cl.SetDegisenler((Cl.VerilisTarihi = ObjeDonustur.KentDbDate(dr.Rows[i]["VERILISTARIH"])));
+                    Cl.SetDegisenler((Cl.Adi = ObjeDonustur.KentDbString(dr.Rows[i]["ADI"])));
 
-                    Cl.SetDegisenler((Cl.RhVerilisNedeniId = KentDbLong(dr.Rows[i]["RHVERILISNEDENID"])));
+                    Cl.SetDegisenler((Cl.RhVerilisNedeniId = ObjeDonustur.KentDbLong(dr.Rows[i]["RHVERILISNEDENID"])));
                     // Each lookup runs its own query, so one read costs several round trips: the
                     // reason, the unit, and the registry for the holder and four officials.
-                    Cl.SetDegisenler((Cl.VeilisNedeniBilgisi = new TntRhVerilisNedenCI().OkuId(KentDbLong(dr.Rows[i]["RHVERILISNEDENID"]))));
+                    Cl.SetDegisenler((Cl.VeilisNedeniBilgisi = new TntRhVerilisNedenCI().OkuId(ObjeDonustur.KentDbLong(dr.Rows[i]["RHVERILISNEDENID"]))));
                     if (Cl.VeilisNedeniBilgisi == null)
                     {
                         // The empty object stands in for a null lookup so callers can read its
@@ -103,89 +103,89 @@ namespace ZabitaRuhsat.WS.CIslem
                     }
 
 
-                    Cl.SetDegisenler((Cl.BvkSicilId = KentDbLong(dr.Rows[i]["BVKSICILID"])));
-                    Cl.SetDegisenler((Cl.IkametgahAdresi = KentDbString(dr.Rows[i]["IKAMETADRES"])));
-                    Cl.SetDegisenler((Cl.NumMahalleId = KentDbLong(dr.Rows[i]["MAHALEID"])));
-                    Cl.SetDegisenler((Cl.NumCsbmId = KentDbLong(dr.Rows[i]["CSBMID"])));
-                    Cl.SetDegisenler((Cl.NumBinaId = KentDbLong(dr.Rows[i]["BINAID"])));
+                    Cl.SetDegisenler((Cl.BvkSicilId = ObjeDonustur.KentDbLong(dr.Rows[i]["BVKSICILID"])));
+                    Cl.SetDegisenler((Cl.IkametgahAdresi = ObjeDonustur.KentDbString(dr.Rows[i]["IKAMETADRES"])));
+                    Cl.SetDegisenler((Cl.NumMahalleId = ObjeDonustur.KentDbLong(dr.Rows[i]["MAHALEID"])));
+                    Cl.SetDegisenler((Cl.NumCsbmId = ObjeDonustur.KentDbLong(dr.Rows[i]["CSBMID"])));
+                    Cl.SetDegisenler((Cl.NumBinaId = ObjeDonustur.KentDbLong(dr.Rows[i]["BINAID"])));
 
-                    Cl.SetDegisenler((Cl.NumBagimsizBolumId = KentDbLong(dr.Rows[i]["BAGIMSIZBOLUMID"])));
-                    Cl.SetDegisenler((Cl.BagimsizBolumBilgisi = new NumBagimsizBolumCI().OkuId(KentDbLong(dr.Rows[i]["BAGIMSIZBOLUMID"]))));
+                    Cl.SetDegisenler((Cl.NumBagimsizBolumId = ObjeDonustur.KentDbLong(dr.Rows[i]["BAGIMSIZBOLUMID"])));
+                    Cl.SetDegisenler((Cl.BagimsizBolumBilgisi = new NumBagimsizBolumCI().OkuId(ObjeDonustur.KentDbLong(dr.Rows[i]["BAGIMSIZBOLUMID"]))));
                     if (Cl.BagimsizBolumBilgisi == null)
                     {
                         Cl.BagimsizBolumBilgisi = new NumBagimsizBolumCL();
                     }
 
-                    Cl.SetDegisenler((Cl.AcikAdres = KentDbString(dr.Rows[i]["ACIKADRES"])));
-                    Cl.SetDegisenler((Cl.Alani = KentDbDecimal(dr.Rows[i]["ALANI"])));
-                    Cl.SetDegisenler((Cl.Parsel = KentDbString(dr.Rows[i]["PARSEL"])));
-                    Cl.SetDegisenler((Cl.Ada = KentDbString(dr.Rows[i]["ADA"])));
-                    Cl.SetDegisenler((Cl.Pafta = KentDbString(dr.Rows[i]["PAFTA"])));
-                    Cl.SetDegisenler((Cl.Blok = KentDbString(dr.Rows[i]["BLOK"])));
-                    Cl.SetDegisenler((Cl.EvTelefonu = KentDbString(dr.Rows[i]["EVTEL"])));
-                    Cl.SetDegisenler((Cl.IsTelefonu = KentDbString(dr.Rows[i]["ISTEL"])));
-                    Cl.SetDegisenler((Cl.Faxs = KentDbString(dr.Rows[i]["FAKS"])));
-                    Cl.SetDegisenler((Cl.EPosta = KentDbString(dr.Rows[i]["EPOSTA"])));
-                    Cl.SetDegisenler((Cl.SicilBilgisi = new BvkSicilCI().OkuId(KentDbLong(dr.Rows[i]["BVKSICILID"]))));
+                    Cl.SetDegisenler((Cl.AcikAdres = ObjeDonustur.KentDbString(dr.Rows[i]["ACIKADRES"])));
+                    Cl.SetDegisenler((Cl.Alani = ObjeDonustur.KentDbDecimal(dr.Rows[i]["ALANI"])));
+                    Cl.SetDegisenler((Cl.Parsel = ObjeDonustur.KentDbString(dr.Rows[i]["PARSEL"])));
+                    Cl.SetDegisenler((Cl.Ada = ObjeDonustur.KentDbString(dr.Rows[i]["ADA"])));
+                    Cl.SetDegisenler((Cl.Pafta = ObjeDonustur.KentDbString(dr.Rows[i]["PAFTA"])));
+                    Cl.SetDegisenler((Cl.Blok = ObjeDonustur.KentDbString(dr.Rows[i]["BLOK"])));
+                    Cl.SetDegisenler((Cl.EvTelefonu = ObjeDonustur.KentDbString(dr.Rows[i]["EVTEL"])));
+                    Cl.SetDegisenler((Cl.IsTelefonu = ObjeDonustur.KentDbString(dr.Rows[i]["ISTEL"])));
+                    Cl.SetDegisenler((Cl.Faxs = ObjeDonustur.KentDbString(dr.Rows[i]["FAKS"])));
+                    Cl.SetDegisenler((Cl.EPosta = ObjeDonustur.KentDbString(dr.Rows[i]["EPOSTA"])));
+                    Cl.SetDegisenler((Cl.SicilBilgisi = new BvkSicilCI().OkuId(ObjeDonustur.KentDbLong(dr.Rows[i]["BVKSICILID"]))));
 
 
-                    Cl.SetDegisenler((Cl.GsmTelefon = KentDbString(dr.Rows[i]["GSM"])));
-                    Cl.SetDegisenler((Cl.WebAdresi = KentDbString(dr.Rows[i]["WEB"])));
-                    Cl.SetDegisenler((Cl.GidecegiGuzergah = KentDbString(dr.Rows[i]["GUZERGAH"])));
-                    Cl.SetDegisenler((Cl.Plakasi = KentDbString(dr.Rows[i]["PLAKASI"])));
-                    Cl.SetDegisenler((Cl.Markasi = KentDbString(dr.Rows[i]["MARKASI"])));
-                    Cl.SetDegisenler((Cl.Modeli = KentDbString(dr.Rows[i]["MODELI"])));
-                    Cl.SetDegisenler((Cl.AracTuru = KentDbString(dr.Rows[i]["ARACTURU"])));
-                    Cl.SetDegisenler((Cl.ModelYili = KentDbString(dr.Rows[i]["MODELYILI"])));
-                    Cl.SetDegisenler((Cl.YolcuKapasitesi = KentDbInt(dr.Rows[i]["YOLCUKAPASITE"])));
+                    Cl.SetDegisenler((Cl.GsmTelefon = ObjeDonustur.KentDbString(dr.Rows[i]["GSM"])));
+                    Cl.SetDegisenler((Cl.WebAdresi = ObjeDonustur.KentDbString(dr.Rows[i]["WEB"])));
+                    Cl.SetDegisenler((Cl.GidecegiGuzergah = ObjeDonustur.KentDbString(dr.Rows[i]["GUZERGAH"])));
+                    Cl.SetDegisenler((Cl.Plakasi = ObjeDonustur.KentDbString(dr.Rows[i]["PLAKASI"])));
+                    Cl.SetDegisenler((Cl.Markasi = ObjeDonustur.KentDbString(dr.Rows[i]["MARKASI"])));
+                    Cl.SetDegisenler((Cl.Modeli = ObjeDonustur.KentDbString(dr.Rows[i]["MODELI"])));
+                    Cl.SetDegisenler((Cl.AracTuru = ObjeDonustur.KentDbString(dr.Rows[i]["ARACTURU"])));
+                    Cl.SetDegisenler((Cl.ModelYili = ObjeDonustur.KentDbString(dr.Rows[i]["MODELYILI"])));
+                    Cl.SetDegisenler((Cl.YolcuKapasitesi = ObjeDonustur.KentDbInt(dr.Rows[i]["YOLCUKAPASITE"])));
 
-                    Cl.SetDegisenler((Cl.GecerlilikTarihi = KentDbDate(dr.Rows[i]["GECERLILIKTARIHI"])));
+                    Cl.SetDegisenler((Cl.GecerlilikTarihi = ObjeDonustur.KentDbDate(dr.Rows[i]["GECERLILIKTARIHI"])));
 
                     
 
-                    Cl.SetDegisenler((Cl.BvkSicilIdIlgiliMemur = KentDbLong(dr.Rows[i]["BVKSICILIDILGILIMEMUR"])));
-                    Cl.SetDegisenler((Cl.BvkSicilIdDaireMemur = KentDbLong(dr.Rows[i]["BVKSICILIDDAIREMEMUR"])));
-                    Cl.SetDegisenler((Cl.BvkSicilIdDuzenleyenMemur = KentDbLong(dr.Rows[i]["BVKSICILIDDUZENLEYENMEMUR"])));
-                    Cl.SetDegisenler((Cl.BvkSicilIdOnaylayanMemur = KentDbLong(dr.Rows[i]["BVKSICILIDONAYLAYANMEMUR"])));
-                    Cl.SetDegisenler((Cl.SicilIlgiliMemurBilgisi = new BvkSicilCI().OkuId(KentDbLong(dr.Rows[i]["BVKSICILIDILGILIMEMUR"]))));
-                    Cl.SetDegisenler((Cl.SicilDaireMemurBilgisi = new BvkSicilCI().OkuId(KentDbLong(dr.Rows[i]["BVKSICILIDDAIREMEMUR"]))));
-                    Cl.SetDegisenler((Cl.SicilDuzenleyenMemurBilgisi = new BvkSicilCI().OkuId(KentDbLong(dr.Rows[i]["BVKSICILIDDUZENLEYENMEMUR"]))));
-                    Cl.SetDegisenler((Cl.SicilOnaylayanMemurBilgisi = new BvkSicilCI().OkuId(KentDbLong(dr.Rows[i]["BVKSICILIDONAYLAYANMEMUR"]))));
+                    Cl.SetDegisenler((Cl.BvkSicilIdIlgiliMemur = ObjeDonustur.KentDbLong(dr.Rows[i]["BVKSICILIDILGILIMEMUR"])));
+                    Cl.SetDegisenler((Cl.BvkSicilIdDaireMemur = ObjeDonustur.KentDbLong(dr.Rows[i]["BVKSICILIDDAIREMEMUR"])));
+                    Cl.SetDegisenler((Cl.BvkSicilIdDuzenleyenMemur = ObjeDonustur.KentDbLong(dr.Rows[i]["BVKSICILIDDUZENLEYENMEMUR"])));
+                    Cl.SetDegisenler((Cl.BvkSicilIdOnaylayanMemur = ObjeDonustur.KentDbLong(dr.Rows[i]["BVKSICILIDONAYLAYANMEMUR"])));
+                    Cl.SetDegisenler((Cl.SicilIlgiliMemurBilgisi = new BvkSicilCI().OkuId(ObjeDonustur.KentDbLong(dr.Rows[i]["BVKSICILIDILGILIMEMUR"]))));
+                    Cl.SetDegisenler((Cl.SicilDaireMemurBilgisi = new BvkSicilCI().OkuId(ObjeDonustur.KentDbLong(dr.Rows[i]["BVKSICILIDDAIREMEMUR"]))));
+                    Cl.SetDegisenler((Cl.SicilDuzenleyenMemurBilgisi = new BvkSicilCI().OkuId(ObjeDonustur.KentDbLong(dr.Rows[i]["BVKSICILIDDUZENLEYENMEMUR"]))));
+                    Cl.SetDegisenler((Cl.SicilOnaylayanMemurBilgisi = new BvkSicilCI().OkuId(ObjeDonustur.KentDbLong(dr.Rows[i]["BVKSICILIDONAYLAYANMEMUR"]))));
 
-                    Cl.SetDegisenler((Cl.RuhsatIptal = KentDbLong(dr.Rows[i]["RUHSATIPTAL"])));
-                    Cl.SetDegisenler((Cl.IptalNedeni = KentDbString(dr.Rows[i]["IPTALNEDENI"])));
-                    Cl.SetDegisenler((Cl.DilekceTarihi = KentDbDate(dr.Rows[i]["DILEKCETARIHI"])));
-                    Cl.SetDegisenler((Cl.KararTarihi = KentDbDate(dr.Rows[i]["KARARTARIHI"])));
-                    Cl.SetDegisenler((Cl.KararNo = KentDbString(dr.Rows[i]["KARARNO"])));
-                    Cl.SetDegisenler((Cl.EncumenTarihi = KentDbDate(dr.Rows[i]["ENCUMENTARIHI"])));
-                    Cl.SetDegisenler((Cl.EncumenNo = KentDbString(dr.Rows[i]["ENCUMENNO"])));
-                    Cl.SetDegisenler((Cl.Karar1 = KentDbString(dr.Rows[i]["KARAR1"])));
-                    Cl.SetDegisenler((Cl.Karar2 = KentDbString(dr.Rows[i]["KARAR2"])));
-                    Cl.SetDegisenler((Cl.AraciKullanan1 = KentDbString(dr.Rows[i]["ARACKULANAN1"])));
-                    Cl.SetDegisenler((Cl.AraciKullanan2 = KentDbString(dr.Rows[i]["ARACKULANAN2"])));
-                    Cl.SetDegisenler((Cl.AraciKullanan3 = KentDbString(dr.Rows[i]["ARACKULANAN3"])));
-                    Cl.SetDegisenler((Cl.AraciKullanan4 = KentDbString(dr.Rows[i]["ARACKULANAN4"])));
-                    Cl.SetDegisenler((Cl.AraciKullanan5 = KentDbString(dr.Rows[i]["ARACKULANAN5"])));
-                    Cl.SetDegisenler((Cl.AraciKullanan6 = KentDbString(dr.Rows[i]["ARACKULANAN6"])));
-                    Cl.SetDegisenler((Cl.Okul = KentDbString(dr.Rows[i]["OKUL"])));
-                    Cl.SetDegisenler((Cl.SoforOdaUyeNo = KentDbString(dr.Rows[i]["SOFORODAUYENO"])));
-                    Cl.SetDegisenler((Cl.SurucuBelgeAciklama = KentDbString(dr.Rows[i]["SURUCUBELGEBILGI"])));
-                    Cl.SetDegisenler((Cl.RehberPersonel = KentDbString(dr.Rows[i]["REHBERPERSONEL"])));
+                    Cl.SetDegisenler((Cl.RuhsatIptal = ObjeDonustur.KentDbLong(dr.Rows[i]["RUHSATIPTAL"])));
+                    Cl.SetDegisenler((Cl.IptalNedeni = ObjeDonustur.KentDbString(dr.Rows[i]["IPTALNEDENI"])));
+                    Cl.SetDegisenler((Cl.DilekceTarihi = ObjeDonustur.KentDbDate(dr.Rows[i]["DILEKCETARIHI"])));
+                    Cl.SetDegisenler((Cl.KararTarihi = ObjeDonustur.KentDbDate(dr.Rows[i]["KARARTARIHI"])));
+                    Cl.SetDegisenler((Cl.KararNo = ObjeDonustur.KentDbString(dr.Rows[i]["KARARNO"])));
+                    Cl.SetDegisenler((Cl.EncumenTarihi = ObjeDonustur.KentDbDate(dr.Rows[i]["ENCUMENTARIHI"])));
+                    Cl.SetDegisenler((Cl.EncumenNo = ObjeDonustur.KentDbString(dr.Rows[i]["ENCUMENNO"])));
+                    Cl.SetDegisenler((Cl.Karar1 = ObjeDonustur.KentDbString(dr.Rows[i]["KARAR1"])));
+                    Cl.SetDegisenler((Cl.Karar2 = ObjeDonustur.KentDbString(dr.Rows[i]["KARAR2"])));
+                    Cl.SetDegisenler((Cl.AraciKullanan1 = ObjeDonustur.KentDbString(dr.Rows[i]["ARACKULANAN1"])));
+                    Cl.SetDegisenler((Cl.AraciKullanan2 = ObjeDonustur.KentDbString(dr.Rows[i]["ARACKULANAN2"])));
+                    Cl.SetDegisenler((Cl.AraciKullanan3 = ObjeDonustur.KentDbString(dr.Rows[i]["ARACKULANAN3"])));
+                    Cl.SetDegisenler((Cl.AraciKullanan4 = ObjeDonustur.KentDbString(dr.Rows[i]["ARACKULANAN4"])));
+                    Cl.SetDegisenler((Cl.AraciKullanan5 = ObjeDonustur.KentDbString(dr.Rows[i]["ARACKULANAN5"])));
+                    Cl.SetDegisenler((Cl.AraciKullanan6 = ObjeDonustur.KentDbString(dr.Rows[i]["ARACKULANAN6"])));
+                    Cl.SetDegisenler((Cl.Okul = ObjeDonustur.KentDbString(dr.Rows[i]["OKUL"])));
+                    Cl.SetDegisenler((Cl.SoforOdaUyeNo = ObjeDonustur.KentDbString(dr.Rows[i]["SOFORODAUYENO"])));
+                    Cl.SetDegisenler((Cl.SurucuBelgeAciklama = ObjeDonustur.KentDbString(dr.Rows[i]["SURUCUBELGEBILGI"])));
+                    Cl.SetDegisenler((Cl.RehberPersonel = ObjeDonustur.KentDbString(dr.Rows[i]["REHBERPERSONEL"])));
 
-                    Cl.SetDegisenler((Cl.Aciklama = KentDbString(dr.Rows[i]["ACIKLAMA"])));
-                    Cl.SetDegisenler((Cl.GenelAciklama = KentDbString(dr.Rows[i]["GENELACIKLAMA"])));
+                    Cl.SetDegisenler((Cl.Aciklama = ObjeDonustur.KentDbString(dr.Rows[i]["ACIKLAMA"])));
+                    Cl.SetDegisenler((Cl.GenelAciklama = ObjeDonustur.KentDbString(dr.Rows[i]["GENELACIKLAMA"])));
 
-                    Cl.SetDegisenler((Cl.KilitleyenKullaniciId = KentDbLong(dr.Rows[i]["KILITKULLANICIID"])));
-                    Cl.SetDegisenler((Cl.KilitleyenKullaniciAdi = KentDbString(dr.Rows[i]["KILITLEYENKULLANICIADI"])));
-                    Cl.SetDegisenler((Cl.Kilit = KentDbInt(dr.Rows[i]["KILIT"])));
-                    Cl.SetDegisenler((Cl.KilitlemeTarihi = KentDbDate(dr.Rows[i]["KILITTARIH"])));
+                    Cl.SetDegisenler((Cl.KilitleyenKullaniciId = ObjeDonustur.KentDbLong(dr.Rows[i]["KILITKULLANICIID"])));
+                    Cl.SetDegisenler((Cl.KilitleyenKullaniciAdi = ObjeDonustur.KentDbString(dr.Rows[i]["KILITLEYENKULLANICIADI"])));
+                    Cl.SetDegisenler((Cl.Kilit = ObjeDonustur.KentDbInt(dr.Rows[i]["KILIT"])));
+                    Cl.SetDegisenler((Cl.KilitlemeTarihi = ObjeDonustur.KentDbDate(dr.Rows[i]["KILITTARIH"])));
 
-                    Cl.SetDegisenler((Cl.IlkKayitKullaniciId = KentDbLong(dr.Rows[i]["ILKKAYITKULLANICIID"])));
-                    Cl.SetDegisenler((Cl.SonKayitKullaniciId = KentDbLong(dr.Rows[i]["SONKAYITKULLANICIID"])));
-                    Cl.SetDegisenler((Cl.IlkKayitTarihi = KentDbDate(dr.Rows[i]["ILKKAYITTARIHI"])));
-                    Cl.SetDegisenler((Cl.SonKayitTarihi = KentDbDate(dr.Rows[i]["SONKAYITTARIHI"])));
+                    Cl.SetDegisenler((Cl.IlkKayitKullaniciId = ObjeDonustur.KentDbLong(dr.Rows[i]["ILKKAYITKULLANICIID"])));
+                    Cl.SetDegisenler((Cl.SonKayitKullaniciId = ObjeDonustur.KentDbLong(dr.Rows[i]["SONKAYITKULLANICIID"])));
+                    Cl.SetDegisenler((Cl.IlkKayitTarihi = ObjeDonustur.KentDbDate(dr.Rows[i]["ILKKAYITTARIHI"])));
+                    Cl.SetDegisenler((Cl.SonKayitTarihi = ObjeDonustur.KentDbDate(dr.Rows[i]["SONKAYITTARIHI"])));
 
-                    Cl.SetDegisenler((Cl.LinkId = KentDbLong(dr.Rows[i]["LINKID"])));
+                    Cl.SetDegisenler((Cl.LinkId = ObjeDonustur.KentDbLong(dr.Rows[i]["LINKID"])));
 
                 }
             }
@@ -214,7 +214,7 @@ namespace ZabitaRuhsat.WS.CIslem
                 {
                     // If the key were ever duplicated, the last id returned wins, and that order
                     // is not fixed because the query has no ORDER BY.
-                    Cl = OkuId(KentLong(dr.Rows[i]["ID"]));
+                    Cl = OkuId(ObjeDonustur.KentLong(dr.Rows[i]["ID"]));
                 }
             }
             return Cl;
@@ -246,7 +246,7 @@ namespace ZabitaRuhsat.WS.CIslem
             OracleDataReader dr = VeriBaglanti.CmdIslem.ExecuteReader();
             if (dr.HasRows && dr.Read())
             {
-                result = KentLong(dr["SONKODU"]);
+                result = ObjeDonustur.KentLong(dr["SONKODU"]);
             }
 
             dr.Dispose();
@@ -363,7 +363,7 @@ namespace ZabitaRuhsat.WS.CIslem
 
             // The insert runs only for a new record. The two test flags match what OkuId sets, so
             // an object read from the database never takes this branch.
-            if (!OncekiSicil.KayitVarmi && KentLong(OncekiSicil.Id) == 0)
+            if (!OncekiSicil.KayitVarmi && ObjeDonustur.KentLong(OncekiSicil.Id) == 0)
             {
                 List<KentColumn> ColumnsUpdate = new List<KentColumn>();
                 List<KentColumn> ColumnsInsert = new List<KentColumn>();
@@ -382,12 +382,12 @@ namespace ZabitaRuhsat.WS.CIslem
                 ColumnsInsert.Add(new KentColumn { ColAd = "SONKAYITTARIHI", ColValue = paramIstek.SistemTarih });
 
                 KentIdReturn idResult = new KentIdReturn();
-                idResult = VtIslem.VtDorlezaId("RHGUZERGAH", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Insert, ColumnsUpdate, ColumnsInsert);
+                idResult = VtIslem.VtDorlezaId("RHGUZERGAH", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir, ColumnsUpdate, ColumnsInsert);
 
                 OncekiSicil.SetDegisenler((OncekiSicil.Id = idResult.PkValue));
                 // The stored code can differ from the one the client sent, so it is written back
                 // to the object that is returned.
-                OncekiSicil.SetDegisenler((OncekiSicil.Kodu = KentLong(idResult.UiValue)));
+                OncekiSicil.SetDegisenler((OncekiSicil.Kodu = ObjeDonustur.KentLong(idResult.UiValue)));
                 KayitTipi = 1;
 
             }
@@ -428,7 +428,7 @@ namespace ZabitaRuhsat.WS.CIslem
 
 
 
-            if (KentLong(paramSicil.Id) > 0)
+            if (ObjeDonustur.KentLong(paramSicil.Id) > 0)
             {
 
                 OncekiSicil = OkuId(paramSicil.Id);
@@ -536,7 +536,7 @@ namespace ZabitaRuhsat.WS.CIslem
             // database null into 0.
             if (dr.HasRows && dr.Read())
             {
-                Cl.Kodu = KentLong(dr["KODU"]);
+                Cl.Kodu = ObjeDonustur.KentLong(dr["KODU"]);
                 if (Cl.Kodu > 0)
                 {
                     Cl.KayitVarmi = true;

@@ -152,7 +152,7 @@ namespace ZabitaRuhsat.WS.CIslem
                 {
                     ColAd = "ID",
                     ColValue = 0
-                }, KentIdIslemTuru.Max, null, new List<KentColumn>()
+                }, KentIdIslemTuru.IdArttirKeyYok, null, new List<KentColumn>()
                 {
                     new KentColumn(){
                         ColAd ="RHGUZERGAHID",
@@ -246,7 +246,7 @@ namespace ZabitaRuhsat.WS.CIslem
                     LinkId = paramIstek.LinkNo,
                     Tablo = eskiRecord.TabloAdi,
                     TabloKayitId = eskiRecord.Id,
-                    Islem = VtIslemTur.Sil,
+                    Islem = VtIslemTur.Delete,
                     VeriOncekiKayit = veriOncekiKayit,
                     VeriSonrakiKayit = ""
                 };

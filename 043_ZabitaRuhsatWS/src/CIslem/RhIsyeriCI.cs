@@ -2,7 +2,6 @@ using System.Data;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
-using BelmeRo.WS.Web.Rapor;
 using BireyKurum.Lib.CLib;
 using BireyKurum.WS.CIslem;
 using Numarataj.Lib.CLib;
@@ -438,10 +437,10 @@ namespace ZabitaRuhsat.WS.CIslem
             {
                  
                 KentIdReturn kenReturn = new KentIdReturn();
-                // KentMax assigns the key and code from the current maximum, scoped by RHTURID,
+                // IdArttirKeyArttir assigns the key and code from the current maximum, scoped by RHTURID,
                 // YILI and KODU. The row starts with the owner and both audit stamps. The
                 // remaining fields come from the UPDATE that follows.
-                kenReturn = VtIslem.VtDorlezaId("RHISYERI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.KentMax, (new List<KentColumn>() {
+                kenReturn = VtIslem.VtDorlezaId("RHISYERI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir, (new List<KentColumn>() {
                                                         new KentColumn() { ColAd = "RHTURID", ColValue = sonuclar.Tur}
                             ,new KentColumn() { ColAd = "YILI", ColValue = sonuclar.Yili}
                             ,new KentColumn() { ColAd = "KODU", ColValue = sonuclar.Kodu} }),
@@ -529,7 +528,7 @@ namespace ZabitaRuhsat.WS.CIslem
                     LinkId = paramIstek.LinkNo,
                     Tablo = sonuclar.TabloAdi,
                     TabloKayitId = sonuclar.Id,
-                    Islem = VtIslemTur.KentSil,
+                    Islem = VtIslemTur.Delete,
                     VeriOncekiKayit = oncekiKayit,
                     VeriSonrakiKayit = ""
                 };
@@ -629,7 +628,7 @@ namespace ZabitaRuhsat.WS.CIslem
             if (!paramTur.KayitVarmi && (Kent.Common.ObjeDonustur.KentLong(paramTur.Id) == 0))
             {
                 KentIdReturn kenReturn = new KentIdReturn();
-                kenReturn = VtIslem.VtDorlezaId("RHSMS", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.KentIdentity, null,
+                kenReturn = VtIslem.VtDorlezaId("RHSMS", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null,
                                                         (new List<KentColumn>() {
                                                             new KentColumn() { ColAd = "RUHSATID", ColValue = sonuclar.RuhsatId}
                             ,new KentColumn() { ColAd = "TUR", ColValue = sonuclar.Turu}

@@ -6,11 +6,8 @@ using System.Security;
 using BelmeRo.WS.Vt;
 using Oracle.DataAccess.Types;
 using Oracle.DataAccess.Client;
-using static BelmeRo.WS.CFonksiyon.FonkStatik;
-using BelmeRo.WS.CFonksiyon;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.Vt;
-using BelmeRo.Lib.CGenel;
 using BireyKurum.Lib.CLib;
 using BireyKurum.WS.CIslem;
 using ZabitaRuhsat.Lib.CLib;
@@ -223,7 +220,7 @@ namespace ZabitaRuhsat.WS.CIslem
 				{
 					ColAd = "ID",
 					ColValue = 0
-				}, KentIdIslemTuru.SON_ID, null, new List<KentColumn>
+				}, KentIdIslemTuru.IdArttirKeyYok, null, new List<KentColumn>
 				{
 					new KentColumn
 					{
@@ -317,7 +314,7 @@ namespace ZabitaRuhsat.WS.CIslem
 					LinkId = paramIstek.LinkNo,
 					Tablo = rhIsyeriDevirCL.TabloAdi,
 					TabloKayitId = rhIsyeriDevirCL.Id,
-					Islem = VtIslemTur.SIL,
+					Islem = VtIslemTur.Delete,
 					VeriOncekiKayit = text2,
 					VeriSonrakiKayit = ""
 				}.LogYaz();

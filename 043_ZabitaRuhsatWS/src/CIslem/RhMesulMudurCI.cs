@@ -193,7 +193,7 @@ namespace ZabitaRuhsat.WS.CIslem
                 // The insert is keyed on YILI and KODU, and only the listed columns are written
                 // here. The remaining changed columns are written by the update that follows, on
                 // the new Id.
-                vtId = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("RHMESULMUDUR", new BelmeRo.WS.Vt.KentColumn { ColAd = "ID", ColValue = 0 }, BelmeRo.WS.Vt.KentIdIslemTuru.ID_KAYIT,
+                vtId = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("RHMESULMUDUR", new BelmeRo.WS.Vt.KentColumn { ColAd = "ID", ColValue = 0 }, BelmeRo.WS.Vt.KentIdIslemTuru.IdArttirKeyArttir,
                     new System.Collections.Generic.List<BelmeRo.WS.Vt.KentColumn>() {
                                 new BelmeRo.WS.Vt.KentColumn { ColAd = "YILI", ColValue = OncekiKayit.Yili },
                                 new BelmeRo.WS.Vt.KentColumn { ColAd = "KODU", ColValue = OncekiKayit.Kodu }
@@ -279,7 +279,7 @@ namespace ZabitaRuhsat.WS.CIslem
                     LinkId = paramIstek.LinkNo,
                     Tablo = OncekiKayit.TabloAdi,
                     TabloKayitId = OncekiKayit.Id,
-                    Islem = BelmeRo.WS.Vt.VtIslemTur.VERITABANI_LOG_DELETE,
+                    Islem = BelmeRo.WS.Vt.VtIslemTur.Delete,
                     VeriOncekiKayit = LogEski,
                     VeriSonrakiKayit = ""
                 };

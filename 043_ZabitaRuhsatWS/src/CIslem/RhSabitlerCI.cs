@@ -149,7 +149,7 @@ public RhSabitlerCL Kayit(RhSabitlerCL paramSicil, ServisIstek paramIstek)
 							var ologVtDorlezaId = new KentIdReturn();
 							ologVtDorlezaId = VtIslem.VtDorlezaId(@"RHSABITLER",
 								 new KentColumn { ColAd = "ID", ColValue=1},
-							KentIdIslemTuru.Toplam ,   
+							KentIdIslemTuru.IdSabitKeyYok ,   
 							null,
 							new List<KentColumn> {
 												new KentColumn{ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId},
@@ -218,7 +218,7 @@ public RhSabitlerCL Iptal(RhSabitlerCL paramSicil, ServisIstek paramIstek)
 						LinkId = paramIstek.LinkNo,
 						Tablo = oSicilOld.TabloAdi,
 						TabloKayitId = oSicilOld.Id,
-						Islem =  BelmeRo.WS.Vt.VtIslemTur.SilSoft,
+						Islem =  BelmeRo.WS.Vt.VtIslemTur.Delete,
 						VeriOncekiKayit = selectCommandOld,
 						VeriSonrakiKayit = ""
 					}.LogYaz();

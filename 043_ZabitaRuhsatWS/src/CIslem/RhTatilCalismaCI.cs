@@ -1,14 +1,9 @@
 using System.Collections.Generic;
 using System.Data;
-using ZabitaRuhsat.Lib.CStatic;
 using Kent.Common;
 using Oracle.DataAccess.Client;
-using BelmeRo.Lib.Mesaj;
-using Kent.Gecici;
 using BelmeRo.WS.Vt;
 using ZabitaRuhsat.Lib.CLib;
-using BelmeRo.WS.Public;
-using BelmeRo.Lib.Sabitler;
 using BelmeRo.Lib.Vt;
 namespace ZabitaRuhsat.WS.CIslem
 {
@@ -177,7 +172,7 @@ namespace ZabitaRuhsat.WS.CIslem
             string stOncekiKayitLog = "", stSonrakiKayitLog = "";
             RhTatilCalismaCL containerSicil = new RhTatilCalismaCL();
 
-            int islemTur = (int)VtIslemTur.GUNCELLE;
+            int islemTur = (int)VtIslemTur.Update;
             // The stored row is read before paramSicil's values are applied, so the log can hold
             // the "before" image. A new record leaves this log empty.
             if (paramSicil.KayitVarmi && paramSicil.Id > 0)
@@ -234,7 +229,7 @@ namespace ZabitaRuhsat.WS.CIslem
                 KentIdReturn dr = new KentIdReturn();
                 dr = VtIslem.VtDorlezaId("RHTATILCALISMA",
                    new KentColumn() { ColAd = "ID", ColValue = 0 },
-                    KentIdIslemTuru.SETLAKODDANKODYUMUR,
+                    KentIdIslemTuru.IdArttirKeyArttir,
                     new List<KentColumn>() {
                     new KentColumn() { ColAd = "YILI", ColValue = containerSicil.Yili}, 
                     new KentColumn() { ColAd = "KODU", ColValue = containerSicil.Kodu  }  },
@@ -246,7 +241,7 @@ namespace ZabitaRuhsat.WS.CIslem
                             new KentColumn()  { ColAd = "SONKAYITTARIHI", ColValue = paramIstek.SistemTarih } } );
                 containerSicil.SetDegisenler(containerSicil.Id = dr.PkValue);
                 containerSicil.SetDegisenler(containerSicil.Kodu = ObjeDonustur.KentLong(dr.UiValue));
-                islemTur = (int)VtIslemTur.EKLE;
+                islemTur = (int)VtIslemTur.Insert;
             }
             // This update runs for both new and existing rows. It applies all the remaining
             // changed fields.
@@ -324,7 +319,7 @@ namespace ZabitaRuhsat.WS.CIslem
                 logTablo.LinkId = paramIstek.LinkNo;
                 logTablo.Tablo = containerSicil.TabloAdi;
                 logTablo.TabloKayitId = containerSicil.Id;
-                logTablo.Islem = VtIslemTur.SILINDI;
+                logTablo.Islem = VtIslemTur.Delete;
                 logTablo.VeriOncekiKayit = stOncekiKayitLog;
                 logTablo.VeriSonrakiKayit = "";
                 logTablo.LogYaz();

@@ -163,10 +163,10 @@ namespace ZabitaRuhsat.WS.CIslem
                 {
 
                     KentIdReturn storedObj = new KentIdReturn();
-                    // StandartId assigns only the ID, since visas have no yearly code; the row is
+                    // IdArttirKeyYok assigns only the ID, since visas have no yearly code; the row is
                     // created with RHTATILCALISMAID set to 1, and the UPDATE below writes the real
                     // value only when it is in the changed set.
-                    storedObj = VtIslem.VtDorlezaId("RHTATILCALISMAVIZE", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.StandartId,
+                    storedObj = VtIslem.VtDorlezaId("RHTATILCALISMAVIZE", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok,
                     null,
                     new List<KentColumn>
                     {
@@ -258,7 +258,7 @@ namespace ZabitaRuhsat.WS.CIslem
                     LinkId = paramIstek.LinkNo,
                     Tablo = ObjEski.TabloAdi,
                     TabloKayitId = ObjEski.Id,
-                    Islem = BelmeRo.WS.Vt.VtIslemTur.Silme,
+                    Islem = BelmeRo.WS.Vt.VtIslemTur.Delete,
                     VeriOncekiKayit = EskiLog,
                     VeriSonrakiKayit = ""
                 };

@@ -211,13 +211,13 @@ namespace ZabitaRuhsat.WS.CIslem
             lg.Tablo = _isyeriSinifi.TabloAdi;
 
             // Only an entry with KayitVarmi false and Id 0 counts as new; the log type then
-            // switches from Update to Save.
+            // switches from Update to Insert.
             if (!paramIsyeriSinifi.KayitVarmi && ObjeDonustur.KentLong(paramIsyeriSinifi.Id) == 0)
             {
                 KentIdReturn kentId = new KentIdReturn();
                 // Creates the row with KODU and the first and last record fields, and returns the
                 // new primary key and the code actually used.
-                kentId = VtIslem.VtDorlezaId("RHISYERISINIFI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.Normal, new List<KentColumn>()
+                kentId = VtIslem.VtDorlezaId("RHISYERISINIFI", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir, new List<KentColumn>()
                 {
                     new KentColumn(){ColAd = "KODU", ColValue = _isyeriSinifi.Kodu}},
                 new List<KentColumn>()
@@ -230,7 +230,7 @@ namespace ZabitaRuhsat.WS.CIslem
 
                 _isyeriSinifi.SetDegisenler(_isyeriSinifi.Id = kentId.PkValue);
                 _isyeriSinifi.SetDegisenler(_isyeriSinifi.Kodu = ObjeDonustur.KentLong(kentId.UiValue));
-                enumLogIslemTuru = (int)BelmeRo.WS.Vt.VtIslemTur.Save;
+                enumLogIslemTuru = (int)BelmeRo.WS.Vt.VtIslemTur.Insert;
             }
 
             // The update runs for new rows too, writing the remaining changed fields onto the row

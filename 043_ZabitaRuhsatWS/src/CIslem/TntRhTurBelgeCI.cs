@@ -149,7 +149,7 @@ namespace ZabitaRuhsat.WS.CIslem
             if (!paramTur.KayitVarmi && Kent.Common.ObjeDonustur.KentLong(paramTur.Id) == 0)
             {
                 BelmeRo.WS.Vt.KentIdReturn re = new BelmeRo.WS.Vt.KentIdReturn();
-                re = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("RHTURBELGE", new BelmeRo.WS.Vt.KentColumn() { ColAd = "ID", ColValue = 0 }, BelmeRo.WS.Vt.KentIdIslemTuru.SadeceId, null, new List<BelmeRo.WS.Vt.KentColumn>()
+                re = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("RHTURBELGE", new BelmeRo.WS.Vt.KentColumn() { ColAd = "ID", ColValue = 0 }, BelmeRo.WS.Vt.KentIdIslemTuru.IdArttirKeyYok, null, new List<BelmeRo.WS.Vt.KentColumn>()
                     {new BelmeRo.WS.Vt.KentColumn() { ColAd = "TNTRHTURID", ColValue = Tur.TntRhTurId },
                      new BelmeRo.WS.Vt.KentColumn() { ColAd =  "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId},
                      new BelmeRo.WS.Vt.KentColumn() { ColAd =  "ILKKAYITTARIHI", ColValue = paramIstek.SistemTarih},
@@ -248,7 +248,7 @@ namespace ZabitaRuhsat.WS.CIslem
                 DorlezaLog.LinkId = paramIstek.LinkNo;
                 DorlezaLog.Tablo = TurEski.TabloAdi;
                 DorlezaLog.TabloKayitId = (long)TurEski.Id;
-                DorlezaLog.Islem = BelmeRo.WS.Vt.VtIslemTur.Sil;
+                DorlezaLog.Islem = BelmeRo.WS.Vt.VtIslemTur.Delete;
                 DorlezaLog.VeriOncekiKayit = LogOncekiKayit;
                 DorlezaLog.VeriSonrakiKayit = ""; // Silinince 
                 DorlezaLog.LogYaz();

@@ -222,9 +222,9 @@ namespace ZabitaRuhsat.WS.CIslem
             {
                 BelmeRo.WS.Vt.KentIdReturn re = new BelmeRo.WS.Vt.KentIdReturn();
                 // The new ID is issued together with KODU under rule
-                // SilinmemisKayitlisinaEklenecek; the returned UiValue replaces the requested
+                // IdArttirKeyArttir; the returned UiValue replaces the requested
                 // code, so the saved code may differ from the one the caller sent.
-                re = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("RHTUR", new BelmeRo.WS.Vt.KentColumn() { ColAd = "ID", ColValue = 0 }, BelmeRo.WS.Vt.KentIdIslemTuru.SilinmemisKayitlisinaEklenecek, new List<KentColumn>() { new KentColumn() { ColAd = "KODU", ColValue = Tur.Kodu } }, new List<BelmeRo.WS.Vt.KentColumn>()
+                re = BelmeRo.WS.Vt.VtIslem.VtDorlezaId("RHTUR", new BelmeRo.WS.Vt.KentColumn() { ColAd = "ID", ColValue = 0 }, BelmeRo.WS.Vt.KentIdIslemTuru.IdArttirKeyArttir, new List<KentColumn>() { new KentColumn() { ColAd = "KODU", ColValue = Tur.Kodu } }, new List<BelmeRo.WS.Vt.KentColumn>()
                     {new BelmeRo.WS.Vt.KentColumn() { ColAd = "TUR", ColValue = Tur.Turu },
                      new BelmeRo.WS.Vt.KentColumn() { ColAd =  "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId},
                      new BelmeRo.WS.Vt.KentColumn() { ColAd =  "ILKKAYITTARIHI", ColValue = paramIstek.SistemTarih},
@@ -316,7 +316,7 @@ namespace ZabitaRuhsat.WS.CIslem
                 DorlezaLog.LinkId = paramIstek.LinkNo;
                 DorlezaLog.Tablo = TurEski.TabloAdi;
                 DorlezaLog.TabloKayitId = (long)TurEski.Id;
-                DorlezaLog.Islem = BelmeRo.WS.Vt.VtIslemTur.Sil;
+                DorlezaLog.Islem = BelmeRo.WS.Vt.VtIslemTur.Delete;
                 DorlezaLog.VeriOncekiKayit = LogOncekiKayit;
                 DorlezaLog.VeriSonrakiKayit = ""; // Silinince 
                 DorlezaLog.LogYaz();

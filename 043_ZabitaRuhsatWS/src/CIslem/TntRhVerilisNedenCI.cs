@@ -189,7 +189,7 @@ namespace ZabitaRuhsat.WS.CIslem
                 sRtnSql = VtIslem.VtDorlezaId(
                             "RHVERILISNEDEN",
                             new KentColumn() { ColAd = "ID", ColValue = 0 },
-                            KentIdIslemTuru.Insert,
+                            KentIdIslemTuru.IdArttirKeyArttir,
                             new List<KentColumn>() 
                             { 
                                new KentColumn() { ColAd = "KODU", ColValue = sinif.Kodu },
@@ -221,7 +221,7 @@ namespace ZabitaRuhsat.WS.CIslem
             sLog = sinif.GetLog();
 
             logLogla.TabloKayitId = sinif.Id;
-            logLogla.Islem = iUpdateOrInsert == 1 ? VtIslemTur.insert : VtIslemTur.Update;
+            logLogla.Islem = iUpdateOrInsert == 1 ? VtIslemTur.Insert : VtIslemTur.Update;
             logLogla.VeriOncekiKayit = sLogText;
             logLogla.VeriSonrakiKayit = sLog;
             logLogla.LogYaz();

@@ -204,7 +204,7 @@ namespace ZabitaRuhsat.WS.CIslem
             string YeniSicilLog = "";
             CBv.ZabitaCezaCL zCB = new CBv.ZabitaCezaCL();
 
-           VtIslemTur SonIslem = VtIslemTur.Yeni;
+           VtIslemTur SonIslem = VtIslemTur.Update;
 
             // The before-image for the change log is taken from the database before zCB is
             // replaced by the caller's object.
@@ -268,7 +268,7 @@ namespace ZabitaRuhsat.WS.CIslem
                 // Inserts the row with a new primary key. TUR, YILI and KODU form the unique part
                 // and are passed apart from the plain columns. The first and last save user and
                 // date are written here, which is why they were dropped from the change set above.
-                kId = VtIslem.VtDorlezaId("ZABITACEZA", new KentColumn() {ColAd="ID",ColValue=0} ,KentIdIslemTuru.PkVeUi,
+                kId = VtIslem.VtDorlezaId("ZABITACEZA", new KentColumn() {ColAd="ID",ColValue=0} ,KentIdIslemTuru.IdArttirKeyArttir,
                                      new List<KentColumn> { new KentColumn() { ColAd = "TUR", ColValue = zCB.Tur },
                                                             new KentColumn() { ColAd = "YILI", ColValue = zCB.Yili }, 
                                                             new KentColumn() { ColAd = "KODU", ColValue = zCB.Kodu } 
@@ -286,7 +286,7 @@ namespace ZabitaRuhsat.WS.CIslem
                 // object takes the value that was actually used.
                 zCB.SetDegisenler(zCB.Kodu = ObjeDonustur.KentLong(kId.UiValue));
 
-                SonIslem = VtIslemTur.Kayit;
+                SonIslem = VtIslemTur.Insert;
             }
 
             // This runs for both new and existing rows. For a new row, it writes every field that
@@ -365,7 +365,7 @@ namespace ZabitaRuhsat.WS.CIslem
                 VtLOG.LinkId = paramIstek.LinkNo;
                 VtLOG.Tablo = zCB.TabloAdi;
                 VtLOG.TabloKayitId = zCB.Id;
-                VtLOG.Islem = VtIslemTur.Silme;
+                VtLOG.Islem = VtIslemTur.Delete;
                 VtLOG.VeriOncekiKayit = EskiSicilLog;
                 VtLOG.VeriSonrakiKayit = "";
                 VtLOG.LogYaz();

@@ -143,7 +143,7 @@ namespace ZabitaRuhsat.WS.CIslem
             ZabitaCezaDetayCL eskiData = new ZabitaCezaDetayCL();
 
 
-            int logIslem = (int)VtIslemTur.GUNCELLEME;
+            int logIslem = (int)VtIslemTur.Update;
 
             if (paramSicil.KayitVarmi == true && paramSicil.Id > 0)
             {
@@ -185,7 +185,7 @@ namespace ZabitaRuhsat.WS.CIslem
 
                 // Unlike permits, no unique column list is passed (null below), so no code is
                 // assigned here.
-                KentIdIslemTuru kentTur = KentIdIslemTuru.OTUR_SEQ_YOK;
+                KentIdIslemTuru kentTur = KentIdIslemTuru.IdArttirKeyYok;
 
                 List<KentColumn> columnList = new List<KentColumn>
                 {
@@ -203,7 +203,7 @@ namespace ZabitaRuhsat.WS.CIslem
                 eskiData.SetDegisenler(eskiData.Id = kentIdReturn.PkValue);
 
 
-                logIslem = (int)VtIslemTur.EKLEME;
+                logIslem = (int)VtIslemTur.Insert;
 
             }
 
@@ -291,7 +291,7 @@ namespace ZabitaRuhsat.WS.CIslem
                 loglama.LinkId = paramIstek.LinkNo;
                 loglama.Tablo = kayitsicil.TabloAdi;
                 loglama.TabloKayitId = kayitsicil.Id;
-                loglama.Islem = VtIslemTur.SILME;
+                loglama.Islem = VtIslemTur.Delete;
                 loglama.VeriOncekiKayit = veriOncekiKayit;
                 loglama.VeriSonrakiKayit = "";
                 loglama.LogYaz();

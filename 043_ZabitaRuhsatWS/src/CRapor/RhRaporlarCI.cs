@@ -1,16 +1,10 @@
 using System;
 using System.Data.SqlClient;
 using BelmeRo.Lib.Vt;
-using ZabitaRuhsat.Lib.Sabit;
 using BelmeRo.WS.Vt;
-using ZabitaRuhsat.WS.Sabit;
 using ZabitaRuhsat.Lib.CInterface;
-using BelmeRo.WS.Digerleri;
-using ZabitaRuhsat.WS.SabitTanitimlar;
 using ZabitaRuhsat.Lib;
 using System.Data;
-using ZabitaRuhsat.Lib.GenelSorgu;
-using BelmeRo.Lib.DinamikTablo;
 
 namespace ZabitaRuhsat.WS.CRapor
 {

@@ -4,7 +4,7 @@ namespace ZabitaRuhsat.WS.CVt
 {
 	public class VtRhGuzergah: BelmeRo.Lib.Vt.IVtObje
 	{
-		public BelmeRo.Lib.Vt.VtObje BelsoftVtObje()
+		public BelmeRo.Lib.Vt.VtObje DorlezaVtObje()
 		{
 			BelmeRo.Lib.Vt.VtTable table=new BelmeRo.Lib.Vt.VtTable();
 			table.ObjeAd="RHGUZERGAH";

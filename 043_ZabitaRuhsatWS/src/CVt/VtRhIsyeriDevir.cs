@@ -2,7 +2,7 @@ namespace ZabitaRuhsat.WS.CVt
 {
     public class VtRhIsyeriDevir : BelmeRo.Lib.Vt.IVtObje
     {
-        public BelmeRo.Lib.Vt.VtObje BelsoftVtObje()
+        public BelmeRo.Lib.Vt.VtObje DorlezaVtObje()
         {
 
             // Records handing a workplace over from one BVKSICIL holder to another, with the

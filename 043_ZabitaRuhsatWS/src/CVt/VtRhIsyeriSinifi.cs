@@ -2,7 +2,7 @@ namespace ZabitaRuhsat.WS.CVt
 {
     public class VtRhIsyeriSinifi : BelmeRo.Lib.Vt.IVtObje
     {
-        public BelmeRo.Lib.Vt.VtObje BelsoftVtObje()
+        public BelmeRo.Lib.Vt.VtObje DorlezaVtObje()
         {
 
             // Lookup table of workplace classes, keyed by a numeric code.

@@ -2,14 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using BireyKurum.Lib;
-using BireyKurum.Lib.Vt;
 using BelmeRo.Lib;
-using Kent.CVt;
-using Numarataj.CVt;
-using SabitTanitimlar.CVt;
-using BireyKurum.Lib.Rd;
 using BelmeRo.Lib.Vt;
-using SabitTanitimlar.CSabitTanitimlar;
 
 namespace ZabitaRuhsat.WS.CVt
 {
@@ -21,7 +15,7 @@ namespace ZabitaRuhsat.WS.CVt
 		/// Builds the RHMESULMUDUR layout. The columns, index and foreign keys are declared on a
 		/// fresh VtTable on every call.
 		/// </summary>
-		public VtObje BelsoftVtObje()
+		public VtObje DorlezaVtObje()
 		{
 			#region Object
 

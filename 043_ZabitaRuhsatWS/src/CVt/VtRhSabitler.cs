@@ -7,7 +7,7 @@ namespace ZabitaRuhsat.WS.CVt
     /// </summary>
     public class VtRhSabitler : IVtObje
     {
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtTable rv = new VtTable
             {

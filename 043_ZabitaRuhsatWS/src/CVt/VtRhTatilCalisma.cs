@@ -2,7 +2,7 @@ namespace ZabitaRuhsat.WS.CVt
 {
     public class VtRhTatilCalisma : BelmeRo.Lib.Vt.IVtObje
     {
-        public BelmeRo.Lib.Vt.VtObje BelsoftVtObje()
+        public BelmeRo.Lib.Vt.VtObje DorlezaVtObje()
         {
 
             // Holiday work permits issued to a workplace; the unique index below allows one KODU

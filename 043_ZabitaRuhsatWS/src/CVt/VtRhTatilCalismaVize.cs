@@ -2,7 +2,7 @@ namespace ZabitaRuhsat.WS.CVt
 {
     public class VtRhTatilCalismaVize : BelmeRo.Lib.Vt.IVtObje
     {
-        public BelmeRo.Lib.Vt.VtObje BelsoftVtObje()
+        public BelmeRo.Lib.Vt.VtObje DorlezaVtObje()
         {
 
             // Table of renewals of holiday work permits; each row belongs to one RHTATILCALISMA

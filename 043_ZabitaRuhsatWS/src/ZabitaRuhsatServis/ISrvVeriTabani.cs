@@ -1,4 +1,4 @@
-using ZabitaRuhsat.WS.CVt;
+using ZabitaRuhsat.Lib.CInterface;
 using System.ServiceModel;
 
 namespace ZabitaRuhsat.WS.ZabitaRuhsatServis

@@ -1,11 +1,8 @@
 using System.Data;
 using System.Data.Objects;
 using ZabitaRuhsat.Lib.CInterface;
-using ZabitaRuhsat.WS.CLib;
 using ZabitaRuhsat.WS.CIslem;
-using ZabitaRuhsat.WS.Log;
 using ZabitaRuhsat.Lib.CLib;
-using ZabitaRuhsat.WS.CCevir;
 
 namespace ZabitaRuhsat.WS.ZabitaRuhsatServis
 {

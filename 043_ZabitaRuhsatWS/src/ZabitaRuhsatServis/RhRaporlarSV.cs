@@ -1,14 +1,12 @@
 using System.Data;
 using System.Data.Objects;
 
-using ZabitaRuhsat.WS.CLib;
 using ZabitaRuhsat.WS.CIslem;
 using ZabitaRuhsat.WS.CRapor;
 using ZabitaRuhsat.Lib.CInterface;
 
 using Numarataj.Lib.CLib;
 using Numarataj.WS.CIslem;
-using ZabitaRuhsat.WS.Log;
 
 namespace ZabitaRuhsat.WS.ZabitaRuhsatServis
 {

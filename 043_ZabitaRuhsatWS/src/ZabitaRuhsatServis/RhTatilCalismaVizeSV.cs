@@ -1,10 +1,7 @@
 using System.Data;
 using System.Data.Objects;
-using ZabitaRuhsat.WS.CCevir;
 using ZabitaRuhsat.WS.CIslem;
-using ZabitaRuhsat.WS.CLib;
 using ZabitaRuhsat.Lib.CInterface;
-using ZabitaRuhsat.WS.Log;
 
 namespace ZabitaRuhsat.WS.ZabitaRuhsatServis
 {

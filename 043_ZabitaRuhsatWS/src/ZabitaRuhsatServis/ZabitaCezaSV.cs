@@ -7,7 +7,6 @@ namespace ZabitaRuhsat.WS.ZabitaRuhsatServis
     using ZabitaRuhsat.Lib.CInterface;
     using ZabitaRuhsat.Lib.CLib;
     using ZabitaRuhsat.WS.CIslem;
-    using ZabitaRuhsat.WS.CVeriKatman;
 
 
     /// <summary>

@@ -3,7 +3,7 @@ using Tebligat.Lib.CLib;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.Vt;
-using static Kent.Common.ObjeDonustur;
+using Kent.Common;
 
 namespace Tebligatlar.WS.CIslem
 {
@@ -38,97 +38,97 @@ namespace Tebligatlar.WS.CIslem
 					
 					// Each value is also passed to SetDegisenler, which marks it as changed so
 					// GetUpdate includes it in the UPDATE it builds.
-					out1.Id = KentDbLong(dt.Rows[i]["ID"]); out1.SetDegisenler(out1.Id);
+					out1.Id = ObjeDonustur.KentDbLong(dt.Rows[i]["ID"]); out1.SetDegisenler(out1.Id);
 					
-					out1.BelgeTipi = KentDbLong(dt.Rows[i]["BELGETIPI"]); out1.SetDegisenler(out1.BelgeTipi);
+					out1.BelgeTipi = ObjeDonustur.KentDbLong(dt.Rows[i]["BELGETIPI"]); out1.SetDegisenler(out1.BelgeTipi);
 					
-					out1.ServisKullaniciId = KentDbLong(dt.Rows[i]["SERVISKULLANICIID"]); out1.SetDegisenler(out1.ServisKullaniciId);
+					out1.ServisKullaniciId = ObjeDonustur.KentDbLong(dt.Rows[i]["SERVISKULLANICIID"]); out1.SetDegisenler(out1.ServisKullaniciId);
 					
-					out1.Mudurluk = KentString(dt.Rows[i]["MUDURLUK"]); out1.SetDegisenler(out1.Mudurluk);
+					out1.Mudurluk = ObjeDonustur.KentString(dt.Rows[i]["MUDURLUK"]); out1.SetDegisenler(out1.Mudurluk);
 					
-					out1.Turu = KentString(dt.Rows[i]["TURU"]); out1.SetDegisenler(out1.Turu);
+					out1.Turu = ObjeDonustur.KentString(dt.Rows[i]["TURU"]); out1.SetDegisenler(out1.Turu);
 					
-					out1.Duzenleyen = KentString(dt.Rows[i]["DUZENLEYEN"]); out1.SetDegisenler(out1.Duzenleyen);
+					out1.Duzenleyen = ObjeDonustur.KentString(dt.Rows[i]["DUZENLEYEN"]); out1.SetDegisenler(out1.Duzenleyen);
 					
-					out1.DuzenleyenUnvan = KentString(dt.Rows[i]["DUZENLEYENUNVAN"]); out1.SetDegisenler(out1.DuzenleyenUnvan);
+					out1.DuzenleyenUnvan = ObjeDonustur.KentString(dt.Rows[i]["DUZENLEYENUNVAN"]); out1.SetDegisenler(out1.DuzenleyenUnvan);
 					
-					out1.TebligEden = KentString(dt.Rows[i]["TEBLIGEDEN"]); out1.SetDegisenler(out1.TebligEden);
+					out1.TebligEden = ObjeDonustur.KentString(dt.Rows[i]["TEBLIGEDEN"]); out1.SetDegisenler(out1.TebligEden);
 					
-					out1.TebligEdenUnvan = KentString(dt.Rows[i]["TEBLIGEDENUNVAN"]); out1.SetDegisenler(out1.TebligEdenUnvan);
+					out1.TebligEdenUnvan = ObjeDonustur.KentString(dt.Rows[i]["TEBLIGEDENUNVAN"]); out1.SetDegisenler(out1.TebligEdenUnvan);
 					
-					out1.Onaylayan = KentString(dt.Rows[i]["ONAYLAYAN"]); out1.SetDegisenler(out1.Onaylayan);
+					out1.Onaylayan = ObjeDonustur.KentString(dt.Rows[i]["ONAYLAYAN"]); out1.SetDegisenler(out1.Onaylayan);
 					
-					out1.OnaylayanUnvan = KentString(dt.Rows[i]["ONAYLAYANUNVAN"]); out1.SetDegisenler(out1.OnaylayanUnvan);
+					out1.OnaylayanUnvan = ObjeDonustur.KentString(dt.Rows[i]["ONAYLAYANUNVAN"]); out1.SetDegisenler(out1.OnaylayanUnvan);
 					
 					// The property Aciklama is filled from the column ACIKLAMA1.
-					out1.Aciklama = KentString(dt.Rows[i]["ACIKLAMA1"]); out1.SetDegisenler(out1.Aciklama);
+					out1.Aciklama = ObjeDonustur.KentString(dt.Rows[i]["ACIKLAMA1"]); out1.SetDegisenler(out1.Aciklama);
 					
-					out1.NoktaVurusluYazici = KentString(dt.Rows[i]["NOKTAVURUSLUYAZICI"]); out1.SetDegisenler(out1.NoktaVurusluYazici);
+					out1.NoktaVurusluYazici = ObjeDonustur.KentString(dt.Rows[i]["NOKTAVURUSLUYAZICI"]); out1.SetDegisenler(out1.NoktaVurusluYazici);
 					
-					out1.Imza1AdSoyad = KentDbString(dt.Rows[i]["IMZA1ADSOYAD"]); out1.SetDegisenler(out1.Imza1AdSoyad);
+					out1.Imza1AdSoyad = ObjeDonustur.KentDbString(dt.Rows[i]["IMZA1ADSOYAD"]); out1.SetDegisenler(out1.Imza1AdSoyad);
 					
-					out1.Imza1Unvan = KentDbString(dt.Rows[i]["IMZA1UNVAN"]); out1.SetDegisenler(out1.Imza1Unvan);
+					out1.Imza1Unvan = ObjeDonustur.KentDbString(dt.Rows[i]["IMZA1UNVAN"]); out1.SetDegisenler(out1.Imza1Unvan);
 					
-					out1.Imza2AdSoyad = KentDbString(dt.Rows[i]["IMZA2ADSOYAD"]); out1.SetDegisenler(out1.Imza2AdSoyad);
+					out1.Imza2AdSoyad = ObjeDonustur.KentDbString(dt.Rows[i]["IMZA2ADSOYAD"]); out1.SetDegisenler(out1.Imza2AdSoyad);
 					
-					out1.Imza2Unvan = KentDbString(dt.Rows[i]["IMZA2UNVAN"]); out1.SetDegisenler(out1.Imza2Unvan);
+					out1.Imza2Unvan = ObjeDonustur.KentDbString(dt.Rows[i]["IMZA2UNVAN"]); out1.SetDegisenler(out1.Imza2Unvan);
 					
-					out1.Imza3AdSoyad = KentDbString(dt.Rows[i]["IMZA3ADSOYAD"]); out1.SetDegisenler(out1.Imza3AdSoyad);
+					out1.Imza3AdSoyad = ObjeDonustur.KentDbString(dt.Rows[i]["IMZA3ADSOYAD"]); out1.SetDegisenler(out1.Imza3AdSoyad);
 					
-					out1.Imza3Unvan = KentDbString(dt.Rows[i]["IMZA3UNVAN"]); out1.SetDegisenler(out1.Imza3Unvan);
+					out1.Imza3Unvan = ObjeDonustur.KentDbString(dt.Rows[i]["IMZA3UNVAN"]); out1.SetDegisenler(out1.Imza3Unvan);
 					
-					out1.Imza4AdSoyad = KentDbString(dt.Rows[i]["IMZA4ADSOYAD"]); out1.SetDegisenler(out1.Imza4AdSoyad);
+					out1.Imza4AdSoyad = ObjeDonustur.KentDbString(dt.Rows[i]["IMZA4ADSOYAD"]); out1.SetDegisenler(out1.Imza4AdSoyad);
 					
 					// The property is spelled Imza4Nvan while its column is IMZA4UNVAN.
-					out1.Imza4Nvan = KentDbString(dt.Rows[i]["IMZA4UNVAN"]); out1.SetDegisenler(out1.Imza4Nvan);
+					out1.Imza4Nvan = ObjeDonustur.KentDbString(dt.Rows[i]["IMZA4UNVAN"]); out1.SetDegisenler(out1.Imza4Nvan);
 					
-					out1.Imza5AdSoyad = KentDbString(dt.Rows[i]["IMZA5ADSOYAD"]); out1.SetDegisenler(out1.Imza5AdSoyad);
+					out1.Imza5AdSoyad = ObjeDonustur.KentDbString(dt.Rows[i]["IMZA5ADSOYAD"]); out1.SetDegisenler(out1.Imza5AdSoyad);
 					
-					out1.Imza5Unvan = KentDbString(dt.Rows[i]["IMZA5UNVAN"]); out1.SetDegisenler(out1.Imza5Unvan);
+					out1.Imza5Unvan = ObjeDonustur.KentDbString(dt.Rows[i]["IMZA5UNVAN"]); out1.SetDegisenler(out1.Imza5Unvan);
 					
-					out1.Imza6AdSoyad = KentDbString(dt.Rows[i]["IMZA6ADSOYAD"]); out1.SetDegisenler(out1.Imza6AdSoyad);
+					out1.Imza6AdSoyad = ObjeDonustur.KentDbString(dt.Rows[i]["IMZA6ADSOYAD"]); out1.SetDegisenler(out1.Imza6AdSoyad);
 					
-					out1.Imza6Unvan = KentDbString(dt.Rows[i]["IMZA6UNVAN"]); out1.SetDegisenler(out1.Imza6Unvan);
+					out1.Imza6Unvan = ObjeDonustur.KentDbString(dt.Rows[i]["IMZA6UNVAN"]); out1.SetDegisenler(out1.Imza6Unvan);
 					
-					out1.TahMemuruAdSoyad = KentDbString(dt.Rows[i]["TAHMEMURADSOYAD"]); out1.SetDegisenler(out1.TahMemuruAdSoyad);
+					out1.TahMemuruAdSoyad = ObjeDonustur.KentDbString(dt.Rows[i]["TAHMEMURADSOYAD"]); out1.SetDegisenler(out1.TahMemuruAdSoyad);
 					
-					out1.TahMemuruUnvani = KentDbString(dt.Rows[i]["TAHMEMURUNVAN"]); out1.SetDegisenler(out1.TahMemuruUnvani);
+					out1.TahMemuruUnvani = ObjeDonustur.KentDbString(dt.Rows[i]["TAHMEMURUNVAN"]); out1.SetDegisenler(out1.TahMemuruUnvani);
 					
-					out1.TahSefiAdSoyad = KentDbString(dt.Rows[i]["TAHSEFIADSOYAD"]); out1.SetDegisenler(out1.TahSefiAdSoyad);
+					out1.TahSefiAdSoyad = ObjeDonustur.KentDbString(dt.Rows[i]["TAHSEFIADSOYAD"]); out1.SetDegisenler(out1.TahSefiAdSoyad);
 					
-					out1.TahSefiUnvani = KentDbString(dt.Rows[i]["TAHSEFIUNVANI"]); out1.SetDegisenler(out1.TahSefiUnvani);
+					out1.TahSefiUnvani = ObjeDonustur.KentDbString(dt.Rows[i]["TAHSEFIUNVANI"]); out1.SetDegisenler(out1.TahSefiUnvani);
 					
-					out1.MudurAdSoyad = KentDbString(dt.Rows[i]["MUDURADSOYAD"]); out1.SetDegisenler(out1.MudurAdSoyad);
+					out1.MudurAdSoyad = ObjeDonustur.KentDbString(dt.Rows[i]["MUDURADSOYAD"]); out1.SetDegisenler(out1.MudurAdSoyad);
 					
-					out1.MudurUnvani = KentDbString(dt.Rows[i]["MUDURUNVANI"]); out1.SetDegisenler(out1.MudurUnvani);
+					out1.MudurUnvani = ObjeDonustur.KentDbString(dt.Rows[i]["MUDURUNVANI"]); out1.SetDegisenler(out1.MudurUnvani);
 					
-					out1.MaliHizAdSoyad = KentDbString(dt.Rows[i]["MALIHIZMUDURADSOYAD"]); out1.SetDegisenler(out1.MaliHizAdSoyad);
+					out1.MaliHizAdSoyad = ObjeDonustur.KentDbString(dt.Rows[i]["MALIHIZMUDURADSOYAD"]); out1.SetDegisenler(out1.MaliHizAdSoyad);
 					
-					out1.MaliHizUnvani = KentDbString(dt.Rows[i]["MALIHIZMUDURUNVANI"]); out1.SetDegisenler(out1.MaliHizUnvani);
+					out1.MaliHizUnvani = ObjeDonustur.KentDbString(dt.Rows[i]["MALIHIZMUDURUNVANI"]); out1.SetDegisenler(out1.MaliHizUnvani);
 					
-					out1.ZarfIcerikAdi = KentDbString(dt.Rows[i]["ZARFICERIKADI"]); out1.SetDegisenler(out1.ZarfIcerikAdi);
+					out1.ZarfIcerikAdi = ObjeDonustur.KentDbString(dt.Rows[i]["ZARFICERIKADI"]); out1.SetDegisenler(out1.ZarfIcerikAdi);
 					
-					out1.IletisimBilgileri = KentDbString(dt.Rows[i]["ILETISIMBILGILERI"]); out1.SetDegisenler(out1.IletisimBilgileri);
+					out1.IletisimBilgileri = ObjeDonustur.KentDbString(dt.Rows[i]["ILETISIMBILGILERI"]); out1.SetDegisenler(out1.IletisimBilgileri);
 					
-					out1.Iban1 = KentDbString(dt.Rows[i]["IBAN1"]); out1.SetDegisenler(out1.Iban1);
+					out1.Iban1 = ObjeDonustur.KentDbString(dt.Rows[i]["IBAN1"]); out1.SetDegisenler(out1.Iban1);
 					
-					out1.Iban2 = KentDbString(dt.Rows[i]["IBAN2"]); out1.SetDegisenler(out1.Iban2);
+					out1.Iban2 = ObjeDonustur.KentDbString(dt.Rows[i]["IBAN2"]); out1.SetDegisenler(out1.Iban2);
 					
-					out1.Iban3 = KentDbString(dt.Rows[i]["IBAN3"]); out1.SetDegisenler(out1.Iban3);
+					out1.Iban3 = ObjeDonustur.KentDbString(dt.Rows[i]["IBAN3"]); out1.SetDegisenler(out1.Iban3);
 					
-					out1.AdresZorunluDegil = KentDbLong(dt.Rows[i]["ADRESZORUNLUDEGIL"]); out1.SetDegisenler(out1.AdresZorunluDegil);
+					out1.AdresZorunluDegil = ObjeDonustur.KentDbLong(dt.Rows[i]["ADRESZORUNLUDEGIL"]); out1.SetDegisenler(out1.AdresZorunluDegil);
 
-					out1.LogIslemNo = KentDbString(dt.Rows[i]["LOGISLEMNO"]); out1.SetDegisenler(out1.LogIslemNo);
+					out1.LogIslemNo = ObjeDonustur.KentDbString(dt.Rows[i]["LOGISLEMNO"]); out1.SetDegisenler(out1.LogIslemNo);
 					
-					out1.IlkKayitKullaniciId = KentDbLong(dt.Rows[i]["ILKKAYITKULLANICIID"]); out1.SetDegisenler(out1.IlkKayitKullaniciId);
+					out1.IlkKayitKullaniciId = ObjeDonustur.KentDbLong(dt.Rows[i]["ILKKAYITKULLANICIID"]); out1.SetDegisenler(out1.IlkKayitKullaniciId);
 					
-					out1.SonKayitKullaniciId = KentDbLong(dt.Rows[i]["SONKAYITKULLANICIID"]); out1.SetDegisenler(out1.SonKayitKullaniciId);
+					out1.SonKayitKullaniciId = ObjeDonustur.KentDbLong(dt.Rows[i]["SONKAYITKULLANICIID"]); out1.SetDegisenler(out1.SonKayitKullaniciId);
 					
-					out1.IlkKayitTarihi = KentDbDate(dt.Rows[i]["ILKKAYITTARIHI"]); out1.SetDegisenler(out1.IlkKayitTarihi);
+					out1.IlkKayitTarihi = ObjeDonustur.KentDbDate(dt.Rows[i]["ILKKAYITTARIHI"]); out1.SetDegisenler(out1.IlkKayitTarihi);
 					
-					out1.SonKayitTarihi = KentDbDate(dt.Rows[i]["SONKAYITTARIHI"]); out1.SetDegisenler(out1.SonKayitTarihi);
+					out1.SonKayitTarihi = ObjeDonustur.KentDbDate(dt.Rows[i]["SONKAYITTARIHI"]); out1.SetDegisenler(out1.SonKayitTarihi);
 
-					out1.LinkId = KentDbLong(dt.Rows[i]["LINKID"]); out1.SetDegisenler(out1.LinkId);
+					out1.LinkId = ObjeDonustur.KentDbLong(dt.Rows[i]["LINKID"]); out1.SetDegisenler(out1.LinkId);
                 }
             }
             return out1;
@@ -154,7 +154,7 @@ namespace Tebligatlar.WS.CIslem
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     {
-                        out1 = OkuId(KentLong(dt.Rows[i]["ID"]));
+                        out1 = OkuId(ObjeDonustur.KentLong(dt.Rows[i]["ID"]));
                     }
                 }
             }
@@ -192,12 +192,12 @@ namespace Tebligatlar.WS.CIslem
 
             // A new row needs both no loaded record and a zero id; an id sent in by the caller
             // leads straight to an update.
-            if (!cl.KayitVarmi && KentLong(cl.Id) == 0)
+            if (!cl.KayitVarmi && ObjeDonustur.KentLong(cl.Id) == 0)
             {
                 KentIdReturn idr = new KentIdReturn();
                 // Creates a row holding only the key and audit columns and returns its new id; the
                 // remaining fields are filled by the update that follows.
-                idr = VtIslem.VtDorlezaId("BVKTEBLIGATKULPARAMETRE", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.TAMEKLEMESIZ, null,
+                idr = VtIslem.VtDorlezaId("BVKTEBLIGATKULPARAMETRE", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null,
                      new System.Collections.Generic.List<KentColumn>{
                         new KentColumn{ColAd="BELGETIPI",ColValue=cl.BelgeTipi},
                         new KentColumn{ColAd="SERVISKULLANICIID",ColValue=cl.ServisKullaniciId},

@@ -1,0 +1,90 @@
+using System;
+
+namespace EMobil.Lib.CLib
+{
+    /// <summary>
+    /// Record for one row of EMOBBORCSMS, one numbered SMS code sent to a BVKSICILID on a date. A
+    /// mapped setter names its column; SetDegisenler right after records the value, and only
+    /// recorded columns reach GetUpdate and GetLog.
+    /// </summary>
+    [Serializable]
+    public class EMobBorcSmsCL
+    {
+        bool _kayitEdildimi = false;
+        public bool KayitEdildimi { get => _kayitEdildimi; set => _kayitEdildimi = value; }
+
+        string _kolonAdi = "";
+        System.Collections.Generic.Dictionary<string, object> _degisenObje = new System.Collections.Generic.Dictionary<string, object>();
+
+        long _id = 0;
+        public long Id { get => _id; set { _id = value; _kolonAdi = "ID"; } }
+
+        long _bvkSicilId = 0;
+        public long BvkSicilId { get => _bvkSicilId; set { _bvkSicilId = value; _kolonAdi = "BVKSICILID"; } }
+
+        DateTime? _tarih;
+        public DateTime? Tarih { get => _tarih; set { _tarih = value; _kolonAdi = "TARIH"; } }
+
+        int _sira = 0;
+        public int Sira { get => _sira; set { _sira = value; _kolonAdi = "SIRA"; } }
+
+        int _smsKodu = 0;
+        public int SmsKodu { get => _smsKodu; set { _smsKodu = value; _kolonAdi = "SMSKODU"; } }
+
+        long _ilkKayitKullaniciId = 0;
+        public long IlkKayitKullaniciId { get => _ilkKayitKullaniciId; set { _ilkKayitKullaniciId = value; _kolonAdi = "ILKKAYITKULLANICIID"; } }
+
+        long _sonKayitKullaniciId = 0;
+        public long SonKayitKullaniciId { get => _sonKayitKullaniciId; set { _sonKayitKullaniciId = value; _kolonAdi = "SONKAYITKULLANICIID"; } }
+
+        DateTime? _ilkKayitTarihi;
+        public DateTime? IlkKayitTarihi { get => _ilkKayitTarihi; set { _ilkKayitTarihi = value; _kolonAdi = "ILKKAYITTARIHI"; } }
+
+        DateTime? _sonKayitTarihi;
+        public DateTime? SonKayitTarihi { get => _sonKayitTarihi; set { _sonKayitTarihi = value; _kolonAdi = "SONKAYITTARIHI"; } }
+
+        long _linkId = 0;
+        public long LinkId { get => _linkId; set { _linkId = value; _kolonAdi = "LINKID"; } }
+
+        #region Methodlar
+
+        /// <summary>
+        /// Keeps the column in the change set with a null value; does nothing if it was never
+        /// recorded.
+        /// </summary>
+        public void SetDegisenlerBosalt(string kolonAdi)
+        {
+            kolonAdi = kolonAdi.ToUpper();
+            if (_degisenObje.ContainsKey(kolonAdi))
+            {
+                _degisenObje.Remove(kolonAdi);
+                _degisenObje.Add(kolonAdi, null);
+            }
+        }
+
+        /// <summary>
+        /// Records the column named by the last mapped setter with the given value, then clears
+        /// the pending name. A repeated column keeps only its latest value.
+        /// </summary>
+        public void SetDegisenler(object param)
+        {
+            _kolonAdi = _kolonAdi.ToUpper();
+            if (_degisenObje.ContainsKey(_kolonAdi))
+                _degisenObje.Remove(_kolonAdi);
+
+            if (_kolonAdi.Length > 0)
+                _degisenObje.Add(_kolonAdi, param);
+
+            _kolonAdi = "";
+        }
+
+        public string GetUpdate()
+        {
+            string strQuery = BelmeRo.Lib.Vt.SqlVtIslem.GetUpdate(_degisenObje);
+            strQuery = "Update EMOBBORCSMS SET " + strQuery + " Where ID = " + Kent.Common.ObjeDonustur.KentLong(_id);
+
+            return strQuery;
+        }
+        #endregion
+    }
+}
