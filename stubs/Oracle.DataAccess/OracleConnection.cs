@@ -17,6 +17,7 @@
 //   its name in the index comment; TYPE ... IS RECORD becomes ROW(...);
 //   a table's VARCHAR2 of 2000 or more becomes CLOB (MariaDB's 65535-byte row limit);
 //   a VARCHAR2 length's BYTE/CHAR unit is dropped;
+//   a number glued to the keyword after it ("TUR=2ORDER BY") gets a space;
 //   CREATE GLOBAL TEMPORARY TABLE ... ON COMMIT ... ROWS becomes a plain table;
 // - statements MariaDB writes otherwise: WITH that refers to itself (RECURSIVE), INSERT ALL,
 //   DELETE without FROM or with an alias, (+) outer joins, START WITH ... CONNECT BY on one

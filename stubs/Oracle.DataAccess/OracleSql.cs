@@ -70,6 +70,9 @@ namespace Oracle.DataAccess
             // A number written against a following AND/OR ("5AND"), which Oracle splits and MariaDB does not.
             m = Regex.Replace(m, @"(?<![\w$#.])(\d+(\.\d+)?)(?=(AND|OR)\b)", "$1 ", Ro);
             m = Regex.Replace(m, @"\bNVARCHAR2\b", "NVARCHAR", Ro);
+            // A number glued to the keyword after it ("TUR=2ORDER BY"): Oracle ends the number there,
+            // MariaDB reads one name.
+            m = Regex.Replace(m, @"(?<![\w$#.])(\d+)(ORDER|GROUP|AND|OR|UNION|MINUS|HAVING|FROM|WHERE)\b", "$1 $2", Ro);
             // A table's VARCHAR2 of 2000 or more becomes CLOB: MariaDB counts a row's VARCHARs against
             // 65535 bytes, which a wide table such as EBYSEVRAK passes. MariaDB takes no BYTE/CHAR
             // length unit: VARCHAR2(250 BYTE) becomes VARCHAR2(250).

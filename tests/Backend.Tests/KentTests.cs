@@ -13,6 +13,7 @@ namespace Backend.Tests
             Assert.Equal(2.35m, KentCommon.KentSayiYuvarla(2.345m, YuvarlamaSekli.Arthmetik, 2));
             Assert.Equal(-2.35m, KentCommon.KentSayiYuvarla(-2.345m, YuvarlamaSekli.Oto, 2));
             Assert.Equal(-2.35m, KentCommon.KentSayiYuvarla(-2.341m, YuvarlamaSekli.Asagi, 2));
+            Assert.Equal(2.35m, KentCommon.KentSayiYuvarla(2.341m, YuvarlamaSekli.Yukari, 2));
         }
 
         [Fact]

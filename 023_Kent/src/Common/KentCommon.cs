@@ -146,7 +146,7 @@ namespace Kent.Common
             }
         }
 
-        public static string MetinSolaEkle(string paramAlan, int paramBoy, string paramEklenecekDeger)
+        public static string MetinSolaEkle(this string paramAlan, int paramBoy, string paramEklenecekDeger)
         {
             string yenialan = "";
             int i;
@@ -313,12 +313,17 @@ namespace Kent.Common
                 case YuvarlamaSekli.Tam:
                 case YuvarlamaSekli.KureselYuvarlama:
                 case YuvarlamaSekli.ToplamaGore:
+                case YuvarlamaSekli.as_string:
                     retSayi = decimal.Round(value, basamak, MidpointRounding.AwayFromZero);
                     break;
                 case YuvarlamaSekli.Asagi:
                 case YuvarlamaSekli.Down:
                      dblCarpan = Math.Pow(10, basamak);
                      retSayi = Math.Floor(value * Convert.ToDecimal(dblCarpan)) / Convert.ToDecimal(dblCarpan);
+                    break;
+                case YuvarlamaSekli.Yukari:
+                     dblCarpan = Math.Pow(10, basamak);
+                     retSayi = Math.Ceiling(value * Convert.ToDecimal(dblCarpan)) / Convert.ToDecimal(dblCarpan);
                     break;
                 default:
                     break;

@@ -6,7 +6,9 @@ namespace Kent.Common
     #endregion
     public enum YuvarlamaSekli
     {
-        Sabit, Normal, Yukari, Asagi, Oto, Arthmetik, UstAlt, SifırDanUzaklaş, Tam, KureselYuvarlama, ToplamaGore, Down
+        Sabit, Normal, Yukari, Asagi, Oto, Arthmetik, UstAlt, SifırDanUzaklaş, Tam, KureselYuvarlama, ToplamaGore, Down,
+        // As the amount prints with the given digits: half away from zero, like Normal.
+        as_string
     }
     public enum KentDbKomut
     {
