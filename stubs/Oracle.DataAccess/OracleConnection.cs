@@ -15,7 +15,8 @@
 //   trigger per event (UPDATE OF's column list is dropped); NVARCHAR2, FORCE VIEW, ENABLE
 //   VALIDATE, NOORDER, a MAXVALUE past BIGINT, an index name with a schema; a primary key keeps
 //   its name in the index comment; TYPE ... IS RECORD becomes ROW(...);
-//   a table's VARCHAR2 of 2000 or more becomes CLOB (MariaDB's 65535-byte row limit);
+//   a table's VARCHAR2 of 2000 or more becomes CLOB (MariaDB's 65535-byte row limit); sessions
+//   run with innodb_strict_mode off, so a table over InnoDB's 8126-byte row size is still made;
 //   a VARCHAR2 length's BYTE/CHAR unit is dropped;
 //   a number glued to the keyword after it ("TUR=2ORDER BY") gets a space;
 //   CREATE GLOBAL TEMPORARY TABLE ... ON COMMIT ... ROWS becomes a plain table;
@@ -258,7 +259,10 @@ namespace Oracle.DataAccess.Client
             c.Open();
             try
             {
-                using (var cmd = new MySqlCommand("SET SESSION sql_mode='ORACLE'", c))
+                // innodb_strict_mode off: a table whose declared columns pass InnoDB's 8126-byte row
+                // limit (Oracle has none) is created with a warning; only a row that truly
+                // overflows fails.
+                using (var cmd = new MySqlCommand("SET SESSION sql_mode='ORACLE', innodb_strict_mode=OFF", c))
                     cmd.ExecuteNonQuery();
                 OracleSql.Hazirla(c);
             }

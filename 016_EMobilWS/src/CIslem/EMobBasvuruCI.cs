@@ -1,7 +1,5 @@
 using BelmeRo.Lib.Vt;
-using BelmeRo.WS.Loging;
 using BelmeRo.WS.Vt;
-using EMobil.Lib.CError;
 using EMobil.Lib.CInterface;
 using EMobil.Lib.CLib;
 using System.Data;
@@ -97,7 +95,7 @@ namespace EMobil.WS.CIslem
             {
                 KentIdReturn retId = new KentIdReturn();
 
-                retId = VtIslem.VtDorlezaId("EMOBBASVURU", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.TumTablo, null, new System.Collections.Generic.List<KentColumn>()
+                retId = VtIslem.VtDorlezaId("EMOBBASVURU", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, new System.Collections.Generic.List<KentColumn>()
             {
                 new KentColumn() { ColAd="ILKKAYITKULLANICIID", ColValue= paramIstek.KullaniciId },
                 new KentColumn() { ColAd="ILKKAYITTARIHI", ColValue= paramIstek.SistemTarih },

@@ -61,7 +61,7 @@ namespace EMobil.WS.CIslem
             // it.
             kTemp = VtIslem.VtDorlezaId("EMOBBORCSMS",
             new KentColumn() { ColAd = "ID", ColValue = 0 },
-            KentIdIslemTuru.Pasif,
+            KentIdIslemTuru.IdArttirKeyArttir,
             new System.Collections.Generic.List<KentColumn>() { new KentColumn() { ColAd = "BVKSICILID", ColValue = cl.BvkSicilId }, new KentColumn() { ColAd = "TARIH", ColValue = cl.Tarih }, new KentColumn() { ColAd = "SIRA", ColValue = cl.Sira } },
             new System.Collections.Generic.List<KentColumn>() { new KentColumn() { ColAd = "SMSKODU", ColValue = cl.SmsKodu } });
 

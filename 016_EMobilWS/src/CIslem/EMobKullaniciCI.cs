@@ -149,7 +149,7 @@ namespace EMobil.WS.CIslem
 
                 kTemp = VtIslem.VtDorlezaId("EMOBKULLANICI",
                 new KentColumn() { ColAd = "ID", ColValue = 0 },
-                KentIdIslemTuru.Pasif,
+                KentIdIslemTuru.IdArttirKeyArttir,
                 new List<KentColumn>() { new KentColumn() { ColAd = "KODU", ColValue = cl.Kodu } },
                 new List<KentColumn>()
                 {

@@ -1,11 +1,8 @@
 using BelmeRo.Lib.Vt;
-using BelmeRo.WS.Loging;
 using BelmeRo.WS.Vt;
 using BireyKurum.Lib;
-using EMobil.Lib.CError;
 using EMobil.Lib.CInterface;
 using EMobil.Lib.CLib;
-using EMobil.WS.CLib;
 using System.Data;
 using static EMobil.Lib.CInterface.EMobKullaniciGirisType;
 using Kent.Common;
@@ -118,7 +115,7 @@ namespace EMobil.WS.CIslem
 
                 // The insert writes the key columns and audit columns and returns the new primary
                 // key. The update that follows fills in the remaining changed fields by that id.
-                retId = VtIslem.VtDorlezaId("EMOBKULLANICIGIRIS", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.TumTablo, null, new System.Collections.Generic.List<KentColumn>()
+                retId = VtIslem.VtDorlezaId("EMOBKULLANICIGIRIS", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyYok, null, new System.Collections.Generic.List<KentColumn>()
             {
                 new KentColumn() { ColAd="KODU", ColValue= retCL.Kodu },
                 new KentColumn() { ColAd="KULLANICIID", ColValue= retCL.KullaniciId },

@@ -176,7 +176,7 @@ namespace EMobil.WS.CIslem
                 // already filled.
                 kTemp = VtIslem.VtDorlezaId("EMOBKURUM",
                               new KentColumn() { ColAd = "ID", ColValue = 0 },
-                              KentIdIslemTuru.Pasif,
+                              KentIdIslemTuru.IdArttirKeyArttir,
                               new System.Collections.Generic.List<KentColumn>() { new KentColumn() { ColAd = "KODU", ColValue = cl.Kodu } },
                               new System.Collections.Generic.List<KentColumn>() { new KentColumn() { ColAd = "ILKKAYITKULLANICIID", ColValue = paramIstek.KullaniciId },
                               new KentColumn() { ColAd = "ILKKAYITTARIHI", ColValue = paramIstek.SistemTarih }, new KentColumn() { ColAd = "SONKAYITKULLANICIID", ColValue = paramIstek.KullaniciId }, new KentColumn() { ColAd = "SONKAYITTARIHI", ColValue = paramIstek.SistemTarih }, new KentColumn() { ColAd = "LOGISLEMNO", ColValue = paramGorev.LogIslemNo } });

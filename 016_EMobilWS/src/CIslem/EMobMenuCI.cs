@@ -115,8 +115,8 @@ namespace EMobil.WS.CIslem
                 _id = VtIslem.VtDorlezaId(
                     "EMOBMENU",
                 new KentColumn() { ColAd = "ID", ColValue = 0 },
-                KentIdIslemTuru.Artir,
-                new List<KentColumn> { null },
+                KentIdIslemTuru.IdArttirKeyYok,
+                null,
                 new List<KentColumn>
                 {
                     new KentColumn { ColAd = "PARENTID", ColValue = menu.ParentId },
@@ -316,7 +316,7 @@ namespace EMobil.WS.CIslem
                     _id = VtIslem.VtDorlezaId(
                         "EMOBMENU",
                         new KentColumn() { ColAd = "ID", ColValue = id },
-                        KentIdIslemTuru.DegerGir,
+                        KentIdIslemTuru.IdSabitKeyYok,
                         null,
                         new List<KentColumn>
                     {

@@ -10,7 +10,6 @@ using BelmeRo.WS.Vt;
 using BelmeRo.Lib.CIstek;
 using System.Transactions;
 using Oracle.DataAccess.Client;
-using EMobil.Lib.CIstek;
 
 namespace EMobil.WS.CIslem
 {
@@ -100,7 +99,7 @@ namespace EMobil.WS.CIslem
                 _id = VtIslem.VtDorlezaId(
                     "EMOBPARAMETRE",
                 new KentColumn() { ColAd = "ID", ColValue = 1 },
-                KentIdIslemTuru.DegerGir,
+                KentIdIslemTuru.IdSabitKeyYok,
                 null,
                 new List<KentColumn>
                 {
@@ -123,7 +122,7 @@ namespace EMobil.WS.CIslem
 
             OracleParameter pGIZLILIK = new OracleParameter();
             pGIZLILIK.OracleDbType = OracleDbType.Blob;
-            pGIZLILIK.ParameterName = "pGIZLILIK";
+            pGIZLILIK.ParameterName = "pGIZLILIKILKESI";
             pGIZLILIK.Value = parametre.Gizlilik;
             lstParameter.Add(pGIZLILIK);
 

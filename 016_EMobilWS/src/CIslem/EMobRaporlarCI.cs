@@ -2,15 +2,11 @@ using System.Data;
 
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
-using BelmeRo.WS.Rapor;
-using BelmeRo.Lib.Rapor;
-using BelmeRo.WS.Yardimci;
 
 using BireyKurum.Lib.CInterface;
 using BireyKurum.WS.CIslem;
 
 using EMobil.Lib.CInterface;
-using EMobil.Lib.CObject;
 
 
 namespace EMobil.WS.CIslem

@@ -1,8 +1,3 @@
-using Kent.Mesaj.Tr;
-using Kent.Mesaj;
-using Kent.Yetki;
-using Kent.Log;
-using Kent.Lib;
 using Kent.Common;
 
 namespace EMobil.WS.CIslem

@@ -1,32 +1,10 @@
 using Kent;
 using Kent.Common;
-using EMobil.Lib.DataContext;
 using Oracle.DataAccess.Client;
 using System.Net.Mime;
 using System.Net.Mail;
-using EMobil.Lib.ModelORM;
-using EMobil.Lib.Dokuman;
-using FastReport;
 using EMobil.Lib.Enum;
 using EMobil.Lib;
-using BireyKurum.Lib.ModelORM;
-using BireyKurum.WS.ParametreLogic;
-using BelmeRo.WS.IsakibiLogic;
-using Tahsilat.Lib.ModelORM;
-using Tahsilat.WS.DekontLogic;
-using EMobil.Lib.ModelWSTeftis;
-using Kent.Model;
-using EMobil.WS.Connected_Services.WEB_SERVICE_EMLAK;
-using EMobil.WS.Connected_Services.WEB_SERVICE_EMLAK_IMAR;
-using EMobil.WS.Connected_Services.WEB_SERVICE_EMLAK_ILAN;
-using EMobil.WS.Connected_Services.WEB_SERVICE_MUHAMMET;
-using EMobil.WS.Connected_Services.WEB_SERVICE_EFATURA;
-using EMobil.WS.Connected_Services.MOOR;
-using EMobil.WS.Connected_Services.WEB_SERVISI_SEYRUSEFER;
-using EMobil.Lib.SeyyarLogic;
-using EMobil.WS.BELMA;
-using EMobil.WS.WS_BORSAIST;
-using EMobil.WS.WS_ORGMAS;
 
 namespace EMobil.WS.CIslem
 {

@@ -1,7 +1,5 @@
-using EMobil.EMobModel;
 using EMobil.Lib;
 using Kent.Common;
-using Tahsilat.WS.TIslem;
 
 namespace EMobil.WS.CIslem
 {

@@ -6,7 +6,7 @@ namespace EMobil.WS.CIslem
     /// <summary>
     /// Declares no members, so it carries no state or behaviour of its own.
     /// </summary>
-    public class EMobYapilandirmaCI
+    public partial class EMobYapilandirmaCI
     {
 
     }

@@ -5,6 +5,7 @@ using System;
 using System.Data;
 using BelmeRo.Lib;
 using static BelmeRo.Lib.Vt.SqlVtIslem;
+using BelmeRo.Lib.Vt;
 
 namespace EMobil.WS.CIslem
 {
@@ -19,7 +20,7 @@ namespace EMobil.WS.CIslem
             String mAciklama = "";
             DataTable dt;
 
-            mID = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(" SELECT  ID FROM BVKSICIL  WHERE KODU  = " + SqlKolonEkle(paramCL.SicilKodu)));
+            mID = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(" SELECT  ID FROM BVKSICIL  WHERE KODU  = " + SqlVtIslem.SqlKolonEkle(paramCL.SicilKodu)));
 
             // SİCİL YOK
             if (mID == 0)
@@ -39,7 +40,7 @@ namespace EMobil.WS.CIslem
                                           "                          WHERE B.ID =  TB.EMOBBASVURU7326ID\r\n" +
                                           "                          AND  B.IPTALTARIH IS NULL AND B.ONAYDURUMU = 1  AND TB.BASVURUIPTAL = 0 \r\n" +
                                           "                          AND TB.TECILTIPI =  8\r\n" +
-                                          "                          AND B.SICILKODU  =  " + SqlKolonEkle(paramCL.SicilKodu));
+                                          "                          AND B.SICILKODU  =  " + SqlVtIslem.SqlKolonEkle(paramCL.SicilKodu));
 
                 if (dt.Rows.Count > 0)
                 {
@@ -55,7 +56,7 @@ namespace EMobil.WS.CIslem
 
             // YAPILANDIRMA ÖNCEKI DURUM
             string mSQL = " SELECT ID , TAKSITSAYISI , ACIKLAMA " +
-                          "  FROM EMOBBASVURU7326 WHERE IPTALTARIH IS NULL AND SICILKODU = " + SqlKolonEkle(paramCL.SicilKodu);
+                          "  FROM EMOBBASVURU7326 WHERE IPTALTARIH IS NULL AND SICILKODU = " + SqlVtIslem.SqlKolonEkle(paramCL.SicilKodu);
 
             mYapilandirmaID = ObjeDonustur.KentInt(VtIslem.ExecuteScalar(mSQL));
             dt = VtIslem.ExecuteReader(mSQL);
@@ -121,14 +122,14 @@ namespace EMobil.WS.CIslem
             dtBorc =
                 VtIslem.ExecuteReader(" SELECT V.BVKTAHAKKUKDETAYID, V.BUTCEKODUID,  V.BEYANTIPI,V.SICILBEYANSIRA,FN_BVKBEYANTIPIADI(V.BEYANTIPI) EK_BEYANTIPIADI,\r\n" +
                                       "                             V.VERGIADI, V.BORCTUTAR, V.BORCKDV, V.BORCTOPLAM,\r\n" +
-                                      "                             FN_GECIKMEHESAP( V.BVKTAHAKKUKDETAYID, " + SqlKolonEkle(lTarihStr) +
+                                      "                             FN_GECIKMEHESAP( V.BVKTAHAKKUKDETAYID, " + SqlVtIslem.SqlKolonEkle(lTarihStr) +
                                       " ) AS GECIKME, \r\n" +
                                       "                             V.TAHAKKUKTARIHI, V.VADETARIHI, V.YILI, V.DONEM, V.TAKSITNO, V.SBTVERGIKALEMIID \r\n" +
                                       "                      FROM V_BVKBORCEX V, BVKSICIL S \r\n" +
                                       "                      WHERE V.BVKSICILID = S.ID \r\n" +
-                                      "                           AND S.KODU = " + SqlKolonEkle(paramCL.SicilKodu) + "\r\n" +
+                                      "                           AND S.KODU = " + SqlVtIslem.SqlKolonEkle(paramCL.SicilKodu) + "\r\n" +
                                       "                           AND V.SBTVERGIKALEMIID NOT IN ( 90,91,92)    \r\n" +
-                                      "                           AND V.VADETARIHI <= " + SqlKolonEkle(
+                                      "                           AND V.VADETARIHI <= " + SqlVtIslem.SqlKolonEkle(
                                           ObjeDonustur.KentStringDate("31/12/2022")) +
                                       " ORDER BY  V.VADETARIHI ");
 
@@ -338,23 +339,23 @@ namespace EMobil.WS.CIslem
 
             EMobilYapilandirmaCType Result = new EMobilYapilandirmaCType();
 
-            lSQL = " SELECT nvl( MAX(SIRA),0)   FROM EMOBBASVURU7326 WHERE IPTALTARIH IS NULL AND SICILKODU = " + SqlKolonEkle(paramCL.SicilKodu);
+            lSQL = " SELECT nvl( MAX(SIRA),0)   FROM EMOBBASVURU7326 WHERE IPTALTARIH IS NULL AND SICILKODU = " + SqlVtIslem.SqlKolonEkle(paramCL.SicilKodu);
             lSQL = lSQL + " AND  TUR= " + tur.ToString();
             lSira = ObjeDonustur.KentInt(VtIslem.ExecuteScalar(lSQL));
             lSiraYeni = lSira;
 
             if (lSira == 0)
             {
-                lSQL = " SELECT nvl( MAX(SIRA),0)   FROM EMOBBASVURU7326 WHERE  SICILKODU = " + SqlKolonEkle(paramCL.SicilKodu);
+                lSQL = " SELECT nvl( MAX(SIRA),0)   FROM EMOBBASVURU7326 WHERE  SICILKODU = " + SqlVtIslem.SqlKolonEkle(paramCL.SicilKodu);
                 lSQL = lSQL + " AND  TUR= " + tur.ToString();
                 lSiraYeni = ObjeDonustur.KentInt(VtIslem.ExecuteScalar(lSQL));
                 lSiraYeni += 1;
                 lSQL = " Insert INTO  EMOBBASVURU7326  ( ID, SICILKODU ,SIRA,TUR, TARIH, TAKSITSAYISI ,ONAYDURUMU  ,  ACIKLAMA " +
-                       "   )  Values ( ( select nvl (max(ID),0)+1 FROM EMOBBASVURU7326  )," + SqlKolonEkle(paramCL.SicilKodu) + " , " +
-                       SqlKolonEkle(lSiraYeni) + "," + SqlKolonEkle(tur) + "," +
-                       SqlKolonEkle(ObjeDonustur.KentDate(DateTime.Now)) + "," +
-                       SqlKolonEkle(paramCL.TaksitSayisi) + ", 0 , " +
-                       SqlKolonEkle(paramCL.Aciklama) + "" +
+                       "   )  Values ( ( select nvl (max(ID),0)+1 FROM EMOBBASVURU7326  )," + SqlVtIslem.SqlKolonEkle(paramCL.SicilKodu) + " , " +
+                       SqlVtIslem.SqlKolonEkle(lSiraYeni) + "," + SqlVtIslem.SqlKolonEkle(tur) + "," +
+                       SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentDate(DateTime.Now)) + "," +
+                       SqlVtIslem.SqlKolonEkle(paramCL.TaksitSayisi) + ", 0 , " +
+                       SqlVtIslem.SqlKolonEkle(paramCL.Aciklama) + "" +
                        " )  RETURNING ID INTO :id_param    ";
 
                 BelmeRo.WS.Vt.VtBaglan ConnIslem = new BelmeRo.WS.Vt.VtBaglan();
@@ -378,21 +379,21 @@ namespace EMobil.WS.CIslem
 
             if (lSira > 0)
             {
-                lSQL = " SELECT ID FROM EMOBBASVURU7326 WHERE   SICILKODU =" + SqlKolonEkle(paramCL.SicilKodu) + " AND SIRA = " + SqlKolonEkle(lSira);
+                lSQL = " SELECT ID FROM EMOBBASVURU7326 WHERE   SICILKODU =" + SqlVtIslem.SqlKolonEkle(paramCL.SicilKodu) + " AND SIRA = " + SqlVtIslem.SqlKolonEkle(lSira);
                 lSQL = lSQL + " AND  TUR= " + tur.ToString();
                 lID = ObjeDonustur.KentInt(VtIslem.ExecuteScalar(lSQL));
                 if (paramCL.Iptal == 1)
                 {
-                    lSQL = " UPDATE EMOBBASVURU7326 SET IPTALTARIH  =   " + SqlKolonEkle(ObjeDonustur.KentDate(DateTime.Now)) + ", ACIKLAMA =  " + SqlKolonEkle(paramCL.Aciklama);
-                    lSQL = lSQL + " WHERE ID = " + SqlKolonEkle(lID);
+                    lSQL = " UPDATE EMOBBASVURU7326 SET IPTALTARIH  =   " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentDate(DateTime.Now)) + ", ACIKLAMA =  " + SqlVtIslem.SqlKolonEkle(paramCL.Aciklama);
+                    lSQL = lSQL + " WHERE ID = " + SqlVtIslem.SqlKolonEkle(lID);
                     VtIslem.ExecuteNonQuery(lSQL);
                 }
 
                 if (paramCL.Iptal == 0)
                 {
                     lSQL = " UPDATE EMOBBASVURU7326  SET TAKSITSAYISI =  " + paramCL.TaksitSayisi +
-                           " , ACIKLAMA = " + SqlKolonEkle(paramCL.Aciklama);
-                    lSQL = lSQL + " WHERE ID = " + SqlKolonEkle(lID);
+                           " , ACIKLAMA = " + SqlVtIslem.SqlKolonEkle(paramCL.Aciklama);
+                    lSQL = lSQL + " WHERE ID = " + SqlVtIslem.SqlKolonEkle(lID);
                     VtIslem.ExecuteNonQuery(lSQL);
                 }
 

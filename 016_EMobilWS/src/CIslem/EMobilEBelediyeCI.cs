@@ -1,17 +1,14 @@
 using BelmeRo.Lib.Vt;
-using BelmeRo.WS.Loging;
 using BelmeRo.WS.Vt;
 using BireyKurum.Lib;
 using EMobil.Lib.CLib;
 using System.Collections.Generic;
 using System.Data;
 using static EMobil.Lib.CInterface.EMobilEbelediyeType;
-using EMobil.WS.CLib;
 using static EMobil.Lib.CInterface.EMobKullaniciGirisType;
 using BelmeRo.Lib.CIstek;
 using Kent.Common;
 using Tahsilat.Lib.CLib;
-using BelmeRo.Lib.Email;
 
 namespace EMobil.WS.CIslem
 {

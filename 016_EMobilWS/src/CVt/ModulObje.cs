@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using BelmeRo.Lib.BelsoftNesne;
+using BelmeRo.Lib.DorlezaNesne;
 
 namespace EMobil.WS.CVt
 {
@@ -13,10 +13,10 @@ namespace EMobil.WS.CVt
 
         /// <summary>
         /// Binary serialization of a ModObje also needs every type reachable from its fields,
-        /// including the BelsoftNesneCL entries, to be serializable.
+        /// including the DorlezaNesneCL entries, to be serializable.
         /// </summary>
         [Serializable]
-        public class ModObje : BelsoftNesneleri
+        public class ModObje : DorlezaNesneleri
         {
             /// <summary>
             /// Each construction builds a new list, so instances never share their entries.
@@ -31,16 +31,16 @@ namespace EMobil.WS.CVt
                 // Each entry is one node. Id is unique across the list, but Ad is not: btnKayit
                 // and btnSil recur under several forms, so only the Id tells them apart. ParentId
                 // must name an Id in this same list, or 0 for the module root. Below the root the
-                // tree is three levels deep: groups (NesneGrup), then forms, then buttons. Only
-                // forms set TurDetayKod. A save button is typed Nesne and a delete button Silme.
+                // tree is three levels deep: groups (Menu), then forms, then buttons. Only
+                // forms set TurDetayKod. Save and delete buttons are both typed Buton.
                 // Some forms have no buttons, and FrmEMobParametre has only btnKayit. Grouping
                 // comes from ParentId alone, not from the #region blocks. FrmMakbuzDokum,
                 // FrmBasvuru and FrmBordroDokum come after the İşlemler region closes, yet they
                 // still hang under its group, 7001512647412. List order does not follow Id order
                 // either: 7002033738962 comes before 7001800842040.
-                Nesneler = new List<BelsoftNesneCL>
+                Nesneler = new List<DorlezaNesneCL>
                 {
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                         {
                             // This is the only node with ParentId 0, and every group points back
                             // at its Id 700.
@@ -49,155 +49,155 @@ namespace EMobil.WS.CVt
                         },
                     #region İşlemler
 
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                         {
-                            Id = 7001512647412, ParentId = 700, TurId = NesneTur.NesneGrup, Ad = "İşlemler",
+                            Id = 7001512647412, ParentId = 700, TurId = NesneTur.Menu, Ad = "İşlemler",
                             Aciklama = "İşlemler"
                         },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
                         Id = 7001512647423, ParentId = 7001512647412, TurId = NesneTur.Form, Ad = "FrmEMobBasvuru",
-                        Aciklama = "Başvuru Onay", TurDetayKod = FormTipi.ListeDetay
+                        Aciklama = "Başvuru Onay", TurDetayKod = FormTipi.Islem
                     },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
-                        Id = 7001512647432, ParentId = 7001512647423, TurId = NesneTur.Nesne, Ad = "btnKayit",
+                        Id = 7001512647432, ParentId = 7001512647423, TurId = NesneTur.Buton, Ad = "btnKayit",
                         Aciklama = "Kayıt butonu"
                     },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
-                        Id = 7001512647438, ParentId = 7001512647423, TurId = NesneTur.Silme, Ad = "btnSil",
+                        Id = 7001512647438, ParentId = 7001512647423, TurId = NesneTur.Buton, Ad = "btnSil",
                         Aciklama = "Silme butonu"
                     },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
                         Id = 7001729965377, ParentId = 7001512647412, TurId = NesneTur.Form,
                         Ad = "FrmEMobKullaniciKayit",
-                        Aciklama = "Kullanıcı Kayıt", TurDetayKod = FormTipi.ListeDetay
+                        Aciklama = "Kullanıcı Kayıt", TurDetayKod = FormTipi.Islem
                     },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
-                        Id = 7001729965403, ParentId = 7001729965377, TurId = NesneTur.Nesne, Ad = "btnKayit",
+                        Id = 7001729965403, ParentId = 7001729965377, TurId = NesneTur.Buton, Ad = "btnKayit",
                         Aciklama = "Kayıt butonu"
                     },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
-                        Id = 7001729965412, ParentId = 7001729965377, TurId = NesneTur.Silme, Ad = "btnSil",
+                        Id = 7001729965412, ParentId = 7001729965377, TurId = NesneTur.Buton, Ad = "btnSil",
                         Aciklama = "Silme butonu"
                     },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
                         Id = 7001730448988, ParentId = 7001512647412, TurId = NesneTur.Form,
                         Ad = "FrmEMobSifreHatirlatma",
-                        Aciklama = "Şifre Hatırlatma", TurDetayKod = FormTipi.ListeDetay
+                        Aciklama = "Şifre Hatırlatma", TurDetayKod = FormTipi.Islem
                     },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
-                        Id = 7001730449008, ParentId = 7001730448988, TurId = NesneTur.Nesne, Ad = "btnKayit",
+                        Id = 7001730449008, ParentId = 7001730448988, TurId = NesneTur.Buton, Ad = "btnKayit",
                         Aciklama = "Kayıt butonu"
                     },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
-                        Id = 7001730449017, ParentId = 7001730448988, TurId = NesneTur.Silme, Ad = "btnSil",
+                        Id = 7001730449017, ParentId = 7001730448988, TurId = NesneTur.Buton, Ad = "btnSil",
                         Aciklama = "Silme butonu"
                     },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
                         Id = 7001733340155, ParentId = 7001512647412, TurId = NesneTur.Form,
                         Ad = "FrmEMobBankaEksikOdemeKontol",
-                        Aciklama = "Banka Ödeme Kontrol", TurDetayKod = FormTipi.ListeDetay
+                        Aciklama = "Banka Ödeme Kontrol", TurDetayKod = FormTipi.Islem
                     },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
-                        Id = 7001733340179, ParentId = 7001733340155, TurId = NesneTur.Nesne, Ad = "btnKayit",
+                        Id = 7001733340179, ParentId = 7001733340155, TurId = NesneTur.Buton, Ad = "btnKayit",
                         Aciklama = "Kayıt butonu"
                     },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
-                        Id = 7001733340189, ParentId = 7001733340155, TurId = NesneTur.Silme, Ad = "btnSil",
+                        Id = 7001733340189, ParentId = 7001733340155, TurId = NesneTur.Buton, Ad = "btnSil",
                         Aciklama = "Silme butonu"
                     },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
                         Id = 7001733531585, ParentId = 7001512647412, TurId = NesneTur.Form, Ad = "FrmEMobServisTest",
-                        Aciklama = "Servis Test", TurDetayKod = FormTipi.ListeDetay
+                        Aciklama = "Servis Test", TurDetayKod = FormTipi.Islem
                     },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
                         Id = 7001734749903, ParentId = 7001512647412, TurId = NesneTur.Form,
                         Ad = "FrmBordroEbelediyeSicilKaydi",
                         Aciklama = "Bordro Ebelediye Sicil Kaydı",
-                        TurDetayKod = FormTipi.ListeDetay
+                        TurDetayKod = FormTipi.Islem
                     },
                     #endregion
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
                         Id = 7001800643630, ParentId = 7001512647412, TurId = NesneTur.Form, Ad = "FrmMakbuzDokum",
                         Aciklama = "Makbuz Mail Gönderme ve Döküm",
-                        TurDetayKod = FormTipi.ListeDetay
+                        TurDetayKod = FormTipi.Islem
                     },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
                         Id = 7002033738962, ParentId = 7001512647412, TurId = NesneTur.Form, Ad = "FrmBasvuru",
                         Aciklama = "Yapılandırma Başvuru Listesi ",
-                        TurDetayKod = FormTipi.ListeDetay
+                        TurDetayKod = FormTipi.Islem
                     },
-                     new BelsoftNesneCL
+                     new DorlezaNesneCL
                     {
                         Id = 7001800842040, ParentId = 7001512647412, TurId = NesneTur.Form, Ad = "FrmBordroDokum",
                         Aciklama = "Bordro SMS ve Mail Gönderme ",
-                        TurDetayKod = FormTipi.ListeDetay
+                        TurDetayKod = FormTipi.Islem
                     },
 
                     #region Tanıtımlar
 
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                         {
-                            Id = 7001313452393, ParentId = 700, TurId = NesneTur.NesneGrup, Ad = "Tanıtımlar",
+                            Id = 7001313452393, ParentId = 700, TurId = NesneTur.Menu, Ad = "Tanıtımlar",
                             Aciklama = "Tanıtımlar"
                         },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
                         Id = 7001313452855, ParentId = 7001313452393, TurId = NesneTur.Form, Ad = "FrmEMobKurum",
                         Aciklama = "Kurum Tanıtımı",
-                        TurDetayKod = FormTipi.Liste
+                        TurDetayKod = FormTipi.Tanitim
                     },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
-                        Id = 7001319835513, ParentId = 7001313452855, TurId = NesneTur.Nesne, Ad = "btnKayit",
+                        Id = 7001319835513, ParentId = 7001313452855, TurId = NesneTur.Buton, Ad = "btnKayit",
                         Aciklama = "Kayıt butonu"
                     },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
-                        Id = 7001319835517, ParentId = 7001313452855, TurId = NesneTur.Silme, Ad = "btnSil",
+                        Id = 7001319835517, ParentId = 7001313452855, TurId = NesneTur.Buton, Ad = "btnSil",
                         Aciklama = "Silme butonu"
                     },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
                         Id = 7001731235765, ParentId = 7001313452393, TurId = NesneTur.Form, Ad = "FrmEMobMenu",
                         Aciklama = "Menu Yetkilendirme Listesi",
-                        TurDetayKod = FormTipi.Liste
+                        TurDetayKod = FormTipi.Tanitim
                     },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
-                        Id = 7001731235800, ParentId = 7001731235765, TurId = NesneTur.Nesne, Ad = "btnKayit",
+                        Id = 7001731235800, ParentId = 7001731235765, TurId = NesneTur.Buton, Ad = "btnKayit",
                         Aciklama = "Kayıt butonu"
                     },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
-                        Id = 7001731235807, ParentId = 7001731235765, TurId = NesneTur.Silme, Ad = "btnSil",
+                        Id = 7001731235807, ParentId = 7001731235765, TurId = NesneTur.Buton, Ad = "btnSil",
                         Aciklama = "Silme butonu"
                     },
 
                     #endregion
 
                     #region Raporlar
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                         {
-                            Id = 7001730440421, ParentId = 700, TurId = NesneTur.NesneGrup, Ad = "Raporlar",
+                            Id = 7001730440421, ParentId = 700, TurId = NesneTur.Menu, Ad = "Raporlar",
                             Aciklama = "Raporlar"
                         },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
                         Id = 7001730440479, ParentId = 7001730440421, TurId = NesneTur.Form,
                         Ad = "RapEMobilKullaniciGiris",
@@ -207,27 +207,27 @@ namespace EMobil.WS.CVt
                     #endregion
                     #region Servis
 
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                         {
-                            Id = 7001313453824, ParentId = 700, TurId = NesneTur.NesneGrup, Ad = "Servis",
+                            Id = 7001313453824, ParentId = 700, TurId = NesneTur.Menu, Ad = "Servis",
                             Aciklama = "Servis"
                         },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
                         Id = 7001313453847, ParentId = 7001313453824, TurId = NesneTur.Form, Ad = "FrmEMobParametre",
                         Aciklama = "Genel Parametre",
-                        TurDetayKod = FormTipi.Kod
+                        TurDetayKod = FormTipi.Parametre
                     },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
-                        Id = 7001325336389, ParentId = 7001313453847, TurId = NesneTur.Nesne, Ad = "btnKayit",
+                        Id = 7001325336389, ParentId = 7001313453847, TurId = NesneTur.Buton, Ad = "btnKayit",
                         Aciklama = "Kayıt butonu"
                     },
-                    new BelsoftNesneCL
+                    new DorlezaNesneCL
                     {
                         Id = 7001313453868, ParentId = 7001313453824, TurId = NesneTur.Form, Ad = "FrmVtDuzenle",
                         Aciklama = "Veritabanı Güncelleme",
-                        TurDetayKod = FormTipi.Ozel
+                        TurDetayKod = FormTipi.Servis
                     }
                     #endregion
                 };

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using EMobil.Lib;
-using BelmeRo.Lib.Util;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.CVt;
 

@@ -1,5 +1,4 @@
 using EMobil.Lib;
-using BelmeRo.Lib.Util;
 using BelmeRo.Lib.Vt;
 using BelmeRo.WS.CVt;
 

@@ -7,7 +7,7 @@ namespace EMobil.WS.CVt
     {
         #region Members
 
-        public VtObje BelsoftVtObje()
+        public VtObje DorlezaVtObje()
         {
             VtTable tablo = new VtTable { ObjeAd = "EMOB_PERSONELMAAS" };
 

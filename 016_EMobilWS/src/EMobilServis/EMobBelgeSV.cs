@@ -9,13 +9,9 @@ using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
 using Kent.Common;
-using BelmeRo.WS.CLib;
-using BelmeRo.WS.CInterface;
 using BelmeRo.Lib;
-using BelmeRo.Lib.Yardimci;
 using System;
 using BelmeRo.Lib.CLib;
-using EMobil.WS.CLib;
 
 
 namespace EMobil.WS.EMobilServis

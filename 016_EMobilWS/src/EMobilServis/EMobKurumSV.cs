@@ -6,16 +6,8 @@ using Kent.Common;
 using BelmeRo.WS.Vt;
 using BelmeRo.Lib.Vt;
 using System.Transactions;
-using EMobil.WS.CTahsilat;
 using System;
-using BelmeRo.WS.CInterface;
-using EMobil.WS.CEntegrasyon;
-using EMobil.WS.CLib;
-using Kent.Common.CBelgeIslem;
 using BelmeRo.Lib;
-using BelmeRo.WS.CLib;
-using BelmeRo.Lib.Yardimci;
-using BelmeRo.WS.CIslem.CIslemSablonIslem;
 using Tahsilat.WS.CIslem;
 
 namespace EMobil.WS.EMobilServis

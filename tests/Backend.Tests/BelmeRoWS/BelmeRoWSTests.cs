@@ -21,9 +21,12 @@ namespace Backend.Tests.BelmeRoWS
     /// </summary>
     public class BelmeRoVt
     {
+        // Once a test run: the fixtures of later parts build on this one.
+        static readonly Lazy<string> Olustur = new Lazy<string>(() => new VtOlustur().GetVtOlustur());
+
         public BelmeRoVt()
         {
-            new VtOlustur().GetVtOlustur();
+            string hata = Olustur.Value;
         }
     }
 

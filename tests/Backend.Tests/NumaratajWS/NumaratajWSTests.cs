@@ -18,12 +18,18 @@ namespace Backend.Tests.NumaratajWS
     /// </summary>
     public class NumaratajVt
     {
-        public NumaratajVt()
+        static readonly Lazy<bool> Olustur = new Lazy<bool>(() =>
         {
             new SabitVt();
             new VtOlustur().GetVtOlustur();
             // Buildings count their declarations through 006's V_BVKBEYAN.
             new BireyKurum.WS.CVt.VtOlustur().GetVtOlustur();
+            return true;
+        });
+
+        public NumaratajVt()
+        {
+            bool olustu = Olustur.Value;
         }
     }
 
@@ -44,7 +50,7 @@ namespace Backend.Tests.NumaratajWS
         }
 
         // One address from province down to unit, written through each level's own KAYIT.
-        class Adres
+        internal class Adres
         {
             public NumIlCL Il;
             public NumIlceCL Ilce;
@@ -56,7 +62,7 @@ namespace Backend.Tests.NumaratajWS
             public NumBagimsizBolumCL Bolum;
         }
 
-        static Adres AdresYaz()
+        internal static Adres AdresYaz()
         {
             Adres a = new Adres();
             NumIlType il = new NumIlType { ServisKontrol = Istek() };

@@ -21,10 +21,15 @@ namespace Backend.Tests.SabitTanitimlarWS
     {
         public string Hata;
 
-        public SabitVt()
+        static readonly Lazy<string> Olustur = new Lazy<string>(() =>
         {
             new BelmeRoVt();
-            Hata = new VtOlustur().GetVtOlustur();
+            return new VtOlustur().GetVtOlustur();
+        });
+
+        public SabitVt()
+        {
+            Hata = Olustur.Value;
         }
     }
 
