@@ -1,6 +1,8 @@
 #!/usr/bin/env bash
 # Builds Backend.sln and runs tests/Backend.Tests under Mono; fails when the build or a test fails.
 set -euo pipefail
+# The tests start from empty schemas: a server started here gets a new data directory.
+export BACKEND_DB_DIR="${BACKEND_DB_DIR:-$(mktemp -d)}"
 source "$(dirname "$0")/tools.sh"
 kur
 vt_baslat

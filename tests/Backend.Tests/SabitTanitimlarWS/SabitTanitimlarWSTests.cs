@@ -15,7 +15,7 @@ namespace Backend.Tests.SabitTanitimlarWS
 {
     /// <summary>
     /// Creates 002's objects (through its fixture) and then this part's tables, views and functions
-    /// through its own VtOlustur, once for the test class.
+    /// through its own VtOlustur, once a test run.
     /// </summary>
     public class SabitVt
     {
@@ -38,13 +38,13 @@ namespace Backend.Tests.SabitTanitimlarWS
         static readonly string Lisans = ConfigurationManager.AppSettings["LisansNo"];
         static readonly Random Rnd = new Random();
 
-        static ServisIstek Istek()
+        internal static ServisIstek Istek()
         {
             return new ServisIstek { LinkNo = 1, KullaniciId = 1, KullaniciKod = "ADMIN", SistemTarih = DateTime.Now, KurumLisans = Lisans }.YeniServisIstek();
         }
 
         // A code that no earlier run has used: the tables keep their rows between runs.
-        static long Kod(int alt = 10000, int ust = 99999)
+        internal static long Kod(int alt = 10000, int ust = 99999)
         {
             return Rnd.Next(alt, ust);
         }

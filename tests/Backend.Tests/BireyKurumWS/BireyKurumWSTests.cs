@@ -1,0 +1,273 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.Linq;
+using BelmeRo.Lib.CIstek;
+using BireyKurum.Lib.CInterface;
+using BireyKurum.Lib.CLib;
+using BireyKurum.WS.BireyKurumServis;
+using Backend.Tests.NumaratajWS;
+using SabitTanitimlar.Lib.CInterface;
+using SabitTanitimlar.Lib.CLib;
+using SabitTanitimlar.WS.SabitTanitimlarServis;
+using System.Collections.Generic;
+using Xunit;
+
+namespace Backend.Tests.BireyKurumWS
+{
+    /// <summary>
+    /// Creates 002/031/027's objects and 006's (through Numarataj's fixture), then 033's, whose
+    /// BVKTAHSILATMAKBUZDETAY some of 006's views read, then 006's again for those views.
+    /// </summary>
+    public class BireyKurumVt
+    {
+        public BireyKurumVt()
+        {
+            new NumaratajVt();
+            new Tahsilat.WS.CVt.VtOlustur().GetVtOlustur();
+            new BireyKurum.WS.CVt.VtOlustur().GetVtOlustur();
+        }
+    }
+
+    public class BireyKurumWSTests : IClassFixture<BireyKurumVt>
+    {
+        static readonly string Lisans = ConfigurationManager.AppSettings["LisansNo"];
+        static readonly Random Rnd = new Random();
+        static ServisIstek Istek()
+        {
+            return new ServisIstek { LinkNo = 1, KullaniciId = 1, KullaniciKod = "ADMIN", SistemTarih = DateTime.Now, Tarih = DateTime.Today, KurumLisans = Lisans }.YeniServisIstek();
+        }
+
+        // A register code that no earlier run has used: the tables keep their rows between runs.
+        static long Kod()
+        {
+            return 800000000000L + Rnd.Next(1, 99999999);
+        }
+
+        // A person saved through BvkSicilSV's own KAYIT.
+        static BvkSicilCL SicilYaz(string adi = "AHMET")
+        {
+            BvkSicilType yaz = new BvkSicilType { ServisKontrol = Istek() };
+            yaz.Sicil.Kodu = Kod();
+            yaz.Sicil.SetDegisenler(yaz.Sicil.MukelefTipi = 1);
+            yaz.Sicil.SetDegisenler(yaz.Sicil.Adi = adi);
+            yaz.Sicil.SetDegisenler(yaz.Sicil.Soyadi = "YILMAZ " + yaz.Sicil.Kodu);
+            return new BvkSicilSV().Islem("KAYIT", yaz).Sicil;
+        }
+
+        [Fact]
+        public void SrvVeriTabaniSV_nesneleri_hatasiz_olusturur()
+        {
+            string hata = new BireyKurum.WS.BireyKurumServis.SrvVeriTabaniSV().VtOlustur(new BireyKurum.Lib.CInterface.VtOlusturType { ServisKontrol = Istek() });
+            // Known: foreign keys to tables of modules outside the first commit (the table is made
+            // without them) and FN_GECIKME, whose PL/SQL collections and dynamic SQL MariaDB lacks.
+            string[] bilinen = { "[GUZERGAHPLAKAID,", "[HALDUKKANID,", "[SUENDEXID,", "[FN_GECIKME]" };
+            Assert.Empty((hata ?? "").Split('\n').Where(l => l.Trim().Length > 0 && !bilinen.Any(l.Contains)));
+        }
+
+        [Fact]
+        public void BvkSicilSV_kaydeder_okur_iptal_eder()
+        {
+            BvkSicilSV sv = new BvkSicilSV();
+            BvkSicilCL kayit = SicilYaz();
+            Assert.True(kayit.KayitEdildimi);
+            Assert.True(kayit.Id > 0);
+
+            BvkSicilType oku = new BvkSicilType { ServisKontrol = Istek() };
+            oku.Sicil.Kodu = kayit.Kodu;
+            BvkSicilCL okunan = sv.Islem("OKUKEY", oku).Sicil;
+            Assert.Equal(kayit.Id, okunan.Id);
+            Assert.Equal("AHMET", okunan.Adi);
+
+            BvkSicilType sil = new BvkSicilType { ServisKontrol = Istek() };
+            sil.Sicil.Id = kayit.Id;
+            Assert.True(sv.Islem("IPTAL", sil).Sicil.IptalEdildimi);
+            oku.ServisKontrol = Istek();
+            Assert.False(sv.Islem("OKUKEY", oku).Sicil.KayitVarmi);
+        }
+
+        [Fact]
+        public void BvkSicilSV_sube_kaydeder_arar_iptal_eder()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            BvkSicilType yaz = new BvkSicilType { ServisKontrol = Istek() };
+            yaz.SicilSubeCL.BvkScilId = sicil.Id;
+            yaz.SicilSubeCL.Kodu = 7;
+            yaz.SicilSubeCL.SetDegisenler(yaz.SicilSubeCL.Adi = "SUBE 7");
+            BvkSicilSubeCL sube = new BvkSicilSV().SubeKayit(yaz).SicilSubeCL;
+            Assert.True(sube.KayitEdildimi);
+
+            BvkSicilSubeAramaSV sv = new BvkSicilSubeAramaSV();
+            DataTable dt = sv.SubeListesi(new BvkSicilSubeAramaType { ServisKontrol = Istek(), SicilKodu = sicil.Kodu, SubeAdi = "SUBE" }).Data.Tables[0];
+            Assert.Equal("SUBE 7", Assert.Single(dt.Rows.Cast<DataRow>())["ADI"]);
+            Assert.Equal(sube.Id, sv.SubeKoduOku(new BvkSicilSubeAramaType { ServisKontrol = Istek(), SicilKodu = sicil.Kodu, SubeKodu = 7 }).SicilSubeCL.Id);
+
+            BvkSicilType sil = new BvkSicilType { ServisKontrol = Istek() };
+            sil.SicilSubeCL.Id = sube.Id;
+            Assert.True(new BvkSicilSV().SubeIptal(sil).SicilSubeCL.IptalEdildimi);
+        }
+
+        [Fact]
+        public void BvkSicilPlakaSV_kaydeder_okur_listeler_iptal_eder()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            BvkSicilPlakaSV sv = new BvkSicilPlakaSV();
+            BvkSicilPlakaType yaz = new BvkSicilPlakaType { ServisKontrol = Istek() };
+            yaz.SicilPlaka.SetDegisenler(yaz.SicilPlaka.BvkScilId = sicil.Id);
+            yaz.SicilPlaka.SetDegisenler(yaz.SicilPlaka.Plaka1 = 34);
+            yaz.SicilPlaka.SetDegisenler(yaz.SicilPlaka.Plaka2 = "AB");
+            yaz.SicilPlaka.SetDegisenler(yaz.SicilPlaka.Plaka3 = "123");
+            BvkSicilPlakaCL plaka = sv.Islem("KAYIT", yaz).SicilPlaka;
+            Assert.True(plaka.KayitEdildimi);
+
+            BvkSicilPlakaType oku = new BvkSicilPlakaType { ServisKontrol = Istek() };
+            oku.SicilPlaka = new BvkSicilPlakaCL { BvkScilId = sicil.Id, Plaka1 = 34, Plaka2 = "AB", Plaka3 = "123" };
+            Assert.Equal(plaka.Id, sv.Islem("OKUKEY", oku).SicilPlaka.Id);
+            BvkSicilPlakaType liste = new BvkSicilPlakaType { ServisKontrol = Istek() };
+            liste.SicilPlaka.BvkScilId = sicil.Id;
+            Assert.Single(sv.SicilPlakaListe(liste).Data.Tables[0].Rows);
+
+            BvkSicilPlakaType sil = new BvkSicilPlakaType { ServisKontrol = Istek() };
+            sil.SicilPlaka.Id = plaka.Id;
+            Assert.True(sv.Islem("IPTAL", sil).SicilPlaka.IptalEdildimi);
+        }
+
+        [Fact]
+        public void BvkSicilSV_listeler_ve_konumlanir()
+        {
+            BvkSicilCL sicil = SicilYaz("MEHMET");
+            BvkSicilSV sv = new BvkSicilSV();
+            RaporBvkSicilType rapor = new RaporBvkSicilType { ServisKontrol = Istek() };
+            rapor.raporDegisken.Kodu = sicil.Kodu;
+            DataRow satir = Assert.Single(sv.SicilListe(rapor).Data.Tables[0].Rows.Cast<DataRow>());
+            Assert.Equal("Gerçek", satir["MUKELLEFTIPIADI"]);
+
+            BvkSicilType son = new BvkSicilType { ServisKontrol = Istek(), aramaTuru = 1 };
+            Assert.True(sv.Islem("KAYITSON", son).Sicil.Kodu >= sicil.Kodu);
+            Assert.Contains(sv.Liste(new BvkSicilType { ServisKontrol = Istek(), aramaTuru = 1, aramaKodu = sicil.Kodu }).Liste, s => s.Id == sicil.Id);
+        }
+
+        // A region and a tax item written through 031's own saves.
+        static long BolgeYaz()
+        {
+            SbtBolgeType yaz = new SbtBolgeType { ServisKontrol = Istek() };
+            yaz.Bolge.Kodu = Rnd.Next(10000, 99999);
+            yaz.Bolge.SetDegisenler(yaz.Bolge.Adi = "BOLGE " + yaz.Bolge.Kodu);
+            return new TntBolgeSV().Islem("KAYIT", yaz).Bolge.Id;
+        }
+
+        static SbtVergiKalemiCL VergiKalemiYaz()
+        {
+            SbtVergiGrubuType grup = new SbtVergiGrubuType { ServisKontrol = Istek() };
+            grup.vergiGrubu.Kodu = Rnd.Next(10000, 99999);
+            SbtButceKoduType butce = new SbtButceKoduType { ServisKontrol = Istek() };
+            butce.ButceKodu.SetDegisenler(butce.ButceKodu.Kodu = "8" + Rnd.Next(10000, 99999));
+            SbtVergiKalemiType yaz = new SbtVergiKalemiType { ServisKontrol = Istek() };
+            yaz.VergiKalemi.Kodu = Rnd.Next(100000, 999999);
+            yaz.VergiKalemi.VergiGrubuId = new TntVergiGrubuSV().Islem("KAYIT", grup).vergiGrubu.Id;
+            yaz.VergiKalemi.ButceKoduId = new TntButceKoduSV().Islem("KAYIT", butce).ButceKodu.Id;
+            yaz.VergiKalemi.SetDegisenler(yaz.VergiKalemi.Adi = "VERGI " + yaz.VergiKalemi.Kodu);
+            return new TntVergiKalemiSV().Islem("KAYIT", yaz).VergiKalemi;
+        }
+
+        // A declaration of the person with one accrual line, through BvkSicilTahakkukSV's Kayit.
+        static BvkSicilTahakkukType BeyanYaz(BvkSicilCL sicil, SbtVergiKalemiCL vergi, decimal tutar)
+        {
+            BvkSicilTahakkukType yaz = new BvkSicilTahakkukType { ServisKontrol = Istek(), ModulKodu = 6, TahakkukDetayKayitEdilsinmi = true, TahakkukTarihi = DateTime.Today };
+            yaz.Beyan.SetDegisenler(yaz.Beyan.BolgeId = BolgeYaz());
+            yaz.Beyan.SetDegisenler(yaz.Beyan.SicilId = sicil.Id);
+            yaz.Beyan.SetDegisenler(yaz.Beyan.BeyanTipi = 51);
+            yaz.Beyan.SetDegisenler(yaz.Beyan.BeyanSekli = 2);
+            yaz.Beyan.SetDegisenler(yaz.Beyan.BeyanTarihi = DateTime.Today);
+            yaz.Beyan.SetDegisenler(yaz.Beyan.KabulTarihi = DateTime.Today);
+            BvkTahakkukDetayCL d = new BvkTahakkukDetayCL();
+            d.SetDegisenler(d.VergiKalemiId = vergi.Id);
+            d.SetDegisenler(d.VadeTarihi = DateTime.Today.AddDays(-40));
+            d.SetDegisenler(d.Yili = DateTime.Today.Year);
+            d.SetDegisenler(d.TaksitNo = 1);
+            d.SetDegisenler(d.Tutar = tutar);
+            d.SetDegisenler(d.Toplam = tutar);
+            yaz.TahakkukDetayList = new List<BvkTahakkukDetayCL> { d };
+            return new BvkSicilTahakkukSV().Kayit(yaz);
+        }
+
+        [Fact]
+        public void BvkSicilTahakkukSV_beyan_ve_tahakkuk_kaydeder_okur()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            SbtVergiKalemiCL vergi = VergiKalemiYaz();
+            BvkSicilTahakkukType sonuc = BeyanYaz(sicil, vergi, 150m);
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+            Assert.True(sonuc.Beyan.Id > 0);
+
+            BvkSicilTahakkukSV sv = new BvkSicilTahakkukSV();
+            DataRow satir = Assert.Single(sv.SonTahakkukGetir(new BvkSicilTahakkukType { ServisKontrol = Istek(), SonBeyanId = sonuc.Beyan.Id }).Data.Tables[0].Rows.Cast<DataRow>());
+            Assert.Equal(150m, Convert.ToDecimal(satir["TOPLAM"]));
+            Assert.True(sv.TahakkukDetayIdGetir(new BvkSicilTahakkukType { ServisKontrol = Istek(), SonBeyanId = sonuc.Beyan.Id, VergiKalemiId = vergi.Id }).BvkTahakkukDetayId > 0);
+            Assert.Equal(sicil.Id, new BvkBeyanListeSV().BeyanOkuID(new BvkBeyanCL { Id = sonuc.Beyan.Id }).SicilId);
+
+            // A person with a declaration is not deleted.
+            BvkSicilType sil = new BvkSicilType { ServisKontrol = Istek() };
+            sil.Sicil.Id = sicil.Id;
+            Assert.Equal("Bu Sicile Ait Beyan Var Silemezsiniz", new BvkSicilSV().Islem("IPTAL", sil).Sicil.SonucAciklama);
+        }
+
+        [Fact]
+        public void BvkSicilTahakkukSV_bolgesiz_beyani_reddeder()
+        {
+            BvkSicilTahakkukType yaz = new BvkSicilTahakkukType { ServisKontrol = Istek() };
+            yaz.Beyan.SicilId = SicilYaz().Id;
+            BvkSicilTahakkukType sonuc = new BvkSicilTahakkukSV().Kayit(yaz);
+            Assert.True(sonuc.IslemSonuc);
+            Assert.StartsWith("Bölge tanımlı değil", sonuc.IslemSonucAciklama);
+        }
+
+        [Fact]
+        public void BvkBeyanListeSV_sicilin_beyanlarini_listeler()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            BvkSicilTahakkukType sonuc = BeyanYaz(sicil, VergiKalemiYaz(), 80m);
+            BvkBeyanListeType liste = new BvkBeyanListeType { ServisKontrol = Istek() };
+            liste.BeyanListe.BolumTipi = 1;
+            liste.BeyanListe.BvkSicilId = sicil.Id;
+            DataRow satir = Assert.Single(new BvkBeyanListeSV().BeyanListesi(liste).Data.Tables["BEYANLISTE"].Rows.Cast<DataRow>());
+            Assert.Equal(sonuc.Beyan.Id, Convert.ToInt64(satir["ID"]));
+            Assert.Equal("Aktif", satir["AKTIF"]);
+        }
+
+        [Fact]
+        public void BvkDuzeltmeIadeParametreSV_kaydeder_okur()
+        {
+            BvkDuzeltmeIadeParametreSV sv = new BvkDuzeltmeIadeParametreSV();
+            BvkDuzeltmeIadeParametreType oku = new BvkDuzeltmeIadeParametreType { ServisKontrol = Istek() };
+            BvkDuzeltmeIadeParametreCL p = sv.Islem("OKU", oku).DuzeltmeIadeParametre;
+            BvkDuzeltmeIadeParametreType yaz = new BvkDuzeltmeIadeParametreType { ServisKontrol = Istek(), DuzeltmeIadeParametre = p };
+            Assert.True(sv.Islem("KAYIT", yaz).DuzeltmeIadeParametre.KayitEdildimi);
+        }
+
+        [Fact]
+        public void BvkSrvSicilListesiSV_sicil_arar()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            DataTable dt = new BvkSrvSicilListesiSV().BinaListesi(new BvkBeyanSicilSorguKriteri { Istek = Istek(), SicilNo = sicil.Kodu, SicilGrup = -33, VergiNo = -33, TCKimlikNo = -33, MeslekOdasi = -33, Adi = "ahmet" });
+            Assert.Equal("GERÇEK", Assert.Single(dt.Rows.Cast<DataRow>())["MUKELLEFTIP"]);
+        }
+
+        [Fact]
+        public void BvkSicilDosyaNoSV_kaydeder_okur_ve_baska_sicile_vermez()
+        {
+            BvkSicilDosyaNoSV sv = new BvkSicilDosyaNoSV();
+            long bolge = BolgeYaz(), dosyaNo = Rnd.Next(1000, 999999);
+            BvkSicilCL sicil = SicilYaz();
+            BvkSicilDosyaNoType yaz = new BvkSicilDosyaNoType { ServisKontrol = Istek(), BolgeId = bolge, BolumTipi = 1, BeyanTipi = 51, DosyaNo = dosyaNo, SicilKodu = sicil.Kodu };
+            Assert.False(sv.Kayit(yaz).IslemSonuc);
+            Assert.Equal(dosyaNo, sv.DosyaNoOku(new BvkSicilDosyaNoType { ServisKontrol = Istek(), BolgeId = bolge, BolumTipi = 1, BeyanTipi = 51, SicilKodu = sicil.Kodu }).DosyaNo);
+
+            yaz.ServisKontrol = Istek();
+            yaz.SicilKodu = SicilYaz().Kodu;
+            BvkSicilDosyaNoType ret = sv.Kayit(yaz);
+            Assert.True(ret.IslemSonuc);
+            Assert.StartsWith("Dosya numarası " + sicil.Kodu, ret.IslemSonucAciklama);
+        }
+    }
+}
