@@ -46,6 +46,8 @@ namespace Kira.WS.CVt
             tabloSon.Kolonlar.Add(new VtKolonNumber() { ColumnName = "KDVPESINALINIRMI", Precision = 1 });
             VtKolon kiraMenkulKiymetTanimiId = new VtKolonNumber() { ColumnName = "KIRAMENKULTANIMIID", Precision = 18 };
             tabloSon.Kolonlar.Add(kiraMenkulKiymetTanimiId);
+            // The price group that the mobile detail (V_KIRABEYAN) and the SBT check read.
+            tabloSon.Kolonlar.Add(new VtKolonNumber() { ColumnName = "SBTFIYATGRUBUID", Precision = 18 });
 
             tabloSon.Kisitlamalar.Add(
             new VtKisitlamaForeignKey()

@@ -57,11 +57,13 @@ namespace Kira.WS.CVt
                       BK.KDVPESINALINIRMI,
                       BK.KIRAMENKULTANIMIID, 
                       MKT.KODU KIRAMENKULTANIMIKODU,
-                      MKT.ADI KIRAMENKULTANIMIADI
+                      MKT.ADI KIRAMENKULTANIMIADI,
+                      FG.ADI FIYATGRUBUADI
                       FROM  BVKBEYAN B
                       INNER JOIN BVKBEYANDETAYKIRA BK ON B.ID = BK.BVKBEYANID
                       INNER JOIN KIRAMENKULTANIMI MKT ON BK.KIRAMENKULTANIMIID = MKT.ID
                       LEFT JOIN KIRAFALIYETTURU FT ON BK.KIRAFALIYETTURUID=FT.ID
+                      LEFT JOIN SBTFIYATGRUBU FG ON BK.SBTFIYATGRUBUID=FG.ID
                       INNER JOIN (SELECT ID,
                                          KODU AS SICILKODU,
                                          ADI AS SICILADI,

@@ -21,27 +21,8 @@ namespace Backend.Tests.BelmeRoWS
     /// </summary>
     public class BelmeRoVt
     {
-        // Once a test run: the fixtures of later parts build on this one. After the base, every
-        // WS part's own VtOlustur runs twice, so that a table whose foreign key points at another
-        // part's table is complete on an empty database too.
-        static readonly Lazy<string> Olustur = new Lazy<string>(() =>
-        {
-            string hata = new VtOlustur().GetVtOlustur();
-            for (int tur = 0; tur < 2; tur++)
-                foreach (string dll in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.WS.dll").OrderBy(d => d, StringComparer.Ordinal))
-                    foreach (Type tip in System.Reflection.Assembly.LoadFrom(dll).GetTypes().Where(t => t.Name == "VtOlustur" && typeof(BelmeRo.Lib.Vt.IVtOlustur).IsAssignableFrom(t)))
-                    {
-                        try
-                        {
-                            ((BelmeRo.Lib.Vt.IVtOlustur)Activator.CreateInstance(tip)).GetVtOlustur();
-                        }
-                        catch (Exception)
-                        {
-                            // A part whose objects can't all be made yet is made as far as it goes.
-                        }
-                    }
-            return hata;
-        });
+        // Once a test run: the fixtures of later parts build on this one.
+        static readonly Lazy<string> Olustur = new Lazy<string>(() => new VtOlustur().GetVtOlustur());
 
         public BelmeRoVt()
         {
