@@ -5,6 +5,7 @@ using System.Linq;
 using System.ServiceModel;
 using Backend.Tests.BelmeRoWS;
 using BelmeRo.Lib.CIstek;
+using BelmeRo.WS.BelmeRoServis;
 using BelmeRo.WS.Vt;
 using Stubs.Takbis;
 using TakbisV1.Lib.CLib;
@@ -77,10 +78,15 @@ namespace Backend.Tests.Takbis
     {
         static readonly Random Rnd = new Random();
 
-        // A request built as a client builds it: one hash a request, the host's licence value.
+        // The link a client gets when user 1 signs in through 002's own call; the query log reads
+        // the user's name, IP and MAC from it.
+        static readonly Lazy<long> LinkNo = new Lazy<long>(() => new SrvGenelSV().LinkUret(new Link { KullaniciId = 1, Tarih = DateTime.Now,
+            IpNo = "127.0.0.1", MacId = "TAKBIS", KullaniciSifre = VtIslem.ExecuteScalar("SELECT SIFRE FROM SERVISKULLANICI WHERE ID = 1").ToString() }).LinkNo);
+
+        // A request built as a client builds it: its link, one hash a request, the host's licence value.
         public static ServisIstek Istek()
         {
-            return new ServisIstek { LinkNo = 1, KullaniciId = 1, KullaniciKod = "ADMIN", SistemTarih = DateTime.Now, KurumLisans = ConfigWebCL.LisansKodu }.YeniServisIstek();
+            return new ServisIstek { LinkNo = LinkNo.Value, KullaniciId = 1, KullaniciKod = "ADMIN", SistemTarih = DateTime.Now, KurumLisans = ConfigWebCL.LisansKodu }.YeniServisIstek();
         }
 
         // A neighbourhood code or property id that no earlier run has used.

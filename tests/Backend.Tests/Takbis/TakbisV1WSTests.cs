@@ -93,7 +93,7 @@ namespace Backend.Tests.Takbis
             Assert.Equal("BAHCE", new TakbisAdaParselBilgiCI().OkuId(ilk).Nitelik);
         }
 
-        [Fact(Skip = "On an empty database the query log DORLEZALOG.SERVISTAKBISLOG is not made (its sequence and trigger steps fail); not found yet")]
+        [Fact]
         public void TakbisServisV1SV_tapu_kaydini_sorgular_ve_kisi_sorgusunu_loglar()
         {
             TapuOrnek t = new TapuOrnek();

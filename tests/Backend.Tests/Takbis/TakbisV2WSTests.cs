@@ -52,7 +52,7 @@ namespace Backend.Tests.Takbis
             Assert.Equal(1L, sv.SabitYukleme(new AdaParselGuncellemeType()).genelParametre.Id);
         }
 
-        [Fact(Skip = "On an empty database the query log DORLEZALOG.SERVISTAKBISLOG is not made (its sequence and trigger steps fail); not found yet")]
+        [Fact]
         public void TakbisServisV2SV_tapu_kaydini_sorgular_ve_loglar()
         {
             TapuOrnek t = new TapuOrnek();
