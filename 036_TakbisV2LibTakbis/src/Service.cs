@@ -36,12 +36,12 @@ namespace TakbisV2.Lib.Takbis {
         public TakbisV2.Lib.Takbis.headerOutput headerOutput;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service", Order=0)]
-        public TakbisV2.Lib.Takbis.Hisse[] GetirHisseTasinmazIDDenResult;
+        public TakbisV1.Lib.Takbis.Hisse[] GetirHisseTasinmazIDDenResult;
         
         public GetirHisseTasinmazIDDenResponse() {
         }
         
-        public GetirHisseTasinmazIDDenResponse(TakbisV2.Lib.Takbis.headerOutput headerOutput, TakbisV2.Lib.Takbis.Hisse[] GetirHisseTasinmazIDDenResult) {
+        public GetirHisseTasinmazIDDenResponse(TakbisV2.Lib.Takbis.headerOutput headerOutput, TakbisV1.Lib.Takbis.Hisse[] GetirHisseTasinmazIDDenResult) {
             this.headerOutput = headerOutput;
             this.GetirHisseTasinmazIDDenResult = GetirHisseTasinmazIDDenResult;
         }
@@ -182,12 +182,12 @@ namespace TakbisV2.Lib.Takbis {
         public TakbisV2.Lib.Takbis.headerOutput headerOutput;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service", Order=0)]
-        public TakbisV2.Lib.Takbis.Rehin[] GetirRehinHisseIDDenResult;
+        public TakbisV1.Lib.Takbis.Rehin[] GetirRehinHisseIDDenResult;
         
         public GetirRehinHisseIDDenResponse() {
         }
         
-        public GetirRehinHisseIDDenResponse(TakbisV2.Lib.Takbis.headerOutput headerOutput, TakbisV2.Lib.Takbis.Rehin[] GetirRehinHisseIDDenResult) {
+        public GetirRehinHisseIDDenResponse(TakbisV2.Lib.Takbis.headerOutput headerOutput, TakbisV1.Lib.Takbis.Rehin[] GetirRehinHisseIDDenResult) {
             this.headerOutput = headerOutput;
             this.GetirRehinHisseIDDenResult = GetirRehinHisseIDDenResult;
         }
@@ -236,12 +236,12 @@ namespace TakbisV2.Lib.Takbis {
         public TakbisV2.Lib.Takbis.headerOutput headerOutput;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service", Order=0)]
-        public TakbisV2.Lib.Takbis.Rehin[] GetirRehinLehtarIDDenResult;
+        public TakbisV1.Lib.Takbis.Rehin[] GetirRehinLehtarIDDenResult;
         
         public GetirRehinLehtarIDDenResponse() {
         }
         
-        public GetirRehinLehtarIDDenResponse(TakbisV2.Lib.Takbis.headerOutput headerOutput, TakbisV2.Lib.Takbis.Rehin[] GetirRehinLehtarIDDenResult) {
+        public GetirRehinLehtarIDDenResponse(TakbisV2.Lib.Takbis.headerOutput headerOutput, TakbisV1.Lib.Takbis.Rehin[] GetirRehinLehtarIDDenResult) {
             this.headerOutput = headerOutput;
             this.GetirRehinLehtarIDDenResult = GetirRehinLehtarIDDenResult;
         }
@@ -286,12 +286,12 @@ namespace TakbisV2.Lib.Takbis {
         public TakbisV2.Lib.Takbis.headerOutput headerOutput;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service", Order=0)]
-        public TakbisV2.Lib.Takbis.SerhBeyan[] GetirSerhBeyanResult;
+        public TakbisV1.Lib.Takbis.SerhBeyan[] GetirSerhBeyanResult;
         
         public GetirSerhBeyanResponse() {
         }
         
-        public GetirSerhBeyanResponse(TakbisV2.Lib.Takbis.headerOutput headerOutput, TakbisV2.Lib.Takbis.SerhBeyan[] GetirSerhBeyanResult) {
+        public GetirSerhBeyanResponse(TakbisV2.Lib.Takbis.headerOutput headerOutput, TakbisV1.Lib.Takbis.SerhBeyan[] GetirSerhBeyanResult) {
             this.headerOutput = headerOutput;
             this.GetirSerhBeyanResult = GetirSerhBeyanResult;
         }
@@ -336,12 +336,12 @@ namespace TakbisV2.Lib.Takbis {
         public TakbisV2.Lib.Takbis.headerOutput headerOutput;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service", Order=0)]
-        public TakbisV2.Lib.Takbis.SerhBeyan[] GetirSerhBeyanUstSerhBeyanliResult;
+        public TakbisV1.Lib.Takbis.SerhBeyan[] GetirSerhBeyanUstSerhBeyanliResult;
         
         public GetirSerhBeyanUstSerhBeyanliResponse() {
         }
         
-        public GetirSerhBeyanUstSerhBeyanliResponse(TakbisV2.Lib.Takbis.headerOutput headerOutput, TakbisV2.Lib.Takbis.SerhBeyan[] GetirSerhBeyanUstSerhBeyanliResult) {
+        public GetirSerhBeyanUstSerhBeyanliResponse(TakbisV2.Lib.Takbis.headerOutput headerOutput, TakbisV1.Lib.Takbis.SerhBeyan[] GetirSerhBeyanUstSerhBeyanliResult) {
             this.headerOutput = headerOutput;
             this.GetirSerhBeyanUstSerhBeyanliResult = GetirSerhBeyanUstSerhBeyanliResult;
         }
@@ -382,12 +382,12 @@ namespace TakbisV2.Lib.Takbis {
         public TakbisV2.Lib.Takbis.headerOutput headerOutput;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service", Order=0)]
-        public TakbisV2.Lib.Takbis.SerhBeyan[] GetirSerhBeyanTanimIDDenResult;
+        public TakbisV1.Lib.Takbis.SerhBeyan[] GetirSerhBeyanTanimIDDenResult;
         
         public GetirSerhBeyanTanimIDDenResponse() {
         }
         
-        public GetirSerhBeyanTanimIDDenResponse(TakbisV2.Lib.Takbis.headerOutput headerOutput, TakbisV2.Lib.Takbis.SerhBeyan[] GetirSerhBeyanTanimIDDenResult) {
+        public GetirSerhBeyanTanimIDDenResponse(TakbisV2.Lib.Takbis.headerOutput headerOutput, TakbisV1.Lib.Takbis.SerhBeyan[] GetirSerhBeyanTanimIDDenResult) {
             this.headerOutput = headerOutput;
             this.GetirSerhBeyanTanimIDDenResult = GetirSerhBeyanTanimIDDenResult;
         }
@@ -432,12 +432,12 @@ namespace TakbisV2.Lib.Takbis {
         public TakbisV2.Lib.Takbis.headerOutput headerOutput;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service", Order=0)]
-        public TakbisV2.Lib.Takbis.SerhBeyan[] GetirSerhBeyanLehtarIDDenResult;
+        public TakbisV1.Lib.Takbis.SerhBeyan[] GetirSerhBeyanLehtarIDDenResult;
         
         public GetirSerhBeyanLehtarIDDenResponse() {
         }
         
-        public GetirSerhBeyanLehtarIDDenResponse(TakbisV2.Lib.Takbis.headerOutput headerOutput, TakbisV2.Lib.Takbis.SerhBeyan[] GetirSerhBeyanLehtarIDDenResult) {
+        public GetirSerhBeyanLehtarIDDenResponse(TakbisV2.Lib.Takbis.headerOutput headerOutput, TakbisV1.Lib.Takbis.SerhBeyan[] GetirSerhBeyanLehtarIDDenResult) {
             this.headerOutput = headerOutput;
             this.GetirSerhBeyanLehtarIDDenResult = GetirSerhBeyanLehtarIDDenResult;
         }

@@ -290,7 +290,7 @@ namespace TakbisV2.Lib.Takbis {
             return base.Channel.GetirIslemBasvuruIDDen(request);
         }
         
-        public headerOutput GetirIslemBasvuruIDDen(headerInput headerInput, decimal basvuruId, out Takbis.Islem[] GetirIslemBasvuruIDDenResult) {
+        public headerOutput GetirIslemBasvuruIDDen(headerInput headerInput, decimal basvuruId, out TakbisV1.Lib.Takbis.Islem[] GetirIslemBasvuruIDDenResult) {
             GetirIslemBasvuruIDDenRequest inValue = new GetirIslemBasvuruIDDenRequest();
             inValue.headerInput = headerInput;
             inValue.basvuruId = basvuruId;
@@ -480,7 +480,7 @@ namespace TakbisV2.Lib.Takbis {
             return base.Channel.GetirHisseMalikIDDen(request);
         }
         
-        public headerOutput GetirHisseMalikIDDen(headerInput headerInput, decimal[] mahalleIds, decimal malikID, Takbis.MalikTip malikTip, Takbis.TapuBolumDurum tapuBolumDurum, out Takbis.Hisse[] GetirHisseMalikIDDenResult) {
+        public headerOutput GetirHisseMalikIDDen(headerInput headerInput, decimal[] mahalleIds, decimal malikID, Takbis.MalikTip malikTip, Takbis.TapuBolumDurum tapuBolumDurum, out TakbisV1.Lib.Takbis.Hisse[] GetirHisseMalikIDDenResult) {
             GetirHisseMalikIDDenRequest inValue = new GetirHisseMalikIDDenRequest();
             inValue.headerInput = headerInput;
             inValue.mahalleIds = mahalleIds;
@@ -497,7 +497,7 @@ namespace TakbisV2.Lib.Takbis {
             return base.Channel.GetirHisseTasinmazIDDen(request);
         }
         
-        public headerOutput GetirHisseTasinmazIDDen(headerInput headerInput, decimal tasinmazID, Takbis.TapuBolumDurum tapuBolumDurum, out Takbis.Hisse[] GetirHisseTasinmazIDDenResult) {
+        public headerOutput GetirHisseTasinmazIDDen(headerInput headerInput, decimal tasinmazID, Takbis.TapuBolumDurum tapuBolumDurum, out TakbisV1.Lib.Takbis.Hisse[] GetirHisseTasinmazIDDenResult) {
             GetirHisseTasinmazIDDenRequest inValue = new GetirHisseTasinmazIDDenRequest();
             inValue.headerInput = headerInput;
             inValue.tasinmazID = tasinmazID;
@@ -544,7 +544,7 @@ namespace TakbisV2.Lib.Takbis {
             return base.Channel.GetirRehinHisseIDDen(request);
         }
         
-        public headerOutput GetirRehinHisseIDDen(headerInput headerInput, decimal hisseID, Takbis.TapuBolumDurum tapuBolumDurum, out Takbis.Rehin[] GetirRehinHisseIDDenResult) {
+        public headerOutput GetirRehinHisseIDDen(headerInput headerInput, decimal hisseID, Takbis.TapuBolumDurum tapuBolumDurum, out TakbisV1.Lib.Takbis.Rehin[] GetirRehinHisseIDDenResult) {
             GetirRehinHisseIDDenRequest inValue = new GetirRehinHisseIDDenRequest();
             inValue.headerInput = headerInput;
             inValue.hisseID = hisseID;
@@ -559,7 +559,7 @@ namespace TakbisV2.Lib.Takbis {
             return base.Channel.GetirRehinLehtarIDDen(request);
         }
         
-        public headerOutput GetirRehinLehtarIDDen(headerInput headerInput, decimal[] mahalleIds, Takbis.MalikTip malikTip, decimal lehtarID, Takbis.TapuBolumDurum tapuBolumDurum, out Takbis.Rehin[] GetirRehinLehtarIDDenResult) {
+        public headerOutput GetirRehinLehtarIDDen(headerInput headerInput, decimal[] mahalleIds, Takbis.MalikTip malikTip, decimal lehtarID, Takbis.TapuBolumDurum tapuBolumDurum, out TakbisV1.Lib.Takbis.Rehin[] GetirRehinLehtarIDDenResult) {
             GetirRehinLehtarIDDenRequest inValue = new GetirRehinLehtarIDDenRequest();
             inValue.headerInput = headerInput;
             inValue.mahalleIds = mahalleIds;
@@ -576,7 +576,7 @@ namespace TakbisV2.Lib.Takbis {
             return base.Channel.GetirSerhBeyan(request);
         }
         
-        public headerOutput GetirSerhBeyan(headerInput headerInput, Takbis.TapuBolum tapuBolum, decimal referans, Takbis.TapuBolumDurum tapuBolumDurum, out Takbis.SerhBeyan[] GetirSerhBeyanResult) {
+        public headerOutput GetirSerhBeyan(headerInput headerInput, Takbis.TapuBolum tapuBolum, decimal referans, Takbis.TapuBolumDurum tapuBolumDurum, out TakbisV1.Lib.Takbis.SerhBeyan[] GetirSerhBeyanResult) {
             GetirSerhBeyanRequest inValue = new GetirSerhBeyanRequest();
             inValue.headerInput = headerInput;
             inValue.tapuBolum = tapuBolum;
@@ -592,7 +592,7 @@ namespace TakbisV2.Lib.Takbis {
             return base.Channel.GetirSerhBeyanUstSerhBeyanli(request);
         }
         
-        public headerOutput GetirSerhBeyanUstSerhBeyanli(headerInput headerInput, Takbis.TapuBolum tapuBolum, decimal referans, Takbis.TapuBolumDurum tapuBolumDurum, out Takbis.SerhBeyan[] GetirSerhBeyanUstSerhBeyanliResult) {
+        public headerOutput GetirSerhBeyanUstSerhBeyanli(headerInput headerInput, Takbis.TapuBolum tapuBolum, decimal referans, Takbis.TapuBolumDurum tapuBolumDurum, out TakbisV1.Lib.Takbis.SerhBeyan[] GetirSerhBeyanUstSerhBeyanliResult) {
             GetirSerhBeyanUstSerhBeyanliRequest inValue = new GetirSerhBeyanUstSerhBeyanliRequest();
             inValue.headerInput = headerInput;
             inValue.tapuBolum = tapuBolum;
@@ -608,7 +608,7 @@ namespace TakbisV2.Lib.Takbis {
             return base.Channel.GetirSerhBeyanTanimIDDen(request);
         }
         
-        public headerOutput GetirSerhBeyanTanimIDDen(headerInput headerInput, decimal mahalleID, int serhBeyanTanimID, out Takbis.SerhBeyan[] GetirSerhBeyanTanimIDDenResult) {
+        public headerOutput GetirSerhBeyanTanimIDDen(headerInput headerInput, decimal mahalleID, int serhBeyanTanimID, out TakbisV1.Lib.Takbis.SerhBeyan[] GetirSerhBeyanTanimIDDenResult) {
             GetirSerhBeyanTanimIDDenRequest inValue = new GetirSerhBeyanTanimIDDenRequest();
             inValue.headerInput = headerInput;
             inValue.mahalleID = mahalleID;
@@ -623,7 +623,7 @@ namespace TakbisV2.Lib.Takbis {
             return base.Channel.GetirSerhBeyanLehtarIDDen(request);
         }
         
-        public headerOutput GetirSerhBeyanLehtarIDDen(headerInput headerInput, decimal[] mahalleIds, Takbis.MalikTip malikTip, decimal malikID, out Takbis.SerhBeyan[] GetirSerhBeyanLehtarIDDenResult) {
+        public headerOutput GetirSerhBeyanLehtarIDDen(headerInput headerInput, decimal[] mahalleIds, Takbis.MalikTip malikTip, decimal malikID, out TakbisV1.Lib.Takbis.SerhBeyan[] GetirSerhBeyanLehtarIDDenResult) {
             GetirSerhBeyanLehtarIDDenRequest inValue = new GetirSerhBeyanLehtarIDDenRequest();
             inValue.headerInput = headerInput;
             inValue.mahalleIds = mahalleIds;
@@ -703,7 +703,7 @@ namespace TakbisV2.Lib.Takbis {
             return base.Channel.GetirTuikIstatistik(request);
         }
         
-        public headerOutput GetirTuikIstatistik(headerInput headerInput, int kurumID, System.DateTime yevmiyeTarihBaslangic, System.DateTime yevmiyeTarihBitis, out Takbis.TuikIstatistik[] GetirTuikIstatistikResult) {
+        public headerOutput GetirTuikIstatistik(headerInput headerInput, int kurumID, System.DateTime yevmiyeTarihBaslangic, System.DateTime yevmiyeTarihBitis, out TakbisV1.Lib.Takbis.TuikIstatistik[] GetirTuikIstatistikResult) {
             GetirTuikIstatistikRequest inValue = new GetirTuikIstatistikRequest();
             inValue.headerInput = headerInput;
             inValue.kurumID = kurumID;
@@ -792,7 +792,7 @@ namespace TakbisV2.Lib.Takbis {
             return base.Channel.GetirHisseHaraket(request);
         }
         
-        public headerOutput GetirHisseHaraket(headerInput headerInput, decimal hisseId, bool geldi, out Takbis.Hisse[] GetirHisseHaraketResult) {
+        public headerOutput GetirHisseHaraket(headerInput headerInput, decimal hisseId, bool geldi, out TakbisV1.Lib.Takbis.Hisse[] GetirHisseHaraketResult) {
             GetirHisseHaraketRequest inValue = new GetirHisseHaraketRequest();
             inValue.headerInput = headerInput;
             inValue.hisseId = hisseId;
@@ -807,7 +807,7 @@ namespace TakbisV2.Lib.Takbis {
             return base.Channel.GetirHisseIslemTarihDen(request);
         }
         
-        public headerOutput GetirHisseIslemTarihDen(headerInput headerInput, decimal[] mahalleIds, System.DateTime tarih, out Takbis.Hisse[] GetirHisseIslemTarihDenResult) {
+        public headerOutput GetirHisseIslemTarihDen(headerInput headerInput, decimal[] mahalleIds, System.DateTime tarih, out TakbisV1.Lib.Takbis.Hisse[] GetirHisseIslemTarihDenResult) {
             GetirHisseIslemTarihDenRequest inValue = new GetirHisseIslemTarihDenRequest();
             inValue.headerInput = headerInput;
             inValue.mahalleIds = mahalleIds;
@@ -880,7 +880,7 @@ namespace TakbisV2.Lib.Takbis {
             return base.Channel.GetirIslem(request);
         }
         
-        public headerOutput GetirIslem(headerInput headerInput, decimal islemID, out Takbis.Islem GetirIslemResult) {
+        public headerOutput GetirIslem(headerInput headerInput, decimal islemID, out TakbisV1.Lib.Takbis.Islem GetirIslemResult) {
             GetirIslemRequest inValue = new GetirIslemRequest();
             inValue.headerInput = headerInput;
             inValue.islemID = islemID;
@@ -908,7 +908,7 @@ namespace TakbisV2.Lib.Takbis {
             return base.Channel.GetirTasinmaz6183SayiliYasa(request);
         }
         
-        public headerOutput GetirTasinmaz6183SayiliYasa(headerInput headerInput, Takbis.MalikTip malikTip, decimal malikId, string aciklama, out Takbis.TasinmazBilgi6183[] GetirTasinmaz6183SayiliYasaResult) {
+        public headerOutput GetirTasinmaz6183SayiliYasa(headerInput headerInput, Takbis.MalikTip malikTip, decimal malikId, string aciklama, out TakbisV1.Lib.Takbis.TasinmazBilgi6183[] GetirTasinmaz6183SayiliYasaResult) {
             GetirTasinmaz6183SayiliYasaRequest inValue = new GetirTasinmaz6183SayiliYasaRequest();
             inValue.headerInput = headerInput;
             inValue.malikTip = malikTip;

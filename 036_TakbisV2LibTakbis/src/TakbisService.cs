@@ -140,12 +140,12 @@ namespace TakbisV2.Lib.Takbis {
         public TakbisV2.Lib.Takbis.headerOutput headerOutput;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service", Order=0)]
-        public TuikIstatistik[] GetirTuikIstatistikResult;
+        public TakbisV1.Lib.Takbis.TuikIstatistik[] GetirTuikIstatistikResult;
         
         public GetirTuikIstatistikResponse() {
         }
         
-        public GetirTuikIstatistikResponse(TakbisV2.Lib.Takbis.headerOutput headerOutput, TuikIstatistik[] GetirTuikIstatistikResult) {
+        public GetirTuikIstatistikResponse(TakbisV2.Lib.Takbis.headerOutput headerOutput, TakbisV1.Lib.Takbis.TuikIstatistik[] GetirTuikIstatistikResult) {
             this.headerOutput = headerOutput;
             this.GetirTuikIstatistikResult = GetirTuikIstatistikResult;
         }
@@ -408,12 +408,12 @@ namespace TakbisV2.Lib.Takbis {
         public TakbisV2.Lib.Takbis.headerOutput headerOutput;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service", Order=0)]
-        public Hisse[] GetirHisseHaraketResult;
+        public TakbisV1.Lib.Takbis.Hisse[] GetirHisseHaraketResult;
         
         public GetirHisseHaraketResponse() {
         }
         
-        public GetirHisseHaraketResponse(TakbisV2.Lib.Takbis.headerOutput headerOutput, Hisse[] GetirHisseHaraketResult) {
+        public GetirHisseHaraketResponse(TakbisV2.Lib.Takbis.headerOutput headerOutput, TakbisV1.Lib.Takbis.Hisse[] GetirHisseHaraketResult) {
             this.headerOutput = headerOutput;
             this.GetirHisseHaraketResult = GetirHisseHaraketResult;
         }
@@ -454,12 +454,12 @@ namespace TakbisV2.Lib.Takbis {
         public TakbisV2.Lib.Takbis.headerOutput headerOutput;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service", Order=0)]
-        public Hisse[] GetirHisseIslemTarihDenResult;
+        public TakbisV1.Lib.Takbis.Hisse[] GetirHisseIslemTarihDenResult;
         
         public GetirHisseIslemTarihDenResponse() {
         }
         
-        public GetirHisseIslemTarihDenResponse(TakbisV2.Lib.Takbis.headerOutput headerOutput, Hisse[] GetirHisseIslemTarihDenResult) {
+        public GetirHisseIslemTarihDenResponse(TakbisV2.Lib.Takbis.headerOutput headerOutput, TakbisV1.Lib.Takbis.Hisse[] GetirHisseIslemTarihDenResult) {
             this.headerOutput = headerOutput;
             this.GetirHisseIslemTarihDenResult = GetirHisseIslemTarihDenResult;
         }

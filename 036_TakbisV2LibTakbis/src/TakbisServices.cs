@@ -556,12 +556,12 @@ namespace TakbisV2.Lib.Takbis {
         public TakbisV2.Lib.Takbis.headerOutput headerOutput;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service", Order=0)]
-        public TakbisV2.Lib.Takbis.Hisse[] GetirHisseMalikIDDenResult;
+        public TakbisV1.Lib.Takbis.Hisse[] GetirHisseMalikIDDenResult;
         
         public GetirHisseMalikIDDenResponse() {
         }
         
-        public GetirHisseMalikIDDenResponse(TakbisV2.Lib.Takbis.headerOutput headerOutput, TakbisV2.Lib.Takbis.Hisse[] GetirHisseMalikIDDenResult) {
+        public GetirHisseMalikIDDenResponse(TakbisV2.Lib.Takbis.headerOutput headerOutput, TakbisV1.Lib.Takbis.Hisse[] GetirHisseMalikIDDenResult) {
             this.headerOutput = headerOutput;
             this.GetirHisseMalikIDDenResult = GetirHisseMalikIDDenResult;
         }

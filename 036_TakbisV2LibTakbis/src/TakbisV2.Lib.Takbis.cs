@@ -99,12 +99,12 @@ namespace TakbisV2.Lib.Takbis {
         public headerOutput headerOutput;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service", Order=0)]
-        public Islem GetirIslemResult;
+        public TakbisV1.Lib.Takbis.Islem GetirIslemResult;
         
         public GetirIslemResponse() {
         }
         
-        public GetirIslemResponse(headerOutput headerOutput, TakbisV2.Lib.Takbis.Islem GetirIslemResult) {
+        public GetirIslemResponse(headerOutput headerOutput, TakbisV1.Lib.Takbis.Islem GetirIslemResult) {
             this.headerOutput = headerOutput;
             this.GetirIslemResult = GetirIslemResult;
         }
@@ -191,12 +191,12 @@ namespace TakbisV2.Lib.Takbis {
         public headerOutput headerOutput;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service", Order=0)]
-        public TasinmazBilgi6183[] GetirTasinmaz6183SayiliYasaResult;
+        public TakbisV1.Lib.Takbis.TasinmazBilgi6183[] GetirTasinmaz6183SayiliYasaResult;
         
         public GetirTasinmaz6183SayiliYasaResponse() {
         }
         
-        public GetirTasinmaz6183SayiliYasaResponse(headerOutput headerOutput, TakbisV2.Lib.Takbis.TasinmazBilgi6183[] GetirTasinmaz6183SayiliYasaResult) {
+        public GetirTasinmaz6183SayiliYasaResponse(headerOutput headerOutput, TakbisV1.Lib.Takbis.TasinmazBilgi6183[] GetirTasinmaz6183SayiliYasaResult) {
             this.headerOutput = headerOutput;
             this.GetirTasinmaz6183SayiliYasaResult = GetirTasinmaz6183SayiliYasaResult;
         }

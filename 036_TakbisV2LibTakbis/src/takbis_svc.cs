@@ -508,12 +508,12 @@ namespace TakbisV2.Lib.Takbis {
         public headerOutput headerOutput;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://services.tkgm.gov.tr/tsuy/service", Order=0)]
-        public Islem[] GetirIslemBasvuruIDDenResult;
+        public TakbisV1.Lib.Takbis.Islem[] GetirIslemBasvuruIDDenResult;
         
         public GetirIslemBasvuruIDDenResponse() {
         }
         
-        public GetirIslemBasvuruIDDenResponse(headerOutput headerOutput, Islem[] GetirIslemBasvuruIDDenResult) {
+        public GetirIslemBasvuruIDDenResponse(headerOutput headerOutput, TakbisV1.Lib.Takbis.Islem[] GetirIslemBasvuruIDDenResult) {
             this.headerOutput = headerOutput;
             this.GetirIslemBasvuruIDDenResult = GetirIslemBasvuruIDDenResult;
         }

@@ -125,22 +125,22 @@ namespace Stubs.Takbis
         { return new GetirTasinmazIDDenResponse { GetirTasinmazIDDenResult = V2<Tasinmaz>(TapuKayit.TasinmazIDDen(r.tasinmazID)) }; }
 
         public GetirHisseMalikIDDenResponse GetirHisseMalikIDDen(GetirHisseMalikIDDenRequest r)
-        { return new GetirHisseMalikIDDenResponse { GetirHisseMalikIDDenResult = V2<Hisse[]>(TapuKayit.HisseMalikIDDen(r.mahalleIds, r.malikID, E<V1.MalikTip>(r.malikTip), E<V1.TapuBolumDurum>(r.tapuBolumDurum))) }; }
+        { return new GetirHisseMalikIDDenResponse { GetirHisseMalikIDDenResult = TapuKayit.HisseMalikIDDen(r.mahalleIds, r.malikID, E<V1.MalikTip>(r.malikTip), E<V1.TapuBolumDurum>(r.tapuBolumDurum)) }; }
 
         public GetirHisseTasinmazIDDenResponse GetirHisseTasinmazIDDen(GetirHisseTasinmazIDDenRequest r)
-        { return new GetirHisseTasinmazIDDenResponse { GetirHisseTasinmazIDDenResult = V2<Hisse[]>(TapuKayit.HisseTasinmazIDDen(r.tasinmazID, E<V1.TapuBolumDurum>(r.tapuBolumDurum))) }; }
+        { return new GetirHisseTasinmazIDDenResponse { GetirHisseTasinmazIDDenResult = TapuKayit.HisseTasinmazIDDen(r.tasinmazID, E<V1.TapuBolumDurum>(r.tapuBolumDurum)) }; }
 
         public GetirSerhBeyanResponse GetirSerhBeyan(GetirSerhBeyanRequest r)
-        { return new GetirSerhBeyanResponse { GetirSerhBeyanResult = V2<SerhBeyan[]>(TapuKayit.SerhBeyan(E<V1.TapuBolum>(r.tapuBolum), r.referans, E<V1.TapuBolumDurum>(r.tapuBolumDurum))) }; }
+        { return new GetirSerhBeyanResponse { GetirSerhBeyanResult = TapuKayit.SerhBeyan(E<V1.TapuBolum>(r.tapuBolum), r.referans, E<V1.TapuBolumDurum>(r.tapuBolumDurum)) }; }
 
         public GetirSerhBeyanLehtarIDDenResponse GetirSerhBeyanLehtarIDDen(GetirSerhBeyanLehtarIDDenRequest r)
-        { return new GetirSerhBeyanLehtarIDDenResponse { GetirSerhBeyanLehtarIDDenResult = V2<SerhBeyan[]>(TapuKayit.SerhBeyanLehtarIDDen(r.mahalleIds, E<V1.MalikTip>(r.malikTip), r.malikID)) }; }
+        { return new GetirSerhBeyanLehtarIDDenResponse { GetirSerhBeyanLehtarIDDenResult = TapuKayit.SerhBeyanLehtarIDDen(r.mahalleIds, E<V1.MalikTip>(r.malikTip), r.malikID) }; }
 
         public GetirRehinHisseIDDenResponse GetirRehinHisseIDDen(GetirRehinHisseIDDenRequest r)
-        { return new GetirRehinHisseIDDenResponse { GetirRehinHisseIDDenResult = V2<Rehin[]>(TapuKayit.RehinHisseIDDen(r.hisseID, E<V1.TapuBolumDurum>(r.tapuBolumDurum))) }; }
+        { return new GetirRehinHisseIDDenResponse { GetirRehinHisseIDDenResult = TapuKayit.RehinHisseIDDen(r.hisseID, E<V1.TapuBolumDurum>(r.tapuBolumDurum)) }; }
 
         public GetirHisseIslemTarihDenResponse GetirHisseIslemTarihDen(GetirHisseIslemTarihDenRequest r)
-        { return new GetirHisseIslemTarihDenResponse { GetirHisseIslemTarihDenResult = V2<Hisse[]>(TapuKayit.HisseIslemTarihDen(r.mahalleIds, r.tarih)) }; }
+        { return new GetirHisseIslemTarihDenResponse { GetirHisseIslemTarihDenResult = TapuKayit.HisseIslemTarihDen(r.mahalleIds, r.tarih) }; }
 
         public GetirAlanTasinmazIDDenResponse GetirAlanTasinmazIDDen(GetirAlanTasinmazIDDenRequest r)
         { return new GetirAlanTasinmazIDDenResponse { GetirAlanTasinmazIDDenResult = V2<Alan[]>(TapuKayit.AlanTasinmazIDDen(r.tasinmazID, E<V1.TapuBolumDurum>(r.tapuBolumDurum))) }; }

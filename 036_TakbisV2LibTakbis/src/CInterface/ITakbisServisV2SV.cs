@@ -53,22 +53,22 @@ namespace TakbisV2.Lib.CInterface
         Tasinmaz GetirTasinmazIDDenList(decimal tasinmazID, ServisIstek pKontrol);
 
         [OperationContract]
-        Hisse[] GetirHisseMalikIDDenListe(decimal[] mahalleIds, decimal malikID, MalikTip malikTipAd, TapuBolumDurum tapuBolumDurum, ServisIstek pKontrol);
+        TakbisV1.Lib.Takbis.Hisse[] GetirHisseMalikIDDenListe(decimal[] mahalleIds, decimal malikID, MalikTip malikTipAd, TapuBolumDurum tapuBolumDurum, ServisIstek pKontrol);
 
         [OperationContract]
-        Hisse[] GetirHisseTasinmazIDDenListe(decimal GetirHisseTasinmazIDDenListe, TapuBolumDurum tapuBolumDurum, ServisIstek pKontrol);
+        TakbisV1.Lib.Takbis.Hisse[] GetirHisseTasinmazIDDenListe(decimal GetirHisseTasinmazIDDenListe, TapuBolumDurum tapuBolumDurum, ServisIstek pKontrol);
 
         [OperationContract]
-        SerhBeyan[] SerhBeyan(TapuBolum TapuBolumTipi, decimal referans, TapuBolumDurum tapuBolumDurum, ServisIstek pKontrol);
+        TakbisV1.Lib.Takbis.SerhBeyan[] SerhBeyan(TapuBolum TapuBolumTipi, decimal referans, TapuBolumDurum tapuBolumDurum, ServisIstek pKontrol);
 
         [OperationContract]
-        SerhBeyan[] GetirSerhBeyanLehtarIDDen(decimal[] mahalleIds, MalikTip malikTipAd, decimal malikID, ServisIstek pKontrol);
+        TakbisV1.Lib.Takbis.SerhBeyan[] GetirSerhBeyanLehtarIDDen(decimal[] mahalleIds, MalikTip malikTipAd, decimal malikID, ServisIstek pKontrol);
 
         [OperationContract]
-        Rehin[] GetirRehinHisseIDDen(decimal hisseID, TapuBolumDurum tapuBolumDurum, ServisIstek pKontrol);
+        TakbisV1.Lib.Takbis.Rehin[] GetirRehinHisseIDDen(decimal hisseID, TapuBolumDurum tapuBolumDurum, ServisIstek pKontrol);
 
         [OperationContract]
-        Hisse[] GetirHisseIslemTarihDen(decimal[] mahalleIds, DateTime tarih, ServisIstek pKontrol);
+        TakbisV1.Lib.Takbis.Hisse[] GetirHisseIslemTarihDen(decimal[] mahalleIds, DateTime tarih, ServisIstek pKontrol);
 
         [OperationContract]
         Alan[] GetirAlanTasinmazIDDen(decimal tasinmazID, TapuBolumDurum tapuBolumDurum, ServisIstek pKontrol);

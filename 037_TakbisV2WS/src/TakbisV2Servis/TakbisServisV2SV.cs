@@ -220,11 +220,11 @@ namespace TakbisV2.WS.TakbisV2Servis
             return tasinmaz;
         }
 
-        public TakbisV2.Lib.Takbis.Hisse[] GetirHisseMalikIDDenListe(decimal[] mahalleIds, decimal malikID, TakbisV2.Lib.Takbis.MalikTip malikTipAd, TakbisV2.Lib.Takbis.TapuBolumDurum tapuBolumDurum, BelmeRo.Lib.CIstek.ServisIstek pKontrol)
+        public TakbisV1.Lib.Takbis.Hisse[] GetirHisseMalikIDDenListe(decimal[] mahalleIds, decimal malikID, TakbisV2.Lib.Takbis.MalikTip malikTipAd, TakbisV2.Lib.Takbis.TapuBolumDurum tapuBolumDurum, BelmeRo.Lib.CIstek.ServisIstek pKontrol)
         {
             var taSorgu = Client();
             var header = _header(pKontrol);
-            TakbisV2.Lib.Takbis.Hisse[] hisse;
+            TakbisV1.Lib.Takbis.Hisse[] hisse;
             TimeSpan TimeOutTime = new TimeSpan(0, 10, 0);
             using (TransactionScope ts = new TransactionScope(TransactionScopeOption.RequiresNew, TimeOutTime))
             {
@@ -234,11 +234,11 @@ namespace TakbisV2.WS.TakbisV2Servis
             return hisse;
         }
 
-        public TakbisV2.Lib.Takbis.Hisse[] GetirHisseTasinmazIDDenListe(decimal GetirHisseTasinmazIDDenListe, TakbisV2.Lib.Takbis.TapuBolumDurum tapuBolumDurum, BelmeRo.Lib.CIstek.ServisIstek pKontrol)
+        public TakbisV1.Lib.Takbis.Hisse[] GetirHisseTasinmazIDDenListe(decimal GetirHisseTasinmazIDDenListe, TakbisV2.Lib.Takbis.TapuBolumDurum tapuBolumDurum, BelmeRo.Lib.CIstek.ServisIstek pKontrol)
         {
             var taSorgu = Client();
             var header = _header(pKontrol);
-            TakbisV2.Lib.Takbis.Hisse[] hisse;
+            TakbisV1.Lib.Takbis.Hisse[] hisse;
 
             TimeSpan TimeOutTime = new TimeSpan(0, 10, 0);
             using (TransactionScope ts = new TransactionScope(TransactionScopeOption.RequiresNew, TimeOutTime))
@@ -249,11 +249,11 @@ namespace TakbisV2.WS.TakbisV2Servis
             return hisse;
         }
 
-        public TakbisV2.Lib.Takbis.SerhBeyan[] SerhBeyan(TakbisV2.Lib.Takbis.TapuBolum TapuBolumTipi, decimal referans, TakbisV2.Lib.Takbis.TapuBolumDurum tapuBolumDurum, BelmeRo.Lib.CIstek.ServisIstek pKontrol)
+        public TakbisV1.Lib.Takbis.SerhBeyan[] SerhBeyan(TakbisV2.Lib.Takbis.TapuBolum TapuBolumTipi, decimal referans, TakbisV2.Lib.Takbis.TapuBolumDurum tapuBolumDurum, BelmeRo.Lib.CIstek.ServisIstek pKontrol)
         {
             var taSorgu = Client();
             var header = _header(pKontrol);
-            TakbisV2.Lib.Takbis.SerhBeyan[] serhList;
+            TakbisV1.Lib.Takbis.SerhBeyan[] serhList;
             TimeSpan TimeOutTime = new TimeSpan(0, 10, 0);
             using (TransactionScope ts = new TransactionScope(TransactionScopeOption.RequiresNew, TimeOutTime))
             {
@@ -263,31 +263,31 @@ namespace TakbisV2.WS.TakbisV2Servis
             return serhList;
         }
 
-        public TakbisV2.Lib.Takbis.SerhBeyan[] GetirSerhBeyanLehtarIDDen(decimal[] mahalleIds, TakbisV2.Lib.Takbis.MalikTip malikTipAd, decimal malikID, BelmeRo.Lib.CIstek.ServisIstek pKontrol)
+        public TakbisV1.Lib.Takbis.SerhBeyan[] GetirSerhBeyanLehtarIDDen(decimal[] mahalleIds, TakbisV2.Lib.Takbis.MalikTip malikTipAd, decimal malikID, BelmeRo.Lib.CIstek.ServisIstek pKontrol)
         {
             var taSorgu = Client();
             var header = _header(pKontrol);
-            TakbisV2.Lib.Takbis.SerhBeyan[] serhList;
+            TakbisV1.Lib.Takbis.SerhBeyan[] serhList;
 
             taSorgu.GetirSerhBeyanLehtarIDDen(header, mahalleIds, malikTipAd, malikID, out serhList);
             return serhList;
         }
 
-        public TakbisV2.Lib.Takbis.Rehin[] GetirRehinHisseIDDen(decimal hisseID, TakbisV2.Lib.Takbis.TapuBolumDurum tapuBolumDurum, BelmeRo.Lib.CIstek.ServisIstek pKontrol)
+        public TakbisV1.Lib.Takbis.Rehin[] GetirRehinHisseIDDen(decimal hisseID, TakbisV2.Lib.Takbis.TapuBolumDurum tapuBolumDurum, BelmeRo.Lib.CIstek.ServisIstek pKontrol)
         {
             var taSorgu = Client();
             var header = _header(pKontrol);
-            TakbisV2.Lib.Takbis.Rehin[] rehinList;
+            TakbisV1.Lib.Takbis.Rehin[] rehinList;
 
             taSorgu.GetirRehinHisseIDDen(header, hisseID, tapuBolumDurum , out rehinList);
             return rehinList;
         }
 
-        public TakbisV2.Lib.Takbis.Hisse[] GetirHisseIslemTarihDen(decimal[] mahalleIds, DateTime tarih, BelmeRo.Lib.CIstek.ServisIstek pKontrol)
+        public TakbisV1.Lib.Takbis.Hisse[] GetirHisseIslemTarihDen(decimal[] mahalleIds, DateTime tarih, BelmeRo.Lib.CIstek.ServisIstek pKontrol)
         {
             var taSorgu = Client();
             var header = _header(pKontrol);
-            TakbisV2.Lib.Takbis.Hisse[] hisseList;
+            TakbisV1.Lib.Takbis.Hisse[] hisseList;
 
             taSorgu.GetirHisseIslemTarihDen(header, mahalleIds,tarih, out hisseList);
             return hisseList;

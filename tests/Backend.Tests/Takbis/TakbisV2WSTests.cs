@@ -67,7 +67,7 @@ namespace Backend.Tests.Takbis
 
             V2.GercekKisi kisi = sv.GercekkisiList("ayse", "yilmaz", t.Tckn, null, null, Istek()).Single();
             Assert.Equal(t.Tckn, sv.GetirGercekKisiIDDen(kisi.ID, Istek()).TCKN);
-            V2.Hisse hisse = sv.GetirHisseMalikIDDenListe(new[] { t.MahalleId }, kisi.ID, V2.MalikTip.GercekKisi, V2.TapuBolumDurum.Aktif, Istek()).Single();
+            TakbisV1.Lib.Takbis.Hisse hisse = sv.GetirHisseMalikIDDenListe(new[] { t.MahalleId }, kisi.ID, V2.MalikTip.GercekKisi, V2.TapuBolumDurum.Aktif, Istek()).Single();
             Assert.Equal(t.AnaId, hisse.TasinmazID);
             Assert.Equal(1, Sayi("SELECT COUNT(*) FROM DORLEZALOG.SERVISTAKBISLOG WHERE SORGULANANSERVISADI = 'GercekkisiList' AND SORGUGTYPE LIKE 'tc:" + t.Tckn + " %'"));
         }
