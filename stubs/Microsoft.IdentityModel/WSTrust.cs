@@ -2,8 +2,9 @@
 // package registry): the WS-Trust client members that 004_ElbeDorWS calls to sign in to the
 // registry. The token issuer is a sign-in service, so it is not rebuilt: Issue hands back a token
 // for the configured user name without a network call, and refuses an empty user name.
-// ConfigureChannelFactory has nothing to set on .NET 4.8, where ChannelFactory<T> itself
-// creates channels with an issued token.
+// ConfigureChannelFactory has nothing to set. CreateChannelWithIssuedToken (Mono has no
+// ChannelFactory<T> member of that name) hands back a plain channel to the factory's address: its
+// binding without the token security element, over HTTP where that address is http.
 using System;
 using System.IdentityModel.Tokens;
 using System.ServiceModel;
@@ -21,6 +22,33 @@ namespace Microsoft.IdentityModel.Protocols.WSTrust
             {
                 throw new ArgumentNullException("channelFactory");
             }
+        }
+
+        public static T CreateChannelWithIssuedToken<T>(this ChannelFactory<T> channelFactory, SecurityToken issuedToken)
+        {
+            if (issuedToken == null)
+            {
+                throw new ArgumentNullException("issuedToken");
+            }
+            EndpointAddress address = channelFactory.Endpoint.Address;
+            CustomBinding binding = new CustomBinding();
+            foreach (BindingElement element in new CustomBinding(channelFactory.Endpoint.Binding).Elements)
+            {
+                HttpsTransportBindingElement https = element as HttpsTransportBindingElement;
+                if (element is SecurityBindingElement)
+                {
+                    continue;
+                }
+                if (https != null && address.Uri.Scheme == Uri.UriSchemeHttp)
+                {
+                    binding.Elements.Add(new HttpTransportBindingElement { MaxBufferPoolSize = https.MaxBufferPoolSize, MaxBufferSize = https.MaxBufferSize, MaxReceivedMessageSize = https.MaxReceivedMessageSize });
+                }
+                else
+                {
+                    binding.Elements.Add(element.Clone());
+                }
+            }
+            return new ChannelFactory<T>(binding, address).CreateChannel();
         }
     }
 

@@ -25,7 +25,7 @@ namespace ElbeDor.WS.CIslem
             // The channel is created with a token from KpsServiceFactory for this call. Every
             // method in this class repeats this factory, configuration and token sequence against
             // the same binding and endpoint. Only the service contract type differs.
-            ElbeDor.Lib.NkoSorgulaTCKimlikNoServis.NkoSorgulaTCKimlikNoServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.NkoSorgulaTCKimlikNoServis.NkoSorgulaTCKimlikNoServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             ElbeDor.Lib.NkoSorgulaTCKimlikNoServis.NkoSonucu sonuc = new ElbeDor.Lib.NkoSorgulaTCKimlikNoServis.NkoSonucu();
             // The audit record is built only after this call returns. A query that faults or times
@@ -68,7 +68,7 @@ namespace ElbeDor.WS.CIslem
             System.ServiceModel.ChannelFactory<ElbeDor.Lib.PrmCiltKodundanCiltAdiServis.PrmCiltKodundanCiltAdiServis> factory = new System.ServiceModel.ChannelFactory<ElbeDor.Lib.PrmCiltKodundanCiltAdiServis.PrmCiltKodundanCiltAdiServis>(ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsBinding(), ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsEndpointAddress());
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
-            ElbeDor.Lib.PrmCiltKodundanCiltAdiServis.PrmCiltKodundanCiltAdiServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.PrmCiltKodundanCiltAdiServis.PrmCiltKodundanCiltAdiServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
             return proxy.Listele(kriteri);
         }
         public static ElbeDor.Lib.AksOkuBelediyeServis.BelediyeSonucu AksOkuBelediyeServis(ElbeDor.Lib.AksOkuBelediyeServis.BelediyeSorguKriteri kriteri, ServisIstek pKontrol)
@@ -76,7 +76,7 @@ namespace ElbeDor.WS.CIslem
             System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuBelediyeServis.AksOkuBelediyeServis> factory = new System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuBelediyeServis.AksOkuBelediyeServis>(ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsBinding(), ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsEndpointAddress());
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
-            ElbeDor.Lib.AksOkuBelediyeServis.AksOkuBelediyeServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.AksOkuBelediyeServis.AksOkuBelediyeServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
             return proxy.Listele(kriteri);
         }
         public static ElbeDor.Lib.AksOkuBinaServis.BinaSonucu AksOkuBinaServis(ElbeDor.Lib.AksOkuBinaServis.BinaSorguKriteri kriteri, ServisIstek pKontrol)
@@ -84,7 +84,7 @@ namespace ElbeDor.WS.CIslem
             System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuBinaServis.AksOkuBinaServis> factory = new System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuBinaServis.AksOkuBinaServis>(ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsBinding(), ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsEndpointAddress());
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
-            ElbeDor.Lib.AksOkuBinaServis.AksOkuBinaServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.AksOkuBinaServis.AksOkuBinaServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
             return proxy.Listele(kriteri);
         }
         public static ElbeDor.Lib.AksOkuBucakServis.BucakSonucu AksOkuBucakServis(ElbeDor.Lib.AksOkuBucakServis.BucakSorguKriteri kriteri, ServisIstek pKontrol)
@@ -92,7 +92,7 @@ namespace ElbeDor.WS.CIslem
             System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuBucakServis.AksOkuBucakServis> factory = new System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuBucakServis.AksOkuBucakServis>(ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsBinding(), ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsEndpointAddress());
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
-            ElbeDor.Lib.AksOkuBucakServis.AksOkuBucakServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.AksOkuBucakServis.AksOkuBucakServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
             return proxy.Listele(kriteri);
         }
         /// <summary>
@@ -104,7 +104,7 @@ namespace ElbeDor.WS.CIslem
             System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuCsbmServis.AksOkuCsbmServis> factory = new System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuCsbmServis.AksOkuCsbmServis>(ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsBinding(), ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsEndpointAddress());
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
-            ElbeDor.Lib.AksOkuCsbmServis.AksOkuCsbmServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.AksOkuCsbmServis.AksOkuCsbmServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
             return proxy.ListeleCoklu(kriteri);
         }
         /// <summary>
@@ -116,7 +116,7 @@ namespace ElbeDor.WS.CIslem
             System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuDegisenlerServis.AksOkuDegisenlerServis> factory = new System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuDegisenlerServis.AksOkuDegisenlerServis>(ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsBinding(), ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsEndpointAddress());
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
-            ElbeDor.Lib.AksOkuDegisenlerServis.AksOkuDegisenlerServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.AksOkuDegisenlerServis.AksOkuDegisenlerServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
             return proxy.Sayfala(kriteri);
         }
         public static ElbeDor.Lib.PrmCiltAdindanCiltKoduServis.CiltSonucu PrmCiltAdindanCiltKoduServis(ElbeDor.Lib.PrmCiltAdindanCiltKoduServis.PrmCiltKoduSorguKriteri kriteri, ServisIstek pKontrol)
@@ -124,7 +124,7 @@ namespace ElbeDor.WS.CIslem
             System.ServiceModel.ChannelFactory<ElbeDor.Lib.PrmCiltAdindanCiltKoduServis.PrmCiltAdindanCiltKoduServis> factory = new System.ServiceModel.ChannelFactory<ElbeDor.Lib.PrmCiltAdindanCiltKoduServis.PrmCiltAdindanCiltKoduServis>(ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsBinding(), ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsEndpointAddress());
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
-            ElbeDor.Lib.PrmCiltAdindanCiltKoduServis.PrmCiltAdindanCiltKoduServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.PrmCiltAdindanCiltKoduServis.PrmCiltAdindanCiltKoduServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
             return proxy.Listele(kriteri);
         }
         public static ElbeDor.Lib.AksOkuIlceServis.IlceSonucu AksOkuIlceServis(ElbeDor.Lib.AksOkuIlceServis.IlceSorguKriteri kriteri, ServisIstek pKontrol)
@@ -132,7 +132,7 @@ namespace ElbeDor.WS.CIslem
             System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuIlceServis.AksOkuIlceServis> factory = new System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuIlceServis.AksOkuIlceServis>(ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsBinding(), ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsEndpointAddress());
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
-            ElbeDor.Lib.AksOkuIlceServis.AksOkuIlceServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.AksOkuIlceServis.AksOkuIlceServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
             return proxy.Listele(kriteri);
         }
         public static ElbeDor.Lib.AksOkuIlServis.IlSonucu AksOkuIlServis(ElbeDor.Lib.AksOkuIlServis.IlSorguKriteri kriteri, ServisIstek pKontrol)
@@ -140,7 +140,7 @@ namespace ElbeDor.WS.CIslem
             System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuIlServis.AksOkuIlServis> factory = new System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuIlServis.AksOkuIlServis>(ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsBinding(), ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsEndpointAddress());
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
-            ElbeDor.Lib.AksOkuIlServis.AksOkuIlServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.AksOkuIlServis.AksOkuIlServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
             return proxy.Listele(kriteri);
         }
         public static ElbeDor.Lib.AksOkuIlOzelIdaresiServis.IlOzelIdaresiSonucu AksOkuIlOzelIdaresiServis(ElbeDor.Lib.AksOkuIlOzelIdaresiServis.IlOzelIdaresiSorguKriteri kriteri, ServisIstek pKontrol)
@@ -148,7 +148,7 @@ namespace ElbeDor.WS.CIslem
             System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuIlOzelIdaresiServis.AksOkuIlOzelIdaresiServis> factory = new System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuIlOzelIdaresiServis.AksOkuIlOzelIdaresiServis>(ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsBinding(), ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsEndpointAddress());
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
-            ElbeDor.Lib.AksOkuIlOzelIdaresiServis.AksOkuIlOzelIdaresiServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.AksOkuIlOzelIdaresiServis.AksOkuIlOzelIdaresiServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
             return proxy.Listele(kriteri);
         }
         public static ElbeDor.Lib.AksOkuKoyServis.KoySonucu AksOkuKoyServis(ElbeDor.Lib.AksOkuKoyServis.KoySorguKriteri kriteri, ServisIstek pKontrol)
@@ -156,7 +156,7 @@ namespace ElbeDor.WS.CIslem
             System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuKoyServis.AksOkuKoyServis> factory = new System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuKoyServis.AksOkuKoyServis>(ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsBinding(), ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsEndpointAddress());
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
-            ElbeDor.Lib.AksOkuKoyServis.AksOkuKoyServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.AksOkuKoyServis.AksOkuKoyServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
             return proxy.Listele(kriteri);
         }
         public static ElbeDor.Lib.AksOkuKurumServis.KurumSonucu AksOkuKurumServis(ElbeDor.Lib.AksOkuKurumServis.KurumSorguKriteri kriteri, ServisIstek pKontrol)
@@ -164,7 +164,7 @@ namespace ElbeDor.WS.CIslem
             System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuKurumServis.AksOkuKurumServis> factory = new System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuKurumServis.AksOkuKurumServis>(ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsBinding(), ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsEndpointAddress());
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
-            ElbeDor.Lib.AksOkuKurumServis.AksOkuKurumServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.AksOkuKurumServis.AksOkuKurumServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
             return proxy.Listele(kriteri);
         }
         public static ElbeDor.Lib.AksOkuMahalleServis.MahalleSonucu AksOkuMahalleServis(ElbeDor.Lib.AksOkuMahalleServis.MahalleSorguKriteri kriteri, ServisIstek pKontrol)
@@ -172,7 +172,7 @@ namespace ElbeDor.WS.CIslem
             System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuMahalleServis.AksOkuMahalleServis> factory = new System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuMahalleServis.AksOkuMahalleServis>(ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsBinding(), ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsEndpointAddress());
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
-            ElbeDor.Lib.AksOkuMahalleServis.AksOkuMahalleServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.AksOkuMahalleServis.AksOkuMahalleServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
             return proxy.Listele(kriteri);
         }
         public static ElbeDor.Lib.AksOkuOsbServis.OsbSonucu AksOkuOsbServis(ElbeDor.Lib.AksOkuOsbServis.OsbSorguKriteri kriteri, ServisIstek pKontrol)
@@ -180,7 +180,7 @@ namespace ElbeDor.WS.CIslem
             System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuOsbServis.AksOkuOsbServis> factory = new System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuOsbServis.AksOkuOsbServis>(ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsBinding(), ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsEndpointAddress());
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
-            ElbeDor.Lib.AksOkuOsbServis.AksOkuOsbServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.AksOkuOsbServis.AksOkuOsbServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
             return proxy.Listele(kriteri);
         }
         /// <summary>
@@ -192,7 +192,7 @@ namespace ElbeDor.WS.CIslem
             System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuTumKurumServis.AksOkuTumKurumServis> factory = new System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuTumKurumServis.AksOkuTumKurumServis>(ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsBinding(), ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsEndpointAddress());
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
-            ElbeDor.Lib.AksOkuTumKurumServis.AksOkuTumKurumServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.AksOkuTumKurumServis.AksOkuTumKurumServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
             return proxy.Sayfala(kriteri);
         }
         public static ElbeDor.Lib.AksOkuTumBucBaglBeldeOlmKoyServis.KoySonucu AksOkuTumBucBaglBeldeOlmKoyServis(ElbeDor.Lib.AksOkuTumBucBaglBeldeOlmKoyServis.AksOkuTumBucBaglBeldeOlmKoySorguKriteri kriteri, ServisIstek pKontrol)
@@ -200,7 +200,7 @@ namespace ElbeDor.WS.CIslem
             System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuTumBucBaglBeldeOlmKoyServis.AksOkuTumBucBaglBeldeOlmKoyServis> factory = new System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksOkuTumBucBaglBeldeOlmKoyServis.AksOkuTumBucBaglBeldeOlmKoyServis>(ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsBinding(), ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsEndpointAddress());
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
-            ElbeDor.Lib.AksOkuTumBucBaglBeldeOlmKoyServis.AksOkuTumBucBaglBeldeOlmKoyServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.AksOkuTumBucBaglBeldeOlmKoyServis.AksOkuTumBucBaglBeldeOlmKoyServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
             return proxy.Listele(kriteri);
         }
         /// <summary>
@@ -212,7 +212,7 @@ namespace ElbeDor.WS.CIslem
             System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksAcikAdresServis.AksAcikAdresServis> factory = new System.ServiceModel.ChannelFactory<ElbeDor.Lib.AksAcikAdresServis.AksAcikAdresServis>(ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsBinding(), ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsEndpointAddress());
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
-            ElbeDor.Lib.AksAcikAdresServis.AksAcikAdresServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.AksAcikAdresServis.AksAcikAdresServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
             return proxy.Sorgula(list);
         }
         /// <summary>
@@ -223,7 +223,7 @@ namespace ElbeDor.WS.CIslem
             System.ServiceModel.ChannelFactory<ElbeDor.Lib.PrmCiltSorgulaServis.PrmCiltSorgulaServis> factory = new System.ServiceModel.ChannelFactory<ElbeDor.Lib.PrmCiltSorgulaServis.PrmCiltSorgulaServis>(ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsBinding(), ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsEndpointAddress());
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
-            ElbeDor.Lib.PrmCiltSorgulaServis.PrmCiltSorgulaServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.PrmCiltSorgulaServis.PrmCiltSorgulaServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
             return proxy.Sayfala(kriteri);
         }
         /// <summary>
@@ -235,7 +235,7 @@ namespace ElbeDor.WS.CIslem
             System.ServiceModel.ChannelFactory<ElbeDor.Lib.BosanmaIstatistikSorgulaServis.BosanmaIstatistikSorgulaServis> factory = new System.ServiceModel.ChannelFactory<ElbeDor.Lib.BosanmaIstatistikSorgulaServis.BosanmaIstatistikSorgulaServis>(ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsBinding(), ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsEndpointAddress());
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
-            ElbeDor.Lib.BosanmaIstatistikSorgulaServis.BosanmaIstatistikSorgulaServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.BosanmaIstatistikSorgulaServis.BosanmaIstatistikSorgulaServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
             return proxy.Listele(kriteri);
         }
         public static ElbeDor.Lib.DogumIstatistikSorgulaServis.DogumIstatistikSonucu DogumIstatistikSorgulaServis(ElbeDor.Lib.DogumIstatistikSorgulaServis.DogumIstatistikSorguKriteri kriteri, ServisIstek pKontrol)
@@ -243,7 +243,7 @@ namespace ElbeDor.WS.CIslem
             System.ServiceModel.ChannelFactory<ElbeDor.Lib.DogumIstatistikSorgulaServis.DogumIstatistikSorgulaServis> factory = new System.ServiceModel.ChannelFactory<ElbeDor.Lib.DogumIstatistikSorgulaServis.DogumIstatistikSorgulaServis>(ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsBinding(), ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsEndpointAddress());
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
-            ElbeDor.Lib.DogumIstatistikSorgulaServis.DogumIstatistikSorgulaServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.DogumIstatistikSorgulaServis.DogumIstatistikSorgulaServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
             return proxy.Listele(kriteri);
         }
         public static ElbeDor.Lib.EvlenmeIstatistikSorgulaServis.EvlenmeIstatistikSonucu EvlenmeIstatistikSorgulaServis(ElbeDor.Lib.EvlenmeIstatistikSorgulaServis.EvlenmeIstatistikSorguKriteri kriteri, ServisIstek pKontrol)
@@ -251,7 +251,7 @@ namespace ElbeDor.WS.CIslem
             System.ServiceModel.ChannelFactory<ElbeDor.Lib.EvlenmeIstatistikSorgulaServis.EvlenmeIstatistikSorgulaServis> factory = new System.ServiceModel.ChannelFactory<ElbeDor.Lib.EvlenmeIstatistikSorgulaServis.EvlenmeIstatistikSorgulaServis>(ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsBinding(), ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsEndpointAddress());
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
-            ElbeDor.Lib.EvlenmeIstatistikSorgulaServis.EvlenmeIstatistikSorgulaServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.EvlenmeIstatistikSorgulaServis.EvlenmeIstatistikSorgulaServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
             return proxy.Listele(kriteri);
         }
         public static ElbeDor.Lib.OlumIstatistikSorgulaServis.OlumIstatistikSonucu OlumIstatistikSorgulaServis(ElbeDor.Lib.OlumIstatistikSorgulaServis.OlumIstatistikSorguKriteri kriteri, ServisIstek pKontrol)
@@ -259,7 +259,7 @@ namespace ElbeDor.WS.CIslem
             System.ServiceModel.ChannelFactory<ElbeDor.Lib.OlumIstatistikSorgulaServis.OlumIstatistikSorgulaServis> factory = new System.ServiceModel.ChannelFactory<ElbeDor.Lib.OlumIstatistikSorgulaServis.OlumIstatistikSorgulaServis>(ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsBinding(), ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsEndpointAddress());
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
-            ElbeDor.Lib.OlumIstatistikSorgulaServis.OlumIstatistikSorgulaServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.OlumIstatistikSorgulaServis.OlumIstatistikSorgulaServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
             return proxy.Listele(kriteri);
         }
         /// <summary>
@@ -271,7 +271,7 @@ namespace ElbeDor.WS.CIslem
             System.ServiceModel.ChannelFactory<ElbeDor.Lib.EvlenmeKayitYerSorgulaServis.EvlenmeKayitYerSorgulaServis> factory = new System.ServiceModel.ChannelFactory<ElbeDor.Lib.EvlenmeKayitYerSorgulaServis.EvlenmeKayitYerSorgulaServis>(ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsBinding(), ElbeDor.WS.Utilities.DorlezaBinding.DorlezaKpsEndpointAddress());
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
-            ElbeDor.Lib.EvlenmeKayitYerSorgulaServis.EvlenmeKayitYerSorgulaServis proxy = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            ElbeDor.Lib.EvlenmeKayitYerSorgulaServis.EvlenmeKayitYerSorgulaServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
             return proxy.Sorgula(list);
         }
     }

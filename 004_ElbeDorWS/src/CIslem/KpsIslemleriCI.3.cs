@@ -36,7 +36,7 @@ namespace ElbeDor.WS.CIslem
 
             // A fresh token is requested from KpsServiceFactory on every call and bound to this
             // one channel. Tokens are not reused across calls or methods.
-            var channel = cf.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
             // Sayfala is the paged list operation, so the paging settings in kriteri decide which
             // slice of results comes back.
             return channel.Sayfala(kriteri);
@@ -50,7 +50,7 @@ namespace ElbeDor.WS.CIslem
             cf.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(cf);
 
-            var channel = cf.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
             return channel.Sayfala(kriteri);
         }
 
@@ -64,7 +64,7 @@ namespace ElbeDor.WS.CIslem
             cf.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(cf);
 
-            var channel = cf.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
             return channel.Sayfala(kriteri);
         }
 
@@ -77,7 +77,7 @@ namespace ElbeDor.WS.CIslem
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(cf);
 
 
-            var channel = cf.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
             return channel.Sayfala(kriteri);
         }
 
@@ -90,7 +90,7 @@ namespace ElbeDor.WS.CIslem
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(cf);
 
 
-            var channel = cf.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
             return channel.Sayfala(kriteri);
         }
 
@@ -103,7 +103,7 @@ namespace ElbeDor.WS.CIslem
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(cf);
 
 
-            var channel = cf.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
             return channel.Sayfala(kriteri);
         }
 
@@ -116,7 +116,7 @@ namespace ElbeDor.WS.CIslem
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(cf);
 
 
-            var channel = cf.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
             return channel.Sayfala(kriteri);
         }
 
@@ -137,7 +137,7 @@ namespace ElbeDor.WS.CIslem
             cf1.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(cf1);
 
-            Lib.AileListesiAraTCNoServis.AileListesiAraTCNoServis channel1 = cf1.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            Lib.AileListesiAraTCNoServis.AileListesiAraTCNoServis channel1 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf1, KpsServiceFactory.Instance.CreateToken());
 
             Lib.AileListesiAraTCNoServis.AileBilgisiSonucu response1 = new Lib.AileListesiAraTCNoServis.AileBilgisiSonucu();
             // This replaces the instance built on the line above, so that instance is never read.
@@ -190,7 +190,7 @@ namespace ElbeDor.WS.CIslem
             cf.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(cf);
 
-            var channel = cf.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
             return channel.Sorgula(kriteri);
 
@@ -204,7 +204,7 @@ namespace ElbeDor.WS.CIslem
             cf.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(cf);
 
-            var channel = cf.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
             return channel.Sorgula(kriteri);
 
@@ -218,7 +218,7 @@ namespace ElbeDor.WS.CIslem
             cf.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(cf);
 
-            var channel = cf.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
             return channel.Sorgula(kriteri);
 
@@ -232,7 +232,7 @@ namespace ElbeDor.WS.CIslem
             cf.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(cf);
 
-            var channel = cf.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
             return channel.Sorgula(kriteri);
 
@@ -246,7 +246,7 @@ namespace ElbeDor.WS.CIslem
             cf.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(cf);
 
-            var channel = cf.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
             return channel.Sorgula(kriteri);
 
@@ -260,7 +260,7 @@ namespace ElbeDor.WS.CIslem
             cf.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(cf);
 
-            var channel = cf.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
             return channel.Sorgula(kriteri);
 
@@ -278,7 +278,7 @@ namespace ElbeDor.WS.CIslem
             cf.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(cf);
 
-            var channel = cf.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
             return channel.Sorgula(kriteri);
         }
@@ -290,7 +290,7 @@ namespace ElbeDor.WS.CIslem
             cf.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(cf);
 
-            var channel = cf.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
             return channel.Sorgula(kriteri);
         }
@@ -302,7 +302,7 @@ namespace ElbeDor.WS.CIslem
             cf.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(cf);
 
-            var channel = cf.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
             return channel.Sorgula(kriteri);
 
@@ -320,7 +320,7 @@ namespace ElbeDor.WS.CIslem
             cf.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(cf);
 
-            var channel = cf.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
             return channel.Sorgula(kriteri);
         }
@@ -332,7 +332,7 @@ namespace ElbeDor.WS.CIslem
             cf.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(cf);
 
-            var channel = cf.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
             return channel.Sorgula(kriteri);
 
@@ -346,7 +346,7 @@ namespace ElbeDor.WS.CIslem
             cf.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(cf);
 
-            var channel = cf.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
             return channel.Sorgula(kriteri);
 
@@ -360,7 +360,7 @@ namespace ElbeDor.WS.CIslem
             cf.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(cf);
 
-            var channel = cf.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
             return channel.Sorgula(kriteri);
 
@@ -374,7 +374,7 @@ namespace ElbeDor.WS.CIslem
             cf.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(cf);
 
-            var channel = cf.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
             return channel.Sorgula(kriteri);
 

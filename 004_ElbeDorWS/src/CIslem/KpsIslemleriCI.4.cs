@@ -60,7 +60,7 @@ namespace ElbeDor.WS.CIslem
 
             // A token is requested on every call and attached only to this channel. It is not
             // reused across calls.
-            OlayDetayVatandasSorgulamaServis client = channelFactory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            OlayDetayVatandasSorgulamaServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             // Faults and communication errors from the service are not caught here, so they reach
             // the caller.
@@ -78,7 +78,7 @@ namespace ElbeDor.WS.CIslem
 
             channelFactory.ConfigureChannelFactory();
 
-            OlayDetayVelayetSorgulamaServis client = channelFactory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            OlayDetayVelayetSorgulamaServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             return client.Sorgula(kriteri);
         }
@@ -96,7 +96,7 @@ namespace ElbeDor.WS.CIslem
 
             channelFactory.ConfigureChannelFactory();
 
-            SistemAyaktaServis client = channelFactory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            SistemAyaktaServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             // This is the health check. It returns the service's boolean as is. If the service
             // cannot be reached, the call throws rather than returning false.
@@ -118,7 +118,7 @@ namespace ElbeDor.WS.CIslem
 
             channelFactory.ConfigureChannelFactory();
 
-            NkoSorgulaKayitYeriServis client = channelFactory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            NkoSorgulaKayitYeriServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             // An empty or null list is passed to the service unchanged, because no check is made
             // here.
@@ -136,7 +136,7 @@ namespace ElbeDor.WS.CIslem
 
             channelFactory.ConfigureChannelFactory();
 
-            AksOkuCevreSehircilikServis client = channelFactory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            AksOkuCevreSehircilikServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             return client.Sorgula(kriteri);
         }
@@ -152,7 +152,7 @@ namespace ElbeDor.WS.CIslem
 
             channelFactory.ConfigureChannelFactory();
 
-            AksOkuSerbestBolgeServis client = channelFactory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            AksOkuSerbestBolgeServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             return client.Sorgula(kriteri);
         }
@@ -171,7 +171,7 @@ namespace ElbeDor.WS.CIslem
 
             channelFactory.ConfigureChannelFactory();
 
-            YerlesimYerindeOturanlarBilgiServis client = channelFactory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            YerlesimYerindeOturanlarBilgiServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             return client.Listele(kriter);
         }
@@ -191,7 +191,7 @@ namespace ElbeDor.WS.CIslem
 
             channelFactory.ConfigureChannelFactory();
 
-            AksOkuBinaNodanBinaGetirServis client = channelFactory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            AksOkuBinaNodanBinaGetirServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             // The result is a single object covering the whole list, not one result per item.
             return client.ListeleCoklu(kriteri);
@@ -211,7 +211,7 @@ namespace ElbeDor.WS.CIslem
 
             channelFactory.ConfigureChannelFactory();
 
-            YerlesimYerindeOturanlarYetkiliIdareBilgiServis client = channelFactory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            YerlesimYerindeOturanlarYetkiliIdareBilgiServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             return client.Sorgula(list);
         }
@@ -227,7 +227,7 @@ namespace ElbeDor.WS.CIslem
 
             channelFactory.ConfigureChannelFactory();
 
-            DisTemsilcilikOkuServis client = channelFactory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            DisTemsilcilikOkuServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             return client.Listele(kriteri);
         }
@@ -247,7 +247,7 @@ namespace ElbeDor.WS.CIslem
 
             channelFactory.ConfigureChannelFactory();
 
-            AkrediteDisTemsilcilikOkuServis client = channelFactory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            AkrediteDisTemsilcilikOkuServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             return client.Listele(kriteri);
         }
@@ -263,7 +263,7 @@ namespace ElbeDor.WS.CIslem
 
             channelFactory.ConfigureChannelFactory();
 
-            AksOkuEsBinaServis client = channelFactory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            AksOkuEsBinaServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             return client.Listele(kriteri);
         }
@@ -279,7 +279,7 @@ namespace ElbeDor.WS.CIslem
 
             channelFactory.ConfigureChannelFactory();
 
-            AksOkuBagimsizBolumAdresNoServis client = channelFactory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            AksOkuBagimsizBolumAdresNoServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             return client.Listele(kriteri);
         }
@@ -295,7 +295,7 @@ namespace ElbeDor.WS.CIslem
 
             channelFactory.ConfigureChannelFactory();
 
-            AksKoyKurumuSorgulaServis client = channelFactory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            AksKoyKurumuSorgulaServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             return client.Sorgula(kriteri);
         }
@@ -314,7 +314,7 @@ namespace ElbeDor.WS.CIslem
 
             channelFactory.ConfigureChannelFactory();
 
-            AksOkuBagimsizBolumBinaNoServis client = channelFactory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            AksOkuBagimsizBolumBinaNoServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             return client.ListeleCoklu(kriteri);
         }
@@ -333,7 +333,7 @@ namespace ElbeDor.WS.CIslem
 
             channelFactory.ConfigureChannelFactory();
 
-            KimlikNoSorgulaAdresServis client = channelFactory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            KimlikNoSorgulaAdresServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             return client.Sorgula(list);
         }
@@ -353,7 +353,7 @@ namespace ElbeDor.WS.CIslem
 
             channelFactory.ConfigureChannelFactory();
 
-            AksIlceyeBagliBucakKoyVeBaglilariServis client = channelFactory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            AksIlceyeBagliBucakKoyVeBaglilariServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             return client.Sorgula(list);
         }
@@ -369,7 +369,7 @@ namespace ElbeDor.WS.CIslem
 
             channelFactory.ConfigureChannelFactory();
 
-            AksIlceyeBagliBucakVeKoyServis client = channelFactory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            AksIlceyeBagliBucakVeKoyServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             return client.Sorgula(list);
         }
@@ -389,7 +389,7 @@ namespace ElbeDor.WS.CIslem
 
             channelFactory.ConfigureChannelFactory();
 
-            AksYetkiliIdareyeBagliMahalleSokakServis client = channelFactory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            AksYetkiliIdareyeBagliMahalleSokakServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             return client.Sorgula(list);
         }
@@ -405,7 +405,7 @@ namespace ElbeDor.WS.CIslem
 
             channelFactory.ConfigureChannelFactory();
 
-            AksIlceyeBagliTumMahalleVeSokakServis client = channelFactory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            AksIlceyeBagliTumMahalleVeSokakServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             return client.Sorgula(list);
         }
@@ -421,7 +421,7 @@ namespace ElbeDor.WS.CIslem
 
             channelFactory.ConfigureChannelFactory();
 
-            NkoMaviKartSorgulaServis client = channelFactory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            NkoMaviKartSorgulaServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             return client.Sorgula(list);
         }
@@ -440,7 +440,7 @@ namespace ElbeDor.WS.CIslem
 
             channelFactory.ConfigureChannelFactory();
 
-            MaviKartCuzdanSorgulaSeriNoServis client = channelFactory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            MaviKartCuzdanSorgulaSeriNoServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             return client.ListeleCoklu(list);
         }
@@ -461,7 +461,7 @@ namespace ElbeDor.WS.CIslem
 
             channelFactory.ConfigureChannelFactory();
 
-            IYapiRuhsatServisleri client = channelFactory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            IYapiRuhsatServisleri client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             // The permit model is sent exactly as given, with no validation on this side.
             return client.EskiYapiRuhsatKaydet(yapiRuhsatModel);

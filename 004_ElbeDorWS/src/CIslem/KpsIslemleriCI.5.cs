@@ -37,7 +37,7 @@ namespace ElbeDor.WS.CIslem
             ch.ConfigureChannelFactory();
             // A token is asked for on every call, and the channel is tied to it. Any error from
             // getting the token surfaces here, before anything reaches the registry.
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             // Whatever the registry reports comes back inside the result object, and callers must
             // inspect it. Transport or fault errors are not caught here and reach the caller as
             // exceptions.
@@ -53,7 +53,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYapiRuhsatServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.YapiRuhsatKaydet(yapiRuhsatModel);
         }
         /// <summary>
@@ -66,7 +66,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYapiRuhsatServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.YapiRuhsatOku(bultenNo);
         }
         /// <summary>
@@ -79,7 +79,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYapiRuhsatServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.EskiYapiRuhsatOnayla(bultenNo, ruhsatNo, onayTarihi, gecerlilikTarihi, islemGerekcesi);
         }
         /// <summary>
@@ -92,7 +92,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYapiRuhsatServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.InsaatSureciniBaslat(bultenNo, tutanakSayi, insaatBaslamaTarih);
         }
         /// <summary>
@@ -104,7 +104,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYapiRuhsatServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.InsaatSureciniBitir(bultenNo, insaatBitisTarih);
         }
         /// <summary>
@@ -116,7 +116,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYapiRuhsatServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.RaporOku(bultenNo);
         }                     
         /// <summary>
@@ -129,7 +129,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYapiRuhsatServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.YapiRuhsatOnayIptal(bultenNo, onayIptal);
         }
         /// <summary>
@@ -141,7 +141,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYapiRuhsatServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.YapiRuhsatSil(bultenNo);
         }
         /// <summary>
@@ -153,7 +153,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYapiRuhsatServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.YapiRuhsatOnayla(bultenNo, ruhsatNo, onayTarihi, gecerlilikTarihi);
         }
         /// <summary>
@@ -166,7 +166,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYapiKullanmaIzniServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.EskiYapiKullanmaIzinKaydet(yapiKullanmaIzinModel);
         }
         /// <summary>
@@ -178,7 +178,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYapiKullanmaIzniServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.YapiKullanmaIzinGuncelle(yapiKullanmaIzinModel);
         }
         /// <summary>
@@ -190,7 +190,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYapiKullanmaIzniServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.YapiKullanmaIzinKaydet(yapiKullanmaIzinModel);
         }
         /// <summary>
@@ -202,7 +202,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYapiKullanmaIzniServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.YapiKullanmaIzinOku(bultenNo);
         }
         /// <summary>
@@ -215,7 +215,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYapiKullanmaIzniServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.EskiYapiKullanmaIzinOnayla(bultenNo, belgeNo, onayTarihi, islemGerekcesi);
         }
 
@@ -229,7 +229,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYapiKullanmaIzniServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.RaporOku(bultenNo);
         }
 
@@ -242,7 +242,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYapiKullanmaIzniServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.YapiKullanmaIzinOnayIptal(bultenNo, onayIptal);
         }
         /// <summary>
@@ -254,7 +254,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYapiKullanmaIzniServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.YapiKullanmaIzinSil(bultenNo);
         }
         /// <summary>
@@ -266,7 +266,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYananYikilanServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.YananYikilanOku(bultenNo);
         }
         /// <summary>
@@ -278,7 +278,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYananYikilanServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.YananYikilanKaydet(yananYikilanModel);
         }
         /// <summary>
@@ -290,7 +290,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYananYikilanServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.YananYikilanGuncelle(yananYikilanModel);
         }
         /// <summary>
@@ -303,7 +303,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYananYikilanServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.YananYikilanOnayla(bultenNo, belgeNo, onayTarihi);
         }
         
@@ -316,7 +316,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYananYikilanServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.YananYikilanOnayIptal(bultenNo, onayIptal);
         }
         /// <summary>
@@ -328,7 +328,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYananYikilanServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.YananYikilanSil(bultenNo);
         }
 
@@ -342,7 +342,7 @@ namespace ElbeDor.WS.CIslem
             var ch = new ChannelFactory<IYananYikilanServisleri>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
-            var client = ch.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
             return client.EskiYananYikilanKaydet(yananYikilanModel);
         }
 

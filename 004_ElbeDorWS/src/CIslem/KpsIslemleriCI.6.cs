@@ -64,7 +64,7 @@ namespace ElbeDor.WS.CIslem
             // ask a token service itself when the first message goes out. A new token is requested
             // on every call and is never cached here, so each query pays for one token issue
             // before the registry is contacted.
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             // The call is synchronous and blocks until the registry replies or the binding's send
             // timeout runs out.
@@ -88,7 +88,7 @@ namespace ElbeDor.WS.CIslem
 
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             var cevap = channel.EskiYananYikilanOnayla(bultenNo, belgeNo, onayTarihi, islemGerekcesi);
 
@@ -110,7 +110,7 @@ namespace ElbeDor.WS.CIslem
 
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             var cevap = channel.DegisimleriGetir(versiyon);
 
@@ -130,7 +130,7 @@ namespace ElbeDor.WS.CIslem
             { Credentials = { SupportInteractive = false } };
             ChannelFactoryOperations.ConfigureChannelFactory(factory); 
 
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             var cevap = channel.AKSBelgeSayfala(sayfaNumarasi);
 
@@ -152,7 +152,7 @@ namespace ElbeDor.WS.CIslem
 
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             var cevap = channel.SonVersiyon();
 
@@ -175,7 +175,7 @@ namespace ElbeDor.WS.CIslem
 
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             var cevap = channel.TumParameterleriGetir();
 
@@ -196,7 +196,7 @@ namespace ElbeDor.WS.CIslem
 
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             var cevap = channel.ParametreleriGetir(parametre);
 
@@ -217,7 +217,7 @@ namespace ElbeDor.WS.CIslem
 
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             // The list is passed by reference to the proxy, which serializes it as it stands when
             // the call is made. An empty list is sent as it is, without any check on this side.
@@ -239,7 +239,7 @@ namespace ElbeDor.WS.CIslem
 
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             var cevap = channel.Listele(kriteri);
 
@@ -259,7 +259,7 @@ namespace ElbeDor.WS.CIslem
 
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             var cevap = channel.Listele(kriter);
 
@@ -280,7 +280,7 @@ namespace ElbeDor.WS.CIslem
 
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             var cevap = channel.Sayfala(kriter);
 
@@ -300,7 +300,7 @@ namespace ElbeDor.WS.CIslem
 
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             var cevap = channel.Listele(kriter);
 
@@ -321,7 +321,7 @@ namespace ElbeDor.WS.CIslem
 
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             var cevap = channel.Sorgula(kriter);
 
@@ -342,7 +342,7 @@ namespace ElbeDor.WS.CIslem
 
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             var cevap = channel.Sorgula(kriter);
 
@@ -362,7 +362,7 @@ namespace ElbeDor.WS.CIslem
 
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             var cevap = channel.Sorgula(kriterListesi);
 
@@ -383,7 +383,7 @@ namespace ElbeDor.WS.CIslem
 
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             var cevap = channel.Sorgula(kriterListesi);
 
@@ -404,7 +404,7 @@ namespace ElbeDor.WS.CIslem
 
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             var cevap = channel.ListeleCoklu(kriterListesi);
 
@@ -425,7 +425,7 @@ namespace ElbeDor.WS.CIslem
 
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             var cevap = channel.Sayfala(kriter);
 
@@ -445,7 +445,7 @@ namespace ElbeDor.WS.CIslem
 
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             var cevap = channel.Sayfala(kriter);
 
@@ -465,7 +465,7 @@ namespace ElbeDor.WS.CIslem
 
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             var cevap = channel.Sorgula(kriterListesi);
 
@@ -485,7 +485,7 @@ namespace ElbeDor.WS.CIslem
 
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             var cevap = channel.Listele(kriteri);
 
@@ -504,7 +504,7 @@ namespace ElbeDor.WS.CIslem
 
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             var cevap = channel.Listele(kriteri);
 
@@ -524,7 +524,7 @@ namespace ElbeDor.WS.CIslem
 
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             var cevap = channel.Listele(kriteri);
 
@@ -547,7 +547,7 @@ namespace ElbeDor.WS.CIslem
 
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
-            var channel = factory.CreateChannelWithIssuedToken(ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
+            var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
             var cevap = channel.Listele(kriteri);
 

@@ -40,7 +40,7 @@ namespace ElbeDor.WS.CIslem
             // A fresh issued token is requested for every call. The channel presents this token
             // instead of a Windows or username credential.
             var client =
-                factory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+                Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, KpsServiceFactory.Instance.CreateToken());
 
             BilesikKutukBilgileriSonucu sonuc = new BilesikKutukBilgileriSonucu();
 
@@ -87,7 +87,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
             var client =
-                factory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+                Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, KpsServiceFactory.Instance.CreateToken());
 
             AdresDogrulamaBilgileriSonucu sonuc = new AdresDogrulamaBilgileriSonucu();
 
@@ -108,7 +108,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
             var client =
-                factory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+                Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, KpsServiceFactory.Instance.CreateToken());
 
             KisiDurumDegisimListesiSonucu sonuc = new KisiDurumDegisimListesiSonucu();
 
@@ -131,7 +131,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
             var client =
-                factory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+                Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, KpsServiceFactory.Instance.CreateToken());
 
             EvlenmeBildirimFormSonucu sonuc = new EvlenmeBildirimFormSonucu();
 
@@ -152,7 +152,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
             var client =
-                factory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+                Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, KpsServiceFactory.Instance.CreateToken());
 
             EvlenmeBeyannameBilgisiSonucu sonuc = new EvlenmeBeyannameBilgisiSonucu();
 
@@ -173,7 +173,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
             var client =
-                factory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+                Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, KpsServiceFactory.Instance.CreateToken());
 
             YabanciStatuDegisenListesiSonucu sonuc = new YabanciStatuDegisenListesiSonucu();
 
@@ -194,7 +194,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
             var client =
-                factory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+                Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, KpsServiceFactory.Instance.CreateToken());
 
             AdresDegisimYetkiliIdareSonucu sonuc = new AdresDegisimYetkiliIdareSonucu();
 
@@ -217,7 +217,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
             var client =
-                factory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+                Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, KpsServiceFactory.Instance.CreateToken());
 
             AksYetkiliDegisimListesiSonucu sonuc = new AksYetkiliDegisimListesiSonucu();
 
@@ -238,7 +238,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
             var client =
-                factory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+                Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, KpsServiceFactory.Instance.CreateToken());
 
             AdresteOturanDegisenListesiSonucu sonuc = new AdresteOturanDegisenListesiSonucu();
 
@@ -259,7 +259,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactoryOperations.ConfigureChannelFactory(factory);
 
             var client =
-                factory.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+                Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, KpsServiceFactory.Instance.CreateToken());
 
             YakinlikServisiAileBilgisiSonucu sonuc = new YakinlikServisiAileBilgisiSonucu();
 

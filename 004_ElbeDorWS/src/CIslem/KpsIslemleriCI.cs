@@ -70,7 +70,7 @@ namespace ElbeDor.WS.CIslem
             // The channel is bound to a token from the shared KpsServiceFactory instance, and a
             // token is requested on every call. The returned proxy is a one-shot channel used for
             // a single request.
-            CuzdanSorgulaSeriNoServisR.CuzdanSorgulaSeriNoServis proxy2 = chanllenggepFact2.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            CuzdanSorgulaSeriNoServisR.CuzdanSorgulaSeriNoServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
             ElbeDor.Lib.CuzdanSorgulaSeriNoServis.CuzdanBilgisiSonucu sonuc = new ElbeDor.Lib.CuzdanSorgulaSeriNoServis.CuzdanBilgisiSonucu();
             // ListeleCoklu sends the whole criteria list in one request, so one token covers every
             // serial number in it. An empty or null list is passed on to the service unchanged.
@@ -85,7 +85,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactory<AksOkuTumIlServisR.AksOkuTumIlServis> chanllenggepFact2 = new ChannelFactory<AksOkuTumIlServisR.AksOkuTumIlServis>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             chanllenggepFact2.Credentials.SupportInteractive = false;
             WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(chanllenggepFact2);
-            AksOkuTumIlServisR.AksOkuTumIlServis proxy2 = chanllenggepFact2.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            AksOkuTumIlServisR.AksOkuTumIlServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // Listele sends one criteria object per request. The registry result comes back to the
             // caller without being checked or changed.
@@ -101,7 +101,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactory<AksOkuTumIleBagliIlceServisR.AksOkuTumIleBagliIlceServis> chanllenggepFact2 = new ChannelFactory<AksOkuTumIleBagliIlceServisR.AksOkuTumIleBagliIlceServis>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             chanllenggepFact2.Credentials.SupportInteractive = false;
             WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(chanllenggepFact2);
-            AksOkuTumIleBagliIlceServisR.AksOkuTumIleBagliIlceServis proxy2 = chanllenggepFact2.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            AksOkuTumIleBagliIlceServisR.AksOkuTumIleBagliIlceServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The result is returned unchanged. An empty district list is left to the caller to
             // handle.
@@ -117,7 +117,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactory<AksOkuTumIlceyeBagliBucakServisR.AksOkuTumIlceyeBagliBucakServis> chanllenggepFact2 = new ChannelFactory<AksOkuTumIlceyeBagliBucakServisR.AksOkuTumIlceyeBagliBucakServis>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             chanllenggepFact2.Credentials.SupportInteractive = false;
             WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(chanllenggepFact2);
-            AksOkuTumIlceyeBagliBucakServisR.AksOkuTumIlceyeBagliBucakServis proxy2 = chanllenggepFact2.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            AksOkuTumIlceyeBagliBucakServisR.AksOkuTumIlceyeBagliBucakServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The service result is returned as it arrives, with no mapping or filtering.
             ElbeDor.Lib.AksOkuTumIlceyeBagliBucakServis.BucakSonucu sonuc = proxy2.Listele(kriter);
@@ -132,7 +132,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactory<AksOkuTumBucagaBagliBeldeServisR.AksOkuTumBucagaBagliBeldeServis> chanllenggepFact2 = new ChannelFactory<AksOkuTumBucagaBagliBeldeServisR.AksOkuTumBucagaBagliBeldeServis>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             chanllenggepFact2.Credentials.SupportInteractive = false;
             WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(chanllenggepFact2);
-            AksOkuTumBucagaBagliBeldeServisR.AksOkuTumBucagaBagliBeldeServis proxy2 = chanllenggepFact2.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            AksOkuTumBucagaBagliBeldeServisR.AksOkuTumBucagaBagliBeldeServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The result is returned unchanged to the caller.
             ElbeDor.Lib.AksOkuTumBucagaBagliBeldeServis.BeldeSonucu sonuc = proxy2.Listele(kriteri);
@@ -148,7 +148,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactory<AksOkuTumKoyeBagliMahalleServisR.AksOkuTumKoyeBagliMahalleServis> chanllenggepFact2 = new ChannelFactory<AksOkuTumKoyeBagliMahalleServisR.AksOkuTumKoyeBagliMahalleServis>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             chanllenggepFact2.Credentials.SupportInteractive = false;
             WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(chanllenggepFact2);
-            AksOkuTumKoyeBagliMahalleServisR.AksOkuTumKoyeBagliMahalleServis proxy2 = chanllenggepFact2.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            AksOkuTumKoyeBagliMahalleServisR.AksOkuTumKoyeBagliMahalleServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The result is returned unchanged, with no conversion to the district-level
             // neighbourhood type.
@@ -164,7 +164,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactory<AksOkuTumMahalleyeBagliCsbmServisR.AksOkuTumMahalleyeBagliCsbmServis> chanllenggepFact2 = new ChannelFactory<AksOkuTumMahalleyeBagliCsbmServisR.AksOkuTumMahalleyeBagliCsbmServis>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             chanllenggepFact2.Credentials.SupportInteractive = false;
             WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(chanllenggepFact2);
-            AksOkuTumMahalleyeBagliCsbmServisR.AksOkuTumMahalleyeBagliCsbmServis proxy2 = chanllenggepFact2.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            AksOkuTumMahalleyeBagliCsbmServisR.AksOkuTumMahalleyeBagliCsbmServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The result is returned unchanged to the caller.
             ElbeDor.Lib.AksOkuTumMahalleyeBagliCsbmServis.CsbmSonucu sonuc = proxy2.Listele(kriter);
@@ -179,7 +179,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactory<AksOkuTumCsbmyeBagliBinaServisR.AksOkuTumCsbmyeBagliBinaServis> chanllenggepFact2 = new ChannelFactory<AksOkuTumCsbmyeBagliBinaServisR.AksOkuTumCsbmyeBagliBinaServis>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             chanllenggepFact2.Credentials.SupportInteractive = false;
             WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(chanllenggepFact2);
-            AksOkuTumCsbmyeBagliBinaServisR.AksOkuTumCsbmyeBagliBinaServis proxy2 = chanllenggepFact2.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            AksOkuTumCsbmyeBagliBinaServisR.AksOkuTumCsbmyeBagliBinaServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The result is returned unchanged to the caller.
             ElbeDor.Lib.AksOkuTumCsbmyeBagliBinaServis.BinaSonucu sonuc = proxy2.Listele(kriter);
@@ -194,7 +194,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactory<AksOkuTumBinayaBagliBgmszServisR.AksOkuTumBinayaBagliBgmszServis> chanllenggepFact2 = new ChannelFactory<AksOkuTumBinayaBagliBgmszServisR.AksOkuTumBinayaBagliBgmszServis>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             chanllenggepFact2.Credentials.SupportInteractive = false;
             WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(chanllenggepFact2);
-            AksOkuTumBinayaBagliBgmszServisR.AksOkuTumBinayaBagliBgmszServis proxy2 = chanllenggepFact2.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            AksOkuTumBinayaBagliBgmszServisR.AksOkuTumBinayaBagliBgmszServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The result is returned unchanged to the caller.
             ElbeDor.Lib.AksOkuTumBinayaBagliBgmszServis.BagimsizBolumSonucu sonuc = proxy2.Listele(kriter);
@@ -209,7 +209,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactory<AksOkuTumIlceyeBagliMahalleServisR.AksOkuTumIlceyeBagliMahalleServis> chanllenggepFact2 = new ChannelFactory<AksOkuTumIlceyeBagliMahalleServisR.AksOkuTumIlceyeBagliMahalleServis>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             chanllenggepFact2.Credentials.SupportInteractive = false;
             WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(chanllenggepFact2);
-            AksOkuTumIlceyeBagliMahalleServisR.AksOkuTumIlceyeBagliMahalleServis proxy2 = chanllenggepFact2.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            AksOkuTumIlceyeBagliMahalleServisR.AksOkuTumIlceyeBagliMahalleServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The result is returned unchanged to the caller.
             ElbeDor.Lib.AksOkuTumIlceyeBagliMahalleServis.MahalleSonucu sonuc = proxy2.Listele(kriter);
@@ -224,7 +224,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactory<AksOkuTumBucagaBagliKoyServisR.AksOkuTumBucagaBagliKoyServis> chanllenggepFact2 = new ChannelFactory<AksOkuTumBucagaBagliKoyServisR.AksOkuTumBucagaBagliKoyServis>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             chanllenggepFact2.Credentials.SupportInteractive = false;
             WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(chanllenggepFact2);
-            AksOkuTumBucagaBagliKoyServisR.AksOkuTumBucagaBagliKoyServis proxy2 = chanllenggepFact2.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            AksOkuTumBucagaBagliKoyServisR.AksOkuTumBucagaBagliKoyServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The result is returned unchanged to the caller.
             ElbeDor.Lib.AksOkuTumBucagaBagliKoyServis.KoySonucu sonuc = proxy2.Listele(kriter);
@@ -239,7 +239,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactory<AksOkuBagimsizServisR.AksOkuBagimsizServis> chanllenggepFact2 = new ChannelFactory<AksOkuBagimsizServisR.AksOkuBagimsizServis>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             chanllenggepFact2.Credentials.SupportInteractive = false;
             WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(chanllenggepFact2);
-            AksOkuBagimsizServisR.AksOkuBagimsizServis proxy2 = chanllenggepFact2.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            AksOkuBagimsizServisR.AksOkuBagimsizServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The result is returned unchanged to the caller.
             ElbeDor.Lib.AksOkuBagimsizServis.BagimsizBolumSonucu sonuc = proxy2.Listele(kriteri);
@@ -254,7 +254,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactory<KisiSorgulaKisiBilgiServisR.KisiSorgulaKisiBilgiServis> chanllenggepFact2 = new ChannelFactory<KisiSorgulaKisiBilgiServisR.KisiSorgulaKisiBilgiServis>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             chanllenggepFact2.Credentials.SupportInteractive = false;
             WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(chanllenggepFact2);
-            KisiSorgulaKisiBilgiServisR.KisiSorgulaKisiBilgiServis proxy2 = chanllenggepFact2.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            KisiSorgulaKisiBilgiServisR.KisiSorgulaKisiBilgiServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The result is returned as the service sends it. Any per-criterion failures inside it
             // are left for the caller to read.
@@ -270,7 +270,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactory<MaviKartSorgulaKisiBilgiServisR.MaviKartSorgulaKisiBilgiServis> chanllenggepFact2 = new ChannelFactory<MaviKartSorgulaKisiBilgiServisR.MaviKartSorgulaKisiBilgiServis>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             chanllenggepFact2.Credentials.SupportInteractive = false;
             WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(chanllenggepFact2);
-            MaviKartSorgulaKisiBilgiServisR.MaviKartSorgulaKisiBilgiServis proxy2 = chanllenggepFact2.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            MaviKartSorgulaKisiBilgiServisR.MaviKartSorgulaKisiBilgiServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The whole list goes in one ListeleCoklu request, and the result is returned
             // unchanged.
@@ -285,7 +285,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactory<YbKisiSorgulaKisiBilgiServisR.YbKisiSorgulaKisiBilgiServis> chanllenggepFact2 = new ChannelFactory<YbKisiSorgulaKisiBilgiServisR.YbKisiSorgulaKisiBilgiServis>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             chanllenggepFact2.Credentials.SupportInteractive = false;
             WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(chanllenggepFact2);
-            YbKisiSorgulaKisiBilgiServisR.YbKisiSorgulaKisiBilgiServis proxy2 = chanllenggepFact2.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            YbKisiSorgulaKisiBilgiServisR.YbKisiSorgulaKisiBilgiServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The whole list goes in one request, and the result is returned unchanged.
             ElbeDor.Lib.YbKisiSorgulaKisiBilgiServis.KisiBilgisiIleYbKisiBilgisiSonucu sonuc = proxy2.ListeleCoklu(list);
@@ -299,7 +299,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactory<KisiSorgulaKayitYeriServisR.KisiSorgulaKayitYeriServis> chanllenggepFact2 = new ChannelFactory<KisiSorgulaKayitYeriServisR.KisiSorgulaKayitYeriServis>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             chanllenggepFact2.Credentials.SupportInteractive = false;
             WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(chanllenggepFact2);
-            KisiSorgulaKayitYeriServisR.KisiSorgulaKayitYeriServis proxy2 = chanllenggepFact2.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            KisiSorgulaKayitYeriServisR.KisiSorgulaKayitYeriServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The whole list goes in one request, and the result is returned unchanged.
             ElbeDor.Lib.KisiSorgulaKayitYeriServis.KayitYerindenKisiBilgisiSonucu sonuc = proxy2.ListeleCoklu(list);
@@ -313,7 +313,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactory<YbKisiSorgulaYbKimlikNoServisR.YbKisiSorgulaYbKimlikNoServis> chanllenggepFact2 = new ChannelFactory<YbKisiSorgulaYbKimlikNoServisR.YbKisiSorgulaYbKimlikNoServis>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             chanllenggepFact2.Credentials.SupportInteractive = false;
             WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(chanllenggepFact2);
-            YbKisiSorgulaYbKimlikNoServisR.YbKisiSorgulaYbKimlikNoServis proxy2 = chanllenggepFact2.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            YbKisiSorgulaYbKimlikNoServisR.YbKisiSorgulaYbKimlikNoServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The whole list goes in one request, and the result is returned unchanged.
             ElbeDor.Lib.YbKisiSorgulaYbKimlikNoServis.YbKimlikNoIleYbKisiBilgisiSonucu sonuc = proxy2.ListeleCoklu(list);
@@ -327,7 +327,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactory<CuzdanSatisYeriSorgulaServisR.CuzdanSatisYeriSorgulaServis> chanllenggepFact2 = new ChannelFactory<CuzdanSatisYeriSorgulaServisR.CuzdanSatisYeriSorgulaServis>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             chanllenggepFact2.Credentials.SupportInteractive = false;
             WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(chanllenggepFact2);
-            CuzdanSatisYeriSorgulaServisR.CuzdanSatisYeriSorgulaServis proxy2 = chanllenggepFact2.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            CuzdanSatisYeriSorgulaServisR.CuzdanSatisYeriSorgulaServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The whole list goes in one request, and the result is returned unchanged.
             ElbeDor.Lib.CuzdanSatisYeriSorgulaServis.CuzdanSatisYeriSonucu sonuc = proxy2.ListeleCoklu(list);
@@ -343,7 +343,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactory<HukukenGecersizCzdnSorgulaSeriNoServisR.HukukenGecersizCzdnSorgulaSeriNoServis> chanllenggepFact2 = new ChannelFactory<HukukenGecersizCzdnSorgulaSeriNoServisR.HukukenGecersizCzdnSorgulaSeriNoServis>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             chanllenggepFact2.Credentials.SupportInteractive = false;
             WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(chanllenggepFact2);
-            HukukenGecersizCzdnSorgulaSeriNoServisR.HukukenGecersizCzdnSorgulaSeriNoServis proxy2 = chanllenggepFact2.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            HukukenGecersizCzdnSorgulaSeriNoServisR.HukukenGecersizCzdnSorgulaSeriNoServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The result is returned unchanged to the caller.
             ElbeDor.Lib.HukukenGecersizCzdnSorgulaSeriNoServis.HukukenGecersizCuzdanSonucu sonuc = proxy2.Listele(kriteri);
@@ -358,7 +358,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactory<HukukenGecersizCzdnSorgulaTCNoServisR.HukukenGecersizCzdnSorgulaTCNoServis> chanllenggepFact2 = new ChannelFactory<HukukenGecersizCzdnSorgulaTCNoServisR.HukukenGecersizCzdnSorgulaTCNoServis>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             chanllenggepFact2.Credentials.SupportInteractive = false;
             WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(chanllenggepFact2);
-            HukukenGecersizCzdnSorgulaTCNoServisR.HukukenGecersizCzdnSorgulaTCNoServis proxy2 = chanllenggepFact2.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            HukukenGecersizCzdnSorgulaTCNoServisR.HukukenGecersizCzdnSorgulaTCNoServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The result is returned unchanged to the caller.
             ElbeDor.Lib.HukukenGecersizCzdnSorgulaTCNoServis.HukukenGecersizCuzdanSonucu sonuc = proxy2.Listele(kriteri);
@@ -372,7 +372,7 @@ namespace ElbeDor.WS.CIslem
             ChannelFactory<CuzdanAlimSorgulaServisR.CuzdanAlimSorgulaServis> chanllenggepFact2 = new ChannelFactory<CuzdanAlimSorgulaServisR.CuzdanAlimSorgulaServis>(DorlezaBinding.DorlezaKpsBinding(), DorlezaBinding.DorlezaKpsEndpointAddress());
             chanllenggepFact2.Credentials.SupportInteractive = false;
             WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(chanllenggepFact2);
-            CuzdanAlimSorgulaServisR.CuzdanAlimSorgulaServis proxy2 = chanllenggepFact2.CreateChannelWithIssuedToken(KpsServiceFactory.Instance.CreateToken());
+            CuzdanAlimSorgulaServisR.CuzdanAlimSorgulaServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The result is returned unchanged to the caller.
             ElbeDor.Lib.CuzdanAlimSorgulaServis.CuzdanAlimSonucu sonuc = proxy2.Listele(kriteri);

@@ -4,8 +4,8 @@ namespace ElbeDor.WS.KPSPublic
 {
     /// <summary>
     /// The registry sign-in settings: the user name and password sent to the token issuer, and
-    /// the address the issued token applies to. Read from appSettings (KpsUsername, KpsPassword,
-    /// KpsEndPoint) when Instance is first used.
+    /// the registry's address, which the queries go to and the issued token applies to. Read from
+    /// appSettings (KpsUsername, KpsPassword, KpsEndPoint) when Instance is first used.
     /// </summary>
     public class KpsConfiguration
     {

@@ -1,4 +1,5 @@
 using BelmeRo.Lib.CIstek;
+using ElbeDor.WS.KPSPublic;
 using Kent.Common;
 using System;
 using System.Collections.Concurrent;
@@ -103,9 +104,13 @@ namespace ElbeDor.WS.Utilities
         {
             // A custom binding needs its transport element last. Security and encoding go in
             // first, and the HTTPS transport is added after its quotas are set.
+            // Mono has no SecurityBindingElement.CreateIssuedTokenOverTransportBindingElement, so the
+            // element is built here: transport security, with the issued token endorsing each message.
+            TransportSecurityBindingElement issuedTokenOverTransport = new TransportSecurityBindingElement();
+            issuedTokenOverTransport.EndpointSupportingTokenParameters.Endorsing.Add(new IssuedSecurityTokenParameters());
             BindingElementCollection bec = new BindingElementCollection
             {
-                 SecurityBindingElement.CreateIssuedTokenOverTransportBindingElement(new IssuedSecurityTokenParameters()),
+                issuedTokenOverTransport,
                 new TextMessageEncodingBindingElement()
             };
 
@@ -136,7 +141,7 @@ namespace ElbeDor.WS.Utilities
 
         internal static EndpointAddress DorlezaKpsEndpointAddress()
         {
-            return new EndpointAddress("https://kpsv2.nvi.gov.tr/Services/RoutingService.svc");
+            return new EndpointAddress(KpsConfiguration.Instance.EndPoint);
         }
 
         #endregion
