@@ -11,5 +11,6 @@ derle
 # the host, together with a MariaDB started here.
 mono "$ROOT/stubs/SmsGateway/bin/Debug/SmsGateway.exe" >/dev/null &
 mono "$ROOT/stubs/Takbis/bin/Debug/Takbis.exe" >/dev/null &
+mono "$ROOT/stubs/Kps/bin/Debug/Kps.exe" >/dev/null &
 trap 'kill $(jobs -p) 2>/dev/null; wait' EXIT
 mono "$ROOT/Host/bin/Debug/Backend.Host.exe" --vt-olustur
