@@ -36,6 +36,8 @@
 // - a TransactionScope: every connection opened inside one ambient transaction shares one
 //   MariaDB connection and transaction, committed or rolled back with the scope.
 //   SYSDATE plus or minus a number of days;
+// - ALTER SESSION SET NLS_x = 'v' into the session variable @NLS_x (MariaDB's own conversions
+//   do not read it);
 // Not translated: other date arithmetic, Oracle collection types, CONNECT BY over joins.
 using System;
 using System.Collections.Generic;

@@ -70,6 +70,8 @@ namespace Oracle.DataAccess
             // A number written against a following AND/OR ("5AND"), which Oracle splits and MariaDB does not.
             m = Regex.Replace(m, @"(?<![\w$#.])(\d+(\.\d+)?)(?=(AND|OR)\b)", "$1 ", Ro);
             m = Regex.Replace(m, @"\bNVARCHAR2\b", "NVARCHAR", Ro);
+            // ALTER SESSION SET NLS_x = 'v' is kept as the session variable @NLS_x.
+            m = Regex.Replace(m, @"^\s*ALTER\s+SESSION\s+SET\s+(NLS_\w+)\s*=", "SET @$1 =", Ro);
             // A number glued to the keyword after it ("TUR=2ORDER BY"): Oracle ends the number there,
             // MariaDB reads one name.
             m = Regex.Replace(m, @"(?<![\w$#.])(\d+)(ORDER|GROUP|AND|OR|UNION|MINUS|HAVING|FROM|WHERE)\b", "$1 $2", Ro);

@@ -187,6 +187,8 @@ namespace Ebys.WS.CVt
             {
                 sonuc += vtislem.VtObjeOlustur(vtObje);
             }
+            // Its columns are read from EBYSUSTVERI's rows, so it is built once that table exists.
+            sonuc += vtislem.VtObjeOlustur(new VtEbysDjaEvrakUstVeri().DorlezaVtObje());
 
             var insertSql = new ModObje().SqlInsert;
 

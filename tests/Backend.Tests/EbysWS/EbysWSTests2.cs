@@ -684,8 +684,15 @@ namespace Backend.Tests.EbysWS
         }
 
         [Fact]
-        public void EbysDjaEvrak_dijital_arsive_belge_yazar()
+        public void EbysDjaEvrak_dijital_arsive_belge_ve_ust_verisini_yazar_okur()
         {
+            // A metadata field, then the database update that gives EBYSDJAEVRAKUSTVERI its column.
+            string kolon = "DV" + Kod();
+            EbysUstVeriType ustVeri = new EbysUstVeriType { ServisKontrol = Istek() };
+            ustVeri.EbysUstVeriBilgisi.SetDegisenler(ustVeri.EbysUstVeriBilgisi.UstVeriKolonAdi = kolon);
+            ustVeri.EbysUstVeriBilgisi.SetDegisenler(ustVeri.EbysUstVeriBilgisi.Tip = 1);
+            new EbysUstVeri().Islem("KAYIT", ustVeri);
+            new SrvVeriTabani().VtOlustur(new VtOlusturType { ServisKontrol = Istek() });
             long birim = Birim();
             EbysArsivKlasorType klasor = new EbysArsivKlasorType { ServisKontrol = Istek() };
             klasor.EbysArsivKlasorBilgisi.SetDegisenler(klasor.EbysArsivKlasorBilgisi.Adi = "KLASOR " + Kod());
@@ -700,9 +707,14 @@ namespace Backend.Tests.EbysWS
             b.EbysArsivKlasorId = new EbysArsivKlasor().Islem("KAYIT", klasor).EbysArsivKlasorBilgisi.Id;
             b.EvrakTipi = 1;
             b.SetDegisenler(b.Konusu = "DJA " + Kod());
+            b.DjaUstVeriKolonVeri[kolon] = "DEGER";
             EbysDjaEvrakBean kayit = sv.Islem("KAYIT", yaz).EbysEvrakBilgisi;
             Assert.True(kayit.KayitEdildimi);
-            Assert.True(kayit.Id > 0);
+            EbysDjaEvrakType oku = new EbysDjaEvrakType { ServisKontrol = Istek() };
+            oku.EbysEvrakBilgisi.Id = kayit.Id;
+            EbysDjaEvrakBean okunan = sv.Islem("OKUID", oku).EbysEvrakBilgisi;
+            Assert.Equal(kayit.Konusu, okunan.Konusu);
+            Assert.Equal("DEGER", Assert.Single(okunan.DtEbysEvrakUstVeri.Rows.Cast<DataRow>())[kolon]);
         }
 
         [Fact]
