@@ -22,7 +22,8 @@ namespace EMobil.WS.CVt
             VtTableKurum.Kolonlar.Add(new VtKolonNumber { ColumnName = "YETKITAHAKKUK", Precision = 2 });
             // All cash desk columns are nullable, so an institution row can exist without cash
             // desk details.
-            VtTableKurum.Kolonlar.Add(new VtKolonNumber { ColumnName = "VEZNEID", Precision = 18 });
+            VtKolon VtKolonVezneId = new VtKolonNumber { ColumnName = "VEZNEID", Precision = 18 };
+            VtTableKurum.Kolonlar.Add(VtKolonVezneId);
             VtTableKurum.Kolonlar.Add(new VtKolonVarChar2 { ColumnName = "VEZNEMAKBUZSERI", Size = 10 });
             VtTableKurum.Kolonlar.Add(new VtKolonNumber { ColumnName = "VEZNEODEMESEKLI", Precision = 2 });
             VtTableKurum.Kolonlar.Add(new VtKolonNumber { ColumnName = "KULLANICIID", Precision = 18 });
@@ -34,7 +35,7 @@ namespace EMobil.WS.CVt
             VtTableKurum.Kisitlamalar.Add(new VtKisitlamaForeignKey { Sira = 1, TabloKolon = VtTableKurum.IlkKayitKullaniciId, RefTablo = "SERVISKULLANICI", RefKolon = "ID" });
             VtTableKurum.Kisitlamalar.Add(new VtKisitlamaForeignKey { Sira = 2, TabloKolon = VtTableKurum.SonKayitKullaniciId, RefTablo = "SERVISKULLANICI", RefKolon = "ID" });
             // TAHSVEZNE must be created before this key, or the constraint cannot be built.
-            VtTableKurum.Kisitlamalar.Add(new VtKisitlamaForeignKey { Sira = 3, TabloKolon = VtTableKurum.Id, RefTablo = "TAHSVEZNE", RefKolon = "ID" });
+            VtTableKurum.Kisitlamalar.Add(new VtKisitlamaForeignKey { Sira = 3, TabloKolon = VtKolonVezneId, RefTablo = "TAHSVEZNE", RefKolon = "ID" });
 
             return VtTableKurum;
         }

@@ -30,7 +30,7 @@ namespace Backend.Tests.KiraWS
         {
             new NumaratajVt();
             // The mobile service checks the calling institution against 016's EMOBKURUM, whose
-            // id refers to 033's TAHSVEZNE.
+            // cash desk refers to 033's TAHSVEZNE.
             new Tahsilat.WS.CVt.VtOlustur().GetVtOlustur();
             new VtIslem().VtObjeOlustur(new EMobil.WS.CVt.VtEMobKurum().DorlezaVtObje());
             Hata = new Kira.WS.KiraServis.SrvVeriTabaniSV().VtOlustur(new Kira.Lib.CInterface.VtOlusturType { ServisKontrol = KiraWSTests.Istek() });
@@ -312,15 +312,6 @@ namespace Backend.Tests.KiraWS
         public void EMobilKiraSV_kurumu_dogrular_ve_beyanin_sozlesmesini_verir()
         {
             Beyan b = BeyanYaz(Rnd.Next(2005, 2030), 100m);
-            // EMOBKURUM's id is a key of TAHSVEZNE: desks are written until one has the next id.
-            long sonraki = Convert.ToInt64(VtIslem.ExecuteScalar("SELECT NVL(MAX(ID),0)+1 FROM EMOBKURUM"));
-            for (long vezneId = 0; vezneId < sonraki;)
-            {
-                Tahsilat.Lib.CInterface.TahsilatVezneType v = new Tahsilat.Lib.CInterface.TahsilatVezneType { ServisKontrol = Istek() };
-                v.Vezne.SetDegisenler(v.Vezne.Kodu = Rnd.Next(100000, 999999));
-                v.Vezne.SetDegisenler(v.Vezne.Adi = "VEZNE");
-                vezneId = new Tahsilat.WS.TahsilatServis.TahsilatVezneSV().Islem("KAYIT", v).Vezne.Id;
-            }
             EMobil.Lib.CInterface.EMobKurumType kurum = new EMobil.Lib.CInterface.EMobKurumType { ServisKontrol = Istek() };
             kurum.KurumCL.SetDegisenler(kurum.KurumCL.Kodu = 100000L * Rnd.Next(1000, 9999));
             kurum.KurumCL.SetDegisenler(kurum.KurumCL.Adi = "KIRA KURUM");
