@@ -17,7 +17,9 @@ namespace Backend.Tests.BireyKurumWS
 {
     /// <summary>
     /// Creates 002/031/027's objects and 006's (through Numarataj's fixture), then 033's, whose
-    /// BVKTAHSILATMAKBUZDETAY some of 006's views read, then 006's again for those views.
+    /// BVKTAHSILATMAKBUZDETAY some of 006's views read, 022's BVKBEYANDETAYGENTHKCESITLI, which a
+    /// declaration's save reads, and 041's BVKTAHAKKUKTECILBASLIK, which 006's accrual tables point
+    /// at, and 016's EMOBKURUM, which the mobile service checks; then 006's again for those views and keys.
     /// </summary>
     public class BireyKurumVt
     {
@@ -25,6 +27,13 @@ namespace Backend.Tests.BireyKurumWS
         {
             new NumaratajVt();
             new Tahsilat.WS.CVt.VtOlustur().GetVtOlustur();
+            // The mobile service checks the calling institution against 016's EMOBKURUM.
+            new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new EMobil.WS.CVt.VtEMobKurum().DorlezaVtObje());
+            new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new GenThk.WS.CVt.VtBvkBeyanDetayGenThkCesitli().DorlezaVtObje());
+            new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new Tecil.WS.CVt.VtBvkTahakkukTecilBaslik().DorlezaVtObje());
+            // The declaration list of property tax reads 014's last-year accrual.
+            new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new Emlak.WS.CVt.VtBvkBeyanHesapEmlak().DorlezaVtObje());
+            new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new Emlak.WS.CVt.VTFn_EmlakBeyanSonYili().DorlezaVtObje());
             new BireyKurum.WS.CVt.VtOlustur().GetVtOlustur();
         }
     }
@@ -45,10 +54,10 @@ namespace Backend.Tests.BireyKurumWS
         }
 
         // A person saved through BvkSicilSV's own KAYIT.
-        static BvkSicilCL SicilYaz(string adi = "AHMET")
+        static BvkSicilCL SicilYaz(string adi = "AHMET", long kodu = 0)
         {
             BvkSicilType yaz = new BvkSicilType { ServisKontrol = Istek() };
-            yaz.Sicil.Kodu = Kod();
+            yaz.Sicil.Kodu = kodu > 0 ? kodu : Kod();
             yaz.Sicil.SetDegisenler(yaz.Sicil.MukelefTipi = 1);
             yaz.Sicil.SetDegisenler(yaz.Sicil.Adi = adi);
             yaz.Sicil.SetDegisenler(yaz.Sicil.Soyadi = "YILMAZ " + yaz.Sicil.Kodu);
@@ -268,6 +277,72 @@ namespace Backend.Tests.BireyKurumWS
             BvkSicilDosyaNoType ret = sv.Kayit(yaz);
             Assert.True(ret.IslemSonuc);
             Assert.StartsWith("Dosya numarası " + sicil.Kodu, ret.IslemSonucAciklama);
+        }
+
+        // The screens that find a person by code before their own work.
+        [Fact]
+        public void Sicil_okuyan_servisler_kisiyi_koduyla_bulur()
+        {
+            BvkSicilCL sicil = SicilYaz("AYSE");
+            string adSoyad = "AYSE YILMAZ " + sicil.Kodu;
+            Assert.Equal(adSoyad, new BvkTumGelirSV().SicilOku(new TumGelirType { ServisKontrol = Istek(), SicilKodu = sicil.Kodu }).Data.Tables["SICIL"].Rows[0]["ADSOYAD"]);
+            Assert.Equal(adSoyad, new BvkBeyanTasimaSV().SicilOku(new BvkBeyanTasimaType { ServisKontrol = Istek(), SicilKodu = sicil.Kodu }).SicilAdiSoyadi);
+            Assert.Equal(adSoyad, new BvkRaporlarMuhasebeSV().SicilOkuKey(new BvkMuhasebeListesiSorguType { ServisKontrol = Istek(), BslSicilKodu = sicil.Kodu }).SicilAdi);
+            Assert.Equal(sicil.Id, new BvkEmanetDurumSV().Islem(new EmanetDurumType { ServisKontrol = Istek(), Sicil = new BvkSicilCL { Kodu = sicil.Kodu } }).Sicil.Id);
+            Assert.Equal(sicil.Id, new SuAbonBorcSV().AboneOkuKey(new BvkAboneType { ServisKontrol = Istek(), aramaKodu = sicil.Kodu }).Sicil.Id);
+            Assert.Equal(sicil.Id, new BvkTcKpsGuncellemeSV().SicilOkuKey(new TcKpsGuncellemeType { ServisKontrol = Istek(), Kodu = sicil.Kodu }).Sicil.Id);
+            Assert.Equal(sicil.Id, new BvkSmsGonderimSV().SicilOkuKey(new BvkSmsGonderimType { ServisKontrol = Istek(), Sicil = new BvkSicilCL { Kodu = sicil.Kodu } }).Sicil.Id);
+            Assert.Equal(sicil.Id, new BvkSicilBirlestirmeSV().SicilOku(new BvkSicilBirlestirmeType { ServisKontrol = Istek(), SicilKodu = sicil.Kodu }).sicil.Id);
+
+            BvkSicilBirlestirmeType yok = new BvkSicilBirlestirmeSV().SicilOku(new BvkSicilBirlestirmeType { ServisKontrol = Istek(), SicilKodu = Kod() });
+            Assert.True(yok.IslemSonuc);
+            Assert.Equal("Sicil tanımlı değil", yok.IslemSonucAciklama);
+            Assert.Equal("Sicil Kodu tanımlı değil", new BvkTcKpsGuncellemeSV().SicilKayit(new TcKpsGuncellemeType { ServisKontrol = Istek() }).IslemSonucAciklama);
+        }
+
+        [Fact]
+        public void BvkAnalizlerSV_aralikta_kullanilan_sicil_kodlarini_listeler()
+        {
+            long kod = 9000000000L + Rnd.Next(1, 99999999);
+            SicilYaz(kodu: kod);
+            DataTable dt = new BvkAnalizlerSV().BosSicilKodlari(new AnalizlerType { ServisKontrol = Istek(), BslSicilKodu = kod, BtsSicilKodu = kod + 1 }).Data.Tables["BOSSICILLER"];
+            Assert.Equal(kod, Convert.ToInt64(Assert.Single(dt.Rows.Cast<DataRow>())["KODU"]));
+        }
+
+        [Fact]
+        public void BvkSmsGonderimSV_mesaj_parametresini_kaydeder_ve_kodla_okur()
+        {
+            BvkSmsGonderimSV sv = new BvkSmsGonderimSV();
+            long kod = Rnd.Next(100000, 999999);
+            BvkSmsGonderimType yaz = new BvkSmsGonderimType { ServisKontrol = Istek() };
+            yaz.MesajParametreCL.SetDegisenler(yaz.MesajParametreCL.Kodu = kod);
+            yaz.MesajParametreCL.SetDegisenler(yaz.MesajParametreCL.Aciklama = "BORCUNUZ VAR");
+            Assert.True(sv.ParametreKayit(yaz).MesajParametreCL.KayitEdildimi);
+            BvkSmsGonderimType oku = new BvkSmsGonderimType { ServisKontrol = Istek() };
+            oku.MesajParametreCL.Kodu = kod;
+            Assert.Equal("BORCUNUZ VAR", sv.ParametreOku(oku).MesajParametreCL.Aciklama);
+        }
+
+        // The mobile service answers only an institution saved through 016 with its password.
+        [Fact]
+        public void EMobilBireyKurumSV_kurumu_dogrular_ve_sicili_verir()
+        {
+            EMobil.Lib.CInterface.EMobKurumType kurum = new EMobil.Lib.CInterface.EMobKurumType { ServisKontrol = Istek() };
+            kurum.KurumCL.SetDegisenler(kurum.KurumCL.Kodu = 100000L * Rnd.Next(1000, 9999));
+            kurum.KurumCL.SetDegisenler(kurum.KurumCL.Adi = "MOBIL KURUM");
+            kurum.KurumCL.SetDegisenler(kurum.KurumCL.Sifre = "gizli");
+            long kurumKodu = new EMobil.WS.EMobilServis.EMobKurumSV().Kayit(kurum).KurumCL.Kodu;
+            BvkSicilCL sicil = SicilYaz("ALI");
+            Func<string, long, BireyKurum.Lib.EMobil.Type.EMobilBireyKurumSicilOkuCType> sor = (sifre, kodu) => new EMobilBireyKurumSV().SicilOku(new BireyKurum.Lib.EMobil.Type.EMobilBireyKurumSicilOkuGType
+            {
+                SicilKodu = kodu,
+                KurumSorguCLib = new BelmeRo.Lib.EMobil.Lib.EMobilKurumSorguCL { LisansNo = Lisans, Kodu = kurumKodu, Sifre = sifre }
+            });
+            BireyKurum.Lib.EMobil.Type.EMobilBireyKurumSicilOkuCType sonuc = sor("gizli", sicil.Kodu);
+            Assert.Equal(0, sonuc.HataCLib.HataKodu);
+            Assert.Equal("ALI", sonuc.SicilCLib.Adi);
+            Assert.Equal(3, sor("yanlis", sicil.Kodu).HataCLib.HataKodu);
+            Assert.Equal(15011, sor("gizli", Kod()).HataCLib.HataKodu);
         }
     }
 }

@@ -150,5 +150,26 @@ namespace Backend.Tests.EMobilWS
             Assert.Equal(kod, okunan.Kodu);
             Assert.Equal("127.0.0.1", okunan.GirisIp);
         }
+
+        // An application that is not approved yet is saved without a user.
+        [Fact]
+        public void EMobBasvuruSV_bekleyen_basvuruyu_kaydeder_ve_idyle_okur()
+        {
+            EMobBasvuruSV sv = new EMobBasvuruSV();
+            EMobBasvuruType yaz = new EMobBasvuruType { ServisKontrol = Istek() };
+            long kod = Rnd.Next(100000, 999999);
+            yaz.BasvuruClib.SetDegisenler(yaz.BasvuruClib.Kodu = kod);
+            yaz.BasvuruClib.SetDegisenler(yaz.BasvuruClib.Adi = "ZEYNEP");
+            yaz.BasvuruClib.SetDegisenler(yaz.BasvuruClib.OnayDurumu = 0);
+            EMobBasvuruType sonuc = sv.Kayit(yaz);
+            Assert.True(sonuc.BasvuruClib.KayitEdildimi);
+            Assert.Equal(0, sonuc.KullaniciClib.Id);
+
+            EMobBasvuruType oku = new EMobBasvuruType { ServisKontrol = Istek() };
+            oku.BasvuruClib.Id = sonuc.BasvuruClib.Id;
+            EMobBasvuruCL okunan = sv.OkuId(oku).BasvuruClib;
+            Assert.Equal(kod, okunan.Kodu);
+            Assert.Equal("ZEYNEP", okunan.Adi);
+        }
     }
 }
