@@ -20,6 +20,8 @@
 //   a VARCHAR2 length's BYTE/CHAR unit is dropped;
 //   a number glued to the keyword after it ("TUR=2ORDER BY") gets a space;
 //   CREATE GLOBAL TEMPORARY TABLE ... ON COMMIT ... ROWS becomes a plain table;
+//   a foreign key's NUMBER column first takes the size of the column it points at (InnoDB
+//   finds no parent row across DECIMALs of other sizes, Oracle compares the values);
 // - statements MariaDB writes otherwise: WITH that refers to itself (RECURSIVE), INSERT ALL,
 //   DELETE without FROM or with an alias, (+) outer joins, START WITH ... CONNECT BY on one
 //   table, "SELECT a INTO a FROM t" (column before variable), "--comment", the column name SQL,

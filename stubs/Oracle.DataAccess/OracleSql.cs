@@ -102,7 +102,7 @@ namespace Oracle.DataAccess
             }
             else if (Regex.IsMatch(m, @"^\s*(ALTER\s+TABLE|CREATE\s+(UNIQUE\s+)?INDEX|CREATE\s+SEQUENCE)\b", Ro))
             {
-                m = Ddl(m);
+                m = Ddl(m, ceviri);
             }
             else
             {
@@ -649,9 +649,21 @@ namespace Oracle.DataAccess
         #endregion
 
         // Constraint, index and sequence options MariaDB lacks; a primary key keeps its Oracle
-        // name in the index comment, where the dictionary views find it.
-        static string Ddl(string m)
+        // name in the index comment, where the dictionary views find it. A foreign key column
+        // first takes its parent column's type: Oracle matches NUMBER(10) to NUMBER(18) by value,
+        // InnoDB makes such a key but finds no parent row for it.
+        static string Ddl(string m, Ceviri ceviri)
         {
+            var fk = Regex.Match(m, @"^\s*ALTER\s+TABLE\s+(?:(" + Ad + @")\s*\.\s*)?(" + Ad + @")\s+ADD\s+CONSTRAINT\s+" + Ad +
+                @"\s+FOREIGN\s+KEY\s*\(\s*(" + Ad + @")\s*\)\s*REFERENCES\s+(" + Ad + @")\s*\(\s*(" + Ad + @")\s*\)", Ro);
+            if (fk.Success)
+            {
+                var komut = new Komut { Sql = $"CALL {Sozluk}.FK_KOLON(NVL(@s, DATABASE()), @t, @k, @rt, @rk)" };
+                string[] adlar = { "@s", "@t", "@k", "@rt", "@rk" };
+                for (int i = 0; i < adlar.Length; i++)
+                    komut.Parametreler.Add(new MySqlParameter(adlar[i], fk.Groups[i + 1].Success ? (object)fk.Groups[i + 1].Value : DBNull.Value));
+                ceviri.Once.Add(komut);
+            }
             m = Regex.Replace(m, @"\s*\b(ENABLE|DISABLE)(\s+(NO)?VALIDATE)?\s*$", " ", Ro);
             m = Regex.Replace(m, @"\bADD\s+CONSTRAINT\s+(" + Ad + @")\s+PRIMARY\s+KEY\s*(" + Parantez + ")",
                 k => k.Value + " COMMENT '" + k.Groups[1].Value.ToUpperInvariant() + "'", Ro);
@@ -800,7 +812,7 @@ namespace Oracle.DataAccess
 
         #region ORA_SOZLUK
 
-        const string Surum = "5";
+        const string Surum = "6";
         static readonly object Kilit = new object();
         static bool _hazir;
 
@@ -924,6 +936,24 @@ namespace Oracle.DataAccess
                   i := i + 1;
                 END LOOP;
                 RETURN r;
+              END;",
+            // A foreign key column (schema s, table t, column k) takes the type of
+            // the column it points at (rt, rk) when both are DECIMAL of other sizes.
+            @"CREATE OR REPLACE PROCEDURE ORA_SOZLUK.FK_KOLON(s VARCHAR2, t VARCHAR2, k VARCHAR2, rt VARCHAR2, rk VARCHAR2) AS
+                sema VARCHAR2(64) := LOWER(s);
+                tur VARCHAR2(100);
+                rtur VARCHAR2(100);
+                bos VARCHAR2(3);
+                vars VARCHAR2(4000);
+              BEGIN
+                SELECT MAX(COLUMN_TYPE), MAX(IS_NULLABLE), MAX(COLUMN_DEFAULT) INTO tur, bos, vars FROM information_schema.COLUMNS
+                 WHERE TABLE_SCHEMA = sema AND TABLE_NAME = LOWER(t) AND COLUMN_NAME = k;
+                SELECT MAX(COLUMN_TYPE) INTO rtur FROM information_schema.COLUMNS
+                 WHERE TABLE_SCHEMA = sema AND TABLE_NAME = LOWER(rt) AND COLUMN_NAME = rk;
+                IF tur LIKE 'decimal%' AND rtur LIKE 'decimal%' AND tur <> rtur THEN
+                  EXECUTE IMMEDIATE 'ALTER TABLE ' || sema || '.' || t || ' MODIFY ' || k || ' ' || rtur
+                    || CASE bos WHEN 'NO' THEN ' NOT NULL' END || CASE WHEN vars IS NOT NULL THEN ' DEFAULT ' || vars END;
+                END IF;
               END;",
             // A primary key's Oracle name, kept in its index comment.
             @"CREATE OR REPLACE FUNCTION ORA_SOZLUK.KISIT_ADI(s VARCHAR2, t VARCHAR2, n VARCHAR2) RETURN VARCHAR2 AS
