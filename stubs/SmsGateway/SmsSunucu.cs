@@ -14,7 +14,6 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
-using System.Web;
 
 namespace Stubs.SmsGateway
 {
@@ -49,9 +48,16 @@ namespace Stubs.SmsGateway
 
         static void Cevapla(HttpListenerContext baglam)
         {
-            NameValueCollection alanlar;
+            // The form is decoded here, not with System.Web's HttpUtility: under Mono that starts
+            // System.Web's configuration, after which a test process reads no appSettings.
+            NameValueCollection alanlar = new NameValueCollection();
             using (StreamReader okuyucu = new StreamReader(baglam.Request.InputStream, Encoding.UTF8))
-                alanlar = HttpUtility.ParseQueryString(okuyucu.ReadToEnd(), Encoding.UTF8);
+                foreach (string parca in okuyucu.ReadToEnd().Split('&'))
+                {
+                    int esit = parca.IndexOf('=');
+                    if (esit > 0)
+                        alanlar.Add(Coz(parca.Substring(0, esit)), Coz(parca.Substring(esit + 1)));
+                }
             string islem = baglam.Request.Url.AbsolutePath.TrimEnd('/');
             islem = islem.Substring(islem.LastIndexOf('/') + 1);
 
@@ -69,6 +75,11 @@ namespace Stubs.SmsGateway
             baglam.Response.ContentType = "text/plain; charset=utf-8";
             baglam.Response.OutputStream.Write(veri, 0, veri.Length);
             baglam.Response.Close();
+        }
+
+        static string Coz(string s)
+        {
+            return Uri.UnescapeDataString(s.Replace('+', ' '));
         }
 
         static string Gonder(string telefon, string mesaj)

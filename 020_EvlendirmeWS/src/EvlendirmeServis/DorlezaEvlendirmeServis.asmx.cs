@@ -314,7 +314,7 @@ namespace Evlendirme.WS.EvlendirmeServis
         public SmsGonderimType SmsGonder(SmsGonderimType pType)
         {
             SmsGonderimType SonucType = new SmsGonderimType();
-            BelmeRo.Lib.CIstek.ServisIstek paramIstek = new BelmeRo.Lib.CIstek.ServisIstek();
+            BelmeRo.Lib.CIstek.ServisIstek paramIstek = pType.ServisKontrol;
             BelmeRo.Lib.CLib.SmsIslemiSonucCL paramSonuc = new BelmeRo.Lib.CLib.SmsIslemiSonucCL();
 
             string sErkekAd = "";

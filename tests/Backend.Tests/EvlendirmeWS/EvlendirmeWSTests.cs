@@ -1,7 +1,9 @@
 using System;
 using System.Configuration;
 using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.CInterface;
 using BelmeRo.WS.BelmeRoServis;
@@ -165,7 +167,7 @@ namespace Backend.Tests.EvlendirmeWS
             Assert.Equal(kurum, new EvlendirmeParametre().Islem("OKUID", oku).parametreBean.Kurumadi);
         }
 
-        [Fact(Skip = "EvlendirmeRandevuYilAyOlustur: the save fails on the foreign key to the venue table; not found yet")]
+        [Fact]
         public void Randevu_takvimi_saat_tatil_ay_ve_saat_kayitlari()
         {
             EvlendirmeNikahYeriBean yer = NikahYeriYaz(Ad("BAHCE "));
@@ -191,7 +193,7 @@ namespace Backend.Tests.EvlendirmeWS
             ay.EvlendirmeRandevuYilAyOlusturBean.Yil = yil;
             ay.EvlendirmeRandevuYilAyOlusturBean.Ay = 5;
             ay.EvlendirmeRandevuYilAyOlusturBean.EvlenmeNikahYeriId = yer.Id;
-            new EvlendirmeRandevuYilAyOlustur().Islem("KAYIT", ay);
+            long ayId = new EvlendirmeRandevuYilAyOlustur().Islem("KAYIT", ay).EvlendirmeRandevuYilAyOlusturBean.Id;
             DataTable aylar = new EvlendirmeRandevuYilAyOlustur().YilAyListe(new EvlendirmeRandevuYilAyOlusturType { ServisKontrol = Istek(), aramaYil = yil, aramaNikahYerID = yer.Id });
             Assert.Equal(5, Convert.ToInt64(aylar.Rows.Cast<DataRow>().Single()["AY"]));
 
@@ -201,6 +203,7 @@ namespace Backend.Tests.EvlendirmeWS
             s.EvlendirmeRandevuSaatBean.Tarih = new DateTime((int)yil, 5, 6);
             s.EvlendirmeRandevuSaatBean.Saat = "14:30";
             s.EvlendirmeRandevuSaatBean.EvlenmeNikahYeriId = yer.Id;
+            s.EvlendirmeRandevuSaatBean.EvlendirmeRandevuYilAyOlusturId = ayId;
             long saatId = new EvlendirmeRandevuSaat().Islem("KAYIT", s).EvlendirmeRandevuSaatBean.Id;
             DataSet saatler = new EvlendirmeRandevuSaat().SaatListe(new EvlendirmeRandevuSaatType { aramaYil = yil, aramaAy = 5, aramaNikahYeri = yer.Id });
             DataRow satir = saatler.Tables[0].Rows.Cast<DataRow>().Single();
@@ -244,7 +247,7 @@ namespace Backend.Tests.EvlendirmeWS
             Assert.Equal("FATMA", new Randevu().Islem("OKUKEY", oku).randevuBean.AdiKadin);
         }
 
-        [Fact(Skip = "SmsGonderimSV: the anniversary lookup finds no row (the date built from d/M/yyyy text); not found yet")]
+        [Fact]
         public void SmsGonderimSV_yil_donumunu_bulur_ciftlere_sms_gonderir()
         {
             Stubs.SmsGateway.SmsSunucu.Baslat();
@@ -260,7 +263,19 @@ namespace Backend.Tests.EvlendirmeWS
 
             DateTime gun = new DateTime(1000 + Rnd.Next(1, 900), 6, 15);
             EvlendirmeBean evlilik = EvlenmeYaz(Yil(), gun);
-            SmsGonderimType tablo = new SmsGonderimSV().SmsTable(new SmsGonderimType { ServisKontrol = Istek(), pIslemTarihi = gun });
+            // The day a year before is built as d/M/yyyy text and read in the current culture: the
+            // part expects the Turkish culture of the servers it was written for.
+            CultureInfo kultur = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
+            SmsGonderimType tablo;
+            try
+            {
+                tablo = new SmsGonderimSV().SmsTable(new SmsGonderimType { ServisKontrol = Istek(), pIslemTarihi = gun });
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = kultur;
+            }
             DataRow satir = tablo.Data.Tables[0].Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["ID"]) == evlilik.Id);
             Assert.Equal(5321112233L, Convert.ToInt64(satir["ECEPTEL"]));
 
