@@ -35,7 +35,7 @@ vt_baslat()
                 --auth-root-authentication-method=normal >"$DB_DIR/install.log" 2>&1
         fi
         mariadbd --user=root --datadir="$DB_DIR" --socket="$DB_DIR/sock" --port="$DB_PORT" \
-            --bind-address=127.0.0.1 --lower-case-table-names=1 \
+            --bind-address=127.0.0.1 --lower-case-table-names=1 --tmpdir="$DB_DIR" \
             --log-error="$DB_DIR/error.log" --pid-file="$DB_DIR/pid" >/dev/null 2>&1 &
         VT_PID=$!
         trap 'kill "$VT_PID" 2>/dev/null; wait "$VT_PID" 2>/dev/null || true' EXIT

@@ -28,9 +28,9 @@ namespace Backend.Host
         }
 
         /// <summary>
-        /// The WS parts are the *.WS.dll files in the program's folder.
+        /// The WS parts are the *.WS.dll files in the program's folder (desen narrows them).
         /// </summary>
-        public static List<ServiceHost> SunucuAc()
+        public static List<ServiceHost> SunucuAc(string desen = "*.WS.dll")
         {
             // Mono's thread pool adds a thread every half second once its minimum is reached, and
             // every host's listener holds some of them: let it start enough at once.
@@ -38,7 +38,7 @@ namespace Backend.Host
             ThreadPool.SetMinThreads(4000, 4000);
             List<ServiceHost> hosts = new List<ServiceHost>();
             string klasor = AppDomain.CurrentDomain.BaseDirectory;
-            foreach (string dll in Directory.GetFiles(klasor, "*.WS.dll").OrderBy(d => d, StringComparer.Ordinal))
+            foreach (string dll in Directory.GetFiles(klasor, desen).OrderBy(d => d, StringComparer.Ordinal))
             {
                 Assembly assembly = Assembly.LoadFrom(dll);
                 foreach (Type tip in assembly.GetTypes().Where(t => t.IsClass && t.IsPublic && !t.IsAbstract).OrderBy(t => t.Name, StringComparer.Ordinal))

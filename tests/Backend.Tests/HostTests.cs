@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.ServiceModel;
+using System.Threading.Tasks;
 using BelmeRo.Lib.CInterface;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.CLib;
@@ -15,7 +16,10 @@ namespace Backend.Tests
     /// </summary>
     public class HostTests : IClassFixture<BelmeRoVt>, IDisposable
     {
-        readonly List<ServiceHost> _hosts = Backend.Host.Program.SunucuAc();
+        // The base part's hosts only: all parts' hosts need more threads than a test process gets here.
+        // Opened off the test runner's synchronization context, as in the host's console, so that
+        // calls are not dispatched to the thread that waits for their answer.
+        readonly List<ServiceHost> _hosts = Task.Run(() => Backend.Host.Program.SunucuAc("BelmeRo.WS.dll")).Result;
 
         public void Dispose()
         {

@@ -17,6 +17,11 @@ namespace Ebys.Lib.CLib
         private bool _iptalEdildimi;
         private string _kolonAdi = "";
         private Dictionary<string, object> _degisenObje = new Dictionary<string, object>();
+        public Dictionary<string, object> DegisenObje
+        {
+            get { return _degisenObje; }
+            set { _degisenObje = value; }
+        }
         private long _id;
         private string _adi = "";
         private long _ebysBirimID;

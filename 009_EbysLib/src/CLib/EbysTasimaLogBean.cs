@@ -16,6 +16,11 @@ namespace Ebys.Lib.CLib
         private bool _kayitEdildimi;
         private string _kolonAdi = "";
         private Dictionary<string, object> _degisenObje = new Dictionary<string, object>();
+        public Dictionary<string, object> DegisenObje
+        {
+            get { return _degisenObje; }
+            set { _degisenObje = value; }
+        }
         private long _id;
         private long _eskiId;
         private long _yeniId;

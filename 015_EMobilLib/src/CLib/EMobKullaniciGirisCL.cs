@@ -19,6 +19,11 @@ namespace EMobil.Lib.CLib
         public string Log { get => _log; set => _log = value; }
         string _kolonAdi = "";
         System.Collections.Generic.Dictionary<string, object> _degisenObje = new System.Collections.Generic.Dictionary<string, object>();
+        public System.Collections.Generic.Dictionary<string, object> DegisenObje
+        {
+            get { return _degisenObje; }
+            set { _degisenObje = value; }
+        }
 
         long _id = 0;
         public long Id { get => _id; set { _id = value; _kolonAdi = "ID"; } }

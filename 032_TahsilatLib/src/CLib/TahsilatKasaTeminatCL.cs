@@ -18,6 +18,11 @@ namespace Tahsilat.Lib.CLib
         private string _kolonAdi = "";
         private string _tabloAdi = "TAHSKASATEMINAT";
         private Dictionary<string, object> _degisenObje = new Dictionary<string, object>();
+        public Dictionary<string, object> DegisenObje
+        {
+            get { return _degisenObje; }
+            set { _degisenObje = value; }
+        }
         private long _id = 0;
         private long _kasaId = 0;
         private long _islemNo = 0;

@@ -14,6 +14,11 @@ namespace Tecil.Lib.CLib
         private string _log = "";
         private string _kolonAdi = "";
         private Dictionary<string, object> _degisenObje = new Dictionary<string, object>();
+        public Dictionary<string, object> DegisenObje
+        {
+            get { return _degisenObje; }
+            set { _degisenObje = value; }
+        }
 
         private long _id = 0;
         private long _tahakkukTecilBaslikId = 0;

@@ -5,6 +5,7 @@ using System.Linq;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
 using Backend.Tests.NumaratajWS;
+using Backend.Tests.SabitTanitimlarWS;
 using BireyKurum.Lib.CInterface;
 using BireyKurum.Lib.CLib;
 using BireyKurum.WS.BireyKurumServis;
@@ -74,7 +75,7 @@ namespace Backend.Tests.EmanetWS
             t.Emanet.SetDegisenler(t.Emanet.Ilgili = ilgili);
             t.Emanet.SetDegisenler(t.Emanet.Matrah = tutar);
             t.Emanet.SetDegisenler(t.Emanet.EmanetTarihi = tarih);
-            t.TahakkukDetayList.Add(new BvkTahakkukDetayCL { VergiKalemiId = 1, Yili = tarih.Year, Donem = 1, TaksitNo = 1, VadeTarihi = tarih, Matrah = tutar, Tutar = tutar, Toplam = tutar });
+            t.TahakkukDetayList.Add(new BvkTahakkukDetayCL { VergiKalemiId = SabitTanitimlarWSTests.VergiKalemi().Id, Yili = tarih.Year, Donem = 1, TaksitNo = 1, VadeTarihi = tarih, Matrah = tutar, Tutar = tutar, Toplam = tutar });
             return t;
         }
 

@@ -35,6 +35,8 @@ namespace Backend.Tests.EmlakWS
             new NumaratajVt();
             // Accruals are read through 006's V_BVKTAHAKKUKTAHSILATDETAY, which joins 033's tables.
             new Tahsilat.WS.CVt.VtOlustur().GetVtOlustur();
+            // The accrual save reads 041's deferral details (BVKTAHAKKUKTECILDETAY).
+            new Tecil.WS.CVt.VtOlustur().GetVtOlustur();
             new BireyKurum.WS.CVt.VtOlustur().GetVtOlustur();
             return new Emlak.WS.EmlakServis.SrvVeriTabaniSV().VtOlustur(new Emlak.Lib.CInterface.VtOlusturType { ServisKontrol = EmlakWSTests.Istek() });
         });

@@ -5,6 +5,7 @@ using System.Linq;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
 using Backend.Tests.NumaratajWS;
+using Backend.Tests.SabitTanitimlarWS;
 using BireyKurum.Lib.CInterface;
 using BireyKurum.Lib.CLib;
 using BireyKurum.WS.BireyKurumServis;
@@ -32,6 +33,8 @@ namespace Backend.Tests.KiraWS
             // The mobile service checks the calling institution against 016's EMOBKURUM, whose
             // cash desk refers to 033's TAHSVEZNE.
             new Tahsilat.WS.CVt.VtOlustur().GetVtOlustur();
+            // 006's views over accruals and their payments (V_BVKTAHAKKUKTAHSILATDETAY, V_BVKBORCEX) need 033's tables.
+            new BireyKurum.WS.CVt.VtOlustur().GetVtOlustur();
             new VtIslem().VtObjeOlustur(new EMobil.WS.CVt.VtEMobKurum().DorlezaVtObje());
             Hata = new Kira.WS.KiraServis.SrvVeriTabaniSV().VtOlustur(new Kira.Lib.CInterface.VtOlusturType { ServisKontrol = KiraWSTests.Istek() });
         }
@@ -186,7 +189,7 @@ namespace Backend.Tests.KiraWS
             h.HesapKira.SetDegisenler(h.HesapKira.Donemi = 1);
             h.HesapKira.SetDegisenler(h.HesapKira.Yili = yil);
             h.HesapKira.SetDegisenler(h.HesapKira.Matrah = tutar);
-            h.TahakkukDetayList.Add(new BvkTahakkukDetayCL { VergiKalemiId = 1, Yili = yil, Donem = 1, BeyanAltSira = 1, TaksitNo = 1, VadeTarihi = new DateTime(yil, 1, 31), Matrah = tutar, Tutar = tutar, Toplam = tutar });
+            h.TahakkukDetayList.Add(new BvkTahakkukDetayCL { VergiKalemiId = SabitTanitimlarWSTests.VergiKalemi().Id, Yili = yil, Donem = 1, BeyanAltSira = 1, TaksitNo = 1, VadeTarihi = new DateTime(yil, 1, 31), Matrah = tutar, Tutar = tutar, Toplam = tutar });
             KiraBeyanTahakkukType hs = new KiraBeyanTahakkukSV().HesapKiraKayit(h);
             Assert.False(hs.IslemSonuc, hs.IslemSonucAciklama);
             return b;
@@ -278,13 +281,14 @@ namespace Backend.Tests.KiraWS
             BvkSicilCL sicil = BeyanYaz(Rnd.Next(2005, 2030), 1m).Sicil;
             KiraGenelParametreType yaz = new KiraGenelParametreType { ServisKontrol = Istek() };
             yaz.GenelParametre.Belediyebvksicilid = sicil.Id;
-            yaz.GenelParametre.DamgaVergiKaleniId = 1;
+            long kalemId = SabitTanitimlarWSTests.VergiKalemi().Id;
+            yaz.GenelParametre.DamgaVergiKaleniId = kalemId;
             yaz.GenelParametre.RaporBaslik1 = "BELEDIYE " + sicil.Kodu;
             new KiraGenelParametreSV().Islem("KAYIT", yaz);
             KiraGenelParametreType oku = new KiraGenelParametreSV().Islem("OKU", new KiraGenelParametreType { ServisKontrol = Istek() });
             Assert.Equal("BELEDIYE " + sicil.Kodu, oku.GenelParametre.RaporBaslik1);
             Assert.Equal(sicil.Kodu, oku.Sicil.Kodu);
-            Assert.Equal(1, oku.SbtVergiKalemiCL.Id);
+            Assert.Equal(kalemId, oku.SbtVergiKalemiCL.Id);
         }
 
         [Fact]

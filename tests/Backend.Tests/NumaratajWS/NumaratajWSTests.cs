@@ -21,6 +21,8 @@ namespace Backend.Tests.NumaratajWS
         static readonly Lazy<bool> Olustur = new Lazy<bool>(() =>
         {
             new SabitVt();
+            // Streets point at 035's land-registry neighbourhoods (NUMCSBM.TAKBISMAHALLEID).
+            new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new TakbisV1.WS.CVt.VtTakbisMahalle().DorlezaVtObje());
             new VtOlustur().GetVtOlustur();
             // Buildings count their declarations through 006's V_BVKBEYAN.
             new BireyKurum.WS.CVt.VtOlustur().GetVtOlustur();

@@ -6,6 +6,7 @@ using BelmeRo.Lib.CLib;
 using BelmeRo.Lib.CInterface;
 using BelmeRo.WS.Vt;
 using Backend.Tests.NumaratajWS;
+using Backend.Tests.SabitTanitimlarWS;
 using Reklam.Lib.CInterface;
 using Reklam.WS.ReklamServis;
 using Xunit;
@@ -78,11 +79,14 @@ namespace Backend.Tests.ReklamWS
         {
             ReklamGenelParametreSV sv = new ReklamGenelParametreSV();
             string baslik = "BASLIK " + Kod();
+            long kalemId = SabitTanitimlarWSTests.VergiKalemi().Id;
             ReklamGenelParametreType yaz = new ReklamGenelParametreType { ServisKontrol = Istek() };
+            yaz.GenelParametre.VergiKalemiIdDamgaVergisi = kalemId;
             yaz.GenelParametre.RaporBaslik1 = baslik;
             yaz.GenelParametre.VadeyeEkGun = 15;
             sv.Islem("KAYIT", yaz);
             yaz = new ReklamGenelParametreType { ServisKontrol = Istek() };
+            yaz.GenelParametre.VergiKalemiIdDamgaVergisi = kalemId;
             yaz.GenelParametre.RaporBaslik1 = baslik + "B";
             yaz.GenelParametre.VadeyeEkGun = 20;
             sv.Islem("KAYIT", yaz);

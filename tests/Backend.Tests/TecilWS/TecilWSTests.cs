@@ -5,7 +5,9 @@ using System.Linq;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
 using Backend.Tests.NumaratajWS;
+using Backend.Tests.SabitTanitimlarWS;
 using Kent.Common;
+using SabitTanitimlar.WS.CIslem;
 using Tecil.Lib.CInterface;
 using Tecil.Lib.CLib;
 using Tecil.WS.TecilServis;
@@ -90,14 +92,19 @@ namespace Backend.Tests.TecilWS
             string baslik = "DILEKCE " + Rnd.Next(1000, 9999);
             TecilGenelParametreType yaz = new TecilGenelParametreType { ServisKontrol = Istek() };
             yaz.GenelParametre.SetDegisenler(yaz.GenelParametre.DilekceBaslik1_6111 = baslik);
-            Assert.False(sv.Islem("KAYIT", yaz).IslemSonuc);
+            // The module's tax items have the fixed ids 90, 91 and 92: items are written through
+            // 031's own save until they exist.
+            while (!new SbtVergiKalemiCI().OkuId(92).KayitVarmi)
+                SabitTanitimlarWSTests.VergiKalemi();
+            TecilGenelParametreType kayit = sv.Islem("KAYIT", yaz);
+            Assert.False(kayit.IslemSonuc, kayit.IslemSonucAciklama);
 
             TecilGenelParametreType oku = sv.Islem("OKU", new TecilGenelParametreType { ServisKontrol = Istek() });
             Assert.Equal(1, oku.GenelParametre.Id);
             Assert.Equal(baslik, oku.GenelParametre.DilekceBaslik1_6111);
-            Assert.Equal(90, oku.TecilKodu);
-            Assert.Equal(91, oku.TecilFaiziKodu);
-            Assert.Equal(92, oku.TecilTefeUfeKodu);
+            Assert.Equal(new SbtVergiKalemiCI().OkuId(90).Kodu, oku.TecilKodu);
+            Assert.Equal(new SbtVergiKalemiCI().OkuId(91).Kodu, oku.TecilFaiziKodu);
+            Assert.Equal(new SbtVergiKalemiCI().OkuId(92).Kodu, oku.TecilTefeUfeKodu);
         }
 
         [Fact]
