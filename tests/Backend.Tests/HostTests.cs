@@ -17,9 +17,9 @@ namespace Backend.Tests
     public class HostTests : IClassFixture<BelmeRoVt>, IDisposable
     {
         // The base part's hosts only: all parts' hosts need more threads than a test process gets here.
-        // Opened off the test runner's synchronization context, as in the host's console, so that
-        // calls are not dispatched to the thread that waits for their answer.
-        readonly List<ServiceHost> _hosts = Task.Run(() => Backend.Host.Program.SunucuAc("BelmeRo.WS.dll")).Result;
+        // Opened on a thread of their own (see BelmeRoVt.AyriThreaddeAc), off the test runner's
+        // synchronization context, so that calls are not dispatched to the thread that waits for their answer.
+        readonly List<ServiceHost> _hosts = Task.Factory.StartNew(() => Backend.Host.Program.SunucuAc("BelmeRo.WS.dll"), TaskCreationOptions.LongRunning).Result;
 
         public void Dispose()
         {

@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using BelmeRo.Lib.CInterface;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.CLib;
@@ -27,6 +28,16 @@ namespace Backend.Tests.BelmeRoWS
         public BelmeRoVt()
         {
             string hata = Olustur.Value;
+        }
+
+        /// <summary>
+        /// Opens in-process servers on a thread of their own: Mono's ServiceHost.Open leaves a
+        /// transaction scope of its own as the opening thread's ambient transaction, which every
+        /// later save on that thread would join.
+        /// </summary>
+        public static void AyriThreaddeAc(Action ac)
+        {
+            Task.Factory.StartNew(ac, TaskCreationOptions.LongRunning).Wait();
         }
     }
 

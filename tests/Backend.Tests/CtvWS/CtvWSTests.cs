@@ -5,6 +5,7 @@ using System.Data;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
 using Backend.Tests.EmlakWS;
+using Backend.Tests.SabitTanitimlarWS;
 using BireyKurum.Lib.CInterface;
 using BireyKurum.Lib.CLib;
 using BireyKurum.WS.BireyKurumServis;
@@ -54,29 +55,6 @@ namespace Backend.Tests.CtvWS
             return Rnd.Next(alt, ust);
         }
 
-        // The module's tax item has the fixed id 50 (CtvGenelParametreCL.VergiKalemiIdCtv): items
-        // are written through 031's own save until that id exists.
-        static void CtvVergiKalemiYaz()
-        {
-            if (new SbtVergiKalemiCI().OkuId(50).KayitVarmi)
-                return;
-            SbtVergiGrubuType grup = new SbtVergiGrubuType { ServisKontrol = Istek() };
-            grup.vergiGrubu.Kodu = Kod();
-            long grupId = new TntVergiGrubuSV().Islem("KAYIT", grup).vergiGrubu.Id;
-            SbtButceKoduType butce = new SbtButceKoduType { ServisKontrol = Istek() };
-            butce.ButceKodu.SetDegisenler(butce.ButceKodu.Kodu = "8" + Kod());
-            long butceId = new TntButceKoduSV().Islem("KAYIT", butce).ButceKodu.Id;
-            while (!new SbtVergiKalemiCI().OkuId(50).KayitVarmi)
-            {
-                SbtVergiKalemiType yaz = new SbtVergiKalemiType { ServisKontrol = Istek() };
-                yaz.VergiKalemi.Kodu = Kod(100000, 999999);
-                yaz.VergiKalemi.VergiGrubuId = grupId;
-                yaz.VergiKalemi.ButceKoduId = butceId;
-                yaz.VergiKalemi.SetDegisenler(yaz.VergiKalemi.Adi = "VERGI " + yaz.VergiKalemi.Kodu);
-                Assert.True(new TntVergiKalemiSV().Islem("KAYIT", yaz).VergiKalemi.Id > 0);
-            }
-        }
-
         static CtvYetkiCL Yetki(long kullaniciId, int duzeltme, int fark, int ikiYil)
         {
             return new CtvYetkiCL { KullaniciId = kullaniciId, Beyanduzeltme = duzeltme, FarkTahakkukVarmı = fark, IkiyilarasiTahakkukVarmı = ikiYil };
@@ -104,7 +82,8 @@ namespace Backend.Tests.CtvWS
         [Fact]
         public void CtvGenelParametreSV_kaydeder_ve_vergi_kalemiyle_okur()
         {
-            CtvVergiKalemiYaz();
+            // The module's tax item has the fixed id 50 (CtvGenelParametreCL.VergiKalemiIdCtv).
+            SabitTanitimlarWSTests.SabitVergiKalemleri();
             CtvGenelParametreSV sv = new CtvGenelParametreSV();
             string baslik = "CTV " + Kod();
             CtvGenelParametreType yaz = new CtvGenelParametreType { ServisKontrol = Istek() };

@@ -31,7 +31,7 @@ namespace Backend.Tests.ElbeDorWS
         public KpsVt()
         {
             new BelmeRoVt();
-            KpsSunucu.Baslat();
+            BelmeRoVt.AyriThreaddeAc(KpsSunucu.Baslat);
         }
     }
 

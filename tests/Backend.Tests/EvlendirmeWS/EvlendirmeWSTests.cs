@@ -8,6 +8,7 @@ using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.CInterface;
 using BelmeRo.WS.BelmeRoServis;
 using BelmeRo.WS.Vt;
+using Backend.Tests.BelmeRoWS;
 using Backend.Tests.NumaratajWS;
 using BireyKurum.Lib.CInterface;
 using BireyKurum.Lib.CLib;
@@ -250,7 +251,7 @@ namespace Backend.Tests.EvlendirmeWS
         [Fact]
         public void SmsGonderimSV_yil_donumunu_bulur_ciftlere_sms_gonderir()
         {
-            Stubs.SmsGateway.SmsSunucu.Baslat();
+            BelmeRoVt.AyriThreaddeAc(Stubs.SmsGateway.SmsSunucu.Baslat);
             // The anniversary messages are recorded under registry id 1, the first registry row.
             SicilYaz();
             SmsParametreType par = new SmsParametreType { ServisKontrol = Istek() };

@@ -68,6 +68,17 @@ namespace Backend.Tests.SabitTanitimlarWS
             return new TntVergiKalemiSV().Islem("KAYIT", yaz).VergiKalemi;
         }
 
+        // The fixed tax items (building tax 1 to additional taxes 6, rents 500 ...) through the
+        // part's own load jobs, which give them tax group 1 and budget code 1.
+        internal static void SabitVergiKalemleri()
+        {
+            SbtVergiGrubuType grup = new SbtVergiGrubuType { ServisKontrol = Istek() };
+            grup.vergiGrubu.Kodu = Kod();
+            new TntVergiGrubuSV().Islem("KAYIT", grup);
+            new TntButceKoduSV().SabitVergiKalemiYukle(new SbtButceKoduType { ServisKontrol = Istek() });
+            new TntVergiKalemiSV().SabitVergiKalemiYukle(new SbtVergiKalemiType { ServisKontrol = Istek() });
+        }
+
         [Fact]
         public void TntBolgeSV_kaydeder_okur_konumlanir_iptal_eder()
         {
@@ -420,11 +431,7 @@ namespace Backend.Tests.SabitTanitimlarWS
         [Fact]
         public void SbtUsulsuzlukFiyatlariSV_sabit_fiyatlari_yukler_ve_yilin_fiyatini_yazar()
         {
-            SbtVergiGrubuType grup = new SbtVergiGrubuType { ServisKontrol = Istek() };
-            grup.vergiGrubu.Kodu = Kod();
-            new TntVergiGrubuSV().Islem("KAYIT", grup);
-            new TntButceKoduSV().SabitVergiKalemiYukle(new SbtButceKoduType { ServisKontrol = Istek() });
-            new TntVergiKalemiSV().SabitVergiKalemiYukle(new SbtVergiKalemiType { ServisKontrol = Istek() });
+            SabitVergiKalemleri();
 
             SbtUsulsuzlukFiyatlariSV sv = new SbtUsulsuzlukFiyatlariSV();
             sv.SabitYukleme(new SbtIUsulsuzlukFiyatlariType { ServisKontrol = Istek() });
@@ -599,7 +606,7 @@ namespace Backend.Tests.SabitTanitimlarWS
             Assert.Equal(new[] { 1L, 2L }, VtIslem.ExecuteReader("SELECT KODU FROM SBTFIYATGRUBU WHERE SBTBOLGEID = " + bolgeId + " ORDER BY KODU").Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["KODU"])).ToArray());
         }
 
-        [Fact(Skip = "Under Mono an earlier test leaves an ambient transaction on the runner's thread; this rollback path joins it and aborts it for the tests after it; not found yet")]
+        [Fact]
         public void Iptal_kullanilan_kaydi_silmez_ve_gerekcesini_doner()
         {
             SbtBolgeType bolge = new SbtBolgeType { ServisKontrol = Istek() };

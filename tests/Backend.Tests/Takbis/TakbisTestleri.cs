@@ -24,7 +24,7 @@ namespace Backend.Tests.Takbis
         {
             new BelmeRoVt();
             new TakbisV1.WS.CVt.VtOlustur().GetVtOlustur();
-            TakbisSunucu.Baslat();
+            BelmeRoVt.AyriThreaddeAc(TakbisSunucu.Baslat);
         }
     }
 

@@ -92,10 +92,8 @@ namespace Backend.Tests.TecilWS
             string baslik = "DILEKCE " + Rnd.Next(1000, 9999);
             TecilGenelParametreType yaz = new TecilGenelParametreType { ServisKontrol = Istek() };
             yaz.GenelParametre.SetDegisenler(yaz.GenelParametre.DilekceBaslik1_6111 = baslik);
-            // The module's tax items have the fixed ids 90, 91 and 92: items are written through
-            // 031's own save until they exist.
-            while (!new SbtVergiKalemiCI().OkuId(92).KayitVarmi)
-                SabitTanitimlarWSTests.VergiKalemi();
+            // The module's tax items have the fixed ids 90, 91 and 92.
+            SabitTanitimlarWSTests.SabitVergiKalemleri();
             TecilGenelParametreType kayit = sv.Islem("KAYIT", yaz);
             Assert.False(kayit.IslemSonuc, kayit.IslemSonucAciklama);
 
