@@ -13,4 +13,6 @@ mono "$ROOT/stubs/SmsGateway/bin/Debug/SmsGateway.exe" >/dev/null &
 mono "$ROOT/stubs/Takbis/bin/Debug/Takbis.exe" >/dev/null &
 mono "$ROOT/stubs/Kps/bin/Debug/Kps.exe" >/dev/null &
 trap 'kill $(jobs -p) 2>/dev/null; wait' EXIT
-mono "$ROOT/Host/bin/Debug/Backend.Host.exe" --vt-olustur
+# The code reads and writes dates and numbers in the Turkish culture of the servers it was written
+# for (d/M/yyyy dates, a decimal comma it turns into a point in SQL).
+LANG=tr_TR.UTF-8 mono "$ROOT/Host/bin/Debug/Backend.Host.exe" --vt-olustur

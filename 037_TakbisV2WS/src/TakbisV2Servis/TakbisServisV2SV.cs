@@ -423,8 +423,10 @@ namespace TakbisV2.WS.TakbisV2Servis
                         }
                     if (geom != geom3)
                     {
+                        // The map service writes the area with a decimal point; KentDecimal reads the
+                        // servers' Turkish culture, whose decimal separator is the comma.
                         dt.Rows.Add(new object[]{
-                          tasinmazid,ada,parsel,Kent.Common.ObjeDonustur.KentDecimal(alan),geom          
+                          tasinmazid,ada,parsel,Kent.Common.ObjeDonustur.KentDecimal(alan.Replace(".", ",")),geom          
                        });
                         geom3 = geom;
                     }

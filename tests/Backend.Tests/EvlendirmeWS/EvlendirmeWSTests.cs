@@ -1,9 +1,7 @@
 using System;
 using System.Configuration;
 using System.Data;
-using System.Globalization;
 using System.Linq;
-using System.Threading;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.CInterface;
 using BelmeRo.WS.BelmeRoServis;
@@ -264,19 +262,7 @@ namespace Backend.Tests.EvlendirmeWS
 
             DateTime gun = new DateTime(1000 + Rnd.Next(1, 900), 6, 15);
             EvlendirmeBean evlilik = EvlenmeYaz(Yil(), gun);
-            // The day a year before is built as d/M/yyyy text and read in the current culture: the
-            // part expects the Turkish culture of the servers it was written for.
-            CultureInfo kultur = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
-            SmsGonderimType tablo;
-            try
-            {
-                tablo = new SmsGonderimSV().SmsTable(new SmsGonderimType { ServisKontrol = Istek(), pIslemTarihi = gun });
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = kultur;
-            }
+            SmsGonderimType tablo = new SmsGonderimSV().SmsTable(new SmsGonderimType { ServisKontrol = Istek(), pIslemTarihi = gun });
             DataRow satir = tablo.Data.Tables[0].Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["ID"]) == evlilik.Id);
             Assert.Equal(5321112233L, Convert.ToInt64(satir["ECEPTEL"]));
 
