@@ -13,9 +13,6 @@ using Ctv.Lib.CInterface;
 using Ctv.Lib.CLib;
 using Ctv.Lib.Lib.EMobil.Type;
 using Ctv.WS.CtvServis;
-using SabitTanitimlar.Lib.CInterface;
-using SabitTanitimlar.WS.CIslem;
-using SabitTanitimlar.WS.SabitTanitimlarServis;
 using Xunit;
 
 namespace Backend.Tests.CtvWS
@@ -50,9 +47,9 @@ namespace Backend.Tests.CtvWS
             return new ServisIstek { LinkNo = 1, KullaniciId = 1, KullaniciKod = "ADMIN", SistemTarih = DateTime.Now, KurumLisans = Lisans }.YeniServisIstek();
         }
 
-        static long Kod(int alt = 10000, int ust = 99999)
+        static long Kod()
         {
-            return Rnd.Next(alt, ust);
+            return Rnd.Next(10000, 99999);
         }
 
         static CtvYetkiCL Yetki(long kullaniciId, int duzeltme, int fark, int ikiYil)

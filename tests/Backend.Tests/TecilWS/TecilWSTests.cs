@@ -7,7 +7,6 @@ using BelmeRo.WS.Vt;
 using Backend.Tests.NumaratajWS;
 using Backend.Tests.SabitTanitimlarWS;
 using Kent.Common;
-using SabitTanitimlar.WS.CIslem;
 using Tecil.Lib.CInterface;
 using Tecil.Lib.CLib;
 using Tecil.WS.TecilServis;
@@ -100,9 +99,9 @@ namespace Backend.Tests.TecilWS
             TecilGenelParametreType oku = sv.Islem("OKU", new TecilGenelParametreType { ServisKontrol = Istek() });
             Assert.Equal(1, oku.GenelParametre.Id);
             Assert.Equal(baslik, oku.GenelParametre.DilekceBaslik1_6111);
-            Assert.Equal(new SbtVergiKalemiCI().OkuId(90).Kodu, oku.TecilKodu);
-            Assert.Equal(new SbtVergiKalemiCI().OkuId(91).Kodu, oku.TecilFaiziKodu);
-            Assert.Equal(new SbtVergiKalemiCI().OkuId(92).Kodu, oku.TecilTefeUfeKodu);
+            Assert.Equal(90, oku.TecilKodu);
+            Assert.Equal(91, oku.TecilFaiziKodu);
+            Assert.Equal(92, oku.TecilTefeUfeKodu);
         }
 
         [Fact]
