@@ -28,17 +28,17 @@ namespace Backend.Host
         }
 
         /// <summary>
-        /// The WS parts are the *.WS.dll files in the program's folder (desen narrows them).
+        /// The WS parts are the *.WS.dll files in the program's folder.
         /// </summary>
-        public static List<ServiceHost> SunucuAc(string desen = "*.WS.dll")
+        public static List<ServiceHost> SunucuAc()
         {
-            // Mono's thread pool adds a thread every half second once its minimum is reached, and
-            // every host's listener holds some of them: let it start enough at once.
+            // Every host's listener holds some of the pool's threads: let the pool hold that many
+            // (Mono's pool still adds them about two a second, whatever its minimum).
             ThreadPool.SetMaxThreads(8000, 8000);
             ThreadPool.SetMinThreads(4000, 4000);
             List<ServiceHost> hosts = new List<ServiceHost>();
             string klasor = AppDomain.CurrentDomain.BaseDirectory;
-            foreach (string dll in Directory.GetFiles(klasor, desen).OrderBy(d => d, StringComparer.Ordinal))
+            foreach (string dll in Directory.GetFiles(klasor, "*.WS.dll").OrderBy(d => d, StringComparer.Ordinal))
             {
                 Assembly assembly = Assembly.LoadFrom(dll);
                 foreach (Type tip in assembly.GetTypes().Where(t => t.IsClass && t.IsPublic && !t.IsAbstract).OrderBy(t => t.Name, StringComparer.Ordinal))

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.ServiceModel;
-using System.Threading.Tasks;
 using BelmeRo.Lib.CInterface;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.CLib;
@@ -12,19 +12,24 @@ using Xunit;
 namespace Backend.Tests
 {
     /// <summary>
-    /// The host's service setup, started in the test process, answers clients over HTTP.
+    /// The host program, started as start.sh starts it, answers clients over HTTP.
     /// </summary>
     public class HostTests : IClassFixture<BelmeRoVt>, IDisposable
     {
-        // The base part's hosts only: all parts' hosts need more threads than a test process gets here.
-        // Opened on a thread of their own (see BelmeRoVt.AyriThreaddeAc), off the test runner's
-        // synchronization context, so that calls are not dispatched to the thread that waits for their answer.
-        readonly List<ServiceHost> _hosts = Task.Factory.StartNew(() => Backend.Host.Program.SunucuAc("BelmeRo.WS.dll"), TaskCreationOptions.LongRunning).Result;
+        // Its own process: Mono's thread pool ignores SetMinThreads and adds about two threads a
+        // second, and every opened service host holds some of them; in the test process a client
+        // call then waited for the pool and was aborted while writing its request.
+        readonly Process _host = Process.Start(new ProcessStartInfo("mono", "Backend.Host.exe")
+        {
+            WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
+            UseShellExecute = false,
+            RedirectStandardOutput = true
+        });
 
         public void Dispose()
         {
-            foreach (ServiceHost host in _hosts)
-                host.Close();
+            _host.Kill();
+            _host.WaitForExit();
         }
 
         static ServisIstek Istek()
@@ -35,7 +40,10 @@ namespace Backend.Tests
         [Fact]
         public void Host_servisleri_istemciye_cevap_verir()
         {
-            Assert.Contains(_hosts, h => h.BaseAddresses[0].AbsoluteUri == ConfigWebCL.WebServisRootUrl + "BelmeRo.WS/SrvRolSV.svc");
+            List<string> adresler = new List<string>();
+            for (string satir = _host.StandardOutput.ReadLine(); satir != null && satir != "ready"; satir = _host.StandardOutput.ReadLine())
+                adresler.Add(satir);
+            Assert.Contains(ConfigWebCL.WebServisRootUrl + "BelmeRo.WS/SrvRolSV.svc", adresler);
 
             WebServisBaglan<ISrvGenelSV> genel = new WebServisBaglan<ISrvGenelSV>("BelmeRo.WS/SrvGenelSV.svc");
             Assert.True(genel.WebServis.ServisKontrol());
