@@ -27,7 +27,7 @@ namespace ZabitaRuhsat.WS.CVt
             // the constraints 1 to 3.
             objVtTablo.Kisitlamalar.Add(new VtKisitlamaForeignKey() { Sira = 1, TabloKolon = objVtTablo.IlkKayitKullaniciId, RefTablo = "SERVISKULLANICI", RefKolon = "ID" });
             objVtTablo.Kisitlamalar.Add(new VtKisitlamaForeignKey() { Sira = 2, TabloKolon = objVtTablo.SonKayitKullaniciId, RefTablo = "SERVISKULLANICI", RefKolon = "ID" });
-            objVtTablo.Kisitlamalar.Add(new VtKisitlamaForeignKey() { Sira = 3, TabloKolon = objVtKolonNumber0, RefTablo = "RHTATILCALISMA", RefKolon = "ID" });
+            objVtTablo.Kisitlamalar.Add(new VtKisitlamaForeignKey() { Sira = 3, TabloKolon = objVtKolonNumber0, RefTablo = "RHGUZERGAH", RefKolon = "ID" });
             return objVtTablo;
         }
     }
