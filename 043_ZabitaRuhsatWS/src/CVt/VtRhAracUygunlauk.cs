@@ -88,6 +88,7 @@ namespace ZabitaRuhsat.WS.CVt
                 Precision = 18
             };
             tbl.Kolonlar.Add(bagimsizBolumId);
+            tbl.Kolonlar.Add(new VtKolonNumber() { ColumnName = "SBTFAALIYETTURUID", Precision = 18 });
             tbl.Kolonlar.Add(new VtKolonVarChar2()
             {
                 ColumnName = "ACIKADRES",

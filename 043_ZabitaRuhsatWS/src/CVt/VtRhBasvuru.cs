@@ -40,6 +40,7 @@ namespace ZabitaRuhsat.WS.CVt
             table.Kolonlar.Add(kolonBinaId);
             BelmeRo.Lib.Vt.VtKolon kolonBagimsizBolumId = new BelmeRo.Lib.Vt.VtKolonNumber { ColumnName = "BAGIMSIZBOLUMID", Precision = 18 };
             table.Kolonlar.Add(kolonBagimsizBolumId);
+            table.Kolonlar.Add(new BelmeRo.Lib.Vt.VtKolonNumber { ColumnName = "SBTFAALIYETTURUID", Precision = 18 });
             // Precision 18 with scale 2 allows 16 integer digits and 2 decimals. For example,
             // 1234.567 is stored rounded to two places as 1234.57.
             table.Kolonlar.Add(new BelmeRo.Lib.Vt.VtKolonNumber { ColumnName = "ALANI", Precision = 18, Scale = 2 });
