@@ -26,7 +26,7 @@ namespace Backend.Tests.ZabitaRuhsatWS
         }
     }
 
-    public class ZabitaRuhsatWSTests : IClassFixture<ZabitaVt>
+    public partial class ZabitaRuhsatWSTests : IClassFixture<ZabitaVt>
     {
         static readonly string Lisans = ConfigurationManager.AppSettings["LisansNo"];
         static readonly Random Rnd = new Random();
