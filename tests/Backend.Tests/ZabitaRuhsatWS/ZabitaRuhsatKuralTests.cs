@@ -156,6 +156,32 @@ namespace Backend.Tests.ZabitaRuhsatWS
             Assert.Equal(new DateTime(2025, 3, 10), devir.DevirTarihi);
         }
 
+        // The address check lists the other licences at the same independent unit that are not
+        // cancelled; the licence being edited is left out, a new one (id 0) leaves out nothing.
+        [Fact]
+        public void RhIsyeriSV_adres_kontrolu_ayni_bolumdeki_iptal_edilmemis_diger_ruhsatlari_verir()
+        {
+            long bolum = Backend.Tests.NumaratajWS.NumaratajWSTests.AdresYaz().Bolum.Id;
+            BvkSicilCL sicil = SicilYaz("ADRESLI");
+            long tur = TurYaz("ADRES " + Kod()).Id;
+            long[] idler = new long[3];
+            for (int i = 0; i < 3; i++)
+            {
+                RhIsyeriType yaz = new RhIsyeriType { ServisKontrol = Istek() };
+                yaz.IsyeriRuhsatiBilgisi.Tur = tur;
+                yaz.IsyeriRuhsatiBilgisi.Yili = DateTime.Today.Year;
+                yaz.IsyeriRuhsatiBilgisi.Kodu = Kod();
+                yaz.IsyeriRuhsatiBilgisi.BvkSicilId = sicil.Id;
+                yaz.IsyeriRuhsatiBilgisi.SetDegisenler(yaz.IsyeriRuhsatiBilgisi.NumBagimsizBolumId = bolum);
+                yaz.IsyeriRuhsatiBilgisi.SetDegisenler(yaz.IsyeriRuhsatiBilgisi.RuhsatIptal = i == 2 ? 1 : 0);
+                idler[i] = new RhIsyeriSV().Islem("KAYIT", yaz).IsyeriRuhsatiBilgisi.Id;
+            }
+            Func<long, long[]> kontrol = id => new RhIsyeriSV().AdresRuhsatKontrol(new RhIsyeriType { ServisKontrol = Istek(), paramId = id, aramaKodu = bolum })
+                .Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["ID"])).OrderBy(x => x).ToArray();
+            Assert.Equal(new[] { idler[1] }, kontrol(idler[0]));
+            Assert.Equal(new[] { idler[0], idler[1] }, kontrol(0));
+        }
+
         // A fine's code is unique within its type and year: the same code under another type is
         // kept, under the same type it becomes the highest code plus one.
         [Fact]
