@@ -129,7 +129,7 @@ namespace Oracle.DataAccess.Client
             if (_connection == null)
                 throw new InvalidOperationException("Connection must not be null");
             var baglanti = _connection.Fiziksel;
-            var ceviri = OracleSql.Cevir(CommandText ?? "", _parameters, BindByName);
+            var ceviri = OracleSql.Cevir(CommandText ?? "", _parameters, BindByName, baglanti);
             try
             {
                 foreach (var on in ceviri.Once)

@@ -37,10 +37,19 @@
 //   child record 2292, parent key 2291, NULL into NOT NULL 1400, ...);
 // - a TransactionScope: every connection opened inside one ambient transaction shares one
 //   MariaDB connection and transaction, committed or rolled back with the scope.
-//   SYSDATE plus or minus a number of days;
 // - ALTER SESSION SET NLS_x = 'v' into the session variable @NLS_x (MariaDB's own conversions
 //   do not read it);
-// Not translated: other date arithmetic, Oracle collection types, CONNECT BY over joins.
+// - PL/SQL (OraclePlSql.cs): an index-by table (TYPE t IS TABLE OF x INDEX BY ...) becomes a JSON
+//   text, v(i) := e a JSON_SET and v(i) a JSON_VALUE read back as x; EXECUTE IMMEDIATE s
+//   [INTO ...] [USING ...] and OPEN c FOR s [USING ...] on a REF CURSOR, where s is a literal or
+//   a variable given one before, become the static statement and a declared cursor, :1, :2 ...
+//   taking the USING values in order; "c %NOTFOUND" loses its space;
+// - Oracle's date arithmetic: date - date is the days between them (with the fraction of a day),
+//   date + n and date - n add or take n days; a side is a date when it is SYSDATE, a date
+//   function, a PL/SQL variable, parameter or collection element declared DATE, or a column
+//   that is a date in every table of the schema.
+// Not translated: other collection methods (COUNT, DELETE, EXISTS ...), a cursor opened from a
+// string built at run time, CONNECT BY over joins.
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -12,7 +12,7 @@ using Oracle.DataAccess.Client;
 
 namespace Oracle.DataAccess
 {
-    internal static class OracleSql
+    internal static partial class OracleSql
     {
         internal sealed class Komut
         {
@@ -56,7 +56,7 @@ namespace Oracle.DataAccess
             Regex.CacheSize = Math.Max(Regex.CacheSize, 200);
         }
 
-        internal static Ceviri Cevir(string sql, OracleParameterCollection parametreler, bool bindByName)
+        internal static Ceviri Cevir(string sql, OracleParameterCollection parametreler, bool bindByName, MySqlConnection baglanti = null)
         {
             var ceviri = new Ceviri();
             var maske = new Maske(sql);
@@ -64,9 +64,12 @@ namespace Oracle.DataAccess
             bool blok = Regex.IsMatch(m, @"^(\s|\u0001\d+\u0002)*(DECLARE|BEGIN)\b(?!\s*(;|$|WORK\b|TRANSACTION\b))", Ro);
 
             m = SozlukAdlari(m);
+            TarihKolonlariniUnut(m);
+            var diziler = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            m = PlSql(m, maske, diziler);
+            m = TarihAritmetigi(m, diziler, TarihKolonu(baglanti));
+            m = Diziler(m, maske, diziler);
             m = Islevler(m, maske);
-            // SYSDATE plus or minus a number of days.
-            m = Regex.Replace(m, @"\bSYSDATE\s*([-+])\s*(\d+)(?![\w.$#])", "(SYSDATE $1 INTERVAL $2 DAY)", Ro);
             // A number written against a following AND/OR ("5AND"), which Oracle splits and MariaDB does not.
             m = Regex.Replace(m, @"(?<![\w$#.])(\d+(\.\d+)?)(?=(AND|OR)\b)", "$1 ", Ro);
             m = Regex.Replace(m, @"\bNVARCHAR2\b", "NVARCHAR", Ro);
@@ -298,8 +301,8 @@ namespace Oracle.DataAccess
                     case "TRUNC":
                         if (args.Count == 2 && maske.Yazi(args[1]) == null)
                             return $"TRUNCATE({args[0]}, {args[1]})";
-                        // A month count is a number, not a date.
-                        if (args.Count == 1 && args[0].IndexOf("MONTHS_BETWEEN", StringComparison.OrdinalIgnoreCase) >= 0)
+                        // A month or day count is a number, not a date.
+                        if (args.Count == 1 && (args[0].IndexOf("MONTHS_BETWEEN", StringComparison.OrdinalIgnoreCase) >= 0 || args[0].StartsWith(Sozluk + ".GUN_FARKI(")))
                             return $"TRUNCATE({args[0]}, 0)";
                         return args.Count == 1 ? $"{Sozluk}.TRUNC({args[0]})" : null;
                     case "MONTHS_BETWEEN":
@@ -814,7 +817,7 @@ namespace Oracle.DataAccess
 
         #region ORA_SOZLUK
 
-        const string Surum = "6";
+        const string Surum = "7";
         static readonly object Kilit = new object();
         static bool _hazir;
 
@@ -871,6 +874,15 @@ namespace Oracle.DataAccess
                   IF f IS NOT NULL AND INSTR(UPPER(f), 'HH') = 0 THEN d := CAST(DATE(d) AS DATETIME); END IF;
                 END IF;
                 RETURN d;
+              END;",
+            // Oracle's date arithmetic: days between two dates, with the fraction of a day; n days added.
+            @"CREATE OR REPLACE FUNCTION ORA_SOZLUK.GUN_FARKI(a DATE, b DATE) RETURN NUMBER AS
+              BEGIN
+                RETURN TIMESTAMPDIFF(SECOND, b, a) / 86400;
+              END;",
+            @"CREATE OR REPLACE FUNCTION ORA_SOZLUK.GUN_EKLE(d DATE, n NUMBER) RETURN DATE AS
+              BEGIN
+                RETURN d + INTERVAL ROUND(n * 86400) SECOND;
               END;",
             @"CREATE OR REPLACE FUNCTION ORA_SOZLUK.TRUNC(d DATE) RETURN DATE AS
               BEGIN
