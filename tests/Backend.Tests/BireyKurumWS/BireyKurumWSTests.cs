@@ -38,7 +38,7 @@ namespace Backend.Tests.BireyKurumWS
         }
     }
 
-    public class BireyKurumWSTests : IClassFixture<BireyKurumVt>
+    public partial class BireyKurumWSTests : IClassFixture<BireyKurumVt>
     {
         static readonly string Lisans = ConfigurationManager.AppSettings["LisansNo"];
         static readonly Random Rnd = new Random();
@@ -69,8 +69,8 @@ namespace Backend.Tests.BireyKurumWS
         {
             string hata = new BireyKurum.WS.BireyKurumServis.SrvVeriTabaniSV().VtOlustur(new BireyKurum.Lib.CInterface.VtOlusturType { ServisKontrol = Istek() });
             // Known: foreign keys to tables of modules outside the first commit (the table is made
-            // without them) and FN_GECIKME, whose PL/SQL collections and dynamic SQL MariaDB lacks.
-            string[] bilinen = { "[GUZERGAHPLAKAID,", "[HALDUKKANID,", "[SUENDEXID,", "[FN_GECIKME]" };
+            // without them).
+            string[] bilinen = { "[GUZERGAHPLAKAID,", "[HALDUKKANID,", "[SUENDEXID," };
             Assert.Empty((hata ?? "").Split('\n').Where(l => l.Trim().Length > 0 && !bilinen.Any(l.Contains)));
         }
 
@@ -165,7 +165,8 @@ namespace Backend.Tests.BireyKurumWS
             return new TntBolgeSV().Islem("KAYIT", yaz).Bolge.Id;
         }
 
-        static SbtVergiKalemiCL VergiKalemiYaz()
+        // gecikmeTipi > 0: the item takes a late-payment charge of that type (SBTGECIKMEORANLARI).
+        static SbtVergiKalemiCL VergiKalemiYaz(int gecikmeTipi = 0)
         {
             SbtVergiGrubuType grup = new SbtVergiGrubuType { ServisKontrol = Istek() };
             grup.vergiGrubu.Kodu = Rnd.Next(10000, 99999);
@@ -176,11 +177,16 @@ namespace Backend.Tests.BireyKurumWS
             yaz.VergiKalemi.VergiGrubuId = new TntVergiGrubuSV().Islem("KAYIT", grup).vergiGrubu.Id;
             yaz.VergiKalemi.ButceKoduId = new TntButceKoduSV().Islem("KAYIT", butce).ButceKodu.Id;
             yaz.VergiKalemi.SetDegisenler(yaz.VergiKalemi.Adi = "VERGI " + yaz.VergiKalemi.Kodu);
+            if (gecikmeTipi > 0)
+            {
+                yaz.VergiKalemi.SetDegisenler(yaz.VergiKalemi.GecikmeAlinirmi = 1);
+                yaz.VergiKalemi.SetDegisenler(yaz.VergiKalemi.GecikmeTipi = gecikmeTipi);
+            }
             return new TntVergiKalemiSV().Islem("KAYIT", yaz).VergiKalemi;
         }
 
         // A declaration of the person with one accrual line, through BvkSicilTahakkukSV's Kayit.
-        static BvkSicilTahakkukType BeyanYaz(BvkSicilCL sicil, SbtVergiKalemiCL vergi, decimal tutar)
+        static BvkSicilTahakkukType BeyanYaz(BvkSicilCL sicil, SbtVergiKalemiCL vergi, decimal tutar, DateTime? vade = null)
         {
             BvkSicilTahakkukType yaz = new BvkSicilTahakkukType { ServisKontrol = Istek(), ModulKodu = 6, TahakkukDetayKayitEdilsinmi = true, TahakkukTarihi = DateTime.Today };
             yaz.Beyan.SetDegisenler(yaz.Beyan.BolgeId = BolgeYaz());
@@ -191,7 +197,7 @@ namespace Backend.Tests.BireyKurumWS
             yaz.Beyan.SetDegisenler(yaz.Beyan.KabulTarihi = DateTime.Today);
             BvkTahakkukDetayCL d = new BvkTahakkukDetayCL();
             d.SetDegisenler(d.VergiKalemiId = vergi.Id);
-            d.SetDegisenler(d.VadeTarihi = DateTime.Today.AddDays(-40));
+            d.SetDegisenler(d.VadeTarihi = vade ?? DateTime.Today.AddDays(-40));
             d.SetDegisenler(d.Yili = DateTime.Today.Year);
             d.SetDegisenler(d.TaksitNo = 1);
             d.SetDegisenler(d.Tutar = tutar);
