@@ -231,8 +231,9 @@ namespace Oracle.DataAccess
             }
         }
 
-        // The columns that are dates in every table of a schema; read again after DDL.
-        static readonly Dictionary<string, HashSet<string>> TarihKolonlari = new Dictionary<string, HashSet<string>>(StringComparer.OrdinalIgnoreCase);
+        // Each column name of a schema, and whether it is a date in every table that has it: read
+        // once, then kept up to date from the CREATE and ALTER TABLE texts that pass.
+        static readonly Dictionary<string, Dictionary<string, bool>> TarihKolonlari = new Dictionary<string, Dictionary<string, bool>>(StringComparer.OrdinalIgnoreCase);
 
         static Func<string, bool> TarihKolonu(MySqlConnection baglanti)
         {
@@ -240,29 +241,43 @@ namespace Oracle.DataAccess
             {
                 if (baglanti == null)
                     return false;
-                HashSet<string> kume;
+                Dictionary<string, bool> kolonlar;
                 lock (TarihKolonlari)
-                    TarihKolonlari.TryGetValue(baglanti.Database ?? "", out kume);
-                if (kume == null)
+                    TarihKolonlari.TryGetValue(baglanti.Database ?? "", out kolonlar);
+                if (kolonlar == null)
                 {
-                    kume = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-                    using (var cmd = new MySqlCommand("SELECT COLUMN_NAME FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() " +
-                        "GROUP BY COLUMN_NAME HAVING MIN(DATA_TYPE IN ('date', 'datetime', 'timestamp')) = 1", baglanti))
+                    kolonlar = new Dictionary<string, bool>(StringComparer.OrdinalIgnoreCase);
+                    using (var cmd = new MySqlCommand("SELECT COLUMN_NAME, MIN(DATA_TYPE IN ('date', 'datetime', 'timestamp')) FROM information_schema.COLUMNS " +
+                        "WHERE TABLE_SCHEMA = DATABASE() GROUP BY COLUMN_NAME", baglanti))
                     using (var r = cmd.ExecuteReader())
                         while (r.Read())
-                            kume.Add(r.GetString(0));
+                            kolonlar[r.GetString(0)] = Convert.ToInt32(r.GetValue(1)) == 1;
                     lock (TarihKolonlari)
-                        TarihKolonlari[baglanti.Database ?? ""] = kume;
+                        TarihKolonlari[baglanti.Database ?? ""] = kolonlar;
                 }
-                return kume.Contains(ad);
+                lock (kolonlar)
+                    return kolonlar.TryGetValue(ad, out var tarih) && tarih;
             };
         }
 
-        static void TarihKolonlariniUnut(string m)
+        static void TarihKolonlariniGuncelle(string m, MySqlConnection baglanti)
         {
-            if (Regex.IsMatch(m, @"^\s*(CREATE|ALTER|DROP)\s+(GLOBAL\s+TEMPORARY\s+)?TABLE\b", Ro))
+            var tablo = Regex.Match(m, @"^\s*(?:CREATE\s+(?:GLOBAL\s+TEMPORARY\s+)?TABLE\s+[^\s(]+\s*\(|ALTER\s+TABLE\s+\S+\s+(?:ADD|MODIFY)\b)", Ro);
+            Dictionary<string, bool> kolonlar = null;
+            if (tablo.Success && baglanti != null)
                 lock (TarihKolonlari)
-                    TarihKolonlari.Clear();
+                    TarihKolonlari.TryGetValue(baglanti.Database ?? "", out kolonlar);
+            if (kolonlar == null)
+                return;
+            foreach (Match k in Regex.Matches(m.Substring(tablo.Length), @"(?:^|[(,])\s*(" + Ad + @")\s+(" + Ad + ")", Ro))
+            {
+                string ad = k.Groups[1].Value;
+                if (Regex.IsMatch(ad, "^(CONSTRAINT|PRIMARY|UNIQUE|FOREIGN|CHECK|INDEX|KEY)$", Ro))
+                    continue;
+                bool tarih = Regex.IsMatch(k.Groups[2].Value, "^(DATE|TIMESTAMP)$", Ro);
+                lock (kolonlar)
+                    kolonlar[ad] = tarih && (!kolonlar.TryGetValue(ad, out var onceki) || onceki);
+            }
         }
 
         #endregion

@@ -64,7 +64,7 @@ namespace Oracle.DataAccess
             bool blok = Regex.IsMatch(m, @"^(\s|\u0001\d+\u0002)*(DECLARE|BEGIN)\b(?!\s*(;|$|WORK\b|TRANSACTION\b))", Ro);
 
             m = SozlukAdlari(m);
-            TarihKolonlariniUnut(m);
+            TarihKolonlariniGuncelle(m, baglanti);
             var diziler = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             m = PlSql(m, maske, diziler);
             m = TarihAritmetigi(m, diziler, TarihKolonu(baglanti));
