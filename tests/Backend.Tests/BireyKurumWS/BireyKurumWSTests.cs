@@ -19,7 +19,8 @@ namespace Backend.Tests.BireyKurumWS
     /// Creates 002/031/027's objects and 006's (through Numarataj's fixture), then 033's, whose
     /// BVKTAHSILATMAKBUZDETAY some of 006's views read, 022's BVKBEYANDETAYGENTHKCESITLI, which a
     /// declaration's save reads, and 041's BVKTAHAKKUKTECILBASLIK, which 006's accrual tables point
-    /// at, and 016's EMOBKURUM, which the mobile service checks; then 006's again for those views and keys.
+    /// at, and 016's EMOBKURUM, which the mobile service checks, and the tables of 022, 025 and 029
+    /// that the debt reads join; then 006's again for those views and keys.
     /// </summary>
     public class BireyKurumVt
     {
@@ -34,6 +35,10 @@ namespace Backend.Tests.BireyKurumWS
             // The declaration list of property tax reads 014's last-year accrual.
             new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new Emlak.WS.CVt.VtBvkBeyanHesapEmlak().DorlezaVtObje());
             new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new Emlak.WS.CVt.VTFn_EmlakBeyanSonYili().DorlezaVtObje());
+            // The accrual slip reads 022's settings; the debt report reads 025's and 029's declaration details.
+            new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new GenThk.WS.CVt.VtGenThkParametre().DorlezaVtObje());
+            new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new Kira.WS.CVt.VtBvkBeyanDetayKira().DorlezaVtObje());
+            new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new Reklam.WS.CVt.VtBvkBeyanKapsamReklam().DorlezaVtObje());
             new BireyKurum.WS.CVt.VtOlustur().GetVtOlustur();
         }
     }

@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using BireyKurum.Lib.CInterface;
 using BireyKurum.Lib.CLib;
+using BelmeRo.Lib.CIstek;
 using BireyKurum.WS.BireyKurumServis;
 using SabitTanitimlar.Lib.CInterface;
 using SabitTanitimlar.Lib.CLib;
@@ -141,6 +142,63 @@ namespace Backend.Tests.BireyKurumWS
             {
                 TahsilatParametresiYaz();
             }
+        }
+            // The debt report of BvkRaporlarSV, with the charge up to the request's system date:
+        // 1000 due 15.01.2024 read 20.04.2024 at 2.5 % a month is 100.00 (see above), 1100.00 owed.
+        [Fact]
+        public void BvkRaporlarSV_borc_listesi_gecikmeyi_istegin_tarihine_kadar_hesaplar()
+        {
+            OranYaz(1, 1, (new DateTime(2020, 1, 1), 2.5m));
+            BvkSicilCL sicil = BorcluYaz(1, new DateTime(2024, 1, 15), 1000m);
+            ServisIstek istek = new ServisIstek { LinkNo = 1, KullaniciId = 1, KullaniciKod = "ADMIN", SistemTarih = new DateTime(2024, 4, 20), KurumLisans = Lisans }.YeniServisIstek();
+            DataTable dt = new BvkRaporlarSV().TahakkukBorcListesi(new TahakkukListesiSorguKriteri
+            {
+                Istek = istek, RaporTipi = 1, GecikmeliMi = 1, BslSicilKodu = sicil.Kodu, BtsSicilKodu = sicil.Kodu,
+                VergiGrubu = "", BolumTipi = "", BeyanTipi = "",
+            });
+            DataRow satir = Assert.Single(dt.Rows.Cast<DataRow>());
+            Assert.Equal(100m, Convert.ToDecimal(satir["GECIKMETOPLAM"]));
+            Assert.Equal(1100m, Convert.ToDecimal(satir["GENELBORCTOPLAM"]));
+        }
+
+        // The debtors to be sent an SMS, with the charge up to today (the view V_BVKBORCEX): 1000
+        // due on the 1st, three months before this month, at 2.5 % a month; a month begun counts,
+        // so this month counts too once its 1st has passed: 4 (3 on the 1st) x 25.00.
+        [Fact]
+        public void BvkSmsGonderimSV_gecikmeli_borclulari_listeler()
+        {
+            TahsilatParametresiYaz();
+            OranYaz(1, 1, (new DateTime(2020, 1, 1), 2.5m));
+            DateTime vade = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-3);
+            BvkSicilCL sicil = BorcluYaz(1, vade, 1000m);
+            BvkSicilType tel = new BvkSicilType { ServisKontrol = Istek() };
+            tel.Sicil.Id = sicil.Id;
+            tel.Sicil.Kodu = sicil.Kodu;
+            tel.Sicil.SetDegisenler(tel.Sicil.CepTelefonu = "5321112233");
+            new BvkSicilSV().Islem("KAYIT", tel);
+
+            BvkSmsGonderimType sor = new BvkSmsGonderimType { ServisKontrol = Istek(), BslSicilKodu = sicil.Kodu, BtsSicilKodu = sicil.Kodu, GecikmeliMi = 1, BolumTipi = "", BeyanTipi = "" };
+            DataRow satir = Assert.Single(new BvkSmsGonderimSV().SmsGonderilecekBorclularListe(sor).Data.Tables["LISTE"].Rows.Cast<DataRow>());
+            decimal gecikme = 25m * (DateTime.Today.Day > 1 ? 4 : 3);
+            Assert.Equal(1000m, Convert.ToDecimal(satir["BORCTOPLAM"]));
+            Assert.Equal(gecikme, Convert.ToDecimal(satir["GECIKME"]));
+            Assert.Equal(1000m + gecikme, Convert.ToDecimal(satir["SONUCTOPLAM"]));
+        }
+
+        // The accrual slip of a declaration lists its accrual line, and the cancel screen's debt
+        // list the same open line with its region.
+        [Fact]
+        public void BvkBeyanTahakkukFisiSV_ve_BvkTahakkukIptalSV_beyanin_tahakkukunu_ve_borcunu_verir()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            BvkSicilTahakkukType beyan = BeyanYaz(sicil, VergiKalemiYaz(1), 250m, new DateTime(2024, 1, 15));
+            DataRow fis = Assert.Single(new BvkBeyanTahakkukFisiSV().BeyanOku(new BvkBeyanTahakkukFisiType { ServisKontrol = Istek(), BeyanId = beyan.Beyan.Id }).Data.Tables["BVKTAHAKKUKFISI"].Rows.Cast<DataRow>());
+            Assert.Equal(250m, Convert.ToDecimal(fis["TOPLAM"]));
+            Assert.Equal(new DateTime(2024, 1, 15), Convert.ToDateTime(fis["VADETARIHI"]));
+
+            DataRow borc = Assert.Single(new BvkTahakkukIptalSV().TahakkukBorc(new BvkTahakkukIptalType { ServisKontrol = Istek(), SicilKodu = sicil.Kodu }).Data.Tables["TAHAKKUKBORCDETAY"].Rows.Cast<DataRow>());
+            Assert.Equal(250m, Convert.ToDecimal(borc["BORCTOPLAM"]));
+            Assert.Equal(sicil.Kodu, Convert.ToInt64(borc["KODU"]));
         }
     }
 }
