@@ -1,6 +1,15 @@
 using System;
 using System.Configuration;
 using System.Data;
+using System.Linq;
+using BvkSicilType = BireyKurum.Lib.CInterface.BvkSicilType;
+using BireyKurum.Lib.CLib;
+using BvkSicilSV = BireyKurum.WS.BireyKurumServis.BvkSicilSV;
+using BvkSicilTahakkukSV = BireyKurum.WS.BireyKurumServis.BvkSicilTahakkukSV;
+using BvkSicilTahakkukType = BireyKurum.Lib.CInterface.BvkSicilTahakkukType;
+using SabitTanitimlar.Lib.CInterface;
+using SabitTanitimlar.WS.SabitTanitimlarServis;
+using System.Collections.Generic;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
 using Backend.Tests.NumaratajWS;
@@ -22,7 +31,10 @@ namespace Backend.Tests.TebligatWS
         public TebligatVt()
         {
             new NumaratajVt();
-            Hata = new SrvVeriTabaniSV().VtOlustur(new VtOlusturType { ServisKontrol = TebligatWSTests.Istek() });
+            // A declaration's save reads 022's BVKBEYANDETAYGENTHKCESITLI; 006's accrual lines point at 041's plans.
+            new VtIslem().VtObjeOlustur(new GenThk.WS.CVt.VtBvkBeyanDetayGenThkCesitli().DorlezaVtObje());
+            new VtIslem().VtObjeOlustur(new Tecil.WS.CVt.VtBvkTahakkukTecilBaslik().DorlezaVtObje());
+            Hata = new Tebligat.WS.TebligatServis.SrvVeriTabaniSV().VtOlustur(new Tebligat.Lib.CInterface.VtOlusturType { ServisKontrol = TebligatWSTests.Istek() });
         }
     }
 
@@ -39,7 +51,7 @@ namespace Backend.Tests.TebligatWS
 
         internal static ServisIstek Istek()
         {
-            return new ServisIstek { LinkNo = 1, KullaniciId = 1, KullaniciKod = "ADMIN", SistemTarih = DateTime.Now, KurumLisans = Lisans }.YeniServisIstek();
+            return new ServisIstek { LinkNo = 1, KullaniciId = 1, KullaniciKod = "ADMIN", SistemTarih = DateTime.Now, Tarih = DateTime.Today, KurumLisans = Lisans }.YeniServisIstek();
         }
 
         [Fact]
@@ -98,6 +110,327 @@ namespace Backend.Tests.TebligatWS
         {
             BvkTebligatBeyanaCagriBaslikType sonuc = new BvkTebligatBeyanaCagriBaslikSV().SabitYukleme(new BvkTebligatBeyanaCagriBaslikType { ServisKontrol = Istek() });
             Assert.NotNull(sonuc.dsTebligatBaslikListesi.Tables["BOLGELER"]);
+        }
+
+        internal static BvkSicilCL SicilYaz()
+        {
+            BvkSicilType yaz = new BvkSicilType { ServisKontrol = Istek() };
+            yaz.Sicil.SetDegisenler(yaz.Sicil.Kodu = 700000000L + Rnd.Next(1, 99999999));
+            yaz.Sicil.SetDegisenler(yaz.Sicil.MukelefTipi = 1);
+            yaz.Sicil.SetDegisenler(yaz.Sicil.Adi = "TEBLIGAT");
+            yaz.Sicil.SetDegisenler(yaz.Sicil.Soyadi = "MUKELLEF");
+            BvkSicilCL sicil = new BvkSicilSV().Islem("KAYIT", yaz).Sicil;
+            Assert.True(sicil.Id > 0);
+            return sicil;
+        }
+
+        [Fact]
+        public void BvkTebligatKullaniciParametreSV_kullanicinin_belge_parametresini_kaydeder_ve_okur()
+        {
+            BvkTebligatKullaniciParametreSV sv = new BvkTebligatKullaniciParametreSV();
+            long kullanici = 1;
+            int belgeTipi = 7;
+            string duzenleyen = "DUZENLEYEN " + Rnd.Next(1000, 9999);
+            // A user's setting of a document type is one row: an earlier run's row is read and saved again.
+            BvkTebligatKullaniciParametreType yaz = new BvkTebligatKullaniciParametreType { ServisKontrol = Istek() };
+            yaz.ParametreBilgi = sv.Islem("OKUKEY", new BvkTebligatKullaniciParametreType { ServisKontrol = Istek(), aramaBelgeTipi = belgeTipi, aramaKullaniciID = kullanici }).ParametreBilgi;
+            yaz.ParametreBilgi.BelgeTipi = belgeTipi;
+            yaz.ParametreBilgi.ServisKullaniciId = kullanici;
+            yaz.ParametreBilgi.SetDegisenler(yaz.ParametreBilgi.Duzenleyen = duzenleyen);
+            yaz.ParametreBilgi.SetDegisenler(yaz.ParametreBilgi.Imza4Nvan = "MUDUR");
+            BvkTebligatKullaniciParametreCL kayit = sv.Islem("KAYIT", yaz).ParametreBilgi;
+            Assert.True(kayit.KayitEdildimi);
+
+            BvkTebligatKullaniciParametreCL okunan = sv.Islem("OKUKEY", new BvkTebligatKullaniciParametreType { ServisKontrol = Istek(), aramaBelgeTipi = belgeTipi, aramaKullaniciID = kullanici }).ParametreBilgi;
+            Assert.Equal(kayit.Id, okunan.Id);
+            Assert.Equal(duzenleyen, okunan.Duzenleyen);
+            Assert.Equal("MUDUR", okunan.Imza4Nvan);
+            // Another document type of the same user has no row, and an unknown command returns null.
+            Assert.False(sv.Islem("OKUKEY", new BvkTebligatKullaniciParametreType { ServisKontrol = Istek(), aramaBelgeTipi = belgeTipi + 1, aramaKullaniciID = kullanici }).ParametreBilgi.KayitVarmi);
+            Assert.Null(sv.Islem("SIL", new BvkTebligatKullaniciParametreType { ServisKontrol = Istek() }));
+        }
+
+        [Fact]
+        public void BvkTebligatOdemeEmriParametreSV_tek_satiri_kaydeder_ve_okur()
+        {
+            BvkTebligatOdemeEmriParametreSV sv = new BvkTebligatOdemeEmriParametreSV();
+            string aciklama = "ODEME EMRI " + Rnd.Next(1000, 9999);
+            TebligatOdemeEmriParametreType yaz = new TebligatOdemeEmriParametreType { ServisKontrol = Istek() };
+            yaz.OdemeEmriParametre.OdemeEmriAciklamasi = aciklama;
+            yaz.OdemeEmriParametre.TebligatTekrari = 2;
+            yaz.OdemeEmriParametre.OlulereGonderme = 1;
+            TebligatOdemeEmriParametreType kayit = sv.Islem("KAYIT", yaz);
+            Assert.False(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+            // A second save updates the one row.
+            yaz.ServisKontrol = Istek();
+            Assert.False(sv.Islem("KAYIT", yaz).IslemSonuc);
+
+            BvkTebligatOdemeEmriParametreCL okunan = sv.Islem("OKU", new TebligatOdemeEmriParametreType { ServisKontrol = Istek() }).OdemeEmriParametre;
+            Assert.True(okunan.KayitVarmi);
+            Assert.Equal(1, okunan.Id);
+            Assert.Equal(aciklama, okunan.OdemeEmriAciklamasi);
+            Assert.Equal(2, okunan.TebligatTekrari);
+            Assert.Equal(1, okunan.OlulereGonderme);
+        }
+
+        [Fact]
+        public void BvkTebligatVergiIhbarnamesiParametreSV_tek_satiri_kaydeder_ve_okur()
+        {
+            BvkTebligatVergiIhbarnamesiParametreSV sv = new BvkTebligatVergiIhbarnamesiParametreSV();
+            string aciklama = "IHBARNAME " + Rnd.Next(1000, 9999);
+            TebligatVergiIhbarnamesiParametreType yaz = new TebligatVergiIhbarnamesiParametreType { ServisKontrol = Istek() };
+            yaz.VergiIhbarnamesiParametre.TebligatAciklamasi = aciklama;
+            yaz.VergiIhbarnamesiParametre.TebligatTekrari = 3;
+            Assert.False(sv.Islem("KAYIT", yaz).IslemSonuc);
+
+            BvkTebligatVergiIhbarnamesiParametreCL okunan = sv.Islem("OKU", new TebligatVergiIhbarnamesiParametreType { ServisKontrol = Istek() }).VergiIhbarnamesiParametre;
+            Assert.Equal(1, okunan.Id);
+            Assert.Equal(aciklama, okunan.TebligatAciklamasi);
+            Assert.Equal(3, okunan.TebligatTekrari);
+        }
+
+        // One accrual line of the person through 006's BvkSicilTahakkukSV, for the notices' detail lines.
+        internal static long BolgeYaz()
+        {
+            SbtBolgeType bolge = new SbtBolgeType { ServisKontrol = Istek() };
+            bolge.Bolge.Kodu = Rnd.Next(10000, 99999);
+            bolge.Bolge.SetDegisenler(bolge.Bolge.Adi = "BOLGE " + bolge.Bolge.Kodu);
+            return new TntBolgeSV().Islem("KAYIT", bolge).Bolge.Id;
+        }
+
+        internal static long TahakkukDetayYaz(BvkSicilCL sicil, decimal tutar)
+        {
+            SbtVergiGrubuType grup = new SbtVergiGrubuType { ServisKontrol = Istek() };
+            grup.vergiGrubu.Kodu = Rnd.Next(10000, 99999);
+            SbtButceKoduType butce = new SbtButceKoduType { ServisKontrol = Istek() };
+            butce.ButceKodu.SetDegisenler(butce.ButceKodu.Kodu = "7" + Rnd.Next(10000, 99999));
+            SbtVergiKalemiType vergi = new SbtVergiKalemiType { ServisKontrol = Istek() };
+            vergi.VergiKalemi.Kodu = Rnd.Next(100000, 999999);
+            vergi.VergiKalemi.VergiGrubuId = new TntVergiGrubuSV().Islem("KAYIT", grup).vergiGrubu.Id;
+            vergi.VergiKalemi.ButceKoduId = new TntButceKoduSV().Islem("KAYIT", butce).ButceKodu.Id;
+            vergi.VergiKalemi.SetDegisenler(vergi.VergiKalemi.Adi = "VERGI " + vergi.VergiKalemi.Kodu);
+            long vergiId = new TntVergiKalemiSV().Islem("KAYIT", vergi).VergiKalemi.Id;
+
+            BvkSicilTahakkukType yaz = new BvkSicilTahakkukType { ServisKontrol = Istek(), ModulKodu = 6, TahakkukDetayKayitEdilsinmi = true, TahakkukTarihi = DateTime.Today };
+            yaz.Beyan.SetDegisenler(yaz.Beyan.BolgeId = BolgeYaz());
+            yaz.Beyan.SetDegisenler(yaz.Beyan.SicilId = sicil.Id);
+            yaz.Beyan.SetDegisenler(yaz.Beyan.BeyanTipi = 51);
+            yaz.Beyan.SetDegisenler(yaz.Beyan.BeyanSekli = 2);
+            yaz.Beyan.SetDegisenler(yaz.Beyan.BeyanTarihi = DateTime.Today);
+            yaz.Beyan.SetDegisenler(yaz.Beyan.KabulTarihi = DateTime.Today);
+            BvkTahakkukDetayCL d = new BvkTahakkukDetayCL();
+            d.SetDegisenler(d.VergiKalemiId = vergiId);
+            d.SetDegisenler(d.VadeTarihi = DateTime.Today.AddDays(-40));
+            d.SetDegisenler(d.Yili = DateTime.Today.Year);
+            d.SetDegisenler(d.TaksitNo = 1);
+            d.SetDegisenler(d.Tutar = tutar);
+            d.SetDegisenler(d.Toplam = tutar);
+            yaz.TahakkukDetayList = new List<BvkTahakkukDetayCL> { d };
+            BvkSicilTahakkukSV sv = new BvkSicilTahakkukSV();
+            BvkSicilTahakkukType sonuc = sv.Kayit(yaz);
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+            return sv.TahakkukDetayIdGetir(new BvkSicilTahakkukType { ServisKontrol = Istek(), SonBeyanId = sonuc.Beyan.Id, VergiKalemiId = vergiId }).BvkTahakkukDetayId;
+        }
+
+        // A seizure order of the person with one detail line a debt, saved through KayitYaz under the number OkuSonKodu proposes.
+        static BvkTebligatHacizBaslikCL HacizYaz(BvkSicilCL sicil, long yil, decimal tutar, decimal gecikme)
+        {
+            BvkTebligatHacizBaslikSV sv = new BvkTebligatHacizBaslikSV();
+            BvkTebligatHacizBaslikType yaz = new BvkTebligatHacizBaslikType { ServisKontrol = Istek() };
+            yaz.tebligatBaslik.Yil = yil;
+            yaz.tebligatBaslik.TebligatNo = sv.OkuSonKodu(new BvkTebligatHacizBaslikType { ServisKontrol = Istek(), aramaYil = yil }).tebligatBaslik.TebligatNo;
+            yaz.tebligatBaslik.SetDegisenler(yaz.tebligatBaslik.BvkSicilId = sicil.Id);
+            yaz.tebligatBaslik.SetDegisenler(yaz.tebligatBaslik.SicilKodu = sicil.Kodu);
+            yaz.tebligatBaslik.SetDegisenler(yaz.tebligatBaslik.Adi = "TEBLIGAT");
+            yaz.tebligatBaslik.SetDegisenler(yaz.tebligatBaslik.BelgeTarihi = new DateTime(2024, 5, 2));
+            BvkTebligatHacizDetayCL detay = new BvkTebligatHacizDetayCL();
+            detay.SetDegisenler(detay.DetaySira = 1);
+            detay.SetDegisenler(detay.BvkTahakkukDetayId = TahakkukDetayYaz(sicil, tutar));
+            detay.SetDegisenler(detay.BorcTutar = tutar);
+            detay.SetDegisenler(detay.BorcToplam = tutar);
+            detay.SetDegisenler(detay.BorcGecikme = gecikme);
+            detay.SetDegisenler(detay.Aciklama = "SATIR " + tutar);
+            yaz.DetayList.Add(detay);
+            BvkTebligatHacizBaslikType kayit = sv.KayitYaz(yaz);
+            Assert.True(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+            return kayit.tebligatBaslik;
+        }
+
+        [Fact]
+        public void BvkTebligatHacizBaslikSV_haciz_varakasini_satiriyla_yazar_ve_okur()
+        {
+            BvkTebligatHacizBaslikSV sv = new BvkTebligatHacizBaslikSV();
+            BvkSicilCL sicil = SicilYaz();
+            long yil = Rnd.Next(2100, 2900);
+            BvkTebligatHacizBaslikCL kayit = HacizYaz(sicil, yil, 100m, 7.5m);
+            // The first order of a year gets number 1, the next proposal is 2.
+            Assert.Equal(1, kayit.TebligatNo);
+            Assert.Equal(2, sv.OkuSonKodu(new BvkTebligatHacizBaslikType { ServisKontrol = Istek(), aramaYil = yil }).tebligatBaslik.TebligatNo);
+
+            BvkTebligatHacizBaslikType oku = new BvkTebligatHacizBaslikType { ServisKontrol = Istek() };
+            oku.tebligatBaslik.Yil = yil;
+            oku.tebligatBaslik.TebligatNo = 1;
+            BvkTebligatHacizBaslikCL okunan = sv.KayitOku(oku).tebligatBaslik;
+            Assert.Equal(kayit.Id, okunan.Id);
+            Assert.Equal(sicil.Kodu, okunan.SicilKodu);
+            Assert.Equal(new DateTime(2024, 5, 2), okunan.BelgeTarihi);
+
+            DataRow satir = Assert.Single(sv.KayitDetayOku(new BvkTebligatHacizBaslikType { ServisKontrol = Istek(), aramaID = okunan.Id }).dsTebligatBaslikListesi.Tables["DETAY"].Rows.Cast<DataRow>());
+            Assert.Equal(107.5m, Convert.ToDecimal(satir["SONUCTOPLAM"]));
+        }
+
+        [Fact]
+        public void BvkTebligatIhtarnameBaslikSV_ihbarnameyi_yazar_ve_okur()
+        {
+            BvkTebligatIhtarnameBaslikSV sv = new BvkTebligatIhtarnameBaslikSV();
+            BvkSicilCL sicil = SicilYaz();
+            long yil = Rnd.Next(2100, 2900);
+            BvkTebligatIhtarnameBaslikType yaz = new BvkTebligatIhtarnameBaslikType { ServisKontrol = Istek() };
+            yaz.ihtarnameBaslik.Yil = yil;
+            yaz.ihtarnameBaslik.TebligatNo = sv.OkuSonKodu(new BvkTebligatIhtarnameBaslikType { ServisKontrol = Istek(), aramaYil = yil }).ihtarnameBaslik.TebligatNo;
+            yaz.ihtarnameBaslik.SetDegisenler(yaz.ihtarnameBaslik.BvkSicilId = sicil.Id);
+            yaz.ihtarnameBaslik.SetDegisenler(yaz.ihtarnameBaslik.SicilKodu = sicil.Kodu);
+            yaz.ihtarnameBaslik.SetDegisenler(yaz.ihtarnameBaslik.Adi = "IHBAR");
+            BvkTebligatIhtarnameBaslikType kayit = sv.KayitYaz(yaz);
+            Assert.True(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+            Assert.Equal(1, kayit.ihtarnameBaslik.TebligatNo);
+
+            BvkTebligatIhtarnameBaslikType oku = new BvkTebligatIhtarnameBaslikType { ServisKontrol = Istek() };
+            oku.ihtarnameBaslik.Yil = yil;
+            oku.ihtarnameBaslik.TebligatNo = 1;
+            BvkTebligatIhtarnameBaslikCL okunan = sv.KayitOku(oku).ihtarnameBaslik;
+            Assert.Equal(kayit.ihtarnameBaslik.Id, okunan.Id);
+            Assert.Equal("IHBAR", okunan.Adi);
+            Assert.Equal(sicil.Kodu, okunan.SicilKodu);
+
+            // A second notice sent with a number already in use that year gets the next number.
+            long ilkId = okunan.Id;
+            yaz.ServisKontrol = Istek();
+            yaz.ihtarnameBaslik.Id = 0;
+            yaz.ihtarnameBaslik.TebligatNo = 1;
+            BvkTebligatIhtarnameBaslikType ikinci = sv.KayitYaz(yaz);
+            Assert.True(ikinci.IslemSonuc, ikinci.IslemSonucAciklama);
+            Assert.Equal(2, ikinci.ihtarnameBaslik.TebligatNo);
+            Assert.NotEqual(ilkId, ikinci.ihtarnameBaslik.Id);
+        }
+
+        [Fact]
+        public void BvkTebligatOdemeBaslikSV_odeme_emrini_yazar_ve_okur()
+        {
+            BvkTebligatOdemeBaslikSV sv = new BvkTebligatOdemeBaslikSV();
+            BvkSicilCL sicil = SicilYaz();
+            long yil = Rnd.Next(2100, 2900);
+            BvkTebligatOdemeBaslikType yaz = new BvkTebligatOdemeBaslikType { ServisKontrol = Istek() };
+            yaz.odemeBaslik.Yil = yil;
+            yaz.odemeBaslik.TebligatNo = sv.OkuSonKodu(new BvkTebligatOdemeBaslikType { ServisKontrol = Istek(), aramaYil = yil }).odemeBaslik.TebligatNo;
+            yaz.odemeBaslik.SetDegisenler(yaz.odemeBaslik.BvkSicilId = sicil.Id);
+            yaz.odemeBaslik.SetDegisenler(yaz.odemeBaslik.SicilKodu = sicil.Kodu);
+            yaz.odemeBaslik.SetDegisenler(yaz.odemeBaslik.Adi = "ODEME");
+            BvkTebligatOdemeBaslikType kayit = sv.KayitYaz(yaz);
+            Assert.True(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+            Assert.Equal(1, kayit.odemeBaslik.TebligatNo);
+
+            BvkTebligatOdemeBaslikType oku = new BvkTebligatOdemeBaslikType { ServisKontrol = Istek() };
+            oku.odemeBaslik.Yil = yil;
+            oku.odemeBaslik.TebligatNo = 1;
+            BvkTebligatOdemeBaslikCL okunan = sv.KayitOku(oku).odemeBaslik;
+            Assert.Equal(kayit.odemeBaslik.Id, okunan.Id);
+            Assert.Equal("ODEME", okunan.Adi);
+            Assert.Equal(sicil.Kodu, okunan.SicilKodu);
+        }
+
+        [Fact]
+        public void BvkTebligatOdemeyeCagriBaslikSV_odemeye_cagriyi_yazar_ve_okur()
+        {
+            BvkTebligatOdemeyeCagriBaslikSV sv = new BvkTebligatOdemeyeCagriBaslikSV();
+            BvkSicilCL sicil = SicilYaz();
+            long yil = Rnd.Next(2100, 2900);
+            BvkTebligatOdemeyeCagriBaslikType yaz = new BvkTebligatOdemeyeCagriBaslikType { ServisKontrol = Istek() };
+            yaz.odemeyeCagriBaslik.Yil = yil;
+            yaz.odemeyeCagriBaslik.TebligatNo = sv.OkuSonKodu(new BvkTebligatOdemeyeCagriBaslikType { ServisKontrol = Istek(), aramaYil = yil }).odemeyeCagriBaslik.TebligatNo;
+            yaz.odemeyeCagriBaslik.SetDegisenler(yaz.odemeyeCagriBaslik.BvkSicilId = sicil.Id);
+            yaz.odemeyeCagriBaslik.SetDegisenler(yaz.odemeyeCagriBaslik.SicilKodu = sicil.Kodu);
+            yaz.odemeyeCagriBaslik.SetDegisenler(yaz.odemeyeCagriBaslik.Adi = "CAGRI");
+            BvkTebligatOdemeyeCagriBaslikType kayit = sv.KayitYaz(yaz);
+            Assert.True(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+            Assert.Equal(1, kayit.odemeyeCagriBaslik.TebligatNo);
+
+            BvkTebligatOdemeyeCagriBaslikType oku = new BvkTebligatOdemeyeCagriBaslikType { ServisKontrol = Istek() };
+            oku.odemeyeCagriBaslik.Yil = yil;
+            oku.odemeyeCagriBaslik.TebligatNo = 1;
+            BvkTebligatOdemeyeCagriBaslikCL okunan = sv.KayitOku(oku).odemeyeCagriBaslik;
+            Assert.Equal(kayit.odemeyeCagriBaslik.Id, okunan.Id);
+            Assert.Equal("CAGRI", okunan.Adi);
+        }
+
+        [Fact]
+        public void TopluHacizBildiriBaslikSV_kuruma_bildiriyi_haciz_satiriyla_yazar_ve_okur()
+        {
+            TebligatHacizVarakasiKurumType kurum = new TebligatHacizVarakasiKurumType { ServisKontrol = Istek() };
+            kurum.HacizVarakasiKurum.KurumTipi = 1;
+            kurum.HacizVarakasiKurum.KurumTipiAdi = "BANKA";
+            kurum.HacizVarakasiKurum.Hitap = "MUDURLUGUNE";
+            kurum.HacizVarakasiKurum.SetDegisenler(kurum.HacizVarakasiKurum.KurumAdi = "BANKA " + Rnd.Next(1000, 9999));
+            long kurumId = new BvkTebligatHacizVarakasiKurumSV().Islem("KAYIT", kurum).HacizVarakasiKurum.Id;
+            BvkTebligatHacizBaslikCL haciz = HacizYaz(SicilYaz(), Rnd.Next(2100, 2900), 60m, 4m);
+
+            TopluHacizBildiriBaslikSV sv = new TopluHacizBildiriBaslikSV();
+            long bildiriNo = Rnd.Next(100000, 999999);
+            TopluHacizBildirisiBaslikType yaz = new TopluHacizBildirisiBaslikType { ServisKontrol = Istek() };
+            yaz.TopluHacizBildirisiBaslik.BildiriNo = bildiriNo;
+            yaz.TopluHacizBildirisiBaslik.KurumId = kurumId;
+            yaz.TopluHacizBildirisiBaslik.SetDegisenler(yaz.TopluHacizBildirisiBaslik.KurumTipiId = 1);
+            TopluHacizBildirisiDetayCL toplu = new TopluHacizBildirisiDetayCL();
+            toplu.SetDegisenler(toplu.HacizBaslikId = haciz.Id);
+            toplu.SetDegisenler(toplu.DetaySira = 1);
+            yaz.DetayList.Add(toplu);
+            yaz.TekliHacizBildirisiBaslik.KurumId = kurumId;
+            yaz.TekliHacizBildirisiBaslik.KurumTipiId = 1;
+            BvkTebligatHacizBildiriDetayCL tekli = new BvkTebligatHacizBildiriDetayCL();
+            tekli.SetDegisenler(tekli.HacizBaslikId = haciz.Id);
+            tekli.SetDegisenler(tekli.DetaySira = 1);
+            yaz.TekliDetayList.Add(tekli);
+            TopluHacizBildirisiBaslikType kayit = sv.KayitYaz(yaz);
+            Assert.True(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+
+            TopluHacizBildirisiBaslikType oku = new TopluHacizBildirisiBaslikType { ServisKontrol = Istek() };
+            oku.TopluHacizBildirisiBaslik.BildiriNo = bildiriNo;
+            TopluHacizBildirisiBaslikCL okunan = sv.KayitOku(oku).TopluHacizBildirisiBaslik;
+            Assert.Equal(kayit.TopluHacizBildirisiBaslik.Id, okunan.Id);
+            Assert.Equal(kurumId, okunan.KurumId);
+
+            TopluHacizBildirisiBaslikType detay = new TopluHacizBildirisiBaslikType { ServisKontrol = Istek() };
+            detay.TopluHacizBildirisiBaslik.Id = okunan.Id;
+            DataRow satir = Assert.Single(sv.DetayOku(detay).data.Tables["TABLO"].Rows.Cast<DataRow>());
+            Assert.Equal(haciz.Id, Convert.ToInt64(satir["HACIZBASLIKID"]));
+            Assert.Equal(60m, Convert.ToDecimal(satir["BORCTOPLAM"]));
+            Assert.Equal(64m, Convert.ToDecimal(satir["SONUCTOPLAM"]));
+        }
+
+        [Fact]
+        public void BvkTebligatRaporlarSV_genel_rapor_haciz_varakasini_toplamiyla_listeler()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            BvkTebligatHacizBaslikCL haciz = HacizYaz(sicil, Rnd.Next(2100, 2900), 250m, 3m);
+            RaporType rapor = new RaporType { ServisKontrol = Istek(), RaporTipi = 1, TebligatTipi = 5, BslSicilKodu = sicil.Kodu, BtsSicilKodu = sicil.Kodu, BolumTipi = "" };
+            rapor.BslTebligatTarihi = new DateTime(2024, 5, 1);
+            rapor.BtsTebligatTarihi = new DateTime(2024, 5, 31);
+            DataRow satir = Assert.Single(new BvkTebligatRaporlarSV().TebligatGenelRaporListesi(rapor).Data.Tables["RAPOR"].Rows.Cast<DataRow>());
+            Assert.Equal(haciz.TebligatNo, Convert.ToInt64(satir["TEBLIGATNO"]));
+            Assert.Equal(250m, Convert.ToDecimal(satir["TOPLAM"]));
+            Assert.Equal("-", satir["IPTALDURUMU"]);
+
+            // Once the order is cancelled, the list of active orders leaves it out and the list of cancelled ones marks it.
+            BvkTebligatHacizBaslikType iptal = new BvkTebligatHacizBaslikType { ServisKontrol = Istek() };
+            iptal.tebligatBaslik.Id = haciz.Id;
+            iptal.tebligatBaslik.IptalAciklama = "YANLIS BORC";
+            Assert.True(new BvkTebligatHacizBaslikSV().KayitIptal(iptal).IslemSonuc);
+            rapor.ServisKontrol = Istek();
+            rapor.IptalDurumu = 2;
+            Assert.Empty(new BvkTebligatRaporlarSV().TebligatGenelRaporListesi(rapor).Data.Tables["RAPOR"].Rows);
+            rapor.ServisKontrol = Istek();
+            rapor.IptalDurumu = 3;
+            Assert.Equal("IPTAL", Assert.Single(new BvkTebligatRaporlarSV().TebligatGenelRaporListesi(rapor).Data.Tables["RAPOR"].Rows.Cast<DataRow>())["IPTALDURUMU"]);
         }
     }
 }
