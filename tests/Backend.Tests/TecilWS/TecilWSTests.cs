@@ -6,6 +6,9 @@ using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
 using Backend.Tests.NumaratajWS;
 using Backend.Tests.SabitTanitimlarWS;
+using Backend.Tests.TebligatWS;
+using System.Data;
+using BireyKurum.Lib.CLib;
 using Kent.Common;
 using Tecil.Lib.CInterface;
 using Tecil.Lib.CLib;
@@ -25,6 +28,11 @@ namespace Backend.Tests.TecilWS
         public TecilVt()
         {
             new NumaratajVt();
+            // A declaration's save reads 022's BVKBEYANDETAYGENTHKCESITLI; a plan's save reads 006's
+            // V_BVKTAHAKKUKTAHSILATDETAY, which joins 033's receipts.
+            new VtIslem().VtObjeOlustur(new GenThk.WS.CVt.VtBvkBeyanDetayGenThkCesitli().DorlezaVtObje());
+            new Tahsilat.WS.CVt.VtOlustur().GetVtOlustur();
+            new VtIslem().VtObjeOlustur(new BireyKurum.WS.CVt.VtV_BvkTahakkukTahsilatDetay().DorlezaVtObje());
             Hata = new SrvVeriTabaniSV().VtOlustur(new VtOlusturType { ServisKontrol = TecilWSTests.Istek() });
         }
     }
@@ -42,7 +50,7 @@ namespace Backend.Tests.TecilWS
 
         internal static ServisIstek Istek()
         {
-            return new ServisIstek { LinkNo = 1, KullaniciId = 1, KullaniciKod = "ADMIN", SistemTarih = DateTime.Now, KurumLisans = Lisans }.YeniServisIstek();
+            return new ServisIstek { LinkNo = 1, KullaniciId = 1, KullaniciKod = "ADMIN", SistemTarih = DateTime.Now, Tarih = DateTime.Today, KurumLisans = Lisans }.YeniServisIstek();
         }
 
         [Fact]
@@ -111,6 +119,146 @@ namespace Backend.Tests.TecilWS
             Assert.Equal(154.32m, 154.329m.KentSayiYuvarla(YuvarlamaSekli.Down, 2));
             Assert.Equal(33.34m, 33.335m.KentSayiYuvarla(YuvarlamaSekli.ToplamaGore));
             Assert.Equal(33.33m, KentCommon.KentSayiYuvarla(100m / 3, YuvarlamaSekli.KureselYuvarlama));
+        }
+
+        // The module's parameters pointing at the fixed tax items 90, 91 and 92.
+        static void TecilParametreYaz()
+        {
+            SabitTanitimlarWSTests.SabitVergiKalemleri();
+            TecilGenelParametreType yaz = new TecilGenelParametreType { ServisKontrol = Istek() };
+            yaz.GenelParametre.SetDegisenler(yaz.GenelParametre.DilekceBaslik1_6111 = "DILEKCE");
+            TecilGenelParametreType kayit = new TecilGenelParametreSV().Islem("KAYIT", yaz);
+            Assert.False(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+        }
+
+        // A plan of type 4 for one debt of the person, paid in two instalments of 500 (the second with 10 of TEFE/UFE).
+        static TecilTahakkukType TecilIstegi(BvkSicilCL sicil, long tahakkukDetayId)
+        {
+            TecilTahakkukType yaz = new TecilTahakkukType { ServisKontrol = Istek(), TecilTipi = 4, SicilId = sicil.Id, BolgeId = TebligatWSTests.BolgeYaz() };
+            yaz.TecilBaslik.SetDegisenler(yaz.TecilBaslik.TecilTipi = 4);
+            yaz.TecilBaslik.SetDegisenler(yaz.TecilBaslik.SicilId = sicil.Id);
+            yaz.TecilBaslik.SetDegisenler(yaz.TecilBaslik.BasvuruTarihi = DateTime.Today);
+            yaz.TecilBaslik.SetDegisenler(yaz.TecilBaslik.IslemTarihi = DateTime.Today);
+            yaz.TecilBaslik.SetDegisenler(yaz.TecilBaslik.Aciklama = "TECIL");
+            yaz.TecilBaslik.SetDegisenler(yaz.TecilBaslik.TaksitSayisi = 2);
+            yaz.TecilBaslik.SetDegisenler(yaz.TecilBaslik.Toplam = 1000m);
+            yaz.TecilBaslik.SetDegisenler(yaz.TecilBaslik.TaksitlendirilecekToplam = 1000m);
+            BvkTahakkukTecilDetayCL detay = new BvkTahakkukTecilDetayCL();
+            detay.SetDegisenler(detay.DetaySira = 1);
+            detay.SetDegisenler(detay.TahakkukDetayId = tahakkukDetayId);
+            detay.SetDegisenler(detay.BorcTutar = 1000m);
+            detay.SetDegisenler(detay.BorcToplam = 1000m);
+            detay.SetDegisenler(detay.Aciklama = "BORC");
+            yaz.TecilDetayList.Add(detay);
+            yaz.TecilYeniTaksitList.Add(new TecilTahakkukYeniTaksitler { TaksitNo = 1, VadeTarihi = DateTime.Today.AddMonths(1), Tutar = 500m, Toplam = 500m });
+            yaz.TecilYeniTaksitList.Add(new TecilTahakkukYeniTaksitler { TaksitNo = 2, VadeTarihi = DateTime.Today.AddMonths(2), Tutar = 500m, TecilTefeUfe = 10m, Toplam = 510m });
+            return yaz;
+        }
+
+        [Fact]
+        public void TecilTahakkukSV_borcu_taksitlendirir_ve_raporlar_dilekceyi_sayar()
+        {
+            TecilParametreYaz();
+            BvkSicilCL sicil = TebligatWSTests.SicilYaz();
+            long borc = TebligatWSTests.TahakkukDetayYaz(sicil, 1000m);
+            TecilTahakkukType kayit = new TecilTahakkukSV().TecilKayit(TecilIstegi(sicil, borc));
+            Assert.False(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+            Assert.True(kayit.TecilBaslik.Id > 0);
+
+            // The old debt is cancelled in full under the plan.
+            DataTable iptal = VtIslem.ExecuteReader("SELECT IPTALTOPLAM, BVKTAHAKKUKTECILBASLIKID FROM BVKTAHAKKUKIPTALDETAY WHERE BVKTAHAKKUKDETAYID = " + borc);
+            Assert.Equal(1000m, Convert.ToDecimal(Assert.Single(iptal.Rows.Cast<DataRow>())["IPTALTOPLAM"]));
+
+            TecilRaporlarType say = new TecilRaporlarType { ServisKontrol = Istek(), TecilTipi = 4, BslSicilKodu = sicil.Kodu, BtsSicilKodu = sicil.Kodu, TaksitSayisi = "" };
+            Assert.Equal(1, new TecilRaporlarSV().DilekceSayisi(say).DilekceSayisi);
+        }
+
+        [Fact]
+        public void TecilPesinOdemeyeCevirmeSV_odenmemis_taksitlerin_eski_borca_dagilimini_verir()
+        {
+            TecilParametreYaz();
+            BvkSicilCL sicil = TebligatWSTests.SicilYaz();
+            long borc = TebligatWSTests.TahakkukDetayYaz(sicil, 1000m);
+            TecilTahakkukType kayit = new TecilTahakkukSV().TecilKayit(TecilIstegi(sicil, borc));
+            Assert.False(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+
+            DataTable dt = new TecilPesinOdemeyeCevirmeSV().YeniDetayOku(new PesinOdemeyeCevirmeType { ServisKontrol = Istek(), TecilBaslikId = kayit.TecilBaslik.Id }).Data.Tables["YENIDETAY"];
+            DataRow satir = Assert.Single(dt.Rows.Cast<DataRow>());
+            // The two instalments of the plan (without the TEFE/UFE share) are spread over the old debt.
+            Assert.Equal(1000m, Convert.ToDecimal(satir["KALANTOPLAM"]));
+        }
+
+        [Fact]
+        public void TecilTahakkukSV_eksik_tecil_istegini_mesajiyla_reddeder()
+        {
+            TecilParametreYaz();
+            TecilTahakkukSV sv = new TecilTahakkukSV();
+            BvkSicilCL sicil = TebligatWSTests.SicilYaz();
+            TecilTahakkukType tip = TecilIstegi(sicil, 0);
+            tip.TecilTipi = 11;
+            Assert.Equal("Tecil tipi(1/2/3/4/5/6/7/8/9) olmak zorundadır(TecilTahakkuk.Svc-Kayıt)", sv.TecilKayit(tip).IslemSonucAciklama);
+            TecilTahakkukType tarih = TecilIstegi(sicil, 0);
+            tarih.TecilBaslik.BasvuruTarihi = null;
+            Assert.Equal("Başvuru tarihi boş geçilemez(TecilTahakkuk.Svc-Kayıt)", sv.TecilKayit(tarih).IslemSonucAciklama);
+            TecilTahakkukType toplam = TecilIstegi(sicil, 0);
+            toplam.TecilBaslik.TaksitlendirilecekToplam = 0;
+            Assert.Equal("Taksitlendirilecek toplam boş geçilemez(TecilTahakkuk.Svc-Kayıt)", sv.TecilKayit(toplam).IslemSonucAciklama);
+            TecilTahakkukType siciller = TecilIstegi(sicil, 0);
+            siciller.SicilId = -1;
+            Assert.Equal("Sicil tanımlı değil(TecilTahakkuk.Svc-Kayıt)", sv.TecilKayit(siciller).IslemSonucAciklama);
+            TecilTahakkukType borc = TecilIstegi(sicil, -1);
+            Assert.Equal("TahakkukDetayId tanımlı değil(TecilTahakkuk.Svc-Kayıt)", sv.TecilKayit(borc).IslemSonucAciklama);
+            TecilTahakkukType taksit = TecilIstegi(sicil, 0);
+            taksit.TecilDetayList.Clear();
+            taksit.TecilYeniTaksitList.Clear();
+            TecilTahakkukType sonuc = sv.TecilKayit(taksit);
+            Assert.True(sonuc.IslemSonuc);
+            Assert.Equal("Yeni Taksitleri oluşturmadınız(TecilTahakkuk.Svc-Kayıt)", sonuc.IslemSonucAciklama);
+        }
+
+        [Fact]
+        public void Tecil6736SKMd11iptalSV_secilen_borcu_iptal_eder()
+        {
+            BvkSicilCL sicil = TebligatWSTests.SicilYaz();
+            long borc = TebligatWSTests.TahakkukDetayYaz(sicil, 300m);
+            Tecil6736SKMd11iptalType yaz = new Tecil6736SKMd11iptalType { ServisKontrol = Istek() };
+            yaz.IptalBaslik.SetDegisenler(yaz.IptalBaslik.SicilId = sicil.Id);
+            yaz.IptalBaslik.SetDegisenler(yaz.IptalBaslik.BolumTipi = 5);
+            yaz.IptalBaslik.SetDegisenler(yaz.IptalBaslik.IptalTarihi = DateTime.Today);
+            yaz.IptalBaslik.SetDegisenler(yaz.IptalBaslik.DuzenlemeTarihi = DateTime.Today);
+            yaz.IptalBaslik.SetDegisenler(yaz.IptalBaslik.IptalAciklama = "6736 MD 11");
+            BvkTahakkukIptalDetayCL detay = new BvkTahakkukIptalDetayCL();
+            detay.SetDegisenler(detay.TahakkukDetayId = borc);
+            detay.SetDegisenler(detay.BorcTutar = 300m);
+            detay.SetDegisenler(detay.BorcToplam = 300m);
+            detay.SetDegisenler(detay.IptalTutar = 300m);
+            detay.SetDegisenler(detay.IptalToplam = 300m);
+            yaz.IptalDetayListe.Add(detay);
+            Tecil6736SKMd11iptalType sonuc = new Tecil6736SKMd11iptalSV().Iptal(yaz);
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+
+            DataRow satir = Assert.Single(VtIslem.ExecuteReader("SELECT D.IPTALTOPLAM, B.IPTALACIKLAMA, B.BVKSICILID FROM BVKTAHAKKUKIPTALDETAY D JOIN BVKTAHAKKUKIPTALBASLIK B ON B.ID = D.BVKTAHAKKUKIPTALBASLIKID WHERE D.BVKTAHAKKUKDETAYID = " + borc).Rows.Cast<DataRow>());
+            Assert.Equal(300m, Convert.ToDecimal(satir["IPTALTOPLAM"]));
+            Assert.Equal("6736 MD 11", satir["IPTALACIKLAMA"]);
+
+            // A cancellation of an unknown person is refused with the message of 006's header save.
+            Tecil6736SKMd11iptalType bilinmeyen = new Tecil6736SKMd11iptalType { ServisKontrol = Istek() };
+            bilinmeyen.IptalBaslik.SicilId = -1;
+            Tecil6736SKMd11iptalType red = new Tecil6736SKMd11iptalSV().Iptal(bilinmeyen);
+            Assert.True(red.IslemSonuc);
+            Assert.Equal("Sicil kodu tanımlı değil(BvkTahakkukIptalCI_TahakkukIptalBaslikKayit)", red.IslemSonucAciklama);
+        }
+
+        [Fact]
+        public void TecilIptalSV_tipi_sicili_ve_tecili_olmayan_iptali_mesajiyla_reddeder()
+        {
+            TecilIptalSV sv = new TecilIptalSV();
+            TecilIptalType tip = sv.Islem(new TecilIptalType { ServisKontrol = Istek(), TecilTipi = 10 });
+            Assert.True(tip.IslemSonuc);
+            Assert.Equal("Tecil tipi(1/2/3/4/5/6/7/8/9) olmak zorundadır(TecilIptal.Svc-Islem)", tip.IslemSonucAciklama);
+            Assert.Equal("Sicil tanımlı değil(TecilIptal.Svc-Islem)", sv.Islem(new TecilIptalType { ServisKontrol = Istek(), TecilTipi = 4, SicilId = -1 }).IslemSonucAciklama);
+            BvkSicilCL sicil = TebligatWSTests.SicilYaz();
+            Assert.Equal("Tecil başlık tanımlı değil(TecilIptal.Svc-Islem)", sv.Islem(new TecilIptalType { ServisKontrol = Istek(), TecilTipi = 4, SicilId = sicil.Id, IslemNo = 999999 }).IslemSonucAciklama);
         }
     }
 }
