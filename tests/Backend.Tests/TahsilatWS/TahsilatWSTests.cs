@@ -26,7 +26,7 @@ namespace Backend.Tests.TahsilatWS
         }
     }
 
-    public class TahsilatWSTests : IClassFixture<TahsilatVt>
+    public partial class TahsilatWSTests : IClassFixture<TahsilatVt>
     {
         static readonly string Lisans = ConfigurationManager.AppSettings["LisansNo"];
         static readonly Random Rnd = new Random();
