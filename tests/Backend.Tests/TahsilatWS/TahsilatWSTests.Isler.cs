@@ -122,7 +122,7 @@ namespace Backend.Tests.TahsilatWS
 
         // A receipt of the desk with one line, written through the collection's own header and line
         // saves, numbered next in the desk's series; returns the header id.
-        static long MakbuzYaz(TahsilatVezneCL vezne, BireyKurum.Lib.CLib.BvkSicilCL sicil, DateTime tarih, int odemeSekli, decimal toplam, decimal gecikme)
+        static long MakbuzYaz(TahsilatVezneCL vezne, BireyKurum.Lib.CLib.BvkSicilCL sicil, DateTime tarih, int odemeSekli, decimal toplam, decimal gecikme, long tahakkukDetayId = 0)
         {
             TahsilatIslemiCI ci = new TahsilatIslemiCI();
             TahsilatKayitMakbuzBaslik b = new TahsilatKayitMakbuzBaslik
@@ -133,10 +133,48 @@ namespace Backend.Tests.TahsilatWS
             long id = ci.TahsilatMakbuzBaslikKayit(b, Istek()).MakbuzBaslikId;
             ci.TahsilatMakbuzDetayKayit(new TahsilatKayitMakbuzDetay
             {
-                MakbuzBaslikId = id, SatirNo = 1, Tutar = toplam, Toplam = toplam, Gecikme = gecikme, HesaplananGecikme = gecikme, SonucToplam = toplam + gecikme,
+                MakbuzBaslikId = id, SatirNo = 1, TahakkukDetayId = tahakkukDetayId, Tutar = toplam, Toplam = toplam, Gecikme = gecikme, HesaplananGecikme = gecikme, SonucToplam = toplam + gecikme,
                 VadeTarihi = tarih, Aciklama = "SATIR", TutarSekli = 1, BolumTipi = 3, EmlakBorcSekli = 1, SicilId = sicil.Id, SicilKodu = sicil.Kodu
             }, Istek());
             return id;
+        }
+
+        // An accrual line of the person, through 031's saves of a region and a tax item and 006's
+        // BvkSicilTahakkukSV; returns the accrual line's id.
+        static long TahakkukYaz(BireyKurum.Lib.CLib.BvkSicilCL sicil, decimal tutar)
+        {
+            SabitTanitimlar.Lib.CInterface.SbtBolgeType bolge = new SabitTanitimlar.Lib.CInterface.SbtBolgeType { ServisKontrol = Istek() };
+            bolge.Bolge.Kodu = Rnd.Next(10000, 99999);
+            bolge.Bolge.SetDegisenler(bolge.Bolge.Adi = "BOLGE " + bolge.Bolge.Kodu);
+            SabitTanitimlar.Lib.CInterface.SbtVergiGrubuType grup = new SabitTanitimlar.Lib.CInterface.SbtVergiGrubuType { ServisKontrol = Istek() };
+            grup.vergiGrubu.Kodu = Rnd.Next(10000, 99999);
+            SabitTanitimlar.Lib.CInterface.SbtButceKoduType butce = new SabitTanitimlar.Lib.CInterface.SbtButceKoduType { ServisKontrol = Istek() };
+            butce.ButceKodu.SetDegisenler(butce.ButceKodu.Kodu = "7" + Rnd.Next(10000, 99999));
+            SabitTanitimlar.Lib.CInterface.SbtVergiKalemiType vergi = new SabitTanitimlar.Lib.CInterface.SbtVergiKalemiType { ServisKontrol = Istek() };
+            vergi.VergiKalemi.Kodu = Rnd.Next(100000, 999999);
+            vergi.VergiKalemi.VergiGrubuId = new SabitTanitimlar.WS.SabitTanitimlarServis.TntVergiGrubuSV().Islem("KAYIT", grup).vergiGrubu.Id;
+            vergi.VergiKalemi.ButceKoduId = new SabitTanitimlar.WS.SabitTanitimlarServis.TntButceKoduSV().Islem("KAYIT", butce).ButceKodu.Id;
+            vergi.VergiKalemi.SetDegisenler(vergi.VergiKalemi.Adi = "VERGI " + vergi.VergiKalemi.Kodu);
+            long vergiId = new SabitTanitimlar.WS.SabitTanitimlarServis.TntVergiKalemiSV().Islem("KAYIT", vergi).VergiKalemi.Id;
+
+            BireyKurum.Lib.CInterface.BvkSicilTahakkukType yaz = new BireyKurum.Lib.CInterface.BvkSicilTahakkukType { ServisKontrol = Istek(), ModulKodu = 6, TahakkukDetayKayitEdilsinmi = true, TahakkukTarihi = DateTime.Today };
+            yaz.Beyan.SetDegisenler(yaz.Beyan.BolgeId = new SabitTanitimlar.WS.SabitTanitimlarServis.TntBolgeSV().Islem("KAYIT", bolge).Bolge.Id);
+            yaz.Beyan.SetDegisenler(yaz.Beyan.SicilId = sicil.Id);
+            yaz.Beyan.SetDegisenler(yaz.Beyan.BeyanTipi = 51);
+            yaz.Beyan.SetDegisenler(yaz.Beyan.BeyanSekli = 2);
+            yaz.Beyan.SetDegisenler(yaz.Beyan.BeyanTarihi = DateTime.Today);
+            yaz.Beyan.SetDegisenler(yaz.Beyan.KabulTarihi = DateTime.Today);
+            BireyKurum.Lib.CLib.BvkTahakkukDetayCL d = new BireyKurum.Lib.CLib.BvkTahakkukDetayCL();
+            d.SetDegisenler(d.VergiKalemiId = vergiId);
+            d.SetDegisenler(d.VadeTarihi = DateTime.Today.AddDays(-40));
+            d.SetDegisenler(d.Yili = DateTime.Today.Year);
+            d.SetDegisenler(d.TaksitNo = 1);
+            d.SetDegisenler(d.Tutar = tutar);
+            d.SetDegisenler(d.Toplam = tutar);
+            yaz.TahakkukDetayList = new List<BireyKurum.Lib.CLib.BvkTahakkukDetayCL> { d };
+            BireyKurum.WS.BireyKurumServis.BvkSicilTahakkukSV sv = new BireyKurum.WS.BireyKurumServis.BvkSicilTahakkukSV();
+            long beyanId = sv.Kayit(yaz).Beyan.Id;
+            return sv.TahakkukDetayIdGetir(new BireyKurum.Lib.CInterface.BvkSicilTahakkukType { ServisKontrol = Istek(), SonBeyanId = beyanId, VergiKalemiId = vergiId }).BvkTahakkukDetayId;
         }
 
         static TahsilatMakbuzIslemiType MakbuzIstek(TahsilatVezneCL vezne, long no, string iptalAciklama = "")
@@ -252,8 +290,10 @@ namespace Backend.Tests.TahsilatWS
             MakbuzYaz(vezneler[1], sicil, gun, 2, 30m, 0m);
 
             DataTable tablo = new TahsilatRaporVezneGunlukIcmalSV().VezneGunlukIcmal(new VezneGunlukIcmalType { ServisKontrol = Istek(), BslMakbuzTarihi = gun, BtsMakbuzTarihi = gun.AddDays(1), VezneId = vezneler[0].Id + ", " + vezneler[1].Id }).Data.Tables["TAHSILATGUNLUKVEZNEICMAL"];
-            Assert.Equal(new[] { 11m, 20m, 30m }, tablo.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["TOPLAM"])).ToArray());
-            Assert.Equal(30m, Convert.ToDecimal(tablo.Rows[2]["POSTACEKI"]));
+            // Lines come in desk code order, then by day.
+            decimal[] beklenen = vezneler[0].Kodu < vezneler[1].Kodu ? new[] { 11m, 20m, 30m } : new[] { 30m, 11m, 20m };
+            Assert.Equal(beklenen, tablo.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["TOPLAM"])).ToArray());
+            Assert.Equal(30m, tablo.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["POSTACEKI"])));
         }
 
         // The summary of the dates gives one line for each desk, and a second table from the first
@@ -270,6 +310,138 @@ namespace Backend.Tests.TahsilatWS
             VezneIcmalType sonuc = new TahsilatRaporVezneIcmalSV().VezneIcmal(new VezneIcmalType { ServisKontrol = Istek(), BslMakbuzTarihi = bas, BtsMakbuzTarihi = bas.AddDays(10), VezneId = vezne.Id.ToString() });
             Assert.Equal(30m, Convert.ToDecimal(Assert.Single(sonuc.Data.Tables["TAHSILATVEZNEICMAL"].Rows.Cast<DataRow>())["TOPLAM"]));
             Assert.Equal(80m, Convert.ToDecimal(Assert.Single(sonuc.Data.Tables["TAHSILATVEZNEYILIICMAL"].Rows.Cast<DataRow>())["TOPLAM"]));
+        }
+    
+        // The desk's receipt lines of the dates are offered for a transfer to a cash box; the
+        // transferred lines are read back under the box's transfer and offered no more. A transfer
+        // without lines is refused.
+        [Fact]
+        public void TahsilatKasaVezneMakbuzTransferSV_vezne_makbuzlarini_kasaya_aktarir()
+        {
+            TahsilatVezneCL vezne = VezneYaz();
+            BireyKurum.Lib.CLib.BvkSicilCL sicil = SicilYaz();
+            long kasa = KasaYaz(0, "TRANSFER KASA").Id;
+            MakbuzYaz(vezne, sicil, DateTime.Today, 1, 60m, 2m, TahakkukYaz(sicil, 60m));
+            MakbuzYaz(vezne, sicil, DateTime.Today, 6, 25m, 0m, TahakkukYaz(sicil, 25m));
+            TahsilatKasaVezneMakbuzTransferSV sv = new TahsilatKasaVezneMakbuzTransferSV();
+            Func<TahsilatKasaVezneMakbuzTransferType> istek = () =>
+            {
+                TahsilatKasaVezneMakbuzTransferType t = new TahsilatKasaVezneMakbuzTransferType { ServisKontrol = Istek() };
+                t.KasaVezneMakbuzBaslik.KasaId = kasa;
+                t.KasaVezneMakbuzBaslik.VezneId = vezne.Id;
+                t.KasaVezneMakbuzBaslik.SetDegisenler(t.KasaVezneMakbuzBaslik.Yili = DateTime.Today.Year);
+                t.KasaVezneMakbuzBaslik.SetDegisenler(t.KasaVezneMakbuzBaslik.IslemNo = 1);
+                t.KasaVezneMakbuzBaslik.SetDegisenler(t.KasaVezneMakbuzBaslik.IslemTarihi = DateTime.Today);
+                t.KasaVezneMakbuzBaslik.SetDegisenler(t.KasaVezneMakbuzBaslik.BslMakbuzTarihi = DateTime.Today);
+                t.KasaVezneMakbuzBaslik.SetDegisenler(t.KasaVezneMakbuzBaslik.BtsMakbuzTarihi = DateTime.Today);
+                return t;
+            };
+
+            DataTable acik = sv.VezneMakbuzTableKayitlar(istek()).Data.Tables["VEZNEMAKBUZDETAY"];
+            Assert.Equal(new[] { 62m, 25m }, acik.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["SONUCTOPLAM"])).ToArray());
+
+            Assert.Equal("Vezne makbuzları yok", sv.KasaVezneMakbuzKayit(istek()).IslemSonuc);
+            TahsilatKasaVezneMakbuzTransferType kayit = istek();
+            kayit.MakbuzDetayId.AddRange(acik.Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["BVKTAHSILATMAKBUZDETAYID"])));
+            TahsilatKasaVezneMakbuzTransferType sonuc = sv.KasaVezneMakbuzKayit(kayit);
+            Assert.Equal("", sonuc.IslemSonuc);
+
+            TahsilatKasaVezneMakbuzTransferType oku = sv.KasaVezneMakbuzOku(new TahsilatKasaVezneMakbuzTransferType { ServisKontrol = Istek(), KasaId = kasa, Yili = DateTime.Today.Year, IslemNo = sonuc.KasaVezneMakbuzBaslik.IslemNo });
+            Assert.Equal(sonuc.KasaVezneMakbuzBaslik.Id, oku.KasaVezneMakbuzBaslik.Id);
+            Assert.Equal(1, oku.SonIslemNo);
+            Assert.Equal(87m, oku.Data.Tables["KASAVEZNEMAKBUZDETAY"].Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["SONUCTOPLAM"])));
+            Assert.Empty(sv.VezneMakbuzTableKayitlar(istek()).Data.Tables["VEZNEMAKBUZDETAY"].Rows);
+        }
+
+        // A refund of part of a receipt line is saved with the next number, read back with its
+        // receipt, and the receipt's line then shows what is left; a refund without a date is refused.
+        [Fact]
+        public void BvkTahsilatIadeSV_makbuz_satirinin_iadesini_kaydeder_kalan_tutari_gosterir()
+        {
+            TahsilatVezneCL vezne = VezneYaz();
+            BireyKurum.Lib.CLib.BvkSicilCL sicil = SicilYaz();
+            long makbuz = MakbuzYaz(vezne, sicil, DateTime.Today, 1, 100m, 0m, TahakkukYaz(sicil, 100m));
+            BvkTahsilatIadeSV sv = new BvkTahsilatIadeSV();
+            Func<BvkTahakkukIadeType> makbuzOku = () =>
+            {
+                BvkTahakkukIadeType t = new BvkTahakkukIadeType { ServisKontrol = Istek(), VezneMakbuzYili = DateTime.Today.Year, VezneMakbuzSeri = "A", VezneMakbuzNosu = 1 };
+                t.Vezne.Kodu = vezne.Kodu;
+                return sv.MakbuzOku(t);
+            };
+            DataRow satir = Assert.Single(makbuzOku().Data.Tables["MAKBUZDETAY"].Rows.Cast<DataRow>());
+            Assert.Equal(100m, Convert.ToDecimal(satir["SONUCTOPLAM"]));
+
+            Assert.Equal("İptal tarihi boş geçilemez(BvkTahakkukIptal.Svc_Kayit)", sv.Kayit(new BvkTahakkukIadeType { ServisKontrol = Istek() }).IslemSonucAciklama);
+
+            BvkTahakkukIadeType yaz = new BvkTahakkukIadeType { ServisKontrol = Istek() };
+            yaz.TahsilatIadeBaslikCL.SetDegisenler(yaz.TahsilatIadeBaslikCL.Yili = DateTime.Today.Year);
+            yaz.TahsilatIadeBaslikCL.SetDegisenler(yaz.TahsilatIadeBaslikCL.BvktahsilatmakbuzbaslikId = makbuz);
+            yaz.TahsilatIadeBaslikCL.SetDegisenler(yaz.TahsilatIadeBaslikCL.IadeTarihi = DateTime.Today);
+            yaz.TahsilatIadeBaslikCL.SetDegisenler(yaz.TahsilatIadeBaslikCL.DuzenlemeTarihi = DateTime.Today);
+            yaz.TahsilatIadeBaslikCL.SetDegisenler(yaz.TahsilatIadeBaslikCL.DuzenleyenKullaniciId = 1);
+            yaz.TahsilatIadeBaslikCL.SetDegisenler(yaz.TahsilatIadeBaslikCL.IadeAciklama = "FAZLA ODEME");
+            BvkTahsilatIadeDetayCL d = new BvkTahsilatIadeDetayCL();
+            d.SetDegisenler(d.MakbuzSatirNo = 1);
+            d.SetDegisenler(d.TahsilatMakbuzDetayId = Convert.ToInt64(satir["BVKTAHSILATMAKBUZDETAYID"]));
+            d.SetDegisenler(d.IadeTutar = 30m);
+            d.SetDegisenler(d.IadeToplam = 30m);
+            d.SetDegisenler(d.IadeSonucToplam = 30m);
+            yaz.TahsilatIadeDetayCLList.Add(d);
+            BvkTahakkukIadeType kayit = sv.Kayit(yaz);
+            Assert.False(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+            Assert.Equal(kayit.TahsilatIadeBaslikCL.IslemNo, sv.SonIslemNo(new BvkTahakkukIadeType { ServisKontrol = Istek(), Yili = DateTime.Today.Year }).SonIslemNosu);
+
+            BvkTahakkukIadeType oku = sv.IslemOku("KEY", new BvkTahakkukIadeType { ServisKontrol = Istek(), Yili = DateTime.Today.Year, IslemNosu = kayit.TahsilatIadeBaslikCL.IslemNo });
+            Assert.Equal("FAZLA ODEME", oku.TahsilatIadeBaslikCL.IadeAciklama);
+            Assert.Equal(vezne.Id, oku.Vezne.Id);
+            Assert.Equal(sicil.Id, oku.Sicil.Id);
+            Assert.Single(oku.Data.Tables[0].Rows);
+            Assert.Equal(70m, Convert.ToDecimal(Assert.Single(makbuzOku().Data.Tables["MAKBUZDETAY"].Rows.Cast<DataRow>())["SONUCTOPLAM"]));
+        }
+
+        static TahsilatKasaTeminatType TeminatIstek(long kasa, long bankaId, long isKodu, decimal tutar)
+        {
+            TahsilatKasaTeminatType t = new TahsilatKasaTeminatType { ServisKontrol = Istek(), TeminatIsKodu = isKodu };
+            t.Teminat.SetDegisenler(t.Teminat.KasaId = kasa);
+            t.Teminat.SetDegisenler(t.Teminat.IslemNo = 1);
+            t.Teminat.SetDegisenler(t.Teminat.BankaId = bankaId);
+            t.Teminat.SetDegisenler(t.Teminat.IslemTarihi = DateTime.Today);
+            t.Teminat.SetDegisenler(t.Teminat.TemMekTutar = tutar);
+            t.Teminat.SetDegisenler(t.Teminat.TemMekCinsi = 1);
+            t.Teminat.SetDegisenler(t.Teminat.TeslimEden = "TESLIM " + kasa);
+            return t;
+        }
+
+        // A guarantee of a cash box takes the next free number in the box, read back with its work and listed by
+        // who handed it in; a guarantee with no amount or an unknown work is refused.
+        [Fact]
+        public void TahsilatKasaTeminatSV_teminati_kaydeder_okur_listeler()
+        {
+            long kasa = KasaYaz(0, "TEMINAT KASA").Id;
+            SabitTanitimlar.Lib.CInterface.SbtBankaType banka = new SabitTanitimlar.Lib.CInterface.SbtBankaType { ServisKontrol = Istek() };
+            banka.Banka.Kodu = Rnd.Next(100000, 999999);
+            banka.Banka.SetDegisenler(banka.Banka.Adi = "BANKA " + banka.Banka.Kodu);
+            long bankaId = new SabitTanitimlar.WS.SabitTanitimlarServis.TntBankaSV().Kayit(banka).Banka.Id;
+            TahsilatKasaTeminatIsTanitimiType isYaz = new TahsilatKasaTeminatIsTanitimiType { ServisKontrol = Istek() };
+            isYaz.TeminatIs.SetDegisenler(isYaz.TeminatIs.Adi = "YOL YAPIMI");
+            TahsilatKasaTeminatIsTanitimiCL isKodu = new TahsilatKasaTeminatIsTanitimiSV().Kayit(isYaz).TeminatIs;
+            TahsilatKasaTeminatSV sv = new TahsilatKasaTeminatSV();
+
+            Assert.Equal("Teminat tutarı girilmemiş", sv.Kayit(TeminatIstek(kasa, bankaId, isKodu.Kodu, 0m)).IslemSonucAciklama);
+            Assert.Equal("Teminat iş kodu tanımlı değil", sv.Kayit(TeminatIstek(kasa, bankaId, -1, 10m)).IslemSonucAciklama);
+            TahsilatKasaTeminatCL ilk = sv.Kayit(TeminatIstek(kasa, bankaId, isKodu.Kodu, 1500m)).Teminat;
+            TahsilatKasaTeminatCL ikinci = sv.Kayit(TeminatIstek(kasa, bankaId, isKodu.Kodu, 250m)).Teminat;
+            Assert.Equal(new long[] { 1, 2 }, new[] { ilk.IslemNo, ikinci.IslemNo });
+            Assert.Equal(2, sv.SonIslemNo(new TahsilatKasaTeminatType { ServisKontrol = Istek(), KasaId = kasa }).SonIslemNo);
+
+            TahsilatKasaTeminatType oku = sv.OkuKey(new TahsilatKasaTeminatType { ServisKontrol = Istek(), KasaId = kasa, IslemNo = 2 });
+            Assert.Equal(250m, oku.Teminat.TemMekTutar);
+            Assert.Equal("YOL YAPIMI", oku.IsKodu.Adi);
+            Assert.Equal(ilk.Id, sv.KayitKonumlan("KAYITONCEKI", new TahsilatKasaTeminatType { ServisKontrol = Istek(), KasaId = kasa, IslemNo = 2 }).Teminat.Id);
+
+            DataTable liste = sv.TeminatListe(new TahsilatKasaTeminatType { ServisKontrol = Istek(), TeslimEden = "TESLIM " + kasa }).Data.Tables["TEMINATSONUC"];
+            Assert.Equal(new[] { 1500m, 250m }, liste.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["TEMMEKTUTAR"])).ToArray());
+            Assert.Equal("Bankaya", liste.Rows[0]["TIPI"]);
         }
     }
 }

@@ -13,7 +13,8 @@ using Xunit;
 namespace Backend.Tests.TahsilatWS
 {
     /// <summary>
-    /// Creates 002's and 031's objects (through 031's fixture), 006's, then this part's tables,
+    /// Creates 002's and 031's objects (through 031's fixture), 006's, 022's table that a
+    /// declaration's save reads, then this part's tables,
     /// functions and views through its own SrvVeriTabaniSV, once for the test class.
     /// </summary>
     public class TahsilatVt
@@ -22,6 +23,8 @@ namespace Backend.Tests.TahsilatWS
         {
             new SabitVt();
             new BireyKurum.WS.CVt.VtOlustur().GetVtOlustur();
+            // A declaration's save, which writes the accruals that receipts pay, reads 022's table.
+            new VtIslem().VtObjeOlustur(new GenThk.WS.CVt.VtBvkBeyanDetayGenThkCesitli().DorlezaVtObje());
             new SrvVeriTabaniSV().VtOlustur(new VtOlusturType { ServisKontrol = TahsilatWSTests.Istek() });
         }
     }
@@ -33,7 +36,7 @@ namespace Backend.Tests.TahsilatWS
 
         public static ServisIstek Istek()
         {
-            return new ServisIstek { LinkNo = 1, KullaniciId = 1, KullaniciKod = "ADMIN", SistemTarih = DateTime.Now, KurumLisans = Lisans }.YeniServisIstek();
+            return new ServisIstek { LinkNo = 1, KullaniciId = 1, KullaniciKod = "ADMIN", SistemTarih = DateTime.Now, Tarih = DateTime.Today, KurumLisans = Lisans }.YeniServisIstek();
         }
 
         static long Kod()
