@@ -443,5 +443,43 @@ namespace Backend.Tests.TahsilatWS
             Assert.Equal(new[] { 1500m, 250m }, liste.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["TEMMEKTUTAR"])).ToArray());
             Assert.Equal("Bankaya", liste.Rows[0]["TIPI"]);
         }
+    
+        // The receipts of a desk code range are listed with their totals, only those of the chosen
+        // payment methods and cancel states; an unknown desk code is reported.
+        [Fact]
+        public void TahsilatRaporlariSV_vezne_tahsilat_listesi_secilen_odeme_seklini_listeler()
+        {
+            TahsilatVezneCL vezne = VezneYaz();
+            BireyKurum.Lib.CLib.BvkSicilCL sicil = SicilYaz();
+            MakbuzYaz(vezne, sicil, DateTime.Today, 1, 40m, 1.5m);
+            MakbuzYaz(vezne, sicil, DateTime.Today, 6, 99m, 0m);
+            MakbuzYaz(vezne, sicil, DateTime.Today, 1, 15m, 0m);
+            new TahsilatMakbuzIslemiSV().MakbuzIptal(MakbuzIstek(vezne, 3, "IPTAL"));
+            TahsilatRaporlariSV sv = new TahsilatRaporlariSV();
+
+            VezneTahsilatListesiType t = new VezneTahsilatListesiType { ServisKontrol = Istek(), BslVezneKodu = vezne.Kodu, BtsVezneKodu = vezne.Kodu, BslMakbuzTarihi = DateTime.Today, BtsMakbuzTarihi = DateTime.Today, OdemeSekliNormal = 1, IptalEdilmeyenMakbuzlar = 1 };
+            DataRow satir = Assert.Single(sv.VezneTahsilatListesi(t).Data.Tables["VEZNETAHSILATLISTESI"].Rows.Cast<DataRow>());
+            Assert.Equal(1L, Convert.ToInt64(satir["MAKBUZNO"]));
+            Assert.Equal(40m, Convert.ToDecimal(satir["MAKBUZTOPLAMI"]));
+            Assert.Equal(41.5m, Convert.ToDecimal(satir["MAKBUZSONUCTOPLAMI"]));
+            Assert.Equal("MUKELLEF " + sicil.Soyadi, satir["ADSOYAD"]);
+
+            Assert.Equal(vezne.Adi, sv.VezneOkuTahsilatListesi(new VezneTahsilatListesiType { ServisKontrol = Istek(), VezneKodu = vezne.Kodu }).VezneAdi);
+            Assert.Equal("Vezne kodu tanımsız..(TahsilatRaporlariSV.Svc_VezneOkuTahsilatListesi)", sv.VezneOkuTahsilatListesi(new VezneTahsilatListesiType { ServisKontrol = Istek(), VezneKodu = -1 }).IslemSonucAciklama);
+        }
+
+        // The payment slips of a cash box list its payments of the dates, numbered in order.
+        [Fact]
+        public void TahsilatKasaRaporlariSV_odeme_belgeleri_kasanin_odemelerini_listeler()
+        {
+            long kasa = KasaYaz(0, "RAPOR KASA").Id;
+            OdemeYaz(kasa, DateTime.Today.Year, 120m);
+            OdemeYaz(kasa, DateTime.Today.Year, 30.25m);
+            TahsilatKasaRaporlariSorguKriteri t = new TahsilatKasaRaporlariSorguKriteri { ServisKontrol = Istek(), KasaId = kasa, BslIslemTarihi = DateTime.Today, BtsIslemTarihi = DateTime.Today };
+            DataTable tablo = new TahsilatKasaRaporlariSV().OdemeBelgeleri(t).Data.Tables["ODEMEBILGILERI"];
+            Assert.Equal(new[] { 120m, 30.25m }, tablo.Rows.Cast<DataRow>().OrderBy(r => Convert.ToInt64(r["ISLEMNO"])).Select(r => Convert.ToDecimal(r["TUTAR"])).ToArray());
+            Assert.Equal(new long[] { 1, 2 }, tablo.Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["SIRA"])).OrderBy(x => x).ToArray());
+            Assert.All(tablo.Rows.Cast<DataRow>(), r => Assert.Equal("ODEYEN", r["ODEMEADISOYADI"]));
+        }
     }
 }
