@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Tahsilat.Lib.CInterface;
+using Tahsilat.Lib.EMobil.Type;
 using Tahsilat.Lib.CLib;
 using Tahsilat.WS.CIslem;
 using Tahsilat.WS.TahsilatServis;
@@ -480,6 +481,42 @@ namespace Backend.Tests.TahsilatWS
             Assert.Equal(new[] { 120m, 30.25m }, tablo.Rows.Cast<DataRow>().OrderBy(r => Convert.ToInt64(r["ISLEMNO"])).Select(r => Convert.ToDecimal(r["TUTAR"])).ToArray());
             Assert.Equal(new long[] { 1, 2 }, tablo.Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["SIRA"])).OrderBy(x => x).ToArray());
             Assert.All(tablo.Rows.Cast<DataRow>(), r => Assert.Equal("ODEYEN", r["ODEMEADISOYADI"]));
+        }
+    
+        // The mobile summary of an institution saved through 016 sums the uncancelled receipts of
+        // its desk and series within the dates; a wrong password is refused.
+        [Fact]
+        public void EMobilTahsilatSV_rapor_ozeti_kurumun_vezne_makbuzlarini_toplar()
+        {
+            TahsilatVezneCL vezne = VezneYaz();
+            BireyKurum.Lib.CLib.BvkSicilCL sicil = SicilYaz();
+            EMobil.Lib.CInterface.EMobKurumType kurum = new EMobil.Lib.CInterface.EMobKurumType { ServisKontrol = Istek() };
+            kurum.KurumCL.SetDegisenler(kurum.KurumCL.Kodu = 100000L * Rnd.Next(1000, 9999));
+            kurum.KurumCL.SetDegisenler(kurum.KurumCL.Adi = "MOBIL VEZNE");
+            kurum.KurumCL.SetDegisenler(kurum.KurumCL.Sifre = "gizli");
+            kurum.KurumCL.SetDegisenler(kurum.KurumCL.VezneId = vezne.Id);
+            kurum.KurumCL.SetDegisenler(kurum.KurumCL.VezneMakbuzSeri = "A");
+            kurum.KurumCL.SetDegisenler(kurum.KurumCL.YetkiTahsilat = 1);
+            kurum.KurumCL.SetDegisenler(kurum.KurumCL.KullaniciId = 1);
+            long kurumKodu = new EMobil.WS.EMobilServis.EMobKurumSV().Kayit(kurum).KurumCL.Kodu;
+            DateTime gun = DateTime.Today.AddDays(-2);
+            MakbuzYaz(vezne, sicil, gun, 1, 45m, 5m);
+            MakbuzYaz(vezne, sicil, gun.AddDays(1), 6, 20m, 0m);
+            MakbuzYaz(vezne, sicil, gun, 1, 500m, 0m);
+            TahsilatMakbuzIslemiType iptal = MakbuzIstek(vezne, 3, "IPTAL");
+            iptal.VezneMakbuzYili = gun.Year;
+            new TahsilatMakbuzIslemiSV().MakbuzIptal(iptal);
+
+            Func<string, EMobilTahsilatRaporCType> ozet = sifre => new EMobilTahsilatSV().TahsilatRaporOzet(new EMobilTahsilatRaporGType
+            {
+                KurumSorguCLib = new BelmeRo.Lib.EMobil.Lib.EMobilKurumSorguCL { LisansNo = Lisans, Kodu = kurumKodu, Sifre = sifre },
+                TahsilatBslTarihi = gun,
+                TahsilatBtsTarihi = gun.AddDays(1)
+            });
+            EMobilTahsilatRaporCType sonuc = ozet("gizli");
+            Assert.Equal(0, sonuc.HataCLib.HataKodu);
+            Assert.Equal(70m, sonuc.MakbuzToplam);
+            Assert.Equal(3, ozet("yanlis").HataCLib.HataKodu);
         }
     }
 }

@@ -25,6 +25,8 @@ namespace Backend.Tests.TahsilatWS
             new BireyKurum.WS.CVt.VtOlustur().GetVtOlustur();
             // A declaration's save, which writes the accruals that receipts pay, reads 022's table.
             new VtIslem().VtObjeOlustur(new GenThk.WS.CVt.VtBvkBeyanDetayGenThkCesitli().DorlezaVtObje());
+            // The mobile collection service checks the calling institution against 016's EMOBKURUM.
+            new VtIslem().VtObjeOlustur(new EMobil.WS.CVt.VtEMobKurum().DorlezaVtObje());
             new SrvVeriTabaniSV().VtOlustur(new VtOlusturType { ServisKontrol = TahsilatWSTests.Istek() });
         }
     }
