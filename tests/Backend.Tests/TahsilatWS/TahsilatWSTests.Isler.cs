@@ -518,5 +518,32 @@ namespace Backend.Tests.TahsilatWS
             Assert.Equal(70m, sonuc.MakbuzToplam);
             Assert.Equal(3, ozet("yanlis").HataCLib.HataKodu);
         }
+    
+        // The desk's summary of a day counts and sums its uncancelled normal cash receipts (the
+        // operation reads receipts only, not a debt's late charge); an unknown desk is refused.
+        [Fact]
+        public void TahsilatIslemiSV_vezne_makbuz_icmali_gunun_nakit_makbuzlarini_sayar()
+        {
+            TahsilatVezneCL vezne = VezneYaz();
+            BireyKurum.Lib.CLib.BvkSicilCL sicil = SicilYaz();
+            DateTime gun = DateTime.Today.AddDays(-1);
+            MakbuzYaz(vezne, sicil, gun, 1, 12m, 0.5m);
+            MakbuzYaz(vezne, sicil, gun, 1, 8m, 0m);
+            MakbuzYaz(vezne, sicil, gun, 1, 300m, 0m);
+            TahsilatMakbuzIslemiType iptal = MakbuzIstek(vezne, 3, "IPTAL");
+            iptal.VezneMakbuzYili = gun.Year;
+            new TahsilatMakbuzIslemiSV().MakbuzIptal(iptal);
+
+            TahsilatIslemiType t = new TahsilatIslemiType { ServisKontrol = Istek(), VezneMakbuzTarihi = gun };
+            t.Vezne.Id = vezne.Id;
+            TahsilatIslemiType sonuc = new TahsilatIslemiSV().VezneMakbuzIcmal(t);
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+            Assert.Equal(2, sonuc.MakbuzNormalAdet);
+            Assert.Equal(20.5m, sonuc.MakbuzNormalToplam);
+
+            t = new TahsilatIslemiType { ServisKontrol = Istek(), VezneMakbuzTarihi = gun };
+            t.Vezne.Id = -1;
+            Assert.Equal("Vezne tanımsız..(TahsilatIslemiSV.Svc_VezneMakbuzIcmal)", new TahsilatIslemiSV().VezneMakbuzIcmal(t).IslemSonucAciklama);
+        }
     }
 }
