@@ -24,16 +24,23 @@ namespace Backend.Tests.TahsilatWS
             return new TahsilatVezneSV().Islem("KAYIT", t).Vezne;
         }
 
+        // The general settings (kind 1, order 0) and a declaration type's receipt style (kind 2),
+        // saved through TahsilatGenelParametreSV's KAYIT.
+        static void ParametreYaz()
+        {
+            TahsilatGenelParametreType yaz = new TahsilatGenelParametreType { ServisKontrol = Istek() };
+            yaz.GenelParametreListe.Add(new TahsilatGenelParametreCL { KayitTipi = 1, Sira = 0, MakbuzSeri = "T", MakbuzSatirSayisi = 12, MakbuzKesilirmi = 1 });
+            yaz.GenelParametreListe.Add(new TahsilatGenelParametreCL { KayitTipi = 2, Sira = 51, MakbuzSatiriTutarYazmaSekli = 2 });
+            new TahsilatGenelParametreSV().Islem("KAYIT", yaz);
+        }
+
         // The saved settings replace the old ones; LISTE reads the general record (kind 1, order 0)
         // beside the whole list and the budget codes; a command it does not know gets nothing.
         [Fact]
         public void TahsilatGenelParametreSV_kayit_ayarlari_yeniler_liste_genel_kaydi_okur()
         {
             TahsilatGenelParametreSV sv = new TahsilatGenelParametreSV();
-            TahsilatGenelParametreType yaz = new TahsilatGenelParametreType { ServisKontrol = Istek() };
-            yaz.GenelParametreListe.Add(new TahsilatGenelParametreCL { KayitTipi = 1, Sira = 0, MakbuzSeri = "T", MakbuzSatirSayisi = 12, MakbuzKesilirmi = 1 });
-            yaz.GenelParametreListe.Add(new TahsilatGenelParametreCL { KayitTipi = 2, Sira = 51, MakbuzSatiriTutarYazmaSekli = 2 });
-            sv.Islem("KAYIT", yaz);
+            ParametreYaz();
 
             TahsilatGenelParametreType oku = sv.Islem("LISTE", new TahsilatGenelParametreType { ServisKontrol = Istek() });
             Assert.Equal("T", oku.GenelParametre.MakbuzSeri);
@@ -44,8 +51,9 @@ namespace Backend.Tests.TahsilatWS
             Assert.Null(sv.Islem("SIL", new TahsilatGenelParametreType { ServisKontrol = Istek() }));
         }
 
-        // A guarantee work gets the next code; it is read by its code, found by a part of its name,
-        // the previous-record command steps back to the first, and a cancelled one is gone.
+        // A guarantee work sent with a code in use gets the next one; it is read by its code, found
+        // by a part of its name, the previous-record command steps back to the first, and a
+        // cancelled one is gone.
         [Fact]
         public void TahsilatKasaTeminatIsTanitimiSV_kaydeder_arar_konumlanir_iptal_eder()
         {
@@ -55,6 +63,7 @@ namespace Backend.Tests.TahsilatWS
             for (int i = 0; i < 2; i++)
             {
                 TahsilatKasaTeminatIsTanitimiType t = new TahsilatKasaTeminatIsTanitimiType { ServisKontrol = Istek() };
+                t.TeminatIs.Kodu = 1;
                 t.TeminatIs.SetDegisenler(t.TeminatIs.Adi = ad + " " + i);
                 isler[i] = sv.Kayit(t).TeminatIs;
             }
@@ -220,6 +229,7 @@ namespace Backend.Tests.TahsilatWS
         [Fact]
         public void TahsilatMakbuzBasimiSV_aralikta_iptal_olmayan_makbuzlari_okur()
         {
+            ParametreYaz();
             TahsilatVezneCL vezne = VezneYaz();
             BireyKurum.Lib.CLib.BvkSicilCL sicil = SicilYaz();
             for (int i = 1; i <= 3; i++)
@@ -424,13 +434,16 @@ namespace Backend.Tests.TahsilatWS
             banka.Banka.SetDegisenler(banka.Banka.Adi = "BANKA " + banka.Banka.Kodu);
             long bankaId = new SabitTanitimlar.WS.SabitTanitimlarServis.TntBankaSV().Kayit(banka).Banka.Id;
             TahsilatKasaTeminatIsTanitimiType isYaz = new TahsilatKasaTeminatIsTanitimiType { ServisKontrol = Istek() };
+            isYaz.TeminatIs.Kodu = 1;
             isYaz.TeminatIs.SetDegisenler(isYaz.TeminatIs.Adi = "YOL YAPIMI");
             TahsilatKasaTeminatIsTanitimiCL isKodu = new TahsilatKasaTeminatIsTanitimiSV().Kayit(isYaz).TeminatIs;
             TahsilatKasaTeminatSV sv = new TahsilatKasaTeminatSV();
 
             Assert.Equal("Teminat tutarı girilmemiş", sv.Kayit(TeminatIstek(kasa, bankaId, isKodu.Kodu, 0m)).IslemSonucAciklama);
             Assert.Equal("Teminat iş kodu tanımlı değil", sv.Kayit(TeminatIstek(kasa, bankaId, -1, 10m)).IslemSonucAciklama);
-            TahsilatKasaTeminatCL ilk = sv.Kayit(TeminatIstek(kasa, bankaId, isKodu.Kodu, 1500m)).Teminat;
+            TahsilatKasaTeminatType ilkSonuc = sv.Kayit(TeminatIstek(kasa, bankaId, isKodu.Kodu, 1500m));
+            Assert.False(ilkSonuc.IslemSonuc, ilkSonuc.IslemSonucAciklama);
+            TahsilatKasaTeminatCL ilk = ilkSonuc.Teminat;
             TahsilatKasaTeminatCL ikinci = sv.Kayit(TeminatIstek(kasa, bankaId, isKodu.Kodu, 250m)).Teminat;
             Assert.Equal(new long[] { 1, 2 }, new[] { ilk.IslemNo, ikinci.IslemNo });
             Assert.Equal(2, sv.SonIslemNo(new TahsilatKasaTeminatType { ServisKontrol = Istek(), KasaId = kasa }).SonIslemNo);
