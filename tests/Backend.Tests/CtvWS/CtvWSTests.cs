@@ -2,9 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
+using System.Linq;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
+using Backend.Tests.BireyKurumWS;
 using Backend.Tests.EmlakWS;
+using Backend.Tests.NumaratajWS;
 using Backend.Tests.SabitTanitimlarWS;
 using BireyKurum.Lib.CInterface;
 using BireyKurum.Lib.CLib;
@@ -13,6 +16,9 @@ using Ctv.Lib.CInterface;
 using Ctv.Lib.CLib;
 using Ctv.Lib.Lib.EMobil.Type;
 using Ctv.WS.CtvServis;
+using SabitTanitimlar.Lib.CInterface;
+using SabitTanitimlar.Lib.CLib;
+using SabitTanitimlar.WS.SabitTanitimlarServis;
 using Xunit;
 
 namespace Backend.Tests.CtvWS
@@ -44,7 +50,7 @@ namespace Backend.Tests.CtvWS
 
         internal static ServisIstek Istek()
         {
-            return new ServisIstek { LinkNo = 1, KullaniciId = 1, KullaniciKod = "ADMIN", SistemTarih = DateTime.Now, KurumLisans = Lisans }.YeniServisIstek();
+            return new ServisIstek { LinkNo = 1, KullaniciId = 1, KullaniciKod = "ADMIN", Tarih = DateTime.Today, SistemTarih = DateTime.Now, KurumLisans = Lisans }.YeniServisIstek();
         }
 
         static long Kod()
@@ -134,6 +140,71 @@ namespace Backend.Tests.CtvWS
             DataTable aktifPasif = sonuc.Data.Tables["AKTIFPASIF"];
             Assert.Equal(0L, Convert.ToInt64(aktifPasif.Rows[0]["AKTIF"]));
             Assert.Equal(0L, Convert.ToInt64(aktifPasif.Rows[0]["PASIF"]));
+        }
+
+        // A Ctv declaration of a new person with one accrual of 1000 under tax item 50 (late-payment
+        // type 1 from 031's load job), due 01.01.2024, through CtvBeyanTahakkukSV's own Kayit; the
+        // monthly rate of type 1 is 2.5 % from 2020 on.
+        static BvkSicilCL CtvBorcluYaz()
+        {
+            SabitTanitimlarWSTests.SabitVergiKalemleri();
+            BireyKurumWSTests.TahsilatParametresiYaz();
+            BireyKurumWSTests.OranYaz(1, 1, (new DateTime(2020, 1, 1), 2.5m));
+            BvkSicilCL sicil = SicilYaz();
+            SbtBolgeType bolge = new SbtBolgeType { ServisKontrol = Istek() };
+            bolge.Bolge.Kodu = Kod();
+            bolge.Bolge.SetDegisenler(bolge.Bolge.Adi = "BOLGE");
+            CtvBeyanTahakkukType t = new CtvBeyanTahakkukType { ServisKontrol = Istek(), ModulKodu = 8, TahakkukTarihi = new DateTime(2023, 12, 1), TahakkukDetayKayitEdilsinmi = true };
+            t.Beyan.SetDegisenler(t.Beyan.BolgeId = new TntBolgeSV().Islem("KAYIT", bolge).Bolge.Id);
+            t.Beyan.SetDegisenler(t.Beyan.SicilId = sicil.Id);
+            t.Beyan.SetDegisenler(t.Beyan.BeyanTipi = new GelirBeyanTipleri().BeyanTipi_Ctv);
+            t.Beyan.SetDegisenler(t.Beyan.BeyanSekli = 1);
+            t.Beyan.SetDegisenler(t.Beyan.BagimsizBolumId = NumaratajWSTests.AdresYaz().Bolum.Id);
+            t.Beyan.SetDegisenler(t.Beyan.BeyanTarihi = new DateTime(2023, 12, 1));
+            t.Beyan.SetDegisenler(t.Beyan.KabulTarihi = new DateTime(2023, 12, 1));
+            t.TahakkukDetayList.Add(new BvkTahakkukDetayCL { VergiKalemiId = 50, Yili = 2024, TaksitNo = 1, VadeTarihi = new DateTime(2024, 1, 1), Matrah = 1000m, Tutar = 1000m, Toplam = 1000m });
+            CtvBeyanTahakkukType sonuc = new CtvBeyanTahakkukSV().Kayit(t);
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+            return sicil;
+        }
+
+        // FN_GECIKME's monthly charge on 1000 due 01.01.2024, read today (the view reads SYSDATE):
+        // every month begun after the due day counts, 02.01.2024, 02.02.2024 ... up to today's
+        // month, whose period has begun only once today is past its 1st; 2.5 % a month = 25.00 each.
+        static decimal Gecikme()
+        {
+            DateTime bugun = DateTime.Today;
+            int ay = (bugun.Year - 2024) * 12 + (bugun.Month - 1) + (bugun.Day > 1 ? 1 : 0);
+            return 25m * ay;
+        }
+
+        // The person's debt read on the declaration form: principal and charge of the overdue accrual,
+        // in all (TIPI 1) and for the Ctv declarations (TIPI 3, declaration type 8).
+        [Fact]
+        public void CtvBeyanTahakkukSV_sicilin_borcunu_gecikmesiyle_okur()
+        {
+            BvkSicilCL sicil = CtvBorcluYaz();
+            CtvBeyanTahakkukType sonuc = new CtvBeyanTahakkukSV().SicilOkuKey(new CtvBeyanTahakkukType { ServisKontrol = Istek(), SicilKodu = sicil.Kodu, BeyanTipi = 8 });
+            DataTable borc = sonuc.Data.Tables["BEYANBORC"];
+            Func<int, decimal> toplam = tip => Convert.ToDecimal(borc.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["TIPI"]) == tip)["TOPLAM"]);
+            Assert.Equal(1000m + Gecikme(), toplam(1));
+            Assert.Equal(1000m + Gecikme(), toplam(3));
+        }
+
+        // The debt reports by person and by accrual line (1) and by person and tax item (2) give the
+        // principal, the charge and their sum.
+        [Fact]
+        public void CtvRaporlarSV_borc_listesi_gecikmeyi_verir()
+        {
+            BvkSicilCL sicil = CtvBorcluYaz();
+            foreach (int raporTipi in new[] { 1, 2 })
+            {
+                DataTable liste = new CtvRaporlarSV().TahakkukBorcListesi(new CtvTahakkukListesiSorguKriteri { Istek = Istek(), BslSicilKodu = sicil.Kodu, BtsSicilKodu = sicil.Kodu, VergiGrubu = "", BolumTipi = "", BeyanTipi = "", RaporTipi = raporTipi });
+                DataRow satir = Assert.Single(liste.Rows.Cast<DataRow>());
+                Assert.Equal(1000m, Convert.ToDecimal(satir["BORCTOPLAM"]));
+                Assert.Equal(Gecikme(), Convert.ToDecimal(satir["GECIKMETOPLAM"]));
+                Assert.Equal(1000m + Gecikme(), Convert.ToDecimal(satir["GENELBORCTOPLAM"]));
+            }
         }
 
         [Fact]
