@@ -155,7 +155,7 @@ namespace Backend.Tests.KiraWS
             public long Id { get { return Sonuc.Beyan.Id; } }
         }
 
-        static Beyan BeyanYaz(int yil, decimal tutar)
+        static Beyan BeyanYaz(int yil, decimal tutar, int sozlesmeGunu = 0)
         {
             Beyan b = new Beyan { Adres = NumaratajWSTests.AdresYaz() };
             b.Menkul = MenkulYaz(b.Adres.Bolum.Id);
@@ -179,7 +179,7 @@ namespace Backend.Tests.KiraWS
             t.Beyan.SetDegisenler(t.Beyan.KabulTarihi = new DateTime(yil, 1, 5));
             t.Kira.SetDegisenler(t.Kira.Menkultanimid = b.Menkul.Id);
             t.Kira.SetDegisenler(t.Kira.SozlesmeBaslamaTarihi = new DateTime(yil, 1, 1));
-            t.Kira.SetDegisenler(t.Kira.SozlesmeBitisTarihi = new DateTime(yil + 1, 12, 31));
+            t.Kira.SetDegisenler(t.Kira.SozlesmeBitisTarihi = sozlesmeGunu > 0 ? new DateTime(yil, 1, 1).AddDays(sozlesmeGunu) : new DateTime(yil + 1, 12, 31));
             t.Kira.SetDegisenler(t.Kira.SozlesmeNo = yil.ToString());
             b.Sonuc = new KiraBeyanTahakkukSV().Kayit(t);
             Assert.False(b.Sonuc.IslemSonuc, b.Sonuc.IslemSonucAciklama);
@@ -238,6 +238,21 @@ namespace Backend.Tests.KiraWS
             Func<int, DataTable> analiz = y => new KiraAnalizlerSV().TahakkukKontrol(new AnalizlerType { ServisKontrol = Istek(), IslemYili = y, BslSicilKodu = b.Sicil.Kodu, BtsSicilKodu = b.Sicil.Kodu }).Data.Tables["RAPOR"];
             Assert.Equal(500m, Convert.ToDecimal(Assert.Single(analiz(yil + 1).Rows.Cast<DataRow>())["TOPLAM2"]));
             Assert.Empty(analiz(yil).Rows);
+        }
+
+        // SOZLESMEBITISTARIHI - SOZLESMEBASLAMATARIHI > 366 is Oracle's date difference, in days: a
+        // contract that ends 365 days after its start (01.01) is not listed, one of 368 days is.
+        [Fact]
+        public void KiraAnalizlerSV_sozlesme_suresini_gun_olarak_karsilastirir()
+        {
+            int yil = Rnd.Next(2005, 2030);
+            Func<int, int> satir = gun =>
+            {
+                Beyan b = BeyanYaz(yil, 500m, gun);
+                return new KiraAnalizlerSV().TahakkukKontrol(new AnalizlerType { ServisKontrol = Istek(), IslemYili = yil + 1, BslSicilKodu = b.Sicil.Kodu, BtsSicilKodu = b.Sicil.Kodu }).Data.Tables["RAPOR"].Rows.Count;
+            };
+            Assert.Equal(0, satir(365));
+            Assert.Equal(1, satir(368));
         }
 
         [Fact]
