@@ -26,7 +26,7 @@ namespace Backend.Tests.CtvWS
     /// <summary>
     /// Creates the objects of 002, 031, 027, 006 and 014 (through 014's fixture; the property
     /// search reads 014's view) and then this part's tables and view through its own
-    /// SrvVeriTabaniSV, once for the test class.
+    /// SrvVeriTabaniSV, once for the test class, with 031's fixed tax items (Ctv's is 50).
     /// </summary>
     public class CtvVt
     {
@@ -36,6 +36,7 @@ namespace Backend.Tests.CtvWS
         {
             new EmlakVt();
             Hata = new Ctv.WS.CtvServis.SrvVeriTabaniSV().VtOlustur(new Ctv.Lib.CInterface.VtOlusturType { ServisKontrol = CtvWSTests.Istek() });
+            SabitTanitimlarWSTests.SabitVergiKalemleri();
         }
     }
 
@@ -86,7 +87,6 @@ namespace Backend.Tests.CtvWS
         public void CtvGenelParametreSV_kaydeder_ve_vergi_kalemiyle_okur()
         {
             // The module's tax item has the fixed id 50 (CtvGenelParametreCL.VergiKalemiIdCtv).
-            SabitTanitimlarWSTests.SabitVergiKalemleri();
             CtvGenelParametreSV sv = new CtvGenelParametreSV();
             string baslik = "CTV " + Kod();
             CtvGenelParametreType yaz = new CtvGenelParametreType { ServisKontrol = Istek() };
@@ -147,7 +147,6 @@ namespace Backend.Tests.CtvWS
         // monthly rate of type 1 is 2.5 % from 2020 on.
         static BvkSicilCL CtvBorcluYaz()
         {
-            SabitTanitimlarWSTests.SabitVergiKalemleri();
             BireyKurumWSTests.TahsilatParametresiYaz();
             BireyKurumWSTests.OranYaz(1, 1, (new DateTime(2020, 1, 1), 2.5m));
             BvkSicilCL sicil = SicilYaz();
