@@ -19,6 +19,7 @@
 //   run with innodb_strict_mode off, so a table over InnoDB's 8126-byte row size is still made;
 //   a VARCHAR2 length's BYTE/CHAR unit is dropped;
 //   a number glued to the keyword after it ("TUR=2ORDER BY") gets a space;
+//   a dotless ı in an unquoted name becomes I (Oracle upper-cases such names);
 //   CREATE GLOBAL TEMPORARY TABLE ... ON COMMIT ... ROWS becomes a plain table;
 //   a foreign key's NUMBER column first takes the size of the column it points at (InnoDB
 //   finds no parent row across DECIMALs of other sizes, Oracle compares the values);

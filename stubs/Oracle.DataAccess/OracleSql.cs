@@ -63,6 +63,9 @@ namespace Oracle.DataAccess
             string m = maske.Metin;
             bool blok = Regex.IsMatch(m, @"^(\s|\u0001\d+\u0002)*(DECLARE|BEGIN)\b(?!\s*(;|$|WORK\b|TRANSACTION\b))", Ro);
 
+            // Oracle folds an unquoted name to upper case, where a dotless ı becomes I; MariaDB
+            // compares names without case but keeps ı apart from I. Literals are masked here.
+            m = m.Replace('ı', 'I');
             m = SozlukAdlari(m);
             m = Islevler(m, maske);
             // SYSDATE plus or minus a number of days.
