@@ -39,6 +39,9 @@ namespace Backend.Tests.EmlakWS
             // The accrual save reads 041's deferral details (BVKTAHAKKUKTECILDETAY).
             new Tecil.WS.CVt.VtOlustur().GetVtOlustur();
             new BireyKurum.WS.CVt.VtOlustur().GetVtOlustur();
+            // The land-registry jobs read 035's tables; the mobile job checks 016's institutions.
+            new TakbisV1.WS.CVt.VtOlustur().GetVtOlustur();
+            new EMobil.WS.CVt.VtOlustur().GetVtOlustur();
             return new Emlak.WS.EmlakServis.SrvVeriTabaniSV().VtOlustur(new Emlak.Lib.CInterface.VtOlusturType { ServisKontrol = EmlakWSTests.Istek() });
         });
 
@@ -48,7 +51,7 @@ namespace Backend.Tests.EmlakWS
         }
     }
 
-    public class EmlakWSTests : IClassFixture<EmlakVt>
+    public partial class EmlakWSTests : IClassFixture<EmlakVt>
     {
         static readonly string Lisans = ConfigurationManager.AppSettings["LisansNo"];
         static readonly Random Rnd = new Random();

@@ -1,0 +1,290 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using BelmeRo.Lib.EMobil.Lib;
+using BelmeRo.WS.Vt;
+using BireyKurum.Lib.CInterface;
+using BireyKurum.Lib.CLib;
+using BireyKurum.WS.BireyKurumServis;
+using Emlak.Lib;
+using Emlak.Lib.CInterface;
+using Emlak.Lib.CLib;
+using Emlak.Lib.EMobil.Lib;
+using Emlak.Lib.EMobil.Type;
+using Emlak.WS.EmlakServis;
+using Numarataj.Lib.CLib;
+using Numarataj.WS.CIslem;
+using TakbisV1.Lib.CInterface;
+using TakbisV1.Lib.CLib;
+using TakbisV1.WS.TakbisV1Servis;
+using Xunit;
+
+namespace Backend.Tests.EmlakWS
+{
+    public partial class EmlakWSTests
+    {
+        // A saved dwelling declaration: the request it was saved with and its id.
+        static EmlakBeyanTahakkukType BeyanYaz(int yil, decimal vergi, out long beyanId)
+        {
+            YilTanimla(yil);
+            EmlakBeyanTahakkukType istek = BeyanIstegi(SicilYaz(), BolumYaz(), yil, vergi);
+            EmlakBeyanTahakkukType sonuc = new EmlakBeyanTahakkukSV().EmlakBeyanHesapKayit(istek);
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+            beyanId = sonuc.Beyan.Id;
+            return istek;
+        }
+
+        // A taxpayer with an 11-digit identity number, as the registry form saves it.
+        static BvkSicilCL TcSicilYaz(long tc)
+        {
+            BvkSicilType yaz = new BvkSicilType { ServisKontrol = Istek() };
+            yaz.Sicil.SetDegisenler(yaz.Sicil.Kodu = Kod());
+            yaz.Sicil.SetDegisenler(yaz.Sicil.MukelefTipi = 1);
+            yaz.Sicil.SetDegisenler(yaz.Sicil.TcKimlikNo = tc);
+            yaz.Sicil.SetDegisenler(yaz.Sicil.Adi = "TAPU");
+            yaz.Sicil.SetDegisenler(yaz.Sicil.Soyadi = "MALIK");
+            return new BvkSicilSV().Islem("KAYIT", yaz).Sicil;
+        }
+
+        static NumCsbmCL BolumunCsbmi(NumBagimsizBolumCL bolum)
+        {
+            return new NumCsbmCI().OkuId(new NumBinaCI().OkuId(bolum.NumBinaid).NumCsbmid);
+        }
+
+        // The permission rows replace the whole table; a user's flags are read back as saved.
+        [Fact]
+        public void EmlakYetkiSV_kullanici_yetkilerini_yazar_ve_okur()
+        {
+            EmlakYetiType yaz = new EmlakYetiType { ServisKontrol = Istek() };
+            yaz.Liste.Add(new EmlakYetkiCL { KullaniciId = 1, Beyanduzeltme = 1, FarkTahakkukVarmı = 0, TakbisyetkisVarmı = 1, Rayicyetki = 1 });
+            yaz.Liste.Add(new EmlakYetkiCL { KullaniciId = 0, Beyanduzeltme = 1 });
+            new EmlakYetkiSV().Kayit(yaz);
+            EmlakYetkiCL oku = new Emlak.WS.CIslem.EmlakYetkiCI().OkuKey(1);
+            Assert.True(oku.KayitVarmi);
+            Assert.Equal(1, oku.Beyanduzeltme);
+            Assert.Equal(1, oku.TakbisyetkisVarmı);
+            Assert.Equal(1, oku.Rayicyetki);
+            // A user id of zero gets no row.
+            Assert.Equal(1L, Convert.ToInt64(VtIslem.ExecuteScalar("SELECT COUNT(*) FROM EMLAKYETKI")));
+            DataTable liste = new EmlakYetkiSV().BeyanTipiOku(new EmlakYetiType { ServisKontrol = Istek() }).Data.Tables["EMLAKYETKI"];
+            Assert.NotNull(liste);
+        }
+
+        // A retiree's registry record is saved and read back by its code; code zero is refused.
+        [Fact]
+        public void EmlakEmekliGirisSV_sicili_kaydeder_ve_koduyla_okur()
+        {
+            EmlakEmekliGirisSV sv = new EmlakEmekliGirisSV();
+            EmlakEmekliGirisType yaz = new EmlakEmekliGirisType { ServisKontrol = Istek() };
+            yaz.Sicil.SetDegisenler(yaz.Sicil.Kodu = Kod());
+            yaz.Sicil.SetDegisenler(yaz.Sicil.MukelefTipi = 1);
+            yaz.Sicil.SetDegisenler(yaz.Sicil.Adi = "EMEKLI");
+            yaz.Sicil.SetDegisenler(yaz.Sicil.Soyadi = "MUKELLEF");
+            EmlakEmekliGirisType sonuc = sv.Kayit(yaz);
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+            EmlakEmekliGirisType oku = sv.SicilOkuKey(new EmlakEmekliGirisType { ServisKontrol = Istek(), SicilKodu = yaz.Sicil.Kodu });
+            Assert.Equal(sonuc.Sicil.Id, oku.Sicil.Id);
+            Assert.Equal("EMEKLI", oku.Sicil.Adi);
+
+            EmlakEmekliGirisType bos = new EmlakEmekliGirisType { ServisKontrol = Istek() };
+            EmlakEmekliGirisType red = sv.Kayit(bos);
+            Assert.True(red.IslemSonuc);
+            Assert.Equal("Sicil Kodu tanımlı değil", red.IslemSonucAciklama);
+        }
+
+        // The mobile client gets the declaration's yearly account after the institution is checked.
+        [Fact]
+        public void EMobilEmlakSV_kurumu_dogrular_ve_beyanin_yillik_hesabini_verir()
+        {
+            int yil = Rnd.Next(2005, 2030);
+            long beyanId;
+            BeyanYaz(yil, 300m, out beyanId);
+            EMobil.Lib.CInterface.EMobKurumType kurum = new EMobil.Lib.CInterface.EMobKurumType { ServisKontrol = Istek() };
+            kurum.KurumCL.SetDegisenler(kurum.KurumCL.Kodu = 100000L * Rnd.Next(1000, 9999));
+            kurum.KurumCL.SetDegisenler(kurum.KurumCL.Adi = "EMLAK KURUM");
+            kurum.KurumCL.SetDegisenler(kurum.KurumCL.Sifre = "gizli");
+            long kod = new EMobil.WS.EMobilServis.EMobKurumSV().Kayit(kurum).KurumCL.Kodu;
+            Func<string, long, EMobilEmlakHesapDetayListCType> sor = (sifre, id) => new EMobilEmlakSV().EmlakHesapDetayList(new EMobilEmlakHesapDetayListGType
+            {
+                BeyanId = id,
+                KurumSorguCLib = new EMobilKurumSorguCL { LisansNo = Lisans, Kodu = kod, Sifre = sifre }
+            });
+            EMobilEmlakHesapDetayListCType sonuc = sor("gizli", beyanId);
+            Assert.Equal(0, sonuc.HataCLib.HataKodu);
+            EMobilEmlakHesapDetayCL hesap = Assert.Single(sonuc.EmlakHesapDetayListCLib);
+            Assert.Equal(yil, hesap.Yili);
+            Assert.Equal(300m, hesap.VergiTutari);
+            Assert.Equal(3, sor("yanlis", beyanId).HataCLib.HataKodu);
+        }
+
+        // A non-positive declaration id is refused before the institution is read; an unknown one
+        // finds no account; both with code 10711.
+        [Fact]
+        public void EMobilEmlakSV_beyani_olmayani_10711_ile_doner()
+        {
+            EMobilEmlakHesapDetayListCType sifir = new EMobilEmlakSV().EmlakHesapDetayList(new EMobilEmlakHesapDetayListGType { BeyanId = 0 });
+            Assert.Equal(10711, sifir.HataCLib.HataKodu);
+            Assert.Equal("Sicil tanımlı değil", sifir.HataCLib.HataAciklama);
+        }
+
+        // A street's block and parcel link is saved, listed for that street, found by block and
+        // parcel, and cancelled.
+        [Fact]
+        public void EmlakCsbmAdaParselSV_ada_parseli_sokaga_baglar_listeler_ve_iptal_eder()
+        {
+            NumCsbmCL csbm = BolumunCsbmi(BolumYaz());
+            long ada = Rnd.Next(10000, 99999);
+            EmlakCsbmAdaParselSV sv = new EmlakCsbmAdaParselSV();
+            EmlakCsbmAdaParselType yaz = new EmlakCsbmAdaParselType { ServisKontrol = Istek() };
+            yaz.EmlakCsbmAdaParsel.SetDegisenler(yaz.EmlakCsbmAdaParsel.CsmbId = csbm.Id);
+            yaz.EmlakCsbmAdaParsel.SetDegisenler(yaz.EmlakCsbmAdaParsel.Ada = ada);
+            yaz.EmlakCsbmAdaParsel.SetDegisenler(yaz.EmlakCsbmAdaParsel.Parsel = "12");
+            yaz.EmlakCsbmAdaParsel.SetDegisenler(yaz.EmlakCsbmAdaParsel.Pasifmi = 0);
+            EmlakCsbmAdaParselCL kayit = sv.Kayit(yaz).EmlakCsbmAdaParsel;
+            Assert.True(kayit.Id > 0);
+
+            DataTable sokak = sv.ListeTable(new EmlakCsbmAdaParselType { ServisKontrol = Istek(), aramaTur = 1, aramaCsbmId = csbm.Id }).Data.Tables[0];
+            Assert.Equal(ada, Convert.ToInt64(Assert.Single(sokak.Rows.Cast<DataRow>())["TAPUMUDADA"]));
+            DataTable bul = sv.ListeTable(new EmlakCsbmAdaParselType { ServisKontrol = Istek(), aramaTur = 2, aramaAda = ada, aramaParsel = "12" }).Data.Tables[0];
+            Assert.Equal("SOKAK", Assert.Single(bul.Rows.Cast<DataRow>())["CSBM"]);
+
+            EmlakCsbmAdaParselType sil = new EmlakCsbmAdaParselType { ServisKontrol = Istek(), IptalOnayi = true };
+            sil.EmlakCsbmAdaParsel.Id = kayit.Id;
+            EmlakCsbmAdaParselType silindi = sv.Kayit(sil);
+            Assert.False(silindi.IslemSonuc, silindi.IslemSonucAciklama);
+            Assert.Empty(sv.ListeTable(new EmlakCsbmAdaParselType { ServisKontrol = Istek(), aramaTur = 1, aramaCsbmId = csbm.Id }).Data.Tables[0].Rows);
+        }
+
+        // A declaration's audit page: its owner and recorder, and one account line a year named
+        // after the declaration type.
+        [Fact]
+        public void EmlakLogSV_beyanin_kayit_bilgilerini_ve_hesap_satirlarini_verir()
+        {
+            int yil = Rnd.Next(2005, 2030);
+            long beyanId;
+            EmlakBeyanTahakkukType istek = BeyanYaz(yil, 200m, out beyanId);
+            EmlakLogType sonuc = new EmlakLogSV().EmlakBilgileriDoldur(new EmlakLogType { ServisKontrol = Istek(), BeyanId = beyanId });
+            DataRow ust = Assert.Single(sonuc.Data.Tables["USTBILGILER"].Rows.Cast<DataRow>());
+            Assert.Equal("EMLAK MUKELLEF", ust["ADSOYAD"]);
+            Assert.Equal(istek.SicilKodu, Convert.ToInt64(ust["KODU"]));
+            Assert.Equal(new DateTime(yil, 1, 10).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture), ust["BEYANTARIHI"]);
+            DataRow satir = Assert.Single(sonuc.Data.Tables["GRIDBILGILERI"].Rows.Cast<DataRow>());
+            Assert.Equal("BİNA", satir["BEYANTURADI"]);
+            Assert.Equal(new DateTime(yil - 1, 6, 1).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture), satir["IKTISAPTARIHI"]);
+        }
+
+        // The settings row is saved once its fixed tax items exist; reading it brings the
+        // inheritance registry record with it.
+        [Fact]
+        public void EmlakGenelParametreSV_ayarlari_kaydeder_ve_intikal_sicilini_okur()
+        {
+            SabitTanitimlarWS.SabitTanitimlarWSTests.SabitVergiKalemleri();
+            BvkSicilCL sicil = SicilYaz();
+            EmlakGenelParametreSV sv = new EmlakGenelParametreSV();
+            EmlakGenelParametreType yaz = new EmlakGenelParametreType { ServisKontrol = Istek() };
+            EmlakGenelParametreCL p = yaz.GenelParametre;
+            p.SetDegisenler(p.IntikalSicilId = sicil.Id);
+            p.SetDegisenler(p.RaporBaslik1 = "EMLAK " + sicil.Kodu);
+            EmlakGenelParametreType sonuc = sv.Islem("KAYIT", yaz);
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+            EmlakGenelParametreType oku = sv.Islem("OKU", new EmlakGenelParametreType { ServisKontrol = Istek() });
+            Assert.Equal("EMLAK " + sicil.Kodu, oku.GenelParametre.RaporBaslik1);
+            Assert.Equal(sicil.Kodu, oku.Sicil.Kodu);
+            Assert.Equal(sicil.Kodu, sv.SicilOkuKey(new EmlakGenelParametreType { ServisKontrol = Istek(), SicilKodu = sicil.Kodu }).Sicil.Kodu);
+        }
+
+        // Parcels of a land-registry neighbourhood are tied to a street by its code and read
+        // back with the neighbourhood and street name.
+        [Fact]
+        public void TakbisAdaParselCsbmBaglamaSV_parseli_sokaga_baglar_ve_adayi_okur()
+        {
+            NumCsbmCL csbm = BolumunCsbmi(BolumYaz());
+            AdaParselGuncellemeSV tsv = new AdaParselGuncellemeSV();
+            TakbisMahalleCL m = new TakbisMahalleCL();
+            m.SetDegisenler(m.Kodu = Kod());
+            m.SetDegisenler(m.Adi = "TAPU MAH");
+            long mahalleId = tsv.MahalleKayit(new AdaParselGuncellemeType { mahalle = m, ServisKontrol = Istek() }).mahalle.Id;
+            long ada = Rnd.Next(100, 999);
+            TakbisAdaParselBilgiCL p = new TakbisAdaParselBilgiCL();
+            p.SetDegisenler(p.Tasinmazid = Kod());
+            p.SetDegisenler(p.TakbsisMahalleId = mahalleId);
+            p.SetDegisenler(p.Ada = ada);
+            p.SetDegisenler(p.Parsel = "5");
+            long parselId = tsv.AdaParselKayit(new AdaParselGuncellemeType { adaParselBilgi = p, ServisKontrol = Istek() }).adaParselBilgi.Id;
+
+            TakbisAdaParselCsbmBaglamaSV sv = new TakbisAdaParselCsbmBaglamaSV();
+            Assert.Contains(sv.TakbisMahalleOku(new TakbisAdaParselCsbmType { ServisKontrol = Istek() }).Data.Tables[0].Rows.Cast<DataRow>(), r => Convert.ToInt64(r["ID"]) == mahalleId);
+            DataRow adaSatir = Assert.Single(sv.TakbisAdaOku(new TakbisAdaParselCsbmType { ServisKontrol = Istek(), TakbisMahalleId = mahalleId }).Data.Tables["TAKBISADA"].Rows.Cast<DataRow>());
+            Assert.Equal(ada, Convert.ToInt64(adaSatir["ADA"]));
+            Assert.Equal(csbm.Id, sv.NumCsbmOku(new TakbisAdaParselCsbmType { ServisKontrol = Istek(), NumCsbmKodu = csbm.KpsKodu }).Csbmbilgi.Id);
+
+            TakbisAdaParselCsbmType bagla = new TakbisAdaParselCsbmType { ServisKontrol = Istek(), Tablo = new List<TakbisAdaParselCsbmTablo> { new TakbisAdaParselCsbmTablo { Id = parselId, CsbmKodu = csbm.KpsKodu } } };
+            sv.Kayit(bagla);
+            DataRow satir = Assert.Single(sv.KayitOku(new TakbisAdaParselCsbmType { ServisKontrol = Istek(), TakbisMahalleId = mahalleId, AdaNo = ada }).Data.Tables["ADAPARSELBILGILER"].Rows.Cast<DataRow>());
+            Assert.Equal("MAHALLE-SOKAK", satir["NUMADI"]);
+            Assert.Equal(csbm.KpsKodu, Convert.ToInt64(satir["KPSKODU"]));
+        }
+
+        // A land-registry share row for a taxpayer: saved by parcel and share, listed by status.
+        static BvkTakbisBilgileriCL TapuSatiri(long sicilId, string durum)
+        {
+            BvkTakbisBilgileriCL t = new BvkTakbisBilgileriCL();
+            t.SetDegisenler(t.TasinmazId = Kod());
+            t.SetDegisenler(t.HisseId = Kod());
+            t.SetDegisenler(t.SicilId = sicilId);
+            t.SetDegisenler(t.Adi = "TAPU");
+            t.SetDegisenler(t.Soyadi = "MALIK");
+            t.SetDegisenler(t.Ada = Rnd.Next(100, 999));
+            t.SetDegisenler(t.Parsel = 3);
+            t.SetDegisenler(t.Pay = 1);
+            t.SetDegisenler(t.Payda = 2);
+            t.SetDegisenler(t.BolumDurum = durum);
+            return t;
+        }
+
+        // The taxpayer's land-registry shares are saved and listed by deed status.
+        [Fact]
+        public void EmlakTakbisSV_tapu_hisselerini_kaydeder_ve_durumuna_gore_listeler()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            BvkTakbisBilgileriCL aktif = TapuSatiri(sicil.Id, "Aktif");
+            EmlakTakbisType yaz = new EmlakTakbisType { ServisKontrol = Istek(), SicilKodu = sicil.Kodu, TapuDurum = "Aktif" };
+            yaz.Liste.Add(aktif);
+            yaz.Liste.Add(TapuSatiri(sicil.Id, "Pasif"));
+            DataTable liste = new EmlakTakbisSV().Guncelleme(yaz).Data.Tables["TAKBISBILGILER"];
+            DataRow satir = Assert.Single(liste.Rows.Cast<DataRow>());
+            Assert.Equal(aktif.HisseId, Convert.ToInt64(satir["HISSEID"]));
+            Assert.Equal("TAPU", satir["ADI"]);
+
+            EmlakTakbisType oku = new EmlakTakbisSV().SicilOkuKey(new EmlakTakbisType { ServisKontrol = Istek(), SicilKodu = sicil.Kodu, MahalleID = "", TapuDurum = "Pasif" });
+            Assert.Equal(sicil.Id, oku.Sicil.Id);
+            Assert.Equal("Pasif", Assert.Single(oku.Data.Tables["TAKBISBILGILER"].Rows.Cast<DataRow>())["BOLUMDURUMU"]);
+        }
+
+        // Version 2 ties every saved share to the taxpayer of the code sent; a listed row sent
+        // back is updated in place.
+        [Fact]
+        public void EmlakTakbisV2SV_hisseleri_sicile_baglar_ve_ayni_hisseyi_gunceller()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            BvkTakbisBilgileriCL satir = TapuSatiri(0, "Aktif");
+            EmlakTakbisV2SV sv = new EmlakTakbisV2SV();
+            EmlakTakbisType yaz = new EmlakTakbisType { ServisKontrol = Istek(), SicilKodu = sicil.Kodu };
+            yaz.Liste.Add(satir);
+            DataRow ilk = Assert.Single(sv.Guncelleme(yaz).Data.Tables["TAKBISBILGILER"].Rows.Cast<DataRow>());
+
+            // The client sends the listed row back with its id.
+            BvkTakbisBilgileriCL degisen = TapuSatiri(0, "Aktif");
+            degisen.Id = Convert.ToInt64(ilk["ID"]);
+            degisen.SetDegisenler(degisen.TasinmazId = satir.TasinmazId);
+            degisen.SetDegisenler(degisen.HisseId = satir.HisseId);
+            degisen.SetDegisenler(degisen.Adi = "YENI");
+            EmlakTakbisType ikinci = new EmlakTakbisType { ServisKontrol = Istek(), SicilKodu = sicil.Kodu };
+            ikinci.Liste.Add(degisen);
+            sv.Guncelleme(ikinci);
+            DataRow oku = Assert.Single(sv.SicilOkuKey(new EmlakTakbisType { ServisKontrol = Istek(), SicilKodu = sicil.Kodu, MahalleID = "", TapuDurum = "Hepsi" }).Data.Tables["TAKBISBILGILER"].Rows.Cast<DataRow>());
+            Assert.Equal("YENI", oku["ADI"]);
+        }
+    }
+}
