@@ -236,4 +236,27 @@ namespace Emlak.WS.CVt
             ;
         }
     }
+
+    /// <summary>
+    /// The building, land and field declarations of V_BVKBEYAN with their type's name and the
+    /// deed values of their latest year, as the declaration prints read them.
+    /// </summary>
+    public class VtV_EmlakBeyan : IVtObje
+    {
+        public VtObje DorlezaVtObje()
+        {
+            return new VtView
+            {
+                ObjeAd = "V_EMLAKBEYAN",
+                Sql = @"CREATE OR REPLACE VIEW V_EMLAKBEYAN
+                    AS
+                    SELECT V.*, V.BVKBEYANID ID,
+                    CASE WHEN V.BEYANTIPI IN (1, 4) THEN 'Mesken' WHEN V.BEYANTIPI IN (2, 5) THEN 'Arsa' ELSE 'Arazi' END BEYANTURUADI,
+                    H.TAPUCILTNO, H.TAPUSAYFANO, H.TAPUMUDPAFTA, H.TAPUMUDADA, H.TAPUMUDPARSEL
+                    FROM V_BVKBEYAN V
+                    LEFT JOIN BVKBEYANHESAPEMLAK H ON H.BVKBEYANID = V.BVKBEYANID AND H.YILI = FN_EMLAKBEYANSONYILI(V.BVKBEYANID)
+                    WHERE V.BEYANTIPI BETWEEN 1 AND 6"
+            };
+        }
+    }
 }

@@ -61,6 +61,7 @@ namespace Emlak.WS.CVt
                 #region Viewler
                 // The view is added last, after the tables and functions it may read.
                 list.Add(new VtV_EmlakBeyanHesap().DorlezaVtObje());
+                list.Add(new VtV_EmlakBeyan().DorlezaVtObje());
                 #endregion
 
                 return list;

@@ -184,12 +184,13 @@ namespace Emlak.WS.EmlakServis
 
                 #region #MuafiyetHesap Kayit
                 int sonYil = new BvkBeyanHesapEmlakCI().OkuSonYili(pType.EmlakMuafiye.BeyanId);
-                // Years run from 0 through the last account year inclusive, so a last year of 3
-                // touches four accounts: 0, 1, 2 and 3.
+                // Years run from 0 through the last account year inclusive; each year that has an
+                // account is bound.
                 int yil = 0; //tum hesaplara muafiyeti baglar 0 dan sonuna kadar
                 while(yil <= sonYil)
                 {
                     BvkBeyanHesapEmlakCL bvkBeyanHesapEmlak = new BvkBeyanHesapEmlakCI().OkuKey(pType.EmlakMuafiye.BeyanId, yil);
+                    if (!bvkBeyanHesapEmlak.KayitVarmi) { yil++; continue; }
                     pType.BeyanId = pType.EmlakMuafiye.BeyanId;
                     bvkBeyanHesapEmlak.SetDegisenler(bvkBeyanHesapEmlak.Id = bvkBeyanHesapEmlak.Id);
                     bvkBeyanHesapEmlak.SetDegisenler(bvkBeyanHesapEmlak.BeyanId = bvkBeyanHesapEmlak.BeyanId);
