@@ -286,5 +286,282 @@ namespace Backend.Tests.EmlakWS
             DataRow oku = Assert.Single(sv.SicilOkuKey(new EmlakTakbisType { ServisKontrol = Istek(), SicilKodu = sicil.Kodu, MahalleID = "", TapuDurum = "Hepsi" }).Data.Tables["TAKBISBILGILER"].Rows.Cast<DataRow>());
             Assert.Equal("YENI", oku["ADI"]);
         }
+
+        // A declaration is tied to a land-registry share: its account rows, unit and building take
+        // the deed's block and parcel, and the share lists it as linked.
+        [Fact]
+        public void TakbisBaglantiSV_beyani_tapu_hissesine_baglar_ve_listeler()
+        {
+            long beyanId;
+            EmlakBeyanTahakkukType istek = BeyanYaz(Rnd.Next(2005, 2030), 100m, out beyanId);
+            long hisse = Kod();
+            TakbisBaglantiSV sv = new TakbisBaglantiSV();
+            TakbisBaglantiType bagla = new TakbisBaglantiType { ServisKontrol = Istek(), BeyanId = beyanId };
+            bagla.EmlakDetay.BeyanId = beyanId;
+            bagla.EmlakDetay.HisseId = hisse;
+            bagla.EmlakDetay.TasinmazId = Kod();
+            bagla.EmlakHesap.TapuMudPafta = "P9";
+            bagla.EmlakHesap.TapuMudAda = 321;
+            bagla.EmlakHesap.TapuMudParsel = "9";
+            bagla.BagimsizBolum.TapuBagimsizBolumNo = "4";
+            bagla.BinaBilgi.Ada = 321;
+            bagla.BinaBilgi.Parsel = "9";
+            TakbisBaglantiType sonuc = sv.BeyanDetayKayit(bagla);
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+            Assert.Equal("9", new NumBinaCI().OkuId(new NumBagimsizBolumCI().OkuId(istek.BagimsizBolumId).NumBinaid).Parsel);
+
+            DataRow satir = Assert.Single(sv.BeyanOku(new TakbisBaglantiType { ServisKontrol = Istek(), HisseId = hisse, SicilKodu = istek.SicilKodu }).Data.Tables["EMLAKBEYANLAR"].Rows.Cast<DataRow>());
+            Assert.Equal(1, Convert.ToInt32(satir["SEC"]));
+            Assert.Equal(321L, Convert.ToInt64(satir["TAPUMUDADA"]));
+            Assert.Equal("Aktif", satir["AKTIF"]);
+        }
+
+        // A declaration received from the e-government portal finds its taxpayer by identity
+        // number and its unit by street code and door numbers when it is listed.
+        [Fact]
+        public void TurksatBeyanlariSV_gelen_beyanin_sicilini_ve_adresini_bulur()
+        {
+            long tc = 10000000000L + Rnd.Next(100000000, 999999999);
+            BvkSicilCL sicil = TcSicilYaz(tc);
+            NumBagimsizBolumCL bolum = BolumYaz();
+            DateTime tarih = new DateTime(1990, 1, 1).AddDays(Rnd.Next(0, 3000));
+            TasinmazBeyanCL tb = new TasinmazBeyanCL();
+            tb.SetDegisenler(tb.Beyanturu = "EMLAK");
+            tb.SetDegisenler(tb.Beyantarihi = tarih);
+            tb.SetDegisenler(tb.Adinaislemyapilantckimlikno = tc.ToString());
+            tb.SetDegisenler(tb.Sokakkodu = BolumunCsbmi(bolum).KpsKodu.ToString());
+            tb.SetDegisenler(tb.Diskapino = "7");
+            tb.SetDegisenler(tb.Ickapino = "1");
+            tb.SetDegisenler(tb.Kisituru = "YOK");
+            tb.SetDegisenler(tb.Iletisimadres = "ADRES");
+            tb.SetDegisenler(tb.Ada = "1");
+            tb.SetDegisenler(tb.Parsel = "2");
+            TurksatBeyanlariSV sv = new TurksatBeyanlariSV();
+            long id = sv.TasinmazBeyanKayit(new TurksatBeyanlariType { ServisKontrol = Istek(), TasinmazBeyan = tb }).TasinmazBeyan.Id;
+            // The property part of the declaration arrives from the portal, which no job writes.
+            VtIslem.ExecuteNonQuery("INSERT INTO TASINMAZBEYANEMLAK (TASINMAZBEYANID, ARSAALANI) VALUES (:ID, 150)",
+                new List<Oracle.DataAccess.Client.OracleParameter> { new Oracle.DataAccess.Client.OracleParameter("ID", id) });
+
+            DataRow satir = Assert.Single(sv.BeyanListe(new TurksatBeyanlariType { ServisKontrol = Istek(), BslTarih = tarih, BtsTarih = tarih }).Data.Tables["TASINMAZBEYAN"].Rows.Cast<DataRow>());
+            Assert.Equal(sicil.Kodu, Convert.ToInt64(satir["SICILKODU"]));
+            Assert.Equal(150m, Convert.ToDecimal(satir["ARSAALANI"]));
+            Assert.Equal(bolum.Id, new Emlak.WS.CIslem.TasinmazBeyanCI().OkuId(id).NumNagimsizbolumid);
+        }
+
+        // The numbering report of type 1 lists a street's addresses that carry no declaration.
+        [Fact]
+        public void RapBeyanNumaratajListesiSV_beyansiz_adresleri_listeler()
+        {
+            NumBagimsizBolumCL bolum = BolumYaz();
+            NumCsbmCL csbm = BolumunCsbmi(bolum);
+            RapBeyanNumaratajListesiSV sv = new RapBeyanNumaratajListesiSV();
+            Func<DataTable> liste = () => sv.BeyanListesi(new BeyanNumaratajListeleriType { ServisKontrol = Istek(), RaparTipi = 1, aramaCsbmId = csbm.Id }).Data.Tables["BEYANLISTESI"];
+            DataRow satir = Assert.Single(liste().Rows.Cast<DataRow>());
+            Assert.Equal("SOKAK", satir["CSBMADI"]);
+            Assert.Equal("1", satir["ICKAPINO"]);
+            Assert.Contains(sv.CsbmListe(new BeyanNumaratajListeleriType { ServisKontrol = Istek(), aramaKpsKodu = csbm.KpsKodu }).Data.Tables[0].Rows.Cast<DataRow>(), r => Convert.ToInt64(r["ID"]) == csbm.Id);
+        }
+
+        // A deed transfer is saved with the taxpayer found by identity number, and listed for
+        // its party type and journal dates.
+        [Fact]
+        public void EmlakTapuAlisSatisSV_tapu_islemini_kaydeder_ve_taraf_turune_gore_listeler()
+        {
+            long tc = 10000000000L + Rnd.Next(100000000, 999999999);
+            BvkSicilCL sicil = TcSicilYaz(tc);
+            long kod = Rnd.Next(10000, 99999);
+            EmlakTapuTarifTipiType tarif = new EmlakTapuTarifTipiType { ServisKontrol = Istek() };
+            tarif.TapuTarifTipi.Kodu = kod;
+            tarif.TapuTarifTipi.Adi = "ALICI " + kod;
+            tarif.TapuTarifTipi.Turu = 1;
+            new EmlakTapuTarifTipiSV().Islem("KAYIT", tarif);
+
+            DateTime tarih = new DateTime(1980, 1, 1).AddDays(Rnd.Next(0, 3000));
+            EmlakTapuAlisSatisCL t = new EmlakTapuAlisSatisCL();
+            t.SetDegisenler(t.YevmiyeNo = "Y" + Kod());
+            t.SetDegisenler(t.YevmiyeTarih = tarih);
+            t.SetDegisenler(t.MalikTip = 1);
+            t.SetDegisenler(t.MalikID = Kod());
+            t.SetDegisenler(t.TcKimlikNo = tc);
+            t.SetDegisenler(t.TarafTipi = "ALICI " + kod);
+            t.SetDegisenler(t.TasinmazId = Kod());
+            t.SetDegisenler(t.HisseId = Kod());
+            t.SetDegisenler(t.MahalleId = Kod());
+            t.SetDegisenler(t.MahalleAdi = "TAPU MAH");
+            t.SetDegisenler(t.TasinmazBilgisi = "ARSA");
+            t.SetDegisenler(t.TasinmazYuzOlcumu = 250m);
+            EmlakTapuAlisSatisSV sv = new EmlakTapuAlisSatisSV();
+            sv.Guncelleme(new EmlakTapuAlisSatisType { ServisKontrol = Istek(), EmlakTapuSatisListe = new List<EmlakTapuAlisSatisCL> { t } });
+
+            DataTable liste = sv.DataListe(new EmlakTapuAlisSatisType { ServisKontrol = Istek(), turu = 1, BslYevmiyeTarih = tarih, BtsYevmiyeTarih = tarih }).Data.Tables["BVKEMLAKTAPUALISSATIS"];
+            DataRow satir = Assert.Single(liste.Rows.Cast<DataRow>());
+            Assert.Equal(sicil.Kodu, Convert.ToInt64(satir["SICILKODU"]));
+            Assert.Equal(t.TasinmazId, Convert.ToInt64(satir["TASINMAZID"]));
+        }
+
+        // The block and sheet list shows the taxpayer's declaration with its latest year's deed
+        // values; with the debt flag set no debt is read.
+        [Fact]
+        public void EmlakBeyanAramaSV_ada_pafta_listesinde_sicilin_beyanini_verir()
+        {
+            long beyanId;
+            EmlakBeyanTahakkukType istek = BeyanYaz(Rnd.Next(2005, 2030), 100m, out beyanId);
+            RaporAdaPaftaType kriter = new RaporAdaPaftaType { ServisKontrol = Istek() };
+            kriter.raporDegisken.sicilid = istek.Beyan.SicilId;
+            kriter.raporDegisken.AdaparselborcVarmi = 1;
+            DataRow satir = Assert.Single(new EmlakBeyanAramaSV().AdaPaftaListesi(kriter).Data.Tables[0].Rows.Cast<DataRow>());
+            Assert.Equal(beyanId, Convert.ToInt64(satir["ID"]));
+            Assert.Equal("Mesken", satir["BEYANTURUADI"]);
+            Assert.Equal("EMLAK MUKELLEF", satir["ADISOYADI"]);
+            Assert.Equal(0m, Convert.ToDecimal(satir["BORC"]));
+        }
+
+        // Closing a declaration marks it closed; cancelling the closing opens it again.
+        [Fact]
+        public void EmlakBeyanKapanisSV_beyani_kapatir_ve_kapanisi_iptal_eder()
+        {
+            long beyanId;
+            EmlakBeyanTahakkukType istek = BeyanYaz(Rnd.Next(2005, 2030), 100m, out beyanId);
+            ParametreYaz();
+            EmlakBeyanKapanisSV sv = new EmlakBeyanKapanisSV();
+            int beyanTipi = istek.Beyan.BeyanTipi;
+            EmlakBeyanKapanisType kapat = new EmlakBeyanKapanisType { ServisKontrol = Istek(), BolumTipi = new SabitTanitimlar.Lib.CLib.GelirBeyanTipleri().GelirBeyanTipiToBolumTipi(beyanTipi), BeyanTipi = beyanTipi, BeyanSekli = 1, BagimsizBolumId = istek.BagimsizBolumId, BeyanId = beyanId, SicilId = istek.Beyan.SicilId };
+            kapat.BeyanKapanisBaslik.SetDegisenler(kapat.BeyanKapanisBaslik.BeyanId = beyanId);
+            kapat.BeyanKapanisBaslik.SetDegisenler(kapat.BeyanKapanisBaslik.SicilId = istek.Beyan.SicilId);
+            kapat.BeyanKapanisBaslik.SetDegisenler(kapat.BeyanKapanisBaslik.KapanisTarihi = DateTime.Today);
+            kapat.BeyanKapanisBaslik.SetDegisenler(kapat.BeyanKapanisBaslik.KapanisNedeni = "SATIS");
+            EmlakBeyanKapanisType sonuc = sv.Kayit(kapat);
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+            Assert.Equal(1, Convert.ToInt32(VtIslem.ExecuteScalar("SELECT BEYANKAPANMISMI FROM V_BVKBEYAN WHERE BVKBEYANID = " + beyanId)));
+
+            EmlakBeyanKapanisType iptal = sv.Iptal(new EmlakBeyanKapanisType { ServisKontrol = Istek(), BeyanId = beyanId, BeyanKapanisBaslik = sonuc.BeyanKapanisBaslik });
+            Assert.False(iptal.IslemSonuc, iptal.IslemSonucAciklama);
+            Assert.Equal(0, Convert.ToInt32(VtIslem.ExecuteScalar("SELECT BEYANKAPANMISMI FROM V_BVKBEYAN WHERE BVKBEYANID = " + beyanId)));
+        }
+
+        // A closing needs a unit type, a declaration type and a known declaration, checked in
+        // that order.
+        [Fact]
+        public void EmlakBeyanKapanisSV_eksik_tipi_ve_bilinmeyen_beyani_reddeder()
+        {
+            EmlakBeyanKapanisSV sv = new EmlakBeyanKapanisSV();
+            Assert.Equal("Bölüm tipi tanımlı değil(BvkBeyanKapanis.Svc_Kayit)", sv.Kayit(new EmlakBeyanKapanisType { ServisKontrol = Istek(), BeyanTipi = 1 }).IslemSonucAciklama);
+            Assert.Equal("Beyan tipi tanımlı değil(BvkBeyanKapanis.Svc_Kayit)", sv.Kayit(new EmlakBeyanKapanisType { ServisKontrol = Istek(), BolumTipi = 1 }).IslemSonucAciklama);
+            EmlakBeyanKapanisType yok = sv.Kayit(new EmlakBeyanKapanisType { ServisKontrol = Istek(), BolumTipi = 1, BeyanTipi = 1, BeyanId = 987654321 });
+            Assert.True(yok.IslemSonuc);
+            Assert.Equal("Beyan tanımlı değil(BvkBeyanKapanis.Svc_Kayit)", yok.IslemSonucAciklama);
+        }
+
+        // The settings row that closings and the reports read.
+        static void ParametreYaz()
+        {
+            SabitTanitimlarWS.SabitTanitimlarWSTests.SabitVergiKalemleri();
+            EmlakGenelParametreType yaz = new EmlakGenelParametreType { ServisKontrol = Istek() };
+            yaz.GenelParametre.SetDegisenler(yaz.GenelParametre.RaporBaslik1 = "EMLAK");
+            Assert.False(new EmlakGenelParametreSV().Islem("KAYIT", yaz).IslemSonuc);
+        }
+
+        // An exemption is recorded for a declaration and bound to its yearly account; it is read
+        // back by its year and number with the declaration's taxpayer.
+        [Fact]
+        public void EmlakMuafiyetSV_muafiyeti_kaydeder_hesaba_baglar_ve_okur()
+        {
+            int yil = Rnd.Next(2005, 2030);
+            long beyanId;
+            EmlakBeyanTahakkukType istek = BeyanYaz(yil, 100m, out beyanId);
+            long muafKod = Rnd.Next(100000, 999999);
+            SabitTanitimlar.Lib.CInterface.SbtMuafiyetType muaf = new SabitTanitimlar.Lib.CInterface.SbtMuafiyetType { ServisKontrol = Istek() };
+            muaf.Liste.Add(new SabitTanitimlar.Lib.CLib.SbtMuafiyetCL { Kodu = muafKod, Beyantipi = 1, Adi = "MUAF " + muafKod, IndirimOrani = 100 });
+            new SabitTanitimlar.WS.SabitTanitimlarServis.TntMuafiyetSV().Kayit(muaf);
+            long muafId = new SabitTanitimlar.WS.CIslem.SbtMuafiyetCI().OkuKey(muafKod, 1).Id;
+            Assert.True(muafId > 0);
+
+            EmlakMuafiyetSV sv = new EmlakMuafiyetSV();
+            EmlakMuafiyeType yaz = new EmlakMuafiyeType { ServisKontrol = Istek(), SicilKodu = istek.SicilKodu };
+            yaz.EmlakMuafiye.SetDegisenler(yaz.EmlakMuafiye.Yili = yil);
+            yaz.EmlakMuafiye.SetDegisenler(yaz.EmlakMuafiye.BeyanId = beyanId);
+            yaz.EmlakMuafiye.SetDegisenler(yaz.EmlakMuafiye.MuafiyetId = muafId);
+            yaz.EmlakMuafiye.SetDegisenler(yaz.EmlakMuafiye.DuzenlemeTarihi = new DateTime(yil, 2, 1));
+            yaz.EmlakMuafiye.SetDegisenler(yaz.EmlakMuafiye.DuzenleyenKullaniciId = 1);
+            yaz.EmlakMuafiye.SetDegisenler(yaz.EmlakMuafiye.GecerlilikYili = yil);
+            EmlakMuafiyeType sonuc = sv.Kayit(yaz);
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+            Assert.Equal(muafId, new Emlak.WS.CIslem.BvkBeyanHesapEmlakCI().OkuKey(beyanId, yil).MuafiyetId);
+
+            EmlakMuafiyeType oku = sv.IptalIslemOku("KEY", new EmlakMuafiyeType { ServisKontrol = Istek(), Yili = yil, IslemNosu = sonuc.EmlakMuafiye.IslemNo });
+            Assert.Equal(beyanId, oku.Beyan.Id);
+            Assert.Equal(istek.SicilKodu, oku.Sicil.Kodu);
+        }
+
+        // An exemption needs a known taxpayer and an issue date.
+        [Fact]
+        public void EmlakMuafiyetSV_sicilsiz_ve_tarihsiz_muafiyeti_reddeder()
+        {
+            EmlakMuafiyetSV sv = new EmlakMuafiyetSV();
+            Assert.Equal("Sicil tanımlı değil(BvkTahakkukIptal.Svc_Kayit)", sv.Kayit(new EmlakMuafiyeType { ServisKontrol = Istek(), SicilKodu = 987654321987 }).IslemSonucAciklama);
+            EmlakMuafiyeType tarihsiz = sv.Kayit(new EmlakMuafiyeType { ServisKontrol = Istek(), SicilKodu = SicilYaz().Kodu });
+            Assert.True(tarihsiz.IslemSonuc);
+            Assert.Equal("Düzzenlem tarihi boş geçilemez(BvkTahakkukIptal.Svc_Kayit)", tarihsiz.IslemSonucAciklama);
+        }
+
+        // Copying a declaration offers the other units of its building that still have land
+        // area: the building's area less what the declarations on it hold.
+        [Fact]
+        public void EmlakBeyanCogaltmaSV_binanin_bos_arsasi_olan_bolumlerini_verir()
+        {
+            int yil = Rnd.Next(2005, 2030);
+            YilTanimla(yil);
+            NumBagimsizBolumCL bolum = BolumYaz(500m);
+            Numarataj.Lib.CInterface.NumBagimsizBolumType ikinci = new Numarataj.Lib.CInterface.NumBagimsizBolumType { ServisKontrol = Istek() };
+            ikinci.BagimsizBolumBilgi.NumBinaid = bolum.NumBinaid;
+            ikinci.BagimsizBolumBilgi.KpsKodu = Kod();
+            ikinci.BagimsizBolumBilgi.SetDegisenler(ikinci.BagimsizBolumBilgi.IckapiNo = "2");
+            long ikinciId = new Numarataj.WS.NumaratajServis.NumBagimsizBolumSV().Islem("KAYIT", ikinci).BagimsizBolumBilgi.Id;
+            EmlakBeyanTahakkukType istek = BeyanIstegi(SicilYaz(), bolum, yil, 100m);
+            istek.EmlakHesapList[0].BagimsizArsaAlani = 120m;
+            long beyanId = new EmlakBeyanTahakkukSV().EmlakBeyanHesapKayit(istek).Beyan.Id;
+
+            DataRow satir = Assert.Single(new EmlakBeyanCogaltmaSV().EmlakBeyanOku(new EmlakBeyanCogaltmaType { ServisKontrol = Istek(), BeyanId = beyanId }).Data.Tables["NUMBAGIMSIZBOLUM"].Rows.Cast<DataRow>());
+            Assert.Equal(ikinciId, Convert.ToInt64(satir["BBID"]));
+            Assert.Equal(380m, Convert.ToDecimal(satir["BOSARSAALANI"]));
+        }
+
+        // The copy needs a known taxpayer.
+        [Fact]
+        public void EmlakBeyanCogaltmaSV_sicilsiz_kopyayi_reddeder()
+        {
+            EmlakBeyanCogaltmaType sonuc = new EmlakBeyanCogaltmaSV().EmlakBeyanHesapKopya(new EmlakBeyanCogaltmaType { ServisKontrol = Istek() });
+            Assert.True(sonuc.IslemSonuc);
+            Assert.Equal("sicil tanımlı değil(EmlakBeyanTahakkuk.Svc_EmlakBeyanKayit)", sonuc.IslemSonucAciklama);
+        }
+
+        // The summary print lists the taxpayer's open declarations with their latest year.
+        [Fact]
+        public void EmlakBeyanRaporlariSV_ozet_dokumde_sicilin_acik_beyanlarini_verir()
+        {
+            int yil = Rnd.Next(2005, 2030);
+            long beyanId;
+            EmlakBeyanTahakkukType istek = BeyanYaz(yil, 100m, out beyanId);
+            DataRow satir = Assert.Single(new EmlakBeyanRaporlariSV().BeyanOzetDokumu(new EmlakBeyanRaporlariType { ServisKontrol = Istek(), SicilKodu = istek.SicilKodu }).Data.Tables["EMLAKBEYANLARI"].Rows.Cast<DataRow>());
+            Assert.Equal(yil, Convert.ToInt32(satir["YILI"]));
+            Assert.Equal("AKTIF", satir["DURUM"]);
+        }
+
+        // The general declaration list gives a line per declaration, or a count per type.
+        [Fact]
+        public void EmlakRaporlarSV_genel_beyan_listesi_satir_ve_sayi_verir()
+        {
+            int yil = Rnd.Next(2005, 2030);
+            long beyanId;
+            EmlakBeyanTahakkukType istek = BeyanYaz(yil, 100m, out beyanId);
+            EmlakRaporlarSV sv = new EmlakRaporlarSV();
+            Func<int, DataTable> liste = tip => sv.GenelBeyanListesi(new GenelBeyanListesiType { ServisKontrol = Istek(), BslSicilKodu = istek.SicilKodu, BtsSicilKodu = istek.SicilKodu, IslemYili = yil, IslemTipi = tip,
+                BslKabulTarihi = new DateTime(yil, 1, 10), BtsKabulTarihi = new DateTime(yil, 1, 10), BslBeyanTarihi = new DateTime(yil, 1, 10), BtsBeyanTarihi = new DateTime(yil, 1, 10) }).Data.Tables["BEYANLISTESI"];
+            DataRow satir = Assert.Single(liste(0).Rows.Cast<DataRow>());
+            Assert.Equal("EMLAK MUKELLEF", satir["ADSOYAD"]);
+            Assert.Equal("BİNA", satir["BEYANTIPI"]);
+            Assert.Equal(50000m, Convert.ToDecimal(satir["VERGIMATRAHI"]));
+            Assert.Equal(1, Convert.ToInt32(Assert.Single(liste(1).Rows.Cast<DataRow>())["BEYANADET"]));
+        }
     }
 }

@@ -82,8 +82,9 @@ namespace Backend.Tests.EmlakWS
             return new BvkSicilSV().Islem("KAYIT", yaz).Sicil;
         }
 
-        // An independent unit with its whole address, each level written through its own KAYIT.
-        static NumBagimsizBolumCL BolumYaz()
+        // An independent unit with its whole address, each level written through its own KAYIT;
+        // its building may have a land area.
+        static NumBagimsizBolumCL BolumYaz(decimal binaArsaAlani = 0)
         {
             NumIlType il = new NumIlType { ServisKontrol = Istek() };
             il.İlBilgi.KpsKodu = Kod();
@@ -115,6 +116,8 @@ namespace Backend.Tests.EmlakWS
             bina.BinaBilgi.KpsKodu = Kod();
             bina.BinaBilgi.BinaNo = bina.BinaBilgi.KpsKodu;
             bina.BinaBilgi.SetDegisenler(bina.BinaBilgi.DiskapiNo = "7");
+            if (binaArsaAlani > 0)
+                bina.BinaBilgi.SetDegisenler(bina.BinaBilgi.ArsaAlani = binaArsaAlani);
             NumBagimsizBolumType bolum = new NumBagimsizBolumType { ServisKontrol = Istek() };
             bolum.BagimsizBolumBilgi.NumBinaid = new NumBinaSV().Islem("KAYIT", bina).BinaBilgi.Id;
             bolum.BagimsizBolumBilgi.KpsKodu = Kod();
