@@ -39,6 +39,9 @@ namespace Backend.Tests.EmlakWS
             // The accrual save reads 041's deferral details (BVKTAHAKKUKTECILDETAY).
             new Tecil.WS.CVt.VtOlustur().GetVtOlustur();
             new BireyKurum.WS.CVt.VtOlustur().GetVtOlustur();
+            // The land-registry jobs read 035's tables; the mobile job checks 016's institutions.
+            new TakbisV1.WS.CVt.VtOlustur().GetVtOlustur();
+            new EMobil.WS.CVt.VtOlustur().GetVtOlustur();
             return new Emlak.WS.EmlakServis.SrvVeriTabaniSV().VtOlustur(new Emlak.Lib.CInterface.VtOlusturType { ServisKontrol = EmlakWSTests.Istek() });
         });
 
@@ -48,7 +51,7 @@ namespace Backend.Tests.EmlakWS
         }
     }
 
-    public class EmlakWSTests : IClassFixture<EmlakVt>
+    public partial class EmlakWSTests : IClassFixture<EmlakVt>
     {
         static readonly string Lisans = ConfigurationManager.AppSettings["LisansNo"];
         static readonly Random Rnd = new Random();
@@ -79,8 +82,9 @@ namespace Backend.Tests.EmlakWS
             return new BvkSicilSV().Islem("KAYIT", yaz).Sicil;
         }
 
-        // An independent unit with its whole address, each level written through its own KAYIT.
-        static NumBagimsizBolumCL BolumYaz()
+        // An independent unit with its whole address, each level written through its own KAYIT;
+        // its building may have a land area.
+        static NumBagimsizBolumCL BolumYaz(decimal binaArsaAlani = 0)
         {
             NumIlType il = new NumIlType { ServisKontrol = Istek() };
             il.İlBilgi.KpsKodu = Kod();
@@ -112,6 +116,8 @@ namespace Backend.Tests.EmlakWS
             bina.BinaBilgi.KpsKodu = Kod();
             bina.BinaBilgi.BinaNo = bina.BinaBilgi.KpsKodu;
             bina.BinaBilgi.SetDegisenler(bina.BinaBilgi.DiskapiNo = "7");
+            if (binaArsaAlani > 0)
+                bina.BinaBilgi.SetDegisenler(bina.BinaBilgi.ArsaAlani = binaArsaAlani);
             NumBagimsizBolumType bolum = new NumBagimsizBolumType { ServisKontrol = Istek() };
             bolum.BagimsizBolumBilgi.NumBinaid = new NumBinaSV().Islem("KAYIT", bina).BinaBilgi.Id;
             bolum.BagimsizBolumBilgi.KpsKodu = Kod();
