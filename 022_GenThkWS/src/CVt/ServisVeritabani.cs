@@ -105,6 +105,7 @@ namespace GenThk.WS.CVt
                 objVtObjections.Add(new VtGenThkKesParaCezalari().DorlezaVtObje());
                 objVtObjections.Add(new VtGenThkKesParaCezalariDetay().DorlezaVtObje());
                 objVtObjections.Add(new VtGenThkKesParaCezaParametre().DorlezaVtObje());
+                objVtObjections.Add(new VtMobilTahsilatM01Parametre().DorlezaVtObje());
                 return objVtObjections;
             }
         }

@@ -5,6 +5,7 @@ using System.Data;
 using System.Linq;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
+using Backend.Tests.EmlakWS;
 using Backend.Tests.SabitTanitimlarWS;
 using GenThk.Lib.CInterface;
 using GenThk.Lib.CLib;
@@ -14,8 +15,9 @@ using Xunit;
 namespace Backend.Tests.GenThkWS
 {
     /// <summary>
-    /// Creates 002's and 031's objects (through 031's fixture), 006's, then this part's tables
-    /// through its own SrvVeriTabaniSV, once for the test class.
+    /// Creates 002's, 031's, 027's, 033's, 041's, 006's and 014's objects (through 014's fixture:
+    /// the jobs read addresses, tills and collections), then this part's tables through its own
+    /// SrvVeriTabaniSV, once for the test class.
     /// </summary>
     public class GenThkVt
     {
@@ -23,13 +25,12 @@ namespace Backend.Tests.GenThkWS
 
         public GenThkVt()
         {
-            new SabitVt();
-            new BireyKurum.WS.CVt.VtOlustur().GetVtOlustur();
+            new EmlakVt();
             Sonuc = new SrvVeriTabaniSV().VtOlustur(new VtOlusturType { ServisKontrol = GenThkWSTests.Istek() });
         }
     }
 
-    public class GenThkWSTests : IClassFixture<GenThkVt>
+    public partial class GenThkWSTests : IClassFixture<GenThkVt>
     {
         static readonly string Lisans = ConfigurationManager.AppSettings["LisansNo"];
         readonly GenThkVt vt;
