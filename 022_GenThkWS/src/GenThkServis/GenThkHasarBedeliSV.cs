@@ -511,11 +511,11 @@ namespace GenThk.WS.GenThkServis
                 return sonuc;
             }
             // For a new record with no sequence number, SicilBeyanSira is filled from the maximum
-            // BEYANSIRA for the region and BeyanSekli. No one is added here, unlike in Kayit, and
+            // SICILBEYANSIRA for the region and BeyanSekli. No one is added here, unlike in Kayit, and
             // NVL makes an empty table yield 0.
             if (pType.GenThkHasarBedeli.Id == 0 && pType.GenThkHasarBedeli.SicilBeyanSira == 0)
             {
-                string komutStr = "Select NVL(MAX(BEYANSIRA),0) AS SONSIRA FROM GENTHKHASARBEDELI WHERE ID > 0  AND SBTBOLGEID = " + SqlVtIslem.SqlKolonEkle(pType.GenThkHasarBedeli.BolgeId) + " AND BEYANSEKLI = " + SqlVtIslem.SqlKolonEkle(pType.GenThkHasarBedeli.BeyanSekli);
+                string komutStr = "Select NVL(MAX(SICILBEYANSIRA),0) AS SONSIRA FROM GENTHKHASARBEDELI WHERE ID > 0  AND SBTBOLGEID = " + SqlVtIslem.SqlKolonEkle(pType.GenThkHasarBedeli.BolgeId) + " AND BEYANSEKLI = " + SqlVtIslem.SqlKolonEkle(pType.GenThkHasarBedeli.BeyanSekli);
                 pType.GenThkHasarBedeli.SicilBeyanSira = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(komutStr));
             }
 

@@ -584,11 +584,11 @@ namespace GenThk.WS.GenThkServis
                 return Rt;
             }
 
-            // A new record without a per-taxpayer sequence takes the current maximum BEYANSIRA for
+            // A new record without a per-taxpayer sequence takes the current maximum SICILBEYANSIRA for
             // region and form. The maximum is read outside the transaction.
             if (pType.GenThkKesinlesmemisEcrimisil.Id == 0 && pType.GenThkKesinlesmemisEcrimisil.SicilBeyanSira == 0)
             {
-                String lSql = "Select NVL(MAX(BEYANSIRA),0) AS SONSIRA FROM GENTHKKESECRIMISIL " +
+                String lSql = "Select NVL(MAX(SICILBEYANSIRA),0) AS SONSIRA FROM GENTHKKESECRIMISIL " +
                        "WHERE ID > 0  " +
                        "AND SBTBOLGEID = " + pType.GenThkKesinlesmemisEcrimisil.BolgeId.SqlKolonEkle() + " " +
                        "AND BEYANSEKLI = " + pType.GenThkKesinlesmemisEcrimisil.BeyanSekli.SqlKolonEkle();
