@@ -42,7 +42,7 @@ namespace Backend.Tests.GenThkWS
 
         public static ServisIstek Istek()
         {
-            return new ServisIstek { LinkNo = 1, KullaniciId = 1, KullaniciKod = "ADMIN", SistemTarih = DateTime.Now, KurumLisans = Lisans }.YeniServisIstek();
+            return new ServisIstek { LinkNo = 1, KullaniciId = 1, KullaniciKod = "ADMIN", Tarih = DateTime.Today, SistemTarih = DateTime.Now, KurumLisans = Lisans }.YeniServisIstek();
         }
 
         static readonly Random Rnd = new Random();

@@ -1,0 +1,98 @@
+using System;
+using System.Data;
+using System.Linq;
+using Backend.Tests.NumaratajWS;
+using Backend.Tests.SabitTanitimlarWS;
+using BireyKurum.Lib.CLib;
+using GenThk.Lib.CInterface;
+using GenThk.Lib.CLib;
+using GenThk.WS.GenThkServis;
+using Xunit;
+
+namespace Backend.Tests.GenThkWS
+{
+    public partial class GenThkWSTests
+    {
+        // An unfinalised occupation fee with one accrual line is saved for an address (the record
+        // always carries its independent unit) and read back by its id with the line and its amount.
+        [Fact]
+        public void GenThkKesinlesmemisEcrimisilSV_ecrimisili_satiriyla_kaydeder_ve_okur()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            DateTime tarih = new DateTime(Rnd.Next(2005, 2030), 4, 10);
+            GenThkKesinlesmemisEcrimisilType t = new GenThkKesinlesmemisEcrimisilType { ServisKontrol = Istek(), TahakkukTarihi = tarih, TahakkukDetayKayitEdilsinmi = true };
+            GenThkKesinlesmemisEcrimisilCL e = t.GenThkKesinlesmemisEcrimisil;
+            e.SetDegisenler(e.BolgeId = BolgeYaz());
+            e.SetDegisenler(e.SicilId = sicil.Id);
+            e.SetDegisenler(e.BeyanSekli = 1);
+            e.SetDegisenler(e.BagimsizBolumId = NumaratajWSTests.AdresYaz().Bolum.Id);
+            e.SetDegisenler(e.BeyanTarihi = tarih);
+            e.SetDegisenler(e.KabulTarihi = tarih);
+            e.SetDegisenler(e.EcrimisilTutari = 600m);
+            e.SetDegisenler(e.IsgalEdilenAlan = 12.5m);
+            e.SetDegisenler(e.Aciklama = "ECRIMISIL " + sicil.Kodu);
+            GenThkKesinlesmemisEcrimisilDetayCL d = new GenThkKesinlesmemisEcrimisilDetayCL();
+            d.SetDegisenler(d.SbtVergiKalemiId = SabitTanitimlarWSTests.VergiKalemi().Id);
+            d.SetDegisenler(d.TahakkukTarihi = tarih);
+            d.SetDegisenler(d.VadeTarihi = tarih.AddMonths(1));
+            d.SetDegisenler(d.TaksitNo = 1);
+            d.SetDegisenler(d.Tutar = 600m);
+            d.SetDegisenler(d.Toplam = 600m);
+            t.GenThkKesinlesmemisEcrimisilDetayList.Add(d);
+
+            GenThkKesinlesmemisEcrimisilSV sv = new GenThkKesinlesmemisEcrimisilSV();
+            GenThkKesinlesmemisEcrimisilType kayit = sv.KayitDetay(t);
+            Assert.False(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+            Assert.True(kayit.GenThkKesinlesmemisEcrimisil.Id > 0);
+
+            GenThkKesinlesmemisEcrimisilType oku = sv.BeyanOku("ID", new GenThkKesinlesmemisEcrimisilType { ServisKontrol = Istek(), GenThkKesinlesmemisEcrimisilId = kayit.GenThkKesinlesmemisEcrimisil.Id });
+            Assert.Equal(sicil.Id, oku.Sicil.Id);
+            Assert.Equal(12.5m, oku.GenThkKesinlesmemisEcrimisil.IsgalEdilenAlan);
+            DataRow satir = Assert.Single(oku.Data.Tables[0].Rows.Cast<DataRow>());
+            Assert.Equal(600m, Convert.ToDecimal(satir["TOPLAM"]));
+            Assert.Equal("Beyan şekli tanımlı değil(1-2)(GenThkKesinlesmemisEcrimisilSV.Svc_BeyanOku)", sv.BeyanOku("KEY", new GenThkKesinlesmemisEcrimisilType { ServisKontrol = Istek(), BeyanSekli = 0 }).IslemSonucAciklama);
+        }
+
+        // An unfinalised fine with one accrual line is saved from a taxpayer's record and read back
+        // by its id with the line and its amount; a fine without a known region is refused.
+        [Fact]
+        public void GenThkKesinlesmemisParaCezalariSV_cezayi_satiriyla_kaydeder_ve_okur()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            DateTime tarih = new DateTime(Rnd.Next(2005, 2030), 4, 11);
+            GenThkKesinlesmemisParaCezalariType t = new GenThkKesinlesmemisParaCezalariType { ServisKontrol = Istek(), TahakkukTarihi = tarih, TahakkukDetayKayitEdilsinmi = true };
+            GenThkKesinlesmemisParaCezalariCL c = t.GenThkKesinlesmemisParaCezalari;
+            c.SetDegisenler(c.BolgeId = BolgeYaz());
+            c.SetDegisenler(c.SicilId = sicil.Id);
+            c.SetDegisenler(c.BeyanSekli = 2);
+            c.SetDegisenler(c.BeyanTarihi = tarih);
+            c.SetDegisenler(c.KabulTarihi = tarih);
+            c.SetDegisenler(c.CezaTutari = 250m);
+            c.SetDegisenler(c.CezaMaddesiId = CezaMaddesiYaz());
+            c.SetDegisenler(c.TutanakNo = "T" + sicil.Kodu);
+            GenThkKesinlesmemisParaCezalariDetayCL d = new GenThkKesinlesmemisParaCezalariDetayCL();
+            d.SetDegisenler(d.SbtVergiKalemiId = SabitTanitimlarWSTests.VergiKalemi().Id);
+            d.SetDegisenler(d.TahakkukTarihi = tarih);
+            d.SetDegisenler(d.VadeTarihi = tarih.AddMonths(1));
+            d.SetDegisenler(d.TaksitNo = 1);
+            d.SetDegisenler(d.Tutar = 250m);
+            d.SetDegisenler(d.Toplam = 250m);
+            t.GenThkKesinlesmemisParaCezalariDetayList.Add(d);
+
+            GenThkKesinlesmemisParaCezalariSV sv = new GenThkKesinlesmemisParaCezalariSV();
+            GenThkKesinlesmemisParaCezalariType kayit = sv.KayitDetay(t);
+            Assert.False(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+            Assert.True(kayit.GenThkKesinlesmemisParaCezalari.Id > 0);
+
+            GenThkKesinlesmemisParaCezalariType oku = sv.BeyanOku("ID", new GenThkKesinlesmemisParaCezalariType { ServisKontrol = Istek(), GenThkKesinlesmemisParaCezalariId = kayit.GenThkKesinlesmemisParaCezalari.Id });
+            Assert.Equal("T" + sicil.Kodu, oku.GenThkKesinlesmemisParaCezalari.TutanakNo);
+            Assert.Equal(250m, oku.GenThkKesinlesmemisParaCezalari.CezaTutari);
+            DataRow satir = Assert.Single(oku.Data.Tables[0].Rows.Cast<DataRow>());
+            Assert.Equal(250m, Convert.ToDecimal(satir["TOPLAM"]));
+
+            t.GenThkKesinlesmemisParaCezalari.BolgeId = 0;
+            t.ServisKontrol = Istek();
+            Assert.Equal("Bölge tanımlı değil(GenThkBeyanTahakkuk.Svc_Kayit)", sv.KayitDetay(t).IslemSonucAciklama);
+        }
+    }
+}
