@@ -1,30 +1,50 @@
 using System;
 using System.Configuration;
 using System.Data;
+using System.Linq;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.CLib;
 using BelmeRo.Lib.CInterface;
 using BelmeRo.WS.Vt;
 using Backend.Tests.NumaratajWS;
 using Backend.Tests.SabitTanitimlarWS;
+using BireyKurum.Lib.CInterface;
+using BireyKurum.Lib.CLib;
+using BireyKurum.WS.BireyKurumServis;
 using Reklam.Lib.CInterface;
+using Reklam.Lib.CLib;
 using Reklam.WS.ReklamServis;
+using SabitTanitimlar.Lib.CInterface;
+using SabitTanitimlar.Lib.CLib;
+using SabitTanitimlar.WS.SabitTanitimlarServis;
 using Xunit;
 
 namespace Backend.Tests.ReklamWS
 {
     /// <summary>
-    /// Creates the objects of 002, 031, 027 and 006 (through 027's fixture) and then this part's
-    /// tables, view and functions through its own SrvVeriTabaniSV, once for the test class.
+    /// Creates the objects of 002, 031, 027, 033, 041 and 006 and then this part's tables, view
+    /// and functions through its own SrvVeriTabaniSV, once a test run.
     /// </summary>
     public class ReklamVt
     {
         public string Hata;
 
-        public ReklamVt()
+        static readonly Lazy<string> Olustur = new Lazy<string>(() =>
         {
             new NumaratajVt();
-            Hata = new Reklam.WS.ReklamServis.SrvVeriTabaniSV().VtOlustur(new Reklam.Lib.CInterface.VtOlusturType { ServisKontrol = ReklamWSTests.Istek() });
+            // The part's view reads 006's V_BVKTAHAKKUKTAHSILATDETAY, which joins 033's receipts
+            // and 041's deferrals.
+            new Tahsilat.WS.CVt.VtOlustur().GetVtOlustur();
+            new Tecil.WS.CVt.VtOlustur().GetVtOlustur();
+            new BireyKurum.WS.CVt.VtOlustur().GetVtOlustur();
+            // The mobile service checks the calling institution against 016's EMOBKURUM.
+            new VtIslem().VtObjeOlustur(new EMobil.WS.CVt.VtEMobKurum().DorlezaVtObje());
+            return new Reklam.WS.ReklamServis.SrvVeriTabaniSV().VtOlustur(new Reklam.Lib.CInterface.VtOlusturType { ServisKontrol = ReklamWSTests.Istek() });
+        });
+
+        public ReklamVt()
+        {
+            Hata = Olustur.Value;
         }
     }
 
@@ -41,7 +61,7 @@ namespace Backend.Tests.ReklamWS
 
         internal static ServisIstek Istek()
         {
-            return new ServisIstek { LinkNo = 1, KullaniciId = 1, KullaniciKod = "ADMIN", SistemTarih = DateTime.Now, KurumLisans = Lisans }.YeniServisIstek();
+            return new ServisIstek { LinkNo = 1, KullaniciId = 1, KullaniciKod = "ADMIN", Tarih = DateTime.Today, SistemTarih = DateTime.Now, KurumLisans = Lisans }.YeniServisIstek();
         }
 
         static long Kod(int alt = 10000, int ust = 99999)
@@ -64,14 +84,378 @@ namespace Backend.Tests.ReklamWS
             return kod;
         }
 
-        // Every table and function is made; only the view may wait, as it reads 006's
-        // V_BVKTAHAKKUKTAHSILATDETAY, which needs 033's receipt tables.
+        // An advertisement declaration as the declaration screen writes it: its taxpayer, address,
+        // region, price group and a tax item of declaration type 9, through their parts' own
+        // saves, then the declaration and one sign with one accrual line through this part's.
+        internal class Beyan
+        {
+            public BvkSicilCL Sicil;
+            public NumaratajWSTests.Adres Adres;
+            public long BolgeId;
+            public long FiyatGrubuId;
+            public SbtVergiKalemiCL Vergi;
+            public long BeyanId;
+            public BvkBeyanKapsamReklamCL Reklam;
+            public DateTime Tarih;
+        }
+
+        internal static SbtVergiKalemiCL ReklamVergiKalemi()
+        {
+            SbtVergiKalemiCL kalem = SabitTanitimlarWSTests.VergiKalemi();
+            SbtVergiKalemiType yaz = new SbtVergiKalemiType { ServisKontrol = Istek(), VergiKalemi = kalem };
+            kalem.SetDegisenler(kalem.BeyanAnaGelirmi = 1);
+            kalem = new TntVergiKalemiSV().Islem("KAYIT", yaz).VergiKalemi;
+            SbtBeyanTipiVergiKalemiType bagla = new SbtBeyanTipiVergiKalemiType { ServisKontrol = Istek() };
+            bagla.Liste.Add(new SbtBeyanTipiVergiKalemiCL { BeyanTipi = 9, SbtVergiKalemiId = kalem.Id });
+            new TntBeyanTipiVergiKalemiSV().Kayit(bagla);
+            return kalem;
+        }
+
+        // The address number that 027's save gives the unit.
+        static long AdresNo(Beyan b)
+        {
+            return new Numarataj.WS.CIslem.NumBagimsizBolumCI().OkuId(b.Adres.Bolum.Id).AdresNo;
+        }
+
+        internal static Beyan BeyanYaz(decimal ebat1 = 3m, decimal ebat2 = 2m, decimal tutar = 120m)
+        {
+            Beyan b = new Beyan { Adres = NumaratajWSTests.AdresYaz(), Vergi = ReklamVergiKalemi(), Tarih = DateTime.Today };
+            BvkSicilType sicil = new BvkSicilType { ServisKontrol = Istek() };
+            sicil.Sicil.SetDegisenler(sicil.Sicil.Kodu = 600000000L + Rnd.Next(1, 99999999));
+            sicil.Sicil.SetDegisenler(sicil.Sicil.MukelefTipi = 1);
+            sicil.Sicil.SetDegisenler(sicil.Sicil.Adi = "REKLAMCI");
+            sicil.Sicil.SetDegisenler(sicil.Sicil.Soyadi = "S" + sicil.Sicil.Kodu);
+            b.Sicil = new BvkSicilSV().Islem("KAYIT", sicil).Sicil;
+            SbtBolgeType bolge = new SbtBolgeType { ServisKontrol = Istek() };
+            bolge.Bolge.Kodu = Kod();
+            bolge.Bolge.SetDegisenler(bolge.Bolge.Adi = "BOLGE " + bolge.Bolge.Kodu);
+            b.BolgeId = new TntBolgeSV().Islem("KAYIT", bolge).Bolge.Id;
+            SbtFiyatGrubuType grup = new SbtFiyatGrubuType { ServisKontrol = Istek() };
+            grup.FiyatGrubu.BolgeId = b.BolgeId;
+            grup.FiyatGrubu.Kodu = 1;
+            grup.FiyatGrubu.SetDegisenler(grup.FiyatGrubu.Adi = "GRUP 1");
+            b.FiyatGrubuId = new TntFiyatGrubuSV().Islem("KAYIT", grup).FiyatGrubu.Id;
+
+            ReklamBeyanTahakkukSV sv = new ReklamBeyanTahakkukSV();
+            ReklamBeyanTahakkukType beyan = new ReklamBeyanTahakkukType { ServisKontrol = Istek(), BolgeId = b.BolgeId };
+            beyan.Beyan.SetDegisenler(beyan.Beyan.BolgeId = b.BolgeId);
+            beyan.Beyan.SetDegisenler(beyan.Beyan.SicilId = b.Sicil.Id);
+            beyan.Beyan.SetDegisenler(beyan.Beyan.BagimsizBolumId = b.Adres.Bolum.Id);
+            beyan.Beyan.SetDegisenler(beyan.Beyan.BeyanTipi = 9);
+            beyan.Beyan.SetDegisenler(beyan.Beyan.BeyanSekli = 1);
+            beyan.Beyan.SetDegisenler(beyan.Beyan.BeyanTarihi = b.Tarih);
+            beyan.Beyan.SetDegisenler(beyan.Beyan.KabulTarihi = b.Tarih);
+            beyan.Reklam.SetDegisenler(beyan.Reklam.TutanakNo = b.Sicil.Kodu);
+            beyan = sv.ReklamBeyanKayit(beyan);
+            Assert.False(beyan.IslemSonuc, beyan.IslemSonucAciklama);
+            b.BeyanId = beyan.Beyan.Id;
+
+            ReklamBeyanTahakkukType reklam = new ReklamBeyanTahakkukType { ServisKontrol = Istek(), BolgeId = b.BolgeId, ModulKodu = 9, TahakkukTarihi = b.Tarih, TahakkukDetayKayitEdilsinmi = true };
+            BvkBeyanKapsamReklamCL r = reklam.KapsamReklam;
+            r.SetDegisenler(r.BeyanId = b.BeyanId);
+            r.SetDegisenler(r.ReklamSira = (int)sv.ReklamSonSira(new ReklamBeyanTahakkukType { ServisKontrol = Istek(), BeyanId = b.BeyanId, BolgeId = b.BolgeId }).SonReklamSira + 1);
+            r.SetDegisenler(r.FiyatGrubuId = b.FiyatGrubuId);
+            r.SetDegisenler(r.VergiKalemiId = b.Vergi.Id);
+            r.SetDegisenler(r.Aciklama = "TABELA " + b.Sicil.Kodu);
+            r.SetDegisenler(r.Ebat1 = ebat1);
+            r.SetDegisenler(r.Ebat2 = ebat2);
+            r.SetDegisenler(r.Yon = 1);
+            r.SetDegisenler(r.Adet = 1);
+            r.SetDegisenler(r.HesaplananAlan = ebat1 * ebat2);
+            r.SetDegisenler(r.ReklamAlani = ebat1 * ebat2);
+            r.SetDegisenler(r.MuafAlan = 1m);
+            r.SetDegisenler(r.ToplamAlan = ebat1 * ebat2);
+            r.SetDegisenler(r.BeyanTarihi = b.Tarih);
+            r.SetDegisenler(r.BaslamaTarihi = b.Tarih);
+            reklam.TahakkukDetayList.Add(new BvkTahakkukDetayCL { VergiKalemiId = b.Vergi.Id, Yili = b.Tarih.Year, Donem = 1, TaksitNo = 1, VadeTarihi = b.Tarih, Matrah = ebat1 * ebat2, Tutar = tutar, Toplam = tutar });
+            reklam = sv.KapsamReklamKayit(reklam);
+            Assert.False(reklam.IslemSonuc, reklam.IslemSonucAciklama);
+            b.Reklam = reklam.KapsamReklam;
+            return b;
+        }
+
+        [Fact]
+        public void ReklamBeyanTahakkukSV_beyani_reklamini_ve_tahakkukunu_kaydeder_okur()
+        {
+            Beyan b = BeyanYaz();
+            Assert.Equal(1, b.Reklam.ReklamSira);
+            ReklamBeyanTahakkukType oku = new ReklamBeyanTahakkukSV().ReklamBeyanOku("ID", new ReklamBeyanTahakkukType { ServisKontrol = Istek(), BeyanId = b.BeyanId });
+            Assert.Equal(b.Sicil.Kodu, oku.Sicil.Kodu);
+            Assert.Equal(b.Adres.Bolum.Id, oku.BagimsizBolum.Id);
+            Assert.Equal(b.Sicil.Kodu, oku.Reklam.TutanakNo);
+            Assert.Equal(1, oku.SonBeyanSira);
+            Assert.Equal(1, oku.SicilAktifBeyanSayisi);
+            DataRow satir = Assert.Single(oku.GridListe.Tables["REKLAMSIRA"].Rows.Cast<DataRow>());
+            Assert.Equal(6m, Convert.ToDecimal(satir["TOPLAMALAN"]));
+            Assert.Equal(120m, Convert.ToDecimal(satir["TAHAKKUKTOPLAM"]));
+            Assert.Equal(b.Vergi.Adi, satir["VERGIADI"]);
+        }
+
+        [Fact]
+        public void ReklamListeBeyanSV_sicilin_reklamlarini_durumuyla_listeler()
+        {
+            Beyan b = BeyanYaz();
+            DataTable liste = new ReklamListeBeyanSV().Liste(new Reklam.Lib.CInterface.BeyanListesiType { ServisKontrol = Istek(), SicilKodu = b.Sicil.Kodu, BolgeId = b.BolgeId }).Data.Tables["LISTE"];
+            DataRow satir = Assert.Single(liste.Rows.Cast<DataRow>());
+            Assert.Equal(b.BeyanId, Convert.ToInt64(satir["BVKBEYANID"]));
+            Assert.Equal("REKLAMCI " + b.Sicil.Soyadi, satir["ADSOYAD"]);
+            Assert.Equal(6m, Convert.ToDecimal(satir["TOPLAMALAN"]));
+            Assert.Equal("Aktif", satir["DURUM"]);
+        }
+
+        [Fact]
+        public void ReklamLogSV_beyanin_ve_reklamlarinin_kaydedenlerini_verir()
+        {
+            Beyan b = BeyanYaz();
+            ReklamLogType log = new ReklamLogSV().ReklamBilgileriDoldur(new ReklamLogType { ServisKontrol = Istek(), BeyanId = b.BeyanId });
+            DataRow ust = Assert.Single(log.Data.Tables["USTBILGILER"].Rows.Cast<DataRow>());
+            Assert.Equal(b.Sicil.Kodu, Convert.ToInt64(ust["KODU"]));
+            Assert.Equal(b.Tarih.ToString("dd'/'MM'/'yyyy"), ust["BEYANTARIHI"]);
+            DataRow reklam = Assert.Single(log.Data.Tables["GRIDBILGILERI"].Rows.Cast<DataRow>());
+            // Net area is the total less the exempt area: 6 - 1.
+            Assert.Equal(5m, Convert.ToDecimal(reklam["NETALAN"]));
+            Assert.Equal(b.Vergi.Adi, reklam["ADI"]);
+        }
+
+        [Fact]
+        public void ReklamVergiKalemiListeSV_reklam_beyanina_bagli_kalemi_adindan_bulur()
+        {
+            SbtVergiKalemiCL kalem = ReklamVergiKalemi();
+            DataTable liste = new ReklamVergiKalemiListeSV().Liste(new ReklamVergiKalemiListeType { ServisKontrol = Istek(), aramaAdi = kalem.Adi }).GridListe.Tables["REKLAMLISTE"];
+            Assert.Equal(kalem.Id, Convert.ToInt64(Assert.Single(liste.Rows.Cast<DataRow>())["ID"]));
+        }
+
+        [Fact]
+        public void ReklamBeyanDokumuSV_sicilin_beyanlarini_ve_dokumunu_verir()
+        {
+            Beyan b = BeyanYaz();
+            ReklamBeyanDokumuSV sv = new ReklamBeyanDokumuSV();
+            DataRow beyan = Assert.Single(sv.ReklamSicilBeyanOku(new ReklamBeyanDokumuType { ServisKontrol = Istek(), SicilId = b.Sicil.Id, Yili = b.Tarih.Year }).Data.Tables["REKLAMBEYANDOKUM"].Rows.Cast<DataRow>());
+            Assert.Equal(b.BeyanId, Convert.ToInt64(beyan["BVKBEYANID"]));
+            Assert.Equal(1, Convert.ToInt32(beyan["ADET"]));
+            Assert.Equal(120m, Convert.ToDecimal(beyan["TOPLAM"]));
+            Assert.Equal(1, beyan["AKTIF"]);
+
+            ReklamBeyanDokumuType dokum = sv.ReklamSicilBeyanDokumu(new ReklamBeyanDokumuType { ServisKontrol = Istek(), SicilKodu = b.Sicil.Kodu, Yili = b.Tarih.Year, Beyanlar = { b.BeyanId, -1 } });
+            DataRow baslik = Assert.Single(dokum.Data.Tables["BEYANBASLIK"].Rows.Cast<DataRow>());
+            Assert.Equal(AdresNo(b), Convert.ToInt64(baslik["BEYANADRESNO"]));
+            Assert.Equal(b.Adres.Il.Adi, baslik["ILADI"]);
+            DataRow detay = Assert.Single(dokum.Data.Tables["BEYANDETAY"].Rows.Cast<DataRow>());
+            Assert.Equal("3x2x1", detay["EBATYON"]);
+            Assert.Equal(120m, detay["VERGI"]);
+        }
+
+        [Fact]
+        public void ReklamBeyanKopyalamaSV_beyani_reklamlariyla_baska_adrese_kopyalar()
+        {
+            Beyan b = BeyanYaz();
+            ReklamBeyanKopyalamaSV sv = new ReklamBeyanKopyalamaSV();
+            ReklamBeyannKopyalamaType kopya = sv.BeyanOku(new ReklamBeyannKopyalamaType { ServisKontrol = Istek(), BeyanId = b.BeyanId });
+            Assert.Equal(b.Sicil.Kodu, kopya.Sicil.Kodu);
+            // The screen sends a new declaration for the new address with the read detail and signs.
+            kopya.ServisKontrol = Istek();
+            kopya.Beyan = new BvkBeyanCL();
+            kopya.Beyan.SetDegisenler(kopya.Beyan.BolgeId = b.BolgeId);
+            kopya.Beyan.SetDegisenler(kopya.Beyan.SicilId = b.Sicil.Id);
+            kopya.Beyan.SetDegisenler(kopya.Beyan.BagimsizBolumId = NumaratajWSTests.AdresYaz().Bolum.Id);
+            kopya.Beyan.SetDegisenler(kopya.Beyan.BeyanTipi = 9);
+            kopya.Beyan.SetDegisenler(kopya.Beyan.BeyanSekli = 1);
+            kopya.Beyan.SetDegisenler(kopya.Beyan.BeyanTarihi = b.Tarih);
+            kopya.Beyan.SetDegisenler(kopya.Beyan.KabulTarihi = b.Tarih);
+            kopya.BaşlamaTarihi = b.Tarih;
+            kopya.AsilisTarihi = b.Tarih;
+            ReklamBeyannKopyalamaType sonuc = sv.Kayit(kopya);
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+            Assert.NotEqual(b.BeyanId, sonuc.Beyan.Id);
+
+            ReklamBeyannKopyalamaType yeni = sv.BeyanOku(new ReklamBeyannKopyalamaType { ServisKontrol = Istek(), BeyanId = sonuc.Beyan.Id });
+            Assert.Equal(b.Sicil.Id, yeni.Beyan.SicilId);
+            Assert.Equal(b.Sicil.Kodu, yeni.BvkBeyanDetayReklamCL.TutanakNo);
+            BvkBeyanKapsamReklamCL reklam = Assert.Single(yeni.BvkBeyanKapsamReklamCLList);
+            Assert.Equal("TABELA " + b.Sicil.Kodu, reklam.Aciklama);
+            Assert.Equal(b.Tarih, reklam.AsilisTarihi);
+        }
+
+        [Fact]
+        public void WebReklamSV_sicili_reklam_beyani_sayisiyla_bulur()
+        {
+            Beyan b = BeyanYaz();
+            DataTable liste = new WebReklamSV().SicilListesi(new SicilAramaType { ServisKontrol = Istek(), SicilNo = b.Sicil.Kodu }).Data.Tables["SICILLISTESI"];
+            DataRow satir = Assert.Single(liste.Rows.Cast<DataRow>());
+            Assert.Equal(b.Sicil.Id, Convert.ToInt64(satir["ID"]));
+            Assert.Equal(1, Convert.ToInt32(satir["REKLAMBEYANADET"]));
+        }
+
+        [Fact]
+        public void ReklamRapGenelAnalizSV_bolgenin_mukellef_beyan_ve_tahakkuk_toplamlarini_verir()
+        {
+            Beyan b = BeyanYaz();
+            RapGenelAnalizSorguKriteri rapor = new ReklamRapGenelAnalizSV().RaporTablo(new RapGenelAnalizSorguKriteri { Istek = Istek(), BslBolgeId = b.BolgeId, BtsBolgeId = b.BolgeId, BslIslemTarihi = b.Tarih.AddDays(-1), BtsIslemTarihi = b.Tarih.AddDays(1), NumIlceIdler = b.Adres.Ilce.Id.ToString() });
+            Assert.Equal(1, rapor.MukellefSayisi);
+            Assert.Equal(1, rapor.AktifBeyanSayisi);
+            Assert.Equal(0, rapor.PasifBeyanSayisi);
+            Assert.Equal(1, rapor.ToplamBeyanSayisi);
+            Assert.Equal(1, rapor.YeniBeyanSayisi);
+            Assert.Equal(120m, rapor.ToplamTahakkukTutari);
+            DataRow satir = Assert.Single(rapor.Data.Tables["DETAYTABLO"].Rows.Cast<DataRow>());
+            Assert.Equal(b.Vergi.Adi, satir["VERGIADI"]);
+            Assert.Equal(6m, Convert.ToDecimal(satir["TOPLAMALAN"]));
+            Assert.Equal(120m, Convert.ToDecimal(satir["BAKIYE"]));
+        }
+
+        [Fact]
+        public void ReklamRapReklamKodunaGoreAnalizSV_sicilin_reklam_kalemine_gore_tahakkukunu_toplar()
+        {
+            Beyan b = BeyanYaz(tutar: 75m);
+            DataTable rapor = new ReklamRapReklamKodunaGoreAnalizSV().RaporOlustur(new RapReklamKodunaGoreAnalizSorguKriteri { Istek = Istek(), ThkThsBakOlsunMu = true, BslSicilKodu = b.Sicil.Kodu, BtsSicilKodu = b.Sicil.Kodu, BslIslemTarihi = b.Tarih.AddDays(-1), BtsIslemTarihi = b.Tarih.AddDays(1) });
+            DataRow satir = Assert.Single(rapor.Rows.Cast<DataRow>());
+            Assert.Equal(b.Vergi.Adi, satir["VERGIADI"]);
+            Assert.Equal("GRUP 1", satir["FIYATGRUBUADI"]);
+            Assert.Equal(75m, Convert.ToDecimal(satir["TAHAKKUK"]));
+            Assert.Equal(75m, Convert.ToDecimal(satir["BAKIYE"]));
+        }
+
+        // The yearly counts cover every taxpayer: a new declaration adds one taxpayer, active.
+        [Fact]
+        public void ReklamRapMukellefAnaliziSV_yeni_beyanin_mukellefini_aktif_sayar()
+        {
+            int yil = DateTime.Today.Year;
+            Func<DataTable> rapor = () => new ReklamRapMukellefAnaliziSV().RaporTablo(new ReklamRapMukellefAnaliziType { Istek = Istek(), BslIslemYili = yil - 1, BtsIslemYili = yil }).Data.Tables["RAPOR"];
+            DataRow once = rapor().Rows[1];
+            BeyanYaz();
+            DataTable sonra = rapor();
+            Assert.Equal(2, sonra.Rows.Count);
+            Assert.Equal(yil, Convert.ToInt32(sonra.Rows[1]["YILI"]));
+            Assert.Equal(Convert.ToInt64(once["MUKELLEF"]) + 1, Convert.ToInt64(sonra.Rows[1]["MUKELLEF"]));
+            Assert.Equal(Convert.ToInt64(once["AKTIF"]) + 1, Convert.ToInt64(sonra.Rows[1]["AKTIF"]));
+            Assert.Equal(Convert.ToInt64(sonra.Rows[1]["MUKELLEF"]) - Convert.ToInt64(sonra.Rows[1]["AKTIF"]), Convert.ToInt64(sonra.Rows[1]["PASIF"]));
+        }
+
+        [Fact]
+        public void ReklamRapSicilReklamBilgileriSV_sicilin_beyan_reklam_ve_tahakkuklarini_toplar()
+        {
+            Beyan b = BeyanYaz(tutar: 90m);
+            DataSet rapor = new ReklamRapSicilReklamBilgileriSV().BilgileriTopla(new SicilReklamBilgileriSorguKriteri { BslSicilKodu = b.Sicil.Kodu });
+            Assert.Equal(AdresNo(b), Convert.ToInt64(Assert.Single(rapor.Tables["BEYANBILGILERI"].Rows.Cast<DataRow>())["ADRESNO"]));
+            Assert.Equal(b.Reklam.Id, Convert.ToInt64(Assert.Single(rapor.Tables["REKLAMBILGILERI"].Rows.Cast<DataRow>())["REKLAMID"]));
+            Assert.Equal(90m, Convert.ToDecimal(Assert.Single(rapor.Tables["TAHKTAHIPTBAKBILGILERI"].Rows.Cast<DataRow>())["TOPLAM"]));
+            Assert.Equal(90m, Convert.ToDecimal(Assert.Single(rapor.Tables["GENELTOPLAMBILGILERI"].Rows.Cast<DataRow>())["TAHAKKUKTOPLAMI"]));
+        }
+
+        [Fact]
+        public void ReklamYeniYilTahakkukSV_bolgenin_acik_reklamlarini_secer()
+        {
+            Beyan b = BeyanYaz();
+            ReklamYeniYilTahakkukSV sv = new ReklamYeniYilTahakkukSV();
+            DataTable secilen = sv.YeniYilTahakkukYapilacaklariSec(new ReklamYeniYilTahakkukType { ServisKontrol = Istek(), BolgeId = b.BolgeId, VergiKodulari = b.Vergi.Id + ", x" }).Data.Tables["YENIYILTAHAKKUKYAPILACAKLAR"];
+            DataRow satir = Assert.Single(secilen.Rows.Cast<DataRow>());
+            Assert.Equal(b.Reklam.Id, Convert.ToInt64(satir["REKLAMID"]));
+            // A list of tax items none of which is a number selects nothing.
+            Assert.Empty(sv.YeniYilTahakkukYapilacaklariSec(new ReklamYeniYilTahakkukType { ServisKontrol = Istek(), BolgeId = b.BolgeId, VergiKodulari = "x" }).Data.Tables[0].Rows);
+        }
+
+        [Fact]
+        public void ReklamSicilBeyanTahakkukIptalSV_reklamin_tahakkukunu_okur_ve_iptal_eder()
+        {
+            Beyan b = BeyanYaz();
+            ReklamSicilBeyanTahakkukIptalSV sv = new ReklamSicilBeyanTahakkukIptalSV();
+            DataRow tahakkuk = Assert.Single(sv.ReklamSiraTahakkukOku(new ReklamSicilBeyanIptalType { ServisKontrol = Istek(), KapsamReklamId = b.Reklam.Id }).Data.Tables["REKLAMTAHAKKUK"].Rows.Cast<DataRow>());
+            Assert.Equal(120m, Convert.ToDecimal(tahakkuk["TOPLAM"]));
+            ReklamSicilBeyanIptalType iptal = sv.ReklamSiraTahakkukIptal(new ReklamSicilBeyanIptalType { ServisKontrol = Istek(), KapsamReklamId = b.Reklam.Id, TahakkukDetayId = Convert.ToInt64(tahakkuk["BVKTAHAKKUKDETAYID"]) });
+            Assert.False(iptal.IslemSonuc, iptal.IslemSonucAciklama);
+            Assert.Empty(iptal.Data.Tables["REKLAMTAHAKKUK"].Rows);
+            Assert.Equal("Tahakkuk detay tanımsız", sv.ReklamSiraTahakkukIptal(new ReklamSicilBeyanIptalType { ServisKontrol = Istek(), KapsamReklamId = b.Reklam.Id, TahakkukDetayId = Convert.ToInt64(tahakkuk["BVKTAHAKKUKDETAYID"]) }).IslemSonucAciklama);
+        }
+
+        [Fact]
+        public void ReklamKesinlesmemisTahakkukSV_taslak_beyani_reklamiyla_kaydeder_okur()
+        {
+            Beyan b = BeyanYaz();
+            ReklamKesinlesmemisTahakkukSV sv = new ReklamKesinlesmemisTahakkukSV();
+            ReklamKesilesmemisTahakkukType taslak = new ReklamKesilesmemisTahakkukType { ServisKontrol = Istek(), BolgeId = b.BolgeId };
+            taslak.Reklam.SetDegisenler(taslak.Reklam.BolgeId = b.BolgeId);
+            taslak.Reklam.SetDegisenler(taslak.Reklam.SicilId = b.Sicil.Id);
+            taslak.Reklam.SetDegisenler(taslak.Reklam.BagimsizBolumId = b.Adres.Bolum.Id);
+            taslak.Reklam.SetDegisenler(taslak.Reklam.BeyanSekli = 1);
+            taslak.Reklam.SetDegisenler(taslak.Reklam.BeyanTarihi = b.Tarih);
+            taslak.Reklam.SetDegisenler(taslak.Reklam.KabulTarihi = b.Tarih);
+            taslak.Reklam.SetDegisenler(taslak.Reklam.Aciklama = "TASLAK " + b.Sicil.Kodu);
+            taslak = sv.ReklamBeyanKayit(taslak);
+            Assert.False(taslak.IslemSonuc, taslak.IslemSonucAciklama);
+
+            ReklamKesilesmemisTahakkukType reklam = new ReklamKesilesmemisTahakkukType { ServisKontrol = Istek(), BolgeId = b.BolgeId, BvkKesDetayReklamBeyanId = taslak.Reklam.Id };
+            reklam.KapsamReklam.SetDegisenler(reklam.KapsamReklam.BvkKesDetayReklamBeyanId = taslak.Reklam.Id);
+            reklam.KapsamReklam.SetDegisenler(reklam.KapsamReklam.ReklamSira = 1);
+            reklam.KapsamReklam.SetDegisenler(reklam.KapsamReklam.FiyatGrubuId = b.FiyatGrubuId);
+            reklam.KapsamReklam.SetDegisenler(reklam.KapsamReklam.VergiKalemiId = b.Vergi.Id);
+            reklam.KapsamReklam.SetDegisenler(reklam.KapsamReklam.Aciklama = "PANO");
+            reklam.KapsamReklam.SetDegisenler(reklam.KapsamReklam.ToplamAlan = 4m);
+            reklam.KapsamReklam.SetDegisenler(reklam.KapsamReklam.BeyanTarihi = b.Tarih);
+            reklam.KapsamReklam.SetDegisenler(reklam.KapsamReklam.BaslamaTarihi = b.Tarih);
+            reklam = sv.KapsamReklamKayit(reklam);
+            Assert.False(reklam.IslemSonuc, reklam.IslemSonucAciklama);
+
+            ReklamKesilesmemisTahakkukType oku = new ReklamKesilesmemisTahakkukType { ServisKontrol = Istek() };
+            oku.Reklam.Id = taslak.Reklam.Id;
+            oku = sv.ReklamBeyanOku("ID", oku);
+            Assert.Equal("TASLAK " + b.Sicil.Kodu, oku.Reklam.Aciklama);
+            Assert.Equal(b.Sicil.Kodu, oku.Sicil.Kodu);
+            DataRow satir = Assert.Single(oku.Data.Tables[0].Rows.Cast<DataRow>());
+            Assert.Equal("PANO", satir["ACIKLAMA"]);
+            Assert.Equal(b.Vergi.Adi, satir["VERGIADI"]);
+        }
+
+        [Fact]
+        public void EMobilReklamSV_kurumun_sorusuyla_sicilin_reklam_beyanlarini_listeler()
+        {
+            Beyan b = BeyanYaz();
+            EMobil.Lib.CInterface.EMobKurumType kurum = new EMobil.Lib.CInterface.EMobKurumType { ServisKontrol = Istek() };
+            kurum.KurumCL.SetDegisenler(kurum.KurumCL.Kodu = 100000L * Rnd.Next(1000, 9999));
+            kurum.KurumCL.SetDegisenler(kurum.KurumCL.Adi = "REKLAM KURUM");
+            kurum.KurumCL.SetDegisenler(kurum.KurumCL.Sifre = "gizli");
+            long kod = new EMobil.WS.EMobilServis.EMobKurumSV().Kayit(kurum).KurumCL.Kodu;
+            Func<string, long, Reklam.Lib.EMobil.Type.EMobilReklamBeyanListCType> sor = (sifre, sicilKodu) => new EMobilReklamSV().BeyanList(new Reklam.Lib.EMobil.Type.EMobilReklamBeyanListGType
+            {
+                SicilKodu = sicilKodu,
+                KurumSorguCLib = new BelmeRo.Lib.EMobil.Lib.EMobilKurumSorguCL { LisansNo = Lisans, Kodu = kod, Sifre = sifre }
+            });
+            Reklam.Lib.EMobil.Type.EMobilReklamBeyanListCType sonuc = sor("gizli", b.Sicil.Kodu);
+            Assert.Equal(0, sonuc.HataCLib.HataKodu);
+            var beyan = Assert.Single(sonuc.BeyanListCLib);
+            Assert.Equal(b.BeyanId, beyan.Id);
+            Assert.Equal(1, beyan.BeyanAltSira);
+            Assert.False(beyan.BeyanKapalimi);
+            Assert.Equal(3, sor("yanlis", b.Sicil.Kodu).HataCLib.HataKodu);
+            Assert.Equal(11011, sor("gizli", 0).HataCLib.HataKodu);
+        }
+
+        // The e-municipality portal writes its own tables (EBL_...); the part only reads them
+        // and moves a declaration from one step of its check to the next.
+        [Fact]
+        public void ReklamEBelediyeSV_portal_beyanini_durumuna_gore_listeler_ve_ilerletir()
+        {
+            long id = 700000000L + Rnd.Next(1, 99999999);
+            VtIslem.ExecuteNonQuery("INSERT INTO EBL_REKLAMBOLGE (REKLAMBOLGEID, ADI, DURUM) VALUES (" + id + ", 'ILCE " + id + "', 1)");
+            VtIslem.ExecuteNonQuery("INSERT INTO EBL_REKLAMSICIL (REKLAMSICILID, ADI, SOYADI, TCKIMLIKNO) VALUES (" + id + ", 'PORTAL', 'S" + id + "', " + id + ")");
+            VtIslem.ExecuteNonQuery("INSERT INTO EBL_REKLAMBEYAN (REKLAMBEYANID, REKLAMSICILID, REKLAMBOLGEID, EBAT1, EBAT2, TOPLAMALAN, ISLEMDURUMU, ISLEMTARIHI) VALUES (" + id + ", " + id + ", " + id + ", 2, 3, 6, 0, SYSDATE)");
+            ReklamEBelediyeSV sv = new ReklamEBelediyeSV();
+            Func<int, DataTable> oku = durum => sv.ReklamBeyanOku(new ReklamEBelediyeType { ServisKontrol = Istek(), IslemDurumu = durum, IlceId = id, AdiSoyadi = "", Unvani = "" }).Data.Tables["BEYANLAR"];
+            DataRow yeni = Assert.Single(oku(0).Rows.Cast<DataRow>());
+            Assert.Equal("PORTAL S" + id, yeni["ADSOYAD"]);
+            Assert.Equal("YENİ", yeni["DURUM"]);
+
+            Assert.True(sv.Guncelle(new ReklamEBelediyeType { ServisKontrol = Istek(), ReklamBeyanId = id, ReklamSicilId = id, IslemDurumu = 1, Aciklama = "KONTROL", LogIslemNo = "1" }).IslemSonuc);
+            Assert.Empty(oku(0).Rows);
+            DataRow kontrol = Assert.Single(oku(1).Rows.Cast<DataRow>());
+            Assert.Equal("KONTROLDE", kontrol["DURUM"]);
+            Assert.Equal("KONTROL", kontrol["BEYANACIKLAMA"]);
+        }
+
         [Fact]
         public void SrvVeriTabaniSV_tablolari_hatasiz_olusturur()
         {
-            foreach (string hata in (vt.Hata ?? "").Split('\n'))
-                if (hata.Trim().Length > 0)
-                    Assert.EndsWith("V_REKLAMBEYANDAKIREKLAMLAR", hata.Trim().Split(']')[0]);
+            Assert.True(string.IsNullOrEmpty(vt.Hata), vt.Hata);
+            Assert.True(new VtIslem().VtObjeVarmi("V_REKLAMBEYANDAKIREKLAMLAR"));
         }
 
         [Fact]
