@@ -117,7 +117,7 @@ namespace Backend.Tests.ReklamWS
             return new Numarataj.WS.CIslem.NumBagimsizBolumCI().OkuId(b.Adres.Bolum.Id).AdresNo;
         }
 
-        internal static Beyan BeyanYaz(decimal ebat1 = 3m, decimal ebat2 = 2m, decimal tutar = 120m)
+        internal static Beyan BeyanYaz(decimal ebat1 = 3m, decimal ebat2 = 2m, decimal tutar = 120m, int kabulGun = 0)
         {
             Beyan b = new Beyan { Adres = NumaratajWSTests.AdresYaz(), Vergi = ReklamVergiKalemi(), Tarih = DateTime.Today };
             BvkSicilType sicil = new BvkSicilType { ServisKontrol = Istek() };
@@ -144,7 +144,7 @@ namespace Backend.Tests.ReklamWS
             beyan.Beyan.SetDegisenler(beyan.Beyan.BeyanTipi = 9);
             beyan.Beyan.SetDegisenler(beyan.Beyan.BeyanSekli = 1);
             beyan.Beyan.SetDegisenler(beyan.Beyan.BeyanTarihi = b.Tarih);
-            beyan.Beyan.SetDegisenler(beyan.Beyan.KabulTarihi = b.Tarih);
+            beyan.Beyan.SetDegisenler(beyan.Beyan.KabulTarihi = b.Tarih.AddDays(kabulGun));
             beyan.Reklam.SetDegisenler(beyan.Reklam.TutanakNo = b.Sicil.Kodu);
             beyan = sv.ReklamBeyanKayit(beyan);
             Assert.False(beyan.IslemSonuc, beyan.IslemSonucAciklama);
@@ -449,6 +449,163 @@ namespace Backend.Tests.ReklamWS
             DataRow kontrol = Assert.Single(oku(1).Rows.Cast<DataRow>());
             Assert.Equal("KONTROLDE", kontrol["DURUM"]);
             Assert.Equal("KONTROL", kontrol["BEYANACIKLAMA"]);
+        }
+
+        // The closing screen's debt list reads 006's V_BVKBORCEX (FN_GECIKME); a declaration with
+        // no debt sent to cancel is closed without it, and the list then shows it passive.
+        [Fact]
+        public void ReklamBeyanKapanisSV_borc_iptali_olmadan_beyani_kapatir()
+        {
+            Beyan b = BeyanYaz();
+            ReklamGenelParametreType parametre = new ReklamGenelParametreType { ServisKontrol = Istek() };
+            parametre.GenelParametre.VergiKalemiIdDamgaVergisi = b.Vergi.Id;
+            new ReklamGenelParametreSV().Islem("KAYIT", parametre);
+            ReklamBeyanKapanisType kapanis = new ReklamBeyanKapanisType { ServisKontrol = Istek(), BolumTipi = 4, BeyanTipi = 9, BeyanSekli = 1, BagimsizBolumId = b.Adres.Bolum.Id, BeyanId = b.BeyanId, SicilId = b.Sicil.Id };
+            kapanis.BeyanKapanisBaslik.SetDegisenler(kapanis.BeyanKapanisBaslik.BeyanId = b.BeyanId);
+            kapanis.BeyanKapanisBaslik.SetDegisenler(kapanis.BeyanKapanisBaslik.SicilId = b.Sicil.Id);
+            kapanis.BeyanKapanisBaslik.SetDegisenler(kapanis.BeyanKapanisBaslik.KapanisTarihi = b.Tarih);
+            kapanis.BeyanKapanisBaslik.SetDegisenler(kapanis.BeyanKapanisBaslik.KapanisNedeni = "KALDIRILDI");
+            ReklamBeyanKapanisType sonuc = new ReklamBeyanKapanisSV().Kayit(kapanis);
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+
+            DataRow satir = Assert.Single(new ReklamListeBeyanSV().Liste(new Reklam.Lib.CInterface.BeyanListesiType { ServisKontrol = Istek(), SicilKodu = b.Sicil.Kodu }).Data.Tables["LISTE"].Rows.Cast<DataRow>());
+            Assert.Equal("Pasif", satir["DURUM"]);
+            Assert.Equal(b.Tarih, Convert.ToDateTime(satir["BEYANKAPANISTARIHI"]));
+            // Without a closing date nothing is written.
+            kapanis.BeyanKapanisBaslik = new BvkBeyanKapanisBaslikCL();
+            kapanis.ServisKontrol = Istek();
+            Assert.Equal("Kapanış tarihi boş geçilemez(BvkBeyanKapanis.Svc_Kayit)", new ReklamBeyanKapanisSV().Kayit(kapanis).IslemSonucAciklama);
+        }
+
+        // The debt reports read 006's V_BVKBORCEX (FN_GECIKME); the accrual list does not.
+        [Fact]
+        public void ReklamRaporlarSV_bolgenin_tahakkuk_listesini_verir()
+        {
+            Beyan b = BeyanYaz(tutar: 80m);
+            DataTable liste = new ReklamRaporlarSV().TahakkukListesi(new ReklamTahakkukListesiSorguKriteri { Istek = Istek(), RaporTipi = 1, BolgeId = b.BolgeId, VergiGrubu = "", BolumTipi = "", BeyanTipi = "9, x" });
+            DataRow satir = Assert.Single(liste.Rows.Cast<DataRow>());
+            Assert.Equal(b.Sicil.Kodu, Convert.ToInt64(satir["SICILKODU"]));
+            Assert.Equal(80m, Convert.ToDecimal(satir["TAHAKKUKTOPLAM"]));
+            Assert.Equal(b.Tarih.Year + " 1 " + b.Vergi.Adi, satir["ACIKLAMA"]);
+        }
+
+        // The declaration save checks region, taxpayer, address and both dates in this order,
+        // and writes nothing when one fails.
+        [Fact]
+        public void ReklamBeyanTahakkukSV_eksik_beyani_ilk_hatasiyla_reddeder()
+        {
+            Beyan b = BeyanYaz();
+            Func<Action<BvkBeyanCL>, string> kaydet = bozuk =>
+            {
+                ReklamBeyanTahakkukType t = new ReklamBeyanTahakkukType { ServisKontrol = Istek(), BolgeId = b.BolgeId };
+                t.Beyan.SetDegisenler(t.Beyan.BolgeId = b.BolgeId);
+                t.Beyan.SetDegisenler(t.Beyan.SicilId = b.Sicil.Id);
+                t.Beyan.SetDegisenler(t.Beyan.BagimsizBolumId = b.Adres.Bolum.Id);
+                t.Beyan.SetDegisenler(t.Beyan.BeyanTipi = 9);
+                t.Beyan.SetDegisenler(t.Beyan.BeyanSekli = 1);
+                t.Beyan.SetDegisenler(t.Beyan.BeyanTarihi = b.Tarih);
+                t.Beyan.SetDegisenler(t.Beyan.KabulTarihi = b.Tarih);
+                bozuk(t.Beyan);
+                if (t.Beyan.BolgeId == 0) t.BolgeId = 0;
+                ReklamBeyanTahakkukType sonuc = new ReklamBeyanTahakkukSV().ReklamBeyanKayit(t);
+                Assert.True(sonuc.IslemSonuc);
+                return sonuc.IslemSonucAciklama;
+            };
+            Assert.StartsWith("Bölge tanımlı değil", kaydet(x => x.BolgeId = 0));
+            Assert.StartsWith("Sicil tanımlı değil", kaydet(x => x.SicilId = -1));
+            Assert.StartsWith("Numarataj bağımsız bölüm", kaydet(x => x.BagimsizBolumId = -1));
+            Assert.StartsWith("Beyan tarihi boş geçilemez", kaydet(x => x.BeyanTarihi = null));
+            Assert.StartsWith("Beyan kabul tarihi boş geçilemez", kaydet(x => x.KabulTarihi = null));
+            Assert.Equal(1L, Convert.ToInt64(VtIslem.ExecuteScalar("SELECT COUNT(*) FROM BVKBEYAN WHERE BVKSICILID = " + b.Sicil.Id)));
+        }
+
+        // A sign needs its declaration, start date and a known price group.
+        [Fact]
+        public void ReklamBeyanTahakkukSV_reklami_beyansiz_tarihsiz_ve_fiyat_grupsuz_kaydetmez()
+        {
+            Beyan b = BeyanYaz();
+            ReklamBeyanTahakkukSV sv = new ReklamBeyanTahakkukSV();
+            Func<long, DateTime?, long, string> kaydet = (beyanId, baslama, grupId) =>
+            {
+                ReklamBeyanTahakkukType t = new ReklamBeyanTahakkukType { ServisKontrol = Istek(), BolgeId = b.BolgeId };
+                t.KapsamReklam.SetDegisenler(t.KapsamReklam.BeyanId = beyanId);
+                t.KapsamReklam.SetDegisenler(t.KapsamReklam.ReklamSira = 2);
+                t.KapsamReklam.SetDegisenler(t.KapsamReklam.VergiKalemiId = b.Vergi.Id);
+                t.KapsamReklam.SetDegisenler(t.KapsamReklam.FiyatGrubuId = grupId);
+                t.KapsamReklam.SetDegisenler(t.KapsamReklam.BeyanTarihi = b.Tarih);
+                t.KapsamReklam.SetDegisenler(t.KapsamReklam.BaslamaTarihi = baslama);
+                return sv.KapsamReklamKayit(t).IslemSonucAciklama;
+            };
+            Assert.Equal("Beyan tanımlı değil(KapsamReklam kayıt edilemez. KapsamReklam.BeyanId)", kaydet(-1, b.Tarih, b.FiyatGrubuId));
+            Assert.Equal("Başlama tarihi boş geçilemez(KapsamReklam.BaslamaTarihi)", kaydet(b.BeyanId, null, b.FiyatGrubuId));
+            Assert.Equal("Fiyat Grubu tanımlı değil(BvkBeyanKapsamReklamCI_Kayit)", kaydet(b.BeyanId, b.Tarih, -1));
+            Assert.Equal(1L, sv.ReklamSonSira(new ReklamBeyanTahakkukType { ServisKontrol = Istek(), BeyanId = b.BeyanId }).SonReklamSira);
+        }
+
+        // The price table runs over every year from the start to the end year, both included,
+        // inside 1986-2030.
+        [Fact]
+        public void ReklamBeyanTahakkukSV_tahakkuk_hesabi_yillari_ve_sinirlari()
+        {
+            ReklamBeyanTahakkukSV sv = new ReklamBeyanTahakkukSV();
+            long kalem = ReklamVergiKalemi().Id;
+            Func<long, int, int, ReklamBeyanTahakkukType> hesap = (id, bsl, bts) => sv.TahakkukHesaplama(new ReklamBeyanTahakkukType { ServisKontrol = Istek(), VergiKalemiId = id, BslYili = bsl, BtsYili = bts });
+            Assert.Equal(new[] { 2020, 2021, 2022 }, hesap(kalem, 2020, 2022).VergiKalemiFiyatlariListe.Select(f => f.Yili));
+            Assert.Equal("Vergi Kalemi Tanımsız", hesap(-1, 2020, 2022).IslemSonucAciklama);
+            Assert.Equal("Başlangıç yılı 1986 küçük olamaz", hesap(kalem, 1985, 2022).IslemSonucAciklama);
+            Assert.Equal("Bitiş yılı 2030 büyük olamaz", hesap(kalem, 2020, 2031).IslemSonucAciklama);
+        }
+
+        // A declaration accepted today is cancelled with its signs, detail and accruals; one
+        // accepted earlier is kept.
+        [Fact]
+        public void ReklamBeyanTahakkukSV_bugun_kabul_edilen_beyani_iptal_eder_eskisini_korur()
+        {
+            ReklamBeyanTahakkukSV sv = new ReklamBeyanTahakkukSV();
+            long dunku = BeyanYaz(kabulGun: -1).BeyanId;
+            Assert.Equal("Kabul Tarihi ile Sistem Tarihi Aynı değil", sv.BeyanIptal(new ReklamBeyanTahakkukType { ServisKontrol = Istek(), BeyanId = dunku }).IslemSonucAciklama);
+            Assert.True(sv.ReklamBeyanOku("ID", new ReklamBeyanTahakkukType { ServisKontrol = Istek(), BeyanId = dunku }).Beyan.KayitVarmi);
+
+            Beyan b = BeyanYaz();
+
+            ReklamBeyanTahakkukType iptal = sv.BeyanIptal(new ReklamBeyanTahakkukType { ServisKontrol = Istek(), BeyanId = b.BeyanId });
+            Assert.False(iptal.IslemSonuc, iptal.IslemSonucAciklama);
+            Assert.False(sv.ReklamBeyanOku("ID", new ReklamBeyanTahakkukType { ServisKontrol = Istek(), BeyanId = b.BeyanId }).Beyan.KayitVarmi);
+            Assert.Equal(0L, Convert.ToInt64(VtIslem.ExecuteScalar("SELECT COUNT(*) FROM BVKBEYANKAPSAMREKLAM WHERE BVKBEYANID = " + b.BeyanId)));
+            Assert.Equal(0L, Convert.ToInt64(VtIslem.ExecuteScalar("SELECT COUNT(*) FROM BVKTAHAKKUKBASLIK WHERE BVKBEYANID = " + b.BeyanId)));
+        }
+
+        // A sign with an accrual is not cancelled; once the accrual is cancelled it is.
+        [Fact]
+        public void ReklamSicilBeyanTahakkukIptalSV_tahakkuklu_reklami_iptal_etmez()
+        {
+            Beyan b = BeyanYaz();
+            ReklamSicilBeyanTahakkukIptalSV sv = new ReklamSicilBeyanTahakkukIptalSV();
+            Func<ReklamSicilBeyanIptalType> iptal = () => sv.ReklamSiraIptal(new ReklamSicilBeyanIptalType { ServisKontrol = Istek(), KapsamReklamId = b.Reklam.Id, SicilKodu = b.Sicil.Kodu, BeyanId = b.BeyanId });
+            Assert.Equal("Tahakkuk var iptal edilemez", iptal().IslemSonucAciklama);
+            Assert.Equal("Reklam beyan tanımsız", sv.BeyanReklamOku(new ReklamSicilBeyanIptalType { ServisKontrol = Istek(), BeyanId = -1 }).IslemSonucAciklama);
+            long detayId = Convert.ToInt64(sv.ReklamSiraTahakkukOku(new ReklamSicilBeyanIptalType { ServisKontrol = Istek(), KapsamReklamId = b.Reklam.Id }).Data.Tables[0].Rows[0]["BVKTAHAKKUKDETAYID"]);
+            sv.ReklamSiraTahakkukIptal(new ReklamSicilBeyanIptalType { ServisKontrol = Istek(), KapsamReklamId = b.Reklam.Id, TahakkukDetayId = detayId });
+            ReklamSicilBeyanIptalType sonuc = iptal();
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+            Assert.Empty(sv.BeyanReklamOku(new ReklamSicilBeyanIptalType { ServisKontrol = Istek(), BeyanId = b.BeyanId }).Data.Tables[0].Rows);
+        }
+
+        // The copy takes only forms 1 and 2 and needs the signs' start and posting dates.
+        [Fact]
+        public void ReklamBeyanKopyalamaSV_sekli_ve_asilis_tarihi_olmayani_kopyalamaz()
+        {
+            Beyan b = BeyanYaz();
+            ReklamBeyanKopyalamaSV sv = new ReklamBeyanKopyalamaSV();
+            ReklamBeyannKopyalamaType kopya = sv.BeyanOku(new ReklamBeyannKopyalamaType { ServisKontrol = Istek(), BeyanId = b.BeyanId });
+            kopya.ServisKontrol = Istek();
+            kopya.BaşlamaTarihi = b.Tarih;
+            kopya.Beyan.BeyanSekli = 3;
+            Assert.StartsWith("Beyan alma şekli hatalı", sv.Kayit(kopya).IslemSonucAciklama);
+            kopya.Beyan.BeyanSekli = 1;
+            kopya.ServisKontrol = Istek();
+            Assert.StartsWith("Asilis tarihi oluşturulmamış", sv.Kayit(kopya).IslemSonucAciklama);
+            Assert.False(sv.BeyanOku(new ReklamBeyannKopyalamaType { ServisKontrol = Istek(), BeyanId = -1 }).Beyan.KayitVarmi);
         }
 
         [Fact]
