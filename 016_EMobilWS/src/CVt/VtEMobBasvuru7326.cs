@@ -5,7 +5,8 @@ using BelmeRo.Lib.Vt;
 namespace EMobil.WS.CVt
 {
     /// <summary>
-    /// Declares EMOBBASVURU7326. Its columns, sizes and index match EMOBBASVURU7256 one for one.
+    /// Declares EMOBBASVURU7326. Its columns, sizes and index match EMOBBASVURU7256 one for one,
+    /// with TUR beside them: the kind of restructuring an application is for.
     /// </summary>
     public class VtEMobBasvuru7326 : IVtObje
     {
@@ -29,6 +30,7 @@ namespace EMobil.WS.CVt
                 NotNull = true
             };
             table.Kolonlar.Add(kolonSIRA);
+            table.Kolonlar.Add(new VtKolonNumber() { ColumnName = "TUR", Precision = 2 });
             VtKolon kolonTARIH = new VtKolonDate()
             {
                 ColumnName = "TARIH",

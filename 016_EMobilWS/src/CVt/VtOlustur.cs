@@ -28,6 +28,7 @@ namespace EMobil.WS.CVt
                 new VtEMobPersonelMaas().DorlezaVtObje(),
                 new VtEMobEmlakRayic().DorlezaVtObje(),
                 new VtV_EMobBasvuru().DorlezaVtObje(),
+                new VtV_PerSicil().DorlezaVtObje(),
 
 
             };
