@@ -3,14 +3,21 @@ using System.Configuration;
 using System.Data;
 using System.Linq;
 using BelmeRo.Lib.CIstek;
+using BireyKurum.Lib.BireyKurumServis;
 using BireyKurum.Lib.CInterface;
 using BireyKurum.Lib.CLib;
 using BireyKurum.WS.BireyKurumServis;
 using Backend.Tests.NumaratajWS;
+using Numarataj.Lib.CInterface;
+using Numarataj.WS.NumaratajServis;
 using SabitTanitimlar.Lib.CInterface;
 using SabitTanitimlar.Lib.CLib;
 using SabitTanitimlar.WS.SabitTanitimlarServis;
 using System.Collections.Generic;
+using Tahsilat.Lib.CInterface;
+using Tahsilat.Lib.CLib;
+using Tahsilat.WS.CIslem;
+using Tahsilat.WS.TahsilatServis;
 using Xunit;
 
 namespace Backend.Tests.BireyKurumWS
@@ -19,7 +26,8 @@ namespace Backend.Tests.BireyKurumWS
     /// Creates 002/031/027's objects and 006's (through Numarataj's fixture), then 033's, whose
     /// BVKTAHSILATMAKBUZDETAY some of 006's views read, 022's BVKBEYANDETAYGENTHKCESITLI, which a
     /// declaration's save reads, and 041's BVKTAHAKKUKTECILBASLIK, which 006's accrual tables point
-    /// at, and 016's EMOBKURUM, which the mobile service checks; then 006's again for those views and keys.
+    /// at, and 016's EMOBKURUM, which the mobile service checks, 029's and 025's declaration tables, whose
+    /// rows a tax item's merge moves; then 006's again for those views and keys.
     /// </summary>
     public class BireyKurumVt
     {
@@ -34,6 +42,9 @@ namespace Backend.Tests.BireyKurumWS
             // The declaration list of property tax reads 014's last-year accrual.
             new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new Emlak.WS.CVt.VtBvkBeyanHesapEmlak().DorlezaVtObje());
             new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new Emlak.WS.CVt.VTFn_EmlakBeyanSonYili().DorlezaVtObje());
+            // A tax item's merge moves the rows of 029's advertising and 025's rent declarations.
+            new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new Reklam.WS.CVt.VtBvkBeyanKapsamReklam().DorlezaVtObje());
+            new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new Kira.WS.CVt.VtBvkBeyanHesapKira().DorlezaVtObje());
             new BireyKurum.WS.CVt.VtOlustur().GetVtOlustur();
         }
     }
@@ -42,25 +53,27 @@ namespace Backend.Tests.BireyKurumWS
     {
         static readonly string Lisans = ConfigurationManager.AppSettings["LisansNo"];
         static readonly Random Rnd = new Random();
-        static ServisIstek Istek()
+        internal static ServisIstek Istek()
         {
             return new ServisIstek { LinkNo = 1, KullaniciId = 1, KullaniciKod = "ADMIN", SistemTarih = DateTime.Now, Tarih = DateTime.Today, KurumLisans = Lisans }.YeniServisIstek();
         }
 
         // A register code that no earlier run has used: the tables keep their rows between runs.
-        static long Kod()
+        internal static long Kod()
         {
             return 800000000000L + Rnd.Next(1, 99999999);
         }
 
         // A person saved through BvkSicilSV's own KAYIT.
-        static BvkSicilCL SicilYaz(string adi = "AHMET", long kodu = 0)
+        internal static BvkSicilCL SicilYaz(string adi = "AHMET", long kodu = 0, string eposta = "")
         {
             BvkSicilType yaz = new BvkSicilType { ServisKontrol = Istek() };
             yaz.Sicil.Kodu = kodu > 0 ? kodu : Kod();
             yaz.Sicil.SetDegisenler(yaz.Sicil.MukelefTipi = 1);
             yaz.Sicil.SetDegisenler(yaz.Sicil.Adi = adi);
             yaz.Sicil.SetDegisenler(yaz.Sicil.Soyadi = "YILMAZ " + yaz.Sicil.Kodu);
+            if (eposta.Length > 0)
+                yaz.Sicil.SetDegisenler(yaz.Sicil.EPosta = eposta);
             return new BvkSicilSV().Islem("KAYIT", yaz).Sicil;
         }
 
@@ -165,7 +178,7 @@ namespace Backend.Tests.BireyKurumWS
             return new TntBolgeSV().Islem("KAYIT", yaz).Bolge.Id;
         }
 
-        static SbtVergiKalemiCL VergiKalemiYaz()
+        internal static SbtVergiKalemiCL VergiKalemiYaz()
         {
             SbtVergiGrubuType grup = new SbtVergiGrubuType { ServisKontrol = Istek() };
             grup.vergiGrubu.Kodu = Rnd.Next(10000, 99999);
@@ -180,9 +193,14 @@ namespace Backend.Tests.BireyKurumWS
         }
 
         // A declaration of the person with one accrual line, through BvkSicilTahakkukSV's Kayit.
-        static BvkSicilTahakkukType BeyanYaz(BvkSicilCL sicil, SbtVergiKalemiCL vergi, decimal tutar)
+        internal static BvkSicilTahakkukType BeyanYaz(BvkSicilCL sicil, SbtVergiKalemiCL vergi, decimal tutar, long bolumId = 0)
         {
             BvkSicilTahakkukType yaz = new BvkSicilTahakkukType { ServisKontrol = Istek(), ModulKodu = 6, TahakkukDetayKayitEdilsinmi = true, TahakkukTarihi = DateTime.Today };
+            if (bolumId > 0)
+            {
+                yaz.Beyan.SetDegisenler(yaz.Beyan.BagimsizBolumId = bolumId);
+                yaz.Beyan.SetDegisenler(yaz.Beyan.HedefId = bolumId);
+            }
             yaz.Beyan.SetDegisenler(yaz.Beyan.BolgeId = BolgeYaz());
             yaz.Beyan.SetDegisenler(yaz.Beyan.SicilId = sicil.Id);
             yaz.Beyan.SetDegisenler(yaz.Beyan.BeyanTipi = 51);
@@ -343,6 +361,175 @@ namespace Backend.Tests.BireyKurumWS
             Assert.Equal("ALI", sonuc.SicilCLib.Adi);
             Assert.Equal(3, sor("yanlis", sicil.Kodu).HataCLib.HataKodu);
             Assert.Equal(15011, sor("gizli", Kod()).HataCLib.HataKodu);
+        }
+
+        // Kayit writes the whole permission set again: earlier rows go, a user id of 0 gets no row.
+        [Fact]
+        public void BireyKurumYetkiSV_yetkileri_yeniden_yazar_ve_kullanicilarla_listeler()
+        {
+            BireyKurumYetkiSV sv = new BireyKurumYetkiSV();
+            BireyKurumYetkiType ilk = new BireyKurumYetkiType { ServisKontrol = Istek() };
+            ilk.Liste.Add(new BireyKurumYetkiCL { KullaniciId = 1, KimlikYetkiVarmı = 0, AdresYetkiVarmı = 1 });
+            sv.Kayit(ilk);
+            BireyKurumYetkiType yaz = new BireyKurumYetkiType { ServisKontrol = Istek() };
+            yaz.Liste.Add(new BireyKurumYetkiCL { KullaniciId = 1, KimlikYetkiVarmı = 1, AdresYetkiVarmı = 0 });
+            yaz.Liste.Add(new BireyKurumYetkiCL { KullaniciId = 0, KimlikYetkiVarmı = 1, AdresYetkiVarmı = 1 });
+            sv.Kayit(yaz);
+
+            DataTable dt = sv.BeyanTipiOku(new BireyKurumYetkiType { ServisKontrol = Istek() }).Data.Tables["BIREYKURUMYETKI"];
+            DataRow r = Assert.Single(dt.Rows.Cast<DataRow>(), x => Convert.ToInt64(x["KULLANICIID"]) == 1);
+            Assert.Equal(1, Convert.ToInt32(r["KIMLIKYETKIVARMI"]));
+            Assert.Equal(0, Convert.ToInt32(r["ADRESYETKIVARMI"]));
+            Assert.Equal(1L, Convert.ToInt64(BelmeRo.WS.Vt.VtIslem.ExecuteScalar("SELECT COUNT(*) FROM BIREYKURUMYETKI")));
+        }
+
+        // The units of the old building move to the new one, then the old building is cancelled.
+        [Fact]
+        public void BvkAdresBirlesmeSV_bolumleri_yeni_binaya_tasir_eski_binayi_iptal_eder()
+        {
+            NumaratajWSTests.Adres eski = NumaratajWSTests.AdresYaz(), yeni = NumaratajWSTests.AdresYaz();
+            AdresBirlesmeType sonuc = new BvkAdresBirlesmeSV().BinaKayit(new AdresBirlesmeType { ServisKontrol = Istek(), eskiId = eski.Bina.Id, yeniId = yeni.Bina.Id });
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+
+            NumBagimsizBolumType bolum = new NumBagimsizBolumType { ServisKontrol = Istek() };
+            bolum.BagimsizBolumBilgi.Id = eski.Bolum.Id;
+            Assert.Equal(yeni.Bina.Id, new NumBagimsizBolumSV().Islem("OKUID", bolum).BagimsizBolumBilgi.NumBinaid);
+            NumBinaType bina = new NumBinaType { ServisKontrol = Istek() };
+            bina.BinaBilgi.Id = eski.Bina.Id;
+            Assert.False(new NumBinaSV().Islem("OKUID", bina).BinaBilgi.KayitVarmi);
+        }
+
+        // Merging units moves the old unit's declarations after the new unit's last one, logs each
+        // move, and cancels the old unit.
+        [Fact]
+        public void BvkAdresBirlesmeSV_bolum_birlesmesi_beyanlari_tasir_ve_eski_bolumu_iptal_eder()
+        {
+            NumaratajWSTests.Adres eski = NumaratajWSTests.AdresYaz(), yeni = NumaratajWSTests.AdresYaz();
+            BvkSicilTahakkukType beyan = BeyanYaz(SicilYaz(), VergiKalemiYaz(), 30m, eski.Bolum.Id);
+            AdresBirlesmeType sonuc = new BvkAdresBirlesmeSV().BagimsiKayit(new AdresBirlesmeType { ServisKontrol = Istek(), eskiId = eski.Bolum.Id, yeniId = yeni.Bolum.Id, IslemTarihi = DateTime.Today });
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+
+            BvkBeyanCL okunan = new BvkBeyanListeSV().BeyanOkuID(new BvkBeyanCL { Id = beyan.Beyan.Id });
+            Assert.Equal(yeni.Bolum.Id, okunan.BagimsizBolumId);
+            Assert.Equal(yeni.Bolum.Id, okunan.HedefId);
+            Assert.Equal(1, okunan.BeyanSira);
+            DataRow tasima = Assert.Single(BelmeRo.WS.Vt.VtIslem.ExecuteReader("SELECT * FROM BVKBEYANTASIMA WHERE BVKBEYANID = " + beyan.Beyan.Id).Rows.Cast<DataRow>());
+            Assert.Equal(eski.Bolum.Id, Convert.ToInt64(tasima["NUMBAGIMSIZBOLUMIDESKI"]));
+            Assert.Equal(yeni.Bolum.Id, Convert.ToInt64(tasima["NUMBAGIMSIZBOLUMIDYENI"]));
+            NumBagimsizBolumType bolum = new NumBagimsizBolumType { ServisKontrol = Istek() };
+            bolum.BagimsizBolumBilgi.Id = eski.Bolum.Id;
+            Assert.False(new NumBagimsizBolumSV().Islem("OKUID", bolum).BagimsizBolumBilgi.KayitVarmi);
+        }
+
+        // The file screen lists a person's declarations and file numbers by register code.
+        [Fact]
+        public void BvkListeDosyaSv_sicilin_beyanlarini_ve_dosya_numarasini_listeler()
+        {
+            BvkSicilCL sicil = SicilYaz("FATMA");
+            BvkSicilTahakkukType beyan = BeyanYaz(sicil, VergiKalemiYaz(), 60m);
+            long dosyaNo = Rnd.Next(1000, 999999);
+            new BvkSicilDosyaNoSV().Kayit(new BvkSicilDosyaNoType { ServisKontrol = Istek(), BolgeId = BolgeYaz(), BolumTipi = 1, BeyanTipi = 51, DosyaNo = dosyaNo, SicilKodu = sicil.Kodu });
+
+            BvkListeDosyaSv sv = new BvkListeDosyaSv();
+            DataRow b = Assert.Single(sv.BeyanDoldur(new DosyaListesiType { ServisKontrol = Istek(), SicilKodu = sicil.Kodu, BolumTipi = 5 }).Data.Tables["BEYANLAR"].Rows.Cast<DataRow>());
+            Assert.Equal(beyan.Beyan.Id, Convert.ToInt64(b["BVKBEYANID"]));
+            Assert.Equal("FATMA YILMAZ " + sicil.Kodu, b["ADSOYAD"]);
+            Assert.Equal("AKTİF", b["DURUM"]);
+            DataRow d = Assert.Single(sv.DosyaNoDoldur(new DosyaListesiType { ServisKontrol = Istek(), BolumTipi = 1, BeyanTipi = 51, SicilKodu = sicil.Kodu, SicilAdSoyad = "", Unvan = "" }).Data.Tables["LISTE"].Rows.Cast<DataRow>());
+            Assert.Equal(dosyaNo, Convert.ToInt64(d["DOSYANO"]));
+            Assert.Equal(sicil.Id, Convert.ToInt64(d["ID"]));
+            Assert.Equal(sicil.Id, sv.BeyanOku(new DosyaListesiType { ServisKontrol = Istek(), BeyanId = beyan.Beyan.Id }).Beyan.SicilId);
+
+            DosyaListesiType yok = sv.BeyanOku(new DosyaListesiType { ServisKontrol = Istek(), BeyanId = Kod() });
+            Assert.True(yok.IslemSonuc);
+            Assert.Equal("Beyan tanımsız", yok.IslemSonucAciklama);
+        }
+
+        // A merge points the accrual lines at the new item and deletes the old item.
+        [Fact]
+        public void BvkVergiKalemiBirlestirmeSV_tahakkuku_yeni_kaleme_tasir_eski_kalemi_siler()
+        {
+            SbtVergiKalemiCL eski = VergiKalemiYaz(), yeni = VergiKalemiYaz();
+            BvkSicilTahakkukType beyan = BeyanYaz(SicilYaz(), eski, 120m);
+            BvkVergiKalemiBirlestirmeSV sv = new BvkVergiKalemiBirlestirmeSV();
+            SbtVergiKalemiBirlestirmeType sonuc = sv.Kayit(new SbtVergiKalemiBirlestirmeType { ServisKontrol = Istek(), aramaKodu = eski.Kodu, aramayeniKodu = yeni.Kodu });
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+
+            Assert.True(new BvkSicilTahakkukSV().TahakkukDetayIdGetir(new BvkSicilTahakkukType { ServisKontrol = Istek(), SonBeyanId = beyan.Beyan.Id, VergiKalemiId = yeni.Id }).BvkTahakkukDetayId > 0);
+            Assert.Equal(yeni.Id, sv.OkuKey(new SbtVergiKalemiBirlestirmeType { ServisKontrol = Istek(), aramaKodu = yeni.Kodu }).VergiKalemi.Id);
+            SbtVergiKalemiBirlestirmeType oku = sv.OkuKey(new SbtVergiKalemiBirlestirmeType { ServisKontrol = Istek(), aramaKodu = eski.Kodu });
+            Assert.True(oku.IslemSonuc);
+            Assert.Equal("Vergi Kalemi tanımlı değil", oku.IslemSonucAciklama);
+        }
+
+        // Both items are checked before anything is written: the old item stays when the new is unknown.
+        [Fact]
+        public void BvkVergiKalemiBirlestirmeSV_tanimsiz_kalemle_birlestirmez()
+        {
+            SbtVergiKalemiCL vergi = VergiKalemiYaz();
+            BvkVergiKalemiBirlestirmeSV sv = new BvkVergiKalemiBirlestirmeSV();
+            Assert.Equal("Eski Vergi Kalemi tanımlı değil", sv.Kayit(new SbtVergiKalemiBirlestirmeType { ServisKontrol = Istek(), aramaKodu = 9999999, aramayeniKodu = vergi.Kodu }).IslemSonucAciklama);
+            Assert.Equal("Yeni Vergi Kalemi tanımlı değil", sv.Kayit(new SbtVergiKalemiBirlestirmeType { ServisKontrol = Istek(), aramaKodu = vergi.Kodu, aramayeniKodu = 9999999 }).IslemSonucAciklama);
+            Assert.Equal(vergi.Id, sv.OkuKey(new SbtVergiKalemiBirlestirmeType { ServisKontrol = Istek(), aramaKodu = vergi.Kodu }).VergiKalemi.Id);
+        }
+
+        // A paid receipt for one accrual line of the person, through 033's own collection save at
+        // desk 555, the mobile desk: the receipt parameters and the desk first, then TahsilatKayit.
+        internal static TahsilatKayitSonuc MakbuzYaz(BvkSicilCL sicil, decimal tutar, out long detayId)
+        {
+            TahsilatGenelParametreSV parametre = new TahsilatGenelParametreSV();
+            List<TahsilatGenelParametreCL> liste = parametre.Islem("LISTE", new TahsilatGenelParametreType { ServisKontrol = Istek() }).GenelParametreListe;
+            TahsilatGenelParametreCL genel = liste.FirstOrDefault(p => p.KayitTipi == 1 && p.Sira == 0);
+            if (genel == null)
+                liste.Add(genel = new TahsilatGenelParametreCL { KayitTipi = 1, Sira = 0 });
+            if (genel.MakbuzSatirSayisi <= 0)
+                genel.MakbuzSatirSayisi = 10;
+            if (!liste.Any(p => p.KayitTipi == 2 && p.Sira == 51))
+                liste.Add(new TahsilatGenelParametreCL { KayitTipi = 2, Sira = 51, MakbuzSatiriTutarYazmaSekli = 1 });
+            parametre.Islem("KAYIT", new TahsilatGenelParametreType { ServisKontrol = Istek(), GenelParametreListe = liste });
+
+            TahsilatVezneType vezne = new TahsilatVezneType { ServisKontrol = Istek() };
+            vezne.Vezne.Kodu = 555;
+            TahsilatVezneCL mobil = new TahsilatVezneSV().Islem("OKUKEY", vezne).Vezne;
+            if (!mobil.KayitVarmi)
+            {
+                vezne.ServisKontrol = Istek();
+                vezne.Vezne.SetDegisenler(vezne.Vezne.Kodu = 555);
+                vezne.Vezne.SetDegisenler(vezne.Vezne.Adi = "MOBIL VEZNE");
+                mobil = new TahsilatVezneSV().Islem("KAYIT", vezne).Vezne;
+            }
+
+            SbtVergiKalemiCL vergi = VergiKalemiYaz();
+            BvkSicilTahakkukType beyan = BeyanYaz(sicil, vergi, tutar);
+            detayId = new BvkSicilTahakkukSV().TahakkukDetayIdGetir(new BvkSicilTahakkukType { ServisKontrol = Istek(), SonBeyanId = beyan.Beyan.Id, VergiKalemiId = vergi.Id }).BvkTahakkukDetayId;
+            TahsilatKayitMakbuzBaslik baslik = new TahsilatKayitMakbuzBaslik { TahsilatYili = DateTime.Today.Year, VezneId = mobil.Id, MakbuzKesilirmi = "E", MakbuzNoNasilOlussun = "VEZNEMAKBUZBASLIKSON", KesilecekSeri = "M", MakbuzTarihi = DateTime.Today, OdemeTarihi = DateTime.Today, OdemeSekli = 1, SicilId = sicil.Id, LogIslemNo = DateTime.Now.Ticks.ToString() };
+            TahsilatBorcSecilenler borc = new TahsilatBorcSecilenler { TahakkukDetayId = detayId, Tutar = tutar, Toplam = tutar, SonucToplam = tutar, VadeTarihi = DateTime.Today.AddDays(-40), BolumTipi = 5, BeyanTipi = 51, TaksitNo = 1, EmlakBorcSekli = 1, VergiKalemiId = vergi.Id };
+            return new TahsilatIslemiCI().TahsilatKayit(baslik, new List<TahsilatBorcSecilenler> { borc }, Istek());
+        }
+
+        // The receipt screen reads an accrual line's head and the receipt lines paid for it; an
+        // unknown receipt gets the code's message.
+        [Fact]
+        public void BvkThkTahMakbuzSV_tahakkuk_satirinin_makbuzunu_okur()
+        {
+            BvkSicilCL sicil = SicilYaz("KEMAL");
+            TahsilatKayitSonuc makbuz = MakbuzYaz(sicil, 75m, out long detayId);
+            Assert.True(makbuz.HataKodu == 0, makbuz.HataAciklama);
+
+            BvkThkTahMakbuzSV sv = new BvkThkTahMakbuzSV();
+            BvkThkTahMakbuzType sonuc = sv.MakbuzDetayOku(new BvkThkTahMakbuzType { ServisKontrol = Istek(), TahakkukDetayId = detayId });
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+            Assert.Equal(75m, sonuc.Tahakkuk);
+            Assert.StartsWith("1/VERGI ", sonuc.TahakkukAciklama);
+            DataRow r = Assert.Single(sonuc.Data.Tables["MAKBUZDETAY"].Rows.Cast<DataRow>());
+            Assert.Equal(75m, Convert.ToDecimal(r["SONUCTOPLAM"]));
+            Assert.Equal("KEMAL", r["ADI"]);
+            Assert.Equal(sicil.Kodu.ToString(), r["SICILKODU"]);
+            Assert.Equal(makbuz.IlkMakbuzNo, Convert.ToInt64(r["MAKBUZNO"]));
+
+            BvkThkTahMakbuzType yok = sv.MakbuzDetayOku(new BvkThkTahMakbuzType { ServisKontrol = Istek(), MakbuzBaslikId = Kod() });
+            Assert.True(yok.IslemSonuc);
+            Assert.Equal("Makbuz bilgisi bulunamadı", yok.IslemSonucAciklama);
         }
     }
 }

@@ -1,8 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
+using System.Data;
+using System.Linq;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
+using Backend.Tests.BireyKurumWS;
 using Backend.Tests.TahsilatWS;
+using BireyKurum.Lib.CLib;
 using EMobil.Lib.CInterface;
 using EMobil.Lib.CLib;
 using EMobil.Lib.Type;
@@ -14,7 +19,8 @@ namespace Backend.Tests.EMobilWS
 {
     /// <summary>
     /// Creates the objects of 002, 031, 006 and 033 (through 033's fixture), then this part's
-    /// tables and view through its own SrvVeriTabaniSV, once for the test class.
+    /// tables and view through its own SrvVeriTabaniSV, then 041's BVKTAHAKKUKTECILBASLIK, which the
+    /// application report reads, once for the test class.
     /// </summary>
     public class EMobilVt
     {
@@ -24,6 +30,7 @@ namespace Backend.Tests.EMobilWS
         {
             new TahsilatVt();
             Hata = new SrvVeriTabaniSV().VtOlustur(new VtOlusturType { ServisKontrol = EMobilWSTests.Istek() });
+            new VtIslem().VtObjeOlustur(new Tecil.WS.CVt.VtBvkTahakkukTecilBaslik().DorlezaVtObje());
         }
     }
 
@@ -170,6 +177,94 @@ namespace Backend.Tests.EMobilWS
             EMobBasvuruCL okunan = sv.OkuId(oku).BasvuruClib;
             Assert.Equal(kod, okunan.Kodu);
             Assert.Equal("ZEYNEP", okunan.Adi);
+        }
+
+        // An approved application saves its user too; the user's e-mail is copied to the register.
+        [Fact]
+        public void EMobKullaniciSV_onayli_basvuruyla_kullaniciyi_kaydeder_ve_kodla_okur()
+        {
+            BvkSicilCL sicil = BireyKurumWSTests.SicilYaz("EMINE");
+            long kod = Rnd.Next(100000, 999999);
+            EMobKullaniciType yaz = new EMobKullaniciType { ServisKontrol = Istek() };
+            yaz.BasvuruCL.SetDegisenler(yaz.BasvuruCL.Kodu = kod);
+            yaz.BasvuruCL.SetDegisenler(yaz.BasvuruCL.Adi = "EMINE");
+            yaz.BasvuruCL.SetDegisenler(yaz.BasvuruCL.OnayDurumu = 1);
+            yaz.KullaniciCL.SetDegisenler(yaz.KullaniciCL.Kodu = kod);
+            yaz.KullaniciCL.SetDegisenler(yaz.KullaniciCL.Adi = "EMINE");
+            yaz.KullaniciCL.SetDegisenler(yaz.KullaniciCL.BvkSicilId = sicil.Id);
+            yaz.KullaniciCL.SetDegisenler(yaz.KullaniciCL.EpostaAdres = "emine@belediye.test");
+            EMobKullaniciSV sv = new EMobKullaniciSV();
+            EMobKullaniciType sonuc = sv.Kayit(yaz);
+            Assert.True(sonuc.BasvuruCL.KayitEdildimi);
+            Assert.True(sonuc.KullaniciCL.KayitEdildimi);
+
+            EMobKullaniciType oku = new EMobKullaniciType { ServisKontrol = Istek() };
+            oku.KullaniciCL.Kodu = sonuc.KullaniciCL.Kodu;
+            EMobKullaniciCL okunan = sv.OkuKey(oku).KullaniciCL;
+            Assert.Equal(sonuc.KullaniciCL.Id, okunan.Id);
+            Assert.Equal(sonuc.BasvuruCL.Id, okunan.BasvuruId);
+            Assert.Equal(sicil.Id, okunan.BvkSicilId);
+            Assert.False(okunan.PersonelMi);
+            EMobKullaniciType sicilOku = new EMobKullaniciType { ServisKontrol = Istek() };
+            sicilOku.SicilCL.Id = sicil.Id;
+            Assert.Equal("emine@belediye.test", sv.SicilOkuId(sicilOku).SicilCL.EPosta);
+        }
+
+        // Bank answers are kept as 033's mobile collection keeps them; the list shows those still
+        // waiting (SONUC 3) with the payer's name.
+        [Fact]
+        public void EMobBankaOdemeKontrolSV_bekleyen_banka_odemelerini_sicil_adiyla_listeler()
+        {
+            BvkSicilCL sicil = BireyKurumWSTests.SicilYaz("HASAN");
+            string bekleyen = "BK" + Rnd.Next(100000, 999999), odenen = "BK" + Rnd.Next(100000, 999999);
+            foreach (var satir in new[] { Tuple.Create(bekleyen, 3), Tuple.Create(odenen, 1) })
+                VtIslem.VtDorlezaId("EMOBBANKASONUC", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeySabit,
+                    new List<KentColumn> { new KentColumn { ColAd = "DORLEZAREFERANSNO", ColValue = satir.Item1 } },
+                    new List<KentColumn>
+                    {
+                        new KentColumn { ColAd = "BVKSICILID", ColValue = sicil.Id },
+                        new KentColumn { ColAd = "ISLEMNO", ColValue = "ISLEM" },
+                        new KentColumn { ColAd = "SONUC", ColValue = satir.Item2 },
+                        new KentColumn { ColAd = "ISLEMTARIHI", ColValue = DateTime.Today },
+                        new KentColumn { ColAd = "SAAT", ColValue = 9 },
+                        new KentColumn { ColAd = "DAKIKA", ColValue = 5 },
+                        new KentColumn { ColAd = "SANIYE", ColValue = 30 }
+                    });
+
+            DataTable dt = new EMobBankaOdemeKontrolSV().BankaListe(new EMobBankaOdemeKontrolType { ServisKontrol = Istek() }).Data.Tables["EMOBBANKASONUC"];
+            DataRow r = Assert.Single(dt.Rows.Cast<DataRow>(), x => Convert.ToInt64(x["BVKSICILID"]) == sicil.Id);
+            Assert.Equal(bekleyen, r["DORLEZAREFERANSNO"]);
+            Assert.Equal("HASAN", r["ADI"]);
+            Assert.Equal("9:5:30", r["SAAT"]);
+        }
+
+        // The report lists the restructuring applications of a kind in a date range; a cancelled
+        // one leaves the list.
+        [Fact]
+        public void EMobRaporlarSV_yapilandirma_basvurularini_listeler_ve_iptal_eder()
+        {
+            BvkSicilCL sicil = BireyKurumWSTests.SicilYaz("ZEHRA");
+            long basvuruId = new EMobYapilandirmaCI().SicilYapilandirmaKayit(new EMobilYapilandirmaGType { SicilKodu = sicil.Kodu, TaksitSayisi = 6, Aciklama = "ALTI TAKSIT" }).BasvuruId;
+            EMobRaporlarSV sv = new EMobRaporlarSV();
+            Func<DataRow[]> liste = () => sv.YapilandirmaBasvuru(new EMobRaporlarType { ServisKontrol = Istek(), Tur = 9, BaslamaTarih = DateTime.Today, BitisTarih = DateTime.Today.AddDays(1) })
+                .Data.Tables["LISTETABLE"].Rows.Cast<DataRow>().Where(x => Convert.ToInt64(x["SICILKODU"]) == sicil.Kodu).ToArray();
+            DataRow r = Assert.Single(liste());
+            Assert.Equal(basvuruId, Convert.ToInt64(r["ID"]));
+            Assert.Equal("ZEHRA", r["ADI"]);
+            Assert.Equal(6, Convert.ToInt32(r["TAKSITSAYISI"]));
+            Assert.Equal("ALTI TAKSIT", r["ACIKLAMA"]);
+
+            sv.YapilandirmaBasvuruIptal(new EMobRaporlarType { ServisKontrol = Istek(), IptalListe = new List<int> { 0, (int)basvuruId } });
+            Assert.Empty(liste());
+        }
+
+        [Fact]
+        public void EMobBelgeSV_bilinmeyen_makbuzu_dokmez()
+        {
+            EMobMakbuzType sonuc = new EMobBelgeSV().MakbuzDokum(new EMobMakbuzType { ServisKontrol = Istek(), MakbuzId = 990000000L + Rnd.Next(1, 9999999) });
+            Assert.True(sonuc.IslemSonuc);
+            Assert.Equal("Makbuz mevcut Değil", sonuc.IslemSonucAciklama);
+            Assert.Null(sonuc.MakbuzPdf);
         }
     }
 }
