@@ -12,7 +12,10 @@ derle
 mono "$ROOT/stubs/SmsGateway/bin/Debug/SmsGateway.exe" >/dev/null &
 mono "$ROOT/stubs/Takbis/bin/Debug/Takbis.exe" >/dev/null &
 mono "$ROOT/stubs/Kps/bin/Debug/Kps.exe" >/dev/null &
+mono "$ROOT/stubs/SmtpSunucu/bin/Debug/SmtpSunucu.exe" >/dev/null &
 trap 'kill $(jobs -p) 2>/dev/null; wait' EXIT
 # The code reads and writes dates and numbers in the Turkish culture of the servers it was written
-# for (d/M/yyyy dates, a decimal comma it turns into a point in SQL).
+# for (d/M/yyyy dates, a decimal comma it turns into a point in SQL). It runs in its own folder,
+# where the files that parts read by a relative setting lie (016's receipt template, EMobilFormPath).
+cd "$ROOT/Host/bin/Debug"
 LANG=tr_TR.UTF-8 mono "$ROOT/Host/bin/Debug/Backend.Host.exe" --vt-olustur

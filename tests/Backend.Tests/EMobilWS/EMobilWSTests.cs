@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Linq;
+using System.Text;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
 using Backend.Tests.BireyKurumWS;
@@ -256,6 +257,45 @@ namespace Backend.Tests.EMobilWS
 
             sv.YapilandirmaBasvuruIptal(new EMobRaporlarType { ServisKontrol = Istek(), IptalListe = new List<int> { 0, (int)basvuruId } });
             Assert.Empty(liste());
+        }
+
+        // The mobile desk's receipts are listed by date, printed as PDF, and mailed to the payer
+        // through the mail server that the parameters name (the SMTP stand-in, which keeps what it
+        // receives).
+        [Fact]
+        public void EMobBelgeSV_makbuzu_listeler_pdf_yapar_ve_eposta_ile_gonderir()
+        {
+            Stubs.SmtpSunucu.SmtpSunucu.Baslat();
+            EMobParametreType par = new EMobParametreType { ServisKontrol = Istek() };
+            par.genelParametre.SetDegisenler(par.genelParametre.KurumAdi = "TEST BELEDIYESI");
+            par.genelParametre.SetDegisenler(par.genelParametre.Host = "127.0.0.1");
+            par.genelParametre.SetDegisenler(par.genelParametre.Port = Stubs.SmtpSunucu.SmtpSunucu.Port);
+            par.genelParametre.SetDegisenler(par.genelParametre.Mail = "ebelediye@belediye.test");
+            par.genelParametre.SetDegisenler(par.genelParametre.Sifre = "sifre");
+            par.genelParametre.SetDegisenler(par.genelParametre.MailSSLVarmi = 0);
+            new EMobParametreSV().Kayit(par);
+
+            string eposta = "osman" + Rnd.Next(1000, 9999) + "@belediye.test";
+            BvkSicilCL sicil = BireyKurumWSTests.SicilYaz("OSMAN", eposta: eposta);
+            Tahsilat.Lib.CLib.TahsilatKayitSonuc makbuz = BireyKurumWSTests.MakbuzYaz(sicil, 40m, out long detayId);
+            Assert.True(makbuz.HataKodu == 0, makbuz.HataAciklama);
+            EMobBelgeSV sv = new EMobBelgeSV();
+            DataTable liste = sv.TahsilatListe(new EMobMakbuzType { ServisKontrol = Istek(), BaslamaTarihi = DateTime.Today, BitisTarihi = DateTime.Today }).Data.Tables["LISTETABLE"];
+            DataRow r = Assert.Single(liste.Rows.Cast<DataRow>(), x => Convert.ToInt64(x["MAKBUZID"]) == makbuz.MakbuzBaslikId);
+            Assert.Equal(40m, Convert.ToDecimal(r["MAKBUZTOPLAM"]));
+            Assert.Equal(eposta, r["EPOSTA"]);
+
+            EMobMakbuzType pdf = sv.MakbuzDokum(new EMobMakbuzType { ServisKontrol = Istek(), MakbuzId = makbuz.MakbuzBaslikId, MesajTip = 1 });
+            Assert.False(pdf.IslemSonuc, pdf.IslemSonucAciklama);
+            Assert.Equal("Makbuz" + DateTime.Today.Year + "-" + makbuz.IlkMakbuzNo + ".pdf", pdf.DosyaAdi);
+            string metin = Encoding.GetEncoding("ISO-8859-1").GetString(pdf.MakbuzPdf);
+            Assert.StartsWith("%PDF", metin);
+            Assert.Contains("OSMAN YILMAZ " + sicil.Kodu, metin);
+
+            Stubs.SmtpSunucu.SmtpMesaj mail = Assert.Single(Stubs.SmtpSunucu.SmtpSunucu.Mesajlar, m => m.Alicilar.Contains(eposta));
+            Assert.Equal("ebelediye@belediye.test", mail.Gonderen);
+            Assert.Contains("Subject: e-Belediye Tahsilat Makbuzu", mail.Veri);
+            Assert.Contains(pdf.DosyaAdi, mail.Veri);
         }
 
         [Fact]
