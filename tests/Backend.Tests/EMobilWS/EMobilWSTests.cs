@@ -7,7 +7,6 @@ using System.Text;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
 using Backend.Tests.BireyKurumWS;
-using Backend.Tests.TahsilatWS;
 using BireyKurum.Lib.CLib;
 using EMobil.Lib.CInterface;
 using EMobil.Lib.CLib;
@@ -19,8 +18,9 @@ using Xunit;
 namespace Backend.Tests.EMobilWS
 {
     /// <summary>
-    /// Creates the objects of 002, 031, 006 and 033 (through 033's fixture), then this part's
-    /// tables and view through its own SrvVeriTabaniSV, then 041's BVKTAHAKKUKTECILBASLIK, which the
+    /// Creates the objects of 002, 031, 027, 006 and 033, and the other parts' tables that a
+    /// declaration and its receipt are saved into (through 006's fixture), then this part's tables
+    /// and view through its own SrvVeriTabaniSV, then 041's BVKTAHAKKUKTECILBASLIK, which the
     /// application report reads, once for the test class.
     /// </summary>
     public class EMobilVt
@@ -29,7 +29,7 @@ namespace Backend.Tests.EMobilWS
 
         public EMobilVt()
         {
-            new TahsilatVt();
+            new BireyKurumVt();
             Hata = new SrvVeriTabaniSV().VtOlustur(new VtOlusturType { ServisKontrol = EMobilWSTests.Istek() });
             new VtIslem().VtObjeOlustur(new Tecil.WS.CVt.VtBvkTahakkukTecilBaslik().DorlezaVtObje());
         }
