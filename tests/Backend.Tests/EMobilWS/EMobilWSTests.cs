@@ -1,8 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
+using System.Data;
+using System.Linq;
+using System.Text;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
-using Backend.Tests.TahsilatWS;
+using Backend.Tests.BireyKurumWS;
+using BireyKurum.Lib.CLib;
 using EMobil.Lib.CInterface;
 using EMobil.Lib.CLib;
 using EMobil.Lib.Type;
@@ -13,8 +18,10 @@ using Xunit;
 namespace Backend.Tests.EMobilWS
 {
     /// <summary>
-    /// Creates the objects of 002, 031, 006 and 033 (through 033's fixture), then this part's
-    /// tables and view through its own SrvVeriTabaniSV, once for the test class.
+    /// Creates the objects of 002, 031, 027, 006 and 033, and the other parts' tables that a
+    /// declaration and its receipt are saved into (through 006's fixture), then this part's tables
+    /// and view through its own SrvVeriTabaniSV, then 041's BVKTAHAKKUKTECILBASLIK, which the
+    /// application report reads, once for the test class.
     /// </summary>
     public class EMobilVt
     {
@@ -22,8 +29,9 @@ namespace Backend.Tests.EMobilWS
 
         public EMobilVt()
         {
-            new TahsilatVt();
+            new BireyKurumVt();
             Hata = new SrvVeriTabaniSV().VtOlustur(new VtOlusturType { ServisKontrol = EMobilWSTests.Istek() });
+            new VtIslem().VtObjeOlustur(new Tecil.WS.CVt.VtBvkTahakkukTecilBaslik().DorlezaVtObje());
         }
     }
 
@@ -170,6 +178,133 @@ namespace Backend.Tests.EMobilWS
             EMobBasvuruCL okunan = sv.OkuId(oku).BasvuruClib;
             Assert.Equal(kod, okunan.Kodu);
             Assert.Equal("ZEYNEP", okunan.Adi);
+        }
+
+        // An approved application saves its user too; the user's e-mail is copied to the register.
+        [Fact]
+        public void EMobKullaniciSV_onayli_basvuruyla_kullaniciyi_kaydeder_ve_kodla_okur()
+        {
+            BvkSicilCL sicil = BireyKurumWSTests.SicilYaz("EMINE");
+            long kod = Rnd.Next(100000, 999999);
+            EMobKullaniciType yaz = new EMobKullaniciType { ServisKontrol = Istek() };
+            yaz.BasvuruCL.SetDegisenler(yaz.BasvuruCL.Kodu = kod);
+            yaz.BasvuruCL.SetDegisenler(yaz.BasvuruCL.Adi = "EMINE");
+            yaz.BasvuruCL.SetDegisenler(yaz.BasvuruCL.OnayDurumu = 1);
+            yaz.KullaniciCL.SetDegisenler(yaz.KullaniciCL.Kodu = kod);
+            yaz.KullaniciCL.SetDegisenler(yaz.KullaniciCL.Adi = "EMINE");
+            yaz.KullaniciCL.SetDegisenler(yaz.KullaniciCL.BvkSicilId = sicil.Id);
+            yaz.KullaniciCL.SetDegisenler(yaz.KullaniciCL.EpostaAdres = "emine@belediye.test");
+            EMobKullaniciSV sv = new EMobKullaniciSV();
+            EMobKullaniciType sonuc = sv.Kayit(yaz);
+            Assert.True(sonuc.BasvuruCL.KayitEdildimi);
+            Assert.True(sonuc.KullaniciCL.KayitEdildimi);
+
+            EMobKullaniciType oku = new EMobKullaniciType { ServisKontrol = Istek() };
+            oku.KullaniciCL.Kodu = sonuc.KullaniciCL.Kodu;
+            EMobKullaniciCL okunan = sv.OkuKey(oku).KullaniciCL;
+            Assert.Equal(sonuc.KullaniciCL.Id, okunan.Id);
+            Assert.Equal(sonuc.BasvuruCL.Id, okunan.BasvuruId);
+            Assert.Equal(sicil.Id, okunan.BvkSicilId);
+            Assert.False(okunan.PersonelMi);
+            EMobKullaniciType sicilOku = new EMobKullaniciType { ServisKontrol = Istek() };
+            sicilOku.SicilCL.Id = sicil.Id;
+            Assert.Equal("emine@belediye.test", sv.SicilOkuId(sicilOku).SicilCL.EPosta);
+        }
+
+        // Bank answers are kept as 033's mobile collection keeps them; the list shows those still
+        // waiting (SONUC 3) with the payer's name.
+        [Fact]
+        public void EMobBankaOdemeKontrolSV_bekleyen_banka_odemelerini_sicil_adiyla_listeler()
+        {
+            BvkSicilCL sicil = BireyKurumWSTests.SicilYaz("HASAN");
+            string bekleyen = "BK" + Rnd.Next(100000, 999999), odenen = "BK" + Rnd.Next(100000, 999999);
+            foreach (var satir in new[] { Tuple.Create(bekleyen, 3), Tuple.Create(odenen, 1) })
+                VtIslem.VtDorlezaId("EMOBBANKASONUC", new KentColumn { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeySabit,
+                    new List<KentColumn> { new KentColumn { ColAd = "DORLEZAREFERANSNO", ColValue = satir.Item1 } },
+                    new List<KentColumn>
+                    {
+                        new KentColumn { ColAd = "BVKSICILID", ColValue = sicil.Id },
+                        new KentColumn { ColAd = "ISLEMNO", ColValue = "ISLEM" },
+                        new KentColumn { ColAd = "SONUC", ColValue = satir.Item2 },
+                        new KentColumn { ColAd = "ISLEMTARIHI", ColValue = DateTime.Today },
+                        new KentColumn { ColAd = "SAAT", ColValue = 9 },
+                        new KentColumn { ColAd = "DAKIKA", ColValue = 5 },
+                        new KentColumn { ColAd = "SANIYE", ColValue = 30 }
+                    });
+
+            DataTable dt = new EMobBankaOdemeKontrolSV().BankaListe(new EMobBankaOdemeKontrolType { ServisKontrol = Istek() }).Data.Tables["EMOBBANKASONUC"];
+            DataRow r = Assert.Single(dt.Rows.Cast<DataRow>(), x => Convert.ToInt64(x["BVKSICILID"]) == sicil.Id);
+            Assert.Equal(bekleyen, r["DORLEZAREFERANSNO"]);
+            Assert.Equal("HASAN", r["ADI"]);
+            Assert.Equal("9:5:30", r["SAAT"]);
+        }
+
+        // The report lists the restructuring applications of a kind in a date range; a cancelled
+        // one leaves the list.
+        [Fact]
+        public void EMobRaporlarSV_yapilandirma_basvurularini_listeler_ve_iptal_eder()
+        {
+            BvkSicilCL sicil = BireyKurumWSTests.SicilYaz("ZEHRA");
+            long basvuruId = new EMobYapilandirmaCI().SicilYapilandirmaKayit(new EMobilYapilandirmaGType { SicilKodu = sicil.Kodu, TaksitSayisi = 6, Aciklama = "ALTI TAKSIT" }).BasvuruId;
+            EMobRaporlarSV sv = new EMobRaporlarSV();
+            Func<DataRow[]> liste = () => sv.YapilandirmaBasvuru(new EMobRaporlarType { ServisKontrol = Istek(), Tur = 9, BaslamaTarih = DateTime.Today, BitisTarih = DateTime.Today.AddDays(1) })
+                .Data.Tables["LISTETABLE"].Rows.Cast<DataRow>().Where(x => Convert.ToInt64(x["SICILKODU"]) == sicil.Kodu).ToArray();
+            DataRow r = Assert.Single(liste());
+            Assert.Equal(basvuruId, Convert.ToInt64(r["ID"]));
+            Assert.Equal("ZEHRA", r["ADI"]);
+            Assert.Equal(6, Convert.ToInt32(r["TAKSITSAYISI"]));
+            Assert.Equal("ALTI TAKSIT", r["ACIKLAMA"]);
+
+            sv.YapilandirmaBasvuruIptal(new EMobRaporlarType { ServisKontrol = Istek(), IptalListe = new List<int> { 0, (int)basvuruId } });
+            Assert.Empty(liste());
+        }
+
+        // The mobile desk's receipts are listed by date, printed as PDF, and mailed to the payer
+        // through the mail server that the parameters name (the SMTP stand-in, which keeps what it
+        // receives).
+        [Fact]
+        public void EMobBelgeSV_makbuzu_listeler_pdf_yapar_ve_eposta_ile_gonderir()
+        {
+            Stubs.SmtpSunucu.SmtpSunucu.Baslat();
+            EMobParametreType par = new EMobParametreType { ServisKontrol = Istek() };
+            par.genelParametre.SetDegisenler(par.genelParametre.KurumAdi = "TEST BELEDIYESI");
+            par.genelParametre.SetDegisenler(par.genelParametre.Host = "127.0.0.1");
+            par.genelParametre.SetDegisenler(par.genelParametre.Port = Stubs.SmtpSunucu.SmtpSunucu.Port);
+            par.genelParametre.SetDegisenler(par.genelParametre.Mail = "ebelediye@belediye.test");
+            par.genelParametre.SetDegisenler(par.genelParametre.Sifre = "sifre");
+            par.genelParametre.SetDegisenler(par.genelParametre.MailSSLVarmi = 0);
+            new EMobParametreSV().Kayit(par);
+
+            string eposta = "osman" + Rnd.Next(1000, 9999) + "@belediye.test";
+            BvkSicilCL sicil = BireyKurumWSTests.SicilYaz("OSMAN", eposta: eposta);
+            Tahsilat.Lib.CLib.TahsilatKayitSonuc makbuz = BireyKurumWSTests.MakbuzYaz(sicil, 40m, out long detayId);
+            Assert.True(makbuz.HataKodu == 0, makbuz.HataAciklama);
+            EMobBelgeSV sv = new EMobBelgeSV();
+            DataTable liste = sv.TahsilatListe(new EMobMakbuzType { ServisKontrol = Istek(), BaslamaTarihi = DateTime.Today, BitisTarihi = DateTime.Today }).Data.Tables["LISTETABLE"];
+            DataRow r = Assert.Single(liste.Rows.Cast<DataRow>(), x => Convert.ToInt64(x["MAKBUZID"]) == makbuz.MakbuzBaslikId);
+            Assert.Equal(40m, Convert.ToDecimal(r["MAKBUZTOPLAM"]));
+            Assert.Equal(eposta, r["EPOSTA"]);
+
+            EMobMakbuzType pdf = sv.MakbuzDokum(new EMobMakbuzType { ServisKontrol = Istek(), MakbuzId = makbuz.MakbuzBaslikId, MesajTip = 1 });
+            Assert.False(pdf.IslemSonuc, pdf.IslemSonucAciklama);
+            Assert.Equal("Makbuz" + DateTime.Today.Year + "-" + makbuz.IlkMakbuzNo + ".pdf", pdf.DosyaAdi);
+            string metin = Encoding.GetEncoding("ISO-8859-1").GetString(pdf.MakbuzPdf);
+            Assert.StartsWith("%PDF", metin);
+            Assert.Contains("OSMAN YILMAZ " + sicil.Kodu, metin);
+
+            Stubs.SmtpSunucu.SmtpMesaj mail = Assert.Single(Stubs.SmtpSunucu.SmtpSunucu.Mesajlar, m => m.Alicilar.Contains(eposta));
+            Assert.Equal("ebelediye@belediye.test", mail.Gonderen);
+            Assert.Contains("Subject: e-Belediye Tahsilat Makbuzu", mail.Veri);
+            Assert.Contains(pdf.DosyaAdi, mail.Veri);
+        }
+
+        [Fact]
+        public void EMobBelgeSV_bilinmeyen_makbuzu_dokmez()
+        {
+            EMobMakbuzType sonuc = new EMobBelgeSV().MakbuzDokum(new EMobMakbuzType { ServisKontrol = Istek(), MakbuzId = 990000000L + Rnd.Next(1, 9999999) });
+            Assert.True(sonuc.IslemSonuc);
+            Assert.Equal("Makbuz mevcut Değil", sonuc.IslemSonucAciklama);
+            Assert.Null(sonuc.MakbuzPdf);
         }
     }
 }
