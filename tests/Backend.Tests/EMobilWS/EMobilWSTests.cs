@@ -194,6 +194,7 @@ namespace Backend.Tests.EMobilWS
             yaz.KullaniciCL.SetDegisenler(yaz.KullaniciCL.Adi = "EMINE");
             yaz.KullaniciCL.SetDegisenler(yaz.KullaniciCL.BvkSicilId = sicil.Id);
             yaz.KullaniciCL.SetDegisenler(yaz.KullaniciCL.EpostaAdres = "emine@belediye.test");
+            yaz.KullaniciCL.SetDegisenler(yaz.KullaniciCL.Telefonu = "05321234567");
             EMobKullaniciSV sv = new EMobKullaniciSV();
             EMobKullaniciType sonuc = sv.Kayit(yaz);
             Assert.True(sonuc.BasvuruCL.KayitEdildimi);
