@@ -99,11 +99,13 @@ namespace Backend.Tests.ReklamWS
             public DateTime Tarih;
         }
 
-        internal static SbtVergiKalemiCL ReklamVergiKalemi()
+        internal static SbtVergiKalemiCL ReklamVergiKalemi(int gecikmeTipi = 0)
         {
             SbtVergiKalemiCL kalem = SabitTanitimlarWSTests.VergiKalemi();
             SbtVergiKalemiType yaz = new SbtVergiKalemiType { ServisKontrol = Istek(), VergiKalemi = kalem };
             kalem.SetDegisenler(kalem.BeyanAnaGelirmi = 1);
+            kalem.SetDegisenler(kalem.GecikmeAlinirmi = gecikmeTipi > 0 ? 1 : 0);
+            kalem.SetDegisenler(kalem.GecikmeTipi = gecikmeTipi);
             kalem = new TntVergiKalemiSV().Islem("KAYIT", yaz).VergiKalemi;
             SbtBeyanTipiVergiKalemiType bagla = new SbtBeyanTipiVergiKalemiType { ServisKontrol = Istek() };
             bagla.Liste.Add(new SbtBeyanTipiVergiKalemiCL { BeyanTipi = 9, SbtVergiKalemiId = kalem.Id });
@@ -117,9 +119,9 @@ namespace Backend.Tests.ReklamWS
             return new Numarataj.WS.CIslem.NumBagimsizBolumCI().OkuId(b.Adres.Bolum.Id).AdresNo;
         }
 
-        internal static Beyan BeyanYaz(decimal ebat1 = 3m, decimal ebat2 = 2m, decimal tutar = 120m, int kabulGun = 0)
+        internal static Beyan BeyanYaz(decimal ebat1 = 3m, decimal ebat2 = 2m, decimal tutar = 120m, int kabulGun = 0, DateTime? tarih = null, DateTime? vade = null, int gecikmeTipi = 0)
         {
-            Beyan b = new Beyan { Adres = NumaratajWSTests.AdresYaz(), Vergi = ReklamVergiKalemi(), Tarih = DateTime.Today };
+            Beyan b = new Beyan { Adres = NumaratajWSTests.AdresYaz(), Vergi = ReklamVergiKalemi(gecikmeTipi), Tarih = tarih ?? DateTime.Today };
             BvkSicilType sicil = new BvkSicilType { ServisKontrol = Istek() };
             sicil.Sicil.SetDegisenler(sicil.Sicil.Kodu = 600000000L + Rnd.Next(1, 99999999));
             sicil.Sicil.SetDegisenler(sicil.Sicil.MukelefTipi = 1);
@@ -167,11 +169,41 @@ namespace Backend.Tests.ReklamWS
             r.SetDegisenler(r.ToplamAlan = ebat1 * ebat2);
             r.SetDegisenler(r.BeyanTarihi = b.Tarih);
             r.SetDegisenler(r.BaslamaTarihi = b.Tarih);
-            reklam.TahakkukDetayList.Add(new BvkTahakkukDetayCL { VergiKalemiId = b.Vergi.Id, Yili = b.Tarih.Year, Donem = 1, TaksitNo = 1, VadeTarihi = b.Tarih, Matrah = ebat1 * ebat2, Tutar = tutar, Toplam = tutar });
+            reklam.TahakkukDetayList.Add(new BvkTahakkukDetayCL { VergiKalemiId = b.Vergi.Id, Yili = b.Tarih.Year, Donem = 1, TaksitNo = 1, VadeTarihi = vade ?? b.Tarih, Matrah = ebat1 * ebat2, Tutar = tutar, Toplam = tutar });
             reklam = sv.KapsamReklamKayit(reklam);
             Assert.False(reklam.IslemSonuc, reklam.IslemSonucAciklama);
             b.Reklam = reklam.KapsamReklam;
             return b;
+        }
+
+        // 1000 owed on a sign of late-payment type 1 at 2.5 % a month (031's rates), due on the
+        // 1st three months before this month; the sign starts on `baslama` (default: the due date).
+        // A month begun counts, so this month counts too once its 1st has passed: 4 (3 on the
+        // 1st) x 25.00 from the due date.
+        static Beyan BorcluBeyan(DateTime? baslama = null)
+        {
+            BireyKurumWS.BireyKurumWSTests.TahsilatParametresiYaz();
+            BireyKurumWS.BireyKurumWSTests.OranYaz(1, 1, (new DateTime(2020, 1, 1), 2.5m));
+            DateTime vade = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-3);
+            return BeyanYaz(tutar: 1000m, tarih: baslama ?? vade, vade: vade, gecikmeTipi: 1);
+        }
+
+        static readonly decimal Gecikme = 25m * (DateTime.Today.Day > 1 ? 4 : 3);
+
+        // The closing of a declaration as the closing screen sends it, after the part's general
+        // parameters (Tahakkukiptalmi 0: a cancel needs no approval).
+        static ReklamBeyanKapanisType Kapanis(Beyan b, int tahakkukIptal = 0)
+        {
+            ReklamGenelParametreType parametre = new ReklamGenelParametreType { ServisKontrol = Istek() };
+            parametre.GenelParametre.VergiKalemiIdDamgaVergisi = b.Vergi.Id;
+            parametre.GenelParametre.Tahakkukiptalmi = tahakkukIptal;
+            new ReklamGenelParametreSV().Islem("KAYIT", parametre);
+            ReklamBeyanKapanisType kapanis = new ReklamBeyanKapanisType { ServisKontrol = Istek(), BolumTipi = 4, BeyanTipi = 9, BeyanSekli = 1, BagimsizBolumId = b.Adres.Bolum.Id, BeyanId = b.BeyanId, SicilId = b.Sicil.Id };
+            kapanis.BeyanKapanisBaslik.SetDegisenler(kapanis.BeyanKapanisBaslik.BeyanId = b.BeyanId);
+            kapanis.BeyanKapanisBaslik.SetDegisenler(kapanis.BeyanKapanisBaslik.SicilId = b.Sicil.Id);
+            kapanis.BeyanKapanisBaslik.SetDegisenler(kapanis.BeyanKapanisBaslik.KapanisTarihi = DateTime.Today);
+            kapanis.BeyanKapanisBaslik.SetDegisenler(kapanis.BeyanKapanisBaslik.KapanisNedeni = "KALDIRILDI");
+            return kapanis;
         }
 
         [Fact]
@@ -457,14 +489,7 @@ namespace Backend.Tests.ReklamWS
         public void ReklamBeyanKapanisSV_borc_iptali_olmadan_beyani_kapatir()
         {
             Beyan b = BeyanYaz();
-            ReklamGenelParametreType parametre = new ReklamGenelParametreType { ServisKontrol = Istek() };
-            parametre.GenelParametre.VergiKalemiIdDamgaVergisi = b.Vergi.Id;
-            new ReklamGenelParametreSV().Islem("KAYIT", parametre);
-            ReklamBeyanKapanisType kapanis = new ReklamBeyanKapanisType { ServisKontrol = Istek(), BolumTipi = 4, BeyanTipi = 9, BeyanSekli = 1, BagimsizBolumId = b.Adres.Bolum.Id, BeyanId = b.BeyanId, SicilId = b.Sicil.Id };
-            kapanis.BeyanKapanisBaslik.SetDegisenler(kapanis.BeyanKapanisBaslik.BeyanId = b.BeyanId);
-            kapanis.BeyanKapanisBaslik.SetDegisenler(kapanis.BeyanKapanisBaslik.SicilId = b.Sicil.Id);
-            kapanis.BeyanKapanisBaslik.SetDegisenler(kapanis.BeyanKapanisBaslik.KapanisTarihi = b.Tarih);
-            kapanis.BeyanKapanisBaslik.SetDegisenler(kapanis.BeyanKapanisBaslik.KapanisNedeni = "KALDIRILDI");
+            ReklamBeyanKapanisType kapanis = Kapanis(b);
             ReklamBeyanKapanisType sonuc = new ReklamBeyanKapanisSV().Kayit(kapanis);
             Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
 
@@ -606,6 +631,93 @@ namespace Backend.Tests.ReklamWS
             kopya.ServisKontrol = Istek();
             Assert.StartsWith("Asilis tarihi oluşturulmamış", sv.Kayit(kopya).IslemSonucAciklama);
             Assert.False(sv.BeyanOku(new ReklamBeyannKopyalamaType { ServisKontrol = Istek(), BeyanId = -1 }).Beyan.KayitVarmi);
+        }
+
+        // The debt screen lists the taxpayer's sign declarations, flagged when one owes, then the
+        // debt lines (V_BVKBORC: the principal) of the chosen ones, each with its sign; a choice
+        // none of whose parts is a number chooses nothing.
+        [Fact]
+        public void ReklamBorcDurumuSV_secilen_beyanlarin_borcunu_reklamiyla_listeler()
+        {
+            Beyan b = BorcluBeyan();
+            ReklamBorcDurumuSV sv = new ReklamBorcDurumuSV();
+            DataRow beyan = Assert.Single(sv.BeyanDoldur(new ReklamBorcDurumuType { ServisKontrol = Istek(), SicilKodu = b.Sicil.Kodu }).Data.Tables["BEYANLAR"].Rows.Cast<DataRow>());
+            Assert.Equal(1, Convert.ToInt32(beyan["VARMI"]));
+            Func<string, DataTable> detay = secili => sv.DetayDoldur(new ReklamBorcDurumuType { ServisKontrol = Istek(), SeciliBeyanlar = secili }).Data.Tables["DETAYLAR"];
+            DataRow satir = Assert.Single(detay(b.BeyanId + ", x").Rows.Cast<DataRow>());
+            Assert.Equal("TABELA " + b.Sicil.Kodu, satir["ACIKLAMA"]);
+            Assert.Equal(1000m, Convert.ToDecimal(satir["BORCTOPLAM"]));
+            Assert.Empty(detay("x").Rows);
+        }
+
+        // The closing screen reads the declaration's debt with its late charge (V_BVKBORCEX, see
+        // BorcluBeyan: 1000 and 100.00); closing it with that debt cancels the debt, approved, so
+        // it is no longer listed.
+        [Fact]
+        public void ReklamBeyanKapanisSV_borcu_gecikmesiyle_okur_ve_kapanista_iptal_eder()
+        {
+            Beyan b = BorcluBeyan();
+            ReklamBeyanKapanisSV sv = new ReklamBeyanKapanisSV();
+            Func<DataTable> borc = () => sv.BeyanOku(new ReklamBeyanKapanisType { ServisKontrol = Istek(), BeyanId = b.BeyanId }).Data.Tables["BEYANKAPANISBORCDETAY"];
+            DataRow satir = Assert.Single(borc().Rows.Cast<DataRow>());
+            Assert.Equal(1000m, Convert.ToDecimal(satir["BORCTOPLAM"]));
+            Assert.Equal(Gecikme, Convert.ToDecimal(satir["GECIKME"]));
+            ReklamBeyanKapanisType kapanis = Kapanis(b);
+            kapanis.BeyanKapanisDetayList.Add(new BvkBeyanKapanisDetayCL { TahakkukDetayId = Convert.ToInt64(satir["BVKTAHAKKUKDETAYID"]), BorcTutar = 1000m, BorcToplam = 1000m });
+            ReklamBeyanKapanisType sonuc = sv.Kayit(kapanis);
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+            Assert.Empty(borc().Rows);
+        }
+
+        // With the parameters asking for approval (Tahakkukiptalmi 1) the closing's cancel is
+        // written unapproved and the debt stays; a debt line of an unknown accrual stops the
+        // closing.
+        [Fact]
+        public void ReklamBeyanKapanisSV_onayli_iptal_parametresinde_borcu_birakir_bilinmeyen_tahakkuku_reddeder()
+        {
+            Beyan b = BorcluBeyan();
+            ReklamBeyanKapanisSV sv = new ReklamBeyanKapanisSV();
+            ReklamBeyanKapanisType kapanis = Kapanis(b);
+            kapanis.BeyanKapanisDetayList.Add(new BvkBeyanKapanisDetayCL { TahakkukDetayId = -1, BorcToplam = 1000m });
+            Assert.Equal("TahakkukDetay kaydı tanımlı değil(BvkBeyanKapanisCI_BeyanKapanisDetayKayit)", sv.Kayit(kapanis).IslemSonucAciklama);
+            DataRow satir = Assert.Single(sv.BeyanOku(new ReklamBeyanKapanisType { ServisKontrol = Istek(), BeyanId = b.BeyanId }).Data.Tables["BEYANKAPANISBORCDETAY"].Rows.Cast<DataRow>());
+            kapanis = Kapanis(b, 1);
+            kapanis.BeyanKapanisDetayList.Add(new BvkBeyanKapanisDetayCL { TahakkukDetayId = Convert.ToInt64(satir["BVKTAHAKKUKDETAYID"]), BorcTutar = 1000m, BorcToplam = 1000m });
+            Assert.False(sv.Kayit(kapanis).IslemSonuc);
+            Assert.Single(sv.BeyanOku(new ReklamBeyanKapanisType { ServisKontrol = Istek(), BeyanId = b.BeyanId }).Data.Tables["BEYANKAPANISBORCDETAY"].Rows.Cast<DataRow>());
+        }
+
+        // The debt report, in each of its four groupings, gives the principal, the late charge up
+        // to today (see BorcluBeyan) and their sum; its limits apply to the sum: a lower limit
+        // of 1001 keeps the 1000 owed, an upper one of 1001 drops it. The debt query lists the
+        // principal alone (V_BVKBORC).
+        [Fact]
+        public void ReklamRaporlarSV_borc_listesi_gecikmeyi_toplar_sinirlari_toplama_uygular()
+        {
+            Beyan b = BorcluBeyan();
+            ReklamRaporlarSV sv = new ReklamRaporlarSV();
+            Func<int, decimal, decimal, DataTable> liste = (tip, alt, ust) => sv.TahakkukBorcListesi(new ReklamTahakkukListesiSorguKriteri { Istek = Istek(), RaporTipi = tip, BolgeId = b.BolgeId, BorcAltSinir = alt, BorcUstSinir = ust, VergiGrubu = "", BolumTipi = "", BeyanTipi = "9" });
+            foreach (int tip in new[] { 1, 2, 3, 4 })
+            {
+                DataRow satir = Assert.Single(liste(tip, 0, 0).Rows.Cast<DataRow>());
+                Assert.Equal(1000m, Convert.ToDecimal(satir["BORCTOPLAM"]));
+                Assert.Equal(Gecikme, Convert.ToDecimal(satir["GECIKMETOPLAM"]));
+                Assert.Equal(1000m + Gecikme, Convert.ToDecimal(satir["GENELBORCTOPLAM"]));
+            }
+            Assert.Single(liste(1, 1001m, 0).Rows.Cast<DataRow>());
+            Assert.Empty(liste(1, 0, 1001m).Rows);
+            DataRow borc = Assert.Single(sv.ReklamBorcSorgulama(new ReklamBorcType { ServisKontrol = Istek(), SicilKodu = b.Sicil.Kodu }).Data.Tables["REKLAMBORC"].Rows.Cast<DataRow>());
+            Assert.Equal(1000m, Convert.ToDecimal(borc["BORCTOPLAM"]));
+        }
+
+        // A sign's charge runs from its start when it starts after the accrual is due: started on
+        // the 1st two months before this month, one month fewer than BorcluBeyan's counts.
+        [Fact]
+        public void FN_GECIKMEHESAP_reklamin_gecikmesini_baslama_tarihinden_hesaplar()
+        {
+            Beyan b = BorcluBeyan(new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-2));
+            DataRow satir = Assert.Single(new ReklamBeyanKapanisSV().BeyanOku(new ReklamBeyanKapanisType { ServisKontrol = Istek(), BeyanId = b.BeyanId }).Data.Tables["BEYANKAPANISBORCDETAY"].Rows.Cast<DataRow>());
+            Assert.Equal(Gecikme - 25m, Convert.ToDecimal(satir["GECIKME"]));
         }
 
         [Fact]
