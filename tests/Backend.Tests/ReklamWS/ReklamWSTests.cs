@@ -671,7 +671,7 @@ namespace Backend.Tests.ReklamWS
 
         // With the parameters asking for approval (Tahakkukiptalmi 1) the closing's cancel is
         // written unapproved and the debt stays; a debt line of an unknown accrual stops the
-        // closing.
+        // closing, and a cancel of accruals needs a known declaration and its date.
         [Fact]
         public void ReklamBeyanKapanisSV_onayli_iptal_parametresinde_borcu_birakir_bilinmeyen_tahakkuku_reddeder()
         {
@@ -684,6 +684,8 @@ namespace Backend.Tests.ReklamWS
             kapanis = Kapanis(b, 1);
             kapanis.BeyanKapanisDetayList.Add(new BvkBeyanKapanisDetayCL { TahakkukDetayId = Convert.ToInt64(satir["BVKTAHAKKUKDETAYID"]), BorcTutar = 1000m, BorcToplam = 1000m });
             Assert.False(sv.Kayit(kapanis).IslemSonuc);
+            Assert.Equal("Beyan tanımlı değil(BvkTahakkukIptal.Svc_Kayit)", sv.TahakkukIptal(new ReklamBeyanKapanisType { ServisKontrol = Istek(), BeyanId = -1 }).IslemSonucAciklama);
+            Assert.Equal("İptal tarihi boş geçilemez(BvkTahakkukIptal.Svc_Kayit)", sv.TahakkukIptal(new ReklamBeyanKapanisType { ServisKontrol = Istek(), BeyanId = b.BeyanId }).IslemSonucAciklama);
             Assert.Single(sv.BeyanOku(new ReklamBeyanKapanisType { ServisKontrol = Istek(), BeyanId = b.BeyanId }).Data.Tables["BEYANKAPANISBORCDETAY"].Rows.Cast<DataRow>());
         }
 
