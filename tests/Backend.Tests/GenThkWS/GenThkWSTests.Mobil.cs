@@ -19,7 +19,8 @@ namespace Backend.Tests.GenThkWS
         // A device's occupancy accrual and collection (033's ECihazSV.IsgaliyeThkThs, by a mobile
         // user with its till and the region's mobile tax item, the occupancy declaration type having
         // its receipt style in 033's collection settings) is listed by the mobile collection
-        // report: type 1 gives the service user, the group's name, the taxpayer and the receipt's total.
+        // report by user and taxpayer (type 1) and by taxpayer (type 3): the group's name, the taxpayer,
+        // the receipt and its total.
         [Fact]
         public void GenThkMobilTahsilatRaporlariSV_cihaz_tahsilatini_kullanici_ve_sicile_gore_listeler()
         {
@@ -64,12 +65,15 @@ namespace Backend.Tests.GenThkWS
             ECihazGenThIsgaliyeThkThsCType cihaz = new ECihazSV().IsgaliyeThkThs(t);
             Assert.True(cihaz.HataCLib.HataKodu == 0, cihaz.HataCLib.HataAciklama);
 
-            MobilTahsilatRaporlariType sor = new MobilTahsilatRaporlariType { ServisKontrol = Istek(), RaporTipi = 1, TahakkukEdilecekSiciller = sicil.Id + ",x", KullaniciSicilleri = "1", GelirGrubuId = 1 };
-            DataRow satir = Assert.Single(new GenThkMobilTahsilatRaporlariSV().TahsilatListesi(sor).Data.Tables["TAHSILATLISTESI"].Rows.Cast<DataRow>());
-            Assert.Equal("İşgaliye", satir["VERGIGRUBU"]);
-            Assert.Equal(sicil.Kodu, Convert.ToInt64(satir["BVKSICILKODU"]));
-            Assert.Equal("M-" + cihaz.MakbuzNo, satir["MAKBUZ"]);
-            Assert.Equal(30m, Convert.ToDecimal(satir["SONUCTOPLAM"]));
+            foreach (int tip in new[] { 1, 3 })
+            {
+                MobilTahsilatRaporlariType sor = new MobilTahsilatRaporlariType { ServisKontrol = Istek(), RaporTipi = tip, TahakkukEdilecekSiciller = sicil.Id + ",x", KullaniciSicilleri = "1", GelirGrubuId = 1, BslTahakkukTarihi = tarih, BtsTahakkukTarihi = tarih };
+                DataRow satir = Assert.Single(new GenThkMobilTahsilatRaporlariSV().TahsilatListesi(sor).Data.Tables["TAHSILATLISTESI"].Rows.Cast<DataRow>());
+                Assert.Equal("İşgaliye", satir["VERGIGRUBU"]);
+                Assert.Equal(sicil.Kodu, Convert.ToInt64(satir["BVKSICILKODU"]));
+                Assert.Equal("M-" + cihaz.MakbuzNo, satir["MAKBUZ"]);
+                Assert.Equal(30m, Convert.ToDecimal(satir["SONUCTOPLAM"]));
+            }
         }
     }
 }
