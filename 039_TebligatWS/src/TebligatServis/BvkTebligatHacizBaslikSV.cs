@@ -661,7 +661,7 @@ namespace Tebligat.WS.TebligatServis
                                         ( SELECT MAX(H.BVKTEBODEMEBASLIKID) 
                                                                                 FROM BVKTEBODEMEDETAY H 
                                                                                 WHERE H.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID
-                                                                                AND IPTALDURUMU=0) AS BVKTEBODEMEBASLIKID, \r\n" + @"
+                                                                                AND IPTALDURUMU=0) AS BVKTEBODEMEBASLIKID, " + @"
                         FN_SICILBEYANDOSYANO(V.BVKSICILID,V.SBTBOLGEID,V.BOLUMTIPI,V.BEYANTIPI) AS DOSYANO
                         FROM V_BVKBORC V
                         INNER JOIN BVKSICIL S ON V.BVKSICILID=S.ID

@@ -12,6 +12,7 @@ using SabitTanitimlar.WS.SabitTanitimlarServis;
 using System.Collections.Generic;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
+using Backend.Tests.BireyKurumWS;
 using Backend.Tests.NumaratajWS;
 using Tebligat.Lib.CInterface;
 using Tebligat.Lib.CLib;
@@ -34,6 +35,9 @@ namespace Backend.Tests.TebligatWS
             // A declaration's save reads 022's BVKBEYANDETAYGENTHKCESITLI; 006's accrual lines point at 041's plans.
             new VtIslem().VtObjeOlustur(new GenThk.WS.CVt.VtBvkBeyanDetayGenThkCesitli().DorlezaVtObje());
             new VtIslem().VtObjeOlustur(new Tecil.WS.CVt.VtBvkTahakkukTecilBaslik().DorlezaVtObje());
+            // The late-payment charge reads 033's settings and 006's V_BVKTAHAKKUKTAHSILATDETAY, which joins 033's receipts.
+            new Tahsilat.WS.CVt.VtOlustur().GetVtOlustur();
+            new VtIslem().VtObjeOlustur(new BireyKurum.WS.CVt.VtV_BvkTahakkukTahsilatDetay().DorlezaVtObje());
             Hata = new Tebligat.WS.TebligatServis.SrvVeriTabaniSV().VtOlustur(new Tebligat.Lib.CInterface.VtOlusturType { ServisKontrol = TebligatWSTests.Istek() });
         }
     }
@@ -431,6 +435,88 @@ namespace Backend.Tests.TebligatWS
             rapor.ServisKontrol = Istek();
             rapor.IptalDurumu = 3;
             Assert.Equal("IPTAL", Assert.Single(new BvkTebligatRaporlarSV().TebligatGenelRaporListesi(rapor).Data.Tables["RAPOR"].Rows.Cast<DataRow>())["IPTALDURUMU"]);
+        }
+        // A person owing 1000 due on the 1st three months before this month, under a tax item of
+        // late-payment type 1 at 2.5 % a month. The notices' debt lists read the charge up to today;
+        // a month begun counts, so this month counts too once its 1st has passed: 4 (3 on the 1st) x 25.00.
+        static BvkSicilCL GecikmeliBorcluYaz(out decimal gecikme)
+        {
+            BireyKurumWSTests.TahsilatParametresiYaz();
+            BireyKurumWSTests.OranYaz(1, 1, (new DateTime(2020, 1, 1), 2.5m));
+            BvkSicilCL sicil = SicilYaz();
+            BireyKurumWSTests.BeyanYaz(sicil, BireyKurumWSTests.VergiKalemiYaz(1), 1000m, new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-3));
+            gecikme = 25m * (DateTime.Today.Day > 1 ? 4 : 3);
+            return sicil;
+        }
+
+        // The one line of a notice's debt list: 1000, its charge and their sum; returns the accrual line.
+        static long BorcSatiri(DataTable dt, decimal gecikme)
+        {
+            DataRow satir = Assert.Single(dt.Rows.Cast<DataRow>());
+            Assert.Equal(1000m, Convert.ToDecimal(satir["TOPLAM"]));
+            Assert.Equal(gecikme, Convert.ToDecimal(satir["GECIKME"]));
+            Assert.Equal(1000m + gecikme, Convert.ToDecimal(satir["SONUCTOPLAM"]));
+            return Convert.ToInt64(satir["BVKTAHAKKUKDETAYID"]);
+        }
+
+        // A payment order of the person holding the accrual line, in the delivery state given.
+        static void OdemeEmriYaz(BvkSicilCL sicil, long borc, int tebligDurumu)
+        {
+            BvkTebligatOdemeBaslikType yaz = new BvkTebligatOdemeBaslikType { ServisKontrol = Istek() };
+            yaz.odemeBaslik.Yil = Rnd.Next(2100, 2900);
+            yaz.odemeBaslik.TebligatNo = new BvkTebligatOdemeBaslikSV().OkuSonKodu(new BvkTebligatOdemeBaslikType { ServisKontrol = Istek(), aramaYil = yaz.odemeBaslik.Yil }).odemeBaslik.TebligatNo;
+            yaz.odemeBaslik.SetDegisenler(yaz.odemeBaslik.BvkSicilId = sicil.Id);
+            yaz.odemeBaslik.SetDegisenler(yaz.odemeBaslik.SicilKodu = sicil.Kodu);
+            yaz.odemeBaslik.SetDegisenler(yaz.odemeBaslik.TebligDurumu = tebligDurumu);
+            BvkTebligatOdemeDetayCL detay = new BvkTebligatOdemeDetayCL();
+            detay.SetDegisenler(detay.DetaySira = 1);
+            detay.SetDegisenler(detay.BvkTahakkukDetayId = borc);
+            detay.SetDegisenler(detay.BorcToplam = 1000m);
+            yaz.DetayList.Add(detay);
+            BvkTebligatOdemeBaslikType kayit = new BvkTebligatOdemeBaslikSV().KayitYaz(yaz);
+            Assert.True(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+        }
+
+        // The payment order's debt list gives the overdue debt with its charge; once a new order
+        // holds it, it is not offered again.
+        [Fact]
+        public void BvkTebligatOdemeBaslikSV_borclari_gecikmesiyle_listeler()
+        {
+            BvkSicilCL sicil = GecikmeliBorcluYaz(out decimal gecikme);
+            BvkTebligatOdemeBaslikSV sv = new BvkTebligatOdemeBaslikSV();
+            long borc = BorcSatiri(sv.BorcOku(new BvkTebligatOdemeBaslikType { ServisKontrol = Istek(), aramaSicilNo = sicil.Kodu }).Data.Tables["BORC"], gecikme);
+            OdemeEmriYaz(sicil, borc, 0);
+            Assert.Empty(sv.BorcOku(new BvkTebligatOdemeBaslikType { ServisKontrol = Istek(), aramaSicilNo = sicil.Kodu }).Data.Tables["BORC"].Rows);
+        }
+
+        // A seizure order offers only debts on a delivered payment order: none before, the debt
+        // with its charge after.
+        [Fact]
+        public void BvkTebligatHacizBaslikSV_teblig_edilmis_odeme_emrindeki_borcu_gecikmesiyle_listeler()
+        {
+            BvkSicilCL sicil = GecikmeliBorcluYaz(out decimal gecikme);
+            BvkTebligatHacizBaslikSV sv = new BvkTebligatHacizBaslikSV();
+            Assert.Empty(sv.BorcOku(new BvkTebligatHacizBaslikType { ServisKontrol = Istek(), aramaSicilNo = sicil.Kodu }).dsTebligatBaslikListesi.Tables["BORC"].Rows);
+            long borc = Convert.ToInt64(VtIslem.ExecuteScalar("SELECT BVKTAHAKKUKDETAYID FROM V_BVKBORC WHERE BVKSICILID = " + sicil.Id));
+            OdemeEmriYaz(sicil, borc, 1);
+            Assert.Equal(borc, BorcSatiri(sv.BorcOku(new BvkTebligatHacizBaslikType { ServisKontrol = Istek(), aramaSicilNo = sicil.Kodu }).dsTebligatBaslikListesi.Tables["BORC"], gecikme));
+        }
+
+        // The tax notice lists the debt with its charge.
+        [Fact]
+        public void BvkTebligatIhtarnameBaslikSV_borclari_gecikmesiyle_listeler()
+        {
+            BvkSicilCL sicil = GecikmeliBorcluYaz(out decimal gecikme);
+            BorcSatiri(new BvkTebligatIhtarnameBaslikSV().BorcOku(new BvkTebligatIhtarnameBaslikType { ServisKontrol = Istek(), aramaSicilNo = sicil.Kodu }).Data.Tables["BORC"], gecikme);
+        }
+
+        // The call to pay lists the overdue debt with its charge and leaves out one not yet due.
+        [Fact]
+        public void BvkTebligatOdemeyeCagriBaslikSV_vadesi_gecmis_borcu_gecikmesiyle_listeler()
+        {
+            BvkSicilCL sicil = GecikmeliBorcluYaz(out decimal gecikme);
+            BireyKurumWSTests.BeyanYaz(sicil, BireyKurumWSTests.VergiKalemiYaz(1), 500m, DateTime.Today.AddDays(30));
+            BorcSatiri(new BvkTebligatOdemeyeCagriBaslikSV().BorcOku(new BvkTebligatOdemeyeCagriBaslikType { ServisKontrol = Istek(), aramaSicilNo = sicil.Kodu }).Data.Tables["BORC"], gecikme);
         }
     }
 }
