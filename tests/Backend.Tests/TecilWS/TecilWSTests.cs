@@ -4,11 +4,13 @@ using System.Configuration;
 using System.Linq;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
+using Backend.Tests.BireyKurumWS;
 using Backend.Tests.NumaratajWS;
 using Backend.Tests.SabitTanitimlarWS;
 using Backend.Tests.TebligatWS;
 using System.Data;
 using BireyKurum.Lib.CLib;
+using BvkSicilTahakkukType = BireyKurum.Lib.CInterface.BvkSicilTahakkukType;
 using Kent.Common;
 using Tecil.Lib.CInterface;
 using Tecil.Lib.CLib;
@@ -259,6 +261,54 @@ namespace Backend.Tests.TecilWS
             Assert.Equal("Sicil tanımlı değil(TecilIptal.Svc-Islem)", sv.Islem(new TecilIptalType { ServisKontrol = Istek(), TecilTipi = 4, SicilId = -1 }).IslemSonucAciklama);
             BvkSicilCL sicil = TebligatWSTests.SicilYaz();
             Assert.Equal("Tecil başlık tanımlı değil(TecilIptal.Svc-Islem)", sv.Islem(new TecilIptalType { ServisKontrol = Istek(), TecilTipi = 4, SicilId = sicil.Id, IslemNo = 999999 }).IslemSonucAciklama);
+        }
+
+        // The person's debts that a type-4 plan lists on 20.04.2016, through TecilTahakkukSV.
+        static DataRowCollection TecilBorclari(BvkSicilCL sicil, BvkSicilTahakkukType beyan)
+        {
+            return new TecilTahakkukSV().BorcOku(new TecilTahakkukType { ServisKontrol = Istek(), TecilTipi = 4, BolgeId = beyan.Beyan.BolgeId, SicilKodu = sicil.Kodu, IslemTarihi = new DateTime(2016, 4, 20) }).GridListe.Tables[0].Rows;
+        }
+
+        // 1000 due 15.01.2016 at 2.5 % a month (late-payment type 1), read 20.04.2016: the months
+        // begun 16.01, 16.02, 16.03 and 16.04 give 4 x 25.00 = 100.00, 1100.00 owed. The plan's
+        // cancel cancels its open instalments (500 + 500 + 10 TEFE/UFE) and accrues the old
+        // principal of 1000 again, due 15.01.2016, so it is read again with the same charge.
+        [Fact]
+        public void TecilIptalSV_tecili_iptal_eder_ve_eski_borcu_gecikmesiyle_geri_getirir()
+        {
+            TecilParametreYaz();
+            BireyKurumWSTests.TahsilatParametresiYaz();
+            BireyKurumWSTests.OranYaz(1, 1, (new DateTime(2010, 1, 1), 2.5m));
+            BvkSicilCL sicil = TebligatWSTests.SicilYaz();
+            BvkSicilTahakkukType beyan = BireyKurumWSTests.BeyanYaz(sicil, BireyKurumWSTests.VergiKalemiYaz(1), 1000m, new DateTime(2016, 1, 15));
+            DataRow borc = Assert.Single(TecilBorclari(sicil, beyan).Cast<DataRow>());
+            Assert.Equal(1000m, Convert.ToDecimal(borc["BORCTOPLAM"]));
+            Assert.Equal(100m, Convert.ToDecimal(borc["GECIKME"]));
+            Assert.Equal(1100m, Convert.ToDecimal(borc["BORC"]));
+            TecilTahakkukType yaz = TecilIstegi(sicil, Convert.ToInt64(borc["BVKTAHAKKUKDETAYID"]));
+            BvkTahakkukTecilDetayCL detay = yaz.TecilDetayList[0];
+            detay.SetDegisenler(detay.BorcGecikme = 100m);
+            detay.SetDegisenler(detay.VadeTarihi = new DateTime(2016, 1, 15));
+            BvkTahakkukTecilBaslikCL tecil = new TecilTahakkukSV().TecilKayit(yaz).TecilBaslik;
+            Assert.Empty(TecilBorclari(sicil, beyan));
+
+            TecilIptalSV sv = new TecilIptalSV();
+            // The request must name the plan's own declaration, not the old debt's.
+            TecilIptalType iptal = new TecilIptalType { ServisKontrol = Istek(), TecilTipi = 4, SicilId = sicil.Id, IslemNo = tecil.IslemNo, BeyanId = beyan.Beyan.Id };
+            Assert.Equal("Tecil başlık beyan farklı(TecilIptal.Svc-Islem)", sv.Islem(iptal).IslemSonucAciklama);
+            iptal = new TecilIptalType { ServisKontrol = Istek(), TecilTipi = 4, SicilId = sicil.Id, IslemNo = tecil.IslemNo, BeyanId = tecil.BeyanId };
+            TecilIptalType sonuc = sv.Islem(iptal);
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+
+            Assert.Equal(0m, Convert.ToDecimal(VtIslem.ExecuteScalar("SELECT NVL(SUM(BORCTOPLAM), 0) FROM V_BVKBORC WHERE BVKBEYANID = " + tecil.BeyanId)));
+            Assert.Equal(1m, Convert.ToDecimal(VtIslem.ExecuteScalar("SELECT BASVURUIPTAL FROM BVKTAHAKKUKTECILBASLIK WHERE ID = " + tecil.Id)));
+            DataRow geri = Assert.Single(TecilBorclari(sicil, beyan).Cast<DataRow>());
+            Assert.NotEqual(borc["BVKTAHAKKUKDETAYID"], geri["BVKTAHAKKUKDETAYID"]);
+            Assert.Equal(new DateTime(2016, 1, 15), Convert.ToDateTime(geri["VADETARIHI"]));
+            Assert.Equal(1100m, Convert.ToDecimal(geri["BORC"]));
+            // A plan cancelled once is not cancelled again.
+            iptal.ServisKontrol = Istek();
+            Assert.Equal("Tecil farklı bir yerde zaten iptal edilmiş!(TecilIptal.Svc-Islem)", sv.Islem(iptal).IslemSonucAciklama);
         }
     }
 }
