@@ -518,5 +518,20 @@ namespace Backend.Tests.TebligatWS
             BireyKurumWSTests.BeyanYaz(sicil, BireyKurumWSTests.VergiKalemiYaz(1), 500m, DateTime.Today.AddDays(30));
             BorcSatiri(new BvkTebligatOdemeyeCagriBaslikSV().BorcOku(new BvkTebligatOdemeyeCagriBaslikType { ServisKontrol = Istek(), aramaSicilNo = sicil.Kodu }).Data.Tables["BORC"], gecikme);
         }
+        // The general debt report gives the debt with its charge up to today and their sum; a tax
+        // item list with no number in it matches nothing.
+        [Fact]
+        public void BvkTebligatRaporlarSV_genel_borc_durumu_borcu_gecikmesiyle_verir()
+        {
+            BvkSicilCL sicil = GecikmeliBorcluYaz(out decimal gecikme);
+            RaporType rapor = new RaporType { ServisKontrol = Istek(), BslSicilKodu = sicil.Kodu, BtsSicilKodu = sicil.Kodu, Vergiler = "" };
+            DataRow satir = Assert.Single(new BvkTebligatRaporlarSV().GenelBorcDurumu(rapor).Data.Tables["BORCDURUM"].Rows.Cast<DataRow>());
+            Assert.Equal(1000m, Convert.ToDecimal(satir["BORCTOPLAM"]));
+            Assert.Equal(gecikme, Convert.ToDecimal(satir["GECIKME"]));
+            Assert.Equal(1000m + gecikme, Convert.ToDecimal(satir["GENELBORCTOPLAM"]));
+            rapor.ServisKontrol = Istek();
+            rapor.Vergiler = "X";
+            Assert.Empty(new BvkTebligatRaporlarSV().GenelBorcDurumu(rapor).Data.Tables["BORCDURUM"].Rows);
+        }
     }
 }
