@@ -269,28 +269,35 @@ namespace Backend.Tests.TecilWS
             return new TecilTahakkukSV().BorcOku(new TecilTahakkukType { ServisKontrol = Istek(), TecilTipi = 4, BolgeId = beyan.Beyan.BolgeId, SicilKodu = sicil.Kodu, IslemTarihi = new DateTime(2016, 4, 20) }).GridListe.Tables[0].Rows;
         }
 
-        // 1000 due 15.01.2016 at 2.5 % a month (late-payment type 1), read 20.04.2016: the months
-        // begun 16.01, 16.02, 16.03 and 16.04 give 4 x 25.00 = 100.00, 1100.00 owed. The plan's
-        // cancel cancels its open instalments (500 + 500 + 10 TEFE/UFE) and accrues the old
-        // principal of 1000 again, due 15.01.2016, so it is read again with the same charge.
-        [Fact]
-        public void TecilIptalSV_tecili_iptal_eder_ve_eski_borcu_gecikmesiyle_geri_getirir()
+        // A person owing 1000 due 15.01.2016 under late-payment type 1 (2.5 % a month), read with
+        // its charge and put into a type-4 plan through TecilTahakkukSV.
+        static BvkTahakkukTecilBaslikCL TecilYaz(out BvkSicilCL sicil, out BvkSicilTahakkukType beyan, out DataRow borc)
         {
             TecilParametreYaz();
             BireyKurumWSTests.TahsilatParametresiYaz();
             BireyKurumWSTests.OranYaz(1, 1, (new DateTime(2010, 1, 1), 2.5m));
-            BvkSicilCL sicil = TebligatWSTests.SicilYaz();
-            BvkSicilTahakkukType beyan = BireyKurumWSTests.BeyanYaz(sicil, BireyKurumWSTests.VergiKalemiYaz(1), 1000m, new DateTime(2016, 1, 15));
-            DataRow borc = Assert.Single(TecilBorclari(sicil, beyan).Cast<DataRow>());
-            Assert.Equal(1000m, Convert.ToDecimal(borc["BORCTOPLAM"]));
-            Assert.Equal(100m, Convert.ToDecimal(borc["GECIKME"]));
-            Assert.Equal(1100m, Convert.ToDecimal(borc["BORC"]));
+            sicil = TebligatWSTests.SicilYaz();
+            beyan = BireyKurumWSTests.BeyanYaz(sicil, BireyKurumWSTests.VergiKalemiYaz(1), 1000m, new DateTime(2016, 1, 15));
+            borc = Assert.Single(TecilBorclari(sicil, beyan).Cast<DataRow>());
             TecilTahakkukType yaz = TecilIstegi(sicil, Convert.ToInt64(borc["BVKTAHAKKUKDETAYID"]));
             BvkTahakkukTecilDetayCL detay = yaz.TecilDetayList[0];
-            detay.SetDegisenler(detay.BorcGecikme = 100m);
+            detay.SetDegisenler(detay.BorcGecikme = Convert.ToDecimal(borc["GECIKME"]));
             detay.SetDegisenler(detay.VadeTarihi = new DateTime(2016, 1, 15));
             BvkTahakkukTecilBaslikCL tecil = new TecilTahakkukSV().TecilKayit(yaz).TecilBaslik;
             Assert.Empty(TecilBorclari(sicil, beyan));
+            return tecil;
+        }
+
+        // Read 20.04.2016, the months begun 16.01, 16.02, 16.03 and 16.04 give 4 x 25.00 = 100.00,
+        // 1100.00 owed. The plan's cancel cancels its open instalments (500 + 500 + 10 TEFE/UFE)
+        // and accrues the old principal of 1000 again, due 15.01.2016, read again with the same charge.
+        [Fact]
+        public void TecilIptalSV_tecili_iptal_eder_ve_eski_borcu_gecikmesiyle_geri_getirir()
+        {
+            BvkTahakkukTecilBaslikCL tecil = TecilYaz(out BvkSicilCL sicil, out BvkSicilTahakkukType beyan, out DataRow borc);
+            Assert.Equal(1000m, Convert.ToDecimal(borc["BORCTOPLAM"]));
+            Assert.Equal(100m, Convert.ToDecimal(borc["GECIKME"]));
+            Assert.Equal(1100m, Convert.ToDecimal(borc["BORC"]));
 
             TecilIptalSV sv = new TecilIptalSV();
             // The request must name the plan's own declaration, not the old debt's.
@@ -309,6 +316,36 @@ namespace Backend.Tests.TecilWS
             // A plan cancelled once is not cancelled again.
             iptal.ServisKontrol = Istek();
             Assert.Equal("Tecil farklı bir yerde zaten iptal edilmiş!(TecilIptal.Svc-Islem)", sv.Islem(iptal).IslemSonucAciklama);
+        }
+        // With the first instalment (500) paid through a receipt, the cancel takes the paid share
+        // off the old debt: 500 of its 1000 is covered, 50 %, so 1000 - 500 = 500 comes back,
+        // with 4 x 12.50 = 50.00 of charge on 20.04.2016.
+        [Fact]
+        public void TecilIptalSV_odenen_taksiti_eski_borctan_duser()
+        {
+            BvkTahakkukTecilBaslikCL tecil = TecilYaz(out BvkSicilCL sicil, out BvkSicilTahakkukType beyan, out DataRow borc);
+            long taksit = Convert.ToInt64(VtIslem.ExecuteScalar("SELECT BVKTAHAKKUKDETAYID FROM V_BVKBORC WHERE TAKSITNO = 1 AND SBTVERGIKALEMIID = 90 AND BVKBEYANID = " + tecil.BeyanId));
+            Tahsilat.Lib.CInterface.TahsilatVezneType v = new Tahsilat.Lib.CInterface.TahsilatVezneType { ServisKontrol = Istek() };
+            v.Vezne.SetDegisenler(v.Vezne.Kodu = Rnd.Next(100000, 999999));
+            v.Vezne.SetDegisenler(v.Vezne.Adi = "VEZNE");
+            Tahsilat.Lib.CLib.TahsilatVezneCL vezne = new Tahsilat.WS.TahsilatServis.TahsilatVezneSV().Islem("KAYIT", v).Vezne;
+            Tahsilat.WS.CIslem.TahsilatIslemiCI ci = new Tahsilat.WS.CIslem.TahsilatIslemiCI();
+            long makbuz = ci.TahsilatMakbuzBaslikKayit(new Tahsilat.Lib.CLib.TahsilatKayitMakbuzBaslik
+            {
+                TahsilatYili = DateTime.Today.Year, VezneId = vezne.Id, VezneAdi = vezne.Adi, MakbuzKesilirmi = "H", MakbuzNoNasilOlussun = "VEZNEMAKBUZBASLIKSON",
+                KesilecekSeri = "A", MakbuzTarihi = DateTime.Today, OdemeTarihi = DateTime.Today, OdemeSekli = 1, OdemeTipi = 1, SicilId = sicil.Id, Sicil = sicil
+            }, Istek()).MakbuzBaslikId;
+            ci.TahsilatMakbuzDetayKayit(new Tahsilat.Lib.CLib.TahsilatKayitMakbuzDetay
+            {
+                MakbuzBaslikId = makbuz, SatirNo = 1, TahakkukDetayId = taksit, Tutar = 500m, Toplam = 500m, SonucToplam = 500m,
+                VadeTarihi = DateTime.Today, Aciklama = "TAKSIT", TutarSekli = 1, BolumTipi = 5, EmlakBorcSekli = 1, SicilId = sicil.Id, SicilKodu = sicil.Kodu
+            }, Istek());
+
+            TecilIptalType sonuc = new TecilIptalSV().Islem(new TecilIptalType { ServisKontrol = Istek(), TecilTipi = 4, SicilId = sicil.Id, IslemNo = tecil.IslemNo, BeyanId = tecil.BeyanId });
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+            DataRow geri = Assert.Single(TecilBorclari(sicil, beyan).Cast<DataRow>());
+            Assert.Equal(500m, Convert.ToDecimal(geri["BORCTOPLAM"]));
+            Assert.Equal(50m, Convert.ToDecimal(geri["GECIKME"]));
         }
     }
 }
