@@ -35,9 +35,11 @@ namespace Backend.Tests.TebligatWS
             // A declaration's save reads 022's BVKBEYANDETAYGENTHKCESITLI; 006's accrual lines point at 041's plans.
             new VtIslem().VtObjeOlustur(new GenThk.WS.CVt.VtBvkBeyanDetayGenThkCesitli().DorlezaVtObje());
             new VtIslem().VtObjeOlustur(new Tecil.WS.CVt.VtBvkTahakkukTecilBaslik().DorlezaVtObje());
-            // The late-payment charge reads 033's settings and 006's V_BVKTAHAKKUKTAHSILATDETAY, which joins 033's receipts.
+            // The late-payment charge reads 033's settings; 006's debt views join 033's receipts.
             new Tahsilat.WS.CVt.VtOlustur().GetVtOlustur();
             new VtIslem().VtObjeOlustur(new BireyKurum.WS.CVt.VtV_BvkTahakkukTahsilatDetay().DorlezaVtObje());
+            new VtIslem().VtObjeOlustur(new BireyKurum.WS.CVt.VtV_BvkBorc().DorlezaVtObje());
+            new VtIslem().VtObjeOlustur(new BireyKurum.WS.CVt.VtV_BvkBorcEx().DorlezaVtObje());
             Hata = new Tebligat.WS.TebligatServis.SrvVeriTabaniSV().VtOlustur(new Tebligat.Lib.CInterface.VtOlusturType { ServisKontrol = TebligatWSTests.Istek() });
         }
     }

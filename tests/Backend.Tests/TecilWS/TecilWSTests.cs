@@ -35,6 +35,9 @@ namespace Backend.Tests.TecilWS
             new VtIslem().VtObjeOlustur(new GenThk.WS.CVt.VtBvkBeyanDetayGenThkCesitli().DorlezaVtObje());
             new Tahsilat.WS.CVt.VtOlustur().GetVtOlustur();
             new VtIslem().VtObjeOlustur(new BireyKurum.WS.CVt.VtV_BvkTahakkukTahsilatDetay().DorlezaVtObje());
+            // The debts with their charge are read through 006's V_BVKBORC and V_BVKBORCEX, made once 033's tables are there.
+            new VtIslem().VtObjeOlustur(new BireyKurum.WS.CVt.VtV_BvkBorc().DorlezaVtObje());
+            new VtIslem().VtObjeOlustur(new BireyKurum.WS.CVt.VtV_BvkBorcEx().DorlezaVtObje());
             Hata = new SrvVeriTabaniSV().VtOlustur(new VtOlusturType { ServisKontrol = TecilWSTests.Istek() });
         }
     }
