@@ -126,8 +126,8 @@ namespace Backend.Tests.EmlakWS
         }
 
         // The year's rates and the payment plans of the building tax (1) and culture levy (4),
-        // through 031's own saves, after its fixed tax items.
-        static void YilTanimla(int yil)
+        // through 031's own saves, after its fixed tax items; both instalments due on `vade` if given.
+        static void YilTanimla(int yil, DateTime? vade = null)
         {
             SabitTanitimlarWSTests.SabitVergiKalemleri();
             SbtYillikOranlarType oran = new SbtYillikOranlarType { ServisKontrol = Istek() };
@@ -136,7 +136,7 @@ namespace Backend.Tests.EmlakWS
             new TntYillikOranlarSV().Kayit(oran);
             SbtVergiKalemiOdemePlaniType plan = new SbtVergiKalemiOdemePlaniType { ServisKontrol = Istek(), Yili = yil };
             foreach (long kalem in new long[] { 1, 4 })
-                plan.Tablo.Add(new SbtVergiKalemiOdemePlaniTablo { VergiKalemiId = kalem, VadeTarihi1 = new DateTime(yil, 5, 31), VadeTarihi2 = new DateTime(yil, 11, 30) });
+                plan.Tablo.Add(new SbtVergiKalemiOdemePlaniTablo { VergiKalemiId = kalem, VadeTarihi1 = vade ?? new DateTime(yil, 5, 31), VadeTarihi2 = vade ?? new DateTime(yil, 11, 30) });
             new TntVergiKalemiOdemePlaniSV().Kayit(plan);
         }
 
