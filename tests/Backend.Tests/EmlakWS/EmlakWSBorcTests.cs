@@ -69,6 +69,49 @@ namespace Backend.Tests.EmlakWS
                 Assert.Equal(1000m + Gecikme(1000m), Convert.ToDecimal(borc.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["TIPI"]) == tip)["TOPLAM"]));
         }
 
+        // A registry code must be known; a taxpayer read with its debts and no declaration chosen
+        // gets its whole debt (1) and a zero for the declaration (2).
+        [Fact]
+        public void EmlakBeyanTahakkukSV_bilinmeyen_sicili_reddeder_ve_beyansiz_borcu_sifir_verir()
+        {
+            EmlakBeyanTahakkukSV sv = new EmlakBeyanTahakkukSV();
+            EmlakBeyanTahakkukType yok = sv.SicilOkuKey(new EmlakBeyanTahakkukType { ServisKontrol = Istek(), SicilKodu = 987654321987 });
+            Assert.True(yok.IslemSonuc);
+            Assert.Equal("Sicil kodu tanımlı değil", yok.IslemSonucAciklama);
+
+            long beyanId;
+            EmlakBeyanTahakkukType istek = BorcluBeyanYaz(out beyanId);
+            DataTable borc = sv.SicilOkuKey(new EmlakBeyanTahakkukType { ServisKontrol = Istek(), SicilKodu = istek.SicilKodu, BolgeId = istek.Beyan.BolgeId, DigerBilgilerVarmi = true, BorcGelecekmi = 1 }).Data.Tables["BEYANBORC"];
+            Assert.Equal(1000m + Gecikme(1000m), Convert.ToDecimal(borc.Rows[0]["TOPLAM"]));
+            Assert.Equal(0m, Convert.ToDecimal(borc.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["TIPI"]) == 2)["TOPLAM"]));
+        }
+
+        // With the collection settings' debt mode 2 the declaration's debt is charged when read, by
+        // FN_GECIKME on each due date's total: 1000 due three months back, 100.00 (see above).
+        [Fact]
+        public void EmlakBeyanTahakkukSV_borc_sekli_2_gecikmeyi_vade_toplamina_hesaplar()
+        {
+            long beyanId;
+            EmlakBeyanTahakkukType istek = BorcluBeyanYaz(out beyanId);
+            Tahsilat.Lib.CLib.TahsilatGenelParametreCL p = new Tahsilat.Lib.CLib.TahsilatGenelParametreCL();
+            p.SetDegisenler(p.KayitTipi = 1);
+            p.SetDegisenler(p.Sira = 0);
+            p.SetDegisenler(p.EmlakBorcSekli = 2);
+            Tahsilat.Lib.CInterface.TahsilatGenelParametreType yaz = new Tahsilat.Lib.CInterface.TahsilatGenelParametreType { ServisKontrol = Istek() };
+            yaz.GenelParametreListe.Add(p);
+            try
+            {
+                new Tahsilat.WS.TahsilatServis.TahsilatGenelParametreSV().Islem("KAYIT", yaz);
+                DataTable borc = new EmlakBeyanTahakkukSV().EmlakBeyanOku("ID", new EmlakBeyanTahakkukType { ServisKontrol = Istek(), BeyanId = beyanId, SicilKodu = istek.SicilKodu, BorcGelecekmi = 1 }).Data.Tables["BEYANBORC"];
+                foreach (int tip in new[] { 2, 4 })
+                    Assert.Equal(1000m + Gecikme(1000m), Convert.ToDecimal(borc.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["TIPI"]) == tip)["TOPLAM"]));
+            }
+            finally
+            {
+                BireyKurumWSTests.TahsilatParametresiYaz();
+            }
+        }
+
         // The declaration notice shows the declaration's debt with its charge.
         [Fact]
         public void EmlakBeyanRaporlariSV_beyan_bildiriminde_borcu_gecikmesiyle_verir()
