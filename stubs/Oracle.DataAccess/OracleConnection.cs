@@ -24,7 +24,8 @@
 //   a foreign key's NUMBER column first takes the size of the column it points at (InnoDB
 //   finds no parent row across DECIMALs of other sizes, Oracle compares the values);
 // - statements MariaDB writes otherwise: WITH that refers to itself (RECURSIVE), INSERT ALL,
-//   DELETE without FROM or with an alias, (+) outer joins, START WITH ... CONNECT BY on one
+//   DELETE without FROM or with an alias, (+) outer joins, FULL [OUTER] JOIN (a LEFT and a
+//   RIGHT JOIN under UNION ALL), START WITH ... CONNECT BY on one
 //   table, "SELECT a INTO a FROM t" (column before variable), "--comment", the column name SQL,
 //   a backslash in a string literal (plain text in Oracle), a number written against a following
 //   AND/OR ("5AND");

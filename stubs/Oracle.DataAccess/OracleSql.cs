@@ -116,6 +116,7 @@ namespace Oracle.DataAccess
             {
                 m = DeleteTakma(m);
                 m = ArtiBirlesim(m);
+                m = TamBirlesim(m);
                 var tumu = InsertAll(m, blok);
                 if (tumu != m)
                 {
@@ -534,6 +535,52 @@ namespace Oracle.DataAccess
                 yeniFrom += "\n LEFT JOIN " + ogeler[takmalar.IndexOf(t)] + " ON " + string.Join(" AND ", secimli[t]);
             return q.Substring(0, from.Index + from.Length) + " " + yeniFrom + "\n WHERE " +
                    (kalan.Count > 0 ? string.Join(" AND ", kalan) : "1 = 1") + " " + q.Substring(whereSon);
+        }
+
+        // "FROM X FULL [OUTER] JOIN Y ON c", which MariaDB lacks: the rows of X LEFT JOIN Y, then
+        // those of X RIGHT JOIN Y for which no row of X meets c; the rest of the query (WHERE,
+        // GROUP BY, ORDER BY) goes with each: "(... LEFT JOIN ...) UNION ALL (... RIGHT JOIN ...
+        // WHERE NOT EXISTS (SELECT 1 FROM X WHERE c) [AND (w)] ...)". Inner queries first.
+        static string TamBirlesim(string m)
+        {
+            const string full = @"\bFULL\s+(OUTER\s+)?JOIN\b";
+            if (!Regex.IsMatch(m, full, Ro))
+                return m;
+            var sb = new StringBuilder();
+            int son = 0;
+            foreach (var (bas, bit) in UstParantezler(m))
+            {
+                sb.Append(m, son, bas + 1 - son).Append(TamBirlesim(m.Substring(bas + 1, bit - bas - 1)));
+                son = bit;
+            }
+            m = sb.Append(m, son, m.Length - son).ToString();
+            return string.Concat(UstDuzeyBol(m, @";|\b(UNION(\s+ALL)?|MINUS|INTERSECT)\b").Select(p =>
+            {
+                string q = p.metin;
+                var j = UstDuzeyAra(q, full, 0);
+                var from = UstDuzeyAra(q, @"\bFROM\b", 0);
+                var on = j == null ? null : UstDuzeyAra(q, @"\bON\b", j.Index);
+                if (on == null || from == null || from.Index > j.Index)
+                    return p.ayrac + q;
+                var onSon = UstDuzeyAra(q, @"\b(WHERE|GROUP\s+BY|ORDER\s+BY|HAVING|LEFT|RIGHT|INNER|CROSS|JOIN)\b", on.Index + on.Length);
+                string x = q.Substring(from.Index + from.Length, j.Index - from.Index - from.Length);
+                string c = q.Substring(on.Index + on.Length, (onSon?.Index ?? q.Length) - on.Index - on.Length);
+                string yok = " NOT EXISTS (SELECT 1 FROM " + x + " WHERE " + c + ") ";
+                string sag = q.Substring(0, j.Index) + "RIGHT JOIN" + q.Substring(j.Index + j.Length);
+                var where = UstDuzeyAra(sag, @"\bWHERE\b", j.Index);
+                if (where != null)
+                {
+                    var whereSon = UstDuzeyAra(sag, @"\b(GROUP\s+BY|ORDER\s+BY|HAVING)\b", where.Index);
+                    int ws = whereSon?.Index ?? sag.Length;
+                    sag = sag.Substring(0, where.Index + where.Length) + yok + "AND (" + sag.Substring(where.Index + where.Length, ws - where.Index - where.Length) + ") " + sag.Substring(ws);
+                }
+                else
+                {
+                    int ws = UstDuzeyAra(sag, @"\b(GROUP\s+BY|ORDER\s+BY|HAVING)\b", j.Index)?.Index ?? sag.Length;
+                    sag = sag.Substring(0, ws) + " WHERE" + yok + sag.Substring(ws);
+                }
+                return p.ayrac + "(" + q.Substring(0, j.Index) + "LEFT JOIN" + q.Substring(j.Index + j.Length) + ") UNION ALL (" + sag + ")";
+            }));
         }
 
         // SELECT ... FROM t [WHERE w] START WITH s CONNECT BY [NOCYCLE] PRIOR x = y
