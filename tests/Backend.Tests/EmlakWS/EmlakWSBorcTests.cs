@@ -123,6 +123,24 @@ namespace Backend.Tests.EmlakWS
             Assert.Equal(1000m + Gecikme(1000m), Convert.ToDecimal(satir["BORC"]));
         }
 
+        // The ex officio statement lists each instalment owed with its charge and penalty (none):
+        // 500 each, 50.00 charge each (see above).
+        [Fact]
+        public void EmlakBeyanRaporlariSV_resen_tahriyatta_taksitleri_gecikmesiyle_verir()
+        {
+            long beyanId;
+            EmlakBeyanTahakkukType istek = BorcluBeyanYaz(out beyanId);
+            DataTable tablo = new EmlakBeyanRaporlariSV().ResenTahriyat(new EmlakBeyanRaporlariType { ServisKontrol = Istek(), SicilKodu = istek.SicilKodu }).Data.Tables["TAHRIYAT"];
+            Assert.Equal(new[] { "2004-1", "2004-2" }, tablo.Rows.Cast<DataRow>().Select(r => r["DONEM"].ToString()));
+            foreach (DataRow satir in tablo.Rows)
+            {
+                Assert.Equal(500m, Convert.ToDecimal(satir["TOPLAM"]));
+                Assert.Equal(Gecikme(500m), Convert.ToDecimal(satir["GECIKME"]));
+                Assert.Equal(0m, Convert.ToDecimal(satir["ZIYAI"]));
+                Assert.Equal(500m + Gecikme(500m), Convert.ToDecimal(satir["GENELTOPLAM"]));
+            }
+        }
+
         // The debt list by tax item: the building tax's 1000 with its charge.
         [Fact]
         public void EmlakRaporlarSV_vergi_kalemine_gore_borc_listesi_gecikmeyi_verir()
