@@ -28,6 +28,8 @@ namespace BireyKurum.WS.CVt
                 liste.Add(new VtBvkBeyanDetayEkspresVezne().DorlezaVtObje());
                 // BVKBEYAN is added before BVKMOBILBEYAN, and BVKMOBILKULLANICI before
                 // BVKMOBILBEYAN, because the latter holds foreign keys to both.
+                // The water module's tables before BVKTAHAKKUKDETAY, whose SUENDEXID points at SUENDEX.
+                liste.AddRange(VtSu.Tablolar);
                 liste.Add(new VtBvkTahakkukNo().DorlezaVtObje());
                 liste.Add(new VtBvkTahakkukBaslik().DorlezaVtObje());
                 liste.Add(new VtBvkTahakkukDetay().DorlezaVtObje());
@@ -80,6 +82,7 @@ namespace BireyKurum.WS.CVt
                 liste.Add(new VtFn_BvkOdemeEmriBilgi().DorlezaVtObje());
                 liste.Add(new VtFn_BvkHacizVarakasiBilgi().DorlezaVtObje());
                 liste.Add(new VtFn_ReklamAciklama().DorlezaVtObje());
+                liste.AddRange(VtSu.Fonksiyonlar);
 
                 // Views are added last, after the functions they may call.
                 liste.Add(new VtV_BvkBeyan().DorlezaVtObje());
@@ -90,6 +93,7 @@ namespace BireyKurum.WS.CVt
                 liste.Add(new VtV_BvkTahakkukTahsilatDetay().DorlezaVtObje());
                 liste.Add(new VtV_BvkBorc().DorlezaVtObje());
                 liste.Add(new VtV_BvkBorcEx().DorlezaVtObje());
+                liste.AddRange(VtSu.Viewler);
 
                 return liste;
             }

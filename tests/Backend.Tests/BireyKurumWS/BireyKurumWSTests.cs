@@ -202,8 +202,8 @@ namespace Backend.Tests.BireyKurumWS
             return new TntVergiKalemiSV().Islem("KAYIT", yaz).VergiKalemi;
         }
 
-        // A declaration of the person with one accrual line, through BvkSicilTahakkukSV's Kayit.
-        internal static BvkSicilTahakkukType BeyanYaz(BvkSicilCL sicil, SbtVergiKalemiCL vergi, decimal tutar, DateTime? vade = null, long bolumId = 0)
+        // A declaration of the person with one accrual line (of a meter reading `suEndexId` if given), through BvkSicilTahakkukSV's Kayit.
+        internal static BvkSicilTahakkukType BeyanYaz(BvkSicilCL sicil, SbtVergiKalemiCL vergi, decimal tutar, DateTime? vade = null, long bolumId = 0, int beyanTipi = 51, long suEndexId = 0)
         {
             BvkSicilTahakkukType yaz = new BvkSicilTahakkukType { ServisKontrol = Istek(), ModulKodu = 6, TahakkukDetayKayitEdilsinmi = true, TahakkukTarihi = DateTime.Today };
             if (bolumId > 0)
@@ -213,7 +213,7 @@ namespace Backend.Tests.BireyKurumWS
             }
             yaz.Beyan.SetDegisenler(yaz.Beyan.BolgeId = BolgeYaz());
             yaz.Beyan.SetDegisenler(yaz.Beyan.SicilId = sicil.Id);
-            yaz.Beyan.SetDegisenler(yaz.Beyan.BeyanTipi = 51);
+            yaz.Beyan.SetDegisenler(yaz.Beyan.BeyanTipi = beyanTipi);
             yaz.Beyan.SetDegisenler(yaz.Beyan.BeyanSekli = 2);
             yaz.Beyan.SetDegisenler(yaz.Beyan.BeyanTarihi = DateTime.Today);
             yaz.Beyan.SetDegisenler(yaz.Beyan.KabulTarihi = DateTime.Today);
@@ -224,6 +224,7 @@ namespace Backend.Tests.BireyKurumWS
             d.SetDegisenler(d.TaksitNo = 1);
             d.SetDegisenler(d.Tutar = tutar);
             d.SetDegisenler(d.Toplam = tutar);
+            d.SuEndexId = suEndexId;
             yaz.TahakkukDetayList = new List<BvkTahakkukDetayCL> { d };
             return new BvkSicilTahakkukSV().Kayit(yaz);
         }
