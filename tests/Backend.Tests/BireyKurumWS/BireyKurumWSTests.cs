@@ -87,7 +87,7 @@ namespace Backend.Tests.BireyKurumWS
             string hata = new BireyKurum.WS.BireyKurumServis.SrvVeriTabaniSV().VtOlustur(new BireyKurum.Lib.CInterface.VtOlusturType { ServisKontrol = Istek() });
             // Known: foreign keys to tables of modules outside the first commit (the table is made
             // without them).
-            string[] bilinen = { "[GUZERGAHPLAKAID,", "[HALDUKKANID,", "[SUENDEXID," };
+            string[] bilinen = { "[GUZERGAHPLAKAID,", "[HALDUKKANID," };
             Assert.Empty((hata ?? "").Split('\n').Where(l => l.Trim().Length > 0 && !bilinen.Any(l.Contains)));
         }
 
