@@ -19,6 +19,8 @@ namespace Backend.Tests.TahsilatWS
             TahsilatVezneType t = new TahsilatVezneType { ServisKontrol = Istek() };
             t.Vezne.SetDegisenler(t.Vezne.Kodu = Kod());
             t.Vezne.SetDegisenler(t.Vezne.Adi = "VEZNE " + t.Vezne.Kodu);
+            t.Vezne.SetDegisenler(t.Vezne.MakbuzSeri = "A");
+            t.Vezne.SetDegisenler(t.Vezne.Odemeonceliksekli = 1);
             t.Vezne.SifreDegistir = sifre != null;
             t.Vezne.Sifre = sifre;
             return new TahsilatVezneSV().Islem("KAYIT", t).Vezne;
@@ -26,11 +28,11 @@ namespace Backend.Tests.TahsilatWS
 
         // The general settings (kind 1, order 0) and a declaration type's receipt style (kind 2),
         // saved through TahsilatGenelParametreSV's KAYIT.
-        static void ParametreYaz()
+        static void ParametreYaz(int basimSekli = 2)
         {
             TahsilatGenelParametreType yaz = new TahsilatGenelParametreType { ServisKontrol = Istek() };
             yaz.GenelParametreListe.Add(new TahsilatGenelParametreCL { KayitTipi = 1, Sira = 0, MakbuzSeri = "T", MakbuzSatirSayisi = 12, MakbuzKesilirmi = 1 });
-            yaz.GenelParametreListe.Add(new TahsilatGenelParametreCL { KayitTipi = 2, Sira = 51, MakbuzSatiriTutarYazmaSekli = 2 });
+            yaz.GenelParametreListe.Add(new TahsilatGenelParametreCL { KayitTipi = 2, Sira = 51, MakbuzSatiriTutarYazmaSekli = basimSekli });
             new TahsilatGenelParametreSV().Islem("KAYIT", yaz);
         }
 

@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
-using Backend.Tests.SabitTanitimlarWS;
+using Backend.Tests.BireyKurumWS;
 using Tahsilat.Lib.CInterface;
 using Tahsilat.Lib.CLib;
 using Tahsilat.WS.TahsilatServis;
@@ -13,20 +13,21 @@ using Xunit;
 namespace Backend.Tests.TahsilatWS
 {
     /// <summary>
-    /// Creates 002's and 031's objects (through 031's fixture), 006's, 022's table that a
-    /// declaration's save reads, then this part's tables,
-    /// functions and views through its own SrvVeriTabaniSV, once for the test class.
+    /// Creates the objects of 002, 031, 027, 006 and the other parts' tables that 006's debt views
+    /// and late charge read (through 006's fixture), 016's tables, which a device's debt query
+    /// fills, and its settings row, which the desk's debt read reads, 039's functions that the
+    /// debt read calls, then this part's tables, functions and views through its own
+    /// SrvVeriTabaniSV, once for the test class.
     /// </summary>
     public class TahsilatVt
     {
         public TahsilatVt()
         {
-            new SabitVt();
-            new BireyKurum.WS.CVt.VtOlustur().GetVtOlustur();
-            // A declaration's save, which writes the accruals that receipts pay, reads 022's table.
-            new VtIslem().VtObjeOlustur(new GenThk.WS.CVt.VtBvkBeyanDetayGenThkCesitli().DorlezaVtObje());
-            // The mobile collection service checks the calling institution against 016's EMOBKURUM.
-            new VtIslem().VtObjeOlustur(new EMobil.WS.CVt.VtEMobKurum().DorlezaVtObje());
+            new BireyKurumVt();
+            new EMobil.WS.CVt.VtOlustur().GetVtOlustur();
+            new EMobil.WS.EMobilServis.EMobParametreSV().Kayit(new EMobil.Lib.CInterface.EMobParametreType { ServisKontrol = TahsilatWSTests.Istek() });
+            new VtIslem().VtObjeOlustur(new Tebligat.WS.CVt.VtFn_HacizTahsilatKontrol().DorlezaVtObje());
+            new VtIslem().VtObjeOlustur(new Tebligat.WS.CVt.VtFn_HacizVarakasiYilNo().DorlezaVtObje());
             new SrvVeriTabaniSV().VtOlustur(new VtOlusturType { ServisKontrol = TahsilatWSTests.Istek() });
         }
     }
