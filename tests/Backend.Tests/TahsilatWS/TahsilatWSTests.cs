@@ -29,6 +29,9 @@ namespace Backend.Tests.TahsilatWS
             new VtIslem().VtObjeOlustur(new Tebligat.WS.CVt.VtFn_HacizTahsilatKontrol().DorlezaVtObje());
             new VtIslem().VtObjeOlustur(new Tebligat.WS.CVt.VtFn_HacizVarakasiYilNo().DorlezaVtObje());
             new SrvVeriTabaniSV().VtOlustur(new VtOlusturType { ServisKontrol = TahsilatWSTests.Istek() });
+            // Register id 1 is the code's placeholder (the express desk's), which a device does not
+            // read: the first person written takes it.
+            BireyKurumWSTests.SicilYaz();
         }
     }
 
