@@ -43,6 +43,9 @@ namespace Backend.Tests.BireyKurumWS
             // The declaration list of property tax reads 014's last-year accrual.
             new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new Emlak.WS.CVt.VtBvkBeyanHesapEmlak().DorlezaVtObje());
             new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new Emlak.WS.CVt.VTFn_EmlakBeyanSonYili().DorlezaVtObje());
+            // The unit list of an address merge reads 014's free land area of a unit.
+            new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new Emlak.WS.CVt.VTFn_EmlakBeyanDoluAlan().DorlezaVtObje());
+            new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new Emlak.WS.CVt.VTFn_EmlakBeyanBosAlan().DorlezaVtObje());
             // The accrual slip reads 022's settings; the debt report reads 025's and 029's declaration
             // details; a tax item's merge moves the rows of 029's advertising and 025's rent declarations.
             new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new GenThk.WS.CVt.VtGenThkParametre().DorlezaVtObje());
@@ -408,6 +411,15 @@ namespace Backend.Tests.BireyKurumWS
             NumBinaType bina = new NumBinaType { ServisKontrol = Istek() };
             bina.BinaBilgi.Id = eski.Bina.Id;
             Assert.False(new NumBinaSV().Islem("OKUID", bina).BinaBilgi.KayitVarmi);
+
+            // The new building's unit list shows the moved unit with the building's free land area
+            // (500, no declaration holding any of it).
+            NumBinaType alan = new NumBinaType { ServisKontrol = Istek(), BinaBilgi = yeni.Bina };
+            alan.BinaBilgi.SetDegisenler(alan.BinaBilgi.ArsaAlani = 500);
+            new NumBinaSV().Islem("KAYIT", alan);
+            DataRow r = Assert.Single(new BvkAdresBirlesmeSV().BagimsizBolumDoldur(new AdresBirlesmeType { ServisKontrol = Istek(), aramaBinaId = yeni.Bina.Id })
+                .Data.Tables["NUMBAGIMSIZBOLUM"].Rows.Cast<DataRow>(), x => Convert.ToInt64(x["ID"]) == eski.Bolum.Id);
+            Assert.Equal(500m, Convert.ToDecimal(r["BOSARSAALANI"]));
         }
 
         // Merging units moves the old unit's declarations after the new unit's last one, logs each
