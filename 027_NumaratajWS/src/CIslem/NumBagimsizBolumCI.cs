@@ -37,7 +37,7 @@ namespace Numarataj.WS.CIslem
             // column is 0, so consumers can always read BOSARSAALANI.
             if (gelenDegiskenler.raporDegisken.Emlakvarmi)
             {
-                sqlSorgu = sqlSorgu + ", FN_EMLAKBEYANBOSALAN( BB.NUMBINAID,BB. AdresNo) BOSARSAALANI  ";
+                sqlSorgu = sqlSorgu + ", FN_EMLAKBEYANBOSALAN( BB.NUMBINAID,BB.ID) BOSARSAALANI  ";
             }
             else
             {
@@ -236,7 +236,7 @@ namespace Numarataj.WS.CIslem
             sqlSorgu = @"SELECT BB.*,FN_NUMBINADURUMU(A.BINADURUMU) AS BINADURUMU1,FN_NUMBINAYAPITIPI(A.BINAYAPITIPI) AS BINAYAPITIPI1,
                             FN_NUMBINAYAPITIPI(A.BINANUMARATAJTIPI) AS BINANUMARATAJTIPI1,FN_NUMBAGIMSIZBOLUMDURUMU(BB.BAGIMSIZBOLUMDURUM) AS BAGIMSIZBOLUMDURUM1,
                             FN_NUMBAGIMSIZBOLUMYAPIKULAMAC(BB.YAPIKULLANIMAMACI) AS YAPIKULLANIMAMACI1,
-                           nvl(BB.BAGIMSIZBOLUMARSAALANI,0) BAGIMSIZARSAALANI, NVL(FN_EMLAKBEYANBOSALAN(BB.NUMBINAID, BB. AdresNo),0) BOSARSAALANI 
+                           nvl(BB.BAGIMSIZBOLUMARSAALANI,0) BAGIMSIZARSAALANI, NVL(FN_EMLAKBEYANBOSALAN(BB.NUMBINAID, BB.ID),0) BOSARSAALANI 
                        FROM NUMBINA A, NUMCSBM B,NUMBAGIMSIZBOLUM BB
                         WHERE  A.NUMCSBMID=B.ID(+) 
                       AND A.ID=BB.NUMBINAID(+)

@@ -26,6 +26,10 @@ namespace Backend.Tests.NumaratajWS
             new VtOlustur().GetVtOlustur();
             // Buildings count their declarations through 006's V_BVKBEYAN.
             new BireyKurum.WS.CVt.VtOlustur().GetVtOlustur();
+            // The property tax unit lists read 014's free land area of a unit.
+            new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new Emlak.WS.CVt.VtBvkBeyanHesapEmlak().DorlezaVtObje());
+            new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new Emlak.WS.CVt.VTFn_EmlakBeyanDoluAlan().DorlezaVtObje());
+            new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new Emlak.WS.CVt.VTFn_EmlakBeyanBosAlan().DorlezaVtObje());
             return true;
         });
 
@@ -230,6 +234,24 @@ namespace Backend.Tests.NumaratajWS
             // A new unit's address number is its registry code.
             oku.BagimsizBolumBilgi.AdresNo = a.Bolum.KpsKodu;
             Assert.Equal(a.Bolum.Id, sv.Islem("OKUADRESNO", oku).BagimsizBolumBilgi.Id);
+        }
+
+        // With Emlakvarmi both unit lists give each unit its building's free land area (500, no
+        // declaration holding any of it).
+        [Fact]
+        public void NumBagimsizBolumSV_emlak_listeleri_bolumun_bos_arsa_alanini_verir()
+        {
+            Adres a = AdresYaz();
+            NumBinaType alan = new NumBinaType { ServisKontrol = Istek(), BinaBilgi = a.Bina };
+            alan.BinaBilgi.SetDegisenler(alan.BinaBilgi.ArsaAlani = 500);
+            new NumBinaSV().Islem("KAYIT", alan);
+            NumBagimsizBolumSV sv = new NumBagimsizBolumSV();
+            DataTable dt = sv.BagimsizBolumDoldur(new NumBagimsizBolumType { ServisKontrol = Istek(), aramaBinaId = a.Bina.Id, Emlakvarmi = true }).Data.Tables["NUMBAGIMSIZBOLUM"];
+            Assert.Equal(500m, Convert.ToDecimal(Tek(dt, "ID", a.Bolum.Id)["BOSARSAALANI"]));
+            RaporNumType rapor = new RaporNumType();
+            rapor.raporDegisken.Emlakvarmi = true;
+            dt = sv.BagimsizBolumListe(rapor).Data.Tables["NUMBAGIMSIZBOLUM"];
+            Assert.Equal(500m, Convert.ToDecimal(Tek(dt, "BBID", a.Bolum.Id)["BOSARSAALANI"]));
         }
 
         [Fact]
