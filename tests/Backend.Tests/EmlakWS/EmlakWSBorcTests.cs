@@ -54,8 +54,6 @@ namespace Backend.Tests.EmlakWS
             return istek;
         }
 
-        // The charge on a debt due on the 1st three months back: a month begun counts, one from the
-        // 2nd of each month, so four months (three on the 1st): 4 x 2.5 % = 10 %, 100.00 on 1000.
         static SbtVergiKalemiType BinaVergisi()
         {
             SbtVergiKalemiType kalem = new TntVergiKalemiSV().Islem("OKUID", new SbtVergiKalemiType { ServisKontrol = Istek(), VergiKalemi = new SbtVergiKalemiCL { Id = 1 } });
@@ -63,6 +61,8 @@ namespace Backend.Tests.EmlakWS
             return kalem;
         }
 
+        // The charge on a debt due on the 1st three months back: a month begun counts, one from the
+        // 2nd of each month, so four months (three on the 1st): 4 x 2.5 % = 10 %, 100.00 on 1000.
         static decimal Gecikme(decimal borc)
         {
             return borc * 0.025m * (DateTime.Today.Day > 1 ? 4 : 3);
