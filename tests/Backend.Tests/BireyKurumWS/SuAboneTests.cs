@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using Backend.Tests.SabitTanitimlarWS;
 using BelmeRo.WS.Vt;
 using BireyKurum.Lib.CInterface;
 using BireyKurum.Lib.CLib;
@@ -40,7 +39,6 @@ namespace Backend.Tests.BireyKurumWS
             long endex = SuYaz("SUENDEX", ("SUABONESICILHAREKETID", hareket), ("ILKENDEX", 100), ("SONENDEX", 130), ("SARFIYAT", 30));
             if (tutar > 0)
             {
-                SabitTanitimlarWSTests.SabitVergiKalemleri();
                 SbtVergiKalemiType su = new TntVergiKalemiSV().Islem("OKUID", new SbtVergiKalemiType { ServisKontrol = Istek(), VergiKalemi = new SbtVergiKalemiCL { Id = 30 } });
                 su.ServisKontrol = Istek();
                 su.VergiKalemi.SetDegisenler(su.VergiKalemi.GecikmeAlinirmi = 1);

@@ -8,7 +8,6 @@ using BelmeRo.WS.Vt;
 using Backend.Tests.BireyKurumWS;
 using Backend.Tests.EmlakWS;
 using Backend.Tests.NumaratajWS;
-using Backend.Tests.SabitTanitimlarWS;
 using BireyKurum.Lib.CInterface;
 using BireyKurum.Lib.CLib;
 using BireyKurum.WS.BireyKurumServis;
@@ -26,7 +25,7 @@ namespace Backend.Tests.CtvWS
     /// <summary>
     /// Creates the objects of 002, 031, 027, 006 and 014 (through 014's fixture; the property
     /// search reads 014's view) and then this part's tables and view through its own
-    /// SrvVeriTabaniSV, once for the test class, with 031's fixed tax items (Ctv's is 50).
+    /// SrvVeriTabaniSV, once for the test class; 031's fixture has loaded its fixed tax items (Ctv's is 50).
     /// </summary>
     public class CtvVt
     {
@@ -36,7 +35,6 @@ namespace Backend.Tests.CtvWS
         {
             new EmlakVt();
             Hata = new Ctv.WS.CtvServis.SrvVeriTabaniSV().VtOlustur(new Ctv.Lib.CInterface.VtOlusturType { ServisKontrol = CtvWSTests.Istek() });
-            SabitTanitimlarWSTests.SabitVergiKalemleri();
         }
     }
 

@@ -4,9 +4,6 @@ using System.Linq;
 using Backend.Tests.BireyKurumWS;
 using Emlak.Lib.CInterface;
 using Emlak.WS.EmlakServis;
-using SabitTanitimlar.Lib.CInterface;
-using SabitTanitimlar.Lib.CLib;
-using SabitTanitimlar.WS.SabitTanitimlarServis;
 using Xunit;
 
 namespace Backend.Tests.EmlakWS
@@ -35,30 +32,18 @@ namespace Backend.Tests.EmlakWS
         }
 
         // A 2004 declaration owing a tax of 1000 (no culture levy before 2005) in two instalments,
-        // both due on the 1st three months before this month, at 2.5 % a month (type 1), under the
-        // building tax, the tax item of ID 1, which takes the charge (whatever item another test
-        // wrote at that ID before the fixed items were loaded).
+        // both due on the 1st three months before this month, at 2.5 % a month (type 1 of the fixed
+        // tax items).
         static EmlakBeyanTahakkukType BorcluBeyanYaz(out long beyanId)
         {
             BireyKurumWSTests.TahsilatParametresiYaz();
             BireyKurumWSTests.OranYaz(1, 1, (new DateTime(2020, 1, 1), 2.5m));
             YilTanimla(2004, new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-3));
-            SbtVergiKalemiType bina = BinaVergisi();
-            bina.VergiKalemi.SetDegisenler(bina.VergiKalemi.GecikmeAlinirmi = 1);
-            bina.VergiKalemi.SetDegisenler(bina.VergiKalemi.GecikmeTipi = 1);
-            new TntVergiKalemiSV().Islem("KAYIT", bina);
             EmlakBeyanTahakkukType istek = BeyanIstegi(SicilYaz(), BolumYaz(), 2004, 1000m);
             EmlakBeyanTahakkukType sonuc = new EmlakBeyanTahakkukSV().EmlakBeyanHesapKayit(istek);
             Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
             beyanId = sonuc.Beyan.Id;
             return istek;
-        }
-
-        static SbtVergiKalemiType BinaVergisi()
-        {
-            SbtVergiKalemiType kalem = new TntVergiKalemiSV().Islem("OKUID", new SbtVergiKalemiType { ServisKontrol = Istek(), VergiKalemi = new SbtVergiKalemiCL { Id = 1 } });
-            kalem.ServisKontrol = Istek();
-            return kalem;
         }
 
         // The charge on a debt due on the 1st three months back: a month begun counts, one from the
@@ -164,7 +149,7 @@ namespace Backend.Tests.EmlakWS
             EmlakBeyanTahakkukType istek = BorcluBeyanYaz(out beyanId);
             DataTable liste = new EmlakRaporlarSV().TahakkukBorcListesi(new EmlakTahakkukListesiSorguKriteri { Istek = Istek(), RaporTipi = 3, BslSicilKodu = istek.SicilKodu, BtsSicilKodu = istek.SicilKodu, VergiGrubu = "", BolumTipi = "", BeyanTipi = "" });
             DataRow satir = Assert.Single(liste.Rows.Cast<DataRow>());
-            Assert.Equal(BinaVergisi().VergiKalemi.Kodu, Convert.ToInt64(satir["VERGIKODU"]));
+            Assert.Equal(1L, Convert.ToInt64(satir["VERGIKODU"]));
             Assert.Equal(1000m, Convert.ToDecimal(satir["BORCTOPLAM"]));
             Assert.Equal(Gecikme(1000m), Convert.ToDecimal(satir["GECIKMETOPLAM"]));
             Assert.Equal(1000m + Gecikme(1000m), Convert.ToDecimal(satir["GENELBORCTOPLAM"]));

@@ -179,7 +179,6 @@ namespace Backend.Tests.EmlakWS
         [Fact]
         public void EmlakGenelParametreSV_ayarlari_kaydeder_ve_intikal_sicilini_okur()
         {
-            SabitTanitimlarWS.SabitTanitimlarWSTests.SabitVergiKalemleri();
             BvkSicilCL sicil = SicilYaz();
             EmlakGenelParametreSV sv = new EmlakGenelParametreSV();
             EmlakGenelParametreType yaz = new EmlakGenelParametreType { ServisKontrol = Istek() };
@@ -455,7 +454,6 @@ namespace Backend.Tests.EmlakWS
         // The settings row that closings and the reports read.
         static void ParametreYaz()
         {
-            SabitTanitimlarWS.SabitTanitimlarWSTests.SabitVergiKalemleri();
             EmlakGenelParametreType yaz = new EmlakGenelParametreType { ServisKontrol = Istek() };
             yaz.GenelParametre.SetDegisenler(yaz.GenelParametre.RaporBaslik1 = "EMLAK");
             Assert.False(new EmlakGenelParametreSV().Islem("KAYIT", yaz).IslemSonuc);

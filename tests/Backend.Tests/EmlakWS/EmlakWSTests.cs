@@ -6,7 +6,6 @@ using System.Linq;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
 using Backend.Tests.NumaratajWS;
-using Backend.Tests.SabitTanitimlarWS;
 using BireyKurum.Lib.CInterface;
 using BireyKurum.Lib.CLib;
 using BireyKurum.WS.BireyKurumServis;
@@ -126,10 +125,9 @@ namespace Backend.Tests.EmlakWS
         }
 
         // The year's rates and the payment plans of the building tax (1) and culture levy (4),
-        // through 031's own saves, after its fixed tax items; both instalments due on `vade` if given.
+        // through 031's own saves (its fixed tax items are loaded by its fixture); both instalments due on `vade` if given.
         static void YilTanimla(int yil, DateTime? vade = null)
         {
-            SabitTanitimlarWSTests.SabitVergiKalemleri();
             SbtYillikOranlarType oran = new SbtYillikOranlarType { ServisKontrol = Istek() };
             oran.YillikOranlar.Yili = yil;
             oran.YillikOranlar.SetDegisenler(oran.YillikOranlar.EmlakArtisOrani = 10m);

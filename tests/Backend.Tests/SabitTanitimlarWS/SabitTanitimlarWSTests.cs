@@ -15,7 +15,9 @@ namespace Backend.Tests.SabitTanitimlarWS
 {
     /// <summary>
     /// Creates 002's objects (through its fixture) and then this part's tables, views and functions
-    /// through its own VtOlustur, once a test run.
+    /// through its own VtOlustur, and loads the fixed tax items right after them, once a test run:
+    /// every fixture whose tests write tax items reaches this first, so no test's item takes a
+    /// fixed id.
     /// </summary>
     public class SabitVt
     {
@@ -24,7 +26,9 @@ namespace Backend.Tests.SabitTanitimlarWS
         static readonly Lazy<string> Olustur = new Lazy<string>(() =>
         {
             new BelmeRoVt();
-            return new VtOlustur().GetVtOlustur();
+            string hata = new VtOlustur().GetVtOlustur();
+            SabitTanitimlarWSTests.SabitVergiKalemleri();
+            return hata;
         });
 
         public SabitVt()
@@ -431,8 +435,6 @@ namespace Backend.Tests.SabitTanitimlarWS
         [Fact]
         public void SbtUsulsuzlukFiyatlariSV_sabit_fiyatlari_yukler_ve_yilin_fiyatini_yazar()
         {
-            SabitVergiKalemleri();
-
             SbtUsulsuzlukFiyatlariSV sv = new SbtUsulsuzlukFiyatlariSV();
             sv.SabitYukleme(new SbtIUsulsuzlukFiyatlariType { ServisKontrol = Istek() });
             DataTable dt = sv.DataYukle(new SbtIUsulsuzlukFiyatlariType { ServisKontrol = Istek(), Yili = 2024 }).Data.Tables["USULSUZLUKFIYATLARI"];

@@ -6,7 +6,6 @@ using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
 using Backend.Tests.BireyKurumWS;
 using Backend.Tests.NumaratajWS;
-using Backend.Tests.SabitTanitimlarWS;
 using Backend.Tests.TebligatWS;
 using System.Data;
 using BireyKurum.Lib.CLib;
@@ -105,7 +104,6 @@ namespace Backend.Tests.TecilWS
             TecilGenelParametreType yaz = new TecilGenelParametreType { ServisKontrol = Istek() };
             yaz.GenelParametre.SetDegisenler(yaz.GenelParametre.DilekceBaslik1_6111 = baslik);
             // The module's tax items have the fixed ids 90, 91 and 92.
-            SabitTanitimlarWSTests.SabitVergiKalemleri();
             TecilGenelParametreType kayit = sv.Islem("KAYIT", yaz);
             Assert.False(kayit.IslemSonuc, kayit.IslemSonucAciklama);
 
@@ -129,7 +127,6 @@ namespace Backend.Tests.TecilWS
         // The module's parameters pointing at the fixed tax items 90, 91 and 92.
         static void TecilParametreYaz()
         {
-            SabitTanitimlarWSTests.SabitVergiKalemleri();
             TecilGenelParametreType yaz = new TecilGenelParametreType { ServisKontrol = Istek() };
             yaz.GenelParametre.SetDegisenler(yaz.GenelParametre.DilekceBaslik1_6111 = "DILEKCE");
             TecilGenelParametreType kayit = new TecilGenelParametreSV().Islem("KAYIT", yaz);
