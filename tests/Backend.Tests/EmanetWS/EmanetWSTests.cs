@@ -18,8 +18,9 @@ using Xunit;
 namespace Backend.Tests.EmanetWS
 {
     /// <summary>
-    /// Creates 002's, 031's, 027's and 006's objects (through 027's fixture), 033's tables, then
-    /// this part's tables, function and view through its own SrvVeriTabaniSV, once for the test class.
+    /// Creates 002's, 031's, 027's and 006's objects (through 027's fixture), 033's tables and 006's
+    /// view over them, then this part's tables, function and view through its own SrvVeriTabaniSV,
+    /// once for the test class.
     /// </summary>
     public class EmanetVt
     {
@@ -30,6 +31,8 @@ namespace Backend.Tests.EmanetWS
             new NumaratajVt();
             // Deposit accruals are read with their collections through 033's tables.
             new Tahsilat.WS.CVt.VtOlustur().GetVtOlustur();
+            // A deposit is read back through 006's V_BVKTAHAKKUKTAHSILATDETAY, made once 033's tables are there.
+            new VtIslem().VtObjeOlustur(new BireyKurum.WS.CVt.VtV_BvkTahakkukTahsilatDetay().DorlezaVtObje());
             Hata = new Emanet.WS.EmanetServis.SrvVeriTabaniSV().VtOlustur(new Emanet.Lib.CInterface.VtOlusturType { ServisKontrol = EmanetWSTests.Istek() });
         }
     }
