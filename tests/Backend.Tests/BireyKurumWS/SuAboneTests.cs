@@ -39,10 +39,8 @@ namespace Backend.Tests.BireyKurumWS
             long endex = SuYaz("SUENDEX", ("SUABONESICILHAREKETID", hareket), ("ILKENDEX", 100), ("SONENDEX", 130), ("SARFIYAT", 30));
             if (tutar > 0)
             {
-                SbtVergiKalemiType su = new TntVergiKalemiSV().Islem("OKUID", new SbtVergiKalemiType { ServisKontrol = Istek(), VergiKalemi = new SbtVergiKalemiCL { Id = 30 } });
-                su.ServisKontrol = Istek();
-                su.VergiKalemi.SetDegisenler(su.VergiKalemi.GecikmeAlinirmi = 1);
-                BvkSicilTahakkukType beyan = BeyanYaz(sicil, new TntVergiKalemiSV().Islem("KAYIT", su).VergiKalemi, tutar, vade, beyanTipi: 21, suEndexId: endex);
+                SbtVergiKalemiCL su = new TntVergiKalemiSV().Islem("OKUID", new SbtVergiKalemiType { ServisKontrol = Istek(), VergiKalemi = new SbtVergiKalemiCL { Id = 30 } }).VergiKalemi;
+                BvkSicilTahakkukType beyan = BeyanYaz(sicil, su, tutar, vade, beyanTipi: 21, suEndexId: endex);
                 Assert.False(beyan.IslemSonuc, beyan.IslemSonucAciklama);
             }
             return kod;
