@@ -25,7 +25,8 @@ namespace Backend.Tests.CtvWS
     /// <summary>
     /// Creates the objects of 002, 031, 027, 006 and 014 (through 014's fixture; the property
     /// search reads 014's view) and then this part's tables and view through its own
-    /// SrvVeriTabaniSV, once for the test class; 031's fixture has loaded its fixed tax items (Ctv's is 50).
+    /// SrvVeriTabaniSV, once for the test class; 031's fixture has loaded its fixed tax items
+    /// (Ctv's is 50).
     /// </summary>
     public class CtvVt
     {

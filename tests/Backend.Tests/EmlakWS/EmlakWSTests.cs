@@ -125,7 +125,8 @@ namespace Backend.Tests.EmlakWS
         }
 
         // The year's rates and the payment plans of the building tax (1) and culture levy (4),
-        // through 031's own saves (its fixed tax items are loaded by its fixture); both instalments due on `vade` if given.
+        // through 031's own saves (its fixed tax items are loaded by its fixture); both instalments
+        // due on `vade` if given.
         static void YilTanimla(int yil, DateTime? vade = null)
         {
             SbtYillikOranlarType oran = new SbtYillikOranlarType { ServisKontrol = Istek() };
