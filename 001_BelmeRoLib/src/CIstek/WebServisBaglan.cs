@@ -101,8 +101,19 @@ namespace BelmeRo.Lib.CIstek
                 // Cleanup
                 if (disposing)
                 {
-                    // Only the references are dropped here; the connection itself is ended by
-                    // Close.
+                    // The factory, and with it the channel, is closed here, or aborted if it
+                    // cannot be closed, before the references are dropped.
+                    if (_rolfactory != null)
+                    {
+                        try
+                        {
+                            _rolfactory.Close();
+                        }
+                        catch (Exception)
+                        {
+                            _rolfactory.Abort();
+                        }
+                    }
                     _rolfactory = null;
                     _srvRol = null;
                 }
