@@ -63,6 +63,22 @@ namespace BelmeRo.Lib.Vt
      strAdi += " " + kolonAdi + ",";
      strDegeri += " " + SqlKolonEkle(kolonDeger) + ",";
     }
+    else if (item.Value.GetType() == typeof(short))
+    {
+     kolonAdi = item.Key;
+     short kolonDeger = ObjeDonustur.KentShort(item.Value);
+
+     strAdi += " " + kolonAdi + ",";
+     strDegeri += " " + SqlKolonEkle(kolonDeger) + ",";
+    }
+    else if (item.Value.GetType() == typeof(bool))
+    {
+     kolonAdi = item.Key;
+     bool kolonDeger = (item.Value.ToString().ToLower() == "1" || item.Value.ToString().ToLower() == "true") ? true : false;
+
+     strAdi += " " + kolonAdi + ",";
+     strDegeri += " " + SqlKolonEkle(kolonDeger) + ",";
+    }
     else if (item.Value.GetType() == typeof(byte[]))
     {
      kolonAdi = item.Key;
