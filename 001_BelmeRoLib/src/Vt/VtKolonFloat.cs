@@ -20,7 +20,7 @@ namespace BelmeRo.Lib.Vt
    }
    set
    {
-    base.Precision = base.Precision >= value ? 126 : value;
+    base.Precision = value >= 126 ? 126 : value;
    }
   }
  }
