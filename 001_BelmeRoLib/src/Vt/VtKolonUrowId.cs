@@ -20,7 +20,7 @@ namespace BelmeRo.Lib.Vt
    }
    set
    {
-    base.Size = base.Size >= value ? 4000 : value;
+    base.Size = value >= 4000 ? 4000 : value;
    }
   }
  }
