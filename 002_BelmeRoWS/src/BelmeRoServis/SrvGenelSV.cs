@@ -81,11 +81,13 @@ namespace BelmeRo.WS.BelmeRoServis
 
         public bool KentYetki(ServisIstek istek, long kullaniciId, int nesneTur, long nesneId)
         {
+            ServisIstekIslemCI.IstekKontrol(istek);
             return YetkiIslemCI.KentYetki(kullaniciId, nesneTur, nesneId);
         }
 
         public bool KayitButonYetki(ServisIstek istek, long kullaniciId, ButonYetkiTur butonTur, long nesneId)
         {
+            ServisIstekIslemCI.IstekKontrol(istek);
             return YetkiIslemCI.KayitButonYetki(kullaniciId, butonTur, nesneId);
         }
 
