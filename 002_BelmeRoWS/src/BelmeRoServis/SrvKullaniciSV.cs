@@ -35,11 +35,13 @@ namespace BelmeRo.WS.BelmeRoServis
 
         public List<KullaniciCL> KullaniciList(ServisIstek servisKontrol)
         {
+            ServisIstekIslemCI.IstekKontrol(servisKontrol);
             return KullaniciIslemleriCI.KullaniciList();
         }
 
         public KullaniciYetkilerimCL KullaniciGetir(KullaniciYetkilerimGType gType)
         {
+            ServisIstekIslemCI.IstekKontrol(gType.Istek);
             return KullaniciIslemleriCI.KullaniciGetir(gType.KullaniciBilgisi);
         }
 
