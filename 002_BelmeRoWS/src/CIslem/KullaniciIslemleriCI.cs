@@ -129,13 +129,6 @@ namespace BelmeRo.WS.CIslem
                 return k1;
             }
 
-            if (nDeger == 1)
-            {
-                VtIslem.ExecuteNonQuery(string.Format("UPDATE SERVISKULLANICI SET TEKGIRISLIKKULLANICI = 2, KILITTARIH = NULL, SONKAYITTARIHI = SYSDATE WHERE ID = {0} AND TIP = 1", k1.KullaniciId));
-
-                return k1;
-            }
-
             if (nDeger > 1)
             {
                 k1.HataTipi = 5;     // Kullanıcı Aktif Çalışıyor
@@ -169,7 +162,7 @@ namespace BelmeRo.WS.CIslem
 
             if (IsHatasi <= 0)
             {
-                return k1;
+                return TekGirisBaslat(k1, nDeger);
             }
 
             sql = string.Format("SELECT COUNT(*) FROM SERVISKULLANICIIZINADRES WHERE IZIN = 0 AND KULLANICIID = {0} AND TURID = {1} AND UPPER(REPLACE(ADRES, '-', '')) IN {2}",
@@ -183,6 +176,16 @@ namespace BelmeRo.WS.CIslem
             {
                 k1.HataTipi = 6;        // Kullanıcı Atanan Makinede Değil
                 return k1;
+            }
+
+            return TekGirisBaslat(k1, nDeger);
+        }
+
+        private static KullaniciBilgileriCL TekGirisBaslat(KullaniciBilgileriCL k1, int nDeger)
+        {
+            if (nDeger == 1)
+            {
+                VtIslem.ExecuteNonQuery(string.Format("UPDATE SERVISKULLANICI SET TEKGIRISLIKKULLANICI = 2, KILITTARIH = NULL, SONKAYITTARIHI = SYSDATE WHERE ID = {0} AND TIP = 1", k1.KullaniciId));
             }
 
             return k1;

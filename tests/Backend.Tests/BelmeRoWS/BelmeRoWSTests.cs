@@ -209,6 +209,27 @@ namespace Backend.Tests.BelmeRoWS
         }
 
         [Fact]
+        public void KullaniciDogrula_tek_girislik_kullaniciyi_izinsiz_makinede_reddeder()
+        {
+            SrvKullaniciSV sv = new SrvKullaniciSV();
+            string kod = Ad("T");
+            sv.KullaniciYetkiYaz(new KullaniciYetkileriDegisiklikGType
+            {
+                Istek = Istek(),
+                Kullanici = new KullaniciCL { KODU = kod, ADI = "Tek", TEKGIRISLIKKULLANICI = 1 },
+                Sql = "",
+                DataYetki = Yetkiler(),
+                IzinAdreses = new List<ServisKullaniciIzinAdresCL> { new ServisKullaniciIzinAdresCL { TurId = 1, Adres = "AA-BB-CC", Islem = 1 } }
+            });
+            sv.SifreDegistir(new KullaniciISlemleriType { Istek = new ServisIstek { KullaniciKod = kod }, YeniSifre = "s1", EskiSifre = "" });
+
+            // Another machine is refused, and the one login stays open for the assigned machine.
+            Assert.Equal(6, sv.KullaniciDogrula(new KullaniciBilgileriCL { KullaniciKod = kod, Password = "s1", SunucuLokasyon = true, IzinAdresList = new List<ServisKullaniciIzinAdresCL> { new ServisKullaniciIzinAdresCL { Adres = "DDEEFF" } } }).HataTipi);
+            Assert.Equal(0, sv.KullaniciDogrula(new KullaniciBilgileriCL { KullaniciKod = kod, Password = "s1", SunucuLokasyon = true, IzinAdresList = new List<ServisKullaniciIzinAdresCL> { new ServisKullaniciIzinAdresCL { Adres = "AABBCC" } } }).HataTipi);
+            Assert.Equal(5, sv.KullaniciDogrula(new KullaniciBilgileriCL { KullaniciKod = kod, Password = "s1", SunucuLokasyon = true, IzinAdresList = new List<ServisKullaniciIzinAdresCL> { new ServisKullaniciIzinAdresCL { Adres = "AABBCC" } } }).HataTipi);
+        }
+
+        [Fact]
         public void SrvKullaniciBolgeYetkiSV_bolge_yetkisini_yazar_okur()
         {
             SrvKullaniciBolgeYetkiSV sv = new SrvKullaniciBolgeYetkiSV();
