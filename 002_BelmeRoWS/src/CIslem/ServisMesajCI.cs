@@ -15,10 +15,11 @@ namespace BelmeRo.WS.CIslem
     public static class ServisMesajCI
     {
         /// <summary>
-        /// Shared by every call to MesajYaz, so two writes running at once can swap the stream out
-        /// from under each other.
+        /// Shared by every call to MesajYaz; access is serialized through _kilit.
         /// </summary>
         private static FileStream _fileStream;
+
+        private static readonly object _kilit = new object();
 
         private static string SerializeObjecttoXml(object item)
         {
@@ -68,23 +69,26 @@ namespace BelmeRo.WS.CIslem
 
         public static void MesajYaz(string fileName, string message)
         {
-            // OpenOrCreate does not truncate, so together with the seek below every message is
-            // appended to what is already there.
-            _fileStream = new FileStream(fileName, FileMode.OpenOrCreate);
+            lock (_kilit)
+            {
+                // OpenOrCreate does not truncate, so together with the seek below every message is
+                // appended to what is already there.
+                _fileStream = new FileStream(fileName, FileMode.OpenOrCreate);
 
-            _fileStream.Seek(0, SeekOrigin.End);
+                _fileStream.Seek(0, SeekOrigin.End);
 
-            // Each entry is framed by a timestamped header line and a dashed footer line, both
-            // written as UTF-8.
-            Log(Environment.NewLine + "--" + DateTime.Now + "--------" + Environment.NewLine);
+                // Each entry is framed by a timestamped header line and a dashed footer line, both
+                // written as UTF-8.
+                Log(Environment.NewLine + "--" + DateTime.Now + "--------" + Environment.NewLine);
 
-            Log(message);
+                Log(message);
 
-            Log(Environment.NewLine + "-----------------------------" + Environment.NewLine);
+                Log(Environment.NewLine + "-----------------------------" + Environment.NewLine);
 
-            // If a write throws, this close is skipped and the file stays open until the stream is
-            // collected.
-            _fileStream.Close();
+                // If a write throws, this close is skipped and the file stays open until the stream is
+                // collected.
+                _fileStream.Close();
+            }
         }
 
         private static void Log(string message)
