@@ -36,7 +36,9 @@ namespace BelmeRo.WS.Vt
             var url = local ? yerelServisUrl : uzakServisUrl;
             foreach (var item in url)
             {
-                string[] ad = item.Split('=');
+                string[] ad = item.Split(new[] { '=' }, 2);
+                if (ad.Length < 2)
+                    continue;
 
                 var sUrl = new ServiceUrl
                 {
