@@ -134,11 +134,13 @@ namespace BelmeRo.WS.Vt
                         }
 
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
                         command.Dispose();
                         connection.Dispose();
                         connection.Close();
+                        SqlHataLogla(sql, ex.Message);
+                        throw;
                     }
                     command.Dispose();
                     connection.Dispose();
@@ -390,15 +392,16 @@ namespace BelmeRo.WS.Vt
         #region [Id Generate]
         /// <summary>
         /// Maps the value's CLR type to the declared PL/SQL variable type. Anything other than
-        /// long, int, string or DateTime becomes unsized VARCHAR2.
+        /// long, int, decimal, string or DateTime becomes VARCHAR2(200).
         /// </summary>
         private static string KentDbType(object o)
         {
             if (o is long) return "NUMBER";
             else if (o is int) return "NUMBER";
+            else if (o is decimal) return "NUMBER";
             else if (o is string) return "VARCHAR2(200)";
             else if (o is DateTime) return "DATE";
-            else return "VARCHAR2";
+            else return "VARCHAR2(200)";
         }
 
         /// <param name="notNull">Bu kolonlar uIndex araştırması yapılmaz, insert field olarak eklenir</param>
@@ -874,7 +877,7 @@ namespace BelmeRo.WS.Vt
                     {
                         try
                         {
-                            ExecuteNonQuery($"ALTER TABLE {vtObje.ObjeAd} ADD ({KolonOlusturmaScript(((VtTable)vtObje).Id)})");
+                            ExecuteNonQuery($"ALTER TABLE {(vtObje.SchemaAd.Length > 0 ? vtObje.SchemaAd + "." : "")}{vtObje.ObjeAd} ADD ({KolonOlusturmaScript(((VtTable)vtObje).Id)})");
                         }
                         catch (Exception ex)
                         {
@@ -910,7 +913,7 @@ namespace BelmeRo.WS.Vt
                     {
                         try
                         {
-                            ExecuteNonQuery($"ALTER TABLE {vtObje.ObjeAd} ADD ({KolonOlusturmaScript(((VtTable)vtObje).LogIslemNo)})");
+                            ExecuteNonQuery($"ALTER TABLE {(vtObje.SchemaAd.Length > 0 ? vtObje.SchemaAd + "." : "")}{vtObje.ObjeAd} ADD ({KolonOlusturmaScript(((VtTable)vtObje).LogIslemNo)})");
                         }
                         catch (Exception ex)
                         {
@@ -921,7 +924,7 @@ namespace BelmeRo.WS.Vt
                     {
                         try
                         {
-                            ExecuteNonQuery($"ALTER TABLE {vtObje.ObjeAd} ADD ({KolonOlusturmaScript(((VtTable)vtObje).IlkKayitKullaniciId)})");
+                            ExecuteNonQuery($"ALTER TABLE {(vtObje.SchemaAd.Length > 0 ? vtObje.SchemaAd + "." : "")}{vtObje.ObjeAd} ADD ({KolonOlusturmaScript(((VtTable)vtObje).IlkKayitKullaniciId)})");
                         }
                         catch (Exception ex)
                         {
@@ -932,7 +935,7 @@ namespace BelmeRo.WS.Vt
                     {
                         try
                         {
-                            ExecuteNonQuery($"ALTER TABLE {vtObje.ObjeAd} ADD ({KolonOlusturmaScript(((VtTable)vtObje).IlkKayitTarihi)})");
+                            ExecuteNonQuery($"ALTER TABLE {(vtObje.SchemaAd.Length > 0 ? vtObje.SchemaAd + "." : "")}{vtObje.ObjeAd} ADD ({KolonOlusturmaScript(((VtTable)vtObje).IlkKayitTarihi)})");
                         }
                         catch (Exception ex)
                         {
@@ -944,7 +947,7 @@ namespace BelmeRo.WS.Vt
                     {
                         try
                         {
-                            ExecuteNonQuery($"ALTER TABLE {vtObje.ObjeAd} ADD ({KolonOlusturmaScript(((VtTable)vtObje).SonKayitKullaniciId)})");
+                            ExecuteNonQuery($"ALTER TABLE {(vtObje.SchemaAd.Length > 0 ? vtObje.SchemaAd + "." : "")}{vtObje.ObjeAd} ADD ({KolonOlusturmaScript(((VtTable)vtObje).SonKayitKullaniciId)})");
                         }
                         catch (Exception ex)
                         {
@@ -955,7 +958,7 @@ namespace BelmeRo.WS.Vt
                     {
                         try
                         {
-                            ExecuteNonQuery($"ALTER TABLE {vtObje.ObjeAd} ADD ({KolonOlusturmaScript(((VtTable)vtObje).SonKayitTarihi)})");
+                            ExecuteNonQuery($"ALTER TABLE {(vtObje.SchemaAd.Length > 0 ? vtObje.SchemaAd + "." : "")}{vtObje.ObjeAd} ADD ({KolonOlusturmaScript(((VtTable)vtObje).SonKayitTarihi)})");
                         }
                         catch (Exception ex)
                         {
@@ -966,7 +969,7 @@ namespace BelmeRo.WS.Vt
                     {
                         try
                         {
-                            ExecuteNonQuery($"ALTER TABLE {vtObje.ObjeAd} ADD ({KolonOlusturmaScript(((VtTable)vtObje).LinkId)})");
+                            ExecuteNonQuery($"ALTER TABLE {(vtObje.SchemaAd.Length > 0 ? vtObje.SchemaAd + "." : "")}{vtObje.ObjeAd} ADD ({KolonOlusturmaScript(((VtTable)vtObje).LinkId)})");
                         }
                         catch (Exception ex)
                         {
@@ -1052,7 +1055,7 @@ namespace BelmeRo.WS.Vt
                 // only for tables in the connected schema.
                 if (((VtTable)vtObje).SequenceVarMi)
                 {
-                    var msg = VtSequenceOlustur(vtObje.ObjeAd);
+                    var msg = VtSequenceOlustur(vtObje.ObjeAd, ((VtTable)vtObje).Id.ColumnName);
                     if (msg.Length > 0)
                     {
                         result += "SequenceOlustur: " + vtObje.SchemaAd + "." + vtObje.ObjeAd + ":" + msg + Environment.NewLine;
@@ -1297,7 +1300,7 @@ namespace BelmeRo.WS.Vt
                     }
                 }
                 // Burada Trigger Hazırlanıyor
-                if (!islem)
+                if (!islem && ((VtTable)vtObje).LogVarMi)
                 {
                     var triggerAd = "TR" + vtObje.ObjeAd.Trim();
                     if (VtTriggerVarmi(triggerAd))
