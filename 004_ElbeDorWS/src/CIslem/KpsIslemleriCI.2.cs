@@ -32,7 +32,14 @@ namespace ElbeDor.WS.CIslem
             // out throws out of this method and leaves no log entry. Moving the logging above this
             // line would change that. The result created on the line above is replaced here, so
             // the registry's reply is what gets logged and returned.
-            sonuc = proxy.Sorgula(cokluTCler);
+            try
+            {
+                sonuc = proxy.Sorgula(cokluTCler);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
             KpsVeri KpsLogda = new KpsVeri();
             KpsLogda.IstekCL = pKontrol;
             // This service name is the key the audit log is stored under. Changing the text would
@@ -69,7 +76,14 @@ namespace ElbeDor.WS.CIslem
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
             ElbeDor.Lib.PrmCiltKodundanCiltAdiServis.PrmCiltKodundanCiltAdiServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
-            return proxy.Listele(kriteri);
+            try
+            {
+                return proxy.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
         }
         public static ElbeDor.Lib.AksOkuBelediyeServis.BelediyeSonucu AksOkuBelediyeServis(ElbeDor.Lib.AksOkuBelediyeServis.BelediyeSorguKriteri kriteri, ServisIstek pKontrol)
         {
@@ -77,7 +91,14 @@ namespace ElbeDor.WS.CIslem
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
             ElbeDor.Lib.AksOkuBelediyeServis.AksOkuBelediyeServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
-            return proxy.Listele(kriteri);
+            try
+            {
+                return proxy.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
         }
         public static ElbeDor.Lib.AksOkuBinaServis.BinaSonucu AksOkuBinaServis(ElbeDor.Lib.AksOkuBinaServis.BinaSorguKriteri kriteri, ServisIstek pKontrol)
         {
@@ -85,7 +106,14 @@ namespace ElbeDor.WS.CIslem
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
             ElbeDor.Lib.AksOkuBinaServis.AksOkuBinaServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
-            return proxy.Listele(kriteri);
+            try
+            {
+                return proxy.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
         }
         public static ElbeDor.Lib.AksOkuBucakServis.BucakSonucu AksOkuBucakServis(ElbeDor.Lib.AksOkuBucakServis.BucakSorguKriteri kriteri, ServisIstek pKontrol)
         {
@@ -93,7 +121,14 @@ namespace ElbeDor.WS.CIslem
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
             ElbeDor.Lib.AksOkuBucakServis.AksOkuBucakServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
-            return proxy.Listele(kriteri);
+            try
+            {
+                return proxy.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
         }
         /// <summary>
         /// Unlike the other address lookups, this one takes a list of criteria and calls
@@ -105,7 +140,14 @@ namespace ElbeDor.WS.CIslem
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
             ElbeDor.Lib.AksOkuCsbmServis.AksOkuCsbmServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
-            return proxy.ListeleCoklu(kriteri);
+            try
+            {
+                return proxy.ListeleCoklu(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
         }
         /// <summary>
         /// Changed address records are read page by page through Sayfala. The caller must supply
@@ -117,7 +159,14 @@ namespace ElbeDor.WS.CIslem
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
             ElbeDor.Lib.AksOkuDegisenlerServis.AksOkuDegisenlerServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
-            return proxy.Sayfala(kriteri);
+            try
+            {
+                return proxy.Sayfala(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
         }
         public static ElbeDor.Lib.PrmCiltAdindanCiltKoduServis.CiltSonucu PrmCiltAdindanCiltKoduServis(ElbeDor.Lib.PrmCiltAdindanCiltKoduServis.PrmCiltKoduSorguKriteri kriteri, ServisIstek pKontrol)
         {
@@ -125,7 +174,14 @@ namespace ElbeDor.WS.CIslem
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
             ElbeDor.Lib.PrmCiltAdindanCiltKoduServis.PrmCiltAdindanCiltKoduServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
-            return proxy.Listele(kriteri);
+            try
+            {
+                return proxy.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
         }
         public static ElbeDor.Lib.AksOkuIlceServis.IlceSonucu AksOkuIlceServis(ElbeDor.Lib.AksOkuIlceServis.IlceSorguKriteri kriteri, ServisIstek pKontrol)
         {
@@ -133,7 +189,14 @@ namespace ElbeDor.WS.CIslem
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
             ElbeDor.Lib.AksOkuIlceServis.AksOkuIlceServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
-            return proxy.Listele(kriteri);
+            try
+            {
+                return proxy.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
         }
         public static ElbeDor.Lib.AksOkuIlServis.IlSonucu AksOkuIlServis(ElbeDor.Lib.AksOkuIlServis.IlSorguKriteri kriteri, ServisIstek pKontrol)
         {
@@ -141,7 +204,14 @@ namespace ElbeDor.WS.CIslem
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
             ElbeDor.Lib.AksOkuIlServis.AksOkuIlServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
-            return proxy.Listele(kriteri);
+            try
+            {
+                return proxy.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
         }
         public static ElbeDor.Lib.AksOkuIlOzelIdaresiServis.IlOzelIdaresiSonucu AksOkuIlOzelIdaresiServis(ElbeDor.Lib.AksOkuIlOzelIdaresiServis.IlOzelIdaresiSorguKriteri kriteri, ServisIstek pKontrol)
         {
@@ -149,7 +219,14 @@ namespace ElbeDor.WS.CIslem
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
             ElbeDor.Lib.AksOkuIlOzelIdaresiServis.AksOkuIlOzelIdaresiServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
-            return proxy.Listele(kriteri);
+            try
+            {
+                return proxy.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
         }
         public static ElbeDor.Lib.AksOkuKoyServis.KoySonucu AksOkuKoyServis(ElbeDor.Lib.AksOkuKoyServis.KoySorguKriteri kriteri, ServisIstek pKontrol)
         {
@@ -157,7 +234,14 @@ namespace ElbeDor.WS.CIslem
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
             ElbeDor.Lib.AksOkuKoyServis.AksOkuKoyServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
-            return proxy.Listele(kriteri);
+            try
+            {
+                return proxy.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
         }
         public static ElbeDor.Lib.AksOkuKurumServis.KurumSonucu AksOkuKurumServis(ElbeDor.Lib.AksOkuKurumServis.KurumSorguKriteri kriteri, ServisIstek pKontrol)
         {
@@ -165,7 +249,14 @@ namespace ElbeDor.WS.CIslem
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
             ElbeDor.Lib.AksOkuKurumServis.AksOkuKurumServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
-            return proxy.Listele(kriteri);
+            try
+            {
+                return proxy.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
         }
         public static ElbeDor.Lib.AksOkuMahalleServis.MahalleSonucu AksOkuMahalleServis(ElbeDor.Lib.AksOkuMahalleServis.MahalleSorguKriteri kriteri, ServisIstek pKontrol)
         {
@@ -173,7 +264,14 @@ namespace ElbeDor.WS.CIslem
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
             ElbeDor.Lib.AksOkuMahalleServis.AksOkuMahalleServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
-            return proxy.Listele(kriteri);
+            try
+            {
+                return proxy.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
         }
         public static ElbeDor.Lib.AksOkuOsbServis.OsbSonucu AksOkuOsbServis(ElbeDor.Lib.AksOkuOsbServis.OsbSorguKriteri kriteri, ServisIstek pKontrol)
         {
@@ -181,7 +279,14 @@ namespace ElbeDor.WS.CIslem
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
             ElbeDor.Lib.AksOkuOsbServis.AksOkuOsbServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
-            return proxy.Listele(kriteri);
+            try
+            {
+                return proxy.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
         }
         /// <summary>
         /// This is also a paged call. One call returns only the page the criterion asks for, not
@@ -193,7 +298,14 @@ namespace ElbeDor.WS.CIslem
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
             ElbeDor.Lib.AksOkuTumKurumServis.AksOkuTumKurumServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
-            return proxy.Sayfala(kriteri);
+            try
+            {
+                return proxy.Sayfala(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
         }
         public static ElbeDor.Lib.AksOkuTumBucBaglBeldeOlmKoyServis.KoySonucu AksOkuTumBucBaglBeldeOlmKoyServis(ElbeDor.Lib.AksOkuTumBucBaglBeldeOlmKoyServis.AksOkuTumBucBaglBeldeOlmKoySorguKriteri kriteri, ServisIstek pKontrol)
         {
@@ -201,7 +313,14 @@ namespace ElbeDor.WS.CIslem
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
             ElbeDor.Lib.AksOkuTumBucBaglBeldeOlmKoyServis.AksOkuTumBucBaglBeldeOlmKoyServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
-            return proxy.Listele(kriteri);
+            try
+            {
+                return proxy.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
         }
         /// <summary>
         /// Several open-address criteria go out in one Sorgula call. The reply is one combined
@@ -213,7 +332,14 @@ namespace ElbeDor.WS.CIslem
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
             ElbeDor.Lib.AksAcikAdresServis.AksAcikAdresServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
-            return proxy.Sorgula(list);
+            try
+            {
+                return proxy.Sorgula(list);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
         }
         /// <summary>
         /// Volume search is paged through Sayfala, like the other paged reads in this class.
@@ -224,7 +350,14 @@ namespace ElbeDor.WS.CIslem
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
             ElbeDor.Lib.PrmCiltSorgulaServis.PrmCiltSorgulaServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
-            return proxy.Sayfala(kriteri);
+            try
+            {
+                return proxy.Sayfala(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
         }
         /// <summary>
         /// The divorce, birth, marriage and death statistics methods below all follow the same
@@ -236,7 +369,14 @@ namespace ElbeDor.WS.CIslem
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
             ElbeDor.Lib.BosanmaIstatistikSorgulaServis.BosanmaIstatistikSorgulaServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
-            return proxy.Listele(kriteri);
+            try
+            {
+                return proxy.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
         }
         public static ElbeDor.Lib.DogumIstatistikSorgulaServis.DogumIstatistikSonucu DogumIstatistikSorgulaServis(ElbeDor.Lib.DogumIstatistikSorgulaServis.DogumIstatistikSorguKriteri kriteri, ServisIstek pKontrol)
         {
@@ -244,7 +384,14 @@ namespace ElbeDor.WS.CIslem
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
             ElbeDor.Lib.DogumIstatistikSorgulaServis.DogumIstatistikSorgulaServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
-            return proxy.Listele(kriteri);
+            try
+            {
+                return proxy.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
         }
         public static ElbeDor.Lib.EvlenmeIstatistikSorgulaServis.EvlenmeIstatistikSonucu EvlenmeIstatistikSorgulaServis(ElbeDor.Lib.EvlenmeIstatistikSorgulaServis.EvlenmeIstatistikSorguKriteri kriteri, ServisIstek pKontrol)
         {
@@ -252,7 +399,14 @@ namespace ElbeDor.WS.CIslem
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
             ElbeDor.Lib.EvlenmeIstatistikSorgulaServis.EvlenmeIstatistikSorgulaServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
-            return proxy.Listele(kriteri);
+            try
+            {
+                return proxy.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
         }
         public static ElbeDor.Lib.OlumIstatistikSorgulaServis.OlumIstatistikSonucu OlumIstatistikSorgulaServis(ElbeDor.Lib.OlumIstatistikSorgulaServis.OlumIstatistikSorguKriteri kriteri, ServisIstek pKontrol)
         {
@@ -260,7 +414,14 @@ namespace ElbeDor.WS.CIslem
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
             ElbeDor.Lib.OlumIstatistikSorgulaServis.OlumIstatistikSorgulaServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
-            return proxy.Listele(kriteri);
+            try
+            {
+                return proxy.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
         }
         /// <summary>
         /// Marriage registration places are queried as a batch list. Unlike the identity batch,
@@ -272,7 +433,14 @@ namespace ElbeDor.WS.CIslem
             factory.Credentials.SupportInteractive = false;
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(factory);
             ElbeDor.Lib.EvlenmeKayitYerSorgulaServis.EvlenmeKayitYerSorgulaServis proxy = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
-            return proxy.Sorgula(list);
+            try
+            {
+                return proxy.Sorgula(list);
+            }
+            finally
+            {
+                KanalKapat(proxy, factory);
+            }
         }
     }
 }

@@ -19,7 +19,7 @@ namespace ElbeDor.WS.CIslem
         /// Every method in this class follows the same pattern. It builds a new ChannelFactory on
         /// the shared KPS binding and endpoint, turns off interactive credentials, enables WIF
         /// issued-token support, then opens a channel carrying a freshly issued token. The factory
-        /// and channel are never closed or cached, so each call pays the full setup cost.
+        /// and channel are closed after the call and never cached, so each call pays the full setup cost.
         /// Exceptions from the remote service reach the caller unchanged.
         /// </summary>
         public static Lib.OlayListeleServis.OlayListesiSonucu OlayListeleServis(Lib.OlayListeleServis.OlayListeleSorguKriteri kriteri, ServisIstek pKontrol)
@@ -39,7 +39,14 @@ namespace ElbeDor.WS.CIslem
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
             // Sayfala is the paged list operation, so the paging settings in kriteri decide which
             // slice of results comes back.
-            return channel.Sayfala(kriteri);
+            try
+            {
+                return channel.Sayfala(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, cf);
+            }
         }
 
         public static Lib.KisiListeleServis.KisiListesiSonucu KisiListeleServis(Lib.KisiListeleServis.KisiListeleSorguKriteri kriteri, ServisIstek pKontrol)
@@ -51,7 +58,14 @@ namespace ElbeDor.WS.CIslem
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(cf);
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
-            return channel.Sayfala(kriteri);
+            try
+            {
+                return channel.Sayfala(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, cf);
+            }
         }
 
 
@@ -65,7 +79,14 @@ namespace ElbeDor.WS.CIslem
             Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.ConfigureChannelFactory(cf);
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
-            return channel.Sayfala(kriteri);
+            try
+            {
+                return channel.Sayfala(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, cf);
+            }
         }
 
         public static Lib.HayatiIstBosanmaListeleServis.HayatiIstBosanmaListesiSonucu HayatiIstBosanmaListeleServis(Lib.HayatiIstBosanmaListeleServis.HayatiIstBosanmaSorguKriteri kriteri, ServisIstek pKontrol)
@@ -78,7 +99,14 @@ namespace ElbeDor.WS.CIslem
 
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
-            return channel.Sayfala(kriteri);
+            try
+            {
+                return channel.Sayfala(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, cf);
+            }
         }
 
         public static Lib.HayatiIstDogumListeleServis.HayatiIstDogumListesiSonucu HayatiIstDogumListeleServis(Lib.HayatiIstDogumListeleServis.HayatiIstDogumSorguKriteri kriteri, ServisIstek pKontrol)
@@ -91,7 +119,14 @@ namespace ElbeDor.WS.CIslem
 
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
-            return channel.Sayfala(kriteri);
+            try
+            {
+                return channel.Sayfala(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, cf);
+            }
         }
 
         public static Lib.HayatiIstEvlenmeListeleServis.HayatiIstEvlenmeListesiSonucu HayatiIstEvlenmeListeleServis(Lib.HayatiIstEvlenmeListeleServis.HayatiIstEvlenmeSorguKriteri kriteri, ServisIstek pKontrol)
@@ -104,7 +139,14 @@ namespace ElbeDor.WS.CIslem
 
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
-            return channel.Sayfala(kriteri);
+            try
+            {
+                return channel.Sayfala(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, cf);
+            }
         }
 
         public static Lib.HayatiIstOlumListeleServis.HayatiIstOlumListesiSonucu HayatiIstOlumListeleServis(Lib.HayatiIstOlumListeleServis.HayatiIstOlumSorguKriteri kriteri, ServisIstek pKontrol)
@@ -117,7 +159,14 @@ namespace ElbeDor.WS.CIslem
 
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
-            return channel.Sayfala(kriteri);
+            try
+            {
+                return channel.Sayfala(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, cf);
+            }
         }
 
         /// <summary>
@@ -128,8 +177,6 @@ namespace ElbeDor.WS.CIslem
         /// </summary>
         public static Lib.AileListesiAraTCNoServis.AileBilgisiSonucu AileListesiAraTCNoServis(List<Lib.AileListesiAraTCNoServis.AileListesiAraTCNoSorguKriteri> list, ServisIstek pKontrol)
         {
-            // The factory is created without a using block, so closing it is left to garbage
-            // collection, as in every other method.
             ChannelFactory<Lib.AileListesiAraTCNoServis.AileListesiAraTCNoServis> cf1 = new ChannelFactory<Lib.AileListesiAraTCNoServis.AileListesiAraTCNoServis>(
                 DorlezaBinding.DorlezaKpsBinding(),
                 DorlezaBinding.DorlezaKpsEndpointAddress());
@@ -143,7 +190,14 @@ namespace ElbeDor.WS.CIslem
             // This replaces the instance built on the line above, so that instance is never read.
             // If Sorgula throws, the exception propagates and no log entry is written, so only
             // successful family lookups are logged.
-            response1 = channel1.Sorgula(list);
+            try
+            {
+                response1 = channel1.Sorgula(list);
+            }
+            finally
+            {
+                KanalKapat(channel1, cf1);
+            }
 
             #region Log
 
@@ -192,7 +246,14 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
-            return channel.Sorgula(kriteri);
+            try
+            {
+                return channel.Sorgula(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, cf);
+            }
 
 
         }
@@ -206,7 +267,14 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
-            return channel.Sorgula(kriteri);
+            try
+            {
+                return channel.Sorgula(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, cf);
+            }
 
 
         }
@@ -220,7 +288,14 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
-            return channel.Sorgula(kriteri);
+            try
+            {
+                return channel.Sorgula(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, cf);
+            }
 
 
         }
@@ -234,7 +309,14 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
-            return channel.Sorgula(kriteri);
+            try
+            {
+                return channel.Sorgula(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, cf);
+            }
 
 
         }
@@ -248,7 +330,14 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
-            return channel.Sorgula(kriteri);
+            try
+            {
+                return channel.Sorgula(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, cf);
+            }
 
 
         }
@@ -262,7 +351,14 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
-            return channel.Sorgula(kriteri);
+            try
+            {
+                return channel.Sorgula(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, cf);
+            }
 
 
         }
@@ -280,7 +376,14 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
-            return channel.Sorgula(kriteri);
+            try
+            {
+                return channel.Sorgula(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, cf);
+            }
         }
 
         public static Lib.OlayDetayKayitDuzeltmeSorgulamaServis.OlayDetayKayitDuzeltmeBilgisiSonucu OlayDetayKayitDuzeltmeSorgulamaServis(Lib.OlayDetayKayitDuzeltmeSorgulamaServis.OlayDetayKayitDuzeltmeSorguKriteri kriteri, ServisIstek pKontrol)
@@ -292,7 +395,14 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
-            return channel.Sorgula(kriteri);
+            try
+            {
+                return channel.Sorgula(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, cf);
+            }
         }
 
         public static Lib.OlayDetayKayitSilmeSorgulamaServis.OlayDetayKayitSilmeBilgisiSonucu OlayDetayKayitSilmeSorgulamaServis(Lib.OlayDetayKayitSilmeSorgulamaServis.OlayDetayKayitSilmeSorguKriteri kriteri, ServisIstek pKontrol)
@@ -304,7 +414,14 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
-            return channel.Sorgula(kriteri);
+            try
+            {
+                return channel.Sorgula(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, cf);
+            }
 
 
         }
@@ -322,7 +439,14 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
-            return channel.Sorgula(kriteri);
+            try
+            {
+                return channel.Sorgula(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, cf);
+            }
         }
 
         public static Lib.OlayDetayOlumSorgulamaServis.OlayDetayOlumBilgisiSonucu OlayDetayOlumSorgulamaServis(Lib.OlayDetayOlumSorgulamaServis.OlayDetayOlumSorguKriteri kriteri, ServisIstek pKontrol)
@@ -334,7 +458,14 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
-            return channel.Sorgula(kriteri);
+            try
+            {
+                return channel.Sorgula(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, cf);
+            }
 
 
         }
@@ -348,7 +479,14 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
-            return channel.Sorgula(kriteri);
+            try
+            {
+                return channel.Sorgula(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, cf);
+            }
 
 
         }
@@ -362,7 +500,14 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
-            return channel.Sorgula(kriteri);
+            try
+            {
+                return channel.Sorgula(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, cf);
+            }
 
 
         }
@@ -376,7 +521,14 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KpsServiceFactory.Instance.CreateToken());
 
-            return channel.Sorgula(kriteri);
+            try
+            {
+                return channel.Sorgula(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, cf);
+            }
 
 
         }

@@ -64,7 +64,14 @@ namespace ElbeDor.WS.CIslem
 
             // Faults and communication errors from the service are not caught here, so they reach
             // the caller.
-            return client.Sorgula(kriteri);
+            try
+            {
+                return client.Sorgula(kriteri);
+            }
+            finally
+            {
+                KanalKapat(client, channelFactory);
+            }
         }
 
         public static OlayDetayVelayetBilgisiSonucu OlayDetayVelayetSorgulamaServis(OlayDetayVelayetSorguKriteri kriteri, ServisIstek pKontrol)
@@ -80,7 +87,14 @@ namespace ElbeDor.WS.CIslem
 
             OlayDetayVelayetSorgulamaServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
-            return client.Sorgula(kriteri);
+            try
+            {
+                return client.Sorgula(kriteri);
+            }
+            finally
+            {
+                KanalKapat(client, channelFactory);
+            }
         }
 
         public static bool SistemAyaktaServis(SistemAyaktaSorguKriteri kriteri, ServisIstek pKontrol)
@@ -100,7 +114,14 @@ namespace ElbeDor.WS.CIslem
 
             // This is the health check. It returns the service's boolean as is. If the service
             // cannot be reached, the call throws rather than returning false.
-            return client.Sorgula(kriteri);
+            try
+            {
+                return client.Sorgula(kriteri);
+            }
+            finally
+            {
+                KanalKapat(client, channelFactory);
+            }
         }
 
         /// <summary>
@@ -122,7 +143,14 @@ namespace ElbeDor.WS.CIslem
 
             // An empty or null list is passed to the service unchanged, because no check is made
             // here.
-            return client.Sorgula(list);
+            try
+            {
+                return client.Sorgula(list);
+            }
+            finally
+            {
+                KanalKapat(client, channelFactory);
+            }
         }
 
         public static CevreSehircilikSonucu AksOkuCevreSehircilikServis(CevreSehircilikSorguKriteri kriteri, ServisIstek pKontrol)
@@ -138,7 +166,14 @@ namespace ElbeDor.WS.CIslem
 
             AksOkuCevreSehircilikServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
-            return client.Sorgula(kriteri);
+            try
+            {
+                return client.Sorgula(kriteri);
+            }
+            finally
+            {
+                KanalKapat(client, channelFactory);
+            }
         }
 
         public static SerbestBolgeSonucu AksOkuSerbestBolgeServis(SerbestBolgeSorguKriteri kriteri, ServisIstek pKontrol)
@@ -154,7 +189,14 @@ namespace ElbeDor.WS.CIslem
 
             AksOkuSerbestBolgeServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
-            return client.Sorgula(kriteri);
+            try
+            {
+                return client.Sorgula(kriteri);
+            }
+            finally
+            {
+                KanalKapat(client, channelFactory);
+            }
         }
 
         /// <summary>
@@ -173,7 +215,14 @@ namespace ElbeDor.WS.CIslem
 
             YerlesimYerindeOturanlarBilgiServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
-            return client.Listele(kriter);
+            try
+            {
+                return client.Listele(kriter);
+            }
+            finally
+            {
+                KanalKapat(client, channelFactory);
+            }
         }
 
         /// <summary>
@@ -194,7 +243,14 @@ namespace ElbeDor.WS.CIslem
             AksOkuBinaNodanBinaGetirServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             // The result is a single object covering the whole list, not one result per item.
-            return client.ListeleCoklu(kriteri);
+            try
+            {
+                return client.ListeleCoklu(kriteri);
+            }
+            finally
+            {
+                KanalKapat(client, channelFactory);
+            }
         }
 
         /// <summary>
@@ -213,7 +269,14 @@ namespace ElbeDor.WS.CIslem
 
             YerlesimYerindeOturanlarYetkiliIdareBilgiServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
-            return client.Sorgula(list);
+            try
+            {
+                return client.Sorgula(list);
+            }
+            finally
+            {
+                KanalKapat(client, channelFactory);
+            }
         }
 
         public static DisTemsilcilikSonucu DisTemsilcilikOkuServis(DisTemsilcilikSorguKriteri kriteri, ServisIstek pKontrol)
@@ -229,7 +292,14 @@ namespace ElbeDor.WS.CIslem
 
             DisTemsilcilikOkuServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
-            return client.Listele(kriteri);
+            try
+            {
+                return client.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(client, channelFactory);
+            }
         }
 
         /// <summary>
@@ -249,7 +319,14 @@ namespace ElbeDor.WS.CIslem
 
             AkrediteDisTemsilcilikOkuServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
-            return client.Listele(kriteri);
+            try
+            {
+                return client.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(client, channelFactory);
+            }
         }
 
         public static EsBinaSonucu AksOkuEsBinaServis(EsBinaSorguKriteri kriteri, ServisIstek pKontrol)
@@ -265,7 +342,14 @@ namespace ElbeDor.WS.CIslem
 
             AksOkuEsBinaServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
-            return client.Listele(kriteri);
+            try
+            {
+                return client.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(client, channelFactory);
+            }
         }
 
         public static BagimsizBolumAdresNoSonucu AksOkuBagimsizBolumAdresNoServis(BagimsizBolumAdresNoSorguKriteri kriteri, ServisIstek pKontrol)
@@ -281,7 +365,14 @@ namespace ElbeDor.WS.CIslem
 
             AksOkuBagimsizBolumAdresNoServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
-            return client.Listele(kriteri);
+            try
+            {
+                return client.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(client, channelFactory);
+            }
         }
 
         public static KoyKurumuSonucu AksKoyKurumuSorgulaServis(KoyKurumuSorgulaSorguKriteri kriteri, ServisIstek pKontrol)
@@ -297,7 +388,14 @@ namespace ElbeDor.WS.CIslem
 
             AksKoyKurumuSorgulaServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
-            return client.Sorgula(kriteri);
+            try
+            {
+                return client.Sorgula(kriteri);
+            }
+            finally
+            {
+                KanalKapat(client, channelFactory);
+            }
         }
 
         /// <summary>
@@ -316,7 +414,14 @@ namespace ElbeDor.WS.CIslem
 
             AksOkuBagimsizBolumBinaNoServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
-            return client.ListeleCoklu(kriteri);
+            try
+            {
+                return client.ListeleCoklu(kriteri);
+            }
+            finally
+            {
+                KanalKapat(client, channelFactory);
+            }
         }
 
         /// <summary>
@@ -335,7 +440,14 @@ namespace ElbeDor.WS.CIslem
 
             KimlikNoSorgulaAdresServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
-            return client.Sorgula(list);
+            try
+            {
+                return client.Sorgula(list);
+            }
+            finally
+            {
+                KanalKapat(client, channelFactory);
+            }
         }
 
         /// <summary>
@@ -355,7 +467,14 @@ namespace ElbeDor.WS.CIslem
 
             AksIlceyeBagliBucakKoyVeBaglilariServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
-            return client.Sorgula(list);
+            try
+            {
+                return client.Sorgula(list);
+            }
+            finally
+            {
+                KanalKapat(client, channelFactory);
+            }
         }
 
         public static IlceyeBagliBucakVeKoyBilgisiSonucu AksIlceyeBagliBucakVeKoyServis(List<IlceyeBagliBucakVeKoySorguKriteri> list, ServisIstek pKontrol)
@@ -371,7 +490,14 @@ namespace ElbeDor.WS.CIslem
 
             AksIlceyeBagliBucakVeKoyServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
-            return client.Sorgula(list);
+            try
+            {
+                return client.Sorgula(list);
+            }
+            finally
+            {
+                KanalKapat(client, channelFactory);
+            }
         }
 
         /// <summary>
@@ -391,7 +517,14 @@ namespace ElbeDor.WS.CIslem
 
             AksYetkiliIdareyeBagliMahalleSokakServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
-            return client.Sorgula(list);
+            try
+            {
+                return client.Sorgula(list);
+            }
+            finally
+            {
+                KanalKapat(client, channelFactory);
+            }
         }
 
         public static IlceyeBagliTumMahalleVeSokakBilgisiSonucu AksIlceyeBagliMahalleVeSokakServis(List<IlceyeBagliTumMahalleVeSokakSorguKriteri> list, ServisIstek pKontrol)
@@ -407,7 +540,14 @@ namespace ElbeDor.WS.CIslem
 
             AksIlceyeBagliTumMahalleVeSokakServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
-            return client.Sorgula(list);
+            try
+            {
+                return client.Sorgula(list);
+            }
+            finally
+            {
+                KanalKapat(client, channelFactory);
+            }
         }
 
         public static NkoMaviKartSonucu NkoMaviKartSorgulaServis(List<NkoMaviKartSorguKriteri> list, ServisIstek pKontrol)
@@ -423,7 +563,14 @@ namespace ElbeDor.WS.CIslem
 
             NkoMaviKartSorgulaServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
-            return client.Sorgula(list);
+            try
+            {
+                return client.Sorgula(list);
+            }
+            finally
+            {
+                KanalKapat(client, channelFactory);
+            }
         }
 
         /// <summary>
@@ -442,7 +589,14 @@ namespace ElbeDor.WS.CIslem
 
             MaviKartCuzdanSorgulaSeriNoServis client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
-            return client.ListeleCoklu(list);
+            try
+            {
+                return client.ListeleCoklu(list);
+            }
+            finally
+            {
+                KanalKapat(client, channelFactory);
+            }
         }
 
         /// <summary>
@@ -464,7 +618,14 @@ namespace ElbeDor.WS.CIslem
             IYapiRuhsatServisleri client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(channelFactory, KpsServiceFactory.Instance.CreateToken());
 
             // The permit model is sent exactly as given, with no validation on this side.
-            return client.EskiYapiRuhsatKaydet(yapiRuhsatModel);
+            try
+            {
+                return client.EskiYapiRuhsatKaydet(yapiRuhsatModel);
+            }
+            finally
+            {
+                KanalKapat(client, channelFactory);
+            }
         }
     }
 }

@@ -41,7 +41,14 @@ namespace ElbeDor.WS.CIslem
             // Whatever the registry reports comes back inside the result object, and callers must
             // inspect it. Transport or fault errors are not caught here and reach the caller as
             // exceptions.
-            return client.YapiRuhsatGuncelle(yapiRuhsatModel);
+            try
+            {
+                return client.YapiRuhsatGuncelle(yapiRuhsatModel);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
         /// <summary>
         /// Creates a new permit record from the model. The returned wrapper carries the record as
@@ -54,7 +61,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.YapiRuhsatKaydet(yapiRuhsatModel);
+            try
+            {
+                return client.YapiRuhsatKaydet(yapiRuhsatModel);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
         /// <summary>
         /// Reads a permit by its bulletin number. The number is passed as given, with no range
@@ -67,7 +81,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.YapiRuhsatOku(bultenNo);
+            try
+            {
+                return client.YapiRuhsatOku(bultenNo);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
         /// <summary>
         /// Approves a permit on the "Eski" path, which also needs a reason text that
@@ -80,7 +101,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.EskiYapiRuhsatOnayla(bultenNo, ruhsatNo, onayTarihi, gecerlilikTarihi, islemGerekcesi);
+            try
+            {
+                return client.EskiYapiRuhsatOnayla(bultenNo, ruhsatNo, onayTarihi, gecerlilikTarihi, islemGerekcesi);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
         /// <summary>
         /// Records the start of construction with the report number and start date. The registry's
@@ -93,7 +121,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.InsaatSureciniBaslat(bultenNo, tutanakSayi, insaatBaslamaTarih);
+            try
+            {
+                return client.InsaatSureciniBaslat(bultenNo, tutanakSayi, insaatBaslamaTarih);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
         /// <summary>
         /// Records the end of construction for the bulletin number.
@@ -105,7 +140,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.InsaatSureciniBitir(bultenNo, insaatBitisTarih);
+            try
+            {
+                return client.InsaatSureciniBitir(bultenNo, insaatBitisTarih);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
         /// <summary>
         /// Fetches the permit report as a byte wrapper. The bytes are returned untouched.
@@ -117,7 +159,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.RaporOku(bultenNo);
+            try
+            {
+                return client.RaporOku(bultenNo);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }                     
         /// <summary>
         /// Cancels an approval. onayIptal must be the permit service's own cancellation type, and
@@ -130,7 +179,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.YapiRuhsatOnayIptal(bultenNo, onayIptal);
+            try
+            {
+                return client.YapiRuhsatOnayIptal(bultenNo, onayIptal);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
         /// <summary>
         /// Deletes the permit record for the bulletin number.
@@ -142,7 +198,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.YapiRuhsatSil(bultenNo);
+            try
+            {
+                return client.YapiRuhsatSil(bultenNo);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
         /// <summary>
         /// Approves a permit with its number, approval date and validity date.
@@ -154,7 +217,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.YapiRuhsatOnayla(bultenNo, ruhsatNo, onayTarihi, gecerlilikTarihi);
+            try
+            {
+                return client.YapiRuhsatOnayla(bultenNo, ruhsatNo, onayTarihi, gecerlilikTarihi);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
         /// <summary>
         /// Saves an occupancy permit on the "Eski" path, through the occupancy contract and not the
@@ -167,7 +237,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.EskiYapiKullanmaIzinKaydet(yapiKullanmaIzinModel);
+            try
+            {
+                return client.EskiYapiKullanmaIzinKaydet(yapiKullanmaIzinModel);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
         /// <summary>
         /// Sends the changed occupancy permit model.
@@ -179,7 +256,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.YapiKullanmaIzinGuncelle(yapiKullanmaIzinModel);
+            try
+            {
+                return client.YapiKullanmaIzinGuncelle(yapiKullanmaIzinModel);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
         /// <summary>
         /// Creates a new occupancy permit record.
@@ -191,7 +275,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.YapiKullanmaIzinKaydet(yapiKullanmaIzinModel);
+            try
+            {
+                return client.YapiKullanmaIzinKaydet(yapiKullanmaIzinModel);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
         /// <summary>
         /// Reads an occupancy permit by bulletin number.
@@ -203,7 +294,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.YapiKullanmaIzinOku(bultenNo);
+            try
+            {
+                return client.YapiKullanmaIzinOku(bultenNo);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
         /// <summary>
         /// Approves an occupancy permit on the "Eski" path. Unlike the permit version, it has no
@@ -216,7 +314,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.EskiYapiKullanmaIzinOnayla(bultenNo, belgeNo, onayTarihi, islemGerekcesi);
+            try
+            {
+                return client.EskiYapiKullanmaIzinOnayla(bultenNo, belgeNo, onayTarihi, islemGerekcesi);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
 
         /// <summary>
@@ -230,7 +335,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.RaporOku(bultenNo);
+            try
+            {
+                return client.RaporOku(bultenNo);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
 
         /// <summary>
@@ -243,7 +355,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.YapiKullanmaIzinOnayIptal(bultenNo, onayIptal);
+            try
+            {
+                return client.YapiKullanmaIzinOnayIptal(bultenNo, onayIptal);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
         /// <summary>
         /// Deletes the occupancy permit record.
@@ -255,7 +374,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.YapiKullanmaIzinSil(bultenNo);
+            try
+            {
+                return client.YapiKullanmaIzinSil(bultenNo);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
         /// <summary>
         /// Reads a burned or collapsed building record by bulletin number.
@@ -267,7 +393,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.YananYikilanOku(bultenNo);
+            try
+            {
+                return client.YananYikilanOku(bultenNo);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
         /// <summary>
         /// Creates a burned or collapsed building record.
@@ -279,7 +412,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.YananYikilanKaydet(yananYikilanModel);
+            try
+            {
+                return client.YananYikilanKaydet(yananYikilanModel);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
         /// <summary>
         /// Sends the changed burned or collapsed building model.
@@ -291,7 +431,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.YananYikilanGuncelle(yananYikilanModel);
+            try
+            {
+                return client.YananYikilanGuncelle(yananYikilanModel);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
         /// <summary>
         /// Approves a burned or collapsed building record with a document number and date, with no
@@ -304,7 +451,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.YananYikilanOnayla(bultenNo, belgeNo, onayTarihi);
+            try
+            {
+                return client.YananYikilanOnayla(bultenNo, belgeNo, onayTarihi);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
         
         /// <summary>
@@ -317,7 +471,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.YananYikilanOnayIptal(bultenNo, onayIptal);
+            try
+            {
+                return client.YananYikilanOnayIptal(bultenNo, onayIptal);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
         /// <summary>
         /// Deletes the burned or collapsed building record.
@@ -329,7 +490,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.YananYikilanSil(bultenNo);
+            try
+            {
+                return client.YananYikilanSil(bultenNo);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
 
         /// <summary>
@@ -343,7 +511,14 @@ namespace ElbeDor.WS.CIslem
             ch.Credentials.SupportInteractive = false;
             ch.ConfigureChannelFactory();
             var client = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(ch, KpsServiceFactory.Instance.CreateToken());
-            return client.EskiYananYikilanKaydet(yananYikilanModel);
+            try
+            {
+                return client.EskiYananYikilanKaydet(yananYikilanModel);
+            }
+            finally
+            {
+                KanalKapat(client, ch);
+            }
         }
 
     }

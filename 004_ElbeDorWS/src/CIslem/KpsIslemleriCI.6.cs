@@ -68,7 +68,15 @@ namespace ElbeDor.WS.CIslem
 
             // The call is synchronous and blocks until the registry replies or the binding's send
             // timeout runs out.
-            var cevap = channel.RaporOku(bultenNo);
+            ElbeDor.Lib.Servis155_3.ServisSonucByteBilgi20130101 cevap;
+            try
+            {
+                cevap = channel.RaporOku(bultenNo);
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
             return cevap;
         }
@@ -90,7 +98,15 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
-            var cevap = channel.EskiYananYikilanOnayla(bultenNo, belgeNo, onayTarihi, islemGerekcesi);
+            ElbeDor.Lib.Servis155_3.ServisSonucLongBilgi20130101 cevap;
+            try
+            {
+                cevap = channel.EskiYananYikilanOnayla(bultenNo, belgeNo, onayTarihi, islemGerekcesi);
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
             return cevap;
         }
@@ -112,7 +128,15 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
-            var cevap = channel.DegisimleriGetir(versiyon);
+            ElbeDor.Lib.Servis155_4.ServisSonucYapiBelgeDegisenLogListBilgi20130101 cevap;
+            try
+            {
+                cevap = channel.DegisimleriGetir(versiyon);
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
             return cevap;
         }
@@ -132,7 +156,15 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
-            var cevap = channel.AKSBelgeSayfala(sayfaNumarasi);
+            ElbeDor.Lib.Servis155_4.ServisSonucYapiBelgeDegisenLogListBilgi20130101 cevap;
+            try
+            {
+                cevap = channel.AKSBelgeSayfala(sayfaNumarasi);
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
             return cevap;
 
@@ -154,7 +186,15 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
-            var cevap = channel.SonVersiyon();
+            ElbeDor.Lib.Servis155_4.ServisSonucLongBilgi20130101 cevap;
+            try
+            {
+                cevap = channel.SonVersiyon();
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
 
             return cevap;
@@ -177,7 +217,15 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
-            var cevap = channel.TumParameterleriGetir();
+            List<string> cevap;
+            try
+            {
+                cevap = channel.TumParameterleriGetir();
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
             return cevap;
         }
@@ -198,7 +246,15 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
-            var cevap = channel.ParametreleriGetir(parametre);
+            List<ParameterTypeContainer> cevap;
+            try
+            {
+                cevap = channel.ParametreleriGetir(parametre);
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
             return cevap;
         }
@@ -221,7 +277,15 @@ namespace ElbeDor.WS.CIslem
 
             // The list is passed by reference to the proxy, which serializes it as it stands when
             // the call is made. An empty list is sent as it is, without any check on this side.
-            var cevap = channel.Sorgula(list);
+            ElbeDor.Lib.Servis158.IlceyeBagliTumMahalleVeSokakBilgisiSonucu cevap;
+            try
+            {
+                cevap = channel.Sorgula(list);
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
             return cevap;
         }
@@ -241,7 +305,15 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
-            var cevap = channel.Listele(kriteri);
+            ElbeDor.Lib.IlceNufusMudurluguAdres.IlceNufusMudurluguSonucu cevap;
+            try
+            {
+                cevap = channel.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
             return cevap;
         }
@@ -261,7 +333,15 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
-            var cevap = channel.Listele(kriter);
+            ElbeDor.Lib.AksOkuDegisenlerFiltreliServis.AksFiltreliDegisimBilgisiSonucu cevap;
+            try
+            {
+                cevap = channel.Listele(kriter);
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
             return cevap;
         }
@@ -282,7 +362,15 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
-            var cevap = channel.Sayfala(kriter);
+            ElbeDor.Lib.Servis170.VatandasDegisenListesiSonucu cevap;
+            try
+            {
+                cevap = channel.Sayfala(kriter);
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
             return cevap;
         }
@@ -302,7 +390,15 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
-            var cevap = channel.Listele(kriter);
+            ElbeDor.Lib.Servis172.TCKKBasvuruDetaySonucu cevap;
+            try
+            {
+                cevap = channel.Listele(kriter);
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
             return cevap;
         }
@@ -323,7 +419,15 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
-            var cevap = channel.Sorgula(kriter);
+            ElbeDor.Lib.Servis173.TCKKFotografBilgisiSonucu cevap;
+            try
+            {
+                cevap = channel.Sorgula(kriter);
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
             return cevap;
         }
@@ -344,7 +448,15 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
-            var cevap = channel.Sorgula(kriter);
+            ElbeDor.Lib.Servis177.ParametreBilgisiSonucu cevap;
+            try
+            {
+                cevap = channel.Sorgula(kriter);
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
             return cevap;
         }
@@ -364,7 +476,15 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
-            var cevap = channel.Sorgula(kriterListesi);
+            ElbeDor.Lib.Servis178.BilesenNoIleAdresBilgisiSonucu cevap;
+            try
+            {
+                cevap = channel.Sorgula(kriterListesi);
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
             return cevap;
         }
@@ -385,7 +505,15 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
-            var cevap = channel.Sorgula(kriterListesi);
+            ElbeDor.Lib.TCKKveCuzdanSorgulaTCKimlikNoServis.TCKKveCuzdanBilgisiSonucu cevap;
+            try
+            {
+                cevap = channel.Sorgula(kriterListesi);
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
             return cevap;
         }
@@ -406,7 +534,15 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
-            var cevap = channel.ListeleCoklu(kriterListesi);
+            ElbeDor.Lib.Servis180.TCKKAktifBasvuruBilgisiSonucu cevap;
+            try
+            {
+                cevap = channel.ListeleCoklu(kriterListesi);
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
             return cevap;
         }
@@ -427,7 +563,15 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
-            var cevap = channel.Sayfala(kriter);
+            ElbeDor.Lib.Servis196.MaviKartDegisenListesiSonucu cevap;
+            try
+            {
+                cevap = channel.Sayfala(kriter);
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
             return cevap;
         }
@@ -447,7 +591,15 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
-            var cevap = channel.Sayfala(kriter);
+            ElbeDor.Lib.Servis197.YabanciDegisenListesiSonucu cevap;
+            try
+            {
+                cevap = channel.Sayfala(kriter);
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
             return cevap;
         }
@@ -467,7 +619,15 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
-            var cevap = channel.Sorgula(kriterListesi);
+            ElbeDor.Lib.Servis200.KisiTarihceliAdresBilgileriSonucu cevap;
+            try
+            {
+                cevap = channel.Sorgula(kriterListesi);
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
             return cevap;
         }
@@ -487,7 +647,15 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
-            var cevap = channel.Listele(kriteri);
+            ElbeDor.Lib.VatandasOlayTarihServis.VatandasOlayTarihSonucu cevap;
+            try
+            {
+                cevap = channel.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
             return cevap;
         }
@@ -506,7 +674,15 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
-            var cevap = channel.Listele(kriteri);
+            ElbeDor.Lib.AksIlceyeBagliKoyServis.IlceyeBagliKoySonucu cevap;
+            try
+            {
+                cevap = channel.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
             return cevap;
         }
@@ -526,7 +702,15 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
-            var cevap = channel.Listele(kriteri);
+            ElbeDor.Lib.AksIlceyeBagliBeldeServis.IlceyeBagliBeldeSonucu cevap;
+            try
+            {
+                cevap = channel.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
             return cevap;
         }
@@ -549,7 +733,15 @@ namespace ElbeDor.WS.CIslem
 
             var channel = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(factory, ElbeDor.WS.Utilities.KpsServiceFactory.Instance.CreateToken());
 
-            var cevap = channel.Listele(kriteri);
+            ElbeDor.Lib.AksIlceyeBagliBeldeOlmKoyServis.IlceyeBagliKoySonucu cevap;
+            try
+            {
+                cevap = channel.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(channel, factory);
+            }
 
             return cevap;
         }

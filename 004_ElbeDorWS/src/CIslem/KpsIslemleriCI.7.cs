@@ -47,7 +47,14 @@ namespace ElbeDor.WS.CIslem
             // Any fault or communication error from the registry propagates to the caller
             // unchanged. The empty result created above is only a placeholder and is overwritten
             // here.
-            sonuc = client.Sorgula(list);
+            try
+            {
+                sonuc = client.Sorgula(list);
+            }
+            finally
+            {
+                KanalKapat(client, factory);
+            }
 
 
             #region log
@@ -91,7 +98,14 @@ namespace ElbeDor.WS.CIslem
 
             AdresDogrulamaBilgileriSonucu sonuc = new AdresDogrulamaBilgileriSonucu();
 
-            sonuc = client.Sorgula(list);
+            try
+            {
+                sonuc = client.Sorgula(list);
+            }
+            finally
+            {
+                KanalKapat(client, factory);
+            }
 
             return sonuc;
         }
@@ -114,7 +128,14 @@ namespace ElbeDor.WS.CIslem
 
             // Sayfala returns one page of the status change list. The paging fields in the
             // criteria decide which page comes back.
-            sonuc = client.Sayfala(list);
+            try
+            {
+                sonuc = client.Sayfala(list);
+            }
+            finally
+            {
+                KanalKapat(client, factory);
+            }
 
             return sonuc;
         }
@@ -135,7 +156,14 @@ namespace ElbeDor.WS.CIslem
 
             EvlenmeBildirimFormSonucu sonuc = new EvlenmeBildirimFormSonucu();
 
-            sonuc = client.Sorgula(list);
+            try
+            {
+                sonuc = client.Sorgula(list);
+            }
+            finally
+            {
+                KanalKapat(client, factory);
+            }
 
             return sonuc;
         }
@@ -156,7 +184,14 @@ namespace ElbeDor.WS.CIslem
 
             EvlenmeBeyannameBilgisiSonucu sonuc = new EvlenmeBeyannameBilgisiSonucu();
 
-            sonuc = client.Sorgula(list);
+            try
+            {
+                sonuc = client.Sorgula(list);
+            }
+            finally
+            {
+                KanalKapat(client, factory);
+            }
 
             return sonuc;
         }
@@ -177,7 +212,14 @@ namespace ElbeDor.WS.CIslem
 
             YabanciStatuDegisenListesiSonucu sonuc = new YabanciStatuDegisenListesiSonucu();
 
-            sonuc = client.Sayfala(list);
+            try
+            {
+                sonuc = client.Sayfala(list);
+            }
+            finally
+            {
+                KanalKapat(client, factory);
+            }
 
             return sonuc;
         }
@@ -200,7 +242,14 @@ namespace ElbeDor.WS.CIslem
 
             // Unlike the other change queries, this service is called through Listele rather than
             // Sayfala.
-            sonuc = client.Listele(list);
+            try
+            {
+                sonuc = client.Listele(list);
+            }
+            finally
+            {
+                KanalKapat(client, factory);
+            }
 
             return sonuc;
         }
@@ -221,7 +270,14 @@ namespace ElbeDor.WS.CIslem
 
             AksYetkiliDegisimListesiSonucu sonuc = new AksYetkiliDegisimListesiSonucu();
 
-            sonuc = client.Sayfala(list);
+            try
+            {
+                sonuc = client.Sayfala(list);
+            }
+            finally
+            {
+                KanalKapat(client, factory);
+            }
 
             return sonuc;
         }
@@ -242,7 +298,14 @@ namespace ElbeDor.WS.CIslem
 
             AdresteOturanDegisenListesiSonucu sonuc = new AdresteOturanDegisenListesiSonucu();
 
-            sonuc = client.Sayfala(list);
+            try
+            {
+                sonuc = client.Sayfala(list);
+            }
+            finally
+            {
+                KanalKapat(client, factory);
+            }
 
             return sonuc;
         }
@@ -263,7 +326,14 @@ namespace ElbeDor.WS.CIslem
 
             YakinlikServisiAileBilgisiSonucu sonuc = new YakinlikServisiAileBilgisiSonucu();
 
-            sonuc = client.Sorgula(cokluTCler);
+            try
+            {
+                sonuc = client.Sorgula(cokluTCler);
+            }
+            finally
+            {
+                KanalKapat(client, factory);
+            }
 
             #region log
 

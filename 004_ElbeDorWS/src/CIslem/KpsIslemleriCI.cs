@@ -74,7 +74,14 @@ namespace ElbeDor.WS.CIslem
             ElbeDor.Lib.CuzdanSorgulaSeriNoServis.CuzdanBilgisiSonucu sonuc = new ElbeDor.Lib.CuzdanSorgulaSeriNoServis.CuzdanBilgisiSonucu();
             // ListeleCoklu sends the whole criteria list in one request, so one token covers every
             // serial number in it. An empty or null list is passed on to the service unchanged.
-            return proxy2.ListeleCoklu(list);
+            try
+            {
+                return proxy2.ListeleCoklu(list);
+            }
+            finally
+            {
+                KanalKapat(proxy2, chanllenggepFact2);
+            }
         }
         /// <summary>
         /// This reads the top of the address hierarchy, the provinces. The criteria object goes to
@@ -89,7 +96,15 @@ namespace ElbeDor.WS.CIslem
 
             // Listele sends one criteria object per request. The registry result comes back to the
             // caller without being checked or changed.
-            ElbeDor.Lib.AksOkuTumIlServis.IlSonucu sonuc = proxy2.Listele(kriter);
+            ElbeDor.Lib.AksOkuTumIlServis.IlSonucu sonuc;
+            try
+            {
+                sonuc = proxy2.Listele(kriter);
+            }
+            finally
+            {
+                KanalKapat(proxy2, chanllenggepFact2);
+            }
             return sonuc;
         }
         /// <summary>
@@ -105,7 +120,15 @@ namespace ElbeDor.WS.CIslem
 
             // The result is returned unchanged. An empty district list is left to the caller to
             // handle.
-            ElbeDor.Lib.AksOkuTumIleBagliIlceServis.IlceSonucu sonuc = proxy2.Listele(kriter);
+            ElbeDor.Lib.AksOkuTumIleBagliIlceServis.IlceSonucu sonuc;
+            try
+            {
+                sonuc = proxy2.Listele(kriter);
+            }
+            finally
+            {
+                KanalKapat(proxy2, chanllenggepFact2);
+            }
             return sonuc;
         }
         /// <summary>
@@ -120,7 +143,15 @@ namespace ElbeDor.WS.CIslem
             AksOkuTumIlceyeBagliBucakServisR.AksOkuTumIlceyeBagliBucakServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The service result is returned as it arrives, with no mapping or filtering.
-            ElbeDor.Lib.AksOkuTumIlceyeBagliBucakServis.BucakSonucu sonuc = proxy2.Listele(kriter);
+            ElbeDor.Lib.AksOkuTumIlceyeBagliBucakServis.BucakSonucu sonuc;
+            try
+            {
+                sonuc = proxy2.Listele(kriter);
+            }
+            finally
+            {
+                KanalKapat(proxy2, chanllenggepFact2);
+            }
             return sonuc;
         }
         /// <summary>
@@ -135,7 +166,15 @@ namespace ElbeDor.WS.CIslem
             AksOkuTumBucagaBagliBeldeServisR.AksOkuTumBucagaBagliBeldeServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The result is returned unchanged to the caller.
-            ElbeDor.Lib.AksOkuTumBucagaBagliBeldeServis.BeldeSonucu sonuc = proxy2.Listele(kriteri);
+            ElbeDor.Lib.AksOkuTumBucagaBagliBeldeServis.BeldeSonucu sonuc;
+            try
+            {
+                sonuc = proxy2.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy2, chanllenggepFact2);
+            }
             return sonuc;
         }
         /// <summary>
@@ -152,7 +191,15 @@ namespace ElbeDor.WS.CIslem
 
             // The result is returned unchanged, with no conversion to the district-level
             // neighbourhood type.
-            ElbeDor.Lib.AksOkuTumKoyeBagliMahalleServis.MahalleSonucu sonuc = proxy2.Listele(kriter);
+            ElbeDor.Lib.AksOkuTumKoyeBagliMahalleServis.MahalleSonucu sonuc;
+            try
+            {
+                sonuc = proxy2.Listele(kriter);
+            }
+            finally
+            {
+                KanalKapat(proxy2, chanllenggepFact2);
+            }
             return sonuc;
         }
         /// <summary>
@@ -167,7 +214,15 @@ namespace ElbeDor.WS.CIslem
             AksOkuTumMahalleyeBagliCsbmServisR.AksOkuTumMahalleyeBagliCsbmServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The result is returned unchanged to the caller.
-            ElbeDor.Lib.AksOkuTumMahalleyeBagliCsbmServis.CsbmSonucu sonuc = proxy2.Listele(kriter);
+            ElbeDor.Lib.AksOkuTumMahalleyeBagliCsbmServis.CsbmSonucu sonuc;
+            try
+            {
+                sonuc = proxy2.Listele(kriter);
+            }
+            finally
+            {
+                KanalKapat(proxy2, chanllenggepFact2);
+            }
             return sonuc;
         }
         /// <summary>
@@ -182,7 +237,15 @@ namespace ElbeDor.WS.CIslem
             AksOkuTumCsbmyeBagliBinaServisR.AksOkuTumCsbmyeBagliBinaServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The result is returned unchanged to the caller.
-            ElbeDor.Lib.AksOkuTumCsbmyeBagliBinaServis.BinaSonucu sonuc = proxy2.Listele(kriter);
+            ElbeDor.Lib.AksOkuTumCsbmyeBagliBinaServis.BinaSonucu sonuc;
+            try
+            {
+                sonuc = proxy2.Listele(kriter);
+            }
+            finally
+            {
+                KanalKapat(proxy2, chanllenggepFact2);
+            }
             return sonuc;
         }
         /// <summary>
@@ -197,7 +260,15 @@ namespace ElbeDor.WS.CIslem
             AksOkuTumBinayaBagliBgmszServisR.AksOkuTumBinayaBagliBgmszServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The result is returned unchanged to the caller.
-            ElbeDor.Lib.AksOkuTumBinayaBagliBgmszServis.BagimsizBolumSonucu sonuc = proxy2.Listele(kriter);
+            ElbeDor.Lib.AksOkuTumBinayaBagliBgmszServis.BagimsizBolumSonucu sonuc;
+            try
+            {
+                sonuc = proxy2.Listele(kriter);
+            }
+            finally
+            {
+                KanalKapat(proxy2, chanllenggepFact2);
+            }
             return sonuc;
         }
         /// <summary>
@@ -212,7 +283,15 @@ namespace ElbeDor.WS.CIslem
             AksOkuTumIlceyeBagliMahalleServisR.AksOkuTumIlceyeBagliMahalleServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The result is returned unchanged to the caller.
-            ElbeDor.Lib.AksOkuTumIlceyeBagliMahalleServis.MahalleSonucu sonuc = proxy2.Listele(kriter);
+            ElbeDor.Lib.AksOkuTumIlceyeBagliMahalleServis.MahalleSonucu sonuc;
+            try
+            {
+                sonuc = proxy2.Listele(kriter);
+            }
+            finally
+            {
+                KanalKapat(proxy2, chanllenggepFact2);
+            }
             return sonuc;
         }
         /// <summary>
@@ -227,7 +306,15 @@ namespace ElbeDor.WS.CIslem
             AksOkuTumBucagaBagliKoyServisR.AksOkuTumBucagaBagliKoyServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The result is returned unchanged to the caller.
-            ElbeDor.Lib.AksOkuTumBucagaBagliKoyServis.KoySonucu sonuc = proxy2.Listele(kriter);
+            ElbeDor.Lib.AksOkuTumBucagaBagliKoyServis.KoySonucu sonuc;
+            try
+            {
+                sonuc = proxy2.Listele(kriter);
+            }
+            finally
+            {
+                KanalKapat(proxy2, chanllenggepFact2);
+            }
             return sonuc;
         }
         /// <summary>
@@ -242,7 +329,15 @@ namespace ElbeDor.WS.CIslem
             AksOkuBagimsizServisR.AksOkuBagimsizServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The result is returned unchanged to the caller.
-            ElbeDor.Lib.AksOkuBagimsizServis.BagimsizBolumSonucu sonuc = proxy2.Listele(kriteri);
+            ElbeDor.Lib.AksOkuBagimsizServis.BagimsizBolumSonucu sonuc;
+            try
+            {
+                sonuc = proxy2.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy2, chanllenggepFact2);
+            }
             return sonuc;
         }
         /// <summary>
@@ -258,7 +353,15 @@ namespace ElbeDor.WS.CIslem
 
             // The result is returned as the service sends it. Any per-criterion failures inside it
             // are left for the caller to read.
-            ElbeDor.Lib.KisiSorgulaKisiBilgiServis.KisiBilgilerindenKisiBilgisiSonucu sonuc = proxy2.ListeleCoklu(list);
+            ElbeDor.Lib.KisiSorgulaKisiBilgiServis.KisiBilgilerindenKisiBilgisiSonucu sonuc;
+            try
+            {
+                sonuc = proxy2.ListeleCoklu(list);
+            }
+            finally
+            {
+                KanalKapat(proxy2, chanllenggepFact2);
+            }
             return sonuc;
         }
         /// <summary>
@@ -274,7 +377,15 @@ namespace ElbeDor.WS.CIslem
 
             // The whole list goes in one ListeleCoklu request, and the result is returned
             // unchanged.
-            ElbeDor.Lib.MaviKartSorgulaKisiBilgiServis.MaviKartliKisiBilgisiSonucu sonuc = proxy2.ListeleCoklu(list);
+            ElbeDor.Lib.MaviKartSorgulaKisiBilgiServis.MaviKartliKisiBilgisiSonucu sonuc;
+            try
+            {
+                sonuc = proxy2.ListeleCoklu(list);
+            }
+            finally
+            {
+                KanalKapat(proxy2, chanllenggepFact2);
+            }
             return sonuc;
         }
         /// <summary>
@@ -288,7 +399,15 @@ namespace ElbeDor.WS.CIslem
             YbKisiSorgulaKisiBilgiServisR.YbKisiSorgulaKisiBilgiServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The whole list goes in one request, and the result is returned unchanged.
-            ElbeDor.Lib.YbKisiSorgulaKisiBilgiServis.KisiBilgisiIleYbKisiBilgisiSonucu sonuc = proxy2.ListeleCoklu(list);
+            ElbeDor.Lib.YbKisiSorgulaKisiBilgiServis.KisiBilgisiIleYbKisiBilgisiSonucu sonuc;
+            try
+            {
+                sonuc = proxy2.ListeleCoklu(list);
+            }
+            finally
+            {
+                KanalKapat(proxy2, chanllenggepFact2);
+            }
             return sonuc;
         }
         /// <summary>
@@ -302,7 +421,15 @@ namespace ElbeDor.WS.CIslem
             KisiSorgulaKayitYeriServisR.KisiSorgulaKayitYeriServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The whole list goes in one request, and the result is returned unchanged.
-            ElbeDor.Lib.KisiSorgulaKayitYeriServis.KayitYerindenKisiBilgisiSonucu sonuc = proxy2.ListeleCoklu(list);
+            ElbeDor.Lib.KisiSorgulaKayitYeriServis.KayitYerindenKisiBilgisiSonucu sonuc;
+            try
+            {
+                sonuc = proxy2.ListeleCoklu(list);
+            }
+            finally
+            {
+                KanalKapat(proxy2, chanllenggepFact2);
+            }
             return sonuc;
         }
         /// <summary>
@@ -316,7 +443,15 @@ namespace ElbeDor.WS.CIslem
             YbKisiSorgulaYbKimlikNoServisR.YbKisiSorgulaYbKimlikNoServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The whole list goes in one request, and the result is returned unchanged.
-            ElbeDor.Lib.YbKisiSorgulaYbKimlikNoServis.YbKimlikNoIleYbKisiBilgisiSonucu sonuc = proxy2.ListeleCoklu(list);
+            ElbeDor.Lib.YbKisiSorgulaYbKimlikNoServis.YbKimlikNoIleYbKisiBilgisiSonucu sonuc;
+            try
+            {
+                sonuc = proxy2.ListeleCoklu(list);
+            }
+            finally
+            {
+                KanalKapat(proxy2, chanllenggepFact2);
+            }
             return sonuc;
         }
         /// <summary>
@@ -330,7 +465,15 @@ namespace ElbeDor.WS.CIslem
             CuzdanSatisYeriSorgulaServisR.CuzdanSatisYeriSorgulaServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The whole list goes in one request, and the result is returned unchanged.
-            ElbeDor.Lib.CuzdanSatisYeriSorgulaServis.CuzdanSatisYeriSonucu sonuc = proxy2.ListeleCoklu(list);
+            ElbeDor.Lib.CuzdanSatisYeriSorgulaServis.CuzdanSatisYeriSonucu sonuc;
+            try
+            {
+                sonuc = proxy2.ListeleCoklu(list);
+            }
+            finally
+            {
+                KanalKapat(proxy2, chanllenggepFact2);
+            }
             return sonuc;
         }
 
@@ -346,7 +489,15 @@ namespace ElbeDor.WS.CIslem
             HukukenGecersizCzdnSorgulaSeriNoServisR.HukukenGecersizCzdnSorgulaSeriNoServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The result is returned unchanged to the caller.
-            ElbeDor.Lib.HukukenGecersizCzdnSorgulaSeriNoServis.HukukenGecersizCuzdanSonucu sonuc = proxy2.Listele(kriteri);
+            ElbeDor.Lib.HukukenGecersizCzdnSorgulaSeriNoServis.HukukenGecersizCuzdanSonucu sonuc;
+            try
+            {
+                sonuc = proxy2.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy2, chanllenggepFact2);
+            }
             return sonuc;
         }
         /// <summary>
@@ -361,7 +512,15 @@ namespace ElbeDor.WS.CIslem
             HukukenGecersizCzdnSorgulaTCNoServisR.HukukenGecersizCzdnSorgulaTCNoServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The result is returned unchanged to the caller.
-            ElbeDor.Lib.HukukenGecersizCzdnSorgulaTCNoServis.HukukenGecersizCuzdanSonucu sonuc = proxy2.Listele(kriteri);
+            ElbeDor.Lib.HukukenGecersizCzdnSorgulaTCNoServis.HukukenGecersizCuzdanSonucu sonuc;
+            try
+            {
+                sonuc = proxy2.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy2, chanllenggepFact2);
+            }
             return sonuc;
         }
         /// <summary>
@@ -375,8 +534,46 @@ namespace ElbeDor.WS.CIslem
             CuzdanAlimSorgulaServisR.CuzdanAlimSorgulaServis proxy2 = Microsoft.IdentityModel.Protocols.WSTrust.ChannelFactoryOperations.CreateChannelWithIssuedToken(chanllenggepFact2, KpsServiceFactory.Instance.CreateToken());
 
             // The result is returned unchanged to the caller.
-            ElbeDor.Lib.CuzdanAlimSorgulaServis.CuzdanAlimSonucu sonuc = proxy2.Listele(kriteri);
+            ElbeDor.Lib.CuzdanAlimSorgulaServis.CuzdanAlimSonucu sonuc;
+            try
+            {
+                sonuc = proxy2.Listele(kriteri);
+            }
+            finally
+            {
+                KanalKapat(proxy2, chanllenggepFact2);
+            }
             return sonuc;
+        }
+
+        private static void KanalKapat(object proxy, ICommunicationObject factory)
+        {
+            foreach (ICommunicationObject nesne in new ICommunicationObject[] { proxy as ICommunicationObject, factory })
+            {
+                if (nesne == null || nesne.State == CommunicationState.Created)
+                {
+                    continue;
+                }
+                try
+                {
+                    if (nesne.State == CommunicationState.Faulted)
+                    {
+                        nesne.Abort();
+                    }
+                    else
+                    {
+                        nesne.Close();
+                    }
+                }
+                catch (CommunicationException)
+                {
+                    nesne.Abort();
+                }
+                catch (System.TimeoutException)
+                {
+                    nesne.Abort();
+                }
+            }
         }
     }
 }

@@ -32,7 +32,15 @@ namespace TakbisV1.WS.TakbisV1Servis
             istek.TKGMSoapHeader = new TKGMSoapHeader();
             istek.TKGMSoapHeader.Token = _token;
             istek.TKGMSoapHeader.UserHostAddress = _hostAddress;
-            GetirIlTumResponse response = client.GetirIlTum(istek);
+            GetirIlTumResponse response;
+            try
+            {
+                response = client.GetirIlTum(istek);
+            }
+            finally
+            {
+                KanalKapat(client, clientChannel);
+            }
             return response.GetirIlTumResult;
 
         }
@@ -48,7 +56,15 @@ namespace TakbisV1.WS.TakbisV1Servis
             istek.TKGMSoapHeader.UserHostAddress = _hostAddress;
 
             istek.ilID = ilID;
-            GetirIlceIlIDDenResponse response = client.GetirIlceIlIDDen(istek);
+            GetirIlceIlIDDenResponse response;
+            try
+            {
+                response = client.GetirIlceIlIDDen(istek);
+            }
+            finally
+            {
+                KanalKapat(client, clientChannel);
+            }
             return response.GetirIlceIlIDDenResult;
 
         }
@@ -63,7 +79,15 @@ namespace TakbisV1.WS.TakbisV1Servis
             istek.TKGMSoapHeader.UserHostAddress = _hostAddress;
             istek.ilceID = ilceID;
 
-            GetirMahalleIlceIDDenResponse response = client.GetirMahalleIlceIDDen(istek);
+            GetirMahalleIlceIDDenResponse response;
+            try
+            {
+                response = client.GetirMahalleIlceIDDen(istek);
+            }
+            finally
+            {
+                KanalKapat(client, clientChannel);
+            }
             return response.GetirMahalleIlceIDDenResult;
         }
 
@@ -79,7 +103,15 @@ namespace TakbisV1.WS.TakbisV1Servis
             istek.mahalleID = mahalleID;
 
 
-            GetirAdaNumaralariResponse response = client.GetirAdaNumaralari(istek);
+            GetirAdaNumaralariResponse response;
+            try
+            {
+                response = client.GetirAdaNumaralari(istek);
+            }
+            finally
+            {
+                KanalKapat(client, clientChannel);
+            }
             return response.GetirAdaNumaralariResult;
         }
 
@@ -93,7 +125,15 @@ namespace TakbisV1.WS.TakbisV1Servis
             istek.TKGMSoapHeader.UserHostAddress = _hostAddress;
             istek.mahalleID = mahalleID;
             istek.adaNo = adaNo;
-            GetirParselNumaralariResponse response = client.GetirParselNumaralari(istek);
+            GetirParselNumaralariResponse response;
+            try
+            {
+                response = client.GetirParselNumaralari(istek);
+            }
+            finally
+            {
+                KanalKapat(client, clientChannel);
+            }
             return response.GetirParselNumaralariResult;
         }
 
@@ -112,7 +152,15 @@ namespace TakbisV1.WS.TakbisV1Servis
             istek.parselNo = parselNo;
             istek.tapuBolumDurum = tapuBolumDurum;
 
-            GetirAnaTasinmazResponse response = client.GetirAnaTasinmaz(istek);
+            GetirAnaTasinmazResponse response;
+            try
+            {
+                response = client.GetirAnaTasinmaz(istek);
+            }
+            finally
+            {
+                KanalKapat(client, clientChannel);
+            }
             WS.CIslem.TakbisVeri pType = new WS.CIslem.TakbisVeri();
             pType.IstekCL = pKontrol;
             pType.SorgulananServisAdi = "GetirAnaTasinmaz";
@@ -141,7 +189,15 @@ namespace TakbisV1.WS.TakbisV1Servis
             istek.kat = kat;
             istek.blok = blok;
             istek.giris = giris;
-            GetirBagimsizBolumResponse response = client.GetirBagimsizBolum(istek);
+            GetirBagimsizBolumResponse response;
+            try
+            {
+                response = client.GetirBagimsizBolum(istek);
+            }
+            finally
+            {
+                KanalKapat(client, clientChannel);
+            }
             WS.CIslem.TakbisVeri pType = new WS.CIslem.TakbisVeri();
             pType.IstekCL = pKontrol;
             pType.SorgulananServisAdi = "GetirBagimsizBolum";
@@ -167,7 +223,15 @@ namespace TakbisV1.WS.TakbisV1Servis
             istek.tckn = tckn;
             istek.babaAd = babaAd;
             istek.anaAd = anaAd;
-            GetirGercekKisiResponse response = client.GetirGercekKisi(istek);
+            GetirGercekKisiResponse response;
+            try
+            {
+                response = client.GetirGercekKisi(istek);
+            }
+            finally
+            {
+                KanalKapat(client, clientChannel);
+            }
             WS.CIslem.TakbisVeri pType = new WS.CIslem.TakbisVeri();
             pType.IstekCL = pKontrol;
             pType.SorgulananServisAdi = "GetirGercekKisi";
@@ -189,7 +253,15 @@ namespace TakbisV1.WS.TakbisV1Servis
             istek.TKGMSoapHeader.Token = _token;
             istek.TKGMSoapHeader.UserHostAddress = _hostAddress;
             istek.id = Id;
-            GetirGercekKisiIDDenResponse response = client.GetirGercekKisiIDDen(istek);
+            GetirGercekKisiIDDenResponse response;
+            try
+            {
+                response = client.GetirGercekKisiIDDen(istek);
+            }
+            finally
+            {
+                KanalKapat(client, clientChannel);
+            }
             WS.CIslem.TakbisVeri pType = new WS.CIslem.TakbisVeri();
             pType.IstekCL = pKontrol;
             pType.SorgulananServisAdi = "GetirGercekKisi";
@@ -214,7 +286,15 @@ namespace TakbisV1.WS.TakbisV1Servis
             istek.malikTip = malikTipAd;
             istek.tapuBolumDurum = tapuBolumDurum;
 
-            GetirTasinmazMalikBilgisindenResponse response = client.GetirTasinmazMalikBilgisinden(istek);
+            GetirTasinmazMalikBilgisindenResponse response;
+            try
+            {
+                response = client.GetirTasinmazMalikBilgisinden(istek);
+            }
+            finally
+            {
+                KanalKapat(client, clientChannel);
+            }
             return response.GetirTasinmazMalikBilgisindenResult;
         }
 
@@ -228,7 +308,15 @@ namespace TakbisV1.WS.TakbisV1Servis
             istek.TKGMSoapHeader.Token = _token;
             istek.TKGMSoapHeader.UserHostAddress = _hostAddress;
             istek.tasinmazID = tasinmazID;
-            GetirTasinmazIDDenResponse response = client.GetirTasinmazIDDen(istek);
+            GetirTasinmazIDDenResponse response;
+            try
+            {
+                response = client.GetirTasinmazIDDen(istek);
+            }
+            finally
+            {
+                KanalKapat(client, clientChannel);
+            }
             return response.GetirTasinmazIDDenResult;
         }
 
@@ -246,7 +334,15 @@ namespace TakbisV1.WS.TakbisV1Servis
             istek.malikID = malikID;
             istek.malikTip = malikTipAd;
             istek.tapuBolumDurum = tapuBolumDurum;
-            GetirHisseMalikIDDenResponse response = client.GetirHisseMalikIDDen(istek);
+            GetirHisseMalikIDDenResponse response;
+            try
+            {
+                response = client.GetirHisseMalikIDDen(istek);
+            }
+            finally
+            {
+                KanalKapat(client, clientChannel);
+            }
             return response.GetirHisseMalikIDDenResult;
         }
 
@@ -260,7 +356,15 @@ namespace TakbisV1.WS.TakbisV1Servis
             istek.TKGMSoapHeader.UserHostAddress = _hostAddress;
             istek.tasinmazID = tasinmazID;
             istek.tapuBolumDurum = tapuBolumDurum;
-            GetirHisseTasinmazIDDenResponse response = client.GetirHisseTasinmazIDDen(istek);
+            GetirHisseTasinmazIDDenResponse response;
+            try
+            {
+                response = client.GetirHisseTasinmazIDDen(istek);
+            }
+            finally
+            {
+                KanalKapat(client, clientChannel);
+            }
             return response.GetirHisseTasinmazIDDenResult;
         }
 
@@ -276,7 +380,15 @@ namespace TakbisV1.WS.TakbisV1Servis
             istek.tapuBolum = TapuBolumTipi;
             istek.referans = referans;
             istek.tapuBolumDurum = tapuBolumDurum;
-            GetirSerhBeyanResponse response = client.GetirSerhBeyan(istek);
+            GetirSerhBeyanResponse response;
+            try
+            {
+                response = client.GetirSerhBeyan(istek);
+            }
+            finally
+            {
+                KanalKapat(client, clientChannel);
+            }
             return response.GetirSerhBeyanResult;
         }
 
@@ -293,7 +405,15 @@ namespace TakbisV1.WS.TakbisV1Servis
             istek.malikID = malikID;
 
 
-            GetirSerhBeyanLehtarIDDenResponse response = client.GetirSerhBeyanLehtarIDDen(istek);
+            GetirSerhBeyanLehtarIDDenResponse response;
+            try
+            {
+                response = client.GetirSerhBeyanLehtarIDDen(istek);
+            }
+            finally
+            {
+                KanalKapat(client, clientChannel);
+            }
             return response.GetirSerhBeyanLehtarIDDenResult;
         }
 
@@ -307,7 +427,15 @@ namespace TakbisV1.WS.TakbisV1Servis
             istek.TKGMSoapHeader.UserHostAddress = _hostAddress;
             istek.hisseID = hisseID;
             istek.tapuBolumDurum = tapuBolumDurum;
-            GetirRehinHisseIDDenResponse response = client.GetirRehinHisseIDDen(istek);
+            GetirRehinHisseIDDenResponse response;
+            try
+            {
+                response = client.GetirRehinHisseIDDen(istek);
+            }
+            finally
+            {
+                KanalKapat(client, clientChannel);
+            }
             return response.GetirRehinHisseIDDenResult;
         }
 
@@ -322,7 +450,15 @@ namespace TakbisV1.WS.TakbisV1Servis
             istek.mahalleIds = mahalleIds;
             istek.tarih = tarih;
 
-            GetirHisseIslemTarihDenResponse response = client.GetirHisseIslemTarihDen(istek);
+            GetirHisseIslemTarihDenResponse response;
+            try
+            {
+                response = client.GetirHisseIslemTarihDen(istek);
+            }
+            finally
+            {
+                KanalKapat(client, clientChannel);
+            }
             return response.GetirHisseIslemTarihDenResult;
         }
 
@@ -336,7 +472,15 @@ namespace TakbisV1.WS.TakbisV1Servis
             istek.TKGMSoapHeader.UserHostAddress = _hostAddress;
             istek.tasinmazID = tasinmazID;
             istek.tapuBolumDurum = tapuBolumDurum;
-            GetirAlanTasinmazIDDenResponse response = client.GetirAlanTasinmazIDDen(istek);
+            GetirAlanTasinmazIDDenResponse response;
+            try
+            {
+                response = client.GetirAlanTasinmazIDDen(istek);
+            }
+            finally
+            {
+                KanalKapat(client, clientChannel);
+            }
             return response.GetirAlanTasinmazIDDenResult;
 
         }
@@ -352,7 +496,15 @@ namespace TakbisV1.WS.TakbisV1Servis
             istek.TKGMSoapHeader.UserHostAddress = _hostAddress;
             istek.tasinmazID = tasinmazID;
             istek.tapuBolumDurum = tapuBolumDurum;
-            GetirMuhdesatResponse response = client.GetirMuhdesat(istek);
+            GetirMuhdesatResponse response;
+            try
+            {
+                response = client.GetirMuhdesat(istek);
+            }
+            finally
+            {
+                KanalKapat(client, clientChannel);
+            }
             return response.GetirMuhdesatResult;
         }
 
@@ -367,7 +519,15 @@ namespace TakbisV1.WS.TakbisV1Servis
             istek.TKGMSoapHeader.UserHostAddress = _hostAddress;
             istek.ad = ad;
             istek.vergiNo = vergiNo;
-            GetirTuzelKisiResponse response = client.GetirTuzelKisi(istek);
+            GetirTuzelKisiResponse response;
+            try
+            {
+                response = client.GetirTuzelKisi(istek);
+            }
+            finally
+            {
+                KanalKapat(client, clientChannel);
+            }
             WS.CIslem.TakbisVeri pType = new WS.CIslem.TakbisVeri();
             pType.IstekCL = pKontrol;
             pType.SorgulananServisAdi = "GercekkisiList";
@@ -388,8 +548,46 @@ namespace TakbisV1.WS.TakbisV1Servis
             istek.TKGMSoapHeader.Token = _token;
             istek.TKGMSoapHeader.UserHostAddress = _hostAddress;
             istek.id = Id;
-            GetirTuzelKisiIDDenResponse response = client.GetirTuzelKisiIDDen(istek);
+            GetirTuzelKisiIDDenResponse response;
+            try
+            {
+                response = client.GetirTuzelKisiIDDen(istek);
+            }
+            finally
+            {
+                KanalKapat(client, clientChannel);
+            }
             return response.GetirTuzelKisiIDDenResult;
+        }
+
+        private static void KanalKapat(object proxy, ICommunicationObject factory)
+        {
+            foreach (ICommunicationObject nesne in new ICommunicationObject[] { proxy as ICommunicationObject, factory })
+            {
+                if (nesne == null || nesne.State == CommunicationState.Created)
+                {
+                    continue;
+                }
+                try
+                {
+                    if (nesne.State == CommunicationState.Faulted)
+                    {
+                        nesne.Abort();
+                    }
+                    else
+                    {
+                        nesne.Close();
+                    }
+                }
+                catch (CommunicationException)
+                {
+                    nesne.Abort();
+                }
+                catch (System.TimeoutException)
+                {
+                    nesne.Abort();
+                }
+            }
         }
 
         #region Yeni Servisler

@@ -22,6 +22,36 @@ namespace TakbisV2.WS.TakbisV2Servis
             return client;
         }
 
+        private static void KanalKapat(object proxy, ICommunicationObject factory)
+        {
+            foreach (ICommunicationObject nesne in new ICommunicationObject[] { proxy as ICommunicationObject, factory })
+            {
+                if (nesne == null || nesne.State == CommunicationState.Created)
+                {
+                    continue;
+                }
+                try
+                {
+                    if (nesne.State == CommunicationState.Faulted)
+                    {
+                        nesne.Abort();
+                    }
+                    else
+                    {
+                        nesne.Close();
+                    }
+                }
+                catch (CommunicationException)
+                {
+                    nesne.Abort();
+                }
+                catch (System.TimeoutException)
+                {
+                    nesne.Abort();
+                }
+            }
+        }
+
         private headerInput _header(ServisIstek pKontrol)
         {
             headerInput header = new headerInput();
@@ -60,7 +90,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             AdaParselGuncellemeType dondur = new AdaParselGuncellemeType();
             ServiceSoapClient Client = this.Client();
             headerInput header = _header(pType.ServisKontrol);
-            Client.GetirMahalleIlceIDDen(header, pType.ilceID, Durum.Pasif, out dondur.MahalleListe);
+            try
+            {
+                Client.GetirMahalleIlceIDDen(header, pType.ilceID, Durum.Pasif, out dondur.MahalleListe);
+            }
+            finally
+            {
+                KanalKapat(Client, Client.ChannelFactory);
+            }
             return dondur;
         }
 
@@ -69,7 +106,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             AdaParselGuncellemeType dondur = new AdaParselGuncellemeType();
             ServiceSoapClient Client = this.Client();
             headerInput header = _header(pType.ServisKontrol);
-            Client.GetirAdaNumaralari(header, pType.mahalleID, out dondur.AdaNumaralari);
+            try
+            {
+                Client.GetirAdaNumaralari(header, pType.mahalleID, out dondur.AdaNumaralari);
+            }
+            finally
+            {
+                KanalKapat(Client, Client.ChannelFactory);
+            }
             return dondur;
         }
 
@@ -78,7 +122,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             AdaParselGuncellemeType dondur = new AdaParselGuncellemeType();
             ServiceSoapClient Client = this.Client();
             headerInput header = _header(pType.ServisKontrol);
-            Client.GetirParselNumaralari(header, pType.mahalleID, pType.adaNo, out dondur.ParselNumaralar);
+            try
+            {
+                Client.GetirParselNumaralari(header, pType.mahalleID, pType.adaNo, out dondur.ParselNumaralar);
+            }
+            finally
+            {
+                KanalKapat(Client, Client.ChannelFactory);
+            }
             return dondur;
         }
 

@@ -29,6 +29,36 @@ namespace TakbisV2.WS.TakbisV2Servis
             return Client;
         }
 
+        private static void KanalKapat(object proxy, ICommunicationObject factory)
+        {
+            foreach (ICommunicationObject nesne in new ICommunicationObject[] { proxy as ICommunicationObject, factory })
+            {
+                if (nesne == null || nesne.State == CommunicationState.Created)
+                {
+                    continue;
+                }
+                try
+                {
+                    if (nesne.State == CommunicationState.Faulted)
+                    {
+                        nesne.Abort();
+                    }
+                    else
+                    {
+                        nesne.Close();
+                    }
+                }
+                catch (CommunicationException)
+                {
+                    nesne.Abort();
+                }
+                catch (System.TimeoutException)
+                {
+                    nesne.Abort();
+                }
+            }
+        }
+
         TakbisV2.Lib.Takbis.headerInput _header(ServisIstek pKontrol)
         {
             TakbisV2.Lib.Takbis.headerInput header = new TakbisV2.Lib.Takbis.headerInput();
@@ -54,7 +84,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             var taSorgu = Client();
             var header = _header(pKontrol);
             TakbisV2.Lib.Takbis.Il[] ilTumListesi;
-            taSorgu.GetirIlTum(header, out ilTumListesi);
+            try
+            {
+                taSorgu.GetirIlTum(header, out ilTumListesi);
+            }
+            finally
+            {
+                KanalKapat(taSorgu, taSorgu.ChannelFactory);
+            }
 
             return ilTumListesi;
         }
@@ -65,7 +102,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             var header = _header(pKontrol);
             TakbisV2.Lib.Takbis.Ilce[] ilceTumListesi;
             
-            taSorgu.GetirIlceIlIDDen(header,ilID, out ilceTumListesi);
+            try
+            {
+                taSorgu.GetirIlceIlIDDen(header,ilID, out ilceTumListesi);
+            }
+            finally
+            {
+                KanalKapat(taSorgu, taSorgu.ChannelFactory);
+            }
 
             return ilceTumListesi;
         }
@@ -76,7 +120,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             var header = _header(pKontrol);
             TakbisV2.Lib.Takbis.Mahalle[] mahTumListesi;
 
-            taSorgu.GetirMahalleIlceIDDen(header, ilceID,TakbisV2.Lib.Takbis.Durum.Aktif, out mahTumListesi);
+            try
+            {
+                taSorgu.GetirMahalleIlceIDDen(header, ilceID,TakbisV2.Lib.Takbis.Durum.Aktif, out mahTumListesi);
+            }
+            finally
+            {
+                KanalKapat(taSorgu, taSorgu.ChannelFactory);
+            }
 
             return mahTumListesi;
         }
@@ -92,7 +143,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             var header = _header(pKontrol);
             string[] adaparsel;
 
-            taSorgu.GetirAdaNumaralari(header, mahalleID, out adaparsel);
+            try
+            {
+                taSorgu.GetirAdaNumaralari(header, mahalleID, out adaparsel);
+            }
+            finally
+            {
+                KanalKapat(taSorgu, taSorgu.ChannelFactory);
+            }
 
             return adaparsel;
         }
@@ -103,7 +161,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             var header = _header(pKontrol);
             string[] parselList;
 
-            taSorgu.GetirParselNumaralari(header, mahalleID, adaNo,out parselList);
+            try
+            {
+                taSorgu.GetirParselNumaralari(header, mahalleID, adaNo,out parselList);
+            }
+            finally
+            {
+                KanalKapat(taSorgu, taSorgu.ChannelFactory);
+            }
 
             return parselList;
         }
@@ -114,7 +179,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             var header = _header(pKontrol);
             TakbisV2.Lib.Takbis.Tasinmaz[] sonuc;
 
-            taSorgu.GetirAnaTasinmaz(header, mahalleIds, adaNo, parselNo, tapuBolumDurum, out sonuc);
+            try
+            {
+                taSorgu.GetirAnaTasinmaz(header, mahalleIds, adaNo, parselNo, tapuBolumDurum, out sonuc);
+            }
+            finally
+            {
+                KanalKapat(taSorgu, taSorgu.ChannelFactory);
+            }
             TakbisVeri pTakbisVeri = new TakbisVeri();
             pTakbisVeri.IstekCL = pKontrol;
             pTakbisVeri.SorgulananServisAdi = "GetirAnaTasinmaz";
@@ -130,7 +202,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             var header = _header(pKontrol);
             TakbisV2.Lib.Takbis.Tasinmaz[] sonuc;
 
-            taSorgu.GetirBagimsizBolum(header, mahalleIds, adaNo, parselNo, tapuBolumDurum, bbno, kat, blok, giris, out sonuc);
+            try
+            {
+                taSorgu.GetirBagimsizBolum(header, mahalleIds, adaNo, parselNo, tapuBolumDurum, bbno, kat, blok, giris, out sonuc);
+            }
+            finally
+            {
+                KanalKapat(taSorgu, taSorgu.ChannelFactory);
+            }
 
             TakbisVeri pTakbisVeri = new TakbisVeri();
             pTakbisVeri.IstekCL = pKontrol;
@@ -153,7 +232,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             TimeSpan TimeOutTime = new TimeSpan(0, 10, 0);
             using (TransactionScope ts = new TransactionScope(TransactionScopeOption.RequiresNew, TimeOutTime))
             {
-                taSorgu.GetirGercekKisi(header, ad, soyAd, tckn, babaAd, anaAd, out gkList);
+                try
+                {
+                    taSorgu.GetirGercekKisi(header, ad, soyAd, tckn, babaAd, anaAd, out gkList);
+                }
+                finally
+                {
+                    KanalKapat(taSorgu, taSorgu.ChannelFactory);
+                }
                 ts.Complete();
             }
 
@@ -173,7 +259,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             var header = _header(pKontrol);
             TakbisV2.Lib.Takbis.GercekKisi gkList;
 
-            taSorgu.GetirGercekKisiIDDen(header,Id, out gkList);
+            try
+            {
+                taSorgu.GetirGercekKisiIDDen(header,Id, out gkList);
+            }
+            finally
+            {
+                KanalKapat(taSorgu, taSorgu.ChannelFactory);
+            }
 
             return gkList;
         }
@@ -186,7 +279,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             TimeSpan TimeOutTime = new TimeSpan(0, 10, 0);
             using (TransactionScope ts = new TransactionScope(TransactionScopeOption.RequiresNew, TimeOutTime))
             {
-                taSorgu.GetirTasinmazMalikBilgisinden(header, mahalleIds, malikID, malikTipAd, tapuBolumDurum, out tasinmazlar);
+                try
+                {
+                    taSorgu.GetirTasinmazMalikBilgisinden(header, mahalleIds, malikID, malikTipAd, tapuBolumDurum, out tasinmazlar);
+                }
+                finally
+                {
+                    KanalKapat(taSorgu, taSorgu.ChannelFactory);
+                }
                 ts.Complete();
             }
             return tasinmazlar;
@@ -200,7 +300,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             TimeSpan TimeOutTime = new TimeSpan(0, 10, 0);
             using (TransactionScope ts = new TransactionScope(TransactionScopeOption.RequiresNew, TimeOutTime))
             {
-                taSorgu.GetirTasinmazIDDen(header, tasinmazID,out tasinmaz);
+                try
+                {
+                    taSorgu.GetirTasinmazIDDen(header, tasinmazID,out tasinmaz);
+                }
+                finally
+                {
+                    KanalKapat(taSorgu, taSorgu.ChannelFactory);
+                }
                 ts.Complete();
             }
             return tasinmaz;
@@ -214,7 +321,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             TimeSpan TimeOutTime = new TimeSpan(0, 10, 0);
             using (TransactionScope ts = new TransactionScope(TransactionScopeOption.RequiresNew, TimeOutTime))
             {
-                taSorgu.GetirTasinmazIDDen(header, tasinmazID, out tasinmaz);
+                try
+                {
+                    taSorgu.GetirTasinmazIDDen(header, tasinmazID, out tasinmaz);
+                }
+                finally
+                {
+                    KanalKapat(taSorgu, taSorgu.ChannelFactory);
+                }
                 ts.Complete();
             }
             return tasinmaz;
@@ -228,7 +342,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             TimeSpan TimeOutTime = new TimeSpan(0, 10, 0);
             using (TransactionScope ts = new TransactionScope(TransactionScopeOption.RequiresNew, TimeOutTime))
             {
-                taSorgu.GetirHisseMalikIDDen(header, mahalleIds, malikID, malikTipAd, tapuBolumDurum, out hisse);
+                try
+                {
+                    taSorgu.GetirHisseMalikIDDen(header, mahalleIds, malikID, malikTipAd, tapuBolumDurum, out hisse);
+                }
+                finally
+                {
+                    KanalKapat(taSorgu, taSorgu.ChannelFactory);
+                }
                 ts.Complete();
             }
             return hisse;
@@ -243,7 +364,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             TimeSpan TimeOutTime = new TimeSpan(0, 10, 0);
             using (TransactionScope ts = new TransactionScope(TransactionScopeOption.RequiresNew, TimeOutTime))
             {
-                taSorgu.GetirHisseTasinmazIDDen(header, GetirHisseTasinmazIDDenListe, tapuBolumDurum, out hisse);
+                try
+                {
+                    taSorgu.GetirHisseTasinmazIDDen(header, GetirHisseTasinmazIDDenListe, tapuBolumDurum, out hisse);
+                }
+                finally
+                {
+                    KanalKapat(taSorgu, taSorgu.ChannelFactory);
+                }
                 ts.Complete();
             }
             return hisse;
@@ -257,7 +385,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             TimeSpan TimeOutTime = new TimeSpan(0, 10, 0);
             using (TransactionScope ts = new TransactionScope(TransactionScopeOption.RequiresNew, TimeOutTime))
             {
-                taSorgu.GetirSerhBeyan(header, TapuBolumTipi, referans, tapuBolumDurum, out serhList);
+                try
+                {
+                    taSorgu.GetirSerhBeyan(header, TapuBolumTipi, referans, tapuBolumDurum, out serhList);
+                }
+                finally
+                {
+                    KanalKapat(taSorgu, taSorgu.ChannelFactory);
+                }
                 ts.Complete();
             }
             return serhList;
@@ -269,7 +404,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             var header = _header(pKontrol);
             TakbisV1.Lib.Takbis.SerhBeyan[] serhList;
 
-            taSorgu.GetirSerhBeyanLehtarIDDen(header, mahalleIds, malikTipAd, malikID, out serhList);
+            try
+            {
+                taSorgu.GetirSerhBeyanLehtarIDDen(header, mahalleIds, malikTipAd, malikID, out serhList);
+            }
+            finally
+            {
+                KanalKapat(taSorgu, taSorgu.ChannelFactory);
+            }
             return serhList;
         }
 
@@ -279,7 +421,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             var header = _header(pKontrol);
             TakbisV1.Lib.Takbis.Rehin[] rehinList;
 
-            taSorgu.GetirRehinHisseIDDen(header, hisseID, tapuBolumDurum , out rehinList);
+            try
+            {
+                taSorgu.GetirRehinHisseIDDen(header, hisseID, tapuBolumDurum , out rehinList);
+            }
+            finally
+            {
+                KanalKapat(taSorgu, taSorgu.ChannelFactory);
+            }
             return rehinList;
         }
 
@@ -289,7 +438,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             var header = _header(pKontrol);
             TakbisV1.Lib.Takbis.Hisse[] hisseList;
 
-            taSorgu.GetirHisseIslemTarihDen(header, mahalleIds,tarih, out hisseList);
+            try
+            {
+                taSorgu.GetirHisseIslemTarihDen(header, mahalleIds,tarih, out hisseList);
+            }
+            finally
+            {
+                KanalKapat(taSorgu, taSorgu.ChannelFactory);
+            }
             return hisseList;
         }
 
@@ -299,7 +455,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             var header = _header(pKontrol);
             TakbisV2.Lib.Takbis.Alan[] alanList;
 
-            taSorgu.GetirAlanTasinmazIDDen(header, tasinmazID,tapuBolumDurum, out alanList);
+            try
+            {
+                taSorgu.GetirAlanTasinmazIDDen(header, tasinmazID,tapuBolumDurum, out alanList);
+            }
+            finally
+            {
+                KanalKapat(taSorgu, taSorgu.ChannelFactory);
+            }
             return alanList;
         }
         
@@ -309,7 +472,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             var header = _header(pKontrol);
             TakbisV2.Lib.Takbis.Muhdesat[] mhdList;
 
-            taSorgu.GetirMuhdesat(header, tasinmazID, tapuBolumDurum, out mhdList);
+            try
+            {
+                taSorgu.GetirMuhdesat(header, tasinmazID, tapuBolumDurum, out mhdList);
+            }
+            finally
+            {
+                KanalKapat(taSorgu, taSorgu.ChannelFactory);
+            }
             return mhdList;
         }
 
@@ -321,7 +491,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             TimeSpan TimeOutTime = new TimeSpan(0, 10, 0);
             using (TransactionScope ts = new TransactionScope(TransactionScopeOption.RequiresNew, TimeOutTime))
             {
-                taSorgu.GetirTuzelKisi(header, ad, vergiNo, out gkList);
+                try
+                {
+                    taSorgu.GetirTuzelKisi(header, ad, vergiNo, out gkList);
+                }
+                finally
+                {
+                    KanalKapat(taSorgu, taSorgu.ChannelFactory);
+                }
                 ts.Complete();
             }
 
@@ -340,7 +517,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             var header = _header(pKontrol);
             TakbisV2.Lib.Takbis.TuzelKisi gkList;
 
-            taSorgu.GetirTuzelKisiIDDen(header, Id, out gkList);
+            try
+            {
+                taSorgu.GetirTuzelKisiIDDen(header, Id, out gkList);
+            }
+            finally
+            {
+                KanalKapat(taSorgu, taSorgu.ChannelFactory);
+            }
             return gkList;
         }
       
