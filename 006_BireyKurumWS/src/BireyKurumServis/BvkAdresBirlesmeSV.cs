@@ -217,7 +217,7 @@ namespace BireyKurum.WS.BireyKurumServis
                         {
                             rIslem.IslemSonuc = true;
                             rIslem.IslemSonucAciklama = cl.SonucAciklama;
-                            ts.Dispose();
+                            return rIslem;
                         }
 
                     }
@@ -237,7 +237,7 @@ namespace BireyKurum.WS.BireyKurumServis
                 {
                     rIslem.IslemSonuc = true;
                     rIslem.IslemSonucAciklama = clBina.SonucAciklama;
-                    ts.Dispose();
+                    return rIslem;
                 }
 
                 ts.Complete();
@@ -304,7 +304,7 @@ namespace BireyKurum.WS.BireyKurumServis
                     {
                         rIslem.IslemSonuc = true;
                         rIslem.IslemSonucAciklama = numBinaCL.SonucAciklama;
-                        ts.Dispose();
+                        return rIslem;
                     }
 
                 }
@@ -352,9 +352,11 @@ namespace BireyKurum.WS.BireyKurumServis
                         {
                             VtIslem.ExecuteNonQuery(pSQL);
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
-                            ts.Dispose();
+                            rIslem.IslemSonuc = true;
+                            rIslem.IslemSonucAciklama = ex.Message;
+                            return rIslem;
                         }
 
                         // Hour and minute are taken from the server clock, while ISLEMTARIHI comes
@@ -399,9 +401,11 @@ namespace BireyKurum.WS.BireyKurumServis
                         {
                             VtIslem.ExecuteNonQuery(pSQL);
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
-                            ts.Dispose();
+                            rIslem.IslemSonuc = true;
+                            rIslem.IslemSonucAciklama = ex.Message;
+                            return rIslem;
                         }
 
                     }
@@ -424,7 +428,7 @@ namespace BireyKurum.WS.BireyKurumServis
                     {
                         rIslem.IslemSonuc = true;
                         rIslem.IslemSonucAciklama = cl.SonucAciklama;
-                        ts.Dispose();
+                        return rIslem;
                     }
                 }
 
@@ -442,7 +446,7 @@ namespace BireyKurum.WS.BireyKurumServis
                 {
                     rIslem.IslemSonuc = true;
                     rIslem.IslemSonucAciklama = cl.SonucAciklama;
-                    ts.Dispose();
+                    return rIslem;
                 }
 
                 ts.Complete();                

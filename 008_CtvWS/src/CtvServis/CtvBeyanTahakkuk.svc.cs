@@ -537,18 +537,22 @@ namespace Ctv.WS.CtvServis
                                                             SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                                             VtIslem.ExecuteNonQuery(kSql);
                                         }
-                                        catch (Oracle.DataAccess.Client.OracleException)
+                                        catch (Oracle.DataAccess.Client.OracleException ex)
                                         {
+                                            iType.IslemSonucAciklama = ex.Message;
                                             cTransaction.Dispose();
+                                            return iType;
                                         }
                                         try
                                         {
                                             kSql = "Delete From BvkTahakkukDetay Where ID = " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(DRow["BVKTAHAKKUKDETAYID"]));
                                             VtIslem.ExecuteNonQuery(kSql);
                                         }
-                                        catch (Oracle.DataAccess.Client.OracleException)
+                                        catch (Oracle.DataAccess.Client.OracleException ex)
                                         {
+                                            iType.IslemSonucAciklama = ex.Message;
                                             cTransaction.Dispose();
+                                            return iType;
                                         }
                                         cTransaction.Complete();
                                     }
@@ -783,18 +787,22 @@ namespace Ctv.WS.CtvServis
                                             SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                     VtIslem.ExecuteNonQuery(pSql);
                 }
-                catch (Oracle.DataAccess.Client.OracleException)
+                catch (Oracle.DataAccess.Client.OracleException ex)
                 {
+                    iType.IslemSonucAciklama = ex.Message;
                     pTransaction.Dispose();
+                    return iType;
                 }
                 try
                 {
                     pSql = "Delete From BvkTahakkukDetay Where ID = " + SqlVtIslem.SqlKolonEkle(pType.TahakkukDetayId);
                     VtIslem.ExecuteNonQuery(pSql);
                 }
-                catch (Oracle.DataAccess.Client.OracleException)
+                catch (Oracle.DataAccess.Client.OracleException ex)
                 {
+                    iType.IslemSonucAciklama = ex.Message;
                     pTransaction.Dispose();
+                    return iType;
                 }
                 pTransaction.Complete();
             }
@@ -1158,9 +1166,11 @@ namespace Ctv.WS.CtvServis
                     VtIslem.ExecuteNonQuery(kSql);
 
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    iType.IslemSonucAciklama = ex.Message;
                     pTransaction.Dispose();
+                    return iType;
                 }
 
                 if (ObjeDonustur.KentString(pBagimsizBolum.AdresNo).Length == 12)
@@ -1260,9 +1270,11 @@ namespace Ctv.WS.CtvServis
                 {
                     VtIslem.ExecuteNonQuery(kSql);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    iType.IslemSonucAciklama = ex.Message;
                     pTransaction.Dispose();
+                    return iType;
                 }
 
                 pTransaction.Complete();

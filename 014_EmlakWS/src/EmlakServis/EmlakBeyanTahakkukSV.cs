@@ -1872,6 +1872,9 @@ namespace Emlak.WS.EmlakServis
                 catch (Exception ep)
                 {
                     scope.Dispose();
+                    aReturn.IslemSonuc = true;
+                    aReturn.IslemSonucAciklama = ep.Message;
+                    return aReturn;
 
                 }
 
@@ -1965,6 +1968,9 @@ namespace Emlak.WS.EmlakServis
                 catch (Exception ep)
                 {
                     scope.Dispose();
+                    aReturn.IslemSonuc = true;
+                    aReturn.IslemSonucAciklama = ep.Message;
+                    return aReturn;
                 }
                 scope.Complete();
             }

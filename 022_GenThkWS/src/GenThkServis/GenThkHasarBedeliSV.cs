@@ -649,8 +649,7 @@ namespace GenThk.WS.GenThkServis
             // Once a detail passes the checks above, it is stamped with the log number, user and
             // system date, then deleted. The stamp comes first so the last writer is recorded on
             // the row before it goes. If either statement throws an OracleException, the scope is
-            // disposed inside the using block. Complete is still called afterwards, so any change
-            // to this flow should keep in mind that a disposed scope no longer commits.
+            // disposed and its message is returned.
             using (TransactionScope scope = new TransactionScope()) {
                 try {
                     query = string.Format(@"UPDATE BvkTahakkukDetay
@@ -660,15 +659,21 @@ namespace GenThk.WS.GenThkServis
                                         SONKAYITTARIHI = {2}
                                         WHERE ID = " + SqlVtIslem.SqlKolonEkle(pType.GenThkHasarBedeliDetay.BvkTahakkukDetayId), SqlVtIslem.SqlKolonEkle(logIslemNo), SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId), SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                     VtIslem.ExecuteNonQuery(query);
-                } catch (OracleException) {
+                } catch (OracleException ex) {
                     scope.Dispose();
+                    sonuc.IslemSonuc = true;
+                    sonuc.IslemSonucAciklama = ex.Message;
+                    return sonuc;
                 }
 
                 try {
                     query = "Delete From BvkTahakkukDetay Where ID = " + SqlVtIslem.SqlKolonEkle(pType.GenThkHasarBedeliDetay.BvkTahakkukDetayId);
                     VtIslem.ExecuteNonQuery(query);
-                } catch (OracleException) {
+                } catch (OracleException ex) {
                     scope.Dispose();
+                    sonuc.IslemSonuc = true;
+                    sonuc.IslemSonucAciklama = ex.Message;
+                    return sonuc;
                 }
 
                 scope.Complete();
@@ -700,15 +705,21 @@ namespace GenThk.WS.GenThkServis
                                         SONKAYITTARIHI = {2}
                                         WHERE ID = " + SqlVtIslem.SqlKolonEkle(pType.GenThkHasarBedeliDetay.Id), SqlVtIslem.SqlKolonEkle(logIslemNo), SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId), SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                     VtIslem.ExecuteNonQuery(query);
-                } catch (OracleException) {
+                } catch (OracleException ex) {
                     scope.Dispose();
+                    sonuc.IslemSonuc = true;
+                    sonuc.IslemSonucAciklama = ex.Message;
+                    return sonuc;
                 }
 
                 try {
                     query = "Delete From GENTHKHASARBEDELIDETAY Where ID = " + SqlVtIslem.SqlKolonEkle(pType.GenThkHasarBedeliDetay.Id);
                     VtIslem.ExecuteNonQuery(query);
-                } catch (OracleException) {
+                } catch (OracleException ex) {
                     scope.Dispose();
+                    sonuc.IslemSonuc = true;
+                    sonuc.IslemSonucAciklama = ex.Message;
+                    return sonuc;
                 }
                 scope.Complete();
             }

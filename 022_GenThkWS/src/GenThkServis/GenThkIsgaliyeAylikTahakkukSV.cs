@@ -659,10 +659,12 @@ namespace GenThk.WS.GenThkServis
                                         , SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                         VtIslem.ExecuteNonQuery(strSQL);
                     }
-                    catch (Oracle.DataAccess.Client.OracleException)
+                    catch (Oracle.DataAccess.Client.OracleException ex)
                     {
 
                         tsi.Dispose();
+                        hataString += ex.Message + " \n";
+                        continue;
 
                     }
                     try
@@ -671,10 +673,12 @@ namespace GenThk.WS.GenThkServis
 
                         VtIslem.ExecuteNonQuery(strSQL);
                     }
-                    catch (Oracle.DataAccess.Client.OracleException)
+                    catch (Oracle.DataAccess.Client.OracleException ex)
                     {
 
                         tsi.Dispose();
+                        hataString += ex.Message + " \n";
+                        continue;
 
                     }
 
@@ -759,10 +763,12 @@ namespace GenThk.WS.GenThkServis
 
                         VtIslem.ExecuteNonQuery(strSQLDelete);
                     }
-                    catch
+                    catch (Exception ex)
                     {
 
                         tsi.Dispose();
+                        typeBildiri.IslemSonuc = hataString + ex.Message;
+                        return typeBildiri;
 
                     }
 

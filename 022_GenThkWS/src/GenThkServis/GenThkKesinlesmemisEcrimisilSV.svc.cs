@@ -760,9 +760,12 @@ namespace GenThk.WS.GenThkServis
                     );
                     VtIslem.ExecuteNonQuery(lSql);
                 }
-                catch (OracleException)
+                catch (OracleException ex)
                 {
                     lTransactionScope.Dispose();
+                    Rt.IslemSonuc = true;
+                    Rt.IslemSonucAciklama = ex.Message;
+                    return Rt;
                 }
                 try
                 {
@@ -770,9 +773,12 @@ namespace GenThk.WS.GenThkServis
                             pType.GenThkKesinlesmemisEcrimisilDetay.BvkTahakkukDetayId.SqlKolonEkle();
                     VtIslem.ExecuteNonQuery(lSql);
                 }
-                catch (OracleException)
+                catch (OracleException ex)
                 {
                     lTransactionScope.Dispose();
+                    Rt.IslemSonuc = true;
+                    Rt.IslemSonucAciklama = ex.Message;
+                    return Rt;
                 }
 
                 lTransactionScope.Complete();
@@ -818,9 +824,12 @@ namespace GenThk.WS.GenThkServis
                     );
                     VtIslem.ExecuteNonQuery(lSql);
                 }
-                catch (OracleException)
+                catch (OracleException ex)
                 {
                     lTransactionScope.Dispose();
+                    Rt.IslemSonuc = true;
+                    Rt.IslemSonucAciklama = ex.Message;
+                    return Rt;
                 }
                 try
                 {
@@ -828,9 +837,12 @@ namespace GenThk.WS.GenThkServis
                             pType.GenThkKesinlesmemisEcrimisilDetay.Id.SqlKolonEkle();
                     VtIslem.ExecuteNonQuery(lSql);
                 }
-                catch (OracleException)
+                catch (OracleException ex)
                 {
                     lTransactionScope.Dispose();
+                    Rt.IslemSonuc = true;
+                    Rt.IslemSonucAciklama = ex.Message;
+                    return Rt;
                 }
 
                 lTransactionScope.Complete();

@@ -615,9 +615,12 @@ namespace GenThk.WS.GenThkServis
                                         WHERE ID = " + SqlVtIslem.SqlKolonEkle(pType.GenThkKesinlesmemisParaCezalariDetay.BvkTahakkukDetayId), SqlVtIslem.SqlKolonEkle(LogIslemNo), SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId), SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                     VtIslem.ExecuteNonQuery(sql);
                 }
-                catch (OracleException)
+                catch (OracleException ex)
                 {
                     scope.Dispose();
+                    svRet.IslemSonuc = true;
+                    svRet.IslemSonucAciklama = ex.Message;
+                    return svRet;
                 }
 
                 
@@ -628,9 +631,12 @@ namespace GenThk.WS.GenThkServis
                     sql = "Delete From BvkTahakkukDetay Where ID = " + SqlVtIslem.SqlKolonEkle(pType.GenThkKesinlesmemisParaCezalariDetay.BvkTahakkukDetayId);
                     VtIslem.ExecuteNonQuery(sql);
                 }
-                catch (OracleException)
+                catch (OracleException ex)
                 {
                     scope.Dispose();
+                    svRet.IslemSonuc = true;
+                    svRet.IslemSonucAciklama = ex.Message;
+                    return svRet;
                 }
 
                 scope.Complete();
@@ -670,9 +676,12 @@ namespace GenThk.WS.GenThkServis
                                         WHERE ID = " + SqlVtIslem.SqlKolonEkle(pType.GenThkKesinlesmemisParaCezalariDetay.Id), SqlVtIslem.SqlKolonEkle(LogIslemNo), SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId), SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                     VtIslem.ExecuteNonQuery(sql);
                 }
-                catch (OracleException)
+                catch (OracleException ex)
                 {
                     scope.Dispose();
+                    svRet.IslemSonuc = true;
+                    svRet.IslemSonucAciklama = ex.Message;
+                    return svRet;
                 }
 
                 //Tahakkuk Detay Delete
@@ -681,9 +690,12 @@ namespace GenThk.WS.GenThkServis
                     sql = "Delete From GENTHKKESPARACEZALARIDETAY Where ID = " + SqlVtIslem.SqlKolonEkle(pType.GenThkKesinlesmemisParaCezalariDetay.Id);
                     VtIslem.ExecuteNonQuery(sql);
                 }
-                catch (OracleException)
+                catch (OracleException ex)
                 {
                     scope.Dispose();
+                    svRet.IslemSonuc = true;
+                    svRet.IslemSonucAciklama = ex.Message;
+                    return svRet;
                 }
 
                 scope.Complete();

@@ -79,9 +79,8 @@ namespace Kira.WS.CIslem
                 {
                     rtn.Id = ObjeDonustur.KentLong(dt.Rows[i]["ID"]);
                     rtn = OkuId(rtn.Id);
-                    // Each row gets its own transaction. When a step throws, the scope is
-                    // disposed, but the code still goes on to call Complete on that disposed
-                    // scope.
+                    // Each row gets its own transaction. When a step throws, the exception is
+                    // passed on to the caller and the scope is disposed without Complete.
                     using (TransactionScope tran = new TransactionScope())
                     {
                         try
@@ -97,7 +96,7 @@ namespace Kira.WS.CIslem
                         }
                         catch (Oracle.DataAccess.Client.OracleException)
                         {
-                            tran.Dispose();
+                            throw;
                         }
 
                         try
@@ -109,7 +108,7 @@ namespace Kira.WS.CIslem
                         }
                         catch (Oracle.DataAccess.Client.OracleException)
                         {
-                            tran.Dispose();
+                            throw;
                         }
                         tran.Complete();
                     }

@@ -211,7 +211,9 @@ namespace Kira.WS.KiraServis
                     }
                     catch (Exception EX)
                     {
-                        vTransaction.Dispose();
+                        vRetType.IslemSonuc = true;
+                        vRetType.IslemSonucAciklama = EX.Message;
+                        return vRetType;
                     }
 
                     // Hour and minute are taken from the server clock, while the move date comes
@@ -257,7 +259,9 @@ namespace Kira.WS.KiraServis
                     }
                     catch (Exception EX)
                     {
-                        vTransaction.Dispose();
+                        vRetType.IslemSonuc = true;
+                        vRetType.IslemSonucAciklama = EX.Message;
+                        return vRetType;
                     }
 
                 

@@ -836,9 +836,11 @@ namespace Reklam.WS.ReklamServis
                     SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                     VtIslem.ExecuteNonQuery(_sqlCommand);
                 }
-                catch (OracleException)
+                catch (OracleException ex)
                 {
+                    _rType.IslemSonucAciklama = ex.Message;
                     _ts.Dispose();
+                    return _rType;
                 }
 
                 try
@@ -846,9 +848,11 @@ namespace Reklam.WS.ReklamServis
                     _sqlCommand = "Delete From BvkTahakkukDetay Where ID = " + SqlVtIslem.SqlKolonEkle(pType.TahakkukDetayId);
                     VtIslem.ExecuteNonQuery(_sqlCommand);
                 }
-                catch (OracleException)
+                catch (OracleException ex)
                 {
+                    _rType.IslemSonucAciklama = ex.Message;
                     _ts.Dispose();
+                    return _rType;
                 }
                 _ts.Complete();
             }
@@ -1348,7 +1352,7 @@ namespace Reklam.WS.ReklamServis
                     _NumBinaCL.SbtInsaatSinifiId = _NumBinaCL.SbtInsaatSinifiId = _NumBinaCLESKi.SbtInsaatSinifiId; _NumBinaCL.SetDegisenler(_NumBinaCL.SbtInsaatSinifiId);
                     _NumBinaCL = new Numarataj.WS.CIslem.NumBinaCI().Kayit(_NumBinaCL, pType.ServisKontrol);
                     if (_NumBinaCL.SonucAciklama.Length > 0)
-                    { _rType.IslemSonuc = true; _rType.IslemSonucAciklama = _NumBinaCL.SonucAciklama; _ts.Dispose(); }
+                    { _rType.IslemSonuc = true; _rType.IslemSonucAciklama = _NumBinaCL.SonucAciklama; _ts.Dispose(); return _rType; }
                 }
                 #endregion
 
@@ -1369,7 +1373,7 @@ namespace Reklam.WS.ReklamServis
                                 LOGISLEMNO = " + SqlVtIslem.SqlKolonEkle(_LogIslemNo) + @"
                                 WHERE ID = " + SqlVtIslem.SqlKolonEkle(_BvkBeyan.Id);
                 try { VtIslem.ExecuteNonQuery(_sqlCommand); }
-                catch (Exception) { _ts.Dispose(); }
+                catch (Exception ex) { _rType.IslemSonucAciklama = ex.Message; _ts.Dispose(); return _rType; }
                 #endregion
 
                 #region NUMBAGIMSIZBOLUM SIL
@@ -1474,7 +1478,7 @@ namespace Reklam.WS.ReklamServis
                                 LINKID = 0 
                                 WHERE ID = " + SqlVtIslem.SqlKolonEkle(_lId);
                 try { VtIslem.ExecuteNonQuery(_sqlCommand); }
-                catch (Exception) { _ts.Dispose(); }
+                catch (Exception ex) { _rType.IslemSonucAciklama = ex.Message; _ts.Dispose(); return _rType; }
 
                 #endregion
 

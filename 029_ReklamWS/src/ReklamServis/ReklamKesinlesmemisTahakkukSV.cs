@@ -561,9 +561,11 @@ namespace Reklam.WS.ReklamServis
                     hata = string.Format(sql, SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentString(DateTime.Now.Ticks)), SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId), SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                     VtIslem.ExecuteNonQuery(hata);
                 }
-                catch (OracleException)
+                catch (OracleException ex)
                 {
+                    _rVal.IslemSonucAciklama = ex.Message;
                     scope.Dispose();
+                    return _rVal;
                 }
 
                 try
@@ -571,9 +573,11 @@ namespace Reklam.WS.ReklamServis
                     hata = "Delete From REKLAMTHKKESDETAY Where ID = " + SqlVtIslem.SqlKolonEkle(pType.Id);
                     VtIslem.ExecuteNonQuery(hata);
                 }
-                catch (OracleException)
+                catch (OracleException ex)
                 {
+                    _rVal.IslemSonucAciklama = ex.Message;
                     scope.Dispose();
+                    return _rVal;
                 }
 
                 scope.Complete();
@@ -1194,8 +1198,8 @@ namespace Reklam.WS.ReklamServis
             {
 
                 // The old building's land and classification data are copied only when the target
-                // building has no land area recorded. A failed save disposes the scope but does
-                // not return.
+                // building has no land area recorded. A failed save disposes the scope and
+                // returns.
                 if (ObjeDonustur.KentDecimal(binanesnik.ArsaAlani) == 0)
             {
                 binanesnik.SetDegisenler(binanesnik.SiteAdi = Ekbinanesnik.SiteAdi);
@@ -1214,6 +1218,7 @@ namespace Reklam.WS.ReklamServis
                     _rVal.IslemSonuc = true;
                     _rVal.IslemSonucAciklama = binanesnik.SonucAciklama;
                     scope.Dispose();
+                    return _rVal;
                 }
             }
             // New sequence = last sequence at the target unit + 1, within the declaration's own
@@ -1235,9 +1240,11 @@ namespace Reklam.WS.ReklamServis
             {
                 VtIslem.ExecuteNonQuery(Sql);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                _rVal.IslemSonucAciklama = ex.Message;
                 scope.Dispose();
+                return _rVal;
             }
             // The old unit, and below it the old building, are stamped and then deleted only when
             // their code is 12 characters long. Errors in these steps are ignored, so the move
@@ -1339,12 +1346,13 @@ namespace Reklam.WS.ReklamServis
             {
                 VtIslem.ExecuteNonQuery(Sql);
             }
-            catch (Exception )
+            catch (Exception ex)
             {
+                _rVal.IslemSonucAciklama = ex.Message;
                 scope.Dispose();
+                return _rVal;
             }
 
-                // Complete is called even after an earlier catch has disposed the scope.
                 scope.Complete();
             }
 

@@ -124,7 +124,7 @@ namespace SabitTanitimlar.WS.CIslem
                         }
                         catch (Oracle.DataAccess.Client.OracleException ex)
                         {
-                            scope.Dispose();
+                            throw;
                         }
                         #endregion
                         #region Delete
@@ -140,7 +140,7 @@ namespace SabitTanitimlar.WS.CIslem
                         }
                         catch (Oracle.DataAccess.Client.OracleException ex)
                         {
-                            scope.Dispose();
+                            throw;
                         }
                         #endregion
                         scope.Complete();

@@ -103,15 +103,13 @@ namespace SabitTanitimlar.WS.CIslem
                                         WHERE ID = " + SqlVtIslem.SqlKolonEkle(item.Id), SqlVtIslem.SqlKolonEkle(pType.LogIslemNo), SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId), SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                             VtIslem.ExecuteNonQuery(Sql);
                         }
-                        catch (OracleException) { ts.Dispose(); }
+                        catch (OracleException) { throw; }
                         try
                         {
                             Sql = "Delete FROM SBTEKTAKKUKVERGIKALEMI WHERE ID > 0 AND ID = " + ObjeDonustur.KentLong(item.Id);
                             VtIslem.ExecuteNonQuery(Sql);
                         }
-                        catch (OracleException) { ts.Dispose(); }
-                        // Complete is reached even after a caught error; the earlier Dispose has
-                        // already ended the scope.
+                        catch (OracleException) { throw; }
                         ts.Complete();
                     }
                 }

@@ -118,9 +118,7 @@ namespace SabitTanitimlar.WS.CIslem
                         }
                         catch (Oracle.DataAccess.Client.OracleException)
                         {
-                            // Disposing the scope here leaves the next statement and ts.Complete()
-                            // in the same using block to run against an already disposed scope.
-                            ts.Dispose();
+                            throw;
                         }     
 
                         try
@@ -131,7 +129,7 @@ namespace SabitTanitimlar.WS.CIslem
                         }
                         catch (Oracle.DataAccess.Client.OracleException)
                         {
-                            ts.Dispose();
+                            throw;
                         }                        
                         ts.Complete();
                     }

@@ -109,7 +109,7 @@ namespace SabitTanitimlar.WS.CIslem
                         }
                         catch (OracleException)
                         {
-                            ettt.Dispose();
+                            throw;
                         }
 
                         try
@@ -120,11 +120,9 @@ namespace SabitTanitimlar.WS.CIslem
                         }
                         catch (OracleException)
                         {
-                            ettt.Dispose();
+                            throw;
                         }
 
-                        // Complete is still called when a catch above has already disposed the
-                        // scope.
                         ettt.Complete();
                     }
 

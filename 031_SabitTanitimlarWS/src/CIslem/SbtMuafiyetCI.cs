@@ -106,7 +106,7 @@ namespace SabitTanitimlar.WS.CIslem
                         }
                         catch (Oracle.DataAccess.Client.OracleException)
                         {
-                            ts.Dispose();
+                            throw;
                         }
                         try
                         {
@@ -115,11 +115,8 @@ namespace SabitTanitimlar.WS.CIslem
                         }
                         catch (Oracle.DataAccess.Client.OracleException)
                         {
-                            ts.Dispose();
+                            throw;
                         }
-                        // Complete is reached even when a catch has already disposed the scope, so
-                        // the update and delete are not guaranteed to commit or roll back
-                        // together.
                         ts.Complete();
                     }
                 }

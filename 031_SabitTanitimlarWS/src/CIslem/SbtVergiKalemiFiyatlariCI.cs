@@ -172,7 +172,7 @@ namespace SabitTanitimlar.WS.CIslem
                         }
                         catch (OracleException)
                         {
-                            Tran.Dispose();
+                            throw;
                         }
 
                         try
@@ -182,7 +182,7 @@ namespace SabitTanitimlar.WS.CIslem
                         }
                         catch (OracleException)
                         {
-                            Tran.Dispose();
+                            throw;
                         }
                         // Complete marks the scope for commit, and the work commits only when the
                         // scope is disposed.

@@ -180,7 +180,7 @@ namespace SabitTanitimlar.WS.CIslem
                         }
                         catch (OracleException)
                         {
-                            ts.Dispose();
+                            throw;
                         }
 
                         try
@@ -190,7 +190,7 @@ namespace SabitTanitimlar.WS.CIslem
                         }
                         catch (OracleException)
                         {
-                            ts.Dispose();
+                            throw;
                         }
                         ts.Complete();
                     }

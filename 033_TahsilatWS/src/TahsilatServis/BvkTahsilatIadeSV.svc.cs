@@ -205,7 +205,7 @@ namespace Tahsilat.WS.TahsilatServis
                             pType.ServisKontrol.SistemTarih.SqlKolonEkle());
                         VtIslem.ExecuteNonQuery(vSQL);
                     }
-                    catch (Oracle.DataAccess.Client.OracleException) { vTransactionScope.Dispose(); }
+                    catch (Oracle.DataAccess.Client.OracleException exception) { vTransactionScope.Dispose(); vBvkTahakkukIadeType.IslemSonucAciklama = KentHata.GetHata((long)exception.Number) ?? "İptal edilemiyor"; return vBvkTahakkukIadeType; }
 
                     // ARDINDAN DETAY SILINSIN
                     try
@@ -239,7 +239,7 @@ namespace Tahsilat.WS.TahsilatServis
                         pType.ServisKontrol.SistemTarih.SqlKolonEkle());
                     VtIslem.ExecuteNonQuery(vSQL);
                 }
-                catch (Oracle.DataAccess.Client.OracleException) { vTransactionScope.Dispose(); }
+                catch (Oracle.DataAccess.Client.OracleException exception) { vTransactionScope.Dispose(); vBvkTahakkukIadeType.IslemSonucAciklama = KentHata.GetHata((long)exception.Number) ?? "İptal edilemiyor"; return vBvkTahakkukIadeType; }
 
                 // ARDINDAN BASLIK KAYDI SILINSIN
                 try

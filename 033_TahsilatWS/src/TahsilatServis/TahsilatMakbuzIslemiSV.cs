@@ -534,7 +534,7 @@ namespace Tahsilat.WS.TahsilatServis
                     }
                     catch (Oracle.DataAccess.Client.OracleException)
                     {
-                    ts.Dispose();
+                    throw;
                     }
 
                     // Alt detay tablosundaki kayıt silinmesi - peşin ödeme indiriminin iptalinden doğan silme
@@ -546,7 +546,7 @@ namespace Tahsilat.WS.TahsilatServis
                     }
                     catch (Oracle.DataAccess.Client.OracleException)
                     {
-                    ts.Dispose();
+                    throw;
                     }
 
                     ts.Complete();
@@ -582,7 +582,7 @@ namespace Tahsilat.WS.TahsilatServis
                     }
                     catch (Oracle.DataAccess.Client.OracleException)
                     {
-                    ts.Dispose();
+                    throw;
                     }
 
                     // Başlık tablosundaki kayıt silinmesi - peşin ödeme indiriminin iptalinden doğan silme
@@ -594,7 +594,7 @@ namespace Tahsilat.WS.TahsilatServis
                     }
                     catch (Oracle.DataAccess.Client.OracleException)
                     {
-                    ts.Dispose();
+                    throw;
                     }
 
                     ts.Complete();

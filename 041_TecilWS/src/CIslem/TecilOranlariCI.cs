@@ -126,10 +126,7 @@ namespace Tecil.WS.CIslem
                         }
                         catch (OracleException)
                         {
-                            // Disposing the scope here ends the transaction; the delete that
-                            // follows then runs outside it and Complete is called on a disposed
-                            // scope.
-                            trNew.Dispose();
+                            throw;
                         }
 
                         try
@@ -141,7 +138,7 @@ namespace Tecil.WS.CIslem
                         }
                         catch (OracleException)
                         {
-                            trNew.Dispose();
+                            throw;
                         }
                         trNew.Complete();
                     }

@@ -110,7 +110,7 @@ namespace Tecil.WS.CIslem
                         }
                         catch (OracleException ex1)
                         {
-                            tran.Dispose();
+                            return ex1.Message;
                         }
                         try
                         {
@@ -119,7 +119,7 @@ namespace Tecil.WS.CIslem
                         }
                         catch (OracleException ex1)
                         {
-                            tran.Dispose();
+                            return ex1.Message;
                         }
                         tran.Complete();
                     }
@@ -155,7 +155,7 @@ namespace Tecil.WS.CIslem
                             }
                             catch (OracleException ex1)
                             {
-                                tran.Dispose();
+                                return ex1.Message;
                             }
                             try
                             {
@@ -164,7 +164,7 @@ namespace Tecil.WS.CIslem
                             }
                             catch (OracleException ex1)
                             {
-                                tran.Dispose();
+                                return ex1.Message;
                             }
                             tran.Complete();
                         }
@@ -201,7 +201,7 @@ namespace Tecil.WS.CIslem
                 }
                 catch (OracleException ex1)
                 {
-                    tran.Dispose();
+                    return ex1.Message;
                 }
                 try
                 {
@@ -210,7 +210,7 @@ namespace Tecil.WS.CIslem
                 }
                 catch (OracleException ex1)
                 {
-                    tran.Dispose();
+                    return ex1.Message;
                 }
                 tran.Complete();
             }
@@ -233,7 +233,7 @@ namespace Tecil.WS.CIslem
                 }
                 catch (OracleException ex1)
                 {
-                    tran.Dispose();
+                    return ex1.Message;
                 }
                 try
                 {
@@ -242,7 +242,7 @@ namespace Tecil.WS.CIslem
                 }
                 catch (OracleException ex1)
                 {
-                    tran.Dispose();
+                    return ex1.Message;
                 }
                 tran.Complete();
             }
@@ -284,7 +284,7 @@ namespace Tecil.WS.CIslem
                 }
                 catch (OracleException ex1)
                 {
-                    tran.Dispose();
+                    return ex1.Message;
                 }
                 try
                 {
@@ -293,7 +293,7 @@ namespace Tecil.WS.CIslem
                 }
                 catch (OracleException ex1)
                 {
-                    tran.Dispose();
+                    return ex1.Message;
                 }
                 tran.Complete();
             }
@@ -353,7 +353,7 @@ namespace Tecil.WS.CIslem
                             }
                             catch (OracleException ex1)
                             {
-                                tran.Dispose();
+                                return ex1.Message;
                             }
                             try
                             {
@@ -362,7 +362,7 @@ namespace Tecil.WS.CIslem
                             }
                             catch (OracleException ex1)
                             {
-                                tran.Dispose();
+                                return ex1.Message;
                             }
                             tran.Complete();
                         }
@@ -377,7 +377,7 @@ namespace Tecil.WS.CIslem
                             }
                             catch (OracleException ex1)
                             {
-                                tran.Dispose();
+                                return ex1.Message;
                             }
                             mTahsilatVarmi = 1;
                             tran.Complete();
@@ -414,7 +414,7 @@ namespace Tecil.WS.CIslem
                         }
                         catch (OracleException ex1)
                         {
-                            tran.Dispose();
+                            return ex1.Message;
                         }
                         try
                         {
@@ -423,7 +423,7 @@ namespace Tecil.WS.CIslem
                         }
                         catch (OracleException ex1)
                         {
-                            tran.Dispose();
+                            return ex1.Message;
                         }
                         tran.Complete();
                     }
@@ -451,7 +451,7 @@ namespace Tecil.WS.CIslem
                     }
                     catch (OracleException ex1)
                     {
-                        tran.Dispose();
+                        return ex1.Message;
                     }
                     try
                     {
@@ -460,7 +460,7 @@ namespace Tecil.WS.CIslem
                     }
                     catch (OracleException ex1)
                     {
-                        tran.Dispose();
+                        return ex1.Message;
                     }
                     tran.Complete();
                 }

@@ -403,9 +403,9 @@ else ROUND(TC.BORCTOPLAM/2,2) end BORCTOPLAM, ";
                                 SqlVtIslem.SqlKolonEkle(pLogIslemNo), SqlVtIslem.SqlKolonEkle(pIstek.KullaniciId), SqlVtIslem.SqlKolonEkle(pIstek.SistemTarih));
                     VtIslem.ExecuteNonQuery(comm);
                 }
-                catch (OracleException)
+                catch (OracleException ex)
                 {
-                    TrsControl.Dispose();
+                    return ex.Message;
                 }
                 try
                 {
@@ -414,9 +414,9 @@ else ROUND(TC.BORCTOPLAM/2,2) end BORCTOPLAM, ";
                     comm = "Delete From BVKTAHAKKUKTECILTAKSITDETAY Where BVKTAHAKKUKTECILBASLIKID = " + SqlVtIslem.SqlKolonEkle(pTahakkukTecilBaslikId);
                     VtIslem.ExecuteNonQuery(comm);
                 }
-                catch (OracleException)
+                catch (OracleException ex)
                 {
-                    TrsControl.Dispose();
+                    return ex.Message;
                 }
                 TrsControl.Complete();
             }

@@ -698,11 +698,12 @@ namespace Tecil.WS.TecilServis
                                     WHERE BVKTAHAKKUKTECILBASLIKID = " + type.TecilBaslik.Id.SqlKolonEkle();
                         VtIslem.ExecuteNonQuery(cmdTecilEskiKayit);
                     }
-                    catch (Oracle.DataAccess.Client.OracleException)
+                    catch (Oracle.DataAccess.Client.OracleException ex)
                     {
-                        // A failed stamp or delete disposes the scope but does not return. The
-                        // method keeps going and later calls Complete.
+                        type.IslemSonuc = true;
+                        type.IslemSonucAciklama = ex.Message;
                         tr.Dispose();
+                        return type;
                     }
                     /* Teminat Kayıtlarını Silme */
                     try
@@ -710,9 +711,12 @@ namespace Tecil.WS.TecilServis
                         cmdTecilEskiKayit = "Delete From BVKTAHAKKUKTECILTEMINAT WHERE BVKTAHAKKUKTECILBASLIKID = " + type.TecilBaslik.Id.SqlKolonEkle();
                         VtIslem.ExecuteNonQuery(cmdTecilEskiKayit);
                     }
-                    catch (Oracle.DataAccess.Client.OracleException)
+                    catch (Oracle.DataAccess.Client.OracleException ex)
                     {
+                        type.IslemSonuc = true;
+                        type.IslemSonucAciklama = ex.Message;
                         tr.Dispose();
+                        return type;
                     }
 
                     /* Teminatları Yaz */
