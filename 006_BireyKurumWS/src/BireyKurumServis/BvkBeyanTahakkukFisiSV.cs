@@ -271,7 +271,7 @@ namespace BireyKurum.WS.BireyKurumServis
 
 
 
-            if (dondur.Beyan.BeyanTipi == beyanTip.BeyanTipi_Kira)
+            if (bolumTipi == bolumTip.BolumTipi_Reklam)
             {
 
                 sql = "SELECT * FROM  BVKBEYANDETAYREKLAM WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(dondur.Beyan.Id);
