@@ -149,9 +149,9 @@ namespace BireyKurum.WS.BireyKurumServis
                 if (vd_BvkSicilCL.Id > 0) vd_SQL = vd_SQL + " AND B.BVKSICILID = " + vd_BvkSicilCL.Id.SqlKolonEkle();
                 if (pType.MahalleId > 0) vd_SQL = vd_SQL + " AND MH.ID = " + pType.MahalleId.SqlKolonEkle();
                 if (pType.SokakId > 0) vd_SQL = vd_SQL + " AND CS.ID = " + pType.SokakId.SqlKolonEkle();
-                // No leading space here: this relies on the previous fragment ending in
-                // whitespace, which the query text and each optional filter do.
-                vd_SQL = vd_SQL + "ORDER BY BB.ADRESNO, B.BEYANSIRA";
+                // A leading space is needed here because an optional filter may end the
+                // previous fragment without whitespace.
+                vd_SQL = vd_SQL + " ORDER BY BB.ADRESNO, B.BEYANSIRA";
             }
             // If IslemSekli is neither value, vd_SQL stays empty and ExecuteReader receives an
             // empty command.
@@ -315,7 +315,7 @@ namespace BireyKurum.WS.BireyKurumServis
             // Despite its name this holds the new BEYANSIRA: it keeps the current order when the
             // address part is unchanged, otherwise it becomes the last order number at the target
             // plus 1. Example: last number 7 gives 8.
-            long vd_YeniNumBagimsizBolumIdEski = vd_NumBagimsizBolumCLEski.Id.KentLong();
+            long vd_YeniNumBagimsizBolumIdEski = vd_BvkBeyanCL.BeyanSira.KentLong();
             // Without an address both Ids are equal empty values, so a move without an address
             // always keeps its BEYANSIRA here.
             if (vd_NumBagimsizBolumCLEski.Id != vd_NumBagimsizBolumCLYeni.Id)
