@@ -272,8 +272,8 @@ namespace BireyKurum.WS.BireyKurumServis
         /// <summary>
         /// Cancellation report, covering only approved cancellations (ONAYDURUMU=1). Three kinds
         /// are separated by the installment columns. Kind 1 has neither column set, kind 2 has
-        /// BVKTAHAKKUKTECILBASLIKTCLTKSID set and the header id null, and kind 3 has the TCLTKS id
-        /// set whatever the header id is.
+        /// BVKTAHAKKUKTECILBASLIKID set and the TCLTKS id null, and kind 3 has the TCLTKS id set
+        /// whatever the header id is.
         /// </summary>
         public BvkMuhasebeListesiSorguType MuhasebeTahakkukIptalListesi(BvkMuhasebeListesiSorguType kriter)
         {
@@ -350,7 +350,7 @@ namespace BireyKurum.WS.BireyKurumServis
                         "                              I.IPTALTUTAR, I.IPTALKDV, I.IPTALTOPLAM, I.TAHAKKUKTARIHI,I.BVKBEYANID\r\n\r\n" +
                         "                            FROM V_BVKTAHAKKUKIPTAL I\r\n" +
                         "                            LEFT JOIN V_BVKTAHAKKUKDETAY V ON I.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID \r\n" +
-                        "                            WHERE ONAYDURUMU=1 AND I.BVKTAHAKKUKTECILBASLIKTCLTKSID IS NOT NULL AND \r\n                            I.BVKTAHAKKUKTECILBASLIKID IS NULL  ");
+                        "                            WHERE ONAYDURUMU=1 AND I.BVKTAHAKKUKTECILBASLIKTCLTKSID IS NULL AND \r\n                            I.BVKTAHAKKUKTECILBASLIKID IS NOT NULL  ");
                     sSql.Append(filtre);
                     if (kriter.IptalTipi == 0) sSql.Append(" \r\n                            UNION ALL \r\n                            ");
                 }
@@ -425,7 +425,7 @@ namespace BireyKurum.WS.BireyKurumServis
                     sSql.Append("SELECT I.BUTCEKODU, I.BUTCEADI||' (YAPILANDIRMA İÇİN İPTAL)(120-121==>122-222)' AS BUTCEADI,V.VERGIKODU,V.VERGIADI, \r\n" +
                         "                            I.IPTALTUTAR, I.IPTALKDV, I.IPTALTOPLAM, I.TAHAKKUKTARIHI,I.BVKBEYANID ,I.BUTCEKODU YENIBUTCEKODU\r\n" +
                         "                            FROM V_BVKTAHAKKUKIPTAL I\r\n                            LEFT JOIN V_BVKTAHAKKUKDETAY V ON I.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID \r\n" +
-                        "                            WHERE ONAYDURUMU=1 AND I.BVKTAHAKKUKTECILBASLIKID IS NOT NULL ");
+                        "                            WHERE ONAYDURUMU=1 AND I.BVKTAHAKKUKTECILBASLIKTCLTKSID IS NULL AND I.BVKTAHAKKUKTECILBASLIKID IS NOT NULL ");
                     sSql.Append(filtre);
                     if (kriter.IptalTipi == 0) sSql.Append(" \r\n                            UNION ALL \r\n                            ");
                 }
@@ -502,7 +502,7 @@ namespace BireyKurum.WS.BireyKurumServis
                         "                            V.SICILKODU, V.SICILADI || ' ' || V.SICILSOYADI ADSOYAD\r\n" +
                         "                            FROM V_BVKTAHAKKUKIPTAL I\r\n" +
                         "                            LEFT JOIN V_BVKTAHAKKUKDETAY V ON I.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID \r\n" +
-                        "                            WHERE ONAYDURUMU=1 AND I.BVKTAHAKKUKTECILBASLIKID IS NOT NULL ");
+                        "                            WHERE ONAYDURUMU=1 AND I.BVKTAHAKKUKTECILBASLIKTCLTKSID IS NULL AND I.BVKTAHAKKUKTECILBASLIKID IS NOT NULL ");
                     sSql.Append(filtre);
                     if (kriter.IptalTipi == 0) sSql.Append(" \r\n                            UNION ALL \r\n                            ");
                 }
