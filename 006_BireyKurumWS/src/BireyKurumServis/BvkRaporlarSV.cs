@@ -204,12 +204,13 @@ namespace BireyKurum.WS.BireyKurumServis
 
             DataTable dt = new DataTable();
             dt.Columns.Add("BILGI", typeof(string));
-            // Starting b at a means that, with no start number, a gap can be reported from 1
+            // Starting b one below the start number means the start number itself can be reported
+            // as a gap. With no start number b is 0, so a gap can be reported from 1
             // onwards. Worked example: start 0, stored numbers 3, 4 and 7, maximum 7, so enBsl is
             // 8. At a=3 the first row matches and a-b is 3, giving "1 İLE 2". At a=4 a-b is 1, so
             // there is no gap. At a=7 a-b is 3, giving "5 İLE 6". At the final step a is 7, so a-b
             // is 0 and no trailing line is added.
-            b = a;
+            b = a > 0 ? a - 1 : a;
             DataRow dr = dt.NewRow();
             // The row index advances only when the current number matches, so each stored row is
             // used once as the counter passes it.
@@ -277,8 +278,8 @@ namespace BireyKurum.WS.BireyKurumServis
                         if (pType.RaporTipi == 1 || pType.RaporTipi == 3)
                         {
                             // Here the trailing gap is measured with a itself as the last examined
-                            // number. The ranges printed in this block are therefore bounded by b
-                            // and a, not by b+1 and a-1 as in the middle of the scan.
+                            // number. The ranges printed in this block therefore run from b+1 to a,
+                            // not to a-1 as in the middle of the scan.
                             if (a - b == 2)
                             {
                                 if (pType.BtsDosyaNo == 0)
@@ -301,7 +302,7 @@ namespace BireyKurum.WS.BireyKurumServis
                                 }
                                 else
                                 {
-                                    dr["BILGI"] = ObjeDonustur.KentString(b) + " İLE " +
+                                    dr["BILGI"] = ObjeDonustur.KentString(b + 1) + " İLE " +
                                         ObjeDonustur.KentString(a) + " ARASINDAKİ DOSYALAR HERHANGİ BİR SİCİLE ATANMAMIŞ";
                                     dt.Rows.Add(dr);
                                 }

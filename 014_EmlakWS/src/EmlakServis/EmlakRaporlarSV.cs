@@ -803,7 +803,7 @@ namespace Emlak.WS.EmlakServis
 
             DataTable dt2 = new DataTable();
             dt2.Columns.Add("BILGI", typeof(string));
-            onceki = baslangic;
+            onceki = baslangic > 0 ? baslangic - 1 : baslangic;
             DataRow drSatir = dt2.NewRow();
             for (; baslangic < maxDosyaNo; baslangic++)
             {

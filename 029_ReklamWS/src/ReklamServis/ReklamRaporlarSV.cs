@@ -191,7 +191,7 @@ namespace Reklam.WS.ReklamServis
             // sonuc holds the last number that matched an assigned file, so the gap before the
             // current number is liste - sonuc - 1. For example, with sonuc=10 and liste=14, the
             // numbers 11 to 13 are unassigned.
-            sonuc = liste;
+            sonuc = liste > 0 ? liste - 1 : liste;
             DataRow DR = DtRapor.NewRow();
             // Walks every number from the start of the range up to one past the upper bound, or up
             // to the highest file number of section type 4 when no upper bound is given.
@@ -282,7 +282,7 @@ namespace Reklam.WS.ReklamServis
                                 }
                                 else
                                 {
-                                    DR["BILGI"] = Kent.Common.ObjeDonustur.KentString(sonuc) + " İLE " + Kent.Common.ObjeDonustur.KentString(liste) + " ARASINDAKİ DOSYALAR HERHANGİ BİR SİCİLE ATANMAMIŞ";
+                                    DR["BILGI"] = Kent.Common.ObjeDonustur.KentString(sonuc + 1) + " İLE " + Kent.Common.ObjeDonustur.KentString(liste) + " ARASINDAKİ DOSYALAR HERHANGİ BİR SİCİLE ATANMAMIŞ";
                                     DtRapor.Rows.Add(DR);
                                 }
                             }

@@ -311,6 +311,16 @@ namespace Backend.Tests.BireyKurumWS
             Assert.StartsWith("Dosya numarası " + sicil.Kodu, ret.IslemSonucAciklama);
         }
 
+        // The gap report of a region from 5 to 7 with only 7 given names 5 and 6 as free.
+        [Fact]
+        public void BvkRaporlarSV_dosya_no_listesi_baslangic_numarasini_bosluga_katar()
+        {
+            long bolge = BolgeYaz();
+            new BvkSicilDosyaNoSV().Kayit(new BvkSicilDosyaNoType { ServisKontrol = Istek(), BolgeId = bolge, BolumTipi = 1, BeyanTipi = 51, DosyaNo = 7, SicilKodu = SicilYaz().Kodu });
+            DataTable dt = new BvkRaporlarSV().DosyaNoListesi(new DosyaNoListesiType { ServisKontrol = Istek(), BolgeId = bolge, BolumTipi = 1, BeyanTipi = 51, BslDosyaNo = 5, BtsDosyaNo = 7, RaporTipi = 1 }).Data.Tables["DOSYA"];
+            Assert.Equal("5 İLE 6 ARASINDAKİ DOSYALAR HERHANGİ BİR SİCİLE ATANMAMIŞ", Assert.Single(dt.Rows.Cast<DataRow>())["BILGI"]);
+        }
+
         // The screens that find a person by code before their own work.
         [Fact]
         public void Sicil_okuyan_servisler_kisiyi_koduyla_bulur()
