@@ -422,15 +422,15 @@ namespace BireyKurum.WS.BireyKurumServis
                 {
                     vd_SQL = @"SELECT BVKTAHSILATMAKBUZBASLIKID FROM BVKTAHSILATMAKBUZDETAY WHERE BVKTAHAKKUKDETAYID=" + item["BVKTAHAKKUKDETAYID"].KentLong().SqlKolonEkle();
                     DataTable vd_TahMakbuzBasDt = VtIslem.ExecuteReader(vd_SQL);
-                    // Only the first receipt header per accrual detail is updated.
-                    if (vd_TahMakbuzBasDt.Rows.Count > 0)
+                    // Every receipt header per accrual detail is updated.
+                    foreach (DataRow vd_TahMakbuzBasDr in vd_TahMakbuzBasDt.Rows)
                     {
                         vd_SQL = @"UPDATE BVKTAHSILATMAKBUZBASLIK
                                SET BVKSICILID= " + vd_BvkSicilIdDegisken.SqlKolonEkle() + @",
                                LOGISLEMNO = " + vd_LogIslemNo.SqlKolonEkle() + @",
                                SONKAYITKULLANICIID = " + pType.ServisKontrol.KullaniciId.SqlKolonEkle() + @",
                                SONKAYITTARIHI = " + pType.ServisKontrol.SistemTarih.SqlKolonEkle() + @" 
-                           WHERE ID = " + vd_TahMakbuzBasDt.Rows[0][0].KentLong().SqlKolonEkle();
+                           WHERE ID = " + vd_TahMakbuzBasDr[0].KentLong().SqlKolonEkle();
                         VtIslem.ExecuteNonQuery(vd_SQL);
                     }
                 }

@@ -207,9 +207,8 @@ namespace BireyKurum.WS.BireyKurumServis
             using (System.Transactions.TransactionScope kapsam = new System.Transactions.TransactionScope())
             {
                 // Every write sits under this condition. A form-1 move between two addresses of
-                // the same record passes the checks above but writes nothing, while the scope
-                // still completes.
-                if (pType.SicilKodu != pType.YeniSicilKodu)
+                // the same record passes the checks above and is written as well.
+                if (pType.SicilKodu != pType.YeniSicilKodu || bvkBeyan.BeyanSekli == 1)
                 {
               
                         SqlCumle = @"UPDATE BVKBEYAN SET 
@@ -246,12 +245,12 @@ namespace BireyKurum.WS.BireyKurumServis
                     // this step is skipped.
                     if (vt.VtTabloVarmi("", "SUABONESICILHAREKET"))
                     {
-                        // Rows[0] assumes pType.AboneNo matches a subscriber. The subscriber's
-                        // history rows are then repointed to the target record.
+                        // When pType.AboneNo matches a subscriber, the subscriber's history rows
+                        // are repointed to the target record.
                         SqlCumle = @" SELECT ID FROM SUABONETANITIMI A WHERE A.ABONEKODU=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(pType.AboneNo);
                         DataTable dtAbone = VtIslem.ExecuteReader(SqlCumle);
                         long iAbone=0;
-                        iAbone = ObjeDonustur.KentLong(dtAbone.Rows[0]["ID"]);
+                        if (dtAbone.Rows.Count > 0) iAbone = ObjeDonustur.KentLong(dtAbone.Rows[0]["ID"]);
                         SqlCumle = @"UPDATE SUABONESICILHAREKET SET 
                      
                            BVKSICILID = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(BvkSicilId) + @",
@@ -280,16 +279,16 @@ namespace BireyKurum.WS.BireyKurumServis
                     {
                         SqlCumle = @"SELECT BVKTAHSILATMAKBUZBASLIKID FROM BVKTAHSILATMAKBUZDETAY WHERE BVKTAHAKKUKDETAYID=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(dr["BVKTAHAKKUKDETAYID"]));
                         DataTable dtBVKTAHSILATMAKBUZDETAY = VtIslem.ExecuteReader(SqlCumle);
-                        // Only the first receipt header found for each detail is repointed. A
+                        // Every receipt header found for each detail is repointed. A
                         // detail with no receipt is skipped.
-                        if (dtBVKTAHSILATMAKBUZDETAY.Rows.Count > 0)
+                        foreach (DataRow drMakbuz in dtBVKTAHSILATMAKBUZDETAY.Rows)
                         {
                             SqlCumle = @"UPDATE BVKTAHSILATMAKBUZBASLIK
                               SET BVKSICILID= " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(BvkSicilId) + @",       
                               SONKAYITKULLANICIID = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId) + @",       
                               SONKAYITTARIHI = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(pType.IslemTarihi) + @",  
                               LOGISLEMNO = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(LogIslemNo) + @"
-                              WHERE ID = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(dtBVKTAHSILATMAKBUZDETAY.Rows[0][0]));
+                              WHERE ID = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(drMakbuz[0]));
 
                             try
                             {
@@ -306,21 +305,21 @@ namespace BireyKurum.WS.BireyKurumServis
 
                     }
 
-                    // This is the same pass for cancellation headers, again taking only the first
-                    // header per detail.
+                    // This is the same pass for cancellation headers, again taking every header
+                    // per detail.
                     foreach (DataRow dr in dtV_BVKTAHAKKUKDETAY.Rows)
                     {
 
                         SqlCumle = @"SELECT BVKTAHAKKUKIPTALBASLIKID FROM BVKTAHAKKUKIPTALDETAY WHERE BVKTAHAKKUKDETAYID=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(dr["BVKTAHAKKUKDETAYID"]));
                         DataTable dtBVKTAHAKKUKIPTALBASLIK = VtIslem.ExecuteReader(SqlCumle);
-                        if (dtBVKTAHAKKUKIPTALBASLIK.Rows.Count > 0)
+                        foreach (DataRow drIptal in dtBVKTAHAKKUKIPTALBASLIK.Rows)
                         {
                             SqlCumle = @"UPDATE BVKTAHAKKUKIPTALBASLIK
                                SET BVKSICILID= " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(BvkSicilId) + @",       
                                SONKAYITKULLANICIID = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId) + @",       
                                SONKAYITTARIHI = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(pType.IslemTarihi) + @",  
                                LOGISLEMNO = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(LogIslemNo) + @"
-                               WHERE ID = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(dtBVKTAHAKKUKIPTALBASLIK.Rows[0][0]));
+                               WHERE ID = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(drIptal[0]));
                             try
                             {
                                 VtIslem.ExecuteNonQuery(SqlCumle);
@@ -421,6 +420,12 @@ namespace BireyKurum.WS.BireyKurumServis
             {
                 dal.IslemSonuc = true;
                 dal.IslemSonucAciklama = "Taşınacak sicil tanımlı değil";
+                return dal;
+            }
+            if (bvkSicilTasi.Id == bvkSicil.Id)
+            {
+                dal.IslemSonuc = true;
+                dal.IslemSonucAciklama = "Sicil kodları eşit, birleştirme yapılamaz";
                 return dal;
             }
 
