@@ -126,7 +126,19 @@ namespace BireyKurum.WS.BireyKurumServis
                 return rType;
             }
 
-            DosyaNodanBulunanSicilId = new BvkSicilDosyaNoCI().DosyaNodanSicilBulma(pType.BolgeId,pType.BolumTipi,pType.BeyanTipi,pType.DosyaNo);
+            BireyKurum.Lib.CLib.BvkGenelParametreCL BvkGenelParametre = new BvkGenelParametreCI().Oku();
+
+            // With any shared-numbering flag on, the number is saved under section 1 and
+            // declaration type 0. All four flags set the same pair, so their order does not
+            // matter.
+            int mBolumTipi = pType.BolumTipi;
+            int mBeyanTipi = pType.BeyanTipi;
+            if (ObjeDonustur.KentBool(BvkGenelParametre.CtvDosyaNoOrtakmi) == true) { mBolumTipi = 1; mBeyanTipi = 0; }
+            if (ObjeDonustur.KentBool(BvkGenelParametre.ReklamDosyaNoOrtakmi) == true) { mBolumTipi = 1; mBeyanTipi = 0; }
+            if (ObjeDonustur.KentBool(BvkGenelParametre.KiraDosyaNoOrtakmi) == true) { mBolumTipi = 1; mBeyanTipi = 0; }
+            if (ObjeDonustur.KentBool(BvkGenelParametre.GenelDosyaNoOrtakmi) == true) { mBolumTipi = 1; mBeyanTipi = 0; }
+
+            DosyaNodanBulunanSicilId = new BvkSicilDosyaNoCI().DosyaNodanSicilBulma(pType.BolgeId,mBolumTipi,mBeyanTipi,pType.DosyaNo);
 
             // The number is already held by this same record, so nothing is cancelled or saved and
             // YeniDosyaNo stays unset.
@@ -153,20 +165,8 @@ namespace BireyKurum.WS.BireyKurumServis
             if (DosyaNodanBulunanSicilId == 0)
             {
                 // The record's current number is cancelled before the new one is saved. Cancelling
-                // uses the requested BolumTipi and BeyanTipi, not the shared values chosen below.
-                new BvkSicilDosyaNoCI().Iptal(pType.BolgeId, pType.BolumTipi, pType.BeyanTipi, rType.Sicil.Id, pType.ServisKontrol, mLogKodu);
-
-                BireyKurum.Lib.CLib.BvkGenelParametreCL BvkGenelParametre = new BvkGenelParametreCI().Oku();
-
-                // With any shared-numbering flag on, the number is saved under section 1 and
-                // declaration type 0. All four flags set the same pair, so their order does not
-                // matter.
-                int mBolumTipi = pType.BolumTipi;
-                int mBeyanTipi = pType.BeyanTipi;
-                if (ObjeDonustur.KentBool(BvkGenelParametre.CtvDosyaNoOrtakmi) == true) { mBolumTipi = 1; mBeyanTipi = 0; }
-                if (ObjeDonustur.KentBool(BvkGenelParametre.ReklamDosyaNoOrtakmi) == true) { mBolumTipi = 1; mBeyanTipi = 0; }
-                if (ObjeDonustur.KentBool(BvkGenelParametre.KiraDosyaNoOrtakmi) == true) { mBolumTipi = 1; mBeyanTipi = 0; }
-                if (ObjeDonustur.KentBool(BvkGenelParametre.GenelDosyaNoOrtakmi) == true) { mBolumTipi = 1; mBeyanTipi = 0; }
+                // uses the same section and declaration type as the save.
+                new BvkSicilDosyaNoCI().Iptal(pType.BolgeId, mBolumTipi, mBeyanTipi, rType.Sicil.Id, pType.ServisKontrol, mLogKodu);
                 
                 // Runs only when no record holds the requested number. The result of the save is
                 // returned as YeniDosyaNo.
@@ -201,9 +201,16 @@ namespace BireyKurum.WS.BireyKurumServis
                 return rType;
             }
 
-            // Cancels the record's number for the given section and declaration type only. The
-            // shared-numbering settings are not applied here.
-            new BvkSicilDosyaNoCI().Iptal(pType.BolgeId,pType.BolumTipi,pType.BeyanTipi, rType.Sicil.Id, pType.ServisKontrol, mLogKodu);
+            // Cancels the record's number for the given section and declaration type, under the
+            // same shared-numbering pair that Kayit saves it with.
+            BireyKurum.Lib.CLib.BvkGenelParametreCL BvkGenelParametre = new BvkGenelParametreCI().Oku();
+            int mBolumTipi = pType.BolumTipi;
+            int mBeyanTipi = pType.BeyanTipi;
+            if (ObjeDonustur.KentBool(BvkGenelParametre.CtvDosyaNoOrtakmi) == true) { mBolumTipi = 1; mBeyanTipi = 0; }
+            if (ObjeDonustur.KentBool(BvkGenelParametre.ReklamDosyaNoOrtakmi) == true) { mBolumTipi = 1; mBeyanTipi = 0; }
+            if (ObjeDonustur.KentBool(BvkGenelParametre.KiraDosyaNoOrtakmi) == true) { mBolumTipi = 1; mBeyanTipi = 0; }
+            if (ObjeDonustur.KentBool(BvkGenelParametre.GenelDosyaNoOrtakmi) == true) { mBolumTipi = 1; mBeyanTipi = 0; }
+            new BvkSicilDosyaNoCI().Iptal(pType.BolgeId,mBolumTipi,mBeyanTipi, rType.Sicil.Id, pType.ServisKontrol, mLogKodu);
 
             return rType;
         }
