@@ -280,6 +280,7 @@ namespace BireyKurum.WS.BireyKurumServis
         public long TcNoKontrol(BvkSicilType paramIslem)
         {
             long TcNoKontrol = 0;
+            ServisIstekIslemCI.IstekKontrol(paramIslem.ServisKontrol);
 
             TcNoKontrol = new BvkSicilCI().TcNoKontrol(paramIslem.aramaTuru, paramIslem.aramaID, paramIslem.aramaTcKimlikNo);
             return TcNoKontrol;
@@ -287,6 +288,7 @@ namespace BireyKurum.WS.BireyKurumServis
         public long VergiNoKontrol(BvkSicilType paramIslem)
         {
             long VergiNoKontrol = 0;
+            ServisIstekIslemCI.IstekKontrol(paramIslem.ServisKontrol);
 
             VergiNoKontrol = new BvkSicilCI().vergiNoKontrol(paramIslem.aramaTuru, paramIslem.aramaID, paramIslem.aramaVergiNo);
             return VergiNoKontrol;
