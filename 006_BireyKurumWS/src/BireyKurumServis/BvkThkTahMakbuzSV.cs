@@ -120,10 +120,10 @@ namespace BireyKurum.WS.BireyKurumServis
             if (pType.MakbuzBaslikId > 0)
                 Sql = Sql + " AND MB.ID = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(pType.MakbuzBaslikId);
 
-            // This filter has no leading space before AND, so the text is joined straight onto the
+            // This filter also has a leading space before AND, so the text stays apart from the
             // previous clause.
             if (pType.SuEndexId > 0)
-                Sql = Sql + "AND S.SUENDEXID = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(pType.SuEndexId);
+                Sql = Sql + " AND S.SUENDEXID = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(pType.SuEndexId);
 
             // The ORDER BY keeps the lines of one receipt together and in line-number order.
             Sql += " ORDER BY MB.YILI, VEZNEKODU, MB.MAKBUZSERI, MB.MAKBUZNO, MB.MAKBUZTARIHI, MD.MAKBUZSATIRNO ";
