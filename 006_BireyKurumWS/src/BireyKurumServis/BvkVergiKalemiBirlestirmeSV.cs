@@ -76,6 +76,12 @@ namespace BireyKurum.WS.BireyKurumServis
                 tip.IslemSonucAciklama = "Yeni Vergi Kalemi tanımlı değil";
                 return tip;
             }
+            if (object.Equals(SbtVergiKalemiCL.Id, SbtVergiKalemiYeniCL.Id))
+            {
+                tip.IslemSonuc = true;
+                tip.IslemSonucAciklama = "Eski ve yeni Vergi Kalemi aynı olamaz";
+                return tip;
+            }
 
 
             // Every error path below disposes the scope without calling Complete, which rolls back
