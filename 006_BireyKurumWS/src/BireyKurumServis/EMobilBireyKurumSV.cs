@@ -85,9 +85,12 @@ namespace BireyKurum.WS.BireyKurumServis
 
             if (pType.Tipi == 3)
             {
-                orunType.HataCLib.HataKodu = 10522;
-                orunType.HataCLib.HataAciklama = EMobilBireyKurumCI.HataAciklama(orunType.HataCLib.HataKodu);
-                return orunType;
+                if (String.IsNullOrEmpty(Convert.ToString(pType.VergiNo)) || Convert.ToString(pType.VergiNo) == "0")
+                {
+                    orunType.HataCLib.HataKodu = 10522;
+                    orunType.HataCLib.HataAciklama = EMobilBireyKurumCI.HataAciklama(orunType.HataCLib.HataKodu);
+                    return orunType;
+                }
             }
 
             if (pType.Tipi == 4)
