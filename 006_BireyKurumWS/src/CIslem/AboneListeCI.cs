@@ -20,7 +20,7 @@ namespace BireyKurum.WS.CIslem
 
             if (gelenDegiskenler.raporDegisken.borcvarmı == 1)
             {
-                SqlCumle = SqlCumle+" INNER JOIN (SELECT ABONEKODU,SICILKODU, SUM(BORCTOPLAM) BORCTOPLAM FROM V_SUBORC GROUP BY ABONEKODU,SICILKODU )BO ON\r\n                        BO.ABONEKODU=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.AboneNo) + " AND BO.SICILKODU=S.KODU ";
+                SqlCumle = SqlCumle+" INNER JOIN (SELECT ABONEKODU,SICILKODU, SUM(BORCTOPLAM) BORCTOPLAM FROM V_SUBORC GROUP BY ABONEKODU,SICILKODU )BO ON\r\n                        BO.ABONEKODU=AB.ABONEKODU AND BO.SICILKODU=S.KODU ";
             }
 
 
