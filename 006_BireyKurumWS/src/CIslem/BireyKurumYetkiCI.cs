@@ -121,7 +121,7 @@ namespace BireyKurum.WS.CIslem
 						}
 						catch (OracleException ex)
 						{
-							ts.Dispose();
+							throw;
 						}
 
 						sorgu = "Delete FROM BIREYKURUMYETKI WHERE ID > 0 " + " AND ID = " + ObjeDonustur.KentLong(tl.Id);
@@ -131,7 +131,7 @@ namespace BireyKurum.WS.CIslem
 						}
 						catch (Exception ex)
 						{
-							ts.Dispose();
+							throw;
 						}
 
 						ts.Complete();
@@ -187,6 +187,7 @@ namespace BireyKurum.WS.CIslem
 						}
 					});
 
+					tl = new BireyKurumYetkiCL();
 					tl.SetDegisenler(tl.Id = KentIdReturn.PkValue);
 					tl.SetDegisenler(tl.Id = KentIdReturn.PkValue);
 					// The permission flags and link number are not part of the insert; they are
