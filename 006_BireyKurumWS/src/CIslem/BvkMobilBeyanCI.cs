@@ -54,8 +54,7 @@ namespace BireyKurum.WS.CIslem
         public BireyKurum.Lib.CLib.BvkMobilBeyanCL OkuKey(long pVergiGrubud, int IslemYili, long pIslemNo)
         {
             BireyKurum.Lib.CLib.BvkMobilBeyanCL tanimlar = new BireyKurum.Lib.CLib.BvkMobilBeyanCL();
-            String textSQL = @"Select ID FROM BVKMOBILBEYAN WHERE ID > 0 
-                                   AND BVKMOBILKULLANICIID = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(pVergiGrubud);
+            String textSQL = @"Select ID FROM BVKMOBILBEYAN WHERE ID > 0 ";
             
             textSQL = textSQL + "  AND VERGIGRUBU=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(pVergiGrubud);
             textSQL = textSQL + "  AND ISLEMYILI=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(IslemYili);
@@ -154,10 +153,11 @@ namespace BireyKurum.WS.CIslem
                                                                 }
                                        );
                 _Islem.SetDegisenler(_Islem.Id = returnEx.PkValue);
+                _Islem.SetDegisenler(_Islem.IslemNo = (int)newislemno);
                     }
                 catch (Exception)
                     {
-
+                        throw;
                     }
                 }
             }
