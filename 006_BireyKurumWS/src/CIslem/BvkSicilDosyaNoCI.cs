@@ -184,7 +184,7 @@ namespace BireyKurum.WS.CIslem
                 new KentColumn { ColAd = "SONKAYITTARIHI", ColValue = pIstek.SistemTarih } ,
                 new KentColumn { ColAd = "LINKID", ColValue = pIstek.LinkNo } ,
                 new KentColumn { ColAd = "LOGISLEMNO", ColValue = sLogIslemNo } });
-                pSicilIdBvkSicilDosyaNo = varPkDonus.PkValue;
+                pSicilIdBvkSicilDosyaNo = pDosyaNo;
                 return pSicilIdBvkSicilDosyaNo;
         }
         #endregion
@@ -217,7 +217,7 @@ namespace BireyKurum.WS.CIslem
                 }
                 catch (OracleException)
                 {
-                    ts.Dispose();
+                    throw;
                 }
 
                 try
@@ -234,7 +234,7 @@ namespace BireyKurum.WS.CIslem
                 }
                 catch (OracleException)
                 {
-                    ts.Dispose();
+                    throw;
                 }
                 ts.Complete();
             }
