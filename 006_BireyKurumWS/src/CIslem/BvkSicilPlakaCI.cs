@@ -232,7 +232,7 @@ namespace BireyKurum.WS.CIslem
             Int64 longKodu = paramKodu;
             String strAdi = paramAdi;
             Int32 intAdedi = 0;
-            String strSql = "Select ID FROM BVKSICIL WHERE ID > 0 AND KODU > 0 ";
+            String strSql = "Select P.ID FROM BVKSICILPLAKA P, BVKSICIL S WHERE P.BVKSICILID = S.ID AND P.ID > 0 AND S.ID > 0 AND S.KODU > 0 ";
             if (intAramaTuru == 1)
             {
                 if (longKodu > 0) { strSql = strSql + " AND KODU >= " + longKodu.SqlKolonEkle() + ""; }
