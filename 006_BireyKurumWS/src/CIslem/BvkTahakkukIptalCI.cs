@@ -854,7 +854,7 @@ namespace BireyKurum.WS.CIslem
                     if (item.TahakkukTecilBaslikId > 0) tahakkukIptalDetayCL.SetDegisenler(tahakkukIptalDetayCL.TahakkukTecilBaslikId = item.TahakkukTecilBaslikId);
                     if (item.TahakkukTecilBaslikTclTksId > 0) tahakkukIptalDetayCL.SetDegisenler(tahakkukIptalDetayCL.TahakkukTecilBaslikTclTksId = item.TahakkukTecilBaslikTclTksId);
 
-                    tahakkukIptalDetayCL.SetDegisenler(tahakkukIptalDetayCL.LinkId = pIstek.KullaniciId);
+                    tahakkukIptalDetayCL.SetDegisenler(tahakkukIptalDetayCL.LinkId = pIstek.LinkNo);
                     tahakkukIptalDetayCL.SetDegisenler(tahakkukIptalDetayCL.SonKayitKullaniciId = pIstek.KullaniciId);
                     tahakkukIptalDetayCL.SetDegisenler(tahakkukIptalDetayCL.SonKayitTarihi = pIstek.SistemTarih);
                     string logIslemNo;
