@@ -16,8 +16,8 @@ namespace BireyKurum.WS.CVt
             // subqueries are grouped by accrual detail, so the left joins add at most one row per
             // detail and never multiply it. NVL turns a missing match into 0. Cancellations count
             // only when their header has ONAYDURUMU = 1. Collections count only from receipts with
-            // IPTALDURUMU = 0. Refunds are summed over every receipt detail of the accrual, with
-            // no filter on the receipt header. The WHERE clause repeats the BORCTOPLAM formula and
+            // IPTALDURUMU = 0. Refunds likewise count only from receipts with IPTALDURUMU = 0.
+            // The WHERE clause repeats the BORCTOPLAM formula and
             // keeps only rows where it is above zero. A detail that is settled or over-settled
             // therefore drops out. Keep the WHERE clause in step with the select list if either
             // changes. The inner joins drop any detail that lacks a declaration, registry record,
@@ -226,6 +226,9 @@ namespace BireyKurum.WS.CVt
                      NVL (SUM (TMID.IADEGECIKME), 0)         AS IADEGECIKME,
                      NVL (SUM (TMID.IADESONUCTOPLAM), 0)     AS IADESONUCTOPLAM
                 FROM BVKTAHSILATMAKBUZDETAY TMD
+                     INNER JOIN BVKTAHSILATMAKBUZBASLIK TMB
+                         ON TMD.BVKTAHSILATMAKBUZBASLIKID = TMB.ID
+                            AND TMB.IPTALDURUMU = 0
                      LEFT JOIN BVKTAHSILATIADEDETAY TMID
                          ON TMID.BVKTAHSILATMAKBUZDETAYID = TMD.ID
             GROUP BY TMD.BVKTAHAKKUKDETAYID) TAHSILATIADETABLO
