@@ -97,7 +97,7 @@ namespace BireyKurum.WS.CVt
             bvkTahakkukIptalBaslik.Kisitlamalar.Add(iptalFK3);
             BelmeRo.Lib.Vt.VtKisitlama iptalFK4 = new BelmeRo.Lib.Vt.VtKisitlamaForeignKey() { Sira = 4, TabloKolon = duzenleyenKullaniciId, RefTablo = "SERVISKULLANICI", RefKolon = "ID" };
             bvkTahakkukIptalBaslik.Kisitlamalar.Add(iptalFK4);
-            BelmeRo.Lib.Vt.VtKisitlama iptalFK5 = new BelmeRo.Lib.Vt.VtKisitlamaForeignKey() { Sira = 4, TabloKolon = onaylayanKullaniciId, RefTablo = "SERVISKULLANICI", RefKolon = "ID" };
+            BelmeRo.Lib.Vt.VtKisitlama iptalFK5 = new BelmeRo.Lib.Vt.VtKisitlamaForeignKey() { Sira = 5, TabloKolon = onaylayanKullaniciId, RefTablo = "SERVISKULLANICI", RefKolon = "ID" };
             bvkTahakkukIptalBaslik.Kisitlamalar.Add(iptalFK5);
 
             return bvkTahakkukIptalBaslik;
