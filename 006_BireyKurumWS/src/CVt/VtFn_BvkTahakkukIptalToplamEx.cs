@@ -7,7 +7,7 @@ namespace BireyKurum.WS.CVt
             // ObjeAd has to match the function name in the CREATE statement below.
             BelmeRo.Lib.Vt.VtFunction oVtObje = new BelmeRo.Lib.Vt.VtFunction() { ObjeAd = "FN_BVKTAHAKKUKIPTALTOPLAMIEX" };
             // Sums approved cancellations for one accrual detail within an approval date range
-            // given as 'DD/MM/YYYY' strings. Both bounds are midnight of the given days.
+            // given as 'DD/MM/YYYY' strings. The range starts at midnight of the first day and includes the whole end day.
             // nIslemSekli selects the column: 0 for the total, 1 for the amount, 2 for the VAT.
             // Any other value, or no matching rows, returns 0.
             oVtObje.Sql = @"CREATE OR REPLACE FUNCTION FN_BVKTAHAKKUKIPTALTOPLAMIEX
@@ -30,7 +30,7 @@ namespace BireyKurum.WS.CVt
                          WHERE TID.BVKTAHAKKUKIPTALBASLIKID = TIB.ID
                                AND TID.BVKTAHAKKUKDETAYID = nTahakkukDetayID 
                                AND TIB.ONAYDURUMU = 1
-                               AND TIB.ONAYTARIHI >=  dtTarih1 AND TIB.ONAYTARIHI <= dtTarih2;
+                               AND TIB.ONAYTARIHI >=  dtTarih1 AND TIB.ONAYTARIHI < dtTarih2 + 1;
 
                     IF nIptal IS NULL THEN nIptal:= 0; END IF;
 
