@@ -251,6 +251,7 @@ namespace BireyKurum.WS.CVt {
                             if xSayac > xArray_Sayac then exit ; end if; 
                             xTabloTarih := xArray_Tarih( xSayac ); 
                             xTabloSonrakiTarih := xArray_SonrakiTarih( xSayac )-1; 
+                            xGunSayisi := 0 ; 
                             xTabloOran := xArray_Oran( xSayac ); 
                             
                             If xSayac =  xArray_Sayac THEN xTabloSonrakiTarih := xSistemTarihi  ;   END IF;
@@ -281,6 +282,7 @@ namespace BireyKurum.WS.CVt {
                             if xSayac > xArray_Sayac then exit ; end if; 
                             xTabloTarih := xArray_Tarih( xSayac ); 
                             xTabloSonrakiTarih := xArray_SonrakiTarih( xSayac )-1; 
+                            xGunSayisi := 0 ; 
                             xTabloOran := xArray_Oran( xSayac ); 
                         
                             If xSayac =  xArray_Sayac THEN xTabloSonrakiTarih := xSistemTarihi  ;   END IF;
@@ -313,6 +315,7 @@ namespace BireyKurum.WS.CVt {
                             if xSayac > xArray_Sayac then exit ; end if; 
                             xTabloTarih := xArray_Tarih( xSayac ); 
                             xTabloSonrakiTarih := xArray_SonrakiTarih( xSayac )-1; 
+                            xGunSayisi := 0 ; 
                             xTabloOran := xArray_Oran( xSayac ); 
                         
                             If xSayac =  xArray_Sayac THEN xTabloSonrakiTarih := xSistemTarihi  ;   END IF;

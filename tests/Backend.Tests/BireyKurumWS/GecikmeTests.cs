@@ -113,6 +113,16 @@ namespace Backend.Tests.BireyKurumWS
             Assert.Equal(110.14m, Gecikme(4, vade, tarih));
         }
 
+        // Due on the last day of the first rate's period (29.02.2024) the first period holds no day
+        // and the second counts alone: 20.04 - 01.03 = 50 days x 48 = 2400; 1000 x 2400 / 36500 = 65.75.
+        [Fact]
+        public void FN_GECIKME_gunluk_oranda_gunu_olmayan_donemi_sifir_sayar()
+        {
+            TahsilatParametresiYaz();
+            OranYaz(3, 2, (new DateTime(2024, 1, 1), 36m), (new DateTime(2024, 3, 1), 48m));
+            Assert.Equal(65.75m, Gecikme(3, new DateTime(2024, 2, 29), new DateTime(2024, 4, 20)));
+        }
+
         // No charge before the due date, nor on a debt due on a weekend and read on the Monday
         // after (15.04.2024 is a Monday; due Saturday 13.04); due Friday 12.04 it is late by one
         // month begun: 2.5 % of 1000 = 25.00.
