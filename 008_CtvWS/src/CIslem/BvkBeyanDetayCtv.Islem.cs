@@ -231,7 +231,7 @@ namespace Ctv.WS.CIslem
                 // search is then filtered by that id.
                 string sqlDosya = @"SELECT BVKSICILID FROM BVKSICILDOSYANO WHERE BOLUMTIPI=1 AND DOSYANO=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.raporDegisken.DosyaNo);
                 long liSicilId = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(sqlDosya));
-                sSQL += " AND A.BVKSICILID =" + SqlVtIslem.SqlKolonEkle(liSicilId);
+                sSQL += " AND A.ID =" + SqlVtIslem.SqlKolonEkle(liSicilId);
             }
             if (gelenDegiskenler.raporDegisken.Adi != "") { sSQL += " AND A.ADI LIKE '%" + LikeMetni(gelenDegiskenler.raporDegisken.Adi )+ "%'"; }
             if (gelenDegiskenler.raporDegisken.Soyadi != "") { sSQL += " AND A.SOYADI LIKE '%" + LikeMetni(gelenDegiskenler.raporDegisken.Soyadi )+ "%'"; }
