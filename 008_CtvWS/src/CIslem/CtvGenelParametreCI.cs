@@ -184,6 +184,8 @@ namespace Ctv.WS.CIslem
 
             }
 
+            sonuc.KayitEdildimi = true;
+
             return sonuc;
 
         }
