@@ -110,6 +110,7 @@ namespace Ctv.WS.CIslem
                         {
                             pLibC.SonucAciklama = ex.Message;
                             pScope.Dispose();
+                            throw;
                         }
                         try
                         {
@@ -122,6 +123,7 @@ namespace Ctv.WS.CIslem
                             // Any other number falls back to the fixed text.
                             pLibC.SonucAciklama = KentHata.GetHata(ex.Number) ?? "İptal edilemiyor";
                             pScope.Dispose();
+                            throw;
                         }
                         pScope.Complete();
                     }
