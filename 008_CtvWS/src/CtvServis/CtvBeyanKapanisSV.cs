@@ -269,8 +269,8 @@ namespace Ctv.WS.CtvServis
         /// <summary>
         /// Reverses a closing: for each closing detail that has a matching accrual cancellation
         /// detail, it cancels both, then cancels the cancellation header and the closing header.
-        /// Unlike Kayit, this runs without a transaction scope, so a failure partway through leaves
-        /// the earlier steps in place.
+        /// Like Kayit, this runs in one transaction scope, so a failure partway through rolls back
+        /// the earlier steps.
         /// </summary>
         public CtvkBeyanKapanisType Iptal(CtvkBeyanKapanisType pType)
         {
@@ -280,37 +280,64 @@ namespace Ctv.WS.CtvServis
             BvkTahakkukIptalBaslikCL vtahakkukBaslik = new BvkTahakkukIptalBaslikCL();
             BvkTahakkukIptalDetayCL vtahakkukdetay = new BvkTahakkukIptalDetayCL();
 
-            DataTable dtKapanisDetay = new BvkBeyanKapanisCI().BeyanKapanisDetayTable(pType.BeyanKapanisBaslik.Id);
-            string sqlCmd = "";
-            if (dtKapanisDetay.Rows.Count > 0)
+            using (TransactionScope scope = new TransactionScope())
             {
-                for (int i = 0; i < dtKapanisDetay.Rows.Count; i++)
+                DataTable dtKapanisDetay = new BvkBeyanKapanisCI().BeyanKapanisDetayTable(pType.BeyanKapanisBaslik.Id);
+                string sqlCmd = "";
+                if (dtKapanisDetay.Rows.Count > 0)
                 {
-                    bekapdetcl.Id = ObjeDonustur.KentLong(dtKapanisDetay.Rows[i]["ID"]);
-
-                    sqlCmd = "SELECT * FROM BVKTAHAKKUKIPTALDETAY WHERE BVKTAHAKKUKDETAYID=" + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(dtKapanisDetay.Rows[i]["BVKTAHAKKUKDETAYID"]));
-                    DataTable dtTahakkukDetay = VtIslem.ExecuteReader(sqlCmd);
-                    if (dtTahakkukDetay.Rows.Count > 0)
+                    for (int i = 0; i < dtKapanisDetay.Rows.Count; i++)
                     {
-                        vtahakkukdetay.Id = ObjeDonustur.KentLong(dtTahakkukDetay.Rows[0]["ID"]);
-                        // The same header and detail objects are reused across iterations, so the
-                        // cancellation header Id left after the loop is the one from the last
-                        // matched row.
-                        vtahakkukBaslik.Id = ObjeDonustur.KentLong(dtTahakkukDetay.Rows[0]["BVKTAHAKKUKIPTALBASLIKID"]);
-                        vtahakkukdetay = new BvkTahakkukIptalCI().DetayIptal(vtahakkukdetay, pType.ServisKontrol);
-                        bekapdetcl = new BvkBeyanKapanisCI().DetayIptal(bekapdetcl, pType.ServisKontrol);
-                    }    
+                        bekapdetcl.Id = ObjeDonustur.KentLong(dtKapanisDetay.Rows[i]["ID"]);
+
+                        sqlCmd = "SELECT * FROM BVKTAHAKKUKIPTALDETAY WHERE BVKTAHAKKUKDETAYID=" + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(dtKapanisDetay.Rows[i]["BVKTAHAKKUKDETAYID"]));
+                        DataTable dtTahakkukDetay = VtIslem.ExecuteReader(sqlCmd);
+                        if (dtTahakkukDetay.Rows.Count > 0)
+                        {
+                            vtahakkukdetay.Id = ObjeDonustur.KentLong(dtTahakkukDetay.Rows[0]["ID"]);
+                            // The same header and detail objects are reused across iterations, so the
+                            // cancellation header Id left after the loop is the one from the last
+                            // matched row.
+                            vtahakkukBaslik.Id = ObjeDonustur.KentLong(dtTahakkukDetay.Rows[0]["BVKTAHAKKUKIPTALBASLIKID"]);
+                            vtahakkukdetay = new BvkTahakkukIptalCI().DetayIptal(vtahakkukdetay, pType.ServisKontrol);
+                            if (vtahakkukdetay.SonucAciklama.Length > 0)
+                            {
+                                beyanKapanis.IslemSonuc = true;
+                                beyanKapanis.IslemSonucAciklama = vtahakkukdetay.SonucAciklama;
+                                scope.Dispose();
+                                return beyanKapanis;
+                            }
+                            bekapdetcl = new BvkBeyanKapanisCI().DetayIptal(bekapdetcl, pType.ServisKontrol);
+                            if (bekapdetcl.SonucAciklama.Length > 0)
+                            {
+                                beyanKapanis.IslemSonuc = true;
+                                beyanKapanis.IslemSonucAciklama = bekapdetcl.SonucAciklama;
+                                scope.Dispose();
+                                return beyanKapanis;
+                            }
+                        }    
+                    }
                 }
-            }
-            // If no row matched, the accrual cancellation header is passed with its default Id.
-            beyanKapanis.BvkTahakkukIptalBaslik = new BvkTahakkukIptalCI().Iptal(vtahakkukBaslik, pType.ServisKontrol);
-            beyanKapanis.BeyanKapanisBaslik = new BvkBeyanKapanisCI().Iptal(pType.BeyanKapanisBaslik, pType.ServisKontrol);
-            // Only the result of the closing header cancellation is reported; the accrual
-            // cancellation result is returned without being checked.
-            if (beyanKapanis.BeyanKapanisBaslik.SonucAciklama.Length > 0)
-            {
-                beyanKapanis.IslemSonuc = true;
-                beyanKapanis.IslemSonucAciklama = beyanKapanis.BeyanKapanisBaslik.SonucAciklama;
+                // If no row matched, the accrual cancellation header is passed with its default Id.
+                beyanKapanis.BvkTahakkukIptalBaslik = new BvkTahakkukIptalCI().Iptal(vtahakkukBaslik, pType.ServisKontrol);
+                if (vtahakkukBaslik.Id > 0 && beyanKapanis.BvkTahakkukIptalBaslik.SonucAciklama.Length > 0)
+                {
+                    beyanKapanis.IslemSonuc = true;
+                    beyanKapanis.IslemSonucAciklama = beyanKapanis.BvkTahakkukIptalBaslik.SonucAciklama;
+                    scope.Dispose();
+                    return beyanKapanis;
+                }
+                beyanKapanis.BeyanKapanisBaslik = new BvkBeyanKapanisCI().Iptal(pType.BeyanKapanisBaslik, pType.ServisKontrol);
+                // The accrual cancellation result is checked above when a header was matched;
+                // here the closing header cancellation result is reported.
+                if (beyanKapanis.BeyanKapanisBaslik.SonucAciklama.Length > 0)
+                {
+                    beyanKapanis.IslemSonuc = true;
+                    beyanKapanis.IslemSonucAciklama = beyanKapanis.BeyanKapanisBaslik.SonucAciklama;
+                    scope.Dispose();
+                    return beyanKapanis;
+                }
+                scope.Complete();
             }
             return beyanKapanis;
         }
