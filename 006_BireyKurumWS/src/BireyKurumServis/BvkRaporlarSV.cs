@@ -273,14 +273,14 @@ namespace BireyKurum.WS.BireyKurumServis
                 if (a + 1 == enBsl)
                 {
                     dr = dt.NewRow();
-                    if (a - b > 1)
+                    if (a - b > 0)
                     {
                         if (pType.RaporTipi == 1 || pType.RaporTipi == 3)
                         {
                             // Here the trailing gap is measured with a itself as the last examined
                             // number. The ranges printed in this block therefore run from b+1 to a,
                             // not to a-1 as in the middle of the scan.
-                            if (a - b == 2)
+                            if (a - b == 1)
                             {
                                 if (pType.BtsDosyaNo == 0)
                                 {
@@ -289,7 +289,7 @@ namespace BireyKurum.WS.BireyKurumServis
                                 }
                                 else
                                 {
-                                    dr["BILGI"] = ObjeDonustur.KentString(a - 1) + " NOLU DOSYA HER HANGİ BİR SİCİLE ATANMAMIŞ";
+                                    dr["BILGI"] = ObjeDonustur.KentString(a) + " NOLU DOSYA HER HANGİ BİR SİCİLE ATANMAMIŞ";
                                     dt.Rows.Add(dr);
                                 }
                             }

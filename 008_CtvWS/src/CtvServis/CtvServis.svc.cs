@@ -129,9 +129,9 @@ namespace Ctv.WS.CtvServis
             komut = komut + " ORDER BY D.DOSYANO ";
             DataTable dtBilgi = VtIslem.ExecuteReader(komut);
             dtBilgi.TableName = "DOSYANOLISTESI";
-            // IslemIceridenMi is set to 1 on ParamType so this inner call skips its own request
-            // check, which has already run for pType. Only MaxDosyaNo is used from the result.
-            servisType = DosyaNoListesiSabitYukleme(ParamType);
+            // The inner load skips its own request check, which has already run for pType. Only
+            // MaxDosyaNo is used from the result.
+            servisType = DosyaNoListesiSabitYuklemeIc();
             long BtsDosyaNo = 0;
             long i = 0;
             int x = 0, y = 0;
@@ -149,7 +149,7 @@ namespace Ctv.WS.CtvServis
                 BtsDosyaNo = (long)servisType.MaxDosyaNo + 1;
             DataTable dtSicilKullanilmamis = new DataTable();
             dtSicilKullanilmamis.Columns.Add("BILGI", typeof(string));
-            y = x;
+            y = pType.BslDosyaNo > 0 ? x - 1 : x;
             DataRow dr = dtSicilKullanilmamis.NewRow();
             // Worked example: assigned numbers 1, 2, 5, 9, no start number, maximum 10. At x=5,
             // y=2, so "3 İLE 4" is reported; at x=9, y=5, so "6 İLE 8" is reported. Rows are
@@ -203,13 +203,13 @@ namespace Ctv.WS.CtvServis
                 if (x + 1 == BtsDosyaNo)
                 {
                     dr = dtSicilKullanilmamis.NewRow();
-                    if (x - y > 1)
+                    if (x - y > 0)
                     {
                         if (pType.RaporTipi == 1 || pType.RaporTipi == 3)
                         {
-                            if (x - y == 2)
+                            if (x - y == 1)
                             {
-                                dr["BILGI"] = ObjeDonustur.KentString(x - 1) + " NOLU DOSYA HER HANGİ BİR SİCİLE ATANMAMIŞ";
+                                dr["BILGI"] = ObjeDonustur.KentString(x) + " NOLU DOSYA HER HANGİ BİR SİCİLE ATANMAMIŞ";
                                 dtSicilKullanilmamis.Rows.Add(dr);
                             }
                             else
@@ -231,14 +231,18 @@ namespace Ctv.WS.CtvServis
         }
 
         /// <summary>
-        /// When called from outside, IslemIceridenMi is 0 and the request is checked here. Internal
-        /// callers set it to 1 to avoid checking twice.
+        /// The request is always checked here. Internal callers use the private loader to avoid
+        /// checking twice.
         /// </summary>
         public DosyaNoListesiType DosyaNoListesiSabitYukleme(DosyaNoListesiType pType)
         {
+            ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
+            return DosyaNoListesiSabitYuklemeIc();
+        }
+
+        private DosyaNoListesiType DosyaNoListesiSabitYuklemeIc()
+        {
             DosyaNoListesiType servisType = new DosyaNoListesiType();
-            if (pType.IslemIceridenMi == 0)
-                ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
             SbtBolgeCI bolgeCI = new SbtBolgeCI();
             servisType.BolgeListe = bolgeCI.Liste(1, 0, "");
             // The maximum is taken only over section type 3 and ignores region, so it is the same

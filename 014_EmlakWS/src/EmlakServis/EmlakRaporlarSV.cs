@@ -788,7 +788,7 @@ namespace Emlak.WS.EmlakServis
             dt.TableName = "DOSYANOLISTESI";
 
 
-            rType = DosyaNoListesiSabitYukleme(kontrolType);
+            rType = DosyaNoListesiSabitYuklemeIc();
 
 
             long maxDosyaNo = 0;
@@ -851,14 +851,14 @@ namespace Emlak.WS.EmlakServis
                 if (baslangic + 1 == maxDosyaNo)
                 {
                     drSatir = dt2.NewRow();
-                    if ((baslangic - onceki) > 1)
+                    if ((baslangic - onceki) > 0)
                     {
                         if (pType.RaporTipi == 1 || pType.RaporTipi == 3)
                         {
-                            if ((baslangic - onceki) == 2)
+                            if ((baslangic - onceki) == 1)
                             {
 
-                                drSatir["BILGI"] = ObjeDonustur.KentString(baslangic - 1) + " NOLU DOSYA HER HANGİ BİR SİCİLE ATANMAMIŞ";
+                                drSatir["BILGI"] = ObjeDonustur.KentString(baslangic) + " NOLU DOSYA HER HANGİ BİR SİCİLE ATANMAMIŞ";
                                 dt2.Rows.Add(drSatir);
 
                             }
@@ -886,8 +886,13 @@ namespace Emlak.WS.EmlakServis
 
         public DosyaNoListesiEType DosyaNoListesiSabitYukleme(DosyaNoListesiEType pType)
         {
+            ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
+            return DosyaNoListesiSabitYuklemeIc();
+        }
+
+        private DosyaNoListesiEType DosyaNoListesiSabitYuklemeIc()
+        {
             DosyaNoListesiEType rType = new DosyaNoListesiEType();
-            if (pType.IslemIceridenMi == 0) ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
 
             rType.BolgeListe = new SbtBolgeCI().Liste(1, 0L, "");
 

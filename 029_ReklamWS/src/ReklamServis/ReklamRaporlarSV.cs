@@ -256,11 +256,11 @@ namespace Reklam.WS.ReklamServis
                     DR = DtRapor.NewRow();
                     // The trailing check uses liste - sonuc rather than the gap size used inside
                     // the loop. Here liste is the last number in range, not the next assigned one.
-                    if (liste - sonuc > 1)
+                    if (liste - sonuc > 0)
                     {
                         if (pType.RaporTipi == 1 || pType.RaporTipi == 3)
                         {
-                            if (liste - sonuc == 2)
+                            if (liste - sonuc == 1)
                             {
                                 if (pType.BtsDosyaNo == 0)
                                 {
@@ -269,7 +269,7 @@ namespace Reklam.WS.ReklamServis
                                 }
                                 else
                                 {
-                                    DR["BILGI"] = Kent.Common.ObjeDonustur.KentString(liste - 1) + " NOLU DOSYA HER HANGİ BİR SİCİLE ATANMAMIŞ";
+                                    DR["BILGI"] = Kent.Common.ObjeDonustur.KentString(liste) + " NOLU DOSYA HER HANGİ BİR SİCİLE ATANMAMIŞ";
                                     DtRapor.Rows.Add(DR);
                                 }
                             }

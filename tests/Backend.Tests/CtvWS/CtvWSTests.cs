@@ -226,6 +226,21 @@ namespace Backend.Tests.CtvWS
             Assert.Equal(0, liste.Rows.Count);
         }
 
+        // In a new region only file 5 is given: between 3 and 7 the gaps are 3-4 and 6-7.
+        [Fact]
+        public void CtvRaporlarSV_dosya_no_listesi_bosluklari_sinirlariyla_verir()
+        {
+            SbtBolgeType bolge = new SbtBolgeType { ServisKontrol = Istek() };
+            bolge.Bolge.Kodu = Kod();
+            bolge.Bolge.SetDegisenler(bolge.Bolge.Adi = "BOLGE");
+            long bolgeId = new TntBolgeSV().Islem("KAYIT", bolge).Bolge.Id;
+            BvkSicilDosyaNoType dosya = new BvkSicilDosyaNoType { ServisKontrol = Istek(), BolgeId = bolgeId, BolumTipi = 1, BeyanTipi = 51, DosyaNo = 5, SicilKodu = SicilYaz().Kodu };
+            Assert.False(new BvkSicilDosyaNoSV().Kayit(dosya).IslemSonuc);
+
+            DataTable liste = new CtvRaporlarSV().DosyaNoListesi(new Ctv.Lib.CInterface.DosyaNoListesiType { ServisKontrol = Istek(), BolgeId = bolgeId, BslDosyaNo = 3, BtsDosyaNo = 7, BolumTipi = "0", RaporTipi = 1 }).Data.Tables["DOSYA"];
+            Assert.Equal(new[] { "3 İLE 4 ARASINDAKİ DOSYALAR HERHANGİ BİR SİCİLE ATANMAMIŞ", "6 İLE 7 ARASINDAKİ DOSYALAR HERHANGİ BİR SİCİLE ATANMAMIŞ" }, liste.Rows.Cast<DataRow>().Select(r => r["BILGI"].ToString()));
+        }
+
         [Fact]
         public void CtvEmlakIsyeriAramaSV_emlak_beyani_olmayan_sicili_bulmaz()
         {
