@@ -175,11 +175,13 @@ namespace Ctv.WS.CtvServis
             // continues. Only a missing first due date stops the accrual.
             if (laSbtVergiKalemiOdemePlaniCL.VadeTarihi1.KentDateYil() != laSbtVergiKalemiOdemePlaniCL.Yili)
                 loResult.IslemSonuc = loResult.IslemSonuc + laSbtVergiKalemiOdemePlaniCL.Yili.KentString() + " yılının 1.Taksit ödeme tarihinde yıl uyumsuz\n";
-            // A missing second due date is also only a warning. The second instalment row is still
-            // built from VadeTarihi2.
+            // A missing second due date stops the accrual when there are two instalments. With a
+            // single instalment it is only a warning.
             if (!laSbtVergiKalemiOdemePlaniCL.VadeTarihi2.KentIsDate())
             {
                 loResult.IslemSonuc = loResult.IslemSonuc + laSbtVergiKalemiOdemePlaniCL.Yili.KentString() + " yılının 2.Taksit ödeme tarihi boş geçilemez\n";
+                if (lnTaksitSayisi > 1)
+                    return loResult;
             }
             else
             {
@@ -285,7 +287,7 @@ namespace Ctv.WS.CtvServis
 
             // Only rows with no cancellation amount are selected for removal, so cancelled history
             // stays in place. Removal happens before the new rows are written, and each row is
-            // handled in its own scope.
+            // handled in its own scope inside one scope that also covers the new rows.
             lcSqlWhere = @"Select BVKTAHAKKUKDETAYID From V_BVKTAHAKKUKDETAY
                          WHERE BVKBEYANID > 0 
                                AND BEYANTIPI = " + SqlVtIslem.SqlKolonEkle(loGelirBeyanTipleri.BeyanTipi_Ctv) + @"
@@ -296,6 +298,8 @@ namespace Ctv.WS.CtvServis
                                AND IPTALTOPLAM = 0
                                AND TAKSITNO IN (1,2)";
             loDataTable = VtIslem.ExecuteReader(lcSqlWhere);
+            using (TransactionScope oTumSal = new TransactionScope())
+            {
             foreach (DataRow dtRow in loDataTable.Rows)
             {
                 var iBvkTahakkukDetayId = dtRow["BVKTAHAKKUKDETAYID"].KentLong();
@@ -317,18 +321,22 @@ namespace Ctv.WS.CtvServis
                             SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                         VtIslem.ExecuteNonQuery(lcSqlWhere);
                     }
-                    catch (Oracle.DataAccess.Client.OracleException)
+                    catch (Oracle.DataAccess.Client.OracleException es)
                     {
+                        loResult.IslemSonuc = es.KentString();
                         oSal.Dispose();
+                        return loResult;
                     }
                     try
                     {
                         lcSqlWhere = @" DELETE FROM BVKTAHAKKUKDETAY WHERE ID = " + SqlVtIslem.SqlKolonEkle(iBvkTahakkukDetayId);
                         VtIslem.ExecuteNonQuery(lcSqlWhere);
                     }
-                    catch (Oracle.DataAccess.Client.OracleException)
+                    catch (Oracle.DataAccess.Client.OracleException es)
                     {
+                        loResult.IslemSonuc = es.KentString();
                         oSal.Dispose();
+                        return loResult;
                     }
                     oSal.Complete();
                 }
@@ -382,8 +390,9 @@ namespace Ctv.WS.CtvServis
 
             //2 tahakkuk yapılıyor 1 taksit ve 2 taksiti.
             List<BvkTahakkukDetayCL> laBvkTahakkukDetayCL = new List<BvkTahakkukDetayCL>();
-            // Two detail rows are always built, for instalments 1 and 2, with due dates from the
-            // payment plan. Id and TahakkukBaslikId are left at 0 for TahakkukKayit to assign.
+            // Detail rows are built for instalments 1 and 2, with due dates from the payment plan;
+            // the second is added only when there are two instalments. Id and TahakkukBaslikId
+            // are left at 0 for TahakkukKayit to assign.
             BvkTahakkukDetayCL loBvkTahakkukDetayCL = new BvkTahakkukDetayCL();
             loBvkTahakkukDetayCL = new BvkTahakkukDetayCL();
             loBvkTahakkukDetayCL.Id = 0;
@@ -431,9 +440,10 @@ namespace Ctv.WS.CtvServis
             loBvkTahakkukDetayCL.Toplam = lnTutar2.KentDecimal();
             loBvkTahakkukDetayCL.TahakkukTecilBaslikId = 0;
             loBvkTahakkukDetayCL.LogIslemNo = lcNumaratajHareketNo;
-            laBvkTahakkukDetayCL.Add(loBvkTahakkukDetayCL);
+            if (lnTaksitSayisi > 1)
+                laBvkTahakkukDetayCL.Add(loBvkTahakkukDetayCL);
 
-            // A single accrual header is recorded for the declaration. Its detail rows are the two
+            // A single accrual header is recorded for the declaration. Its detail rows are the
             // instalments.
             var lnTahakkukAdet = 1;
             string lcHata = "";
@@ -455,6 +465,8 @@ namespace Ctv.WS.CtvServis
             // The reported amount is the total after discount and share, not the per-instalment
             // value.
             loResult.IslemSonuc = "2 adet taksit sayısı ve " + lnTutar1.KentString() + " TL tahakkuk yapıldı.";
+            oTumSal.Complete();
+            }
             return loResult;
         }
 
