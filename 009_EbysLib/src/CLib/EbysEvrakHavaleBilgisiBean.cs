@@ -109,7 +109,7 @@ namespace Ebys.Lib.CLib
         public DateTime? IadeyiGizleTarihi { get { return _iadeyiGizleTarihi; } set { _iadeyiGizleTarihi = value; _kolonAdi = "IADEGIZLETARIH"; } }
         public string IadeyiGizleSaati { get { return _iadeyiGizleSaati; } set { _iadeyiGizleSaati = value; _kolonAdi = "IADEGIZLESAAT"; } }
         public long IadeyiGizleKullaniciId { get { return _iadeyiGizleKullaniciID; } set { _iadeyiGizleKullaniciID = value; _kolonAdi = "IADEGIZLEKULLANICIID"; } }
-        public string IadeyiGizleKullaniciAdi { get { return _iadeyiGizleKullaniciAdi; } set { _iadeyiGizleKullaniciAdi = value; _kolonAdi = "IADEACIKLAMASI"; } }
+        public string IadeyiGizleKullaniciAdi { get { return _iadeyiGizleKullaniciAdi; } set { _iadeyiGizleKullaniciAdi = value; _kolonAdi = ""; } }
         public long Kapama { get { return _kapama; } set { _kapama = value; _kolonAdi = "KAPAMA"; } }
         public DateTime? KapamaTarihi { get { return _kapamaTarihi; } set { _kapamaTarihi = value; _kolonAdi = "KAPAMATARIH"; } }
         public long KapamaKullaniciId { get { return _kapamaKullaniciID; } set { _kapamaKullaniciID = value; _kolonAdi = "KAPAMAKULLANICIID"; } }
