@@ -265,9 +265,8 @@ namespace Ebys.Lib.CLib
         public string IadeyiGizleKullaniciAdi
         {
             get { return _iadeyiGizleKullaniciAdi; }
-            // This setter notes IADEACIKLAMASI, so a following SetDegisenler writes the value into
-            // that column and replaces any IadeAciklamasi value already recorded there.
-            set { _iadeyiGizleKullaniciAdi = value; _kolonAdi = "IADEACIKLAMASI"; }
+            // The table has no column for this name, so SetDegisenler records nothing for it.
+            set { _iadeyiGizleKullaniciAdi = value; _kolonAdi = ""; }
         }
 
         long _ebysVekaletID;
