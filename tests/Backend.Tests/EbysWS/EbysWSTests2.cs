@@ -764,5 +764,26 @@ namespace Backend.Tests.EbysWS
             new EbysLog().Islem("KAYIT", new EbysLogType { ServisKontrol = istek });
             Assert.Throws<Exception>(() => new SrvVeriTabani().VtOlustur(new VtOlusturType { ServisKontrol = istek }));
         }
+
+        [Fact]
+        public void AkisSemaSV_giden_belgede_bekleyen_parafi_verir()
+        {
+            EbysEvrakBean evrak = Evrak();
+            long personel = Personel().Id;
+            EbysEvrakHavalePersonelType yaz = new EbysEvrakHavalePersonelType { ServisKontrol = Istek() };
+            EbysEvrakHavalePersonelBean b = yaz.EbysEvrakHavalePersonelBilgisi;
+            b.SetDegisenler(b.EbysEvrakId = evrak.Id);
+            b.SetDegisenler(b.HavaleEdeneBirimId = evrak.EbysBirimId);
+            b.SetDegisenler(b.EbysPersonelId = personel);
+            b.SetDegisenler(b.PersonelBirimId = evrak.EbysBirimId);
+            new EbysEvrakHavalePersonel().Islem("KAYIT", yaz);
+            // A sign-off with no DURUMU yet is waiting, and is listed with the sign-offs.
+            DataSet ds = new AkisSemaSV().GidenAkisSemasi(new AkisSemaSorguKriteri { Istek = Istek(), EbysEvrakID = evrak.Id });
+            DataRow satir = Assert.Single(ds.Tables["PARAF"].Rows.Cast<DataRow>());
+            Assert.Equal(personel, Convert.ToInt64(satir["PERSONELID"]));
+            Assert.Equal("BEKLEMEDE", satir["DURUMACIKLAMA"]);
+            Assert.Empty(ds.Tables["PARAF_IPTAL"].Rows);
+        }
+
     }
 }
