@@ -44,13 +44,15 @@ namespace Ebys.WS.CIslem
                     string DosyaKonumu = DosyaKayitKonumu();
                     for (int i = 0; i < dtb.Rows.Count; i++)
                     {
-                        // Unlike ArsivEkDoldur, there is no length check on the path here. A row
-                        // with an empty ARSIVPATH reads the base folder path itself, and
-                        // File.ReadAllBytes throws on that.
-                        byte[] byts = File.ReadAllBytes(DosyaKonumu + ObjeDonustur.KentString(dtb.Rows[i]["ARSIVPATH"]));
-                        if (byts.Length != 0)
+                        // A row with an empty ARSIVPATH is skipped, so the base folder path
+                        // itself is never read.
+                        if (ObjeDonustur.KentString(dtb.Rows[i]["ARSIVPATH"]).Length > 0)
                         {
-                            dtb.Rows[i]["ICERIK"] = byts;
+                            byte[] byts = File.ReadAllBytes(DosyaKonumu + ObjeDonustur.KentString(dtb.Rows[i]["ARSIVPATH"]));
+                            if (byts.Length != 0)
+                            {
+                                dtb.Rows[i]["ICERIK"] = byts;
+                            }
                         }
                     }
                 }
@@ -387,16 +389,18 @@ namespace Ebys.WS.CIslem
                 DataTable dtbDynamic = VtIslem.ExecuteReader(sqlDynamic);
 
                 VtBaglan DtbVeri = new VtBaglan(); DtbVeri.Open();
+                bool silindi = false;
                 try
                 {
                     strIslem = "DELETE FROM DORLEZADOC.EBYSDJADOSYALAR WHERE ID=" + SqlVtIslem.SqlKolonEkle(paramDefter.Id);
                     DtbVeri.CmdIslem.CommandText = strIslem;
                     DtbVeri.CmdIslem.ExecuteNonQuery();
+                    silindi = true;
                 }
                 catch (OracleException Hata)
                 {
                     // On a database error the method returns early with a message. The finally
-                    // block still runs, so the disk file is deleted even though the row is kept.
+                    // block still runs, but the disk file is deleted only when the row was deleted.
                     Bilgi.SonucAciklama = KentHata.GetHata(Hata.Number) ?? "İptal edilemiyor"; DtbVeri.Close(); return Bilgi;
                 }
                 finally
@@ -405,7 +409,8 @@ namespace Ebys.WS.CIslem
                     // no ARSIVPATH and the path is only the base folder.
                     try
                     {
-                        File.Delete(dtbDynamic.Rows[0].ItemArray[0].ToString());
+                        if (silindi)
+                            File.Delete(dtbDynamic.Rows[0].ItemArray[0].ToString());
                     }
                     catch (Exception)
                     {
