@@ -157,7 +157,7 @@ namespace Ebys.WS.CIslem
         {
             var defter = new EbysArsivKonumBean();
             var sql =
-                @"SELECT * FROM EBYSARSIVKONUM WHERE ID>0 A" + SqlVtIslem.SqlKolonEkle(kodu);
+                @"SELECT * FROM EBYSARSIVKONUM WHERE ID>0 AND ID=" + SqlVtIslem.SqlKolonEkle(kodu);
             DataTable table = null;
             table = VtIslem.ExecuteReader(sql);
             if (table.Rows.Count > 0)
