@@ -213,7 +213,8 @@ namespace Ebys.WS.CIslem
                 {
                     paramDefter.SonucAciklama = oex.Message;
                     // On failure of the stamp the caller's bean is returned with the Oracle
-                    // message, and the opened connection is not closed here.
+                    // message, and the opened connection is closed here.
+                    Vt.Close();
                     return paramDefter;
                 }
                 try
