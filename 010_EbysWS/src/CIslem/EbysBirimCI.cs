@@ -330,7 +330,7 @@ namespace Ebys.WS.CIslem
             if (paramDefter.Detsisno > 0)
             {
                 V_Defter_Eski = OkuBirimId(paramDefter.Detsisno);
-                V_Onceki_Defter.Id = V_Defter_Eski.Id;
+                if (V_Defter_Eski.Id.KentLong() > 0) paramDefter.Id = V_Defter_Eski.Id;
             }
             V_Onceki_Defter = paramDefter;
 
@@ -478,7 +478,7 @@ namespace Ebys.WS.CIslem
             if (paramDefter.Detsisno > 0)
             {
                 V_Defter_Eski = OkuBirimIletisimId(paramDefter.Detsisno);
-                V_Onceki_Defter.Id = V_Defter_Eski.Id;
+                if (V_Defter_Eski.Id.KentLong() > 0) paramDefter.Id = V_Defter_Eski.Id;
             }
             V_Onceki_Defter = paramDefter;
 
