@@ -95,7 +95,7 @@ namespace Ebys.WS.CIslem
 			// The recent list holds filing-plan codes taken from documents this user first
 			// recorded.
 			durumOnKayit = durumOnKayit +
-						   " AND S.ID IN(SELECT * FROM(SELECT EBYSSDPID FROM EBYSEVRAK WHERE ROWNUM <= 10 AND ILKKAYITKULLANICIID=" + SqlVtIslem.SqlKolonEkle(paramKullaniciID) + " ORDER BY ID DESC))";
+						   " AND S.ID IN(SELECT * FROM(SELECT EBYSSDPID FROM EBYSEVRAK WHERE ILKKAYITKULLANICIID=" + SqlVtIslem.SqlKolonEkle(paramKullaniciID) + " ORDER BY ID DESC) WHERE ROWNUM <= 10)";
 			durumOnKayit = durumOnKayit + " AND NVL(S.AKTIFSIRA,0)=(SELECT NVL(MAX(AKTIFSIRA),0) FROM EBYSSDP)";
             durumOnKayit = durumOnKayit + " ORDER BY S.TAMKODU";
             DataTable dtOnKayit = new DataTable("EBYSSDP_ON_KAYIT");
