@@ -8,6 +8,7 @@ using Oracle.DataAccess.Client;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Text.RegularExpressions;
 
 namespace Ebys.WS.CIslem
 {
@@ -335,7 +336,7 @@ namespace Ebys.WS.CIslem
 
                 if (keyValuePair.Value != null && keyValuePair.Value.ToString().IndexOf("DATE") > 0)
                 {
-                    strSqlDegerler = strSqlDegerler + "," + keyValuePair.Value.ToString();
+                    strSqlDegerler = strSqlDegerler + "," + UstVeriTarihDegeri(keyValuePair.Value);
                 }
                 else
                 {
@@ -376,7 +377,7 @@ namespace Ebys.WS.CIslem
             {
                 if (keyValuePair.Value != null && keyValuePair.Value.ToString().IndexOf("DATE") > 0)
                 {
-                    strUpdateDegisenler = strUpdateDegisenler + ObjeDonustur.KentString(keyValuePair.Key) + "=" + keyValuePair.Value.ToString() + ",";
+                    strUpdateDegisenler = strUpdateDegisenler + ObjeDonustur.KentString(keyValuePair.Key) + "=" + UstVeriTarihDegeri(keyValuePair.Value) + ",";
                 }
                 else
                 {
@@ -401,6 +402,19 @@ namespace Ebys.WS.CIslem
                 objBaglan.CmdIslem.ExecuteNonQuery();
                 objBaglan.Close();
             }
+        }
+
+        /// <summary>
+        /// Tarih ifadesini SQL'e uygun biçimde döndürür; tarih ifadesi değilse tırnaklı metin olarak döndürür.
+        /// </summary>
+        private static string UstVeriTarihDegeri(object paramDeger)
+        {
+            string strDeger = paramDeger.ToString();
+            if (Regex.IsMatch(strDeger, @"^\s*(SYSDATE|TO_DATE\s*\(\s*'[^']*'\s*(,\s*'[^']*'\s*)?\))\s*$", RegexOptions.IgnoreCase))
+            {
+                return strDeger;
+            }
+            return "'" + strDeger.Replace("'", "''") + "'";
         }
 
         public static void BelgeYaz(long TabloId, byte[] blob)
@@ -516,7 +530,7 @@ namespace Ebys.WS.CIslem
                     {
                         if (i == 0)
                         {
-                            strSql = strSql + " DELETE FROM EBYSDJAEVRAK WHERE ID= " + paramEvrakID.SqlKolonEkle();
+                            strSql = strSql + " DELETE FROM EBYSDJAEVRAKUSTVERI WHERE EBYSDJAEVRAKID= " + paramEvrakID.SqlKolonEkle();
                         }
                         objBaglan.CmdIslem.CommandText = strSql;
                         objBaglan.CmdIslem.ExecuteNonQuery();
