@@ -115,6 +115,8 @@ namespace Ebys.WS.CIslem
 
             VtBaglan vtIslemi = new VtBaglan();
             vtIslemi.Open();
+            try
+            {
 
             if (paramDoldurulacakOrnek.KayitVarmi == false)
             {
@@ -143,7 +145,12 @@ namespace Ebys.WS.CIslem
             SqlQuery = paramDoldurulacakOrnek.GetUpdate();
             vtIslemi.CmdIslem.CommandText = SqlQuery;
             vtIslemi.CmdIslem.ExecuteNonQuery();
-            vtIslemi.Close();
+            paramDoldurulacakOrnek.KayitEdildimi = true;
+            }
+            finally
+            {
+                vtIslemi.Close();
+            }
             return paramDoldurulacakOrnek;
         }
         #endregion kayitma
