@@ -179,6 +179,7 @@ private DigestAlg ImzaAlgoritmasiGetir(int deger)
 		    oraParameter.Value = row.Logo;
 		    oraParameters.Add(oraParameter);
 		    VtIslem.ExecuteNonQuery(sqlComm,oraParameters);
+		    row.KayitEdildimi = true;
 			return row;
 		}
 		
