@@ -155,10 +155,10 @@ namespace Ebys.WS.CIslem
             SbSql += " )SELECT A.*,CONNECT_BY_ISLEAF AS SONVERI FROM XXX A ";
 
             // GROUP BY reduces duplicate placements in the same location to one value. If the
-            // document sits in two different locations, the scalar subquery returns more than one
-            // row and Oracle raises an error. If the document has no placement, nothing matches
+            // document sits in two different locations, the walk starts from each of them. If the
+            // document has no placement, nothing matches
             // and the result is empty.
-            SbSql = SbSql + " start with A.ID=(SELECT EBYSARSIVKONUMID FROM EBYSEVRAKARSIV WHERE EBYSEVRAKID=" + SqlVtIslem.SqlKolonEkle(paramEvrakID) + " GROUP BY EBYSARSIVKONUMID)";
+            SbSql = SbSql + " start with A.ID IN (SELECT EBYSARSIVKONUMID FROM EBYSEVRAKARSIV WHERE EBYSEVRAKID=" + SqlVtIslem.SqlKolonEkle(paramEvrakID) + " GROUP BY EBYSARSIVKONUMID)";
 
             SbSql += " connect  by prior  A.PARENTID=A.ID";
 
