@@ -534,10 +534,13 @@ namespace Ebys.WS.CIslem
                         }
                         objBaglan.CmdIslem.CommandText = strSql;
                         objBaglan.CmdIslem.ExecuteNonQuery();
-                        objBaglan.Close();
                     }
                     catch (Exception)
                     {
+                    }
+                    finally
+                    {
+                        objBaglan.Close();
                     }
                 }
             }

@@ -310,12 +310,14 @@ namespace Ebys.WS.CIslem
                     SQLCumle = SQLCumle + " DELETE FROM EBYSENCUMENKATILIMSABLONDETAY WHERE EBYSENCUMENKATILIMSABLONID= " + SqlVtIslem.SqlKolonEkle(paramID);
                     lVtBaglan.CmdIslem.CommandText = SQLCumle;
                     lVtBaglan.CmdIslem.ExecuteNonQuery();
-
-                    lVtBaglan.Close();
                 }
                 catch (Exception)
                 {
 
+                }
+                finally
+                {
+                    lVtBaglan.Close();
                 }
             }
         }

@@ -528,7 +528,7 @@ namespace Ebys.WS.CIslem
             }
             strSQL += strWhere;
             // The outer alias A lets both branches be sorted together by time and then by id.
-            strSQL += " ) A ORDER BY A.LOGISLEMTARIHI,A.ID";
+            strSQL += " ) A ORDER BY TO_DATE(A.LOGISLEMTARIHI,'DD-MM-YYYY HH24:MI:SS'),A.ID";
 
             DataTable dt8 = new DataTable("EBYSEVRAKFIZIKIEKLER");
             dt8 = VtIslem.ExecuteReader(strSQL);
@@ -1436,8 +1436,16 @@ namespace Ebys.WS.CIslem
             OracleConnection con = new OracleConnection(connString);
             OracleCommand cmd = new OracleCommand(strSql, con);
             cmd.Parameters.Add(blobParameter);
-            con.Open();
-            cmd.ExecuteNonQuery();
+            try
+            {
+                con.Open();
+                cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                con.Close();
+                vtBgln.Close();
+            }
         }
 
         /// <summary>
@@ -1470,8 +1478,16 @@ namespace Ebys.WS.CIslem
             OracleConnection con = new OracleConnection(connString);
             OracleCommand cmd = new OracleCommand(strSql, con);
             cmd.Parameters.Add(blobParameter);
-            con.Open();
-            cmd.ExecuteNonQuery();
+            try
+            {
+                con.Open();
+                cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                con.Close();
+                vtBgln.Close();
+            }
 
         }
 
@@ -1695,10 +1711,13 @@ namespace Ebys.WS.CIslem
 
                         vtBgln.CmdIslem.CommandText = strSQL;
                         vtBgln.CmdIslem.ExecuteNonQuery();
-                        vtBgln.Close();
                     }
                     catch (Exception)
                     {
+                    }
+                    finally
+                    {
+                        vtBgln.Close();
                     }
                 }
             }
