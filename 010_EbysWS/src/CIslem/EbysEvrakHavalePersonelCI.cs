@@ -446,8 +446,8 @@ namespace Ebys.WS.CIslem
         /// Re-creates the signing chain of a document after a cancellation. It takes the rows
         /// already signed (DURUMU=1) plus the given person's rows whose DURUMU is 0 or NULL. Each
         /// copy keeps its SIRA and signature type, gets fresh timestamps, and leaves DURUMU and
-        /// ONAYAGONDER empty. Any exception is swallowed, so Kayit carries on whether or not the
-        /// copies were written.
+        /// ONAYAGONDER empty. Any exception is passed on to the caller, so Kayit stops before the
+        /// chain is cancelled.
         /// </summary>
         public void ImzacilariIptaldenSonraYineEkle(string evrakID, string personelID)
         {
@@ -477,6 +477,7 @@ namespace Ebys.WS.CIslem
             }
             catch (Exception e)
             {
+                throw;
             }
         }
 
