@@ -166,16 +166,16 @@ namespace Ebys.WS.CIslem
             {
                 if (gelenDegiskenler.YoneticiMi == 1)
                 {
-                    // For GidenGonderimTipi 1 the whole BirimIDler value goes into a single
-                    // equality against one unit, unlike the IN list used for type 2.
-                    s = s + " AND  EXISTS(SELECT * FROM EBYSEVRAKHAVALEBIRIM T WHERE T.EBYSEVRAKID=E.ID AND T.DURUMU=1 AND T.EBYSBIRIMID=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BirimIDler) + " )";
+                    // For GidenGonderimTipi 1 the BirimIDler value goes into an IN list, as for
+                    // type 2.
+                    s = s + " AND  EXISTS(SELECT * FROM EBYSEVRAKHAVALEBIRIM T WHERE T.EBYSEVRAKID=E.ID AND T.DURUMU=1 AND T.EBYSBIRIMID IN(" + SayiListesi(gelenDegiskenler.BirimIDler) + ") )";
                 }
                 else
                 {
                     //Birimin Evrak havale yetkisi varsa sadece birimde hangi evrak varsa o evraklar görünür
                     if (gelenDegiskenler.HavaleYetkisiVar == 1)
                     {
-                        s = s + " AND  EXISTS(SELECT * FROM EBYSEVRAKHAVALEBIRIM T WHERE T.EBYSEVRAKID=E.ID AND T.DURUMU=1 AND T.EBYSBIRIMID=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BirimIDler) + " )";
+                        s = s + " AND  EXISTS(SELECT * FROM EBYSEVRAKHAVALEBIRIM T WHERE T.EBYSEVRAKID=E.ID AND T.DURUMU=1 AND T.EBYSBIRIMID IN(" + SayiListesi(gelenDegiskenler.BirimIDler) + ") )";
                     }
                     else
                     {    //Birimin Evrak havale yetkisi yoksa sadece gelen evrak kendisine açılmışsa hangi evrak varsa o evraklar görünür
