@@ -168,7 +168,7 @@ namespace Ebys.WS.CIslem
             START WITH ID =" + SqlVtIslem.SqlKolonEkle(paramBirimID);
             strSql1 = strSql1 + @" CONNECT BY PRIOR DETSISNO = PARENTIDAREKIMLIKKODU";
             strSql1 = strSql1 +  @" ORDER SIBLINGS BY ADI)SELECT * FROM XXX WHERE ID!=" + SqlVtIslem.SqlKolonEkle(paramBirimID);
-            strSql1 = strSql1 + @" AND NOT  EXISTS(SELECT * FROM EBYSEVRAKHAVALEBIRIM T  WHERE ID=T.EBYSBIRIMID  AND T.ZIMMET=1 AND T.EBYSEVRAKID=" + SqlVtIslem.SqlKolonEkle(paramEvrakID) + ")";
+            strSql1 = strSql1 + @" AND NOT  EXISTS(SELECT * FROM EBYSEVRAKHAVALEBIRIM T  WHERE XXX.ID=T.EBYSBIRIMID  AND T.ZIMMET=1 AND T.EBYSEVRAKID=" + SqlVtIslem.SqlKolonEkle(paramEvrakID) + ")";
             DataTable dtBirim = new DataTable("EBYSBIRIM");
             dtBirim = VtIslem.ExecuteReader(strSql1);
             dtBirim.TableName = "EBYSBIRIM";
