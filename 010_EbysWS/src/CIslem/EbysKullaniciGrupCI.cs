@@ -191,6 +191,8 @@ namespace Ebys.WS.CIslem
 
             var dbIslem = new VtBaglan();
             dbIslem.Open();
+            try
+            {
 
             //İlk Kayıt
             if (!beanDefter.KayitVarmi && beanDefter.Id.KentLong() == 0)
@@ -230,8 +232,11 @@ namespace Ebys.WS.CIslem
             SqlLog = beanDefter.GetLog();
 
             beanDefter.KayitEdildimi = true;
-
-            dbIslem.Close();
+            }
+            finally
+            {
+                dbIslem.Close();
+            }
 
             return beanDefter;
         }
