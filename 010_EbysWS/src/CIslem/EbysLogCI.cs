@@ -13,9 +13,10 @@ namespace Ebys.WS.CIslem
 
         /// <summary>
         /// Set by every *IcinIDOku method and read right after by the Kayit methods, so each IDOku
-        /// call has to come before the UPDATE that writes BELGEID. Being static, it is one value
-        /// for the whole class.
+        /// call has to come before the UPDATE that writes BELGEID. Being thread-static, it is one
+        /// value per thread.
         /// </summary>
+        [ThreadStatic]
         static long belgeID;
 
         #endregion Tanimlamalar
