@@ -51,7 +51,7 @@ namespace Ebys.WS.CIslem
                     // Compares the leading characters of ADI with the upper-cased input. For "ab"
                     // the length is 2 and the pattern is 'AB%'. Single quotes are doubled so they
                     // stay inside the literal.
-                    stringSql = stringSql + " AND SubStr ( A.ADI, 0, " + SqlVtIslem.SqlKolonEkle(intCount) + ") LIKE '" + paramAdi.ToUpper().Replace("'", "''") + "%' ";
+                    stringSql = stringSql + " AND NLS_UPPER(SubStr ( A.ADI, 0, " + SqlVtIslem.SqlKolonEkle(intCount) + "),'NLS_SORT = XTURKISH') LIKE '" + paramAdi.ToUpper().Replace("'", "''") + "%' ";
                 }
             }
 
