@@ -240,6 +240,7 @@ namespace Ebys.WS.CIslem
                     // When the audit update fails, the caller's own bean is returned with the
                     // Oracle message, and no log or delete takes place.
                     paramDefter.SonucAciklama = ex.Message;
+                    lVtBaglan.Close();
                     return paramDefter;
 
                 }
