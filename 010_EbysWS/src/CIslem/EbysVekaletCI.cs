@@ -103,7 +103,7 @@ namespace Ebys.WS.CIslem
                     Defter.SetDegisenler(Defter.VerenBirimId = Kent.Common.ObjeDonustur.KentDbLong(Dt.Rows[i]["VERENPERSONELBIRIMID"]));
                     Defter.SetDegisenler(Defter.BaslamaTarihi = Kent.Common.ObjeDonustur.KentDbDate(Dt.Rows[i]["BASLAMATARIHI"]));
                     Defter.SetDegisenler(Defter.BitisaTarihi = Kent.Common.ObjeDonustur.KentDbDate(Dt.Rows[i]["BITISTARIHI"]));
-                    Defter.SetDegisenler(Defter.BitisSaati = Kent.Common.ObjeDonustur.KentDbString(Dt.Rows[i]["BASLAMASAATI"]));
+                    Defter.SetDegisenler(Defter.BalamaSaati = Kent.Common.ObjeDonustur.KentDbString(Dt.Rows[i]["BASLAMASAATI"]));
                     Defter.SetDegisenler(Defter.BitisSaati = Kent.Common.ObjeDonustur.KentDbString(Dt.Rows[i]["BITISSAATI"]));
                     Defter.SetDegisenler(Defter.Aciklama = Kent.Common.ObjeDonustur.KentDbString(Dt.Rows[i]["ACIKLAMA"]));
                     Defter.SetDegisenler(Defter.IptalTarihi = Kent.Common.ObjeDonustur.KentDbDate(Dt.Rows[i]["IPTALTARIHI"]));

@@ -785,5 +785,22 @@ namespace Backend.Tests.EbysWS
             Assert.Empty(ds.Tables["PARAF_IPTAL"].Rows);
         }
 
+        [Fact]
+        public void EbysVekalet_baslama_saatini_okur()
+        {
+            EbysVekalet sv = new EbysVekalet();
+            EbysVekaletType yaz = new EbysVekaletType { ServisKontrol = Istek() };
+            EbysVekaletBean b = yaz.EbysVekaletBilgisi;
+            b.SetDegisenler(b.VerenPersonelId = Personel().Id);
+            b.SetDegisenler(b.AlanPersonelId = Personel().Id);
+            b.SetDegisenler(b.VerenBirimId = Birim());
+            b.SetDegisenler(b.BalamaSaati = "09:00");
+            b.SetDegisenler(b.BitisSaati = "17:30");
+            EbysVekaletType oku = new EbysVekaletType { ServisKontrol = Istek() };
+            oku.EbysVekaletBilgisi.Id = sv.Islem("KAYIT", yaz).EbysVekaletBilgisi.Id;
+            EbysVekaletBean okunan = sv.Islem("OKUID", oku).EbysVekaletBilgisi;
+            Assert.Equal("09:00", okunan.BalamaSaati);
+            Assert.Equal("17:30", okunan.BitisSaati);
+        }
     }
 }
