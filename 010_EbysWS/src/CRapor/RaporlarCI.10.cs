@@ -100,7 +100,7 @@ namespace Ebys.WS.CRapor
 
         /// <summary>
         /// A flat staff list. Its filters treat "0" as "no filter", and unlike the authorization
-        /// reports it does not check for null.
+        /// reports it does not check its type and status values for null.
         /// </summary>
         public static DataSet PersonelRapor(EbysPersonelKriteri gelenDegiskenler)
         {
@@ -138,13 +138,13 @@ namespace Ebys.WS.CRapor
             // Unit, group, access-level and title filters each narrow the list further, and they
             // are all ANDed together. The ids go through IdListesi before they are placed in the
             // IN list.
-            if (gelenDegiskenler.BirimIDler != "")
+            if (gelenDegiskenler.BirimIDler != "" && gelenDegiskenler.BirimIDler != null)
                 strSQL += " AND A.ID IN(SELECT EBYSPERSONELID FROM EBYSPERSONELBIRIM WHERE EBYSBIRIMID IN(" + IdListesi(gelenDegiskenler.BirimIDler) + "))";
-            if (gelenDegiskenler.GrupIDler != "")
+            if (gelenDegiskenler.GrupIDler != "" && gelenDegiskenler.GrupIDler != null)
                 strSQL += " AND A.ID IN(SELECT EBYSPERSONELID FROM EBYSPERSONELGRUP WHERE EBYSKULLANICIGRUPID IN(" + IdListesi(gelenDegiskenler.GrupIDler) + "))";
-            if (gelenDegiskenler.BelgeErisimIDler != "")
+            if (gelenDegiskenler.BelgeErisimIDler != "" && gelenDegiskenler.BelgeErisimIDler != null)
                 strSQL += " AND A.ID IN(SELECT EBYSPERSONELID FROM EBYSPERSONELBELGEERISIM WHERE GIZLILIK IN(" + IdListesi(gelenDegiskenler.BelgeErisimIDler) + "))";
-            if (gelenDegiskenler.UnvanIDler != "")
+            if (gelenDegiskenler.UnvanIDler != "" && gelenDegiskenler.UnvanIDler != null)
                 strSQL += " AND A.EBYSUNVANID IN(" + IdListesi(gelenDegiskenler.UnvanIDler) + ")";
             strSQL += " ORDER BY A.ADI,A.SOYADI";
             DataTable dtPersonelTablosu = new DataTable("EBYSPERSONEL");
@@ -208,7 +208,7 @@ namespace Ebys.WS.CRapor
                 strSQL += " AND  SAYISI>0 ";
             if (gelenDegiskenler.YetkiDurumu == 2)
                 strSQL += " AND SAYISI=0 ";
-            strSQL += strSorgulama;
+            strSQL += " AND A.ID IN(SELECT A.ID FROM EBYSPERSONEL A WHERE A.ID>0" + strSorgulama + ")";
             // With YetkiDurumu 2 no staff row has links, so the child rows are left out and the
             // result is a flat list of staff.
             if (gelenDegiskenler.YetkiDurumu != 2)
@@ -229,10 +229,10 @@ namespace Ebys.WS.CRapor
                                             "        FROM EBYSPERSONELBIRIM Y,EBYSPERSONEL A WHERE Y.EBYSPERSONELID=A.ID";
             }
             // The same filter text is appended again here. When the UNION ALL branch was added it
-            // filters that branch through its alias A, and when YetkiDurumu is 2 it is applied a
-            // second time to the staff part, which has the same effect. The closing ")A" ends the
+            // filters that branch through its alias A, and when YetkiDurumu is 2 it is left out,
+            // since the staff part is already filtered. The closing ")A" ends the
             // outer SELECT * FROM( wrapper opened at the start.
-            strSQL += strSorgulama + ")A";
+            strSQL += (gelenDegiskenler.YetkiDurumu != 2 ? strSorgulama : "") + ")A";
             DataTable dtPersonelTablosu = new DataTable("EBYSPERSONELYETKI");
             dtPersonelTablosu = VtIslem.ExecuteReader(strSQL);
             dtPersonelTablosu.TableName = "EBYSPERSONELYETKI";
@@ -291,7 +291,7 @@ namespace Ebys.WS.CRapor
                 strSQL += " AND  SAYISI>0 ";
             if (gelenDegiskenler.YetkiDurumu == 2)
                 strSQL += " AND SAYISI=0 ";
-            strSQL += strSorgulama;
+            strSQL += " AND A.ID IN(SELECT A.ID FROM EBYSPERSONEL A WHERE A.ID>0" + strSorgulama + ")";
             if (gelenDegiskenler.YetkiDurumu != 2)
             {
                 strSQL += " UNION ALL ";
@@ -306,7 +306,7 @@ namespace Ebys.WS.CRapor
                                             "        NULL AS GECERLILIKTARIHI, Y.EBYSPERSONELID AS PARENTID,2 AS TUR,0 AS SAYISI\r\n" +
                                             "        FROM EBYSPERSONELGRUP Y,EBYSPERSONEL A WHERE Y.EBYSPERSONELID=A.ID";
             }
-            strSQL += strSorgulama + ")A";
+            strSQL += (gelenDegiskenler.YetkiDurumu != 2 ? strSorgulama : "") + ")A";
             DataTable dtPersonelTablosu = new DataTable("EBYSPERSONELYETKI");
             dtPersonelTablosu = VtIslem.ExecuteReader(strSQL);
             dtPersonelTablosu.TableName = "EBYSPERSONELYETKI";
@@ -366,7 +366,7 @@ namespace Ebys.WS.CRapor
                 strSQL += " AND  SAYISI>0 ";
             if (gelenDegiskenler.YetkiDurumu == 2)
                 strSQL += " AND SAYISI=0 ";
-            strSQL += strSorgulama;
+            strSQL += " AND A.ID IN(SELECT A.ID FROM EBYSPERSONEL A WHERE A.ID>0" + strSorgulama + ")";
             if (gelenDegiskenler.YetkiDurumu != 2)
             {
                 strSQL += " UNION ALL ";
@@ -399,7 +399,7 @@ namespace Ebys.WS.CRapor
                                             "        NULL AS GECERLILIKTARIHI, Y.EBYSPERSONELID AS PARENTID,2 AS TUR,0 AS SAYISI\r\n" +
                                             "        FROM EBYSPERSONELPARAMETRIKROL Y,EBYSPERSONEL A WHERE Y.EBYSPERSONELID=A.ID";
             }
-            strSQL += strSorgulama + ")A";
+            strSQL += (gelenDegiskenler.YetkiDurumu != 2 ? strSorgulama : "") + ")A";
             DataTable dtPersonelTablosu = new DataTable("EBYSPERSONELYETKI");
             dtPersonelTablosu = VtIslem.ExecuteReader(strSQL);
             dtPersonelTablosu.TableName = "EBYSPERSONELYETKI";
@@ -458,7 +458,7 @@ namespace Ebys.WS.CRapor
                 strSQL += " AND  SAYISI>0 ";
             if (gelenDegiskenler.YetkiDurumu == 2)
                 strSQL += " AND SAYISI=0 ";
-            strSQL += strSorgulama;
+            strSQL += " AND A.ID IN(SELECT A.ID FROM EBYSPERSONEL A WHERE A.ID>0" + strSorgulama + ")";
             if (gelenDegiskenler.YetkiDurumu != 2)
             {
                 strSQL += " UNION ALL ";
@@ -476,7 +476,7 @@ namespace Ebys.WS.CRapor
                                             "        NULL AS GECERLILIKTARIHI, Y.EBYSPERSONELID AS PARENTID,2 AS TUR,0 AS SAYISI\r\n" +
                                             "        FROM EBYSPERSONELBELGEERISIM Y,EBYSPERSONEL A WHERE Y.EBYSPERSONELID=A.ID";
             }
-            strSQL += strSorgulama + ")A";
+            strSQL += (gelenDegiskenler.YetkiDurumu != 2 ? strSorgulama : "") + ")A";
             DataTable dtPersonelTablosu = new DataTable("EBYSPERSONELYETKI");
             dtPersonelTablosu = VtIslem.ExecuteReader(strSQL);
             dtPersonelTablosu.TableName = "EBYSPERSONELYETKI";

@@ -189,5 +189,28 @@ namespace Backend.Tests.EbysWS
             oku.EbysSdpBilgisi.Id = sv.Islem("KAYIT", yaz).EbysSdpBilgisi.Id;
             Assert.Equal("SDP " + kod, sv.Islem("OKUID", oku).EbysSdpBilgisi.Adi);
         }
+
+        [Fact]
+        public void RaporlarSV_personel_birim_yetki_raporu_aktif_personeli_bulur()
+        {
+            EbysUnvanType unvan = new EbysUnvanType { ServisKontrol = Istek() };
+            unvan.EbysUnvanBilgisi.SetDegisenler(unvan.EbysUnvanBilgisi.Kodu = Kod());
+            unvan.EbysUnvanBilgisi.SetDegisenler(unvan.EbysUnvanBilgisi.Adi = "UNVAN " + unvan.EbysUnvanBilgisi.Kodu);
+            long unvanId = new EbysUnvan().Islem("KAYIT", unvan).EbysUnvanBilgisi.Id;
+            EbysPersonelType yaz = new EbysPersonelType { ServisKontrol = Istek() };
+            yaz.EbysPersonelBilgisi.TcKimlikNo = 10000000000 + Kod();
+            yaz.EbysPersonelBilgisi.SetDegisenler(yaz.EbysPersonelBilgisi.Adi = "AD" + Kod());
+            yaz.EbysPersonelBilgisi.SetDegisenler(yaz.EbysPersonelBilgisi.Soyadi = "SOYAD");
+            yaz.EbysPersonelBilgisi.SetDegisenler(yaz.EbysPersonelBilgisi.Aktif = 1);
+            yaz.EbysPersonelBilgisi.SetDegisenler(yaz.EbysPersonelBilgisi.EbysUnvanId = unvanId);
+            long personelId = new EbysPersonel().Islem("KAYIT", yaz).EbysPersonelBilgisi.Id;
+
+            // Active staff only, of the new title: the status filter reads the staff table, not the
+            // report's decoded 'Aktif'/'Pasif' column.
+            EbysPersonelKriteri kriter = new EbysPersonelKriteri { Istek = Istek(), PersonelTuru = "0", Durumu = "1", BirimIDler = "", GrupIDler = "", BelgeErisimIDler = "", UnvanIDler = unvanId.ToString() };
+            DataTable rapor = new RaporlarSV().PersonelBirimYetkiRapor(kriter).Tables[0];
+            Assert.Equal(personelId, Convert.ToInt64(Assert.Single(rapor.Rows.Cast<DataRow>())["ID"]));
+        }
+
     }
 }
