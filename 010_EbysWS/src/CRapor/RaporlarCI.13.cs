@@ -63,7 +63,7 @@ namespace Ebys.WS.CRapor
         public static DataSet SistemeGirisLogRapor(LogSorguKriteri gelenDegiskenler)
         {
             var d = new DataSet();
-            var sql = "SELECT K.ADI,L.SISTEMTARIHI,TO_CHAR(L.SISTEMTARIHI,'HH:MI:SS') AS SAAT,L.IPADRES,L.MACID FROM SERVISKULLANICI K,DORLEZALOG.SERVISLINK L\r\n            WHERE L.KULLANICIID=K.ID AND L.ID>0";
+            var sql = "SELECT K.ADI,L.SISTEMTARIHI,TO_CHAR(L.SISTEMTARIHI,'HH24:MI:SS') AS SAAT,L.IPADRES,L.MACID FROM SERVISKULLANICI K,DORLEZALOG.SERVISLINK L\r\n            WHERE L.KULLANICIID=K.ID AND L.ID>0";
             if (gelenDegiskenler.BslTarihi != null)
             {
                 sql += " AND L.SISTEMTARIHI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTarihi);
@@ -89,11 +89,12 @@ namespace Ebys.WS.CRapor
             // The outer join is absent here, so log rows whose creating user has no
             // SERVISKULLANICI record are left out.
             var sql = "SELECT TO_CHAR(K.ID) AS ID,K.*,L.ADI AS KULLANICIADI,TO_CHAR(K.ILKKAYITTARIHI,'DD-MM-YYYY HH24:MI:SS') AS TARIH,FN_EBYSLOGISLEMTUR(K.AKSIYON) AS ISLEMADI FROM EBYSLOG K,SERVISKULLANICI L\r\n            WHERE K.ILKKAYITKULLANICIID=L.ID AND  K.ID>0";
-            // Only an empty string skips the action filter. If every part fails to parse, the list
-            // comes back empty and the query is built with an empty IN list.
-            if (gelenDegiskenler.IslemTipIDler != "")
+            // The action filter is skipped when it is unset, empty, or has no part that parses
+            // as a number.
+            var islemIdler = GuvenliIdListesi(gelenDegiskenler.IslemTipIDler);
+            if (islemIdler != "")
             {
-                sql += " AND K.AKSIYON IN(" + GuvenliIdListesi(gelenDegiskenler.IslemTipIDler) + ")";
+                sql += " AND K.AKSIYON IN(" + islemIdler + ")";
             }
             if (gelenDegiskenler.BslTarihi != null)
             {
