@@ -346,9 +346,12 @@ namespace Ebys.WS.CRapor
                     A.GONDER,
                     A.DAGITIM
                     FROM DORLEZALOG.EBYSEVRAKZIMMETPERSONEL A WHERE A.ID>0 ";
-                // Unlike the other child queries, this document filter is appended without
-                // checking BelgeId first.
-                sorgu5 += " AND A.EBYSEVRAKID=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BelgeId);
+                // As in the other child queries, this document filter is appended only when
+                // BelgeId is given.
+                if (ObjeDonustur.KentLong(gelenDegiskenler.BelgeId)>0)
+                {
+                    sorgu5 += " AND A.EBYSEVRAKID=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BelgeId);
+                }
                 sorgu5 += sorguSart;
                 var dtable5 = new DataTable("EBYSEVRAKZIMMETPERSONEL");
                 dtable5 = VtIslem.ExecuteReader(sorgu5);
