@@ -228,12 +228,12 @@ namespace Ebys.WS.CRapor
             AND Z.EBYSPERSONELID=P.ID";
             sqlx += @" AND Z.HAVALEEDENBIRIMID=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.PersonelBirimID);
             sqlx += @" AND Z.EBYSPERSONELID!=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.PersonelID);
-            // The secrecy filter is applied only when the flag is 1 and the list is not an empty
-            // string; otherwise every secrecy level is listed. Any character other than a digit or
+            // The secrecy filter is applied only when the flag is 1 and the list holds at least
+            // one digit; otherwise every secrecy level is listed. Any character other than a digit or
             // comma is removed before the list goes into IN, for example "1, 3" becomes "1,3".
             if (gelenDegiskenler.yoneticiyeGelenHavaleleriGorsun == 1)
             {
-                if (gelenDegiskenler.yoneticiyeGelenHavaleGosterilecekEvraklar != "")
+                if (Regex.IsMatch(gelenDegiskenler.yoneticiyeGelenHavaleGosterilecekEvraklar ?? "", "[0-9]"))
                 {
                     sqlx += " AND E.GIZLILIK IN(" + Regex.Replace(gelenDegiskenler.yoneticiyeGelenHavaleGosterilecekEvraklar ?? "", "[^0-9,]", "") + ")";
                 }
@@ -276,7 +276,7 @@ namespace Ebys.WS.CRapor
             sqlx += @" AND Z.EBYSPERSONELID!=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.PersonelID);
             if (gelenDegiskenler.yoneticiyeGelenHavaleleriGorsun == 1)
             {
-                if (gelenDegiskenler.yoneticiyeGelenHavaleGosterilecekEvraklar != "")
+                if (Regex.IsMatch(gelenDegiskenler.yoneticiyeGelenHavaleGosterilecekEvraklar ?? "", "[0-9]"))
                 {
                     sqlx += " AND E.GIZLILIK IN(" + Regex.Replace(gelenDegiskenler.yoneticiyeGelenHavaleGosterilecekEvraklar ?? "", "[^0-9,]", "") + ")";
                 }
@@ -312,7 +312,7 @@ namespace Ebys.WS.CRapor
             // flag is 1, and only digits and commas are kept.
             if (gelenDegiskenler.yoneticiyeGelenHavaleleriGorsun == 1)
             {
-                if (gelenDegiskenler.yoneticiyeGelenHavaleGosterilecekEvraklar != "")
+                if (Regex.IsMatch(gelenDegiskenler.yoneticiyeGelenHavaleGosterilecekEvraklar ?? "", "[0-9]"))
                 {
                     sqlx += " AND E.GIZLILIK IN(" + Regex.Replace(gelenDegiskenler.yoneticiyeGelenHavaleGosterilecekEvraklar ?? "", "[^0-9,]", "") + ")";
                 }
@@ -355,7 +355,7 @@ namespace Ebys.WS.CRapor
 
             if (gelenDegiskenler.yoneticiyeGelenHavaleleriGorsun == 1)
             {
-                if (gelenDegiskenler.yoneticiyeGelenHavaleGosterilecekEvraklar != "")
+                if (Regex.IsMatch(gelenDegiskenler.yoneticiyeGelenHavaleGosterilecekEvraklar ?? "", "[0-9]"))
                 {
                     sqlx += " AND E.GIZLILIK IN(" + Regex.Replace(gelenDegiskenler.yoneticiyeGelenHavaleGosterilecekEvraklar ?? "", "[^0-9,]", "") + ")";
                 }
