@@ -51,7 +51,7 @@ namespace Ebys.WS.CRapor
             // non-empty. Otherwise every confidentiality level is returned.
             if (gelenDegiskenler.yoneticiyeGelenHavaleleriGorsun == 1)
             {
-                if (gelenDegiskenler.yoneticiyeGelenHavaleGosterilecekEvraklar != "")
+                if (GizlilikListesiTemizle(gelenDegiskenler.yoneticiyeGelenHavaleGosterilecekEvraklar) != "")
                 {
                     // The list is cut down to digits and commas before it is put inside IN(...).
                     SqlSorgu += " AND E.GIZLILIK IN(" + GizlilikListesiTemizle(gelenDegiskenler.yoneticiyeGelenHavaleGosterilecekEvraklar) + ")";
@@ -105,7 +105,7 @@ namespace Ebys.WS.CRapor
 
             if (gelenDegiskenler.yoneticiyeGelenHavaleleriGorsun == 1)
             {
-                if (gelenDegiskenler.yoneticiyeGelenHavaleGosterilecekEvraklar != "")
+                if (GizlilikListesiTemizle(gelenDegiskenler.yoneticiyeGelenHavaleGosterilecekEvraklar) != "")
                 {
                     SqlSorgu += " AND E.GIZLILIK IN(" + GizlilikListesiTemizle(gelenDegiskenler.yoneticiyeGelenHavaleGosterilecekEvraklar) + ")";
 
@@ -162,7 +162,7 @@ namespace Ebys.WS.CRapor
             {
                 if (gelenDegiskenler.yoneticiyeGelenHavaleleriGorsun == 1)
                 {
-                    if (gelenDegiskenler.yoneticiyeGelenHavaleGosterilecekEvraklar != "")
+                    if (GizlilikListesiTemizle(gelenDegiskenler.yoneticiyeGelenHavaleGosterilecekEvraklar) != "")
                     {
 
                         SqlSorgu += @" SELECT E.ID
@@ -274,11 +274,11 @@ namespace Ebys.WS.CRapor
                 SqlSorgu += " UNION ALL";
             }
 
-            // In this method the YoneticiMi == 2 parts depend only on the flag. They do not read
-            // yoneticiyeGelenHavaleGosterilecekEvraklar.
+            // As in GelenHavaleKabul, the YoneticiMi == 2 parts need the flag and a non-empty
+            // confidentiality list, and both parts are limited to those levels.
             if (gelenDegiskenler.YoneticiMi == 2)
             {
-                if (gelenDegiskenler.yoneticiyeGelenHavaleleriGorsun == 1)
+                if (gelenDegiskenler.yoneticiyeGelenHavaleleriGorsun == 1 && GizlilikListesiTemizle(gelenDegiskenler.yoneticiyeGelenHavaleGosterilecekEvraklar) != "")
                 {
                     SqlSorgu += @" SELECT '' as SEC,E.*,
             DECODE(E.GELISTIPI,1,'Elden',2,'Kargo-Kurye',3,'Normal Posta',4,'E-Posta',5,'Faks',6,'KEP',7,'İadeli taahhütlü posta',8,'Taahhütlü posta',9,'Aps') AS GELISTIPIADI,
@@ -298,6 +298,7 @@ namespace Ebys.WS.CRapor
             AND H.EBYSBIRIMID=B.ID
             AND E.ID=H.EBYSEVRAKID  AND NVL(H.DURUMU,0)=0 AND  NVL(H.GONDER,0)=1
             AND H.EBYSBIRIMID=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.PersonelBirimID);
+                    SqlSorgu += " AND E.GIZLILIK IN(" + GizlilikListesiTemizle(gelenDegiskenler.yoneticiyeGelenHavaleGosterilecekEvraklar) + ")";
                     SqlSorgu += " UNION ALL";
                     SqlSorgu += @" SELECT '' as SEC,E.*,
             DECODE(E.GELISTIPI,1,'Elden',2,'Kargo-Kurye',3,'Normal Posta',4,'E-Posta',5,'Faks',6,'KEP',7,'İadeli taahhütlü posta',8,'Taahhütlü posta',9,'Aps') AS GELISTIPIADI,
@@ -317,6 +318,7 @@ namespace Ebys.WS.CRapor
             AND H.EBYSBIRIMID=B.ID AND NVL(H.GEREGIBILGI,0)<3
             AND E.ID=H.EBYSEVRAKID  AND NVL(H.DURUMU,0)=0 AND  NVL(H.GONDER,0)=1
             AND H.EBYSBIRIMID=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.PersonelBirimID);
+                    SqlSorgu += " AND E.GIZLILIK IN(" + GizlilikListesiTemizle(gelenDegiskenler.yoneticiyeGelenHavaleGosterilecekEvraklar) + ")";
                     SqlSorgu += " UNION ALL";
                 }
             }
