@@ -229,10 +229,10 @@ namespace Ebys.WS.CRapor
                     " AND E.ID=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.EbysEvrakID);
             strsql = strsql + " UNION ALL ";
 
-            // The unit named here is the document's own EBYSBIRIMID, not the routing's unit.
+            // The unit named here is the routing's unit, not the document's own EBYSBIRIMID.
             // Unlike the incoming part, there is no GEREGIBILGI<3 or REFERANSEVRAKID filter.
             strsql = strsql + "SELECT '5.'||'HAVALE BİLGİSİ' AS EVRAK,'Havale Tarihi ve Saati :'||TO_CHAR(HAVALETARIHI,'dd.mm.yyyy')||' - '||HAVALESAAT||'\r\n            '||" +
-                              "'Havale Edilen Birim :'||(SELECT ADI FROM EBYSBIRIM WHERE ID=E.EBYSBIRIMID)||'\r\n            '||" +
+                              "'Havale Edilen Birim :'||(SELECT ADI FROM EBYSBIRIM WHERE ID=H.EBYSBIRIMID)||'\r\n            '||" +
                               "'Gereği/Bilgisi :'||DECODE(H.GEREGIBILGI,1,'BİLGİSİNE',2,'GEREĞİNE',3,'POSTA')||'\r\n            '||" +
                               "'Havale Eden :'||(SELECT ADI FROM SERVISKULLANICI WHERE ID=H.ILKKAYITKULLANICIID)||'\r\n            '||" +
                               "'Havale Durumu :                                                                '||DECODE(NVL(H.DURUMU,0),1,'KABUL',2,'İPTAL',0,'BEKLEMEDE  ') AS ACIKLAMA " +
@@ -242,7 +242,7 @@ namespace Ebys.WS.CRapor
             strsql = strsql + " UNION ALL ";
 
             strsql = strsql + "SELECT '6.'||'HAVALE DURUM BİLGİSİ' AS EVRAK,'Havale Tarihi ve Saati :'||TO_CHAR(HAVALETARIHI,'dd.mm.yyyy')||' - '||HAVALESAAT||'\r\n            '||" +
-                              "'Havale Edilen Birim :'||(SELECT ADI FROM EBYSBIRIM WHERE ID=E.EBYSBIRIMID)||'\r\n            '||" +
+                              "'Havale Edilen Birim :'||(SELECT ADI FROM EBYSBIRIM WHERE ID=H.EBYSBIRIMID)||'\r\n            '||" +
                               "'Gereği/Bilgisi :'||DECODE(H.GEREGIBILGI,1,'BİLGİSİNE',2,'GEREĞİNE',3,'POSTA')||'\r\n            '||" +
                               "'Havale Eden :'||(SELECT ADI FROM SERVISKULLANICI WHERE ID=H.ILKKAYITKULLANICIID)||'\r\n            '||" +
                               "'Havale Durumu :                                                                '||DECODE(NVL(H.DURUMU,0),1,'KABUL',2,'İPTAL',0,'BEKLEMEDE  ')||" +

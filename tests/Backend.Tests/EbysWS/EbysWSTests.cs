@@ -14,6 +14,7 @@ using Xunit;
 using EbysKurumTipType = Ebys.Lib.CInterface.EbysKurumTipType;
 using EbysArsivKonumType = Ebys.Lib.CInterface.EbysArsivKonumType;
 using EbysSdpType = Ebys.Lib.CInterface.EbysSdpType;
+using EbysEvrakHavaleBirimType = Ebys.Lib.CInterface.EbysEvrakHavaleBirimType;
 
 namespace Backend.Tests.EbysWS
 {
@@ -212,5 +213,44 @@ namespace Backend.Tests.EbysWS
             Assert.Equal(personelId, Convert.ToInt64(Assert.Single(rapor.Rows.Cast<DataRow>())["ID"]));
         }
 
+        [Fact]
+        public void RaporlarSV_giden_belgenin_havalesinde_havale_edilen_birimi_verir()
+        {
+            EbysPersonelType personel = new EbysPersonelType { ServisKontrol = Istek() };
+            personel.EbysPersonelBilgisi.TcKimlikNo = 10000000000 + Kod();
+            personel.EbysPersonelBilgisi.SetDegisenler(personel.EbysPersonelBilgisi.Adi = "AD" + Kod());
+            personel.EbysPersonelBilgisi.SetDegisenler(personel.EbysPersonelBilgisi.Soyadi = "SOYAD");
+            EbysBelgeTurType tur = new EbysBelgeTurType { ServisKontrol = Istek() };
+            tur.EbysBelgeTurBilgisi.Kodu = Kod();
+            tur.EbysBelgeTurBilgisi.Tur = 1;
+            tur.EbysBelgeTurBilgisi.SetDegisenler(tur.EbysBelgeTurBilgisi.Adi = "BELGE " + tur.EbysBelgeTurBilgisi.Kodu);
+            EbysBelgeDilType dil = new EbysBelgeDilType { ServisKontrol = Istek() };
+            dil.EbysBelgeDilBilgisi.SetDegisenler(dil.EbysBelgeDilBilgisi.Kodu = Kod());
+            dil.EbysBelgeDilBilgisi.SetDegisenler(dil.EbysBelgeDilBilgisi.Adi = "DIL " + dil.EbysBelgeDilBilgisi.Kodu);
+            EbysEvrakType evrak = new EbysEvrakType { ServisKontrol = Istek() };
+            EbysEvrakBean b = evrak.EbysEvrakBilgisi;
+            b.EbysBirimId = Birim();
+            b.EbysPersonelId = new EbysPersonel().Islem("KAYIT", personel).EbysPersonelBilgisi.Id;
+            b.EbysBelgeTurId = new EbysBelgeTur().Islem("KAYIT", tur).EbysBelgeTurBilgisi.Id;
+            b.EbysBelgeDilId = new EbysBelgeDil().Islem("KAYIT", dil).EbysBelgeDilBilgisi.Id;
+            b.EvrakTipi = 2;
+            b.SetDegisenler(b.Konusu = "KONU " + Kod());
+            long evrakId = new EbysEvrak().Islem("KAYIT", evrak).EbysEvrakBilgisi.Id;
+
+            // The outgoing document goes to another unit: its routing rows name that unit.
+            EbysBirimType birim = new EbysBirimType { ServisKontrol = Istek() };
+            birim.EbysBirimBilgisi.Id = Birim();
+            string birimAdi = new EbysBirim().Islem("OKUID", birim).EbysBirimBilgisi.Adi;
+            EbysEvrakHavaleBirimType havale = new EbysEvrakHavaleBirimType { ServisKontrol = Istek() };
+            EbysEvrakHavaleBirimBean h = havale.EbysEvrakHavaleBirimBilgisi;
+            h.SetDegisenler(h.EbysEvrakId = evrakId);
+            h.SetDegisenler(h.HavaleEdeneBirimId = b.EbysBirimId);
+            h.SetDegisenler(h.EbysBirimId = birim.EbysBirimBilgisi.Id);
+            new EbysEvrakHavaleBirim().Islem("KAYIT", havale);
+
+            DataTable rapor = new RaporlarSV().EvrakBilgi(new EbysSorguKriteri { Istek = Istek(), EbysEvrakID = evrakId }).Tables[0];
+            DataRow satir = rapor.Rows.Cast<DataRow>().First(r => ((string)r["EVRAK"]).StartsWith("5."));
+            Assert.Contains("Havale Edilen Birim :" + birimAdi + "\r\n", (string)satir["ACIKLAMA"]);
+        }
     }
 }
