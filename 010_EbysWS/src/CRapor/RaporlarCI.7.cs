@@ -103,7 +103,7 @@ namespace Ebys.WS.CRapor
 
             // The unit list goes through IdListesiTemizle, so only digits, commas and spaces reach
             // the IN list.
-            if (gelenDegiskenler.BirimIDler != "")
+            if (gelenDegiskenler.BirimIDler != "" && gelenDegiskenler.BirimIDler != null)
                 strKomutSatiri = strKomutSatiri + " AND E.EBYSBIRIMID IN(" + IdListesiTemizleRakamVirgul(gelenDegiskenler.BirimIDler) + ")";
 
             // Newest numbers first: year descending, then number descending within the year.
@@ -302,7 +302,7 @@ namespace Ebys.WS.CRapor
 
             // Here the unit list filters the assigning unit, not the unit the document is filed
             // under as in the register report.
-            if (gelenDegiskenler.BirimIDler != "")
+            if (gelenDegiskenler.BirimIDler != "" && gelenDegiskenler.BirimIDler != null)
                 strKomutSatiri = strKomutSatiri + " AND H.HAVALEEDENBIRIMID IN(" + IdListesiTemizleRakamVirgul(gelenDegiskenler.BirimIDler) + ")";
             // Zero means all staff. Otherwise only assignments to the given person are returned.
             if (gelenDegiskenler.PersonelID > 0)

@@ -236,8 +236,8 @@ Durumu :'
             sql = " SELECT E.*" + sql2;
             sql += " FROM V_EBYSEVRAK E";
             // H is joined with old-style comma syntax. The E.ID=H.EBYSEVRAKID conditions added
-            // later are what keep this from becoming a cross join. Report 5 adds no such
-            // condition.
+            // later are what keep this from becoming a cross join. Every report that joins H
+            // adds such a condition.
             if (gelenDegiskenler.RaporNo == 3 || gelenDegiskenler.RaporNo == 9 || gelenDegiskenler.RaporNo == 10)
                 sql += " ,EBYSEVRAKHAVALEBIRIM H";
             if (gelenDegiskenler.RaporNo == 5 || gelenDegiskenler.RaporNo == 6)
@@ -266,7 +266,7 @@ Durumu :'
 
             if (gelenDegiskenler.RaporNo == 7)
             {
-                if (gelenDegiskenler.PersonelIDler != "")
+                if (gelenDegiskenler.PersonelIDler != null && gelenDegiskenler.PersonelIDler != "")
                     sql += " AND H.EBYSPERSONELID IN(" + IdListesiTemizle(gelenDegiskenler.PersonelIDler) + ")";
                 sql += " AND E.ID=H.EBYSEVRAKID AND NVL(H.DURUMU,0)=1";
                 if (gelenDegiskenler.KurumRaporu != 1)
@@ -290,12 +290,15 @@ Durumu :'
             if (gelenDegiskenler.RaporNo == 6)
                 sql += " AND E.ID=H.EBYSEVRAKID AND H.DURUMU=1";
 
+            if (gelenDegiskenler.RaporNo == 5)
+                sql += " AND E.ID=H.EBYSEVRAKID";
+
             if (gelenDegiskenler.RaporNo == 17 || gelenDegiskenler.RaporNo == 18)
             {
                 sql += " AND E.ID=H.EBYSEVRAKID ";
-                // The test is on KullaniciOnayIdler, but the value compared is PersonelID.
+                // When KullaniciOnayIdler is set, it filters the approving user.
                 if (gelenDegiskenler.KullaniciOnayIdler > 0)
-                    sql += " AND H.KONTROLKABULKULLANICIID=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.PersonelID);
+                    sql += " AND H.KONTROLKABULKULLANICIID=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.KullaniciOnayIdler);
                 if (gelenDegiskenler.RaporNo == 18)
                     sql += " AND H.EBYSPERSONELID=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.PersonelID);
             }
@@ -318,7 +321,7 @@ Durumu :'
                     sql += " AND H.HAVALETARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsHavaleTarihi);
 
                 if (gelenDegiskenler.GeregiBilgi.KentLong() > 0)
-                    sql += " AND H.GEREGIBILGI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.GeregiBilgi);
+                    sql += " AND H.GEREGIBILGI=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.GeregiBilgi);
             }
             if (gelenDegiskenler.RaporNo == 6)
             {
@@ -343,7 +346,7 @@ Durumu :'
                 // For reports 9 and 10, BirimIDler filters the sending unit (HAVALEEDENBIRIMID),
                 // not E.EBYSBIRIMID. Only postal routings (GEREGIBILGI=3) on documents with
                 // accepted mail are kept.
-                if (gelenDegiskenler.BirimIDler != "")
+                if (gelenDegiskenler.BirimIDler != null && gelenDegiskenler.BirimIDler != "")
                     sql += " AND H.HAVALEEDENBIRIMID IN(" + IdListesiTemizle(gelenDegiskenler.BirimIDler) + ")";
                 if (gelenDegiskenler.BslHavaleTarihi != null)
                     sql += " AND H.HAVALETARIHI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslHavaleTarihi);
@@ -360,7 +363,7 @@ Durumu :'
             if (gelenDegiskenler.RaporNo != 3 && gelenDegiskenler.RaporNo != 6 && gelenDegiskenler.RaporNo != 7 && gelenDegiskenler.RaporNo != 8 && gelenDegiskenler.RaporNo != 9 && gelenDegiskenler.RaporNo != 10)
             {
 
-                if (gelenDegiskenler.BirimIDler != "")
+                if (gelenDegiskenler.BirimIDler != null && gelenDegiskenler.BirimIDler != "")
                     sql += " AND E.EBYSBIRIMID IN(" + IdListesiTemizle(gelenDegiskenler.BirimIDler) + ")";
             }
             if (gelenDegiskenler.GidenGonderimTipi > 0)
@@ -371,7 +374,7 @@ Durumu :'
             }
             if (gelenDegiskenler.RaporNo == 20)
             {
-                if (gelenDegiskenler.BirimIDler != "")
+                if (gelenDegiskenler.BirimIDler != null && gelenDegiskenler.BirimIDler != "")
                     sql += " AND E.EBYSBIRIMID IN(" + IdListesiTemizle(gelenDegiskenler.BirimIDler) + ")";
             }
 

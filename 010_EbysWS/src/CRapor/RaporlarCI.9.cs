@@ -606,7 +606,7 @@ namespace Ebys.WS.CRapor
             sqlSartCumleciVt += SartCumlesiSonu;
             // The unit list is optional in this report, and an empty string leaves the units
             // unrestricted. This differs from the archive reports, which always build the IN list.
-            if (gelenDegiskenler.BirimIDler != "")
+            if (gelenDegiskenler.BirimIDler != "" && gelenDegiskenler.BirimIDler != null)
             {
                 sqlSartCumleciVt = sqlSartCumleciVt + " AND E.EBYSBIRIMID IN(" + IdListesiTemizleBosluk(gelenDegiskenler.BirimIDler) + ")";
             }
