@@ -132,10 +132,10 @@ namespace Ebys.WS.CIslem
             {
                 sWhere = sWhere + " AND E.GIZLILIK=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.GizlilikID);
             }
-            // SayiYili filters from that year onward, not an exact year.
+            // The year must match SAYIYILI exactly, as in the reports.
             if (gelenDegiskenler.SayiYili > 0)
             {
-                sWhere = sWhere + " AND E.SAYIYILI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SayiYili);
+                sWhere = sWhere + " AND E.SAYIYILI=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SayiYili);
             }
             if (gelenDegiskenler.BslNumaratajTarihi != null)
             {

@@ -68,10 +68,9 @@ namespace Ebys.WS.CRapor
                 strSqlIlaveParameter = strSqlIlaveParameter + " AND E.SAYITARIHI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslNumaratajTarihi);
             if (gelenDegiskenler.BtsNumaratajTarihi != null)
                 strSqlIlaveParameter = strSqlIlaveParameter + " AND E.SAYITARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsNumaratajTarihi);
-            // This is a lower bound, not an equality: a year of 2020 keeps 2020 and every later
-            // year.
+            // The year must match SAYIYILI exactly, as in the other reports.
             if (gelenDegiskenler.SayiYili > 0)
-                strSqlIlaveParameter = strSqlIlaveParameter + " AND E.SAYIYILI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SayiYili);
+                strSqlIlaveParameter = strSqlIlaveParameter + " AND E.SAYIYILI=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SayiYili);
             // Despite the "Bsl" name, this is an exact match on a single number.
             if (gelenDegiskenler.BslSayi > 0)
                 strSqlIlaveParameter = strSqlIlaveParameter + " AND E.SAYI=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslSayi);

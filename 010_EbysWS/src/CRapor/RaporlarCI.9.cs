@@ -422,9 +422,9 @@ namespace Ebys.WS.CRapor
             }
             if (gelenDegiskenler.SayiYili > 0)
             {
-                // In the personal archive report the year is a lower bound (>=). The other reports
-                // require an exact SAYIYILI match.
-                SartCumlesiSonu = SartCumlesiSonu + " AND E.SAYIYILI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SayiYili);
+                // In the personal archive report the year must match SAYIYILI exactly, as in the
+                // other reports.
+                SartCumlesiSonu = SartCumlesiSonu + " AND E.SAYIYILI=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SayiYili);
             }
 
             if (gelenDegiskenler.BslNumaratajTarihi != null)
