@@ -27,7 +27,7 @@ namespace Ebys.WS.CVt
 					@"CREATE OR REPLACE FUNCTION FN_KISISELARSIVHIYARASI( XID NUMBER)
             RETURN VARCHAR2 AS  
 
-            xHIYARESIADI varchar2(250);
+            xHIYARESIADI varchar2(32767);
              xADI varchar2(1000);
              xBosluk varchar2(250);
             BEgin 
