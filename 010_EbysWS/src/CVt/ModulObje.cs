@@ -139,12 +139,12 @@ namespace Ebys.WS.CVt
                         #region Döküman
                         new DorlezaNesneCL {Id = 3011733231371, ParentId = 3011412938982, TurId = NesneTur.Menu, Ad = "Tanimlamalar", Aciklama="Döküman  İşlemleri"},
                             new DorlezaNesneCL {Id = 3011733231376, ParentId = 3011733231371, TurId = NesneTur.Form, Ad = "FrmDokumanTur", Aciklama="Döküman Tür Tanımlama", TurDetayKod = FormTipi.Tanitim},
-                            new DorlezaNesneCL {Id = 3011733231383, ParentId = 3011745371169, TurId = NesneTur.KayitButon, Ad = "btnKayit", Aciklama="Kayıt butonu"},
-                            new DorlezaNesneCL {Id = 3011733231391, ParentId = 3011745371169, TurId = NesneTur.Buton, Ad = "btnSil", Aciklama="Silme butonu"},
+                            new DorlezaNesneCL {Id = 3011733231383, ParentId = 3011733231376, TurId = NesneTur.KayitButon, Ad = "btnKayit", Aciklama="Kayıt butonu"},
+                            new DorlezaNesneCL {Id = 3011733231391, ParentId = 3011733231376, TurId = NesneTur.Buton, Ad = "btnSil", Aciklama="Silme butonu"},
 
                             new DorlezaNesneCL {Id = 3011733231396, ParentId = 3011733231371, TurId = NesneTur.Form, Ad = "FrmTntEbysDokumanUstVeri", Aciklama="Döküman Üst Veri Tanımlama", TurDetayKod = FormTipi.Tanitim},
-                            new DorlezaNesneCL {Id = 3011733231404, ParentId = 3011748358383, TurId = NesneTur.KayitButon, Ad = "btnKayit", Aciklama="Kayıt butonu"},
-                            new DorlezaNesneCL {Id = 3011733231410, ParentId = 3011748358383, TurId = NesneTur.Buton, Ad = "btnSil", Aciklama="Silme butonu"},
+                            new DorlezaNesneCL {Id = 3011733231404, ParentId = 3011733231396, TurId = NesneTur.KayitButon, Ad = "btnKayit", Aciklama="Kayıt butonu"},
+                            new DorlezaNesneCL {Id = 3011733231410, ParentId = 3011733231396, TurId = NesneTur.Buton, Ad = "btnSil", Aciklama="Silme butonu"},
                         #endregion
 
                         #region Evrak
