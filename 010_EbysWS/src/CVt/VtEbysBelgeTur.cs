@@ -13,8 +13,8 @@ namespace Ebys.WS.CVt
         {
             VtTable t = new VtTable() { ObjeAd = "EBYSBELGETUR" };
 
-            // KODU is required but, unlike the folder and correspondence type tables, has no
-            // unique index here, so duplicate codes are accepted.
+            // KODU is required and, like the folder and correspondence type tables, has a
+            // unique index here, so duplicate codes are rejected.
             VtKolon kolKod = new VtKolonNumber()
             {
                 ColumnName = "KODU",
@@ -60,7 +60,12 @@ namespace Ebys.WS.CVt
                 Precision = 18
             });
 
-            // Only the name index is added; Sira 2 is used with no Sira 1 index in this table.
+            // Unique indexes on the code (Sira 1) and the name (Sira 2).
+            t.Indexler.Add(new VtUIndex()
+            {
+                Sira = 1,
+                Kolonlar = new List<VtKolon>() { kolKod }
+            });
             t.Indexler.Add(new VtUIndex()
             {
                 Sira = 2,
