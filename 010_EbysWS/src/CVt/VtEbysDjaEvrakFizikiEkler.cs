@@ -51,13 +51,12 @@ namespace Ebys.WS.CVt
             };
             VtTable.Kisitlamalar.Add(VtKisitlamaSonId);
 
-            // This key references EBYSEVRAK, while the metadata table's same-named column
-            // references EBYSDJAEVRAK.
+            // This key references EBYSDJAEVRAK, as does the metadata table's same-named column.
             VtKisitlamaForeignKey VtKisitlamaNotYazarKodu = new VtKisitlamaForeignKey
             {
                 Sira = 3,
                 TabloKolon = VtKolonEbysDjaEvrakId,
-                RefTablo = "EBYSEVRAK",
+                RefTablo = "EBYSDJAEVRAK",
                 RefKolon = "ID"
             };
             VtTable.Kisitlamalar.Add(VtKisitlamaNotYazarKodu);
