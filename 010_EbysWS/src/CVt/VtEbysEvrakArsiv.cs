@@ -269,7 +269,7 @@ namespace Ebys.WS.CVt
 
                 TabloKolon = colEBYSEVRAKZIMMETPERSONELID,
 
-                RefTablo = "EBYSEVRAKZIMMETPERSONELID",
+                RefTablo = "EBYSEVRAKZIMMETPERSONEL",
 
                 RefKolon = "ID",
             };
