@@ -39,15 +39,8 @@ namespace Ebys.WS.CVt
 
             
             //Indexler
-            var Index1 = new VtIndex
-            {
-                Sira = 1,
-                Kolonlar = new List<VtKolon>() { Kolon_KULLANICIID, Kolon_EBYSPERSONELID }
-            };
-            // Index1 and Index2 cover the same column pair; Index2 is the unique one, so a user
-            // can be linked to a given staff member only once.
-            vtObje.Indexler.Add(Index1);
-
+            // Index2 is unique on the column pair, so a user can be linked to a given staff
+            // member only once.
             var Index2 = new VtUIndex
             {
                 Sira = 1,

@@ -51,10 +51,8 @@ namespace Ebys.WS.CVt
             // Index numbers start at 2 here, and the Sira values give each index its place within
             // this table.
             yeniTbl.Indexler.Add(new VtIndex { Sira = 2, Kolonlar = new List<VtKolon> { kolonEbysEvrakId } });
-            // Indexes 3 and 4 are both built on the same single column, so each insert or update
-            // of that column maintains two indexes.
+            // Index 3 is on the sending unit; Sira 4 is not used.
             yeniTbl.Indexler.Add(new VtIndex { Sira = 3, Kolonlar = new List<VtKolon> { kolonHavaleEdenBirimId } });
-            yeniTbl.Indexler.Add(new VtIndex { Sira = 4, Kolonlar = new List<VtKolon> { kolonHavaleEdenBirimId } });
             yeniTbl.Indexler.Add(new VtIndex { Sira = 5, Kolonlar = new List<VtKolon> { kolonEbysPersonelId } });
 
             // IlkKayitKullaniciId and SonKayitKullaniciId come from VtTable itself rather than
