@@ -57,6 +57,7 @@ namespace Ebys.WS.CVt
 			vt.Kisitlamalar.Add(new VtKisitlamaForeignKey { Sira=3, TabloKolon = kisiselArsivId, RefTablo="EBYSKISISELARSIV", RefKolon="ID" });
 			vt.Kisitlamalar.Add(new VtKisitlamaForeignKey { Sira=4, TabloKolon = personelId, RefTablo="EBYSPERSONEL", RefKolon="ID" });
 			vt.Kisitlamalar.Add(new VtKisitlamaForeignKey { Sira=5, TabloKolon = birimId, RefTablo="EBYSBIRIM", RefKolon="ID" });
+			vt.Kisitlamalar.Add(new VtKisitlamaForeignKey { Sira=6, TabloKolon = evrakId, RefTablo="EBYSEVRAK", RefKolon="ID" });
 
 			return vt;
 		}
