@@ -74,7 +74,7 @@ namespace Ebys.WS.CVt
             vt.Kisitlamalar.Add(new VtKisitlamaForeignKey{ Sira=4,TabloKolon=sdpId,RefTablo="EBYSSDP",RefKolon="ID"});
             vt.Kisitlamalar.Add(new VtKisitlamaForeignKey{ Sira=5,TabloKolon=personelId,RefTablo="EBYSPERSONEL",RefKolon="ID"});
             vt.Kisitlamalar.Add(new VtKisitlamaForeignKey{ Sira=6,TabloKolon=belgeTurId,RefTablo="EBYSBELGETUR",RefKolon="ID"});
-            vt.Kisitlamalar.Add(new VtKisitlamaForeignKey{ Sira=6,TabloKolon=arsivKlasorId,RefTablo="EBYSARSIVKLASOR",RefKolon="ID"});
+            vt.Kisitlamalar.Add(new VtKisitlamaForeignKey{ Sira=7,TabloKolon=arsivKlasorId,RefTablo="EBYSARSIVKLASOR",RefKolon="ID"});
             return vt;
         }
     }

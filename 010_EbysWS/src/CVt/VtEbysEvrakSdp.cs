@@ -244,7 +244,7 @@ namespace Ebys.WS.CVt
             VtKisitlamaForeignKey kisitlamaEBYSEVRAKZIMMETPERSONELID = new VtKisitlamaForeignKey
             {
 
-                Sira = 6,
+                Sira = 7,
 
                 TabloKolon = colEBYSEVRAKZIMMETPERSONELID,
 
