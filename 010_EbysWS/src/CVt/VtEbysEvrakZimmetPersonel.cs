@@ -66,7 +66,7 @@ namespace Ebys.WS.CVt
                 },
                 Indexler = 
                 {
-                    new VtIndex(){Sira = 1, Kolonlar = new List<VtKolon>(){havaleEdenBirimId}},
+                    new VtIndex(){Sira = 1, Kolonlar = new List<VtKolon>(){ebysHavaleId}},
                     new VtIndex(){Sira = 2, Kolonlar = new List<VtKolon>(){ebysEvrakId}},
                     new VtIndex(){Sira = 3, Kolonlar = new List<VtKolon>(){havaleEdenBirimId}},
                     new VtIndex(){Sira = 4, Kolonlar = new List<VtKolon>(){ebysPersonelId}},
