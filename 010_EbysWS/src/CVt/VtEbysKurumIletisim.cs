@@ -53,6 +53,7 @@ namespace Ebys.WS.CVt
             // Columns are added in this order, so ILETISIMADI comes after EBYSILETISIMTIPIID in
             // the table.
             tablo.Kolonlar.Add(iletisimAdi);
+            tablo.Kolonlar.Add(iletisim);
             tablo.Kisitlamalar.Add(new VtKisitlamaForeignKey()
             {
                 Sira = 1,
