@@ -275,7 +275,7 @@ namespace BelmeRo.WS.Vt
         /// </summary>
         private static DateTime? SbtTatilCheck(DateTime date)
         {
-            var sql = $"SELECT BTSTARIH FROM SBTTATIL WHERE TO_DATE(:TARIH,'dd/mm/yyyy') BETWEEN TO_DATE(BSLTARIH,'dd/mm/yyyy') AND TO_DATE(BTSTARIH,'dd/mm/yyyy')";
+            var sql = $"SELECT BTSTARIH FROM SBTTATIL WHERE TRUNC(:TARIH) BETWEEN TRUNC(BSLTARIH) AND TRUNC(BTSTARIH)";
             VtBaglan vt = new VtBaglan();
             vt.Open();
             vt.CmdIslem.CommandType = CommandType.Text;

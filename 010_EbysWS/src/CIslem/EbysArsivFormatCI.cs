@@ -51,12 +51,12 @@ namespace Ebys.WS.CIslem
             if (ObjeDonustur.KentDate(paramTarih1) != null)
             {
                 // Both date bounds are inclusive.
-                cSql = cSql + " AND TO_DATE(A.LOGISLEMTARIHI, 'DD.MM.YYYY')>=" + SqlVtIslem.SqlKolonEkle(paramTarih1);
+                cSql = cSql + " AND TRUNC(A.LOGISLEMTARIHI)>=" + SqlVtIslem.SqlKolonEkle(paramTarih1);
             }
 
             if (ObjeDonustur.KentDate(paramTarih2) != null)
             {
-                cSql = cSql + " AND TO_DATE(A.LOGISLEMTARIHI, 'DD.MM.YYYY')<=" + SqlVtIslem.SqlKolonEkle(paramTarih2);
+                cSql = cSql + " AND TRUNC(A.LOGISLEMTARIHI)<=" + SqlVtIslem.SqlKolonEkle(paramTarih2);
             }
 
             if (ObjeDonustur.KentLong(paramKullaniciID) > 0)

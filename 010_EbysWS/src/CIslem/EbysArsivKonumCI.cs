@@ -45,8 +45,8 @@ namespace Ebys.WS.CIslem
             if (paramAramaTuru == 2)
             {
                 sql += " AND NVL(A.PASIF,0)!=1";
-                sql += " AND NVL(TO_DATE(ACILISTARIHI,'DD.MM.YYYY'),TO_DATE(SYSDATE,'DD.MM.YYYY'))<=TO_DATE(SYSDATE,'DD.MM.YYYY')";
-                sql += " AND NVL(TO_DATE(KAPANISTARIHI,'DD.MM.YYYY'),TO_DATE(SYSDATE+1,'DD.MM.YYYY'))>=TO_DATE(SYSDATE,'DD.MM.YYYY')";
+                sql += " AND NVL(TRUNC(ACILISTARIHI),TRUNC(SYSDATE))<=TRUNC(SYSDATE)";
+                sql += " AND NVL(TRUNC(KAPANISTARIHI),TRUNC(SYSDATE+1))>=TRUNC(SYSDATE)";
             }            
             // CONNECT_BY_ISLEAF marks nodes with no children as SONVERI = 1.
             sql += " )SELECT A.*,CONNECT_BY_ISLEAF AS SONVERI FROM XXX A ";         
@@ -68,10 +68,10 @@ namespace Ebys.WS.CIslem
             var sql =
                 "SELECT DECODE(A.LOGISLEMTURU,1,'Yeni Kayıt',2,'Güncelleme',3,'Silme') AS TUR,(SELECT ADI FROM SERVISKULLANICI WHERE ID=A.LOGKULLANICIID) AS KULLANICI,TO_CHAR(A.LOGISLEMTARIHI,'DD-MM-YYYY HH24:MI:SS') AS LOGISLEMTARIHI,A.*,DECODE(A.TIP,1,'Oda',2,'Dolap',3,'Raf',4,'Klasör') AS TIPADI,DECODE(nvl(A.PASIF,0),1,'Pasif',0,'Aktif') AS DURUMU,DECODE(nvl(A.SAKLAMAORTAMI,0),1,'Fiziki',2,'Elektronik') AS SAKLAMAORTAMIADI\r\n            FROM DORLEZALOG.EBYSARSIVKONUM  A WHERE A.ID>0";
             if (paramID.KentLong() > 0) sql += " AND A.ID=" + SqlVtIslem.SqlKolonEkle(paramID);
-            // Log dates are compared at day precision through TO_DATE with a DD/MM/YYYY mask, so
+            // Log dates are compared at day precision through TRUNC, so
             // both date limits include their whole day.
-            if (paramTarih1.KentDate() != null) sql += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + SqlVtIslem.SqlKolonEkle(paramTarih1);
-            if (paramTarih2.KentDate() != null) sql += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + SqlVtIslem.SqlKolonEkle(paramTarih2);
+            if (paramTarih1.KentDate() != null) sql += " AND TRUNC(A.LOGISLEMTARIHI)>=" + SqlVtIslem.SqlKolonEkle(paramTarih1);
+            if (paramTarih2.KentDate() != null) sql += " AND TRUNC(A.LOGISLEMTARIHI)<=" + SqlVtIslem.SqlKolonEkle(paramTarih2);
             if (paramKullaniciID.KentLong() > 0) sql += " AND A.LOGKULLANICIID=" + SqlVtIslem.SqlKolonEkle(paramKullaniciID);
             sql += " ORDER BY A.LOGISLEMTARIHI";
             var table = new DataTable("LOG");

@@ -43,11 +43,11 @@ namespace Ebys.WS.CIslem
             }
             if (ObjeDonustur.KentDate(paramTarih1) != null)
             {
-                SqlCumle += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramTarih1);
+                SqlCumle += " AND TRUNC(A.LOGISLEMTARIHI)>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramTarih1);
             }
             if (ObjeDonustur.KentDate(paramTarih2) != null)
             {
-                SqlCumle += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramTarih2);
+                SqlCumle += " AND TRUNC(A.LOGISLEMTARIHI)<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramTarih2);
             }
             if (ObjeDonustur.KentLong(paramKullaniciID) > 0)
             {

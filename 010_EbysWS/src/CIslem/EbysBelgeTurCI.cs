@@ -72,11 +72,11 @@ namespace Ebys.WS.CIslem
 			}
 			if (paramTarih1.KentDate() != null)
 			{
-				sqlCumle += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramTarih1);
+				sqlCumle += " AND TRUNC(A.LOGISLEMTARIHI)>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramTarih1);
 			}
 			if (paramTarih2.KentDate() != null)
 			{
-				sqlCumle += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramTarih2);
+				sqlCumle += " AND TRUNC(A.LOGISLEMTARIHI)<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramTarih2);
 			}
 			if (paramKullaniciID.KentLong() > 0)
 			{

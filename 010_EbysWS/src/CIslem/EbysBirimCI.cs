@@ -85,13 +85,13 @@ namespace Ebys.WS.CIslem
 
             if (paramTarih1.KentDate() != null)
             {
-                // Both date bounds compare on the DD/MM/YYYY form of the log timestamp.
-                V_Sql = V_Sql + " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + SqlVtIslem.SqlKolonEkle(paramTarih1);
+                // Both date bounds compare on the day of the log timestamp, through TRUNC.
+                V_Sql = V_Sql + " AND TRUNC(A.LOGISLEMTARIHI)>=" + SqlVtIslem.SqlKolonEkle(paramTarih1);
             }
 
             if (paramTarih2.KentDate() != null)
             {
-                V_Sql = V_Sql + " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + SqlVtIslem.SqlKolonEkle(paramTarih2);
+                V_Sql = V_Sql + " AND TRUNC(A.LOGISLEMTARIHI)<=" + SqlVtIslem.SqlKolonEkle(paramTarih2);
             }
 
 

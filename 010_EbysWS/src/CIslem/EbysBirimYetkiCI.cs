@@ -61,13 +61,13 @@ namespace Ebys.WS.CIslem
             }
             if (paramTarih1.KentDate().HasValue)
             {
-                // LOGISLEMTARIHI is passed through TO_DATE with a day-only mask, so both date
+                // LOGISLEMTARIHI is passed through TRUNC, so both date
                 // bounds compare whole days.
-                SqlString += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + paramTarih1.SqlKolonEkle();
+                SqlString += " AND TRUNC(A.LOGISLEMTARIHI)>=" + paramTarih1.SqlKolonEkle();
             }
             if (paramTarih2.KentDate().HasValue)
             {
-                SqlString += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + paramTarih2.SqlKolonEkle();
+                SqlString += " AND TRUNC(A.LOGISLEMTARIHI)<=" + paramTarih2.SqlKolonEkle();
             }
 
             if (paramKullaniciID.KentLong() > 0)
@@ -128,7 +128,7 @@ namespace Ebys.WS.CIslem
             EbysBirimYetkiBean BNesne = new EbysBirimYetkiBean();
             string SqlString = @"SELECT A.* FROM EBYSBIRIMYETKI  A,EBYSPERSONEL P
             WHERE A.ID>0 "
-            + " AND A.EBYSPERSONELID=P.ID AND P.AKTIF=1 AND TO_DATE(NVL(P.GECERLILIKTARIHI,SYSDATE),'DD.MM.YYYY')+1>=TO_DATE(SYSDATE,'DD.MM.YYYY') AND   A.KULLANICIID" +
+            + " AND A.EBYSPERSONELID=P.ID AND P.AKTIF=1 AND TRUNC(NVL(P.GECERLILIKTARIHI,SYSDATE))+1>=TRUNC(SYSDATE) AND   A.KULLANICIID" +
             "= " + id.SqlKolonEkle();
             DataTable DtOku = null;
             DtOku = VtIslem.ExecuteReader(SqlString);

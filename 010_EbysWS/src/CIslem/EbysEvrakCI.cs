@@ -136,12 +136,12 @@ namespace Ebys.WS.CIslem
 
             if (ObjeDonustur.KentDate(paramTarih1) != null)
             {
-                strSQL += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + SqlVtIslem.SqlKolonEkle(paramTarih1);
+                strSQL += " AND TRUNC(A.LOGISLEMTARIHI)>=" + SqlVtIslem.SqlKolonEkle(paramTarih1);
             }
 
             if (ObjeDonustur.KentDate(paramTarih2) != null)
             {
-                strSQL += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + SqlVtIslem.SqlKolonEkle(paramTarih2);
+                strSQL += " AND TRUNC(A.LOGISLEMTARIHI)<=" + SqlVtIslem.SqlKolonEkle(paramTarih2);
             }
 
             if (ObjeDonustur.KentLong(paramKullaniciID) > 0)
@@ -172,12 +172,12 @@ namespace Ebys.WS.CIslem
 
             if (ObjeDonustur.KentDate(paramTarih1) != null)
             {
-                strWhere += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + SqlVtIslem.SqlKolonEkle(paramTarih1);
+                strWhere += " AND TRUNC(A.LOGISLEMTARIHI)>=" + SqlVtIslem.SqlKolonEkle(paramTarih1);
             }
 
             if (ObjeDonustur.KentDate(paramTarih2) != null)
             {
-                strWhere += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + SqlVtIslem.SqlKolonEkle(paramTarih2);
+                strWhere += " AND TRUNC(A.LOGISLEMTARIHI)<=" + SqlVtIslem.SqlKolonEkle(paramTarih2);
             }
 
             if (ObjeDonustur.KentLong(paramKullaniciID) > 0)

@@ -58,11 +58,11 @@ namespace Ebys.WS.CIslem
             }
             if (paramTarih1.KentDate() != null)
             {
-                sSqlStr += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + paramTarih1.SqlKolonEkle();
+                sSqlStr += " AND TRUNC(A.LOGISLEMTARIHI)>=" + paramTarih1.SqlKolonEkle();
             }
             if (paramTarih2.KentDate() != null)
             {
-                sSqlStr += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + paramTarih2.SqlKolonEkle();
+                sSqlStr += " AND TRUNC(A.LOGISLEMTARIHI)<=" + paramTarih2.SqlKolonEkle();
             }
             if (paramKullaniciID.KentLong() > 0)
             {

@@ -77,13 +77,13 @@ namespace Ebys.WS.CIslem
 
             if (ObjeDonustur.KentDate(paramTarih1).HasValue)
             {
-                // Date bounds are compared after conversion of the log time to a date, so the end
+                // Date bounds are compared after truncation of the log time to its day, so the end
                 // bound includes that whole day only if paramTarih2 has no time part.
-                Sql = Sql + " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + SqlVtIslem.SqlKolonEkle(paramTarih1);
+                Sql = Sql + " AND TRUNC(A.LOGISLEMTARIHI)>=" + SqlVtIslem.SqlKolonEkle(paramTarih1);
             }
             if (ObjeDonustur.KentDate(paramTarih2).HasValue)
             {
-                Sql = Sql + " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + SqlVtIslem.SqlKolonEkle(paramTarih2);
+                Sql = Sql + " AND TRUNC(A.LOGISLEMTARIHI)<=" + SqlVtIslem.SqlKolonEkle(paramTarih2);
             }
 
             if (ObjeDonustur.KentLong(paramKullaniciID) > 0)

@@ -44,12 +44,12 @@ namespace Ebys.WS.CIslem
 
             if (paramTarih1.KentDate().HasValue)
             {
-                Sql += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + paramTarih1.SqlKolonEkle();
+                Sql += " AND TRUNC(A.LOGISLEMTARIHI)>=" + paramTarih1.SqlKolonEkle();
             }
 
             if (paramTarih2.KentDate().HasValue)
             {
-                Sql += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + paramTarih2.SqlKolonEkle();
+                Sql += " AND TRUNC(A.LOGISLEMTARIHI)<=" + paramTarih2.SqlKolonEkle();
             }
 
             if (paramKullaniciID.KentLong() > 0)

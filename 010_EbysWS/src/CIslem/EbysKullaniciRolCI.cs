@@ -58,11 +58,11 @@ namespace Ebys.WS.CIslem
             {
                 // The date filters compare by calendar day, so paramTarih2 includes the whole of
                 // that day.
-                sql += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + SqlVtIslem.SqlKolonEkle(paramTarih1);
+                sql += " AND TRUNC(A.LOGISLEMTARIHI)>=" + SqlVtIslem.SqlKolonEkle(paramTarih1);
             }
             if (ObjeDonustur.KentDate(paramTarih2).HasValue)
             {
-                sql += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + SqlVtIslem.SqlKolonEkle(paramTarih2);
+                sql += " AND TRUNC(A.LOGISLEMTARIHI)<=" + SqlVtIslem.SqlKolonEkle(paramTarih2);
             }
             if (ObjeDonustur.KentLong(paramKullaniciID) > 0)
             {

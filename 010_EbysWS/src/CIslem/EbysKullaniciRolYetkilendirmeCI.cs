@@ -56,7 +56,7 @@ namespace Ebys.WS.CIslem
             // the same tree; KAYITID keeps the real role ID. Roles whose GECERLILIKTARIHI has
             // passed are left out, and a null date counts as valid.
             sql += " SELECT  9999999+ROWNUM,NULL AS PARENTID,ADI,NULL AS ACIKLAMA,99 AS TUR,ID AS KAYITID,(SELECT COUNT(*) FROM EBYSPERSONELROL WHERE EBYSKULLANICIROLID=A.ID AND EBYSPERSONELID=" + SqlVtIslem.SqlKolonEkle(paramPersonelID);
-            sql += ") AS SAYI,TO_DATE(NULL) AS GECERLILIKTARIHI FROM EBYSKULLANICIROL A WHERE A.ID>0 AND  TO_DATE(NVL(A.GECERLILIKTARIHI,SYSDATE),'DD.MM.YYYY')>=TO_DATE(SYSDATE,'DD.MM.YYYY')";
+            sql += ") AS SAYI,TO_DATE(NULL) AS GECERLILIKTARIHI FROM EBYSKULLANICIROL A WHERE A.ID>0 AND  TRUNC(NVL(A.GECERLILIKTARIHI,SYSDATE))>=TRUNC(SYSDATE)";
             DataTable dt = new DataTable("EBYSKULLANICIROLPARAMETRE");
             dt = VtIslem.ExecuteReader(sql);
             dt.TableName = "EBYSKULLANICIROLPARAMETRE";
@@ -80,11 +80,11 @@ namespace Ebys.WS.CIslem
             }
             if (ObjeDonustur.KentDate(paramTarih1) != null)
             {
-                sql += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + SqlVtIslem.SqlKolonEkle(paramTarih1);
+                sql += " AND TRUNC(A.LOGISLEMTARIHI)>=" + SqlVtIslem.SqlKolonEkle(paramTarih1);
             }
             if (ObjeDonustur.KentDate(paramTarih2) != null)
             {
-                sql += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + SqlVtIslem.SqlKolonEkle(paramTarih2);
+                sql += " AND TRUNC(A.LOGISLEMTARIHI)<=" + SqlVtIslem.SqlKolonEkle(paramTarih2);
             }
             if (ObjeDonustur.KentLong(paramKullaniciID) > 0)
             {

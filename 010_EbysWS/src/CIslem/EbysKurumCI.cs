@@ -223,15 +223,15 @@ namespace Ebys.WS.CIslem
             {
                 strSql = strSql + " AND A.ID=" + SqlVtIslem.SqlKolonEkle(paramID);
             }
-            // Both date bounds are inclusive. The stored timestamp is compared after TO_DATE with
-            // a day-level format.
+            // Both date bounds are inclusive. The stored timestamp is compared after TRUNC to
+            // its day.
             if (ObjeDonustur.KentDate(paramTarih1).HasValue)
             {
-                strSql = strSql + " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + SqlVtIslem.SqlKolonEkle(paramTarih1);
+                strSql = strSql + " AND TRUNC(A.LOGISLEMTARIHI)>=" + SqlVtIslem.SqlKolonEkle(paramTarih1);
             }
             if (ObjeDonustur.KentDate(paramTarih2).HasValue)
             {
-                strSql = strSql + " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + SqlVtIslem.SqlKolonEkle(paramTarih2);
+                strSql = strSql + " AND TRUNC(A.LOGISLEMTARIHI)<=" + SqlVtIslem.SqlKolonEkle(paramTarih2);
             }
 
             if (ObjeDonustur.KentLong(paramKullaniciID) > 0)

@@ -19,7 +19,7 @@ namespace Ebys.WS.CIslem
                             " nls_initcap(P.ADI, 'NLS_SORT = XTURKISH')||' '||nls_initcap(P.SOYADI, 'NLS_SORT = XTURKISH') AS PERSONELADI," +
                             "P.ID AS PERSONELID,P.PARAFUNVANI,2 AS PARAFTUR,'0' AS SEC " +
                          "FROM EBYSPERSONEL P WHERE P.ID>0 AND P.AKTIF=1 AND P.ID!=" + SqlVtIslem.SqlKolonEkle(paramKodu);
-            sql += " AND NOT EXISTS(SELECT * FROM EBYSVEKALET V WHERE V.IPTALTARIHI IS NULL AND TO_DATE(V.BITISTARIHI)>=TO_DATE(SYSDATE) " +
+            sql += " AND NOT EXISTS(SELECT * FROM EBYSVEKALET V WHERE V.IPTALTARIHI IS NULL AND TRUNC(V.BITISTARIHI)>=TRUNC(SYSDATE) " +
                                      "AND V.VERENPERSONELID=P.ID)";
             sql += " ORDER BY P.ADI,P.SOYADI";
 

@@ -166,7 +166,7 @@ namespace Ebys.WS.CIslem
                 if (ObjeDonustur.KentLong(paramKodu) > 0)
                 {
                     Sorgu += " AND  A.ID!=" + paramKodu.SqlKolonEkle();
-                    Sorgu += " AND NOT EXISTS(SELECT * FROM EBYSVEKALET V WHERE V.IPTALTARIHI IS NULL AND TO_DATE(V.BITISTARIHI)>=TO_DATE(SYSDATE)" +
+                    Sorgu += " AND NOT EXISTS(SELECT * FROM EBYSVEKALET V WHERE V.IPTALTARIHI IS NULL AND TRUNC(V.BITISTARIHI)>=TRUNC(SYSDATE)" +
                                                        " AND V.VERENPERSONELID=A.ID)";
                 }
                 Sorgu += " AND  A.VEKALETALABILIR=1";
@@ -222,11 +222,11 @@ namespace Ebys.WS.CIslem
             {
                 // The date bounds are inclusive and compare by day, so a paramTarih2 equal to a
                 // given day still matches entries from that day.
-                Sorgu += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + paramTarih1.SqlKolonEkle();
+                Sorgu += " AND TRUNC(A.LOGISLEMTARIHI)>=" + paramTarih1.SqlKolonEkle();
             }
             if (ObjeDonustur.KentDate(paramTarih2) != null)
             {
-                Sorgu += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + paramTarih2.SqlKolonEkle();
+                Sorgu += " AND TRUNC(A.LOGISLEMTARIHI)<=" + paramTarih2.SqlKolonEkle();
             }
             if (ObjeDonustur.KentLong(paramKullaniciID) > 0)
             {
@@ -255,11 +255,11 @@ namespace Ebys.WS.CIslem
 
             if (ObjeDonustur.KentDate(paramTarih1) != null)
             {
-                Sorgu2 += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + paramTarih1.SqlKolonEkle();
+                Sorgu2 += " AND TRUNC(A.LOGISLEMTARIHI)>=" + paramTarih1.SqlKolonEkle();
             }
             if (ObjeDonustur.KentDate(paramTarih2) != null)
             {
-                Sorgu2 += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + paramTarih2.SqlKolonEkle();
+                Sorgu2 += " AND TRUNC(A.LOGISLEMTARIHI)<=" + paramTarih2.SqlKolonEkle();
             }
             if (ObjeDonustur.KentLong(paramKullaniciID) > 0)
             {
@@ -285,11 +285,11 @@ namespace Ebys.WS.CIslem
 
             if (ObjeDonustur.KentDate(paramTarih1) != null)
             {
-                Sorgu3 += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + paramTarih1.SqlKolonEkle();
+                Sorgu3 += " AND TRUNC(A.LOGISLEMTARIHI)>=" + paramTarih1.SqlKolonEkle();
             }
             if (ObjeDonustur.KentDate(paramTarih2) != null)
             {
-                Sorgu3 += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + paramTarih2.SqlKolonEkle();
+                Sorgu3 += " AND TRUNC(A.LOGISLEMTARIHI)<=" + paramTarih2.SqlKolonEkle();
             }
             if (ObjeDonustur.KentLong(paramKullaniciID) > 0)
             {
@@ -315,11 +315,11 @@ namespace Ebys.WS.CIslem
 
             if (ObjeDonustur.KentDate(paramTarih1) != null)
             {
-                Sorgu4 += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + paramTarih1.SqlKolonEkle();
+                Sorgu4 += " AND TRUNC(A.LOGISLEMTARIHI)>=" + paramTarih1.SqlKolonEkle();
             }
             if (ObjeDonustur.KentDate(paramTarih2) != null)
             {
-                Sorgu4 += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + paramTarih2.SqlKolonEkle();
+                Sorgu4 += " AND TRUNC(A.LOGISLEMTARIHI)<=" + paramTarih2.SqlKolonEkle();
             }
             if (ObjeDonustur.KentLong(paramKullaniciID) > 0)
             {
@@ -342,11 +342,11 @@ namespace Ebys.WS.CIslem
 
             if (ObjeDonustur.KentDate(paramTarih1) != null)
             {
-                Sorgu4 += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + paramTarih1.SqlKolonEkle();
+                Sorgu4 += " AND TRUNC(A.LOGISLEMTARIHI)>=" + paramTarih1.SqlKolonEkle();
             }
             if (ObjeDonustur.KentDate(paramTarih2) != null)
             {
-                Sorgu4 += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + paramTarih2.SqlKolonEkle();
+                Sorgu4 += " AND TRUNC(A.LOGISLEMTARIHI)<=" + paramTarih2.SqlKolonEkle();
             }
             if (ObjeDonustur.KentLong(paramKullaniciID) > 0)
             {
@@ -372,11 +372,11 @@ namespace Ebys.WS.CIslem
 
             if (ObjeDonustur.KentDate(paramTarih1) != null)
             {
-                Sorgu5 += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + paramTarih1.SqlKolonEkle();
+                Sorgu5 += " AND TRUNC(A.LOGISLEMTARIHI)>=" + paramTarih1.SqlKolonEkle();
             }
             if (ObjeDonustur.KentDate(paramTarih2) != null)
             {
-                Sorgu5 += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + paramTarih2.SqlKolonEkle();
+                Sorgu5 += " AND TRUNC(A.LOGISLEMTARIHI)<=" + paramTarih2.SqlKolonEkle();
             }
             if (ObjeDonustur.KentLong(paramKullaniciID) > 0)
             {
@@ -431,7 +431,7 @@ namespace Ebys.WS.CIslem
             // later.
             if (paramGecerlilikTarihKontrol == 1)
             {
-                Sorgu += " AND TO_DATE(NVL(GECERLILIKTARIHI,SYSDATE),'DD.MM.YYYY')>=TO_DATE(SYSDATE,'DD.MM.YYYY')";
+                Sorgu += " AND TRUNC(NVL(GECERLILIKTARIHI,SYSDATE))>=TRUNC(SYSDATE)";
             }
 
             DataTable DtGrup = new DataTable("EBYSKULLANICIGRUP");
@@ -555,15 +555,15 @@ namespace Ebys.WS.CIslem
 
             // A null validity date is read as today, so a record with no date never expires. A
             // date earlier than today drops the row.
-            Sorgu += "  AND TO_DATE(NVL(A.GECERLILIKTARIHI,SYSDATE),'DD.MM.YYYY')>=TO_DATE(SYSDATE,'DD.MM.YYYY')";
+            Sorgu += "  AND TRUNC(NVL(A.GECERLILIKTARIHI,SYSDATE))>=TRUNC(SYSDATE)";
 
             // The permission link between the role and the parametric role is checked for expiry
             // separately from the role itself.
-            Sorgu += "  AND TO_DATE(NVL(R.GECERLILIKTARIHI,SYSDATE),'DD.MM.YYYY')>=TO_DATE(SYSDATE,'DD.MM.YYYY')";
+            Sorgu += "  AND TRUNC(NVL(R.GECERLILIKTARIHI,SYSDATE))>=TRUNC(SYSDATE)";
 
             // The person's own role assignment can expire on its own, even while the role and its
             // permissions are still valid.
-            Sorgu += "  AND TO_DATE(NVL(P.GECERLILIKTARIHI,SYSDATE),'DD.MM.YYYY')>=TO_DATE(SYSDATE,'DD.MM.YYYY')";
+            Sorgu += "  AND TRUNC(NVL(P.GECERLILIKTARIHI,SYSDATE))>=TRUNC(SYSDATE)";
 
             Sorgu += @" UNION ALL";
 
@@ -573,7 +573,7 @@ namespace Ebys.WS.CIslem
 
             // Direct parametric grants follow the same rule: no date means the grant is valid, and
             // a past date means it is excluded.
-            Sorgu += "  AND TO_DATE(NVL(A.GECERLILIKTARIHI,SYSDATE),'DD.MM.YYYY')>=TO_DATE(SYSDATE,'DD.MM.YYYY')";
+            Sorgu += "  AND TRUNC(NVL(A.GECERLILIKTARIHI,SYSDATE))>=TRUNC(SYSDATE)";
 
             // Grouping on both ID and GECERLILIKTARIHI keeps one row for each distinct pair. The
             // same ID can still appear twice if it is reached through grants with different dates.

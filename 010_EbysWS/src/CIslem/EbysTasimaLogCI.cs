@@ -73,11 +73,11 @@ namespace Ebys.WS.CIslem
             {
                 // Both date bounds are inclusive, and the stored timestamp is compared through its
                 // date part.
-                stringSql = stringSql + " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + SqlVtIslem.SqlKolonEkle(paramTarih1);
+                stringSql = stringSql + " AND TRUNC(A.LOGISLEMTARIHI)>=" + SqlVtIslem.SqlKolonEkle(paramTarih1);
             }
             if (ObjeDonustur.KentDate(paramTarih2) != null)
             {
-                stringSql = stringSql + " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + SqlVtIslem.SqlKolonEkle(paramTarih2);
+                stringSql = stringSql + " AND TRUNC(A.LOGISLEMTARIHI)<=" + SqlVtIslem.SqlKolonEkle(paramTarih2);
             }
             if (ObjeDonustur.KentLong(paramKullaniciID) > 0)
             {

@@ -76,12 +76,12 @@ namespace Ebys.WS.CIslem
 
             if (paramTarih1.KentDate() != null)
             {
-                strSql = strSql + " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + SqlVtIslem.SqlKolonEkle(paramTarih1);
+                strSql = strSql + " AND TRUNC(A.LOGISLEMTARIHI)>=" + SqlVtIslem.SqlKolonEkle(paramTarih1);
             }
 
             if (paramTarih2.KentDate() != null)
             {
-                strSql = strSql + " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + SqlVtIslem.SqlKolonEkle(paramTarih2);
+                strSql = strSql + " AND TRUNC(A.LOGISLEMTARIHI)<=" + SqlVtIslem.SqlKolonEkle(paramTarih2);
             }
 
             if (paramKullaniciID.KentLong() > 0)

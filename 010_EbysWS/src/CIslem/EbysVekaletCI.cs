@@ -61,11 +61,11 @@ namespace Ebys.WS.CIslem
             }
             if (Kent.Common.ObjeDonustur.KentDate(paramTarih1).HasValue)
             {
-                sqlCumle = sqlCumle + " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramTarih1);
+                sqlCumle = sqlCumle + " AND TRUNC(A.LOGISLEMTARIHI)>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramTarih1);
             }
             if (Kent.Common.ObjeDonustur.KentDate(paramTarih2).HasValue)
             {
-                sqlCumle = sqlCumle + " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramTarih2);
+                sqlCumle = sqlCumle + " AND TRUNC(A.LOGISLEMTARIHI)<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramTarih2);
             }
             if (Kent.Common.ObjeDonustur.KentLong(paramKullaniciID) > 0)
             {

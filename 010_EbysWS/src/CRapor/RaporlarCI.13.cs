@@ -100,11 +100,11 @@ namespace Ebys.WS.CRapor
             {
                 // The creation date is truncated to a day before comparing, so a record from any
                 // time on the end date still passes the upper bound.
-                sql += " AND TO_DATE(K.ILKKAYITTARIHI, 'DD/MM/YYYY')>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTarihi);
+                sql += " AND TRUNC(K.ILKKAYITTARIHI)>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTarihi);
             }
             if (gelenDegiskenler.BtsTarihi != null)
             {
-                sql += " AND TO_DATE(K.ILKKAYITTARIHI, 'DD/MM/YYYY')<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTarihi);
+                sql += " AND TRUNC(K.ILKKAYITTARIHI)<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTarihi);
             }
             if (gelenDegiskenler.KullaniciIdler > 0)
             {

@@ -31,11 +31,11 @@ namespace Ebys.WS.CRapor
             }
             if (ObjeDonustur.KentDate(gelenDegiskenler.BslTarihi)!=null)
             {
-                sorguSart += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTarihi);
+                sorguSart += " AND TRUNC(A.LOGISLEMTARIHI)>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTarihi);
             }
             if (ObjeDonustur.KentDate(gelenDegiskenler.BtsTarihi) != null)
             {
-                sorguSart += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTarihi);
+                sorguSart += " AND TRUNC(A.LOGISLEMTARIHI)<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTarihi);
             }
             // The user filter is added only for a single positive id. The converted number is
             // inlined directly instead of going through SqlKolonEkle.
@@ -431,11 +431,11 @@ namespace Ebys.WS.CRapor
                 }
                 if (ObjeDonustur.KentDate(gelenDegiskenler.BslTarihi) != null)
                 {
-                    sorgu9 += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTarihi);
+                    sorgu9 += " AND TRUNC(A.LOGISLEMTARIHI)>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTarihi);
                 }
                 if (ObjeDonustur.KentDate(gelenDegiskenler.BtsTarihi) != null)
                 {
-                    sorgu9 += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTarihi);
+                    sorgu9 += " AND TRUNC(A.LOGISLEMTARIHI)<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTarihi);
                 }
                 
                 if (ObjeDonustur.KentLong(gelenDegiskenler.KullaniciIdler) > 0)
@@ -465,11 +465,11 @@ namespace Ebys.WS.CRapor
                 // and user filters target ILKKAYITTARIHI and ILKKAYITKULLANICIID instead.
                 if (ObjeDonustur.KentDate(gelenDegiskenler.BslTarihi) != null)
                 {
-                    sorgu9 += " AND TO_DATE(A.ILKKAYITTARIHI, 'DD/MM/YYYY')>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTarihi);
+                    sorgu9 += " AND TRUNC(A.ILKKAYITTARIHI)>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTarihi);
                 }
                 if (ObjeDonustur.KentDate(gelenDegiskenler.BtsTarihi) != null)
                 {
-                    sorgu9 += " AND TO_DATE(A.ILKKAYITTARIHI, 'DD/MM/YYYY')<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTarihi);
+                    sorgu9 += " AND TRUNC(A.ILKKAYITTARIHI)<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTarihi);
                 }
 
                 if (ObjeDonustur.KentLong(gelenDegiskenler.KullaniciIdler) > 0)
@@ -641,11 +641,11 @@ namespace Ebys.WS.CRapor
                 }
                 if (ObjeDonustur.KentDate(gelenDegiskenler.BslTarihi) != null)
                 {
-                    sorgu4 += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTarihi);
+                    sorgu4 += " AND TRUNC(A.LOGISLEMTARIHI)>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTarihi);
                 }
                 if (ObjeDonustur.KentDate(gelenDegiskenler.BtsTarihi) != null)
                 {
-                    sorgu4 += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTarihi);
+                    sorgu4 += " AND TRUNC(A.LOGISLEMTARIHI)<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTarihi);
                 }
                 if (ObjeDonustur.KentLong(gelenDegiskenler.KullaniciIdler) > 0)
                 {
@@ -665,11 +665,11 @@ namespace Ebys.WS.CRapor
                 }
                 if (ObjeDonustur.KentDate(gelenDegiskenler.BslTarihi) != null)
                 {
-                    sorgu4 += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTarihi);
+                    sorgu4 += " AND TRUNC(A.LOGISLEMTARIHI)>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTarihi);
                 }
                 if (ObjeDonustur.KentDate(gelenDegiskenler.BtsTarihi) != null)
                 {
-                    sorgu4 += " AND TO_DATE(A.LOGISLEMTARIHI, 'DD/MM/YYYY')<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTarihi);
+                    sorgu4 += " AND TRUNC(A.LOGISLEMTARIHI)<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTarihi);
                 }
                 if (ObjeDonustur.KentLong(gelenDegiskenler.KullaniciIdler) > 0)
                 {

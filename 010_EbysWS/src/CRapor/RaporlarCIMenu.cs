@@ -199,8 +199,8 @@ namespace Ebys.WS.CRapor
             return @" SELECT V.ID
             FROM EBYSVEKALET V
             WHERE V.IPTALTARIHI IS NULL
-            AND TO_DATE(TO_CHAR(V.BASLAMATARIHI,'DD.MM.YYYY'))<=TO_DATE(TO_CHAR(SYSDATE,'DD.MM.YYYY'))
-            AND TO_DATE(TO_CHAR(V.BITISTARIHI,'DD.MM.YYYY'))>=TO_DATE(TO_CHAR(SYSDATE,'DD.MM.YYYY'))
+            AND TRUNC(V.BASLAMATARIHI)<=TRUNC(SYSDATE)
+            AND TRUNC(V.BITISTARIHI)>=TRUNC(SYSDATE)
             AND V." + kolon + "=" + SqlVtIslem.SqlKolonEkle(personelId);
         }
 

@@ -358,7 +358,7 @@ namespace Ebys.WS.CVt
                      BEGIN 
                       SELECT MAX(ID)AS ID INTO nIdsi FROM (SELECT ID,KAPANISTARIHI
                       FROM EBYSSDP
-                      START WITH TO_DATE(SYSDATE,'DD.MM.YYYY')>=TO_DATE(KAPANISTARIHI,'DD.MM.YYYY')
+                      START WITH TRUNC(SYSDATE)>=TRUNC(KAPANISTARIHI)
                       CONNECT BY PRIOR ID = PARENTID
                       ORDER  BY ID)
                       WHERE ID=nId;      
