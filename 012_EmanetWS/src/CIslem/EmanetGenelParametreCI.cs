@@ -87,8 +87,7 @@ namespace Emanet.WS.CIslem
             // from SistemTarih.
             returnDeger.SetDegisenler(returnDeger.SonKayitTarihi = Kent.Common.ObjeDonustur.KentDate(paramIstek.SistemTarih));
 
-            // KayitEdildimi is never set to true in this method, so callers cannot rely on it to
-            // confirm the save.
+            // KayitEdildimi stays false until the insert or update below has run.
             returnDeger.KayitEdildimi = false;
 
             #region SQL
@@ -107,6 +106,8 @@ namespace Emanet.WS.CIslem
             }
 
             #endregion
+
+            returnDeger.KayitEdildimi = true;
             
         	return returnDeger;
         }
