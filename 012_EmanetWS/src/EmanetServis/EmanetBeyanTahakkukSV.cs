@@ -68,9 +68,8 @@ namespace Emanet.WS.EmanetServis
             if (komut == "ID")
             {
                 cevap.Beyan = new BireyKurum.WS.CIslem.BvkBeyanCI().OkuId(pType.BeyanId);
-                // Region and form are read from cevap, which has not had them set at this point,
-                // not from the request.
-                cevap.SonBeyanSira = new BireyKurum.WS.CIslem.BvkBeyanCI().OkuSonBeyanSira(cevap.BolgeId, cevap.BeyanSekli, cevap.Beyan.HedefId, cevap.Beyan.DetayKod, pType.BeyanTipi);
+                // Region and form are read from the declaration just loaded, not from the request.
+                cevap.SonBeyanSira = new BireyKurum.WS.CIslem.BvkBeyanCI().OkuSonBeyanSira(cevap.Beyan.BolgeId, Kent.Common.ObjeDonustur.KentInt(cevap.Beyan.BeyanSekli), cevap.Beyan.HedefId, cevap.Beyan.DetayKod, pType.BeyanTipi);
             }
             var detayDt = new System.Data.DataTable();
             // Runs for both commands and even when the declaration is not found; cevap.Beyan must
