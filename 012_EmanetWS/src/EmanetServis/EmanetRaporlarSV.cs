@@ -323,7 +323,7 @@ namespace Emanet.WS.EmanetServis
             string strWhere = "";
 
             // The filters on V apply to all four offset reports. The offset-date filters below
-            // refer to the alias TAHSILAT, so every query must join something under that name.
+            // refer to the alias TAHSILAT, so report 4 must join something under that name.
             if (pType.BolgeID > 0)
             {
                 strWhere = strWhere + " AND " + " V.SBTBOLGEID = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(pType.BolgeID);
@@ -345,8 +345,8 @@ namespace Emanet.WS.EmanetServis
                 strWhere = strWhere + " AND " + " V.TAHAKKUKTARIHI <= " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(pType.BtsTahakkukTarihi);
             }
             // The same Bsl/BtsMahsupTarihi inputs filter different columns. Report 4 uses
-            // MAHSUPODEMETARIHI, which its subquery exposes. Reports 1 to 3 join
-            // V_BVKTAHSILATMAKBUZDETAY directly and filter on its ODEMETARIHI. Renaming either
+            // MAHSUPODEMETARIHI, which its subquery exposes. Reports 1 to 3 check
+            // V_BVKTAHSILATMAKBUZDETAY through EXISTS and filter on its ODEMETARIHI. Renaming either
             // column requires changing both the query and this branch.
             if(pType.RaporTipi == 4)
             {
@@ -361,13 +361,18 @@ namespace Emanet.WS.EmanetServis
             }
             else
             {
+                string strTahsilatWhere = "";
                 if (Kent.Common.ObjeDonustur.KentIsDate(pType.BslMahsupTarihi))
                 {
-                    strWhere = strWhere + " AND " + " TAHSILAT.ODEMETARIHI >= " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(pType.BslMahsupTarihi);
+                    strTahsilatWhere = strTahsilatWhere + " AND " + " TAHSILAT.ODEMETARIHI >= " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(pType.BslMahsupTarihi);
                 }
                 if (Kent.Common.ObjeDonustur.KentIsDate(pType.BtsMahsupTarihi))
                 {
-                    strWhere = strWhere + " AND " + " TAHSILAT.ODEMETARIHI <= " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(pType.BtsMahsupTarihi);
+                    strTahsilatWhere = strTahsilatWhere + " AND " + " TAHSILAT.ODEMETARIHI <= " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(pType.BtsMahsupTarihi);
+                }
+                if (strTahsilatWhere.Length > 0)
+                {
+                    strWhere = strWhere + " AND EXISTS (SELECT 1 FROM V_BVKTAHSILATMAKBUZDETAY TAHSILAT WHERE TAHSILAT.BVKTAHAKKUKDETAYID = V.BVKTAHAKKUKDETAYID" + strTahsilatWhere + ")";
                 }
             }
     
@@ -380,7 +385,6 @@ namespace Emanet.WS.EmanetServis
                             SUM(NVL(V.EMANETTAHSILAT,0)) MAHSUPSONUCTOPLAM,SUM(V.TOPLAM) - SUM(NVL(V.EMANETTAHSILAT,0)) KALAN
 
                             FROM V_EMANETTAHAKKUK V  
-                            LEFT JOIN V_BVKTAHSILATMAKBUZDETAY TAHSILAT   ON TAHSILAT.BVKTAHAKKUKDETAYID =V.BVKTAHAKKUKDETAYID
    
                             WHERE V.BVKBEYANID>0 " + strWhere + @"
 
@@ -394,7 +398,6 @@ namespace Emanet.WS.EmanetServis
                             SUM(NVL(V.EMANETTAHSILAT,0)) MAHSUPSONUCTOPLAM,SUM(V.TOPLAM) - SUM(NVL(V.EMANETTAHSILAT,0)) KALAN
 
                             FROM V_EMANETTAHAKKUK V  
-                            LEFT JOIN V_BVKTAHSILATMAKBUZDETAY TAHSILAT   ON TAHSILAT.BVKTAHAKKUKDETAYID =V.BVKTAHAKKUKDETAYID
    
                             WHERE V.BVKBEYANID>0 " + strWhere + @"
 
@@ -410,7 +413,6 @@ namespace Emanet.WS.EmanetServis
                             SUM(NVL(V.EMANETTAHSILAT,0)) MAHSUPSONUCTOPLAM,SUM(V.TOPLAM) - SUM(NVL(V.EMANETTAHSILAT,0)) KALAN,V.BVKTAHAKKUKDETAYID
 
                             FROM V_EMANETTAHAKKUK V  
-                            LEFT JOIN V_BVKTAHSILATMAKBUZDETAY TAHSILAT   ON TAHSILAT.BVKTAHAKKUKDETAYID =V.BVKTAHAKKUKDETAYID
    
                             WHERE V.BVKBEYANID>0 " + strWhere + @"
 
