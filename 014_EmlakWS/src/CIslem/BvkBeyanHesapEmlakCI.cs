@@ -305,7 +305,7 @@ namespace Emlak.WS.CIslem
         /// <summary>
         /// Variant of Kayit. It builds each row from a fresh object, inserts through VtDorlezaId
         /// instead of VtDorlezaIdSEQ when the incoming Id is not positive, and then writes the
-        /// marked columns. A positive Data.Id is used only to decide whether to skip the insert.
+        /// marked columns. A positive Data.Id skips the insert and is the key the update targets.
         /// </summary>
         public string KayitDevir(List<BvkBeyanHesapEmlakCL> pIslem, long pBeyanId, ServisIstek pIstek)
         {
@@ -319,7 +319,7 @@ namespace Emlak.WS.CIslem
 
                 #region Alanlar
                 Eleman = new BvkBeyanHesapEmlakCL();
-                Eleman.SetDegisenler(Eleman.Id = Eleman.Id);
+                Eleman.SetDegisenler(Eleman.Id = Data.Id);
                 Eleman.SetDegisenler(Eleman.BeyanId = pBeyanId);
                 Eleman.SetDegisenler(Eleman.Yili = Data.Yili);
                 Eleman.SetDegisenler(Eleman.InsaatMaliyetFiyati = Data.InsaatMaliyetFiyati);
@@ -376,6 +376,7 @@ namespace Emlak.WS.CIslem
                 Eleman.SetDegisenler(Eleman.KaloroferVarmi = Data.KaloroferVarmi);
                 Eleman.SetDegisenler(Eleman.AsansorVarmi = Data.AsansorVarmi);
                 Eleman.SetDegisenler(Eleman.MuafiyetId = Data.MuafiyetId);
+                if (Eleman.MuafiyetId == 0) { Eleman.SetDegisenlerBosalt("SBTMUAFIYETID"); }
                 Eleman.SetDegisenler(Eleman.InsaatMaliyetBedeliTuru = Data.InsaatMaliyetBedeliTuru);
                 Eleman.SetDegisenler(Eleman.IktisapTarihi = Data.IktisapTarihi);
                 Eleman.SetDegisenler(Eleman.BeyanTuru = Data.BeyanTuru);
