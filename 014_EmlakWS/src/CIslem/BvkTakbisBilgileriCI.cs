@@ -155,10 +155,9 @@ namespace Emlak.WS.CIslem
                 _veri.SetDegisenler(_veri.LinkId = pType.ServisKontrol.LinkNo);
                 _veri.SetDegisenler(_veri.SonKayitKullaniciId = pType.ServisKontrol.KullaniciId);
                 _veri.SetDegisenler(_veri.SonKayitTarihi = pType.ServisKontrol.SistemTarih);
-                // A new row is created only when the incoming row has no existing-record flag and
-                // its Id is 0. The record read by OkuKey is not consulted here, so an incoming row
-                // with Id 0 gets a new sequence id even if OkuKey found a match.
-                if (!satir.KayitVarmi && satir.Id==0)
+                // A new row is created only when OkuKey found no existing record for the parcel
+                // and share, which leaves its Id at 0.
+                if (_veri.Id == 0)
                 {
                     KentIdReturn idReturn = new KentIdReturn();
                     // VtDorlezaId inserts a bare row keyed by TASINMAZID and HISSEID with the

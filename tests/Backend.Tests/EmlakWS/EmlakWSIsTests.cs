@@ -261,6 +261,25 @@ namespace Backend.Tests.EmlakWS
             Assert.Equal("Pasif", Assert.Single(oku.Data.Tables["TAKBISBILGILER"].Rows.Cast<DataRow>())["BOLUMDURUMU"]);
         }
 
+        // A share fetched again from the land registry, without its id, updates its saved row.
+        [Fact]
+        public void EmlakTakbisSV_yeniden_gelen_hisseyi_kaydinin_uzerine_yazar()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            BvkTakbisBilgileriCL ilk = TapuSatiri(sicil.Id, "Aktif");
+            EmlakTakbisType yaz = new EmlakTakbisType { ServisKontrol = Istek(), SicilKodu = sicil.Kodu, TapuDurum = "Aktif" };
+            yaz.Liste.Add(ilk);
+            new EmlakTakbisSV().Guncelleme(yaz);
+            BvkTakbisBilgileriCL yeniden = TapuSatiri(sicil.Id, "Aktif");
+            yeniden.SetDegisenler(yeniden.TasinmazId = ilk.TasinmazId);
+            yeniden.SetDegisenler(yeniden.HisseId = ilk.HisseId);
+            yeniden.SetDegisenler(yeniden.Adi = "YENI");
+            EmlakTakbisType ikinci = new EmlakTakbisType { ServisKontrol = Istek(), SicilKodu = sicil.Kodu, TapuDurum = "Aktif" };
+            ikinci.Liste.Add(yeniden);
+            DataRow satir = Assert.Single(new EmlakTakbisSV().Guncelleme(ikinci).Data.Tables["TAKBISBILGILER"].Rows.Cast<DataRow>());
+            Assert.Equal("YENI", satir["ADI"]);
+        }
+
         // Version 2 ties every saved share to the taxpayer of the code sent; a listed row sent
         // back is updated in place.
         [Fact]
