@@ -1811,8 +1811,8 @@ namespace Emlak.WS.CIslem
             {
                 if (gelenDegiskenler.raporDegisken.Ada1 >= 0) paramList.Add(new Oracle.DataAccess.Client.OracleParameter("pTAPUMUDADA1", Oracle.DataAccess.Client.OracleDbType.Long) { Value = gelenDegiskenler.raporDegisken.Ada1 });
                 if (gelenDegiskenler.raporDegisken.Ada2 >= 0) paramList.Add(new Oracle.DataAccess.Client.OracleParameter("pTAPUMUDADA2", Oracle.DataAccess.Client.OracleDbType.Long) { Value = gelenDegiskenler.raporDegisken.Ada2 });
-                if (gelenDegiskenler.raporDegisken.Parsel1.Length > 0) paramList.Add(new Oracle.DataAccess.Client.OracleParameter("pTAPUMUDPARSEL1", Oracle.DataAccess.Client.OracleDbType.Raw) { Value = gelenDegiskenler.raporDegisken.Parsel1 });
-                if (gelenDegiskenler.raporDegisken.Parsel2.Length > 0) paramList.Add(new Oracle.DataAccess.Client.OracleParameter("pTAPUMUDPARSEL2", Oracle.DataAccess.Client.OracleDbType.Raw) { Value = gelenDegiskenler.raporDegisken.Parsel2 });
+                if (gelenDegiskenler.raporDegisken.Parsel1.Length > 0) paramList.Add(new Oracle.DataAccess.Client.OracleParameter("pTAPUMUDPARSEL1", Oracle.DataAccess.Client.OracleDbType.Varchar2) { Value = gelenDegiskenler.raporDegisken.Parsel1 });
+                if (gelenDegiskenler.raporDegisken.Parsel2.Length > 0) paramList.Add(new Oracle.DataAccess.Client.OracleParameter("pTAPUMUDPARSEL2", Oracle.DataAccess.Client.OracleDbType.Varchar2) { Value = gelenDegiskenler.raporDegisken.Parsel2 });
             }
             if (gelenDegiskenler.raporDegisken.Pafta != "") paramList.Add(new Oracle.DataAccess.Client.OracleParameter("pTAPUMUDPAFTA", Oracle.DataAccess.Client.OracleDbType.Varchar2) { Value = gelenDegiskenler.raporDegisken.Pafta ?? "" });
             if (gelenDegiskenler.raporDegisken.Cilt != "") paramList.Add(new Oracle.DataAccess.Client.OracleParameter("pTAPUCILTNO", Oracle.DataAccess.Client.OracleDbType.Varchar2) { Value = gelenDegiskenler.raporDegisken.Cilt ?? "" });
