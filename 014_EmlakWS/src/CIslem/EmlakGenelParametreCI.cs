@@ -62,8 +62,13 @@ namespace Emlak.WS.CIslem
                 retVal.SonucAciklama = "Kültür varlığı vergi kalemi tanımsız(EmlakGenelParametreCI_Kayit)";
                 return retVal;
             }
-            retVal = this.Oku();
+            EmlakGenelParametreCL kayitli = this.Oku();
             retVal = paramGenelParametre;
+            if (kayitli.KayitVarmi)
+            {
+                retVal.KayitVarmi = true;
+                retVal.SetDegisenler(retVal.Id = kayitli.Id);
+            }
             // Assigning LogIslemNo to itself changes no value; it only routes it through
             // SetDegisenler like the other audit fields, so it goes into the update.
             retVal.SetDegisenler(retVal.LogIslemNo = retVal.LogIslemNo);
