@@ -34,13 +34,19 @@ namespace Emlak.WS.CIslem
 
             DataTable lTbl = new DataTable();
             // Reads the declaration and its independent unit for the year before pType.Yili. Every
-            // later step reads only Rows[0], so an empty result throws IndexOutOfRangeException
-            // here rather than returning an IslemSonuc message.
+            // later step reads only Rows[0], so an empty result returns an IslemSonuc message
+            // here.
             string lSql = " SELECT * FROM V_EMLAKBEYANHESAP V\r\n                      INNER JOIN V_NUMBAGIMSIZ BB ON V.NUMBAGIMSIZBOLUMID=BB.BAGIMSIZBOLUMID\r\n                      WHERE V.BVKBEYANID = "
                           + SqlVtIslem.SqlKolonEkle(pType.BeyanId);
             lSql += " AND V.YILI= " + SqlVtIslem.SqlKolonEkle(pType.Yili-1);
             
             lTbl = VtIslem.ExecuteReader(lSql);
+            if (lTbl.Rows.Count == 0)
+            {
+                lTip.IslemSonuc = true;
+                lTip.IslemSonucAciklama = "Önceki yıla ait beyan kaydı bulunamadı(EmlakYeniYilTahakkuk.EmlakBeyanHesapKayitYeni)";
+                return lTip;
+            }
 
             EmlakBeyanTahakkukHesaplamaKriteri lKriter = new EmlakBeyanTahakkukHesaplamaKriteri();
             BvkBeyanHesapEmlakCL lBvkBeyanHesapEmlakCL = new BvkBeyanHesapEmlakCL();
@@ -336,9 +342,8 @@ namespace Emlak.WS.CIslem
                                             }
                                           
                                             // An OracleException from the update or the delete is
-                                            // caught and only disposes the scope. Execution then
-                                            // continues with the next statements and rows on the
-                                            // disposed scope instead of returning.
+                                            // caught, disposes the scope and returns its message
+                                            // to the caller.
                                             try
                                             {
                                                 lSql = string.Format(@"UPDATE EMLAKYETKI
@@ -351,9 +356,12 @@ namespace Emlak.WS.CIslem
                                      SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
                                                 VtIslem.ExecuteNonQuery(lSql);
                                             }
-                                            catch (Oracle.DataAccess.Client.OracleException)
+                                            catch (Oracle.DataAccess.Client.OracleException lEx)
                                             {
                                                 lTscope.Dispose();
+                                                lTip.IslemSonuc = true;
+                                                lTip.IslemSonucAciklama = lEx.Message;
+                                                return lTip;
                                             }
                                             // The log fields are stamped by the update before the
                                             // detail is deleted, so the deleting user and log
@@ -363,9 +371,12 @@ namespace Emlak.WS.CIslem
                                                 lSql = "Delete From BvkTahakkukDetay Where ID = " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentLong(LDr["BVKTAHAKKUKDETAYID"]));
                                                 VtIslem.ExecuteNonQuery(lSql);
                                             }
-                                            catch (Oracle.DataAccess.Client.OracleException)
+                                            catch (Oracle.DataAccess.Client.OracleException lEx)
                                             {
                                                 lTscope.Dispose();
+                                                lTip.IslemSonuc = true;
+                                                lTip.IslemSonucAciklama = lEx.Message;
+                                                return lTip;
                                             }
                                         }
                                         else

@@ -504,6 +504,9 @@ namespace Emlak.WS.EmlakServis
                                             catch (Oracle.DataAccess.Client.OracleException e)
                                             {
                                                 scope.Dispose();
+                                                aReturn.IslemSonuc = true;
+                                                aReturn.IslemSonucAciklama = e.Message;
+                                                return aReturn;
                                             }
 
                                             try
@@ -528,6 +531,9 @@ namespace Emlak.WS.EmlakServis
                                             catch (Oracle.DataAccess.Client.OracleException e)
                                             {
                                                 scope.Dispose();
+                                                aReturn.IslemSonuc = true;
+                                                aReturn.IslemSonucAciklama = e.Message;
+                                                return aReturn;
                                             }
 
                                             try
@@ -539,6 +545,9 @@ namespace Emlak.WS.EmlakServis
                                             catch (Oracle.DataAccess.Client.OracleException e)
                                             {
                                                 scope.Dispose();
+                                                aReturn.IslemSonuc = true;
+                                                aReturn.IslemSonucAciklama = e.Message;
+                                                return aReturn;
                                             }
                                         }
                                         else
@@ -1026,6 +1035,9 @@ namespace Emlak.WS.EmlakServis
                     catch (Oracle.DataAccess.Client.OracleException e)
                     {
                         scope.Dispose();
+                        aReturn.IslemSonuc = true;
+                        aReturn.IslemSonucAciklama = e.Message;
+                        return aReturn;
 
                     }
 
@@ -1080,6 +1092,9 @@ namespace Emlak.WS.EmlakServis
                     catch (Oracle.DataAccess.Client.OracleException e)
                     {
                         scope.Dispose();
+                        aReturn.IslemSonuc = true;
+                        aReturn.IslemSonucAciklama = e.Message;
+                        return aReturn;
                     }
 
                     // DELETE
@@ -1167,6 +1182,9 @@ namespace Emlak.WS.EmlakServis
                         catch (Oracle.DataAccess.Client.OracleException e)
                         {
                             scope.Dispose();
+                            aReturn.IslemSonuc = true;
+                            aReturn.IslemSonucAciklama = e.Message;
+                            return aReturn;
                         }
 
                         // DELETE
@@ -1209,6 +1227,9 @@ namespace Emlak.WS.EmlakServis
                     catch (Oracle.DataAccess.Client.OracleException e)
                     {
                         scope.Dispose();
+                        aReturn.IslemSonuc = true;
+                        aReturn.IslemSonucAciklama = e.Message;
+                        return aReturn;
                     }
                     // DELETE
                     aSql = @"Delete From BVKTAHAKKUKBASLIK Where ID = " + SqlVtIslem.SqlKolonEkle(aBvkTahakkukBaslik.Id);
