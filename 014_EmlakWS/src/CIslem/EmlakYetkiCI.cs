@@ -110,13 +110,13 @@ namespace Emlak.WS.CIslem
                                     (object) BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)});
                             VtIslem.ExecuteNonQuery(sql);
                         } catch (Oracle.DataAccess.Client.OracleException) {
-                            scope.Dispose();
+                            throw;
                         }
                         sql = "Delete FROM EMLAKYETKI WHERE ID > 0 AND ID = " + ObjeDonustur.KentLong(emlakYetkiCL.Id).ToString();
                         try {
                             VtIslem.ExecuteNonQuery(sql);
                         } catch (Exception) {
-                            scope.Dispose();
+                            throw;
                         }
                         scope.Complete();
                     }
