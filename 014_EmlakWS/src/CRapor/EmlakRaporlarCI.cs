@@ -465,7 +465,7 @@ namespace Emlak.WS.CRapor
             if (ObjeDonustur.KentIsDate(kriter.BslTahsilatTarihi)) SQLWhere += " AND V.ODEMETARIHI >= " + SqlVtIslem.SqlKolonEkle(kriter.BslTahsilatTarihi);
             if (ObjeDonustur.KentIsDate(kriter.BtsTahsilatTarihi)) SQLWhere += " AND V.ODEMETARIHI <= " + SqlVtIslem.SqlKolonEkle(kriter.BtsTahsilatTarihi);
 
-            if (kriter.OdemeSekli.Length > 0) SQLWhere += " AND V.ODEMESEKLI IN(" + ObjeDonustur.KentString(kriter.OdemeSekli) + ")";
+            if (kriter.OdemeSekli.Length > 0) SQLWhere += " AND V.ODEMESEKLI IN(" + SayiListesi(ObjeDonustur.KentString(kriter.OdemeSekli)) + ")";
 
             if (kriter.VergiGrubu.Length > 0) SQLWhere += " AND V.SBTVERGIGRUBUID IN  (" + SayiListesi(kriter.VergiGrubu) + ")";
             if (kriter.BolumTipi.Length > 0) SQLWhere += " AND V.BOLUMTIPI IN  (" + SayiListesi(kriter.BolumTipi) + ")";
