@@ -200,8 +200,8 @@ namespace Emlak.WS.CVt
             // Returns NULL when ARSATIPI is neither 1 nor 2, because nFIYAT is never assigned.
             // When the declaration has no matching building, or no price row exists for the year,
             // SELECT INTO raises NO_DATA_FOUND instead of returning NULL. A duplicate price row
-            // for the same year raises TOO_MANY_ROWS. xARSATIPI and XSBTARAZITIPIID are
-            // NUMBER(1,0), so a stored value of 10 or more fails the assignment.
+            // for the same year raises TOO_MANY_ROWS. xARSATIPI is
+            // NUMBER(1,0), so a stored ARSATIPI of 10 or more fails the assignment.
             return new VtFunction()
             {
                 ObjeAd = "FN_EMLAKARSAFIYAT",
@@ -210,7 +210,7 @@ namespace Emlak.WS.CVt
                      RETURN NUMBER AS
                      nFIYAT NUMBER (18,2);
                      xARSATIPI NUMBER(1,0);
-                     XSBTARAZITIPIID NUMBER(1,0);
+                     XSBTARAZITIPIID NUMBER;
                      BEGIN
                      
                         SELECT BI.ARSATIPI,SBTARAZITIPIID INTO xARSATIPI, XSBTARAZITIPIID FROM BVKBEYAN B
