@@ -178,8 +178,8 @@ namespace Emlak.WS.EmlakServis
             }
 
             // The recalculated yearly rows are appended to the same EmlakHesapList that was passed
-            // in. The entries already in that list stay in it, and both the existing entries and
-            // the appended rows are saved together further down.
+            // in. An entry already in that list for the same year is replaced by the recalculated
+            // row, the others stay, and all of them are saved together further down.
             foreach (DataRow oDataRow in oHesaplamaKriter.TableSonuc.Rows)
             {
                 BvkBeyanHesapEmlakCL oItem = new BvkBeyanHesapEmlakCL();
@@ -297,6 +297,11 @@ namespace Emlak.WS.EmlakServis
                 oItem.SetDegisenler(oItem.MuafArazi);
                 oItem.MuafBeyan = Kent.Common.ObjeDonustur.KentDecimal(oDataRow["MUAFBEYAN"]);
                 oItem.SetDegisenler(oItem.MuafBeyan);
+                for (int i = pType.EmlakHesapList.Count - 1; i >= 0; i--)
+                {
+                    if (pType.EmlakHesapList[i].Yili == oItem.Yili)
+                        pType.EmlakHesapList.RemoveAt(i);
+                }
                 pType.EmlakHesapList.Add(oItem);
             }
 

@@ -2225,6 +2225,11 @@ namespace Emlak.WS.EmlakServis
                 aBvkBeyanHesapEmlak.SetDegisenler(aBvkBeyanHesapEmlak.MuafYeniBina = ObjeDonustur.KentDecimal(dr["MUAFYENIBINA"]));
                 aBvkBeyanHesapEmlak.SetDegisenler(aBvkBeyanHesapEmlak.MuafArazi = ObjeDonustur.KentDecimal(dr["MUAFARAZI"]));
                 aBvkBeyanHesapEmlak.SetDegisenler(aBvkBeyanHesapEmlak.MuafBeyan = ObjeDonustur.KentDecimal(dr["MUAFBEYAN"]));
+                for (int i = pType.EmlakHesapList.Count - 1; i >= 0; i--)
+                {
+                    if (pType.EmlakHesapList[i].Yili == aBvkBeyanHesapEmlak.Yili)
+                        pType.EmlakHesapList.RemoveAt(i);
+                }
                 pType.EmlakHesapList.Add(aBvkBeyanHesapEmlak);
             }
 
