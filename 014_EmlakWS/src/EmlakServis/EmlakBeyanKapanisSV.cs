@@ -277,6 +277,8 @@ namespace Emlak.WS.EmlakServis
             BvkTahakkukIptalBaslikCL cTahakkukIptalBaslik = new BvkTahakkukIptalBaslikCL();
             BvkTahakkukIptalDetayCL cTahakkukIptalDetay = new BvkTahakkukIptalDetayCL();
 
+            using (TransactionScope ts = new TransactionScope())
+            {
             DataTable dtVeri = new BvkBeyanKapanisCI().BeyanKapanisDetayTable(pType.BeyanKapanisBaslik.Id);
             string sql = "";
             if (dtVeri.Rows.Count > 0)
@@ -292,15 +294,36 @@ namespace Emlak.WS.EmlakServis
                         cTahakkukIptalBaslik.Id = ObjeDonustur.KentLong(dtVeriDetay.Rows[0]["BVKTAHAKKUKIPTALBASLIKID"]);
                         cTahakkukIptalDetay.SetDegisenler(cTahakkukIptalDetay.LogIslemNo = cLogIslemNo);
                         cTahakkukIptalDetay = new BvkTahakkukIptalCI().DetayIptal(cTahakkukIptalDetay, pType.ServisKontrol);
+                        if (cTahakkukIptalDetay.SonucAciklama.Length > 0)
+                        {
+                            retType.IslemSonuc = true;
+                            retType.IslemSonucAciklama = cTahakkukIptalDetay.SonucAciklama;
+                            ts.Dispose();
+                            return retType;
+                        }
 
                         cBeyanKapanisDetay.SetDegisenler(cBeyanKapanisDetay.LogIslemNo = cLogIslemNo);
                         cBeyanKapanisDetay = new BvkBeyanKapanisCI().DetayIptal(cBeyanKapanisDetay, pType.ServisKontrol);
+                        if (cBeyanKapanisDetay.SonucAciklama.Length > 0)
+                        {
+                            retType.IslemSonuc = true;
+                            retType.IslemSonucAciklama = cBeyanKapanisDetay.SonucAciklama;
+                            ts.Dispose();
+                            return retType;
+                        }
                     }
                 }
             }
 
             cTahakkukIptalBaslik.SetDegisenler(cTahakkukIptalBaslik.LogIslemNo = cLogIslemNo);
             retType.BvkTahakkukIptalBaslik = new BvkTahakkukIptalCI().Iptal(cTahakkukIptalBaslik, pType.ServisKontrol);
+            if (cTahakkukIptalBaslik.Id > 0 && retType.BvkTahakkukIptalBaslik.SonucAciklama.Length > 0)
+            {
+                retType.IslemSonuc = true;
+                retType.IslemSonucAciklama = retType.BvkTahakkukIptalBaslik.SonucAciklama;
+                ts.Dispose();
+                return retType;
+            }
 
             pType.BeyanKapanisBaslik.SetDegisenler(pType.BeyanKapanisBaslik.LogIslemNo = cLogIslemNo);
             retType.BeyanKapanisBaslik = new BvkBeyanKapanisCI().Iptal(pType.BeyanKapanisBaslik, pType.ServisKontrol);
@@ -308,6 +331,11 @@ namespace Emlak.WS.EmlakServis
             {
                 retType.IslemSonuc = true;
                 retType.IslemSonucAciklama = retType.BeyanKapanisBaslik.SonucAciklama;
+                ts.Dispose();
+                return retType;
+            }
+
+            ts.Complete();
             }
 
             return retType;
