@@ -203,7 +203,7 @@ namespace Emlak.WS.EmlakServis
             ssql = @"SELECT H.BEYANTURUADI KULLANISSEKLI,COUNT(DISTINCT H.NUMBAGIMSIZBOLUMID) BINASAYISI ,
                         SUM(H.RAYICBEDEL) RAYICBEDEL,H.YILI,SUM(NVL(H.MUAFYENIBINA+H.MUAFARAZI+H.MUAFBEYAN+H.MUAFEMEKLI+H.MUAFKISITLILIK,0.00)) MUAFIYETLER , 
                         SUM(H.RAYICBEDEL -NVL(H.MUAFYENIBINA+H.MUAFARAZI+H.MUAFBEYAN+H.MUAFEMEKLI+H.MUAFKISITLILIK,0.00)) MATRAH,
-                        (SUM(H.VERGIMATRAHI)/SUM(H.VERGITUTARI))/1000 ORAN,SUM(H.VERGITUTARI) VERGITUTARI
+                        (SUM(H.VERGITUTARI)/NULLIF(SUM(H.VERGIMATRAHI),0))*1000 ORAN,SUM(H.VERGITUTARI) VERGITUTARI
 
                         FROM V_EMLAKBEYANHESAP H
 
@@ -224,7 +224,7 @@ namespace Emlak.WS.EmlakServis
                         for (int i = 0; i < 2; i++)
                         {
                             drMesken = dtMesken.NewRow();
-                            drMesken["YILI"] = ObjeDonustur.KentInt(dt1.Rows[dt1.Rows.Count - 1]["YILI"]) - (2 - i);
+                            drMesken["YILI"] = ObjeDonustur.KentInt(dt1.Rows[0]["YILI"]) - (2 - i);
                             drMesken["KULLANISSEKLI"] = "Mesken";
                             dtMesken.Rows.Add(drMesken);
                         }
@@ -255,7 +255,7 @@ namespace Emlak.WS.EmlakServis
                         for (int i = 0; i < 3; i++)
                         {
                             drMesken = dtMesken.NewRow();
-                            drMesken["YILI"] = ObjeDonustur.KentInt(dt1.Rows[dt1.Rows.Count - 1]["YILI"]) - (3 - i);
+                            drMesken["YILI"] = ObjeDonustur.KentInt(dt1.Rows[0]["YILI"]) - (3 - i);
                             drMesken["KULLANISSEKLI"] = "Mesken";
                             dtMesken.Rows.Add(drMesken);
                         }
@@ -302,7 +302,7 @@ namespace Emlak.WS.EmlakServis
                         for (int i = 0; i < 1; i++)
                         {
                             drMesken = dtMesken.NewRow();
-                            drMesken["YILI"] = ObjeDonustur.KentInt(dt1.Rows[dt1.Rows.Count - 1]["YILI"]) - (1 - i);
+                            drMesken["YILI"] = ObjeDonustur.KentInt(dt1.Rows[0]["YILI"]) - (1 - i);
                             drMesken["KULLANISSEKLI"] = "Mesken";
                             dtMesken.Rows.Add(drMesken);
                         }
@@ -347,7 +347,7 @@ namespace Emlak.WS.EmlakServis
             ssql = @"SELECT BEYANTURUADI KULLANISSEKLI,COUNT(DISTINCT H.NUMBAGIMSIZBOLUMID) BINASAYISI ,
                         SUM(RAYICBEDEL) RAYICBEDEL,YILI,SUM(NVL(H.MUAFYENIBINA+H.MUAFARAZI+H.MUAFBEYAN+H.MUAFEMEKLI+H.MUAFKISITLILIK,0.00)) MUAFIYETLER , 
                         SUM(RAYICBEDEL -NVL(H.MUAFYENIBINA+H.MUAFARAZI+H.MUAFBEYAN+H.MUAFEMEKLI+H.MUAFKISITLILIK,0.00)) MATRAH,
-                        (SUM(VERGIMATRAHI)/SUM(H.VERGITUTARI))/1000 ORAN,SUM(VERGITUTARI) VERGITUTARI
+                        (SUM(H.VERGITUTARI)/NULLIF(SUM(VERGIMATRAHI),0))*1000 ORAN,SUM(VERGITUTARI) VERGITUTARI
 
                         FROM V_EMLAKBEYANHESAP H
 
@@ -367,7 +367,7 @@ namespace Emlak.WS.EmlakServis
                         for (int i = 0; i < 2; i++)
                         {
                             drMeskenDiger = dtMeskenDiger.NewRow();
-                            drMeskenDiger["YILI"] = ObjeDonustur.KentInt(dt2.Rows[dt2.Rows.Count - 1]["YILI"]) - (2 - i);
+                            drMeskenDiger["YILI"] = ObjeDonustur.KentInt(dt2.Rows[0]["YILI"]) - (2 - i);
                             drMeskenDiger["KULLANISSEKLI"] = "Diğerleri";
                             dtMeskenDiger.Rows.Add(drMeskenDiger);
                         }
@@ -398,7 +398,7 @@ namespace Emlak.WS.EmlakServis
                         for (int i = 0; i < 3; i++)
                         {
                             drMeskenDiger = dtMeskenDiger.NewRow();
-                            drMeskenDiger["YILI"] = ObjeDonustur.KentInt(dt2.Rows[dt2.Rows.Count - 1]["YILI"]) - (3 - i);
+                            drMeskenDiger["YILI"] = ObjeDonustur.KentInt(dt2.Rows[0]["YILI"]) - (3 - i);
                             drMeskenDiger["KULLANISSEKLI"] = "Diğerleri";
                             dtMeskenDiger.Rows.Add(drMeskenDiger);
                         }
@@ -445,7 +445,7 @@ namespace Emlak.WS.EmlakServis
                         for (int i = 0; i < 1; i++)
                         {
                             drMeskenDiger = dtMeskenDiger.NewRow();
-                            drMeskenDiger["YILI"] = ObjeDonustur.KentInt(dt2.Rows[dt2.Rows.Count - 1]["YILI"]) - (1 - i);
+                            drMeskenDiger["YILI"] = ObjeDonustur.KentInt(dt2.Rows[0]["YILI"]) - (1 - i);
                             drMeskenDiger["KULLANISSEKLI"] = "Diğerleri";
                             dtMeskenDiger.Rows.Add(drMeskenDiger);
                         }
@@ -838,7 +838,7 @@ namespace Emlak.WS.EmlakServis
 	
 
             string swhere = "";
-            string sOr = "  AND (";
+            string sOr = "";
 
             if (pType.SicilKodu > 0)
                 swhere += " AND H.SICILKODU = " + SqlVtIslem.SqlKolonEkle(pType.SicilKodu);
@@ -856,6 +856,7 @@ namespace Emlak.WS.EmlakServis
 
             if (pType.BeyanIdString != "")
             {
+                sOr = "  AND (";
                 string[] BelgenoStr = pType.BeyanIdString.Split(',');
                 long belgeno = BelgenoStr.Length;
 

@@ -564,6 +564,28 @@ namespace Backend.Tests.EmlakWS
             Assert.Equal("AKTIF", satir["DURUM"]);
         }
 
+        // The declaration print gives the year's tax rate per mille: 100 on 50000 is 2.
+        [Fact]
+        public void EmlakBeyanRaporlariSV_beyan_dokumunde_vergi_oranini_binde_verir()
+        {
+            int yil = Rnd.Next(2005, 2030);
+            long beyanId;
+            EmlakBeyanTahakkukType istek = BeyanYaz(yil, 100m, out beyanId);
+            DataTable dokum = new EmlakBeyanRaporlariSV().BeyanDokumu(new EmlakBeyanRaporlariType { ServisKontrol = Istek(), SicilKodu = istek.SicilKodu, BeyanTuru = 11, IslemYiliString = yil.ToString() }).Data.Tables["BEYANDOKUMUMESKEN"];
+            Assert.Equal(new[] { 2m, 2m }, dokum.Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["YILI"]) == yil).Select(r => Convert.ToDecimal(r["ORAN"])));
+        }
+
+        // The deed value print with no declaration chosen lists the taxpayer's declarations.
+        [Fact]
+        public void EmlakBeyanRaporlariSV_tapu_rayic_dokumu_beyan_secilmeden_sicilin_beyanini_verir()
+        {
+            int yil = Rnd.Next(2005, 2030);
+            long beyanId;
+            EmlakBeyanTahakkukType istek = BeyanYaz(yil, 100m, out beyanId);
+            DataTable dokum = new EmlakBeyanRaporlariSV().TapuIcinRayicBedelDokumu(new EmlakBeyanRaporlariType { ServisKontrol = Istek(), SicilKodu = istek.SicilKodu, IslemYili = yil, BeyanIdString = "" }).Data.Tables["TAPUDOKUMU"];
+            Assert.Equal(beyanId, Convert.ToInt64(Assert.Single(dokum.Rows.Cast<DataRow>())["BVKBEYANID"]));
+        }
+
         // The general declaration list gives a line per declaration, or a count per type.
         [Fact]
         public void EmlakRaporlarSV_genel_beyan_listesi_satir_ve_sayi_verir()
