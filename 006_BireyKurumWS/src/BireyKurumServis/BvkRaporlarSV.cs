@@ -222,7 +222,7 @@ namespace BireyKurum.WS.BireyKurumServis
                 {
 
 
-                    if (ObjeDonustur.KentLong(dtData.Rows[ObjeDonustur.KentInt(DosyaListeIndeksi)]["DOSYANO"]) == a)
+                    while (DosyaListeIndeksi < dtData.Rows.Count && ObjeDonustur.KentLong(dtData.Rows[ObjeDonustur.KentInt(DosyaListeIndeksi)]["DOSYANO"]) == a)
                     {
                         // A difference of 1 means consecutive numbers, with no gap. A difference
                         // of 2 means exactly one missing number, a-1, which gets the singular
@@ -251,6 +251,7 @@ namespace BireyKurum.WS.BireyKurumServis
                             dr = dt.NewRow();
                         }
 
+                        dr = dt.NewRow();
                         if (pType.RaporTipi == 2 || pType.RaporTipi == 3)
                         {
                             dr["BILGI"] = "DOSYA NO:" + ObjeDonustur.KentString(dtData.Rows[ObjeDonustur.KentInt(DosyaListeIndeksi)]["DOSYANO"]) +

@@ -123,9 +123,8 @@ namespace Ctv.WS.CtvServis
             // as a comma-separated list.
             if (pType.BolumTipi != "0" && pType.BolumTipi != "")
                 komut = komut + " AND D.BOLUMTIPI IN(" + SqlListeOlustur(ObjeDonustur.KentString(pType.BolumTipi)) + ")";
-            // The gap walk below reads the rows strictly in this order and advances one row per
-            // matching number, so the rows must come back sorted by DOSYANO with each number
-            // appearing once.
+            // The gap walk below reads the rows strictly in this order and takes every row of a
+            // matching number, so the rows must come back sorted by DOSYANO.
             komut = komut + " ORDER BY D.DOSYANO ";
             DataTable dtBilgi = VtIslem.ExecuteReader(komut);
             dtBilgi.TableName = "DOSYANOLISTESI";
@@ -160,7 +159,7 @@ namespace Ctv.WS.CtvServis
                 dr = dtSicilKullanilmamis.NewRow();
                 if (i < dtBilgi.Rows.Count)
                 {
-                    if (ObjeDonustur.KentLong(dtBilgi.Rows[ObjeDonustur.KentInt(i)]["DOSYANO"]) == x)
+                    while (i < dtBilgi.Rows.Count && ObjeDonustur.KentLong(dtBilgi.Rows[ObjeDonustur.KentInt(i)]["DOSYANO"]) == x)
                     {
                         // A difference of exactly 2 means a single missing number (x - 1); a
                         // larger difference means a range from y + 1 to x - 1.
@@ -184,6 +183,7 @@ namespace Ctv.WS.CtvServis
                             // needed before the assigned-file line below can be written.
                             dr = dtSicilKullanilmamis.NewRow();
                         }
+                        dr = dtSicilKullanilmamis.NewRow();
                         if ((pType.RaporTipi) == 2 || (pType.RaporTipi == 3))
                         {
                             dr["BILGI"] = "DOSYA NO:" + ObjeDonustur.KentString(dtBilgi.Rows[ObjeDonustur.KentInt(i)]["DOSYANO"])

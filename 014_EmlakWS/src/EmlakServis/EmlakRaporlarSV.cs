@@ -459,11 +459,11 @@ namespace Emlak.WS.EmlakServis
             ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
 
             string sqlSorgu = @"SELECT N.MAHALLEADI,
-                        SUM((SELECT COUNT(DISTINCT(H.BVKBEYANID)) FROM V_EMLAKBEYANHESAP H WHERE H.BVKBEYANID=E.BVKBEYANID AND H.BEYANTURU=11)) MESKEN,
-                        SUM((SELECT COUNT(DISTINCT(H.BVKBEYANID)) FROM V_EMLAKBEYANHESAP H WHERE H.BVKBEYANID=E.BVKBEYANID AND H.BEYANTURU=12)) ISYERI,
-                        SUM((SELECT COUNT(DISTINCT(H.BVKBEYANID)) FROM V_EMLAKBEYANHESAP H WHERE H.BVKBEYANID=E.BVKBEYANID AND H.BEYANTURU=21)) ARSA,
-                        SUM((SELECT COUNT(DISTINCT(H.BVKBEYANID)) FROM V_EMLAKBEYANHESAP H WHERE H.BVKBEYANID=E.BVKBEYANID AND H.BEYANTURU=31)) ARAZI,
-                        SUM((SELECT COUNT(DISTINCT(H.BVKBEYANID)) FROM V_EMLAKBEYANHESAP H WHERE H.BVKBEYANID=E.BVKBEYANID)) TOPLAM
+                        COUNT(DISTINCT CASE WHEN E.BEYANTURU=11 THEN E.BVKBEYANID END) MESKEN,
+                        COUNT(DISTINCT CASE WHEN E.BEYANTURU=12 THEN E.BVKBEYANID END) ISYERI,
+                        COUNT(DISTINCT CASE WHEN E.BEYANTURU=21 THEN E.BVKBEYANID END) ARSA,
+                        COUNT(DISTINCT CASE WHEN E.BEYANTURU=31 THEN E.BVKBEYANID END) ARAZI,
+                        COUNT(DISTINCT E.BVKBEYANID) TOPLAM
 
                         FROM V_EMLAKBEYANHESAP E
                         LEFT JOIN V_NUMBAGIMSIZ N ON N.BAGIMSIZBOLUMID=E.NUMBAGIMSIZBOLUMID
@@ -808,8 +808,7 @@ namespace Emlak.WS.EmlakServis
             for (; baslangic < maxDosyaNo; baslangic++)
             {
                 drSatir = dt2.NewRow();
-                if (sira < dt.Rows.Count)
-                    if (ObjeDonustur.KentLong(dt.Rows[ObjeDonustur.KentInt(sira)]["DOSYANO"]) == baslangic)
+                while (sira < dt.Rows.Count && ObjeDonustur.KentLong(dt.Rows[ObjeDonustur.KentInt(sira)]["DOSYANO"]) == baslangic)
                     {
                         if ((baslangic - onceki) > 1)
                         {
@@ -834,7 +833,7 @@ namespace Emlak.WS.EmlakServis
                         }
 
 
-
+                        drSatir = dt2.NewRow();
                         if (pType.RaporTipi == 2 || pType.RaporTipi == 3)
                         {
 

@@ -204,10 +204,9 @@ namespace Reklam.WS.ReklamServis
 
                 if (BitisDosyaNo < DtDosya.Rows.Count)
                 {
-                    // A number matches only when it equals the DOSYANO of the next unconsumed row.
-                    // Duplicate file numbers in DtDosya leave the later copies unmatched, because
-                    // liste has already moved past them.
-                    if (Kent.Common.ObjeDonustur.KentLong(DtDosya.Rows[Kent.Common.ObjeDonustur.KentInt(BitisDosyaNo)]["DOSYANO"]) == liste)
+                    // A number matches every unconsumed row with that DOSYANO, so a file number
+                    // held more than once is matched once per row.
+                    while (BitisDosyaNo < DtDosya.Rows.Count && Kent.Common.ObjeDonustur.KentLong(DtDosya.Rows[Kent.Common.ObjeDonustur.KentInt(BitisDosyaNo)]["DOSYANO"]) == liste)
                     {
                         // A difference of 2 means exactly one number was skipped and gets a
                         // single-file message. A larger difference is reported as a range from
@@ -237,6 +236,7 @@ namespace Reklam.WS.ReklamServis
 
 
                         }
+                        DR = DtRapor.NewRow();
                         if (pType.RaporTipi == 2 || pType.RaporTipi == 3)
                         {
                             DR["BILGI"] = "DOSYA NO:" + Kent.Common.ObjeDonustur.KentString(DtDosya.Rows[Kent.Common.ObjeDonustur.KentInt(BitisDosyaNo)]["DOSYANO"]) + " SİCİL KODU:" + Kent.Common.ObjeDonustur.KentString(DtDosya.Rows[Kent.Common.ObjeDonustur.KentInt(BitisDosyaNo)]["KODU"]) + "" +

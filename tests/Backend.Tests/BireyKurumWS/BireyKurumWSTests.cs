@@ -321,6 +321,17 @@ namespace Backend.Tests.BireyKurumWS
             Assert.Equal("5 İLE 6 ARASINDAKİ DOSYALAR HERHANGİ BİR SİCİLE ATANMAMIŞ", Assert.Single(dt.Rows.Cast<DataRow>())["BILGI"]);
         }
 
+        // File 5 held by two taxpayers (declaration types 51 and 52) and file 8: 8 is still found, so the gap is 6-7.
+        [Fact]
+        public void BvkRaporlarSV_dosya_no_listesi_ayni_numaradan_sonrakileri_bulur()
+        {
+            long bolge = BolgeYaz();
+            foreach (var (beyanTipi, dosyaNo) in new[] { (51, 5), (52, 5), (51, 8) })
+                Assert.False(new BvkSicilDosyaNoSV().Kayit(new BvkSicilDosyaNoType { ServisKontrol = Istek(), BolgeId = bolge, BolumTipi = 1, BeyanTipi = beyanTipi, DosyaNo = dosyaNo, SicilKodu = SicilYaz().Kodu }).IslemSonuc);
+            DataTable dt = new BvkRaporlarSV().DosyaNoListesi(new DosyaNoListesiType { ServisKontrol = Istek(), BolgeId = bolge, BolumTipi = 1, BeyanTipi = 51, BslDosyaNo = 5, BtsDosyaNo = 8, RaporTipi = 3 }).Data.Tables["DOSYA"];
+            Assert.Equal(new[] { "DOSYA NO:5", "DOSYA NO:5", "6 İLE 7 AR", "DOSYA NO:8" }, dt.Rows.Cast<DataRow>().Select(r => r["BILGI"].ToString().Substring(0, 10)));
+        }
+
         // The screens that find a person by code before their own work.
         [Fact]
         public void Sicil_okuyan_servisler_kisiyi_koduyla_bulur()

@@ -241,6 +241,21 @@ namespace Backend.Tests.CtvWS
             Assert.Equal(new[] { "3 İLE 4 ARASINDAKİ DOSYALAR HERHANGİ BİR SİCİLE ATANMAMIŞ", "6 İLE 7 ARASINDAKİ DOSYALAR HERHANGİ BİR SİCİLE ATANMAMIŞ" }, liste.Rows.Cast<DataRow>().Select(r => r["BILGI"].ToString()));
         }
 
+        // In a new region two taxpayers hold file 5 (declaration types 51 and 52): file 8 is still found, so the gap is 6-7.
+        [Fact]
+        public void CtvRaporlarSV_dosya_no_listesi_ayni_numaradan_sonrakileri_bulur()
+        {
+            SbtBolgeType bolge = new SbtBolgeType { ServisKontrol = Istek() };
+            bolge.Bolge.Kodu = Kod();
+            bolge.Bolge.SetDegisenler(bolge.Bolge.Adi = "BOLGE");
+            long bolgeId = new TntBolgeSV().Islem("KAYIT", bolge).Bolge.Id;
+            foreach (var (beyanTipi, dosyaNo) in new[] { (51, 5), (52, 5), (51, 8) })
+                Assert.False(new BvkSicilDosyaNoSV().Kayit(new BvkSicilDosyaNoType { ServisKontrol = Istek(), BolgeId = bolgeId, BolumTipi = 1, BeyanTipi = beyanTipi, DosyaNo = dosyaNo, SicilKodu = SicilYaz().Kodu }).IslemSonuc);
+
+            DataTable liste = new CtvRaporlarSV().DosyaNoListesi(new Ctv.Lib.CInterface.DosyaNoListesiType { ServisKontrol = Istek(), BolgeId = bolgeId, BslDosyaNo = 5, BtsDosyaNo = 8, BolumTipi = "0", RaporTipi = 3 }).Data.Tables["DOSYA"];
+            Assert.Equal(new[] { "DOSYA NO:5", "DOSYA NO:5", "6 İLE 7 AR", "DOSYA NO:8" }, liste.Rows.Cast<DataRow>().Select(r => r["BILGI"].ToString().Substring(0, 10)));
+        }
+
         [Fact]
         public void CtvEmlakIsyeriAramaSV_emlak_beyani_olmayan_sicili_bulmaz()
         {

@@ -586,6 +586,24 @@ namespace Backend.Tests.EmlakWS
             Assert.Equal(beyanId, Convert.ToInt64(Assert.Single(dokum.Rows.Cast<DataRow>())["BVKBEYANID"]));
         }
 
+        // The analysis counts a declaration once in its neighbourhood, however many years it holds.
+        [Fact]
+        public void EmlakRaporlarSV_beyan_analizi_beyani_bir_kez_sayar()
+        {
+            int yil = Rnd.Next(2005, 2029);
+            YilTanimla(yil);
+            YilTanimla(yil + 1);
+            NumBagimsizBolumCL bolum = BolumYaz();
+            EmlakBeyanTahakkukType istek = BeyanIstegi(SicilYaz(), bolum, yil, 400m);
+            istek.EmlakHesapList.Add(new BvkBeyanHesapEmlakCL { Yili = yil + 1, BeyanTuru = 11, IktisapTarihi = new DateTime(yil - 1, 6, 1), VergiMatrahi = 200000m, VergiTutari = 400m });
+            istek.BtsTahakkukYili = yil + 1;
+            EmlakBeyanTahakkukType sonuc = new EmlakBeyanTahakkukSV().EmlakBeyanHesapKayit(istek);
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+            DataRow satir = Assert.Single(new EmlakRaporlarSV().BeyanAnaliz(new AnalizType { ServisKontrol = Istek(), Mahalleler = BolumunCsbmi(bolum).NumMahalleid.ToString() }).Data.Tables["LISTE"].Rows.Cast<DataRow>());
+            Assert.Equal(1, Convert.ToInt32(satir["MESKEN"]));
+            Assert.Equal(1, Convert.ToInt32(satir["TOPLAM"]));
+        }
+
         // The general declaration list gives a line per declaration, or a count per type.
         [Fact]
         public void EmlakRaporlarSV_genel_beyan_listesi_satir_ve_sayi_verir()
