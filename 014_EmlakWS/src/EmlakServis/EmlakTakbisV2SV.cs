@@ -69,6 +69,7 @@ namespace Emlak.WS.EmlakServis
             EmlakTakbisType TipDon = new EmlakTakbisType();
             ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
 
+            TipDon.Sicil = new BvkSicilCI().OkuKey(pType.SicilKodu);
             foreach (var rec in pType.Liste)
             {
                 rec.SetDegisenler(rec.LogIslemNo = logIslemNo);
