@@ -145,7 +145,7 @@ namespace Emlak.WS.EmlakServis
             }
             catch (OracleException)
             {
-                return TipDon;
+                throw;
             }
 
             return TipDon;
