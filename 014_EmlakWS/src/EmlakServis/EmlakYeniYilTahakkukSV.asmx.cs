@@ -221,6 +221,7 @@ namespace Emlak.WS.EmlakServis
 
             string sql = "";
             string aciklama = "";
+            bool silinemeyenVar = false;
             DataTable dtBvkTahakkukDetay = new DataTable();
 
             sql =
@@ -253,24 +254,28 @@ namespace Emlak.WS.EmlakServis
                 if (tahsilatToplam > 0)
                 {
                     aciklama = aciklama + "Tahsilat var iptal edilemez \n";
+                    silinemeyenVar = true;
                     continue;
                 }
 
                 if (iptalToplam > 0)
                 {
                     aciklama = aciklama + "İptal tahakkuk var iptal edilemez \n";
+                    silinemeyenVar = true;
                     continue;
                 }
 
                 if (IptalOnayliveOnaysizToplam > 0)
                 {
                     aciklama = aciklama + "Tahakkuk iptal hareketi var iptal edilemez \n";
+                    silinemeyenVar = true;
                     continue;
                 }
 
                 if (tahsilatGercekveIptalToplam > 0)
                 {
                     aciklama = aciklama + "Tahsilat hareketi var iptal edilemez \n";
+                    silinemeyenVar = true;
                     continue;
                 }
 
@@ -289,6 +294,7 @@ namespace Emlak.WS.EmlakServis
                 catch (Exception)
                 {
                     aciklama = aciklama + "Hata İptal gerçekleştirilmedi \n";
+                    silinemeyenVar = true;
                 }
             }//foreach
 
@@ -302,9 +308,12 @@ namespace Emlak.WS.EmlakServis
             }
 
             string hesapLog = bvkBeyanHesapEmlakTahakkukCL.GetLog();
-            sql = "Delete From BvkBeyanHesapEmlak" +
-                " Where ID = " + SqlVtIslem.SqlKolonEkle(bvkBeyanHesapEmlakTahakkukCL.Id);
-            VtIslem.ExecuteNonQuery(sql);
+            if (!silinemeyenVar)
+            {
+                sql = "Delete From BvkBeyanHesapEmlak" +
+                    " Where ID = " + SqlVtIslem.SqlKolonEkle(bvkBeyanHesapEmlakTahakkukCL.Id);
+                VtIslem.ExecuteNonQuery(sql);
+            }
 
             if (!(aciklama.Length > 0))
                 aciklama = "Tahakkuk bulunamadı \n";
