@@ -59,7 +59,6 @@ namespace Emlak.WS.EmlakServis
 
             // EMLAKBEYANDetay bilgileri
             var emlakDetay = new Emlak.WS.CIslem.BvkBeyanDetayEmlakCI().OkuId(pType.BeyanId);
-            emlakDetay = pType.EmlakDetay;
             emlakDetay.BeyanId = pType.EmlakDetay.BeyanId; emlakDetay.SetDegisenler(pType.EmlakDetay.BeyanId);
             emlakDetay.HisseId = pType.EmlakDetay.HisseId; emlakDetay.SetDegisenler(pType.EmlakDetay.HisseId);
             emlakDetay.TasinmazId = pType.EmlakDetay.TasinmazId; emlakDetay.SetDegisenler(pType.EmlakDetay.TasinmazId);
