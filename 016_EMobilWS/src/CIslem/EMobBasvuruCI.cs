@@ -260,7 +260,7 @@ namespace EMobil.WS.CIslem
             int kullanciVarmi = 0;
             // NVL makes a null ONAYDURUM count as 0 here.
             int reddedildimi = ObjeDonustur.KentInt(VtIslem.ExecuteScalar(" SELECT count(0)  FROM EMOBBASVURU WHERE  NVL( ONAYDURUM,0)  =0 AND KODU = " + SqlVtIslem.SqlKolonEkle(pKodu)));
-            int onaylandimi = ObjeDonustur.KentInt(VtIslem.ExecuteScalar(" SELECT count(0)  FROM EMOBBASVURU WHERE  NVL( ONAYDURUM,1)  =0 AND KODU = " + SqlVtIslem.SqlKolonEkle(pKodu)));
+            int onaylandimi = ObjeDonustur.KentInt(VtIslem.ExecuteScalar(" SELECT count(0)  FROM EMOBBASVURU WHERE  NVL( ONAYDURUM,0)  =1 AND KODU = " + SqlVtIslem.SqlKolonEkle(pKodu)));
             onayliRedVarmi = ObjeDonustur.KentInt(VtIslem.ExecuteScalar(" SELECT count(0)  FROM EMOBBASVURU WHERE  NVL( ONAYDURUM,0) = 2 AND KODU = " + SqlVtIslem.SqlKolonEkle(pKodu)));
             kullanciVarmi = ObjeDonustur.KentInt(VtIslem.ExecuteScalar(" SELECT count(0)  FROM EMOBKULLANICI WHERE KODU = " + SqlVtIslem.SqlKolonEkle(pKodu)));
 
