@@ -153,9 +153,9 @@ namespace EMobil.WS.CIslem
 
                 //Mesaj Mail işlemleri
                 if (SicilCL.EPosta.Length == 0)
-                    GelenCL.MesajTip = 0;
+                    GelenCL.MesajTip = (GelenCL.MesajTip == 2 || GelenCL.MesajTip == 3) ? 2 : 0;
                 if (SicilCL.EPosta.IndexOf("@") == -1)
-                    GelenCL.MesajTip = 0;
+                    GelenCL.MesajTip = (GelenCL.MesajTip == 2 || GelenCL.MesajTip == 3) ? 2 : 0;
 
                 if (GelenCL.MesajTip == 1 || GelenCL.MesajTip == 3)
                 {
@@ -1288,6 +1288,12 @@ namespace EMobil.WS.CIslem
                 ResultTable.Rows[0]["NAFAKA1_4"] = ObjeDonustur.KentDecimal(ResultTable.Rows[0]["NAFAKA1_4"]) + dNafaka1_4;
                 ResultTable.Rows[0]["SABITNAFAKA"] = ObjeDonustur.KentDecimal(ResultTable.Rows[0]["SABITNAFAKA"]) + dNafakaSabit;
 
+            }
+
+            if (ResultTable.Rows.Count == 0)
+            {
+                DonusCL.Sonuc = false;
+                return DonusCL;
             }
 
             ResultTable.Columns.Add("QR_CODE", typeof(System.String));
