@@ -23,7 +23,7 @@ namespace EMobil.WS.CIslem
         {
             // The LEFT JOIN keeps logins whose user row is gone. For those rows the user columns
             // are null, and Oracle's || treats null as empty, so ADSOYAD becomes a single space.
-            string mSQL = @"select EK.SIFRE AS SIFRE , (EK.ADI || ' ' || EK.SOYADI) As ADSOYAD , EK.KODU AS KODU , EKG.GIRISIP AS GIRISIP ,EK.EPOSTAADRESI,EK.TELEFONU,
+            string mSQL = @"select NULL AS SIFRE , (EK.ADI || ' ' || EK.SOYADI) As ADSOYAD , EK.KODU AS KODU , EKG.GIRISIP AS GIRISIP ,EK.EPOSTAADRESI,EK.TELEFONU,
                     EKG.GIRISTARIHI AS GIRISTARIHI , EKG.KULLANICIID AS KULLANICIID, EKG.ID AS ID
                     FROM   EMOBKULLANICIGIRIS EKG
                     LEFT JOIN EMOBKULLANICI EK ON EK.ID =  EKG.KULLANICIID 
