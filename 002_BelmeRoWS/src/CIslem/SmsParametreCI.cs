@@ -58,10 +58,11 @@ namespace BelmeRo.WS.CIslem
         {
             string sql = "";
             SmsParametreCL ilgiliParametre = new SmsParametreCL();
-            ilgiliParametre = OkuId(1);
-            // The result of OkuId is overwritten at once, so decisions below depend only on the
-            // caller's object.
+            SmsParametreCL mevcut = OkuId(1);
+            // The insert decision below rests on the stored row, not on what the caller sent.
             ilgiliParametre = paramParametre;
+            ilgiliParametre.KayitVarmi = mevcut.KayitVarmi;
+            ilgiliParametre.SetDegisenler(ilgiliParametre.Id = mevcut.Id);
             ilgiliParametre.SetDegisenler(ilgiliParametre.LogIslemNo = paramParametre.LogIslemNo);
             ilgiliParametre.SetDegisenler(ilgiliParametre.LinkId = paramIstek.LinkNo);
             ilgiliParametre.SetDegisenler(ilgiliParametre.SonKayitKullaniciId = paramIstek.KullaniciId);

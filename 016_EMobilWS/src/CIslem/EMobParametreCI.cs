@@ -74,11 +74,13 @@ namespace EMobil.WS.CIslem
         public EMobParametreCL Kayit(EMobParametreCL paramParametre, ServisIstek paramIstek)
         {
             EMobParametreCL parametre = new EMobParametreCL();
-            parametre = OkuId();//Parametre tablosunda id hardcode olarak 1 olarak girilmis
+            EMobParametreCL mevcut = OkuId();//Parametre tablosunda id hardcode olarak 1 olarak girilmis
 
             //eğer parametreleme tablosunda kayıt yok ise id 1 olarak ayarlanıyor, çünkü her kurumunda kendine has 1 belediye parametre değeri önemli.
             //Burda Parametre tablosu update işlemi gerçekleşiyor.
             parametre = paramParametre;
+            parametre.KayitVarmi = mevcut.KayitVarmi;
+            parametre.SetDegisenler(parametre.Id = mevcut.Id);
 
             //Serv Istek sinifinda kullanici ve logno ilgili degerler okunuyor ve buradaki log bilgilerine atilmasi gerekli
             parametre.SetDegisenler(parametre.LogIslemNo = paramParametre.LogIslemNo);
@@ -92,7 +94,7 @@ namespace EMobil.WS.CIslem
             //Eğer kayıt yok ise insert atılıyor update değilse surada ilk kayıt olarak tabloya kaydedilmiş oluyor.
             if (parametre.KayitVarmi == false && ObjeDonustur.KentLong(parametre.Id) == 0)
             {
-                // The insert decision rests on KayitVarmi and Id as the caller sent them. Only ID
+                // The insert decision rests on KayitVarmi and Id as read from the table. Only ID
                 // 1 and the audit columns are written here; the settings themselves are not in
                 // this list, and the update below runs in both cases.
                 KentIdReturn _id = new KentIdReturn();
