@@ -36,6 +36,8 @@ namespace EMobil.WS.EMobilServis
         {
             Lib.CInterface.EMobBankaOdemeKontrolType TType = new Lib.CInterface.EMobBankaOdemeKontrolType();
 
+            BelmeRo.WS.CIslem.ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
+
             string postUrl = pType.BankaCL.PostUrl;
             string FirmaAdi = "VELBEDEX";
             string ProjeAdi = "BELSOFT";
