@@ -65,9 +65,9 @@ namespace EMobil.WS.EMobilServis
                 outType.BasvuruClib = new EMobBasvuruCI().Kayit(pType.BasvuruClib, pType.ServisKontrol);
 
                 // E-mobil bilgilerini referans alarak Kullanıcı ekranına kay..
+                sHata = outType.BasvuruClib.SonucAciklama ?? "";
                 if (sHata.Length > 0)
                 {
-                    sHata = outType.BasvuruClib.SonucAciklama;
 
                     // başarısız...
                     outType.IslemSonuc = true;
@@ -79,9 +79,9 @@ namespace EMobil.WS.EMobilServis
                 {
                     outType.KullaniciClib = new EMobKullaniciCI().Kayit(pType.KullaniciClib, pType.ServisKontrol);
 
+                    sHata = outType.KullaniciClib.SonucAciklama ?? "";
                     if (sHata.Length > 0)
                     {
-                        sHata = outType.KullaniciClib.SonucAciklama;
 
                         // başarısız...
                         outType.IslemSonuc = true;
