@@ -22,6 +22,7 @@ namespace EMobil.WS.EMobilServis
         public EMobMakbuzType TahsilatListe(EMobMakbuzType pType)
         {
             EMobMakbuzType eo = new EMobMakbuzType();
+            ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
 
             DataTable dt = new DataTable();
 
@@ -61,6 +62,7 @@ namespace EMobil.WS.EMobilServis
         public EMobBordroType BordroListe(EMobBordroType pType)
         {
             EMobBordroType eo = new EMobBordroType();
+            ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
 
             DataTable dt = new DataTable();
 
@@ -75,6 +77,7 @@ namespace EMobil.WS.EMobilServis
 
             EMobBordroType mBOut = new EMobBordroType();
             EMobBordroPdfCL bPdfKriter = new EMobBordroPdfCL();
+            ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
 
             bPdfKriter.PersonelTip = pType.PersonelTipi;
             bPdfKriter.BordroId = pType.BodroId;
@@ -111,6 +114,7 @@ namespace EMobil.WS.EMobilServis
         public EMobBordroType BordroSmsGonder(EMobBordroType pType)
         {
             EMobBordroType eOut = new EMobBordroType();
+            ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
             ServisIstek istek = new ServisIstek().YeniServisIstek();
             string Aciklama = "";
 
