@@ -84,6 +84,7 @@ namespace EMobil.WS.EMobilServis
             using (TransactionScope ts = new TransactionScope())
             {
                 TType.BasvuruCL = new CIslem.EMobBasvuruCI().Kayit(pType.BasvuruCL, pType.ServisKontrol);
+                mesajmetni = ObjeDonustur.KentString(TType.BasvuruCL.SonucAciklama);
 
 
                 if (mesajmetni.Length > 0)
@@ -100,6 +101,7 @@ namespace EMobil.WS.EMobilServis
                     TType.KullaniciCL.SetDegisenler( pType.KullaniciCL.BasvuruId = ObjeDonustur.KentDbLong(TType.BasvuruCL.Id)); 
 
                     TType.KullaniciCL = new CIslem.EMobKullaniciCI().Kayit(pType.KullaniciCL, pType.ServisKontrol);
+                    mesajmetni = ObjeDonustur.KentString(TType.KullaniciCL.SonucAciklama);
 
                     if (mesajmetni.Length > 0)
                     {
@@ -155,7 +157,7 @@ namespace EMobil.WS.EMobilServis
                 KullaniciCL = new CIslem.EMobKullaniciCI().OkuKey(ObjeDonustur.KentLong(item["KODU"]));
 
 
-                BasvuruCL = new CIslem.EMobBasvuruCI().OkuId(KullaniciCL.Id);
+                BasvuruCL = new CIslem.EMobBasvuruCI().OkuId(ObjeDonustur.KentLong(KullaniciCL.BasvuruId));
 
 
                 if (ObjeDonustur.KentLong( BasvuruCL.Id) == 0 )
@@ -217,7 +219,7 @@ namespace EMobil.WS.EMobilServis
                     TType.KullaniciCL = new CIslem.EMobKullaniciCI().Kayit(KullaniciCL, pType.ServisKontrol);
                 }
 
-                if (ObjeDonustur.KentLong(KullaniciCL.BvkSicilId) == SicilId && ObjeDonustur.KentLong(KullaniciCL.Kodu) == Kodu  && KullaniciCL.KayitVarmi == false)
+                if (ObjeDonustur.KentLong(KullaniciCL.BvkSicilId) == SicilId && ObjeDonustur.KentLong(KullaniciCL.Kodu) == Kodu  && KullaniciCL.KayitVarmi == true)
                 {
                     KullaniciCL.SetDegisenler  (KullaniciCL.Id = ObjeDonustur.KentDbLong( KullaniciCL.Id));
 
