@@ -61,6 +61,7 @@ namespace EMobil.WS.EMobilServis
 
                 if (eo.Menu.SonucAciklama.Length > 0)
                 {
+                    eo.IslemSonuc = true;
                     eo.IslemSonucAciklama = "KAYIT BAŞARISIZ OLDU";
                     return eo;
                 }
