@@ -180,11 +180,11 @@ namespace EncumenMeclis.WS.CIslem
 
             vSonrakiVeri = defter.GetLog();
             log.TabloKayitId = defter.Id;
-            // The log fields are filled here, but LogYaz is called only in Iptal, not in this
-            // method.
+            // The log fields are filled here and the entry is written with LogYaz.
             log.Islem = (VtIslemTur)vBIslemTuru;
             log.VeriOncekiKayit = vOncekiVeri;
             log.VeriSonrakiKayit = vSonrakiVeri;
+            log.LogYaz();
             defter.KayitEdildimi = true;
             vt.Close();
             return defter;
