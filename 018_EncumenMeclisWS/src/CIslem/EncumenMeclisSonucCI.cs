@@ -165,6 +165,7 @@ namespace EncumenMeclis.WS.CIslem
             Log.Islem = (VtIslemTur)islemTuru;
             Log.VeriOncekiKayit = VeriOncesi;
             Log.VeriSonrakiKayit = VeriSonrasi;
+            Log.LogYaz();
             tmpBilgi.KayitEdildimi = true;
             VtIslem.Close();
             return tmpBilgi;
