@@ -177,6 +177,7 @@ namespace EncumenMeclis.WS.CIslem
             logg.Islem = (BelmeRo.WS.Vt.VtIslemTur)kayitTuru;
             logg.VeriOncekiKayit = LogOncekiKayit;
             logg.VeriSonrakiKayit = LogSonrakiKayit;
+            logg.LogYaz();
             eskiDefter.KayitEdildimi = true;
 
             vt.Close();
