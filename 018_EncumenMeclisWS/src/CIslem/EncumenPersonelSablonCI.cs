@@ -217,6 +217,7 @@ namespace EncumenMeclis.WS.CIslem
             log.Islem = (VtIslemTur)vBIslemTuru;
             log.VeriOncekiKayit = vOncekiVeri;
             log.VeriSonrakiKayit = vSonrakiVeri;
+            log.LogYaz();
             defter.KayitEdildimi = true;
             vt.Close();
             return defter;
