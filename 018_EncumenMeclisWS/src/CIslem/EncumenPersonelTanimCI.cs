@@ -236,6 +236,7 @@ namespace EncumenMeclis.WS.CIslem
             log.Islem = tur;
             log.VeriOncekiKayit = LOGONCEKI;
             log.VeriSonrakiKayit = LOGSONRAKI;
+            log.LogYaz();
             Nesne.KayitEdildimi = true;
             vtBaglan.Close();
 
