@@ -19,6 +19,7 @@ namespace EncumenMeclis.WS.CRapor
 
             var Sql = "SELECT A.*,DECODE(A.KARARTIPI,1,'Encümen',2,'Meclis') AS KARARTIPIADI,(SELECT ADI FROM SBTBIRIM WHERE ID=A.SBTBIRIMID) AS BIRIMADI FROM YAZIENCUMEN A  WHERE A.ID>0 ";
             V1.CmdIslem.CommandText = Sql;
+            V1.Close();
 
             if (gelenDegiskenler.Yil > 0)
             {
@@ -80,6 +81,7 @@ namespace EncumenMeclis.WS.CRapor
 
             var Sql = "SELECT A.*,DECODE(A.KARARTIPI,1,'Encümen',2,'Meclis') AS KARARTIPIADI FROM YAZIENCUMENGUNDEM A  WHERE A.ID>0 ";
             V1.CmdIslem.CommandText = Sql;
+            V1.Close();
 
             if (gelenDegiskenler.Yil > 0)
             {
