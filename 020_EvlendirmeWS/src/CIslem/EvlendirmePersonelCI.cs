@@ -297,6 +297,7 @@ namespace Evlendirme.WS.CIslem
             logBilgi.Islem = ((VtIslemTur)(islem));
             logBilgi.VeriOncekiKayit = oncekiKayit;
             logBilgi.VeriSonrakiKayit = sonrakiKayit;
+            logBilgi.LogYaz();
             deger.KayitEdildimi = true;
             vb.Close();
 
