@@ -68,6 +68,7 @@ namespace Evlendirme.WS.CIslem
             dt2 = VtIslem.ExecuteReader(SqlKomut);
             dt2.TableName = "EVLENDIRMERANDEVUSAATGROUP";
             sVeriler.Tables.Add(dt2);
+            vtBaglan.Close();
             return sVeriler;
         }
         public EvlendirmeRandevuSaatBean OkuId(Int64 id)
@@ -112,7 +113,7 @@ namespace Evlendirme.WS.CIslem
             EvlendirmeRandevuSaatBean rv = new EvlendirmeRandevuSaatBean();
             string sql = "SELECT * "
                          + " FROM EVLENDIRMERANDEVUSAAT "
-                         + " WHERE ID>0 AND TATILTARIHI= " + SqlVtIslem.SqlKolonEkle(tarih);
+                         + " WHERE ID>0 AND TARIH= " + SqlVtIslem.SqlKolonEkle(tarih);
             DataTable dt = null;
             dt = VtIslem.ExecuteReader(sql);
             if (dt.Rows.Count > 0)
