@@ -35,6 +35,8 @@ namespace Evlendirme.WS.CIslem
             int adiInKarakter = 0;
             VtBaglan vt = new VtBaglan();
             vt.Open();
+            try
+            {
 
             String SqlKomut = @"SELECT *
             FROM(SELECT 1 AS TABLOKODU,
@@ -53,7 +55,7 @@ namespace Evlendirme.WS.CIslem
             ID,
             KPSKODU,
             ADI
-            FROM NUMILCE ) KPSKODLAR ORDER BY KPSKODU ";
+            FROM NUMILCE ) KPSKODLAR WHERE 1=1 ";
 
             // Search type 2 means a prefix search on the name. Any other value returns the list
             // unfiltered.
@@ -73,6 +75,7 @@ namespace Evlendirme.WS.CIslem
                 }
                 #endregion
             }
+            SqlKomut += " ORDER BY KPSKODU ";
             // Fill opens and closes its own connection from the connection string. The command
             // text set on vt is not what produces the result.
             OracleDataAdapter oracleDataAdapter = new OracleDataAdapter(SqlKomut, vt.ConnetionString);
@@ -80,7 +83,11 @@ namespace Evlendirme.WS.CIslem
             vt.CmdIslem.CommandText = SqlKomut;
             // Callers read the result by this table name in the DataSet.
             oracleDataAdapter.Fill(ds, "NUMILILCEULKE");
-            vt.Close();
+            }
+            finally
+            {
+                vt.Close();
+            }
 
             return ds;
 
@@ -98,6 +105,8 @@ namespace Evlendirme.WS.CIslem
             int adiInKarakter = 0;
             VtBaglan vt = new VtBaglan();
             vt.Open();
+            try
+            {
             // A placeholder row with ID 0 comes first so the list has a default entry. Real rows
             // are limited to ID>0 and cannot clash with it.
             String SqlKomut = "SELECT 0 AS ID,0 AS KPSKODU,'Adres İl' AS ADI FROM DUAL ";
@@ -119,7 +128,11 @@ namespace Evlendirme.WS.CIslem
 
             vt.CmdIslem.CommandText = SqlKomut;
             oracleDataAdapter.Fill(ds, "NUMIL");
-            vt.Close();
+            }
+            finally
+            {
+                vt.Close();
+            }
 
             return ds;
 
@@ -137,6 +150,8 @@ namespace Evlendirme.WS.CIslem
             int adiInKarakter = 0;
             VtBaglan vt = new VtBaglan();
             vt.Open();
+            try
+            {
 
             // Both branches of the union must yield ID, KPSKODU and ADI in this order.
             String SqlKomut = "SELECT 0 AS ID,0 AS KPSKODU,'Adres İlçe' AS ADI FROM DUAL ";
@@ -150,7 +165,11 @@ namespace Evlendirme.WS.CIslem
 
             vt.CmdIslem.CommandText = SqlKomut;
             oracleDataAdapter.Fill(ds, "NUMILCE");
-            vt.Close();
+            }
+            finally
+            {
+                vt.Close();
+            }
 
             return ds;
 
@@ -168,6 +187,8 @@ namespace Evlendirme.WS.CIslem
             int adiInKarakter = 0;
             VtBaglan vt = new VtBaglan();
             vt.Open();
+            try
+            {
 
             String SqlKomut = "SELECT 0 AS ID,0 AS KODU,'Seçiniz' AS ADI FROM DUAL ";
             SqlKomut += "UNION ALL ";
@@ -189,7 +210,11 @@ namespace Evlendirme.WS.CIslem
 
             vt.CmdIslem.CommandText = SqlKomut;
             oracleDataAdapter.Fill(ds, "SBTUYRUK");
-            vt.Close();
+            }
+            finally
+            {
+                vt.Close();
+            }
 
             return ds;
 
@@ -207,6 +232,8 @@ namespace Evlendirme.WS.CIslem
             int adiInKarakter = 0;
             VtBaglan vt = new VtBaglan();
             vt.Open();
+            try
+            {
 
             // The placeholder row uses the column names ID, KODU and ADI, so the DataSet columns
             // carry those names.
@@ -229,7 +256,11 @@ namespace Evlendirme.WS.CIslem
 
             vt.CmdIslem.CommandText = SqlKomut;
             oracleDataAdapter.Fill(ds, "EVLENDIRMESAGLIKOCAK");
-            vt.Close();
+            }
+            finally
+            {
+                vt.Close();
+            }
 
             return ds;
 
@@ -247,6 +278,8 @@ namespace Evlendirme.WS.CIslem
             int adiInKarakter = 0;
             VtBaglan vt = new VtBaglan();
             vt.Open();
+            try
+            {
 
             String SqlKomut = "SELECT 0 AS ID,0 AS KODU,'Seçiniz' AS ADI FROM DUAL ";
             SqlKomut += "UNION ALL ";
@@ -272,7 +305,11 @@ namespace Evlendirme.WS.CIslem
 
             vt.CmdIslem.CommandText = SqlKomut;
             oracleDataAdapter.Fill(ds, "SBTBIRIM");
-            vt.Close();
+            }
+            finally
+            {
+                vt.Close();
+            }
 
             return ds;
 
@@ -291,6 +328,8 @@ namespace Evlendirme.WS.CIslem
             int adiInKarakter = 0;
             VtBaglan vt = new VtBaglan();
             vt.Open();
+            try
+            {
 
             // The placeholder row needs four columns to match the second branch. Its title and
             // identity number are null.
@@ -321,7 +360,11 @@ namespace Evlendirme.WS.CIslem
 
             vt.CmdIslem.CommandText = SqlKomut;
             oracleDataAdapter.Fill(ds, "DUZENLEYENONAYLAYAN");
-            vt.Close();
+            }
+            finally
+            {
+                vt.Close();
+            }
 
             return ds;
 
@@ -340,6 +383,8 @@ namespace Evlendirme.WS.CIslem
             int adiInKarakter = 0;
             VtBaglan vt = new VtBaglan();
             vt.Open();
+            try
+            {
 
             // Unlike uyrukDoldur, this list has no placeholder row and filters on KPSKODU rather
             // than KODU.
@@ -360,7 +405,11 @@ namespace Evlendirme.WS.CIslem
 
             vt.CmdIslem.CommandText = SqlKomut;
             oracleDataAdapter.Fill(ds, "SBTUYRUK");
-            vt.Close();
+            }
+            finally
+            {
+                vt.Close();
+            }
 
             return ds;
 
@@ -378,6 +427,8 @@ namespace Evlendirme.WS.CIslem
             int adiInKarakter = 0;
             VtBaglan vt = new VtBaglan();
             vt.Open();
+            try
+            {
 
             // The placeholder row's code is null here rather than 0.
             String SqlKomut = "SELECT 0 AS ID,NULL AS KODU,'Seçiniz' AS ADI FROM DUAL ";
@@ -400,7 +451,11 @@ namespace Evlendirme.WS.CIslem
 
             vt.CmdIslem.CommandText = SqlKomut;
             oracleDataAdapter.Fill(ds, "KULLANICI");
-            vt.Close();
+            }
+            finally
+            {
+                vt.Close();
+            }
 
             return ds;
 
@@ -736,6 +791,8 @@ WHERE ADI= " + SqlVtIslem.SqlKolonEkle(adi);
 
             VtBaglan vt = new VtBaglan();
             vt.Open();
+            try
+            {
 
             String SqlKomut = @" SELECT ID,KODU,ADI  FROM EVLENDIRMENIKAHYERI WHERE ID>0 AND KODU>0 ";
 
@@ -756,7 +813,11 @@ WHERE ADI= " + SqlVtIslem.SqlKolonEkle(adi);
 
             vt.CmdIslem.CommandText = SqlKomut;
             oracleDataAdapter.Fill(ds, "EVLENDIRMENIKAHYERI");
-            vt.Close();
+            }
+            finally
+            {
+                vt.Close();
+            }
 
             return ds;
 

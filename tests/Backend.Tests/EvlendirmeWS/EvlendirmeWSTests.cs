@@ -229,6 +229,19 @@ namespace Backend.Tests.EvlendirmeWS
         }
 
         [Fact]
+        public void Listeler_il_ilce_ulke_listesini_ada_gore_arar()
+        {
+            long kod = Rnd.Next(100000, 999999);
+            Numarataj.Lib.CInterface.NumIlType yaz = new Numarataj.Lib.CInterface.NumIlType { ServisKontrol = Istek() };
+            yaz.İlBilgi.KpsKodu = kod;
+            yaz.İlBilgi.SetDegisenler(yaz.İlBilgi.Adi = "IL " + kod);
+            Assert.True(new Numarataj.WS.NumaratajServis.NumIlSV().Islem("KAYIT", yaz).İlBilgi.KayitEdildimi);
+
+            DataTable dt = new Listeler().ILIlceUlkeListe(new ListelerType { aramaTuru = 2, aramaAdi = "IL " + kod }).Tables[0];
+            Assert.Equal(kod, Convert.ToInt64(Assert.Single(dt.Rows.Cast<DataRow>())["KPSKODU"]));
+        }
+
+        [Fact]
         public void Randevu_basvuruyu_yil_ve_kodla_yazar_okur()
         {
             long yil = Yil();
