@@ -1463,14 +1463,14 @@ namespace Evlendirme.WS.CVt
 		                                RefKolon   = "ID"
 					    });
         		
-		// The wife's district column points at SBTILCE, while the husband's and the joint address
-		// district columns point at NUMILCE; changing one side without the other makes the same
+		// The wife's district column points at NUMILCE, like the husband's and the joint address
+		// district columns; changing one side without the other makes the same
 		// kind of value validate against different tables.
 		vtobje.Kisitlamalar.Add(new VtKisitlamaForeignKey
 					    {
 						Sira       = 2,
 						TabloKolon = columnENUMILCEID,
-						RefTablo   = "SBTILCE",
+						RefTablo   = "NUMILCE",
 		                                RefKolon   = "ID"
 					    });
         		
@@ -1490,7 +1490,7 @@ namespace Evlendirme.WS.CVt
 		                                RefKolon   = "ID"
 					    });
         		
-		// The husband's district references NUMILCE, unlike the wife's district at Sira 2; values
+		// The husband's district references NUMILCE, like the wife's district at Sira 2; values
 		// copied between the two spouses' district columns must exist in the referenced table of
 		// the target column.
 		vtobje.Kisitlamalar.Add(new VtKisitlamaForeignKey

@@ -100,9 +100,8 @@ namespace Backend.Tests.EvlendirmeWS
         [Fact]
         public void SrvVeriTabani_tablolari_hatasiz_olusturur()
         {
-            // No part defines SBTILCE, so only the foreign keys that point at it may fail.
             string hata = new SrvVeriTabani().VtOlustur(new Evlendirme.Lib.CInterface.VtOlusturType { ServisKontrol = Istek() });
-            Assert.All((hata ?? "").Split('\n').Where(h => h.Contains("Hata")), h => Assert.Contains("SBTILCE", h));
+            Assert.DoesNotContain("Hata", hata ?? "");
             foreach (string tablo in new[] { "EVLENDIRME", "EVLENDIRMERANDEVU", "EVLENDIRMERANDEVUSAAT", "EVLENDIRMEPERSONEL" })
                 Assert.True(new VtIslem().VtTabloVarmi("", tablo), tablo);
         }
