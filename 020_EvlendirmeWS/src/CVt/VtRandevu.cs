@@ -203,7 +203,7 @@ namespace Evlendirme.WS.CVt
             constrain = new VtKisitlamaForeignKey() { Sira = 4, TabloKolon = kNumIlKolon, RefTablo = "NUMIL", RefKolon = "ID" };
             table.Kisitlamalar.Add(constrain);
 
-            constrain = new VtKisitlamaForeignKey() { Sira = 5, TabloKolon = kNumIlceKolon, RefTablo = "SBTILCE", RefKolon = "ID" };
+            constrain = new VtKisitlamaForeignKey() { Sira = 5, TabloKolon = kNumIlceKolon, RefTablo = "NUMILCE", RefKolon = "ID" };
             table.Kisitlamalar.Add(constrain);
 
             constrain = new VtKisitlamaForeignKey() { Sira = 6, TabloKolon = kUyrukKolon, RefTablo = "SBTUYRUK", RefKolon = "ID" };
