@@ -35,6 +35,7 @@ namespace EncumenMeclis.WS.EncumenMeclisServis
             if (komut == "IPTAL")
             {
                 paramIslem.kararBilgi = new EncumenMeclisSonucCI().Iptal(paramIslem.kararBilgi, paramIslem.ServisKontrol);
+                return paramIslem;
             }
 
 
@@ -140,6 +141,7 @@ namespace EncumenMeclis.WS.EncumenMeclisServis
             if (komut == "IPTAL")
             {
                 paramIslem.gundemMaddeBilgi = new EncumenMeclisGundemMaddeCI().Iptal(paramIslem.gundemMaddeBilgi, paramIslem.ServisKontrol);
+                return paramIslem;
             }
 
             return null;
@@ -181,6 +183,7 @@ namespace EncumenMeclis.WS.EncumenMeclisServis
             if (komut == "IPTAL")
             {
                 paramIslem.PersonelSablonBean = new EncumenPersonelSablonCI().Iptal(paramIslem.PersonelSablonBean, paramIslem.ServisKontrol);
+                return paramIslem;
             }
             if (komut == "SONKOD")
             {
@@ -238,6 +241,7 @@ namespace EncumenMeclis.WS.EncumenMeclisServis
             if (komut == "IPTAL")
             {
                 paramIslem.PersonelBean = new EncumenPersonelCI().Iptal(paramIslem.PersonelBean, paramIslem.ServisKontrol);
+                return paramIslem;
             }
 
             return null;
@@ -372,6 +376,7 @@ namespace EncumenMeclis.WS.EncumenMeclisServis
             if (komut == "IPTAL")
             {
                 paramIslem.PersonelBean = new EncumenPersonelTanimCI().Iptal(paramIslem.PersonelBean, paramIslem.ServisKontrol);
+                return paramIslem;
             }
             if (komut == "SONKOD")
             {

@@ -35,6 +35,7 @@ namespace Evlendirme.WS.EvlendirmeServis
             if (komut == "IPTAL")
             {
                 paramIslem.NikahYeriBean = new EvlenmeNikahYeriCI().Iptal(paramIslem.NikahYeriBean, paramIslem.ServisKontrol);
+                return paramIslem;
             }
 
             if (komut == "SONKOD")
@@ -81,6 +82,7 @@ namespace Evlendirme.WS.EvlendirmeServis
             if (komut == "IPTAL")
             {
                 paramIslem.EvlendirmeRandevuSaatBean = new EvlendirmeRandevuSaatCI().Iptal(paramIslem.EvlendirmeRandevuSaatBean, paramIslem.ServisKontrol);
+                return paramIslem;
             }
 
             return null;
@@ -132,6 +134,7 @@ namespace Evlendirme.WS.EvlendirmeServis
             if (komut == "IPTAL")
             {
                 paramIslem.EvlendirmeRandevuYilAyOlusturBean = new EvlendirmeRandevuYilAyOlusturCI().Iptal(paramIslem.EvlendirmeRandevuYilAyOlusturBean, paramIslem.ServisKontrol);
+                return paramIslem;
             }
 
             return null;
@@ -166,6 +169,7 @@ namespace Evlendirme.WS.EvlendirmeServis
             if (komut == "IPTAL")
             {
                 paramIslem.EvlendirmeRandevuSaatAyarBean = new EvlendirmeRandevuSaatAyarCI().Iptal(paramIslem.EvlendirmeRandevuSaatAyarBean, paramIslem.ServisKontrol);
+                return paramIslem;
             }
 
             return null;
@@ -207,6 +211,7 @@ namespace Evlendirme.WS.EvlendirmeServis
             if (komut == "IPTAL")
             {
                 paramIslem.EvlendirmeRandevuTatilGunleriBean = new EvlendirmeRandevuTatilGunleriCI().Iptal(paramIslem.EvlendirmeRandevuTatilGunleriBean, paramIslem.ServisKontrol);
+                return paramIslem;
             }
             return null;
         }
@@ -247,6 +252,7 @@ namespace Evlendirme.WS.EvlendirmeServis
             if (komut == "IPTAL")
             {
                 paramIslem.PersonelBean = new EvlendirmePersonelCI().Iptal(paramIslem.PersonelBean, paramIslem.ServisKontrol);
+                return paramIslem;
             }
 
             if (komut == "SONKOD")
@@ -384,6 +390,7 @@ namespace Evlendirme.WS.EvlendirmeServis
             if (komut == "IPTAL")
             {
                 paramIslem.randevuBean = new RandevuCI().Iptal(paramIslem.randevuBean, paramIslem.ServisKontrol);
+                return paramIslem;
             }
 
             if (komut == "SONKOD")

@@ -32,6 +32,7 @@ namespace Evlendirme.WS.EvlendirmeServis
                 if (komut == "IPTAL")
                 {
                     paramIslem.evlendirmeBean = new EvlendirmeCI().Iptal(paramIslem.evlendirmeBean, paramIslem.ServisKontrol);
+                    return paramIslem;
                 }
 
                 if (komut == "SONKOD")

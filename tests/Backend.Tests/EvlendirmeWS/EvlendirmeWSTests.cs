@@ -228,6 +228,18 @@ namespace Backend.Tests.EvlendirmeWS
         }
 
         [Fact]
+        public void Evlendirme_iptal_kaydi_siler_ve_sonucu_dondurur()
+        {
+            EvlendirmeBean kayit = EvlenmeYaz(Yil(), DateTime.Today);
+            EvlendirmeType sil = new EvlendirmeType { ServisKontrol = Istek() };
+            sil.evlendirmeBean.Id = kayit.Id;
+            Assert.True(new Evlendirme.WS.EvlendirmeServis.Evlendirme().Islem("IPTAL", sil).evlendirmeBean.IptalEdildimi);
+            EvlendirmeType oku = new EvlendirmeType { ServisKontrol = Istek() };
+            oku.evlendirmeBean.Id = kayit.Id;
+            Assert.False(new Evlendirme.WS.EvlendirmeServis.Evlendirme().Islem("OKUID", oku).evlendirmeBean.KayitVarmi);
+        }
+
+        [Fact]
         public void Listeler_il_ilce_ulke_listesini_ada_gore_arar()
         {
             long kod = Rnd.Next(100000, 999999);
