@@ -31,6 +31,7 @@ namespace Evlendirme.WS.EvlendirmeServis
                 if (komut == "IPTAL")
                 {
                     paramIslem.SaglikOcagiBean = new EvlenmeSaglikOcagiCI().Iptal(paramIslem.SaglikOcagiBean, paramIslem.ServisKontrol);
+                    return paramIslem;
                 }
 
                 if (komut == "SONKOD")
