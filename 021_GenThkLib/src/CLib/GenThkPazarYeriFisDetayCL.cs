@@ -316,7 +316,7 @@ namespace GenThk.Lib.CLib
         /// <param name="_kolonAdi"></param>
         public void SetDegisenlerBosalt(string _kolonAdi)
         {
-            _kolonAdi.ToUpper();
+            _kolonAdi = _kolonAdi.ToUpperInvariant();
             // A key already present keeps its place with a null value. An absent name is ignored.
             if (_degisenObje.ContainsKey(_kolonAdi))
             {
@@ -353,7 +353,7 @@ namespace GenThk.Lib.CLib
         /// <param name="_kolonAdi"></param>
         public void GetBosalt(string _kolonAdi)
         {
-            _kolonAdi.ToUpper();
+            _kolonAdi = _kolonAdi.ToUpperInvariant();
             // Nulls the value of a recorded column and keeps its key, as
             // SetDegisenlerBosalt(string) does.
             if (_degisenObje.ContainsKey(_kolonAdi))
