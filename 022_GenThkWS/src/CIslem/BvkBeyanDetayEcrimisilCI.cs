@@ -119,6 +119,8 @@ namespace GenThk.WS.CIslem
       rm.SetDegisenler(rm.EcrimisilTutari = pIslem.EcrimisilTutari);
       rm.SetDegisenler(rm.DosyaNo = pIslem.DosyaNo);
       rm.SetDegisenler(rm.KesinlesmemisEcrimisilBeyaniMi = pIslem.KesinlesmemisEcrimisilBeyaniMi);
+      rm.SetDegisenler(rm.ToplamAlan = pIslem.ToplamAlan);
+      rm.SetDegisenler(rm.IsgalEdilenAlan = pIslem.IsgalEdilenAlan);
       rm.SetDegisenler(rm.LogIslemNo = pIslem.LogIslemNo);
       // LinkId is taken from the request, not from the incoming object.
       rm.SetDegisenler(rm.LinkId = pIstek.LinkNo);

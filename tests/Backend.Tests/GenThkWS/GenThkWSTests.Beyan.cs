@@ -74,6 +74,23 @@ namespace Backend.Tests.GenThkWS
             Assert.Equal(120m, Convert.ToDecimal(satir["TOPLAM"]));
         }
 
+        // An occupation fee declaration keeps the total and the occupied area it is sent with.
+        [Fact]
+        public void GenThkBeyanTahakkukSV_ecrimisil_beyaninin_alanlarini_kaydeder()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            DateTime tarih = new DateTime(Rnd.Next(2005, 2030), 4, 1);
+            GenThkBeyanTahakkukType t = BeyanIstegi(sicil, 300m, tarih, new SabitTanitimlar.Lib.CLib.GelirBeyanTipleri().BeyanTipi_Ecrimisil);
+            t.Ecrimisil.SetDegisenler(t.Ecrimisil.ToplamAlan = 40m);
+            t.Ecrimisil.SetDegisenler(t.Ecrimisil.IsgalEdilenAlan = 12.5m);
+            GenThkBeyanTahakkukType kayit = new GenThkBeyanTahakkukSV().Kayit(t);
+            Assert.False(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+
+            GenThkBeyanTahakkukType oku = new GenThkBeyanTahakkukSV().BeyanOku("ID", new GenThkBeyanTahakkukType { ServisKontrol = Istek(), BeyanId = kayit.Beyan.Id });
+            Assert.Equal(40m, oku.Ecrimisil.ToplamAlan);
+            Assert.Equal(12.5m, oku.Ecrimisil.IsgalEdilenAlan);
+        }
+
         // Each missing part of a declaration is refused with its own message before anything is written.
         [Fact]
         public void GenThkBeyanTahakkukSV_eksik_beyani_kaydetmez()
