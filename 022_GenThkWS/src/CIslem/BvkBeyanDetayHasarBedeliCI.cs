@@ -77,6 +77,7 @@ namespace GenThk.WS.CIslem
 			sonuc.SetDegisenler(sonuc.TutanakNo = pIslem.TutanakNo);
 			sonuc.SetDegisenler(sonuc.CezaMaddesiId = pIslem.CezaMaddesiId);
 			sonuc.SetDegisenler(sonuc.EncumenTarihi = pIslem.EncumenTarihi);
+			sonuc.SetDegisenler(sonuc.HasarTarihi = pIslem.HasarTarihi);
 			sonuc.SetDegisenler(sonuc.EncumenNo = pIslem.EncumenNo);
 			sonuc.SetDegisenler(sonuc.DosyaNo = pIslem.DosyaNo);
 			sonuc.SetDegisenler(sonuc.Matrah = pIslem.Matrah);
