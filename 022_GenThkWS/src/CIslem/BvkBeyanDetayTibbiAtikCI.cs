@@ -130,6 +130,8 @@ public class BvkBeyanDetayTibbiAtikCI {
         dataCL.SetDegisenler((dataCL.LinkId = pIstek.LinkNo));
         dataCL.SetDegisenler((dataCL.SonKayitKullaniciId = pIstek.KullaniciId));
         dataCL.SetDegisenler((dataCL.SonKayitTarihi = pIstek.SistemTarih));
+        if (_KayitVarmi)
+          dataCL.SetDegisenler((dataCL.Id = _Id));
 
 
         if (!_KayitVarmi)
