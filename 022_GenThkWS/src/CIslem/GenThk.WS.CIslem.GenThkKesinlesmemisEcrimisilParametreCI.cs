@@ -97,8 +97,8 @@ namespace GenThk.WS.CIslem
             _GenThkKesinlesmemisEcrimisilParametreCL.SetDegisenler(_GenThkKesinlesmemisEcrimisilParametreCL.SonKayitKullaniciId = paramIstek.KullaniciId); //NUMBER (10)
             // The last-change date is the request's system date.
             _GenThkKesinlesmemisEcrimisilParametreCL.SetDegisenler(_GenThkKesinlesmemisEcrimisilParametreCL.SonKayitTarihi = ObjeDonustur.KentDate(paramIstek.SistemTarih)); //DATE
-            // KayitEdildimi stays false on return, even after the write.
-            _GenThkKesinlesmemisEcrimisilParametreCL.KayitEdildimi = false;
+            // KayitEdildimi is true on return once the write has run.
+            _GenThkKesinlesmemisEcrimisilParametreCL.KayitEdildimi = true;
 
             // First-record user and date are written only when the row is created. On update they
             // are not in the change set and stay as stored.
