@@ -165,7 +165,7 @@ namespace GenThk.WS.CIslem
         {
             GenThkKesinlesmemisParaCezalariDetayCL _GenThkKesinlesmemisParaCezalariDetayCL = new GenThkKesinlesmemisParaCezalariDetayCL();
 
-            string SqlSelect = @"Select D.*, FN_PESINODEMEINDIRIMIHESAP(SBTVERGIKALEMIID,SYSDATE,TOPLAM) AS INDIRIMTUTARI 
+            string SqlSelect = @"Select D.*, FN_PESINODEMEINDIRIMIHESAP(D.GENTHKKESPARACEZALARIID,SBTVERGIKALEMIID,SYSDATE,TOPLAM) AS INDIRIMTUTARI 
                                 FROM GENTHKKESPARACEZALARIDETAY D WHERE ID = " + SqlVtIslem.SqlKolonEkle(beyanId);
 
             System.Data.DataTable dtOku = null;

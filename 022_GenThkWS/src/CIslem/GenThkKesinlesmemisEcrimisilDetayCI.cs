@@ -17,7 +17,7 @@ namespace GenThk.WS.CIslem
             GenThkKesinlesmemisEcrimisilDetayCL Kayit = new GenThkKesinlesmemisEcrimisilDetayCL();
 
 
-            // Unlike OkuId, the discount function here also receives beyanId as its first
+            // The discount function here receives beyanId, the parent id, as its first
             // argument, and SYSDATE makes the discount depend on the day of reading. beyanId is a
             // long, so its text in the SQL can only be digits.
             string strSql = @"Select D.*, FN_PESINODEMEINDIRIMIHESAP(" + beyanId.ToString() + @",SBTVERGIKALEMIID,SYSDATE,TOPLAM) AS INDIRIMTUTARI 
@@ -167,9 +167,7 @@ namespace GenThk.WS.CIslem
         public GenThkKesinlesmemisEcrimisilDetayCL OkuId(long beyanId)
         {
             GenThkKesinlesmemisEcrimisilDetayCL Kayit = new GenThkKesinlesmemisEcrimisilDetayCL();
-            // The discount function is called here with three arguments, while OkuParentId passes
-            // four.
-            string strSql = @"Select D.*, FN_PESINODEMEINDIRIMIHESAP(SBTVERGIKALEMIID,SYSDATE,TOPLAM) AS INDIRIMTUTARI 
+            string strSql = @"Select D.*, FN_PESINODEMEINDIRIMIHESAP(D.GENTHKKESECRIMISILID,SBTVERGIKALEMIID,SYSDATE,TOPLAM) AS INDIRIMTUTARI 
                                 FROM GENTHKKESECRIMISILDETAY D WHERE ID = " + SqlVtIslem.SqlKolonEkle(beyanId);
             DataTable dt = null;
 
