@@ -96,8 +96,7 @@ namespace GenThk.WS.CIslem
             _GenThkKesinlesmemisParaCezalariParametreCL.SetDegisenler(_GenThkKesinlesmemisParaCezalariParametreCL.SonKayitKullaniciId = paramIstek.KullaniciId); //NUMBER (10)
             // The last-change date is the request's system date, not the database clock.
             _GenThkKesinlesmemisParaCezalariParametreCL.SetDegisenler(_GenThkKesinlesmemisParaCezalariParametreCL.SonKayitTarihi = ObjeDonustur.KentDate(paramIstek.SistemTarih)); //DATE
-            // KayitEdildimi is not set to true anywhere in this method, even after a successful
-            // write.
+            // KayitEdildimi starts false and is set to true only after a successful write.
             _GenThkKesinlesmemisParaCezalariParametreCL.KayitEdildimi = false;
 
             // Only an insert sets the first-record user and date. An update leaves them out of the
@@ -116,6 +115,7 @@ namespace GenThk.WS.CIslem
                 VtIslem.ExecuteNonQuery(SqlKomut);
             }
 
+            _GenThkKesinlesmemisParaCezalariParametreCL.KayitEdildimi = true;
             return _GenThkKesinlesmemisParaCezalariParametreCL;
         }
         #endregion

@@ -126,6 +126,7 @@ namespace GenThk.WS.CIslem
                 VtIslem.ExecuteNonQuery(_islemYoluSql);
             }
 
+            _result.KayitEdildimi = true;
             return _result;
 
         }

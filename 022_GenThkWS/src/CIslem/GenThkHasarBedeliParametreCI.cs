@@ -102,7 +102,7 @@ namespace GenThk.WS.CIslem
                 VtIslem.ExecuteNonQuery(strSql);
 
             }
-            // KayitEdildimi stays false on both paths, even after a successful write.
+            clGenThkHasarBedeliParametre.KayitEdildimi = true;
             return clGenThkHasarBedeliParametre;
         }
     }

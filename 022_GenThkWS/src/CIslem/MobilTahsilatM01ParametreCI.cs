@@ -119,8 +119,8 @@ namespace GenThk.WS.CIslem
                 VtIslem.ExecuteNonQuery(_islemYoluSql);
             }
 
-            // The returned object carries no province or district names and KayitEdildimi is still
-            // false.
+            // The returned object carries no province or district names.
+            _result.KayitEdildimi = true;
             return _result;
 
         }
