@@ -835,9 +835,9 @@ namespace Emlak.WS.CIslem
         public DataTable EmlakBeyanTahakkukDetayOku(long paramBeyanId, string sVergiler, int yili, int turu)
         {
             string sSql = " SELECT 0 SEC, T.TECIL,V.* FROM V_BVKTAHAKKUKTAHSILATDETAY V  \r\n" +
-                "                             LEFT JOIN (SELECT D.BVKTAHAKKUKDETAYID, CASE WHEN B.BASVURUIPTAL=1 THEN 0 ELSE SUM(NVL(D.BORCTOPLAM,0 )) END  TECIL FROM BVKTAHAKKUKTECILDETAY D\r\n" +
+                "                             LEFT JOIN (SELECT D.BVKTAHAKKUKDETAYID, SUM(CASE WHEN B.BASVURUIPTAL=1 THEN 0 ELSE NVL(D.BORCTOPLAM,0 ) END)  TECIL FROM BVKTAHAKKUKTECILDETAY D\r\n" +
                 "                             LEFT JOIN BVKTAHAKKUKTECILBASLIK B ON D.BVKTAHAKKUKTECILBASLIKID=B.ID\r\n" +
-                "                             GROUP BY B.BASVURUIPTAL, D.BVKTAHAKKUKDETAYID ) T ON V.BVKTAHAKKUKDETAYID=T.BVKTAHAKKUKDETAYID  ";
+                "                             GROUP BY D.BVKTAHAKKUKDETAYID ) T ON V.BVKTAHAKKUKDETAYID=T.BVKTAHAKKUKDETAYID  ";
 
             sSql = sSql + " WHERE  V.BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(paramBeyanId);
 

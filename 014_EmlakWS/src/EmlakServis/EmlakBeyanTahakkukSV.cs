@@ -648,9 +648,9 @@ namespace Emlak.WS.EmlakServis
                         }
 
                         aSql = @"  SELECT SUM(nvl(TUTAR,0)-nvl(IPTALTUTAR,0)) TUTAR,SUM(nvl(TECIL,0)) TECIL FROM V_BVKTAHAKKUKTAHSILATDETAY D
-                            LEFT JOIN (SELECT D.BVKTAHAKKUKDETAYID, CASE WHEN B.BASVURUIPTAL=1 THEN 0 ELSE SUM(NVL(D.BORCTOPLAM,0 )) END  TECIL FROM BVKTAHAKKUKTECILDETAY D
+                            LEFT JOIN (SELECT D.BVKTAHAKKUKDETAYID, SUM(CASE WHEN B.BASVURUIPTAL=1 THEN 0 ELSE NVL(D.BORCTOPLAM,0 ) END)  TECIL FROM BVKTAHAKKUKTECILDETAY D
                              LEFT JOIN BVKTAHAKKUKTECILBASLIK B ON D.BVKTAHAKKUKTECILBASLIKID=B.ID
-                             GROUP BY B.BASVURUIPTAL, D.BVKTAHAKKUKDETAYID ) T ON D.BVKTAHAKKUKDETAYID=T.BVKTAHAKKUKDETAYID 
+                             GROUP BY D.BVKTAHAKKUKDETAYID ) T ON D.BVKTAHAKKUKDETAYID=T.BVKTAHAKKUKDETAYID 
                             WHERE BVKBEYANID =" + SqlVtIslem.SqlKolonEkle(pType.BeyanId) + "  AND SBTVERGIKALEMIID =" + SqlVtIslem.SqlKolonEkle(aVergiKalemiId) + " AND YILI=" + SqlVtIslem.SqlKolonEkle(aYili) + " AND TAKSITNO= " + SqlVtIslem.SqlKolonEkle(aTaksitNo);
                         DataTable aDataTahakkuk = VtIslem.ExecuteReader(aSql);
                         decimal aOncekiTutar = 0;
