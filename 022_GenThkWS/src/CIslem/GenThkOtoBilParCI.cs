@@ -146,7 +146,7 @@ namespace GenThk.WS.CIslem
                         }
                         catch (OracleException)
                         {
-                            kentScope.Dispose();
+                            throw;
                         }
 
                         try
@@ -156,7 +156,7 @@ namespace GenThk.WS.CIslem
                         }
                         catch (OracleException)
                         {
-                            kentScope.Dispose();
+                            throw;
                         }
                         kentScope.Complete();
                     }
