@@ -86,7 +86,7 @@ namespace GenThk.WS.CIslem
         {
             long rtval = 0;
 
-            string sql = @"Select MAX(KODU) AS SONKODU FROM GENTHKPAZARYERIFISBASLIK WHERE ID > 0 AND KODU > 0";
+            string sql = @"Select MAX(FISNO) AS SONKODU FROM GENTHKPAZARYERIFISBASLIK WHERE ID > 0 AND FISNO > 0";
             rtval = ObjeDonustur.KentLong(BelmeRo.WS.Vt.VtIslem.ExecuteScalar(sql));
             return rtval;
         }
