@@ -365,21 +365,39 @@ namespace GenThk.WS.GenThkServis
 
                         entTahIptalDetay.LogIslemNo = LogIslemNo;
                         entTahIptalDetay = new BvkTahakkukIptalCI().DetayIptal(entTahIptalDetay, pType.ServisKontrol);
+                        if (entTahIptalDetay.SonucAciklama.Length > 0)
+                        {
+                            genThskBeyanKapanisType.IslemSonuc = true;
+                            genThskBeyanKapanisType.IslemSonucAciklama = entTahIptalDetay.SonucAciklama;
+                            return genThskBeyanKapanisType;
+                        }
 
                         entKapanisDetay.LogIslemNo = LogIslemNo;
                         entKapanisDetay = new BvkBeyanKapanisCI().DetayIptal(entKapanisDetay, pType.ServisKontrol);
+                        if (entKapanisDetay.SonucAciklama.Length > 0)
+                        {
+                            genThskBeyanKapanisType.IslemSonuc = true;
+                            genThskBeyanKapanisType.IslemSonucAciklama = entKapanisDetay.SonucAciklama;
+                            return genThskBeyanKapanisType;
+                        }
                     }
                 }
             }
                         
             entTahIptalBaslik.LogIslemNo = LogIslemNo;
             genThskBeyanKapanisType.BvkTahakkukIptalBaslik = new BvkTahakkukIptalCI().Iptal(entTahIptalBaslik, pType.ServisKontrol);
+            if (entTahIptalBaslik.Id > 0 && genThskBeyanKapanisType.BvkTahakkukIptalBaslik.SonucAciklama.Length > 0)
+            {
+                genThskBeyanKapanisType.IslemSonuc = true;
+                genThskBeyanKapanisType.IslemSonucAciklama = genThskBeyanKapanisType.BvkTahakkukIptalBaslik.SonucAciklama;
+                return genThskBeyanKapanisType;
+            }
 
 
             pType.BeyanKapanisBaslik.LogIslemNo = LogIslemNo;
             genThskBeyanKapanisType.BeyanKapanisBaslik = new BvkBeyanKapanisCI().Iptal(pType.BeyanKapanisBaslik, pType.ServisKontrol);
-            // Only the closing header's result is reported. Results from the cancellation header
-            // and the details are not checked.
+            // The closing header's result is reported here. Failures of the cancellation header
+            // and the details have already returned above.
             if (genThskBeyanKapanisType.BeyanKapanisBaslik.SonucAciklama.Length > 0)
             {
                 genThskBeyanKapanisType.IslemSonuc = true;
