@@ -191,7 +191,7 @@ namespace GenThk.WS.GenThkServis
             if (komut == "ID")
             {
                 RetVal.Beyan = new BvkBeyanCI().OkuId(pType.BeyanId);
-                RetVal.SonBeyanSira = new BvkBeyanCI().OkuSonSicilBeyanSira(RetVal.BolgeId, RetVal.SicilId, pType.BeyanTipi);
+                RetVal.SonBeyanSira = new BvkBeyanCI().OkuSonSicilBeyanSira(RetVal.Beyan.BolgeId, RetVal.Beyan.SicilId, pType.BeyanTipi);
             }
             //
             DataTable dt = new DataTable();
@@ -633,13 +633,13 @@ namespace GenThk.WS.GenThkServis
             return RetVal;
         }
         /// <summary>
-        /// The kabahat article is looked up with OkuKey, using the Id field from the request.
+        /// The kabahat article is looked up with OkuId, using the Id field from the request.
         /// </summary>
         public GenThkBeyanTahakkukType KabahatOkuId(GenThkBeyanTahakkukType pType)
         {
             GenThkBeyanTahakkukType RetVal = new GenThkBeyanTahakkukType();
             ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
-            RetVal.Kabahatler.KabahatMaddesi = new SbtKabahatMaddesiCI().OkuKey(pType.KabahatMaddesiId);
+            RetVal.Kabahatler.KabahatMaddesi = new SbtKabahatMaddesiCI().OkuId(pType.KabahatMaddesiId);
             return RetVal;
         }
         public GenThkBeyanTahakkukType KabahatOkuKey(GenThkBeyanTahakkukType pType)
@@ -1667,7 +1667,7 @@ namespace GenThk.WS.GenThkServis
             // is the last one plus 1. For example, a last sequence of 7 gives 8.
             if ((pType.Beyan.Id == 0) && (pType.Beyan.BeyanSira == 0))
             {
-                pType.Beyan.BeyanSira = new BvkBeyanCI().OkuSonBeyanSira(pType.Beyan.BolgeId, pType.Beyan.BeyanSekli, pType.Beyan.BagimsizBolumId, RetVal.Beyan.DetayKod, pType.Beyan.BeyanTipi) + 1;
+                pType.Beyan.BeyanSira = new BvkBeyanCI().OkuSonBeyanSira(pType.Beyan.BolgeId, pType.Beyan.BeyanSekli, pType.Beyan.HedefId, RetVal.Beyan.DetayKod, pType.Beyan.BeyanTipi) + 1;
             }
             //
             using (TransactionScope Scope = new TransactionScope())

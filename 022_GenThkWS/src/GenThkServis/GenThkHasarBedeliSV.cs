@@ -377,7 +377,7 @@ namespace GenThk.WS.GenThkServis
             // same number. DetayKod is read from sonuc.BvkBeyan, not pType.
             if (pType.BvkBeyan.Id == 0 && pType.BvkBeyan.BeyanSira == 0)
             {
-                pType.BvkBeyan.BeyanSira = new BvkBeyanCI().OkuSonBeyanSira(pType.BvkBeyan.BolgeId, pType.BvkBeyan.BeyanSekli, pType.BvkBeyan.BagimsizBolumId, sonuc.BvkBeyan.DetayKod, pType.BvkBeyan.BeyanTipi) + 1;
+                pType.BvkBeyan.BeyanSira = new BvkBeyanCI().OkuSonBeyanSira(pType.BvkBeyan.BolgeId, pType.BvkBeyan.BeyanSekli, pType.BvkBeyan.HedefId, sonuc.BvkBeyan.DetayKod, pType.BvkBeyan.BeyanTipi) + 1;
             }
 
             // The declaration, the damage-fee record, the damage-fee detail and, optionally, the

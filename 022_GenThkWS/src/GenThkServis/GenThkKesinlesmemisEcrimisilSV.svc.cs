@@ -439,7 +439,7 @@ namespace GenThk.WS.GenThkServis
             if (pType.BvkBeyan.Id == 0 && pType.BvkBeyan.BeyanSira == 0)
             {
                 //Kayıt sırasını bulma
-                pType.BvkBeyan.BeyanSira = new BvkBeyanCI().OkuSonBeyanSira(pType.BvkBeyan.BolgeId, pType.BvkBeyan.BeyanSekli, pType.BvkBeyan.BagimsizBolumId, Rt.BvkBeyan.DetayKod, pType.BvkBeyan.BeyanTipi) + 1;
+                pType.BvkBeyan.BeyanSira = new BvkBeyanCI().OkuSonBeyanSira(pType.BvkBeyan.BolgeId, pType.BvkBeyan.BeyanSekli, pType.BvkBeyan.HedefId, Rt.BvkBeyan.DetayKod, pType.BvkBeyan.BeyanTipi) + 1;
             }
 
             // Each failure branch disposes the scope without calling Complete, which rolls back

@@ -348,7 +348,7 @@ namespace GenThk.WS.GenThkServis
             {
                 if (pType.BvkBeyan.BeyanSira == 0)
                 {
-                    pType.BvkBeyan.BeyanSira = new BireyKurum.WS.CIslem.BvkBeyanCI().OkuSonBeyanSira(pType.BvkBeyan.BolgeId, pType.BvkBeyan.BeyanSekli, pType.BvkBeyan.BagimsizBolumId, svRet.BvkBeyan.DetayKod, pType.BvkBeyan.BeyanTipi) + 1;
+                    pType.BvkBeyan.BeyanSira = new BireyKurum.WS.CIslem.BvkBeyanCI().OkuSonBeyanSira(pType.BvkBeyan.BolgeId, pType.BvkBeyan.BeyanSekli, pType.BvkBeyan.HedefId, svRet.BvkBeyan.DetayKod, pType.BvkBeyan.BeyanTipi) + 1;
                 }
             }
             using (TransactionScope scope = new TransactionScope())

@@ -190,10 +190,10 @@ namespace GenThk.WS.GenThkServis
             pType.Beyan.HedefId = pType.Beyan.SicilId;
             pType.Beyan.DetayKod = 0;
             // A new declaration with no sequence number gets the last sequence for its region,
-            // form and unit plus one. This is read outside the transaction.
+            // form and target plus one. This is read outside the transaction.
             if (pType.Beyan.Id == 0 && pType.Beyan.BeyanSira == 0)
             {
-                pType.Beyan.BeyanSira = new BvkBeyanCI().OkuSonBeyanSira(pType.Beyan.BolgeId, pType.Beyan.BeyanSekli, pType.Beyan.BagimsizBolumId, pTypeGeriDon.Beyan.DetayKod, pType.Beyan.BeyanTipi) + 1;
+                pType.Beyan.BeyanSira = new BvkBeyanCI().OkuSonBeyanSira(pType.Beyan.BolgeId, pType.Beyan.BeyanSekli, pType.Beyan.HedefId, pTypeGeriDon.Beyan.DetayKod, pType.Beyan.BeyanTipi) + 1;
             }
             // The declaration, the accrual lines and the voucher detail are written in one
             // transaction. Any early return disposes the scope, so the declaration saved first is

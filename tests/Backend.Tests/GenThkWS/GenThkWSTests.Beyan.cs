@@ -74,6 +74,17 @@ namespace Backend.Tests.GenThkWS
             Assert.Equal(120m, Convert.ToDecimal(satir["TOPLAM"]));
         }
 
+        // Reading a declaration by its id also gives the taxpayer's last declaration sequence in
+        // its region: 1 after the first declaration.
+        [Fact]
+        public void GenThkBeyanTahakkukSV_beyani_okurken_sicilin_son_beyan_sirasini_verir()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            GenThkBeyanTahakkukType kayit = BeyanYaz(sicil, 120m, new DateTime(Rnd.Next(2005, 2030), 4, 1));
+            GenThkBeyanTahakkukType oku = new GenThkBeyanTahakkukSV().BeyanOku("ID", new GenThkBeyanTahakkukType { ServisKontrol = Istek(), BeyanId = kayit.Beyan.Id, BeyanTipi = (int)VergiTipi.GenTicGelir });
+            Assert.Equal(1L, oku.SonBeyanSira);
+        }
+
         // An occupation fee declaration keeps the total and the occupied area it is sent with.
         [Fact]
         public void GenThkBeyanTahakkukSV_ecrimisil_beyaninin_alanlarini_kaydeder()
