@@ -159,7 +159,10 @@ namespace GenThk.WS.GenThkServis
                         // Example: a summed quantity of 2500 gives Floor(2.5) = 2, plus one is 3,
                         // so 3000 is charged.
                         decimal vparcala = System.Math.Floor(vHesaplananMiktar / 1000);
-                        vparcala = vparcala + 1;
+                        if (vparcala * 1000 < vHesaplananMiktar)
+                        {
+                            vparcala = vparcala + 1;
+                        }
                         vHesaplananMiktar = vparcala * 1000;
                     }
 
@@ -443,8 +446,6 @@ namespace GenThk.WS.GenThkServis
                     }
                 }
 
-                vScope.Complete();
-
                 // The message takes the sequence from the saved declaration, not from the 1 that
                 // was sent.
                 vGenThkCopImhaTahakkukType.IslemSonuc = "Beyan sıra = " + vBvkBeyanCL.BeyanSira.ToString() + " Tahakkuk yapıldı.";
@@ -461,7 +462,8 @@ namespace GenThk.WS.GenThkServis
                   " WHERE YILI = " + SqlVtIslem.SqlKolonEkle(pType.HesapYili) +
                         " AND SBTBOLGEID = " + SqlVtIslem.SqlKolonEkle(pType.HesapBolgeId) +
                         " AND SBTVERGIKALEMIID = " + SqlVtIslem.SqlKolonEkle(pType.HesapVergiId) +
-                        " AND BVKSICILID = " + SqlVtIslem.SqlKolonEkle(pType.HesapSicilId);
+                        " AND BVKSICILID = " + SqlVtIslem.SqlKolonEkle(pType.HesapSicilId) +
+                        " AND BVKBEYANID IS NULL";
                 if (ObjeDonustur.KentIsDate(pType.BslTarih))
                 {
                     vSql += " AND TARIH >= " + SqlVtIslem.SqlKolonEkle(pType.BslTarih);
@@ -471,6 +473,8 @@ namespace GenThk.WS.GenThkServis
                     vSql += " AND TARIH <= " + SqlVtIslem.SqlKolonEkle(pType.BtsTarih);
                 }
                 VtIslem.ExecuteNonQuery(vSql);
+
+                vScope.Complete();
             }
 
             return vGenThkCopImhaTahakkukType;

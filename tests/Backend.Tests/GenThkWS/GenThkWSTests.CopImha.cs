@@ -137,6 +137,25 @@ namespace Backend.Tests.GenThkWS
             Assert.Equal("Vergi kalemi tanımlı değil", thk.CopImhaHesapla(new GenThkCopImhaTahakkukType { ServisKontrol = Istek(), BolgeId = bolge, TahakkukYili = yil, VergiId = -1 }).IslemSonuc);
         }
 
+        // A quantity of whole thousands is charged as it is: 2000 stays 2000, not 3000.
+        [Fact]
+        public void GenThkCopImhaTahakkukSV_tam_binligi_oldugu_gibi_fiyatlar()
+        {
+            long bolge = BolgeYaz();
+            long grup = FiyatGrubuYaz(bolge);
+            SbtVergiKalemiCL kalem = SabitTanitimlarWSTests.VergiKalemi();
+            int yil = Rnd.Next(2005, 2030);
+            SbtVergiKalemiFiyatlariType fiyat = new SbtVergiKalemiFiyatlariType { ServisKontrol = Istek(), Yili = yil, FiyatGrubuId = grup };
+            fiyat.Tablo.Add(new SbtVergiKalemiFiyatlariTablo { VergiKalemiId = kalem.Id, Fiyati = 0.5m });
+            new TntVergiKalemiFiyatlariSV().Kayit(fiyat);
+            Assert.False(new GenThkCopImhaSV().Kayit(CopImhaIstegi(bolge, SicilYaz(), kalem.Id, grup, 1, 2000m, new DateTime(yil, 3, 1))).IslemSonuc);
+
+            DataTable dt = new GenThkCopImhaTahakkukSV().CopImhaHesapla(new GenThkCopImhaTahakkukType { ServisKontrol = Istek(), BolgeId = bolge, TahakkukYili = yil, VergiId = kalem.Id }).Data.Tables[0];
+            DataRow r = Assert.Single(dt.Rows.Cast<DataRow>());
+            Assert.Equal(2000m, r["HESAPLANANMIKTAR"]);
+            Assert.Equal(1000m, r["TOPLAM"]);
+        }
+
         // A market place with a code (the next free one when it is taken) and two stalls (area codes 2 and 1 of group A) let to a taxpayer.
         static GenThkPazarYeriTanitimBaslikCL PazarYeriYaz(BvkSicilCL sicil)
         {
