@@ -67,7 +67,7 @@ namespace GenThk.WS.GenThkServis
 
             else if (param == "KAYITDETAY")
             {
-                pType.PazarYeriTanitimBaslik.SetDegisenler(pType.PazarYeriTanitimDetay.LogIslemNo = logIslemNo);
+                pType.PazarYeriTanitimDetay.SetDegisenler(pType.PazarYeriTanitimDetay.LogIslemNo = logIslemNo);
                 sonuc.PazarYeriTanitimDetay = new GenThkPazarYeriTanitimiDetayCI().Kayit(pType.PazarYeriTanitimDetay, pType.ServisKontrol);
                 return sonuc;
             }
