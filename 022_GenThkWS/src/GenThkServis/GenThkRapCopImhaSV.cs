@@ -25,7 +25,7 @@ namespace GenThk.WS.GenThkServis
 
             DataTable _Table2 = new DataTable();
 
-            _Table2 = null;
+            _Table2 = _table;
 
             if (_table.Rows.Count >= 1)
             {
