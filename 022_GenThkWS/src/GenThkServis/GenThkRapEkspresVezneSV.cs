@@ -441,7 +441,7 @@ namespace GenThk.WS.GenThkServis
                 }
                 // This closes the inner query. Any new receipt filter must be appended before this
                 // point.
-                sqlSorgu += @"GROUP BY VEZNEADI,BVKTAHAKKUKDETAYID
+                sqlSorgu += @" GROUP BY VEZNEADI,BVKTAHAKKUKDETAYID
                                 ) XTAHSILAT
                             LEFT JOIN V_BVKTAHAKKUKDETAY T ON XTAHSILAT.BVKTAHAKKUKDETAYID = T.BVKTAHAKKUKDETAYID
                             
