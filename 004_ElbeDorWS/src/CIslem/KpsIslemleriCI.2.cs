@@ -2,6 +2,7 @@ using BelmeRo.Lib.CIstek;
 using ElbeDor.WS.Utilities;
 using Kent.Common;
 using System.Collections.Generic;
+using static BelmeRo.Lib.CIstek.KanalIslem;
 
 namespace ElbeDor.WS.CIslem
 {

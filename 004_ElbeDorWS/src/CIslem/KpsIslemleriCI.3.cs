@@ -9,6 +9,7 @@ using ElbeDor.Lib.Servis085;
 using BelmeRo.Lib.CIstek;
 using Kent.Common;
 using Microsoft.IdentityModel.Protocols.WSTrust;
+using static BelmeRo.Lib.CIstek.KanalIslem;
 
 
 namespace ElbeDor.WS.CIslem

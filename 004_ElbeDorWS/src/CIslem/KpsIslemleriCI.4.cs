@@ -26,6 +26,7 @@ using ElbeDor.WS.Utilities;
 using Microsoft.IdentityModel.Protocols.WSTrust;
 using System.Collections.Generic;
 using System.ServiceModel;
+using static BelmeRo.Lib.CIstek.KanalIslem;
 
 namespace ElbeDor.WS.CIslem
 {

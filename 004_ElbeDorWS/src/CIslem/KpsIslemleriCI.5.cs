@@ -11,6 +11,7 @@ namespace ElbeDor.WS.CIslem
     using RuhsatServis = ElbeDor.Lib.Servis155_1;
     using IzinServis = ElbeDor.Lib.Servis155_2;
     using YananServis = ElbeDor.Lib.Servis155_3;
+    using static BelmeRo.Lib.CIstek.KanalIslem;
 
     /// <summary>
     /// Each public method opens its own channel to the registry, so a call carries no channel or

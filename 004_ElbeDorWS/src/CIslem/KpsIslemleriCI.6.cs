@@ -27,6 +27,7 @@ using Microsoft.IdentityModel.Protocols.WSTrust;
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
+using static BelmeRo.Lib.CIstek.KanalIslem;
 
 namespace ElbeDor.WS.CIslem
 {

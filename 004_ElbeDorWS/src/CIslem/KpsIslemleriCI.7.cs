@@ -16,6 +16,7 @@ namespace ElbeDor.WS.CIslem
     using System;
     using System.Collections.Generic;
     using System.ServiceModel;
+    using static BelmeRo.Lib.CIstek.KanalIslem;
 
     public partial class KpsIslemleriCI
     {

@@ -45,6 +45,7 @@ using BelmeRo.Lib.CIstek;
 using System.ServiceModel;
 using Microsoft.IdentityModel.Protocols.WSTrust;
 using WSTrust = Microsoft.IdentityModel.Protocols.WSTrust;
+using static BelmeRo.Lib.CIstek.KanalIslem;
 namespace ElbeDor.WS.CIslem
 {
     public partial class KpsIslemleriCI
@@ -544,36 +545,6 @@ namespace ElbeDor.WS.CIslem
                 KanalKapat(proxy2, chanllenggepFact2);
             }
             return sonuc;
-        }
-
-        private static void KanalKapat(object proxy, ICommunicationObject factory)
-        {
-            foreach (ICommunicationObject nesne in new ICommunicationObject[] { proxy as ICommunicationObject, factory })
-            {
-                if (nesne == null || nesne.State == CommunicationState.Created)
-                {
-                    continue;
-                }
-                try
-                {
-                    if (nesne.State == CommunicationState.Faulted)
-                    {
-                        nesne.Abort();
-                    }
-                    else
-                    {
-                        nesne.Close();
-                    }
-                }
-                catch (CommunicationException)
-                {
-                    nesne.Abort();
-                }
-                catch (System.TimeoutException)
-                {
-                    nesne.Abort();
-                }
-            }
         }
     }
 }

@@ -9,6 +9,7 @@ using System.Xml.Linq;
 using System.Net;
 using System.Xml;
 using System.IO;
+using static BelmeRo.Lib.CIstek.KanalIslem;
 
 namespace TakbisV1.WS.TakbisV1Servis
 {
@@ -558,36 +559,6 @@ namespace TakbisV1.WS.TakbisV1Servis
                 KanalKapat(client, clientChannel);
             }
             return response.GetirTuzelKisiIDDenResult;
-        }
-
-        private static void KanalKapat(object proxy, ICommunicationObject factory)
-        {
-            foreach (ICommunicationObject nesne in new ICommunicationObject[] { proxy as ICommunicationObject, factory })
-            {
-                if (nesne == null || nesne.State == CommunicationState.Created)
-                {
-                    continue;
-                }
-                try
-                {
-                    if (nesne.State == CommunicationState.Faulted)
-                    {
-                        nesne.Abort();
-                    }
-                    else
-                    {
-                        nesne.Close();
-                    }
-                }
-                catch (CommunicationException)
-                {
-                    nesne.Abort();
-                }
-                catch (System.TimeoutException)
-                {
-                    nesne.Abort();
-                }
-            }
         }
 
         #region Yeni Servisler

@@ -6,6 +6,7 @@ using Kent.Common;
 using BelmeRo.Lib.CIstek;
 using TakbisV2.WS.CIslem;
 using TakbisV2.WS.Utilities;
+using static BelmeRo.Lib.CIstek.KanalIslem;
 
 namespace TakbisV2.WS.TakbisV2Servis
 {
@@ -20,36 +21,6 @@ namespace TakbisV2.WS.TakbisV2Servis
             client.ClientCredentials.UserName.UserName = ObjeDonustur.KentString(System.Configuration.ConfigurationSettings.AppSettings["icisleriDisServislerUser"]);
             client.ClientCredentials.UserName.Password = ObjeDonustur.KentString(System.Configuration.ConfigurationSettings.AppSettings["icisleriDisServislerPassword"]);
             return client;
-        }
-
-        private static void KanalKapat(object proxy, ICommunicationObject factory)
-        {
-            foreach (ICommunicationObject nesne in new ICommunicationObject[] { proxy as ICommunicationObject, factory })
-            {
-                if (nesne == null || nesne.State == CommunicationState.Created)
-                {
-                    continue;
-                }
-                try
-                {
-                    if (nesne.State == CommunicationState.Faulted)
-                    {
-                        nesne.Abort();
-                    }
-                    else
-                    {
-                        nesne.Close();
-                    }
-                }
-                catch (CommunicationException)
-                {
-                    nesne.Abort();
-                }
-                catch (System.TimeoutException)
-                {
-                    nesne.Abort();
-                }
-            }
         }
 
         private headerInput _header(ServisIstek pKontrol)

@@ -16,6 +16,7 @@ namespace TakbisV2.WS.TakbisV2Servis
     using System.Transactions;
     using BelmeRo.Lib.CIstek;
     using TakbisV2.WS.CIslem;
+    using static BelmeRo.Lib.CIstek.KanalIslem;
 
     
     public class TakbisServisV2SV : ITakbisServisV2SV
@@ -27,36 +28,6 @@ namespace TakbisV2.WS.TakbisV2Servis
             Client.ClientCredentials.UserName.Password = ObjeDonustur.KentString(ConfigurationSettings.AppSettings["icisleriDisServislerPassword"]);
 
             return Client;
-        }
-
-        private static void KanalKapat(object proxy, ICommunicationObject factory)
-        {
-            foreach (ICommunicationObject nesne in new ICommunicationObject[] { proxy as ICommunicationObject, factory })
-            {
-                if (nesne == null || nesne.State == CommunicationState.Created)
-                {
-                    continue;
-                }
-                try
-                {
-                    if (nesne.State == CommunicationState.Faulted)
-                    {
-                        nesne.Abort();
-                    }
-                    else
-                    {
-                        nesne.Close();
-                    }
-                }
-                catch (CommunicationException)
-                {
-                    nesne.Abort();
-                }
-                catch (System.TimeoutException)
-                {
-                    nesne.Abort();
-                }
-            }
         }
 
         TakbisV2.Lib.Takbis.headerInput _header(ServisIstek pKontrol)
