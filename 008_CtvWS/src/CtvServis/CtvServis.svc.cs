@@ -107,8 +107,6 @@ namespace Ctv.WS.CtvServis
         public DosyaNoListesiType DosyaNoListesi(DosyaNoListesiType pType)
         {
             DosyaNoListesiType servisType = new DosyaNoListesiType();
-            DosyaNoListesiType ParamType = new DosyaNoListesiType();
-            ParamType.IslemIceridenMi = 1;
             ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
             string komut = "";
             komut = @"SELECT D.DOSYANO,S.KODU,S.ADI||' ' ||S.SOYADI ADSOYAD,S.TCKIMLIKNO 

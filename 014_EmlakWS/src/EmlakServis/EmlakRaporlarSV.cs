@@ -761,8 +761,6 @@ namespace Emlak.WS.EmlakServis
         public DosyaNoListesiEType DosyaNoListesi(DosyaNoListesiEType pType)
         {
             DosyaNoListesiEType rType = new DosyaNoListesiEType();
-            DosyaNoListesiEType kontrolType = new DosyaNoListesiEType();
-            kontrolType.IslemIceridenMi = 1;
             ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
             string sqlSorgu = "";
 
