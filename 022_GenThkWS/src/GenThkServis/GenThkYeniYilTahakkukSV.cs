@@ -164,6 +164,13 @@ namespace GenThk.WS.GenThkServis
                     Sonuc.IslemSonucAciklama = IslemSonucAciklama;
                     return Sonuc;
                 }
+                if (!pType.TahakkukDetayList.Any(d => ObjeDonustur.KentLong(d.Id) == 0 && ObjeDonustur.KentDecimal(d.Toplam) > 0 && ObjeDonustur.KentIsDate(d.VadeTarihi) && d.VergiKalemiId > 0))
+                {
+                    IslemSonucAciklama = "Tahakkuk Yapılamadı! (Bilgiler Hatalı!)";
+                    Sonuc.IslemSonuc = false;
+                    Sonuc.IslemSonucAciklama = IslemSonucAciklama;
+                    return Sonuc;
+                }
 
                 string Sorgu = "";
 
@@ -507,8 +514,7 @@ namespace GenThk.WS.GenThkServis
                 BvkTahakkukDetayCL tTahakkukDetay = new BvkTahakkukDetayCL();
                 // The replacement line is written only when all of these hold: the price is
                 // positive, the due date is valid, and both IDs are set. If they do not, the else
-                // branch still reaches Complete, so the delete above is committed and the header
-                // is left with no lines.
+                // branch disposes the scope, so the delete above is rolled back.
                 if (ObjeDonustur.KentDecimal(pType.Fiyat) > 0 && ObjeDonustur.KentIsDate(pType.VadeTarihi) && pType.BvkTahakkukBaslikId > 0 && pType.VergiKalemiId > 0)
                 {
                     tTahakkukDetay = new BvkTahakkukDetayCL();
@@ -588,8 +594,11 @@ namespace GenThk.WS.GenThkServis
                 {
                     IslemSonucAciklama = "Tahakkuk Yapılamadı! (Bilgiler Hatalı!)";
                     Sonuc.IslemSonuc = false;
+                    Sonuc.IslemSonucAciklama = IslemSonucAciklama;
+                    transaction.Dispose();
+                    return Sonuc;
                 }
-                // Complete is reached on both the success path and the invalid-input path.
+                // Complete is reached only on the success path.
                 transaction.Complete();
             }
 
@@ -797,6 +806,7 @@ namespace GenThk.WS.GenThkServis
                         // Complete is called before break so that the commit happens when the
                         // using block disposes the scope.
                         transaction.Complete();
+                        Sonuc.IslemSonuc = true;
                         IslemSonucAciklama += "İptal gerçekleştirildi..";
                         break;
                     }
@@ -844,11 +854,11 @@ namespace GenThk.WS.GenThkServis
                                                             tTahakkukIptalBaslik
                                                             , pType.ServisKontrol
                                                         );
-                        // A failed header save still returns IslemSonuc true. The reason is in
+                        // A failed header save returns IslemSonuc false. The reason is in
                         // SonucAciklama.
                         if (!tRetValTahakkukIptalBaslik.KayitEdildimi)
                         {
-                            Sonuc.IslemSonuc = true;
+                            Sonuc.IslemSonuc = false;
                             Sonuc.IslemSonucAciklama = tRetValTahakkukIptalBaslik.SonucAciklama;
                             transaction.Dispose();
                             return Sonuc;
@@ -858,26 +868,28 @@ namespace GenThk.WS.GenThkServis
                         List<BvkTahakkukIptalDetayCL> TahakkukIptalDetayList = new List<BvkTahakkukIptalDetayCL>();
 
                         Sorgu = @"select * from bvktahakkukdetay where bvktahakkukbaslikid=" + SqlVtIslem.SqlKolonEkle(pType.BvkTahakkukBaslikId);
-                        // Amounts are taken from the first detail row. The header must have at
-                        // least one line, or Rows[0] throws.
+                        // Amounts are taken from each detail row of the header.
                         DataTable td = VtIslem.ExecuteReader(Sorgu);
 
-                        BvkTahakkukIptalDetayCL tTahakkukIptalDetay = new BvkTahakkukIptalDetayCL();
-                        tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.Id = 0);
-                        tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.Yili = Yili);
-                        tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.TahakkukIptalBaslikId = tRetValTahakkukIptalBaslik.Id);
-                        tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.TahakkukDetayId = tvkatahakkukdetayid);
-                        tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.TahakkukAciklama = "GenThk Yeni Yıl Tahakkuk İşlemi İptali!!");
-                        tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.BorcTutar = ObjeDonustur.KentDecimal(td.Rows[0]["TUTAR"]));
-                        tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.BorcKdv = ObjeDonustur.KentDecimal(td.Rows[0]["KDV"]));
-                        tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.BorcToplam = ObjeDonustur.KentDecimal(td.Rows[0]["TOPLAM"]));
-                        // The full amount is cancelled: each cancelled value equals the matching
-                        // owed value (Tutar, Kdv, Toplam).
-                        tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.IptalTutar = ObjeDonustur.KentDecimal(td.Rows[0]["TUTAR"]));
-                        tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.IptalKdv = ObjeDonustur.KentDecimal(td.Rows[0]["KDV"]));
-                        tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.IptalToplam = ObjeDonustur.KentDecimal(td.Rows[0]["TOPLAM"]));
-                        tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.LogIslemNo = LogIslemNo);
-                        TahakkukIptalDetayList.Add(tTahakkukIptalDetay);
+                        foreach (DataRow r in td.Rows)
+                        {
+                            BvkTahakkukIptalDetayCL tTahakkukIptalDetay = new BvkTahakkukIptalDetayCL();
+                            tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.Id = 0);
+                            tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.Yili = Yili);
+                            tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.TahakkukIptalBaslikId = tRetValTahakkukIptalBaslik.Id);
+                            tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.TahakkukDetayId = ObjeDonustur.KentLong(r["ID"]));
+                            tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.TahakkukAciklama = "GenThk Yeni Yıl Tahakkuk İşlemi İptali!!");
+                            tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.BorcTutar = ObjeDonustur.KentDecimal(r["TUTAR"]));
+                            tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.BorcKdv = ObjeDonustur.KentDecimal(r["KDV"]));
+                            tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.BorcToplam = ObjeDonustur.KentDecimal(r["TOPLAM"]));
+                            // The full amount is cancelled: each cancelled value equals the matching
+                            // owed value (Tutar, Kdv, Toplam).
+                            tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.IptalTutar = ObjeDonustur.KentDecimal(r["TUTAR"]));
+                            tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.IptalKdv = ObjeDonustur.KentDecimal(r["KDV"]));
+                            tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.IptalToplam = ObjeDonustur.KentDecimal(r["TOPLAM"]));
+                            tTahakkukIptalDetay.SetDegisenler(tTahakkukIptalDetay.LogIslemNo = LogIslemNo);
+                            TahakkukIptalDetayList.Add(tTahakkukIptalDetay);
+                        }
 
                         IslemSonucAciklama = new BvkTahakkukIptalCI().TahakkukIptalDetayKayit(
                                                     Yili
@@ -889,7 +901,7 @@ namespace GenThk.WS.GenThkServis
                         // disposed, which also rolls back the cancellation header saved above.
                         if (IslemSonucAciklama.Length > 0)
                         {
-                            Sonuc.IslemSonuc = true;
+                            Sonuc.IslemSonuc = false;
                             Sonuc.IslemSonucAciklama = IslemSonucAciklama;
                             transaction.Dispose();
                             return Sonuc;
@@ -897,6 +909,7 @@ namespace GenThk.WS.GenThkServis
 
 
                         transaction.Complete();
+                        Sonuc.IslemSonuc = true;
                         IslemSonucAciklama = "İptal gerçekleştirildi..";
                     }
                     break;

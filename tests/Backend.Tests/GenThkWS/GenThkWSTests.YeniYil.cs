@@ -59,5 +59,52 @@ namespace Backend.Tests.GenThkWS
             thk.TahakkukTarihi = null;
             Assert.Equal("Tahakkuk tarihi tanımlı değil(BvkTahakkukCI_TahakkukKayit)", sv.YeniYilTahakkukIslemi(thk).IslemSonucAciklama);
         }
+
+        // Input that writes no line changes nothing: an accrual whose every line lacks a due date
+        // writes no header, and a rewrite at price zero keeps the lines it would replace.
+        [Fact]
+        public void GenThkYeniYilTahakkukSV_gecersiz_satirla_tahakkuku_degistirmez()
+        {
+            long kalem = SabitTanitimlarWSTests.VergiKalemi().Id;
+            GenThkBeyanTahakkukType beyan = BeyanYaz(SicilYaz(), 5m, new DateTime(2019, 3, 1));
+            DateTime tarih = new DateTime(2020, 1, 2);
+            GenThkYeniYilTahakkukSV sv = new GenThkYeniYilTahakkukSV();
+            GenThkYeniYilTahakkukType thk = new GenThkYeniYilTahakkukType { ServisKontrol = Istek(), BeyanId = beyan.Beyan.Id, TahakkukTarihi = tarih, ModulKodu = (int)VergiTipi.GenTicGelir };
+            thk.TahakkukDetayList.Add(new BvkTahakkukDetayCL { VergiKalemiId = kalem, Yili = 2020, TaksitNo = 1, Tutar = 40m, Toplam = 40m });
+            Assert.False(sv.YeniYilTahakkukIslemi(thk).IslemSonuc);
+            Assert.Equal(0L, YeniYilBaslik(beyan.Beyan.Id));
+
+            thk.ServisKontrol = Istek();
+            thk.TahakkukDetayList[0].VadeTarihi = tarih.AddMonths(1);
+            sv.YeniYilTahakkukIslemi(thk);
+            long baslik = YeniYilBaslik(beyan.Beyan.Id);
+            Assert.False(sv.TahakkukDuzenlemeIslemi(new GenThkYeniYilTahakkukType { ServisKontrol = Istek(), BvkTahakkukBaslikId = baslik, VergiKalemiId = kalem, TahakkukTarihi = tarih, VadeTarihi = tarih.AddMonths(1) }).IslemSonuc);
+            Assert.Equal(1L, Convert.ToInt64(BelmeRo.WS.Vt.VtIslem.ExecuteScalar("SELECT COUNT(*) FROM BVKTAHAKKUKDETAY WHERE BVKTAHAKKUKBASLIKID = " + baslik)));
+        }
+
+        // Cancelling a past new-year accrual books every one of its lines as cancelled.
+        [Fact]
+        public void GenThkYeniYilTahakkukSV_iptal_her_satiri_iptal_eder()
+        {
+            long kalem = SabitTanitimlarWSTests.VergiKalemi().Id;
+            BvkSicilCL sicil = SicilYaz();
+            GenThkBeyanTahakkukType beyan = BeyanYaz(sicil, 5m, new DateTime(2019, 3, 1));
+            DateTime tarih = new DateTime(2020, 1, 2);
+            GenThkYeniYilTahakkukSV sv = new GenThkYeniYilTahakkukSV();
+            GenThkYeniYilTahakkukType thk = new GenThkYeniYilTahakkukType { ServisKontrol = Istek(), BeyanId = beyan.Beyan.Id, TahakkukTarihi = tarih, ModulKodu = (int)VergiTipi.GenTicGelir };
+            for (int taksit = 1; taksit <= 2; taksit++)
+                thk.TahakkukDetayList.Add(new BvkTahakkukDetayCL { VergiKalemiId = kalem, Yili = 2020, TaksitNo = taksit, VadeTarihi = tarih.AddMonths(taksit), Tutar = 40m, Toplam = 40m });
+            sv.YeniYilTahakkukIslemi(thk);
+            long baslik = YeniYilBaslik(beyan.Beyan.Id);
+
+            GenThkYeniYilTahakkukType iptal = sv.YeniYilTahakkukIptalIslemi(new GenThkYeniYilTahakkukType { ServisKontrol = Istek(), BvkTahakkukBaslikId = baslik, BvkSicilId = sicil.Id, TahakkukTarihi = tarih });
+            Assert.True(iptal.IslemSonuc, iptal.IslemSonucAciklama);
+            Assert.Equal(80m, Convert.ToDecimal(BelmeRo.WS.Vt.VtIslem.ExecuteScalar("SELECT SUM(IPTALTOPLAM) FROM BVKTAHAKKUKIPTALDETAY WHERE BVKTAHAKKUKDETAYID IN (SELECT ID FROM BVKTAHAKKUKDETAY WHERE BVKTAHAKKUKBASLIKID = " + baslik + ")")));
+        }
+
+        static long YeniYilBaslik(long beyanId)
+        {
+            return Convert.ToInt64(BelmeRo.WS.Vt.VtIslem.ExecuteScalar("SELECT NVL(MAX(ID), 0) FROM BVKTAHAKKUKBASLIK WHERE YENIYILTAHAKKUK = 1 AND BVKBEYANID = " + beyanId));
+        }
     }
 }
