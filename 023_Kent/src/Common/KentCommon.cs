@@ -15,18 +15,29 @@ namespace Kent.Common
         {
             try
             {
-                int cift = 0, i = 0;
+                int cift = 0, i = 0, tekler = 0, ciftler = 0;
+
+                if (kimlikNo.Length != 11 || kimlikNo[0] == '0')
+                    return false;
 
                 foreach (char item in kimlikNo)
                 {
                     if (i < 10)
                     {
-                        cift += Convert.ToInt32(item.ToString());
+                        int rakam = Convert.ToInt32(item.ToString());
+                        cift += rakam;
+                        if (i < 9)
+                        {
+                            if (i % 2 == 0) tekler += rakam; else ciftler += rakam;
+                        }
                     }
                     
                     i++;
                     
                 }
+
+                if ((((tekler * 7 - ciftler) % 10) + 10) % 10 != Convert.ToInt32(kimlikNo[9].ToString()))
+                    return false;
 
                 int result = cift % 10;
                 return result == Convert.ToInt32(kimlikNo[kimlikNo.Length - 1].ToString());
