@@ -35,5 +35,12 @@ namespace Backend.Tests
             Assert.StartsWith("YÜZ TL ELLİ", RakamToYazi.YaziyaCevir(100.50m));
             Assert.Equal("Negatif On İki", RakamToYazi.YaziyaCevir(-12));
         }
+
+        [Fact]
+        public void Tam_sayi_binler_ve_milyonlarla_yaziya_cevrilir()
+        {
+            Assert.Equal("Bin Beş", RakamToYazi.YaziyaCevir(1005));
+            Assert.Equal("Bir Milyon", RakamToYazi.YaziyaCevir(1000000));
+        }
     }
 }

@@ -43,7 +43,19 @@ namespace Kent.Common
             }
             else
             {
-                s += FriendlyInteger(n % 1000, FriendlyInteger(n / 1000, "", thousands + 1), 0);
+                if (n / 1000 == 1 && thousands == 0)
+                {
+                    s += FriendlyInteger(n % 1000, "Bin", 0);
+                }
+                else
+                {
+                    s += FriendlyInteger(n % 1000, FriendlyInteger(n / 1000, "", thousands + 1), 0);
+                }
+
+                if (n % 1000 == 0)
+                {
+                    return s;
+                }
             }
 
             return s + binler[thousands];
