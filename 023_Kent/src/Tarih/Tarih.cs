@@ -91,6 +91,8 @@ namespace Kent.Tarih
                 int sAy = 0;
                 int sGun = 0;
 
+                try
+                {
                 if (format == "YAG")
                 {
                     sYil = System.Convert.ToInt32(tarihler[0]);
@@ -103,6 +105,12 @@ namespace Kent.Tarih
                     sGun = System.Convert.ToInt32(tarihler[0]);
                     sAy = System.Convert.ToInt32(tarihler[1]);
                     sYil = System.Convert.ToInt32(tarihler[2]);
+                }
+                }
+                catch
+                {
+                    this._tarihMi = false;
+                    return;
                 }
 
                 // Any other format string leaves all three parts at 0, so the date is rejected
