@@ -42,9 +42,9 @@ namespace Kira.WS.CIslem
                 odt.TeminatTutari = ObjeDonustur.KentDbDecimal(o["TEMINATTUTARI"]);
                 odt.KesinTeminatTutari = ObjeDonustur.KentDbDecimal(o["KESINTEMINATTUTARI"]);
                 odt.GecikmeHesapTuru = ObjeDonustur.KentInt(o["GECIKMEHESAPTURU"]);
-                // The rate is read as an int and then widened, so any fractional part stored in
-                // the column is not carried into GecikmeOrani.
-                odt.GecikmeOrani = (decimal)ObjeDonustur.KentInt(o["GECIKMEORANI"]);
+                // The rate is read as a decimal, so any fractional part stored in the column is
+                // carried into GecikmeOrani.
+                odt.GecikmeOrani = (decimal)ObjeDonustur.KentDbDecimal(o["GECIKMEORANI"]);
                 odt.KdvPesinAlinirMi = ObjeDonustur.KentInt(o["KDVPESINALINIRMI"]);
                 odt.MenkultanimAdi = ObjeDonustur.KentDbString(o["KIRAMENKULTANIMIADI"]);
                 odt.VarMi=true;

@@ -347,5 +347,13 @@ namespace Backend.Tests.KiraWS
             Assert.Equal(3, sor("yanlis", b.Id).HataCLib.HataKodu);
             Assert.Equal(11111, sor("gizli", b.Id + 100000).HataCLib.HataKodu);
         }
+
+        [Fact]
+        public void EMobilKiraCI_kesirli_gecikme_oranini_verir()
+        {
+            Beyan b = BeyanYaz(Rnd.Next(2005, 2030), 100m);
+            VtIslem.ExecuteNonQuery("UPDATE BVKBEYANDETAYKIRA SET GECIKMEORANI = 2.75 WHERE BVKBEYANID = " + b.Id);
+            Assert.Equal(2.75m, new Kira.WS.CIslem.EMobilKiraCI().KiraHesapDetay(b.Id).GecikmeOrani);
+        }
     }
 }
