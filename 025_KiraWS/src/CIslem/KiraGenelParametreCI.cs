@@ -118,6 +118,7 @@ namespace Kira.WS.CIslem
                 sorguMetni = mGenelParametre.GetUpdate();
                 VtIslem.ExecuteNonQuery(sorguMetni);
             }
+            mGenelParametre.KayitEdildimi = true;
             return mGenelParametre;
         }
 

@@ -129,6 +129,7 @@ namespace Tecil.WS.CIslem
                 sqlCumle = returnDeger.GetUpdate();
                 VtIslem.ExecuteNonQuery(sqlCumle);
             }
+            returnDeger.KayitEdildimi = true;
             return (returnDeger);
         }
     }
