@@ -107,7 +107,7 @@ namespace Kira.WS.CVt
                        {Id = 1111417634424, ParentId = 1111412855634, TurId = NesneTur.Form, Ad = "FrmMenkulTasima", 
                        Aciklama = "Kira Menkul Taşıma" ,TurDetayKod=FormTipi.Islem},                               
 					new DorlezaNesneCL()
-                       {Id = 1111412343545, ParentId = 1111417622444, TurId = NesneTur.Buton, Ad = "btnKayit", Aciklama = "Kayıt butonu"},                               
+                       {Id = 1111412343545, ParentId = 1111417634424, TurId = NesneTur.Buton, Ad = "btnKayit", Aciklama = "Kayıt butonu"},                               
 					
 
                    //Tanitimlar
