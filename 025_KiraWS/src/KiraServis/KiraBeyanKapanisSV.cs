@@ -291,6 +291,8 @@ namespace Kira.WS.KiraServis
             BvkTahakkukIptalDetayCL tahakkukIptalDetayC = new BvkTahakkukIptalDetayCL();
     
 
+            using (System.Transactions.TransactionScope tn = new System.Transactions.TransactionScope())
+            {
             //BeyanKapanısDetay
             DataTable dtBeyanKapanisList = new BvkBeyanKapanisCI().BeyanKapanisDetayTable(pType.BeyanKapanisBaslik.Id);
             string strKomut = "";
@@ -315,8 +317,22 @@ namespace Kira.WS.KiraServis
                         tahakkukIptalBaslikC.Id = ObjeDonustur.KentLong(dtTahakkukIptalDetayList.Rows[0]["BVKTAHAKKUKIPTALBASLIKID"]);
                         tahakkukIptalDetayC.LogIslemNo = pIslemNo;
                         tahakkukIptalDetayC = new BvkTahakkukIptalCI().DetayIptal(tahakkukIptalDetayC, pType.ServisKontrol);
+                        if (tahakkukIptalDetayC.SonucAciklama.Length > 0)
+                        {
+                            kiraBeyanKapanisC.IslemSonuc = true;
+                            kiraBeyanKapanisC.IslemSonucAciklama = tahakkukIptalDetayC.SonucAciklama;
+                            tn.Dispose();
+                            return kiraBeyanKapanisC;
+                        }
                         beyanKapanisDetayC.LogIslemNo = pIslemNo;
                         beyanKapanisDetayC = new BvkBeyanKapanisCI().DetayIptal(beyanKapanisDetayC, pType.ServisKontrol);
+                        if (beyanKapanisDetayC.SonucAciklama.Length > 0)
+                        {
+                            kiraBeyanKapanisC.IslemSonuc = true;
+                            kiraBeyanKapanisC.IslemSonucAciklama = beyanKapanisDetayC.SonucAciklama;
+                            tn.Dispose();
+                            return kiraBeyanKapanisC;
+                        }
                     }
                 }
             }
@@ -324,15 +340,25 @@ namespace Kira.WS.KiraServis
 
             tahakkukIptalBaslikC.LogIslemNo = pIslemNo;
             kiraBeyanKapanisC.BvkTahakkukIptalBaslik = new BvkTahakkukIptalCI().Iptal(tahakkukIptalBaslikC, pType.ServisKontrol);
+            if (tahakkukIptalBaslikC.Id > 0 && kiraBeyanKapanisC.BvkTahakkukIptalBaslik.SonucAciklama.Length > 0)
+            {
+                kiraBeyanKapanisC.IslemSonuc = true;
+                kiraBeyanKapanisC.IslemSonucAciklama = kiraBeyanKapanisC.BvkTahakkukIptalBaslik.SonucAciklama;
+                tn.Dispose();
+                return kiraBeyanKapanisC;
+            }
             //BeyanKapanisBaslik
             pType.BeyanKapanisBaslik.LogIslemNo = pIslemNo;
             kiraBeyanKapanisC.BeyanKapanisBaslik = new BvkBeyanKapanisCI().Iptal(pType.BeyanKapanisBaslik, pType.ServisKontrol);
-            // Only the closing-header result sets the error flag; the detail and
-            // cancellation-header outcomes are not checked.
+            // Any failed cancellation sets the error flag and leaves the transaction uncompleted.
             if (kiraBeyanKapanisC.BeyanKapanisBaslik.SonucAciklama.Length > 0)
             {
                 kiraBeyanKapanisC.IslemSonuc = true;
                 kiraBeyanKapanisC.IslemSonucAciklama = kiraBeyanKapanisC.BeyanKapanisBaslik.SonucAciklama;
+                tn.Dispose();
+                return kiraBeyanKapanisC;
+            }
+            tn.Complete();
             }
             return kiraBeyanKapanisC;
         }
