@@ -539,6 +539,7 @@ namespace Ctv.WS.CtvServis
                                         }
                                         catch (Oracle.DataAccess.Client.OracleException ex)
                                         {
+                                            iType.IslemSonuc = true;
                                             iType.IslemSonucAciklama = ex.Message;
                                             cTransaction.Dispose();
                                             return iType;
@@ -550,6 +551,7 @@ namespace Ctv.WS.CtvServis
                                         }
                                         catch (Oracle.DataAccess.Client.OracleException ex)
                                         {
+                                            iType.IslemSonuc = true;
                                             iType.IslemSonucAciklama = ex.Message;
                                             cTransaction.Dispose();
                                             return iType;
@@ -789,6 +791,7 @@ namespace Ctv.WS.CtvServis
                 }
                 catch (Oracle.DataAccess.Client.OracleException ex)
                 {
+                    iType.IslemSonuc = true;
                     iType.IslemSonucAciklama = ex.Message;
                     pTransaction.Dispose();
                     return iType;
@@ -800,6 +803,7 @@ namespace Ctv.WS.CtvServis
                 }
                 catch (Oracle.DataAccess.Client.OracleException ex)
                 {
+                    iType.IslemSonuc = true;
                     iType.IslemSonucAciklama = ex.Message;
                     pTransaction.Dispose();
                     return iType;
@@ -870,6 +874,7 @@ namespace Ctv.WS.CtvServis
                 }
                 catch (Exception ex)
                 {
+                    iType.IslemSonuc = true;
                     iType.IslemSonucAciklama = ex.Message;
                     pTransaction.Dispose();
                     return iType;
@@ -925,6 +930,7 @@ namespace Ctv.WS.CtvServis
                         }
                         catch (Exception ex)
                         {
+                            iType.IslemSonuc = true;
                             iType.IslemSonucAciklama = ex.Message;
                             pTransaction.Dispose();
                             return iType;
@@ -949,6 +955,7 @@ namespace Ctv.WS.CtvServis
                     }
                     catch (Exception ex)
                     {
+                        iType.IslemSonuc = true;
                         iType.IslemSonucAciklama = ex.Message;
                         pTransaction.Dispose();
                         return iType;
@@ -1168,6 +1175,7 @@ namespace Ctv.WS.CtvServis
                 }
                 catch (Exception ex)
                 {
+                    iType.IslemSonuc = true;
                     iType.IslemSonucAciklama = ex.Message;
                     pTransaction.Dispose();
                     return iType;
@@ -1272,6 +1280,7 @@ namespace Ctv.WS.CtvServis
                 }
                 catch (Exception ex)
                 {
+                    iType.IslemSonuc = true;
                     iType.IslemSonucAciklama = ex.Message;
                     pTransaction.Dispose();
                     return iType;

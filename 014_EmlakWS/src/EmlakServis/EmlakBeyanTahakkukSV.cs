@@ -1051,6 +1051,7 @@ namespace Emlak.WS.EmlakServis
                     }
                     catch (Exception e)
                     {
+                        aReturn.IslemSonuc = true;
                         aReturn.IslemSonucAciklama = e.Message;
                         scope.Dispose();
                         return aReturn;
@@ -1106,6 +1107,7 @@ namespace Emlak.WS.EmlakServis
                     }
                     catch (Exception e)
                     {
+                        aReturn.IslemSonuc = true;
                         aReturn.IslemSonucAciklama = e.Message;
                         scope.Dispose();
                         return aReturn;
@@ -1196,6 +1198,7 @@ namespace Emlak.WS.EmlakServis
                         }
                         catch (Exception e)
                         {
+                            aReturn.IslemSonuc = true;
                             aReturn.IslemSonucAciklama = e.Message;
                             scope.Dispose();
                             return aReturn;
@@ -1240,6 +1243,7 @@ namespace Emlak.WS.EmlakServis
                     }
                     catch (Exception e)
                     {
+                        aReturn.IslemSonuc = true;
                         aReturn.IslemSonucAciklama = e.Message;
                         scope.Dispose();
                         return aReturn;

@@ -765,6 +765,7 @@ namespace Kira.WS.KiraServis
 
                     catch (Exception ex)
                     {
+                        sonuc.IslemSonuc = true;
                         sonuc.IslemSonucAciklama = ex.Message;
                         trs.Dispose();
                         return sonuc;
@@ -817,6 +818,7 @@ namespace Kira.WS.KiraServis
                 }
                 catch (Exception ex)
                 {
+                    sonuc.IslemSonuc = true;
                     sonuc.IslemSonucAciklama = ex.Message;
                     trs.Dispose();
                     return sonuc;
@@ -899,6 +901,7 @@ namespace Kira.WS.KiraServis
                         }
                         catch (Exception ex)
                         {
+                            sonuc.IslemSonuc = true;
                             sonuc.IslemSonucAciklama = ex.Message;
                             trs.Dispose();
                             return sonuc;
@@ -932,6 +935,7 @@ namespace Kira.WS.KiraServis
                     }
                     catch (Exception ex)
                     {
+                        sonuc.IslemSonuc = true;
                         sonuc.IslemSonucAciklama = ex.Message;
                         trs.Dispose();
                         return sonuc;
@@ -1040,6 +1044,7 @@ namespace Kira.WS.KiraServis
                 }
                 catch (Exception ex)
                 {
+                    sonuc.IslemSonuc = true;
                     sonuc.IslemSonucAciklama = ex.Message;
                     trs.Dispose();
                     return sonuc;
@@ -1057,6 +1062,7 @@ namespace Kira.WS.KiraServis
 
                 catch (Exception ex)
                 {
+                    sonuc.IslemSonuc = true;
                     sonuc.IslemSonucAciklama = ex.Message;
                     trs.Dispose();
                     return sonuc;
