@@ -59,17 +59,16 @@ namespace Kira.WS.KiraServis
             {
                 ss = ss + " AND (B.BEYANKAPANISTARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gType.KapanisBtsTarihi) + " OR B.BEYANKAPANISTARIHI IS NULL)";
             }
-            // The contract start bounds test SOZLESMEBASLAMATARIHI, but their null escape checks
-            // SOZLESMEBITISTARIHI. A row with no contract end date passes these bounds whatever
-            // its start date is.
+            // The contract start bounds test SOZLESMEBASLAMATARIHI and keep rows with no
+            // contract start date.
             if (ObjeDonustur.KentIsDate(gType.SozlesmeBslBslTarihi))
             {
-                ss = ss + " AND (K.SOZLESMEBASLAMATARIHI>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gType.SozlesmeBslBslTarihi) + " OR K.SOZLESMEBITISTARIHI IS NULL)";
+                ss = ss + " AND (K.SOZLESMEBASLAMATARIHI>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gType.SozlesmeBslBslTarihi) + " OR K.SOZLESMEBASLAMATARIHI IS NULL)";
             }
             if (ObjeDonustur.KentIsDate(gType.SozlesmeBslBtsTarihi))
             {
                 ss = ss + " AND (K.SOZLESMEBASLAMATARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gType.SozlesmeBslBtsTarihi) +
-                    " OR K.SOZLESMEBITISTARIHI IS NULL)";
+                    " OR K.SOZLESMEBASLAMATARIHI IS NULL)";
             }
             // Contract end bounds keep rows with no end date.
             if (ObjeDonustur.KentIsDate(gType.SozlesmeBtsBslTarihi))

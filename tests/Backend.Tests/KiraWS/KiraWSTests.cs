@@ -230,6 +230,18 @@ namespace Backend.Tests.KiraWS
             Assert.Equal(b.Menkul.Adi, r["MENKULADI"]);
         }
 
+        // A contract with no end date is still held to the contract start bounds.
+        [Fact]
+        public void KiraListeBeyanTahakkukSV_sozlesme_baslama_sinirini_bitis_tarihi_olmayana_da_uygular()
+        {
+            int yil = Rnd.Next(2005, 2030);
+            Beyan b = BeyanYaz(yil, 300m);
+            VtIslem.ExecuteNonQuery("UPDATE BVKBEYANDETAYKIRA SET SOZLESMEBITISTARIHI = NULL WHERE BVKBEYANID = " + b.Id);
+            Func<int, int> liste = y => new KiraListeBeyanTahakkukSV().Liste(new KiraBeyanListesiType { ServisKontrol = Istek(), SicilKodu = b.Sicil.Kodu, SozlesmeBslBslTarihi = new DateTime(y, 1, 1) }).Data.Tables[0].Rows.Count;
+            Assert.Equal(1, liste(yil));
+            Assert.Equal(0, liste(yil + 1));
+        }
+
         [Fact]
         public void KiraAnalizlerSV_gecen_yil_tahakkuku_olup_bu_yil_olmayan_uzun_sozlesmeyi_bulur()
         {
