@@ -118,9 +118,11 @@ namespace Kira.WS.KiraServis
                 }
                 catch (Exception EX)
                 {
-                    // On a failed update the scope is disposed and the response returned without a
-                    // message, so the caller sees no result flag.
+                    // On a failed update the scope is disposed and the response returned with the
+                    // result flag and the error message.
                     vTransaction.Dispose();
+                    vRetType.IslemSonuc = true;
+                    vRetType.IslemSonucAciklama = EX.Message;
                     return vRetType;
                 }
 
@@ -142,6 +144,8 @@ namespace Kira.WS.KiraServis
                 catch (Exception EX)
                 {
                     vTransaction.Dispose();
+                    vRetType.IslemSonuc = true;
+                    vRetType.IslemSonucAciklama = EX.Message;
                     return vRetType;
                 }
 
