@@ -293,6 +293,16 @@ namespace Backend.Tests.KiraWS
             Assert.Equal(b.Sicil.Kodu, Convert.ToInt64(Assert.Single(menkul.Rows.Cast<DataRow>())["SICILKODU"]));
         }
 
+        // Report 5 (amounts with address) filtered by region reads the region of the declaration.
+        [Fact]
+        public void KiraRaporlarSV_bolgeye_gore_menkul_tutar_raporunu_verir()
+        {
+            int yil = Rnd.Next(2005, 2030);
+            Beyan b = BeyanYaz(yil, 700m);
+            MenkulRaporlariType k = new MenkulRaporlariType { ServisKontrol = Istek(), RaporlandirmaSekli = 5, Yili = yil, BolgeId = b.Sonuc.Beyan.BolgeId, BslMenkulKodu = b.Menkul.Kodu, BtsMenkulKodu = b.Menkul.Kodu };
+            Assert.Equal(700m, Convert.ToDecimal(Assert.Single(new KiraRaporlarSV().MenkulRapor(k).Data.Tables[0].Rows.Cast<DataRow>())["MATRAH"]));
+        }
+
         [Fact]
         public void KiraKontrollerSV_sozlesme_tarihi_olmayan_beyani_bulur()
         {
