@@ -51,7 +51,7 @@ namespace Numarataj.WS.CIslem
             // where n is the filter length. Combined with LIKE 'X%', this is a prefix match on the
             // upper-cased filter. Quotes are doubled so the value stays inside the literal.
             if (paramAdi.Length > 0) { aintsayi = paramAdi.Length; astrSql = astrSql + " AND SubStr ( A.ADI, 0, " + SqlVtIslem.SqlKolonEkle(aintsayi) + ") LIKE '" + paramAdi.ToString().ToUpper().Replace("'", "''") + "%' "; }
-            if (paramIlceIdler != "") { astrSql = astrSql + " AND NUMILCEID IN(" + IdListesi(paramIlceIdler) + ")"; }
+            if (!string.IsNullOrEmpty(paramIlceIdler)) { string ilceIdler = IdListesi(paramIlceIdler); astrSql = astrSql + " AND NUMILCEID IN(" + (ilceIdler != "" ? ilceIdler : "NULL") + ")"; }
             // Import listing is ordered by registry code, unlike BucakDoldur, which orders by
             // name.
             astrSql = astrSql + " ORDER BY A.KPSKODU";
@@ -66,7 +66,7 @@ namespace Numarataj.WS.CIslem
             if (paramIlceId > 0) { astrSql = astrSql + " AND NUMILCEID= " + SqlVtIslem.SqlKolonEkle(paramIlceId); }
             if (paramKpsKodu > 0) { astrSql = astrSql + " AND A.KPSKODU=" + SqlVtIslem.SqlKolonEkle(paramKpsKodu); }
             if (paramAdi.Length > 0) { aintsayi = paramAdi.Length; astrSql = astrSql + " AND SubStr ( A.ADI, 0, " + SqlVtIslem.SqlKolonEkle(aintsayi) + ") LIKE '" + paramAdi.ToString().ToUpper().Replace("'", "''") + "%' "; }
-            if (paramIlceIdler != "") { astrSql = astrSql + " AND NUMILCEID IN(" + IdListesi(paramIlceIdler) + ")"; }
+            if (!string.IsNullOrEmpty(paramIlceIdler)) { string ilceIdler = IdListesi(paramIlceIdler); astrSql = astrSql + " AND NUMILCEID IN(" + (ilceIdler != "" ? ilceIdler : "NULL") + ")"; }
             astrSql = astrSql + " ORDER BY A.ADI";
             DataTable dtbDegerler = VtIslem.ExecuteReader(astrSql);
             dtbDegerler.TableName = "NUMBUCAK";
