@@ -28,9 +28,9 @@ namespace Numarataj.WS.CIslem
 
             if (paramMahalleID > 0)
             {
-                // This filter reads the neighbourhood column from the link table itself, not from
-                // the joined segment.
-                strSql = strSql + " AND CD.NUMMAHALLEID=" + SqlVtIslem.SqlKolonEkle(paramMahalleID);
+                // This filter reads the neighbourhood column from the joined segment, not from
+                // the link table itself.
+                strSql = strSql + " AND NC.NUMMAHALLEID=" + SqlVtIslem.SqlKolonEkle(paramMahalleID);
             }
 
             if (paramCsbmID > 0)

@@ -275,6 +275,27 @@ namespace Backend.Tests.NumaratajWS
             Assert.Equal(a.Mahalle.Adi, r["MAHALLEADI"]);
         }
 
+        // Links an avenue to the street through NumCaddeSV and gives the link's id.
+        static long CaddeyeBagla(long csbmId)
+        {
+            NumCaddeSV sv = new NumCaddeSV();
+            NumCaddeType detay = new NumCaddeType { ServisKontrol = Istek() };
+            NumCaddeType cadde = new NumCaddeType { ServisKontrol = Istek() };
+            cadde.CaddeBilgi.Kodu = Kod();
+            detay.CaddeDetayBilgi.NumCaddeId = sv.Islem("KAYIT", cadde).CaddeBilgi.Id;
+            detay.CaddeDetayBilgi.NumCsbmId = csbmId;
+            return sv.IslemDetay("KAYIT", detay).CaddeDetayBilgi.Id;
+        }
+
+        [Fact]
+        public void NumCaddeSV_baglantilari_sokagin_mahallesine_gore_listeler()
+        {
+            Adres a = AdresYaz();
+            long id = CaddeyeBagla(a.Csbm.Id);
+            DataTable dt = new NumCaddeSV().CaddeDetayListe(new NumCaddeType { ServisKontrol = Istek(), aramaMahalleId = a.Mahalle.Id }).Data.Tables["NUMCADDEDETAY"];
+            Assert.Equal(id, Convert.ToInt64(Assert.Single(dt.Rows.Cast<DataRow>())["ID"]));
+        }
+
         [Fact]
         public void NumGenelParametreSV_kurum_adresini_saklar_ve_ilcelerini_listeler()
         {
