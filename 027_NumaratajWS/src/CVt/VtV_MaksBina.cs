@@ -34,7 +34,7 @@ namespace Numarataj.WS.CVt
                            YY.OBJECTID       YOLORTAHATOBJECTID,
                            N.OBJECTID        NUMARATAJOBJECTID,
                            N.KAYITTARIH      NUMKAYITTARIH,
-                           YY.KAYITTARIH     YAPIKAYITTARIH
+                           YA.KAYITTARIH     YAPIKAYITTARIH
                       FROM MAKSMAHALLE  M
                            LEFT JOIN MAKSYOLORTAHATYON YY ON M.GUID = YY.MAHALLEID
                            LEFT JOIN MAKSYOLORTAHAT YT ON YT.GUID = YY.YOLORTAHATID
