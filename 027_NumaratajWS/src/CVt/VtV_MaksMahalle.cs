@@ -16,7 +16,7 @@ namespace Numarataj.WS.CVt
             v.Sql = @"CREATE OR REPLACE FORCE VIEW VW_MAKSMAHALE AS
                 SELECT DISTINCT
                        M.KIMLIKNO MAHALEKODU, M.AD MAHALLEADI,M.GUID, M.KAYITTARIH MAHKAYITTARIH
-                  FROM MAKSMAHALLE M  WHERE M.PASIFMI=0";
+                  FROM MAKSMAHALLE M  WHERE NVL(M.PASIFMI,0)=0";
 
             return vtObje;
         }
