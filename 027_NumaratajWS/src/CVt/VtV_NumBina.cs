@@ -41,7 +41,7 @@ namespace Numarataj.WS.CVt
                            KOY.ID AS KOYID,
                            KOY.KPSKODU AS KOYKPSKODU,
                            KOY.ADI AS KOYADI,
-                           MAH.MERKEZKOY AS KOYMERKEZKOY,
+                           KOY.MERKEZKOY AS KOYMERKEZKOY,
 
                            MAH.ID AS MAHALLEID,
                            MAH.KPSKODU AS MAHALLEKPSKODU,

@@ -254,6 +254,23 @@ namespace Backend.Tests.NumaratajWS
             Assert.Equal(500m, Convert.ToDecimal(Tek(dt, "BBID", a.Bolum.Id)["BOSARSAALANI"]));
         }
 
+        // A new housing unit in a central village is declared as type 1, from the village's flag.
+        [Fact]
+        public void NumBagimsizBolumSV_yeni_bolum_beyan_tipini_koyun_merkez_durumundan_alir()
+        {
+            Adres a = AdresYaz();
+            NumKoyType koy = new NumKoyType { ServisKontrol = Istek(), KoyBilgi = a.Koy };
+            koy.KoyBilgi.SetDegisenler(koy.KoyBilgi.MerkezKoy = 1);
+            new NumKoySV().Islem("KAYIT", koy);
+            NumBinaType bina = new NumBinaType { ServisKontrol = Istek(), BinaBilgi = a.Bina };
+            bina.BinaBilgi.SetDegisenler(bina.BinaBilgi.EmlakTuru = 1);
+            new NumBinaSV().Islem("KAYIT", bina);
+            NumBagimsizBolumType bolum = new NumBagimsizBolumType { ServisKontrol = Istek() };
+            bolum.BagimsizBolumBilgi.NumBinaid = a.Bina.Id;
+            bolum.BagimsizBolumBilgi.KpsKodu = Kod();
+            Assert.Equal(1, new NumBagimsizBolumSV().Islem("KAYIT", bolum).BagimsizBolumBilgi.EmlakBeyanTipi);
+        }
+
         [Fact]
         public void NumCaddeSV_caddeyi_kaydeder_ve_sokaga_baglar()
         {
