@@ -87,8 +87,9 @@ namespace Numarataj.WS.NumaratajServis
             else if (komut == "BINAIPTAL")
             {
                 // This independent-unit dispatcher also cancels a building. It reads
-                // pType.BinaBilgi, not the unit, and the log number stamped above goes only onto
-                // the unit.
+                // pType.BinaBilgi, not the unit, so the log number is also stamped onto the
+                // building here.
+                pType.BinaBilgi.LogIslemNo = LogIslemNo;
                 islemSonuc.BinaBilgi = new NumBinaCI().Iptal(pType.BinaBilgi, pType.ServisKontrol);
                 if (islemSonuc.BinaBilgi.SonucAciklama.Length > 0)
                 {
@@ -140,6 +141,7 @@ namespace Numarataj.WS.NumaratajServis
         public RaporNumType BagimsizBolumListe(RaporNumType paramIslem)
         {
             RaporNumType islemSonuc = new RaporNumType();
+            ServisIstekIslemCI.IstekKontrol(paramIslem.ServisKontrol);
 
             // This list is built from the whole RaporNumType request object rather than from
             // individual search fields.

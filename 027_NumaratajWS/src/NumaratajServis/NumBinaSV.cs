@@ -159,6 +159,7 @@ namespace Numarataj.WS.NumaratajServis
         public RaporNumType BinaListe(RaporNumType paramIslem)
         {
             RaporNumType result = new RaporNumType();
+            ServisIstekIslemCI.IstekKontrol(paramIslem.ServisKontrol);
 
             DataTable dt = new NumBinaCI().BinaListesi(paramIslem);
             result.Data.Tables.Add(dt);

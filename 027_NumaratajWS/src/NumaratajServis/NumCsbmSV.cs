@@ -94,6 +94,7 @@ namespace Numarataj.WS.NumaratajServis
         public RaporNumType CsbmAramaListe(RaporNumType paramIslem)
         {
             RaporNumType t = new RaporNumType();
+            ServisIstekIslemCI.IstekKontrol(paramIslem.ServisKontrol);
             System.Data.DataTable t1 = new NumCsbmCI().CsmbListe(paramIslem);
             t.Data.Tables.Add(t1);
             return t;

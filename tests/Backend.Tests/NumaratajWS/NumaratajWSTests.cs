@@ -248,7 +248,7 @@ namespace Backend.Tests.NumaratajWS
             NumBagimsizBolumSV sv = new NumBagimsizBolumSV();
             DataTable dt = sv.BagimsizBolumDoldur(new NumBagimsizBolumType { ServisKontrol = Istek(), aramaBinaId = a.Bina.Id, Emlakvarmi = true }).Data.Tables["NUMBAGIMSIZBOLUM"];
             Assert.Equal(500m, Convert.ToDecimal(Tek(dt, "ID", a.Bolum.Id)["BOSARSAALANI"]));
-            RaporNumType rapor = new RaporNumType();
+            RaporNumType rapor = new RaporNumType { ServisKontrol = Istek() };
             rapor.raporDegisken.Emlakvarmi = true;
             dt = sv.BagimsizBolumListe(rapor).Data.Tables["NUMBAGIMSIZBOLUM"];
             Assert.Equal(500m, Convert.ToDecimal(Tek(dt, "BBID", a.Bolum.Id)["BOSARSAALANI"]));
