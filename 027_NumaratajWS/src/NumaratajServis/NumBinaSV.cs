@@ -302,6 +302,7 @@ namespace Numarataj.WS.NumaratajServis
 
                 result.BagimsizBolumBilgi = new NumBagimsizBolumCI().KpsKayit(pType.BagimsizBolumBilgi, pType.ServisKontrol);
 
+                ts.Complete();
             }
 
 

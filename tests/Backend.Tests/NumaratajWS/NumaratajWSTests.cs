@@ -224,6 +224,19 @@ namespace Backend.Tests.NumaratajWS
         }
 
         [Fact]
+        public void NumBinaSV_BagimsizKayitYaz_bolumu_kalici_kaydeder()
+        {
+            Adres a = AdresYaz();
+            NumBinaType yaz = new NumBinaType { ServisKontrol = Istek() };
+            yaz.BagimsizBolumBilgi.NumBinaid = a.Bina.Id;
+            yaz.BagimsizBolumBilgi.AdresNo = yaz.BagimsizBolumBilgi.KpsKodu = Kod();
+            new NumBinaSV().BagimsizKayitYaz(yaz);
+            NumBagimsizBolumType oku = new NumBagimsizBolumType { ServisKontrol = Istek() };
+            oku.BagimsizBolumBilgi.KpsKodu = yaz.BagimsizBolumBilgi.KpsKodu;
+            Assert.True(new NumBagimsizBolumSV().Islem("OKUKEY", oku).BagimsizBolumBilgi.KayitVarmi);
+        }
+
+        [Fact]
         public void NumBagimsizBolumSV_bolumu_binasinda_listeler_ve_adres_noyla_okur()
         {
             Adres a = AdresYaz();
