@@ -112,6 +112,9 @@ namespace Numarataj.WS.NumaratajServis
             NumIlceType t = new NumIlceType();
             System.Data.DataTable t1;
 
+            // keyfi istek kontrolü
+            ServisIstekIslemCI.IstekKontrol(paramIslem.ServisKontrol);
+
             t1 = new NumIlceCI().ilIlceUlkeDoldur(paramIslem.aramaKpsKodu, paramIslem.aramaAdi);
             t.Data.Tables.Add(t1);
 
