@@ -93,6 +93,8 @@ namespace Numarataj.WS.NumaratajServis
         public RaporNumType MahalleAramaListe(RaporNumType paramIslem) 
         {
             RaporNumType ret = new RaporNumType();
+
+            ServisIstekIslemCI.IstekKontrol(paramIslem.ServisKontrol);
             DataTable dtRet = new NumMahalleCI().MahalleListe(paramIslem);
             ret.Data.Tables.Add(dtRet);
             return ret;   
