@@ -41,6 +41,9 @@ namespace Numarataj.WS.NumaratajServis
 
             DataTable dtBina = VtIslem.ExecuteReader(sqlString);
 
+            using (TransactionScope anaScope = new TransactionScope())
+            {
+
             foreach (DataRow row in dtBina.Rows)
             {
                 sqlString = "UPDATE NUMBINA SET NUMCSBMID=" + SqlVtIslem.SqlKolonEkle(paramIslem.yeniId) +
@@ -190,7 +193,9 @@ namespace Numarataj.WS.NumaratajServis
                 ret.IslemSonucAciklama = cl.SonucAciklama;
                 return ret;
             }
+            anaScope.Complete();
             return ret;
+            }
         }
     }
 }

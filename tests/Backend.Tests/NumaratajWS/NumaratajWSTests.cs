@@ -407,5 +407,22 @@ namespace Backend.Tests.NumaratajWS
             eski.CsbmBilgi.Id = a.Csbm.Id;
             Assert.False(new NumCsbmSV().Islem("OKUID", eski).CsbmBilgi.KayitVarmi);
         }
+
+        // An avenue still links the old street, so it can't be deleted: the whole merge is undone.
+        [Fact]
+        public void NumSokakBirlestirmeSV_eski_sokak_silinemezse_binalari_yerinde_birakir()
+        {
+            Adres a = AdresYaz();
+            CaddeyeBagla(a.Csbm.Id);
+            NumCsbmType yaz = new NumCsbmType { ServisKontrol = Istek() };
+            yaz.CsbmBilgi.NumMahalleid = a.Mahalle.Id;
+            yaz.CsbmBilgi.KpsKodu = Kod();
+            long yeniId = new NumCsbmSV().Islem("KAYIT", yaz).CsbmBilgi.Id;
+
+            Assert.True(new NumSokakBirlestirmeSV().Kayit(new SokakBirlestirmeType { ServisKontrol = Istek(), eskiId = a.Csbm.Id, yeniId = yeniId }).IslemSonuc);
+            NumBinaType bina = new NumBinaType { ServisKontrol = Istek() };
+            bina.BinaBilgi.Id = a.Bina.Id;
+            Assert.Equal(a.Csbm.Id, new NumBinaSV().Islem("OKUID", bina).BinaBilgi.NumCsbmid);
+        }
     }
 }
