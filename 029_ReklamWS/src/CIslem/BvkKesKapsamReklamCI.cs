@@ -77,7 +77,7 @@ namespace Reklam.WS.CIslem
         {
             BvkKesKapsamReklamCL angKayit = new BvkKesKapsamReklamCL();
 
-            String acKomut = "Select ID FROM BVKKESKAPSAMREKLAM WHERE ID > 0  AND BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(beyanId)
+            String acKomut = "Select ID FROM BVKKESKAPSAMREKLAM WHERE ID > 0  AND BVKKESDETAYREKLAMID = " + SqlVtIslem.SqlKolonEkle(beyanId)
                                                   + " AND REKLAMSIRA = " + SqlVtIslem.SqlKolonEkle(reklamSira);
 
 
