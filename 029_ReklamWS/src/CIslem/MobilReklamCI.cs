@@ -218,7 +218,7 @@ namespace Reklam.WS.CIslem
                         return _Donus;
                     Int64 _BvkSicilId = _Donus.SicilBlgileriList[0].SicilId;
 
-                    _Sql = string.Format("UPDATE BVKSICIL SET ADI={0}, SOYADI={1}, TCKIMLIKNO={2}, VERGINO={3}, UNVANI={4}, SBTSICILGRUPID={9}, SONKAYITTARIHI=SYSDATE, SONKAYITKULLANICIID={6}," +
+                    _Sql = string.Format("UPDATE BVKSICIL SET ADI={0}, SOYADI=CASE WHEN MUKELLEFTIPI=1 THEN {1} ELSE SOYADI END, YETKILISI=CASE WHEN MUKELLEFTIPI=1 THEN YETKILISI ELSE {1} END, TCKIMLIKNO={2}, VERGINO={3}, UNVANI={4}, SBTSICILGRUPID={9}, SONKAYITTARIHI=SYSDATE, SONKAYITKULLANICIID={6}," +
                                         "LOGISLEMNO={7}, CEPTEL={8} WHERE ID={5}",
                                          SqlVtIslem.SqlKolonEkle(pType.SicilAdi), SqlVtIslem.SqlKolonEkle(pType.SicilSoyadi), SqlVtIslem.SqlKolonEkle(pType.TcKimlikNo),
                                          SqlVtIslem.SqlKolonEkle(pType.SicilVergiNo), SqlVtIslem.SqlKolonEkle(pType.SicilUnvani), SqlVtIslem.SqlKolonEkle(_BvkSicilId),
@@ -1763,7 +1763,7 @@ namespace Reklam.WS.CIslem
 
                     _TaksitTutar = KentCommon.KentSayiYuvarla(_AktifFiyat / _TaksitSayisi, YuvarlamaSekli.UstAlt, 2);
                     _Birinci = _TaksitTutar;
-                    _Ikinci = _TaksitTutar;
+                    _Ikinci = _TaksitSayisi > 1 ? _TaksitTutar : 0;
 
                     if (_Yil == ObjeDonustur.KentDateYil(_EskiDate))
                     {
