@@ -146,6 +146,8 @@ namespace Reklam.WS.CIslem
                 VtIslem.ExecuteNonQuery(Sql);
             }
 
+            gelen.KayitEdildimi = true;
+
             return gelen;
         }
     }
