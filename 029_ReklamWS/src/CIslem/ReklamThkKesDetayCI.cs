@@ -170,6 +170,7 @@ namespace Reklam.WS.CIslem
                 for (int j = 0; j < dt.Rows.Count; j++)
                 {
                     cevap = OkuId(ObjeDonustur.KentLong(dt.Rows[j]["ID"]));
+                    cevap.SetDegisenler(cevap.Id = ObjeDonustur.KentLong(dt.Rows[j]["ID"]));
                     Liste.Add(cevap);
                 }
             }
