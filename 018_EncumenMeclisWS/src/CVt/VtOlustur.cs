@@ -33,8 +33,8 @@ namespace EncumenMeclis.WS.CVt
         /// </summary>
         public string GetVtOlustur()
         {
-            // Starts as null; appending a null string adds nothing, so the result stays null if no
-            // step returns text.
+            // Starts as null; appending a null string turns it into an empty string, so an empty
+            // result is returned as null.
             string hata = null;
             VtIslem vtIslem = new VtIslem();
             
@@ -48,7 +48,7 @@ namespace EncumenMeclis.WS.CVt
             // VT İŞLEMLERİ
             hata+=VtIslem.ExecuteNonQueryWithException(new ModulObje.ModObje().SqlInsert);
             
-            return hata;
+            return string.IsNullOrEmpty(hata) ? null : hata;
         }
     }
 }

@@ -67,8 +67,8 @@ namespace Reklam.WS.CVt
         /// </summary>
         public string GetVtOlustur()
         {
-            // Starts as null; appending a null error text with += leaves it unchanged, so it stays
-            // null until some step reports an error.
+            // Starts as null; appending a null error text with += turns it into an empty string, so
+            // an empty result is returned as null.
             string strHatalar = null;
 
             var vt = new VtIslem();
@@ -82,7 +82,7 @@ namespace Reklam.WS.CVt
             // failed.
             strHatalar += VtIslem.ExecuteNonQueryWithException(new ModObje().SqlInsert);
 
-            return strHatalar;
+            return string.IsNullOrEmpty(strHatalar) ? null : strHatalar;
         }
 
         #endregion

@@ -91,8 +91,7 @@ namespace SabitTanitimlar.WS.CVt
         #endregion
 
         /// <summary>
-        /// Returns all error text joined together. It is null when nothing failed, because null
-        /// concatenated with null stays null.
+        /// Returns all error text joined together. It is null when nothing failed.
         /// </summary>
         public string GetVtOlustur()
         {
@@ -193,7 +192,7 @@ namespace SabitTanitimlar.WS.CVt
                 }
             }
 
-            return hata;
+            return string.IsNullOrEmpty(hata) ? null : hata;
         }
 
     }

@@ -65,7 +65,7 @@ namespace ZabitaRuhsat.WS.CVt
 
             strHatalar += VtIslem.ExecuteNonQueryWithException(new ModObje().SqlInsert);
 
-            return strHatalar;
+            return string.IsNullOrEmpty(strHatalar) ? null : strHatalar;
         }
 
         #endregion
