@@ -329,7 +329,7 @@ namespace GenThk.WS.GenThkServis
         /// <summary>
         /// Reverses a closing. For every closing detail whose accrual has a cancellation detail, it
         /// cancels both details, then the cancellation header and the closing header. These steps
-        /// run without a TransactionScope, so a failure partway leaves the earlier steps in place.
+        /// run in one TransactionScope, so a failure partway commits none of them.
         /// </summary>
         public GenThskBeyanKapanisType Iptal(GenThskBeyanKapanisType pType)
         {
@@ -343,6 +343,8 @@ namespace GenThk.WS.GenThkServis
             BvkTahakkukIptalBaslikCL entTahIptalBaslik = new BvkTahakkukIptalBaslikCL();
             BvkTahakkukIptalDetayCL entTahIptalDetay = new BvkTahakkukIptalDetayCL();
 
+            using (TransactionScope oTrans = new TransactionScope())
+            {
             DataTable tbl = new BvkBeyanKapanisCI().BeyanKapanisDetayTable(pType.BeyanKapanisBaslik.Id);
             string komut = "";
             if (tbl.Rows.Count > 0)
@@ -402,6 +404,10 @@ namespace GenThk.WS.GenThkServis
             {
                 genThskBeyanKapanisType.IslemSonuc = true;
                 genThskBeyanKapanisType.IslemSonucAciklama = genThskBeyanKapanisType.BeyanKapanisBaslik.SonucAciklama;
+                return genThskBeyanKapanisType;
+            }
+
+            oTrans.Complete();
             }
 
             return genThskBeyanKapanisType;

@@ -405,9 +405,9 @@ namespace Reklam.WS.ReklamServis
 
         }
         /// <summary>
-        /// The reversal runs without a TransactionScope. A failure partway through leaves the rows
-        /// already cancelled in place. Only the final header result is checked; the results of the
-        /// detail and cancel-header calls are not examined.
+        /// The reversal runs in one TransactionScope. If a detail cancel, the cancel-header cancel
+        /// or the header cancel returns a SonucAciklama, nothing is committed and that text is
+        /// returned.
         /// </summary>
         public Reklam.Lib.CInterface.ReklamBeyanKapanisType Iptal(Reklam.Lib.CInterface.ReklamBeyanKapanisType pType)
         {
@@ -426,6 +426,9 @@ namespace Reklam.WS.ReklamServis
 
 
             DataTable vDataBankaKapanis = new BvkBeyanKapanisCI().BeyanKapanisDetayTable(pType.BeyanKapanisBaslik.Id);
+
+            using (TransactionScope vScope = new TransactionScope())//0
+            {
 
             string vSqlCumle1 = ""; //tahakkuk iptaaldetay idyi bulmak için gereken alan                                    
             if (vDataBankaKapanis.Rows.Count > 0)//banka kapanis detaydan çek
@@ -451,10 +454,22 @@ namespace Reklam.WS.ReklamServis
                         // banka iptal
                         vTahakkukIptalDetay.LogIslemNo = vLogIslemNo;
                         vTahakkukIptalDetay = new BvkTahakkukIptalCI().DetayIptal(vTahakkukIptalDetay, pType.ServisKontrol);
+                        if (vTahakkukIptalDetay.SonucAciklama.Length > 0)
+                        {
+                            vReklamBeyanKapanis.IslemSonuc = true;
+                            vReklamBeyanKapanis.IslemSonucAciklama = vTahakkukIptalDetay.SonucAciklama;
+                            return vReklamBeyanKapanis;
+                        }
 
                         //kapanış detayı kaldır
                         vBeyanKapanisDetay.LogIslemNo = vLogIslemNo;
                         vBeyanKapanisDetay = new BvkBeyanKapanisCI().DetayIptal(vBeyanKapanisDetay, pType.ServisKontrol);
+                        if (vBeyanKapanisDetay.SonucAciklama.Length > 0)
+                        {
+                            vReklamBeyanKapanis.IslemSonuc = true;
+                            vReklamBeyanKapanis.IslemSonucAciklama = vBeyanKapanisDetay.SonucAciklama;
+                            return vReklamBeyanKapanis;
+                        }
                     }
                 }
             }
@@ -462,6 +477,12 @@ namespace Reklam.WS.ReklamServis
             //tahakkuk iptal
             vTahakkukIptalBaslik.LogIslemNo = vLogIslemNo;
             vReklamBeyanKapanis.BvkTahakkukIptalBaslik = new BvkTahakkukIptalCI().Iptal(vTahakkukIptalBaslik, pType.ServisKontrol);
+            if (vReklamBeyanKapanis.BvkTahakkukIptalBaslik.SonucAciklama.Length > 0)
+            {
+                vReklamBeyanKapanis.IslemSonuc = true;
+                vReklamBeyanKapanis.IslemSonucAciklama = vReklamBeyanKapanis.BvkTahakkukIptalBaslik.SonucAciklama;
+                return vReklamBeyanKapanis;
+            }
 
             //beyan kapanış başlık
             pType.BeyanKapanisBaslik.LogIslemNo = vLogIslemNo;
@@ -473,7 +494,11 @@ namespace Reklam.WS.ReklamServis
             {
                 vReklamBeyanKapanis.IslemSonuc = true;
                 vReklamBeyanKapanis.IslemSonucAciklama = vReklamBeyanKapanis.BeyanKapanisBaslik.SonucAciklama;
+                return vReklamBeyanKapanis;
             }
+            //scope
+            vScope.Complete();
+            }//0
             return vReklamBeyanKapanis;
         }
     }
