@@ -29,6 +29,7 @@ namespace Reklam.WS.ReklamServis
 
 
             RapGenelAnalizSorguKriteri pTypeR = new RapGenelAnalizSorguKriteri();
+            ServisIstekIslemCI.IstekKontrol(kriter.Istek);
 
 
             if (!ObjeDonustur.KentIsDate(kriter.BslIslemTarihi)) return pTypeR;
@@ -74,7 +75,7 @@ namespace Reklam.WS.ReklamServis
                                                    AND R.REKLAMSIRA=T.BEYANALTSIRA
                                                    AND EXISTS ((SELECT NB.BAGIMSIZBOLUMID NUMBAGIMSIZBOLUMID
                                                     FROM V_NUMBAGIMSIZ NB
-                                                    WHERE ILCEID IN (" + SayisalListe(kriter.NumIlceIdler) + ")))\r\n" + @"
+                                                    " + (string.IsNullOrEmpty(SayisalListe(kriter.NumIlceIdler)) ? "" : "WHERE ILCEID IN (" + SayisalListe(kriter.NumIlceIdler) + ")") + "))\r\n" + @"
                 WHERE R.BVKBEYANID>0 ";
 
             if (ObjeDonustur.KentIsDate(kriter.BslIslemTarihi))
@@ -89,12 +90,12 @@ namespace Reklam.WS.ReklamServis
 
             if (ObjeDonustur.KentLong(kriter.BslBolgeId) > 0)
             {
-                strQuery = strQuery + " AND R.SBTBOLGEID = " + SqlVtIslem.SqlKolonEkle(kriter.BslBolgeId);
+                strQuery = strQuery + " AND R.SBTBOLGEID >= " + SqlVtIslem.SqlKolonEkle(kriter.BslBolgeId);
             }
 
-            if (ObjeDonustur.KentLong(kriter.BslBolgeId) > 0)
+            if (ObjeDonustur.KentLong(kriter.BtsBolgeId) > 0)
             {
-                strQuery = strQuery + " AND R.SBTBOLGEID = " + SqlVtIslem.SqlKolonEkle(kriter.BslBolgeId);
+                strQuery = strQuery + " AND R.SBTBOLGEID <= " + SqlVtIslem.SqlKolonEkle(kriter.BtsBolgeId);
             }
 
             strQuery += "GROUP BY R.SBTBOLGEID,R.VERGIKODU,R.VERGIADI,R1.TOPLAMALAN) " + @"

@@ -12,6 +12,7 @@ namespace Reklam.WS.ReklamServis
         public Reklam.Lib.CInterface.ReklamRapMukellefAnaliziType RaporTablo(Reklam.Lib.CInterface.ReklamRapMukellefAnaliziType kriter)
         {
             Reklam.Lib.CInterface.ReklamRapMukellefAnaliziType yeniReklamRapMukellefAnaliziType = new Reklam.Lib.CInterface.ReklamRapMukellefAnaliziType();
+            BelmeRo.WS.CIslem.ServisIstekIslemCI.IstekKontrol(kriter.Istek);
             string SqlStr = "";
 
             SqlStr = "";

@@ -21,6 +21,7 @@ namespace Reklam.WS.ReklamServis
         {
             DataTable dt = new DataTable();
             string sql = "";
+            ServisIstekIslemCI.IstekKontrol(kriter.Istek);
 
             if (kriter.ThkThsBakOlsunMu)
             {

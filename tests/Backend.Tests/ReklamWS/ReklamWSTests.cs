@@ -772,5 +772,87 @@ namespace Backend.Tests.ReklamWS
             Assert.Equal(1, sv.ReklamAlanHesapla(new AlanHesaplamaGType { VergiKalemiId = 1, KullaniciKodu = "YOK" + Kod(), KullaniciSifre = "x" }).HataKodu);
             Assert.Equal(2, sv.ReklamAlanHesapla(new AlanHesaplamaGType { VergiKalemiId = 1, KullaniciKodu = MobilKullanici(), KullaniciSifre = "yanlis" }).HataKodu);
         }
+
+        // A move to an unknown address number changes nothing; a move to a unit (in a building with
+        // its land area) that already has a declaration of the region renumbers it 2 and records
+        // that as the new sequence.
+        [Fact]
+        public void ReklamBeyanTahakkukSV_adres_tasima_bilinmeyen_adresi_reddeder_yeni_sirayi_kaydeder()
+        {
+            Beyan b = BeyanYaz();
+            ReklamBeyanTahakkukSV sv = new ReklamBeyanTahakkukSV();
+            NumBinaType bina = new NumBinaType { ServisKontrol = Istek() };
+            bina.BinaBilgi.NumCsbmid = bina.BinaBilgi.NumEmlakFiyatCSBMID = b.Adres.Csbm.Id;
+            bina.BinaBilgi.KpsKodu = bina.BinaBilgi.BinaNo = Kod(100000000, 199999999);
+            bina.BinaBilgi.SetDegisenler(bina.BinaBilgi.ArsaAlani = 100m);
+            NumBagimsizBolumType bolum = new NumBagimsizBolumType { ServisKontrol = Istek() };
+            bolum.BagimsizBolumBilgi.NumBinaid = new NumBinaSV().Islem("KAYIT", bina).BinaBilgi.Id;
+            bolum.BagimsizBolumBilgi.KpsKodu = Kod(100000000, 199999999);
+            ReklamBeyanTahakkukType diger = new ReklamBeyanTahakkukType { ServisKontrol = Istek(), BolgeId = b.BolgeId };
+            diger.Beyan.SetDegisenler(diger.Beyan.BolgeId = b.BolgeId);
+            diger.Beyan.SetDegisenler(diger.Beyan.SicilId = b.Sicil.Id);
+            diger.Beyan.SetDegisenler(diger.Beyan.BagimsizBolumId = new NumBagimsizBolumSV().Islem("KAYIT", bolum).BagimsizBolumBilgi.Id);
+            diger.Beyan.SetDegisenler(diger.Beyan.BeyanTipi = 9);
+            diger.Beyan.SetDegisenler(diger.Beyan.BeyanSekli = 1);
+            diger.Beyan.SetDegisenler(diger.Beyan.BeyanTarihi = b.Tarih);
+            diger.Beyan.SetDegisenler(diger.Beyan.KabulTarihi = b.Tarih);
+            long hedef = sv.ReklamBeyanKayit(diger).Beyan.BagimsizBolumId;
+            Func<long, ReklamBeyanTahakkukType> tasi = adresNo => sv.AdresTasima(new ReklamBeyanTahakkukType { ServisKontrol = Istek(), BeyanId = b.BeyanId, AdresNo = adresNo });
+            Assert.Equal("Numarataj bağımsız bölüm, Adres No tanımlı değil", tasi(-1).IslemSonucAciklama);
+            Assert.Equal(b.Adres.Bolum.Id, new BireyKurum.WS.CIslem.BvkBeyanCI().OkuId(b.BeyanId).BagimsizBolumId);
+            ReklamBeyanTahakkukType sonuc = tasi(new Numarataj.WS.CIslem.NumBagimsizBolumCI().OkuId(hedef).AdresNo);
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+            Assert.Equal(2L, Convert.ToInt64(VtIslem.ExecuteScalar("SELECT BEYANSIRAYENI FROM BVKBEYANTASIMA WHERE BVKBEYANID = " + b.BeyanId)));
+        }
+
+        // A draft's sign declared today is cancelled together with its accrual lines.
+        [Fact]
+        public void ReklamKesinlesmemisTahakkukSV_taslak_reklami_tahakkuk_satirlariyla_iptal_eder()
+        {
+            Beyan b = BeyanYaz();
+            ReklamKesinlesmemisTahakkukSV sv = new ReklamKesinlesmemisTahakkukSV();
+            ReklamKesilesmemisTahakkukType taslak = new ReklamKesilesmemisTahakkukType { ServisKontrol = Istek(), BolgeId = b.BolgeId };
+            taslak.Reklam.SetDegisenler(taslak.Reklam.BolgeId = b.BolgeId);
+            taslak.Reklam.SetDegisenler(taslak.Reklam.SicilId = b.Sicil.Id);
+            taslak.Reklam.SetDegisenler(taslak.Reklam.BagimsizBolumId = b.Adres.Bolum.Id);
+            taslak.Reklam.SetDegisenler(taslak.Reklam.BeyanTarihi = b.Tarih);
+            taslak.Reklam.SetDegisenler(taslak.Reklam.KabulTarihi = b.Tarih);
+            long taslakId = sv.ReklamBeyanKayit(taslak).Reklam.Id;
+            ReklamKesilesmemisTahakkukType reklam = new ReklamKesilesmemisTahakkukType { ServisKontrol = Istek(), BolgeId = b.BolgeId, BvkKesDetayReklamBeyanId = taslakId, TahakkukDetayKayitEdilsinmi = true };
+            reklam.KapsamReklam.SetDegisenler(reklam.KapsamReklam.BvkKesDetayReklamBeyanId = taslakId);
+            reklam.KapsamReklam.SetDegisenler(reklam.KapsamReklam.ReklamSira = 1);
+            reklam.KapsamReklam.SetDegisenler(reklam.KapsamReklam.FiyatGrubuId = b.FiyatGrubuId);
+            reklam.KapsamReklam.SetDegisenler(reklam.KapsamReklam.VergiKalemiId = b.Vergi.Id);
+            reklam.KapsamReklam.SetDegisenler(reklam.KapsamReklam.BeyanTarihi = b.Tarih);
+            reklam.KapsamReklam.SetDegisenler(reklam.KapsamReklam.BaslamaTarihi = b.Tarih);
+            reklam.ReklamThkKesDetayList.Add(new ReklamThkKesDetayCL { Yili = b.Tarih.Year, SbtVergiKalemiId = b.Vergi.Id, VadeTarihi = b.Tarih, Toplam = 50m });
+            long reklamId = sv.KapsamReklamKayit(reklam).KapsamReklam.Id;
+            Func<string, long> say = tablo => Convert.ToInt64(VtIslem.ExecuteScalar("SELECT COUNT(*) FROM " + tablo + reklamId));
+            Assert.Equal(1L, say("REKLAMTHKKESDETAY WHERE BVKKESKAPSAMREKLAMID = "));
+            ReklamKesilesmemisTahakkukType iptal = sv.ReklamIptal(new ReklamKesilesmemisTahakkukType { ServisKontrol = Istek(), kapsamReklamId = reklamId });
+            Assert.False(iptal.IslemSonuc, iptal.IslemSonucAciklama);
+            Assert.Equal(0L, say("REKLAMTHKKESDETAY WHERE BVKKESKAPSAMREKLAMID = ") + say("BVKKESKAPSAMREKLAM WHERE ID = "));
+        }
+
+        // With two signs on one declaration each accrual counts once: per sign and in the total.
+        [Fact]
+        public void ReklamRapSicilReklamBilgileriSV_iki_reklamli_beyanin_tahakkukunu_bir_kez_toplar()
+        {
+            Beyan b = BeyanYaz(tutar: 90m);
+            ReklamEkle(b, tutar: 60m);
+            DataSet rapor = new ReklamRapSicilReklamBilgileriSV().BilgileriTopla(new SicilReklamBilgileriSorguKriteri { BslSicilKodu = b.Sicil.Kodu });
+            Assert.Equal(150m, Convert.ToDecimal(Assert.Single(rapor.Tables["GENELTOPLAMBILGILERI"].Rows.Cast<DataRow>())["TAHAKKUKTOPLAMI"]));
+            Assert.Equal(new[] { 60m, 90m }, rapor.Tables["TAHKTAHIPTBAKGENELTOPLAMBILGILERI"].Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["TAHAKKUKTOPLAMI"])).OrderBy(t => t));
+        }
+
+        // A range of regions reports every region in it; no district chosen means all districts.
+        [Fact]
+        public void ReklamRapGenelAnalizSV_bolge_araligini_ve_ilcesiz_secimi_raporlar()
+        {
+            Beyan b1 = BeyanYaz(), b2 = BeyanYaz();
+            DataTable detay = new ReklamRapGenelAnalizSV().RaporTablo(new RapGenelAnalizSorguKriteri { Istek = Istek(), BslBolgeId = b1.BolgeId, BtsBolgeId = b2.BolgeId, BslIslemTarihi = b1.Tarih.AddDays(-1), BtsIslemTarihi = b1.Tarih.AddDays(1), NumIlceIdler = "" }).Data.Tables["DETAYTABLO"];
+            foreach (Beyan b in new[] { b1, b2 })
+                Assert.Contains(detay.Rows.Cast<DataRow>(), r => Convert.ToInt64(r["SBTBOLGEID"]) == b.BolgeId);
+        }
     }
 }
