@@ -80,7 +80,7 @@ namespace Reklam.WS.ReklamServis
             Int32 pbolumtipi = gelirBeyanTipleri.GelirBeyanTipiToBolumTipi(pbeyantipi);
             string Strsql = @"SELECT T.TAHAKKUKTARIHI,T.TAHAKKUKNO,T.VADETARIHI,T.TOPLAM,T.IPTALTOPLAM,T.TAHSILATTOPLAM,R.REKLAMID
                             FROM V_REKLAMBEYANDAKIREKLAMLAR R, V_BVKTAHAKKUKTAHSILATDETAY T
-                            WHERE R.BVKBEYANID=T.BVKBEYANID
+                            WHERE R.BVKBEYANID=T.BVKBEYANID AND R.REKLAMSIRA=T.BEYANALTSIRA
                             AND T.BOLUMTIPI=" + pbolumtipi + @" 
                             AND T.SICILKODU=" + SqlVtIslem.SqlKolonEkle(kriter.BslSicilKodu) + @"
                             GROUP BY T.TAHAKKUKTARIHI,T.TAHAKKUKNO,T.VADETARIHI,T.TOPLAM,T.IPTALTOPLAM,T.TAHSILATTOPLAM,R.REKLAMID
@@ -133,7 +133,7 @@ namespace Reklam.WS.ReklamServis
             Int32 pbolumtipi = gelirBeyanTipleri.GelirBeyanTipiToBolumTipi(pbeyantipi);
             string Strsql = @"SELECT SUM(T.TOPLAM) tahakkuktoplami,SUM(T.IPTALTOPLAM) iptaltoplami,SUM(T.TAHSILATTOPLAM) tahsilattoplami,R.REKLAMID
                             FROM V_REKLAMBEYANDAKIREKLAMLAR R,  V_BVKTAHAKKUKTAHSILATDETAY T 
-                            WHERE R.BVKBEYANID=T.BVKBEYANID
+                            WHERE R.BVKBEYANID=T.BVKBEYANID AND R.REKLAMSIRA=T.BEYANALTSIRA
                             AND T.BOLUMTIPI=" + pbolumtipi + @"  
                             AND T.SICILKODU=" + SqlVtIslem.SqlKolonEkle(kriter.BslSicilKodu) + @"
                             GROUP BY R.REKLAMID";  
@@ -158,8 +158,8 @@ namespace Reklam.WS.ReklamServis
             Int32 pbeyantipi = gelirBeyanTipleri.BeyanTipi_Reklam;
             Int32 pbolumtipi = gelirBeyanTipleri.GelirBeyanTipiToBolumTipi(pbeyantipi);
             string Strsql = @"SELECT SUM(T.TOPLAM) TAHAKKUKTOPLAMI,SUM(T.IPTALTOPLAM) IPTALTOPLAMI,SUM(T.TAHSILATTOPLAM) TAHSILATTOPLAMI
-                            FROM V_REKLAMBEYANDAKIREKLAMLAR R,  V_BVKTAHAKKUKTAHSILATDETAY T
-                            WHERE R.BVKBEYANID=T.BVKBEYANID
+                            FROM V_BVKTAHAKKUKTAHSILATDETAY T
+                            WHERE EXISTS (SELECT 1 FROM V_REKLAMBEYANDAKIREKLAMLAR R WHERE R.BVKBEYANID=T.BVKBEYANID)
                             AND T.BOLUMTIPI=" + pbolumtipi + @"
                             AND T.SICILKODU=" + SqlVtIslem.SqlKolonEkle(kriter.BslSicilKodu);
 

@@ -151,7 +151,14 @@ namespace Backend.Tests.ReklamWS
             beyan = sv.ReklamBeyanKayit(beyan);
             Assert.False(beyan.IslemSonuc, beyan.IslemSonucAciklama);
             b.BeyanId = beyan.Beyan.Id;
+            b.Reklam = ReklamEkle(b, ebat1, ebat2, tutar, vade);
+            return b;
+        }
 
+        // A further sign on the declaration with one accrual line, through the part's sign save.
+        internal static BvkBeyanKapsamReklamCL ReklamEkle(Beyan b, decimal ebat1 = 3m, decimal ebat2 = 2m, decimal tutar = 120m, DateTime? vade = null)
+        {
+            ReklamBeyanTahakkukSV sv = new ReklamBeyanTahakkukSV();
             ReklamBeyanTahakkukType reklam = new ReklamBeyanTahakkukType { ServisKontrol = Istek(), BolgeId = b.BolgeId, ModulKodu = 9, TahakkukTarihi = b.Tarih, TahakkukDetayKayitEdilsinmi = true };
             BvkBeyanKapsamReklamCL r = reklam.KapsamReklam;
             r.SetDegisenler(r.BeyanId = b.BeyanId);
@@ -172,8 +179,7 @@ namespace Backend.Tests.ReklamWS
             reklam.TahakkukDetayList.Add(new BvkTahakkukDetayCL { VergiKalemiId = b.Vergi.Id, Yili = b.Tarih.Year, Donem = 1, TaksitNo = 1, VadeTarihi = vade ?? b.Tarih, Matrah = ebat1 * ebat2, Tutar = tutar, Toplam = tutar });
             reklam = sv.KapsamReklamKayit(reklam);
             Assert.False(reklam.IslemSonuc, reklam.IslemSonucAciklama);
-            b.Reklam = reklam.KapsamReklam;
-            return b;
+            return reklam.KapsamReklam;
         }
 
         // 1000 owed on a sign of late-payment type 1 at 2.5 % a month (031's rates), due on the
