@@ -265,14 +265,16 @@ namespace Reklam.WS.ReklamServis
                     _Liste.IslemSonuc = _VergiKalemiOdemePlani.Yili.KentString() + " yılının 1.Taksit ödeme tarihi boş geçilemez";
                     return _Liste;
                 }
-                // A year mismatch, or a missing second due date, only appends a note and does not
-                // stop the run. The final result message assigned later replaces these notes.
+                // A year mismatch only appends a note and does not stop the run. A missing second
+                // due date stops the run when the tax item allows two installments, and is only a
+                // note otherwise. The final result message assigned later replaces these notes.
                 if (_VergiKalemiOdemePlani.VadeTarihi1.KentDateYil() != _VergiKalemiOdemePlani.Yili)
                     _Liste.IslemSonuc += _VergiKalemiOdemePlani.Yili.KentString() + " yılının 1.Taksit ödeme tarihinde yıl uyumsuz\n";
 
                 if (ObjeDonustur.KentIsDate(_VergiKalemiOdemePlani.VadeTarihi2) == false)
                 {
                     _Liste.IslemSonuc += _VergiKalemiOdemePlani.Yili.KentString() + " yılının 2.Taksit ödeme tarihi boş geçilemez\n";
+                    if (taksitsayisi == 2) return _Liste;
                 }
                 else
                 {
@@ -388,6 +390,8 @@ namespace Reklam.WS.ReklamServis
                                AND IPTALTOPLAM = 0
                                AND TAKSITNO IN (1,2)";
             _Dt = VtIslem.ExecuteReader(SqlStr);
+            using (TransactionScope scope = new TransactionScope())
+            {
             long _Id;
             BvkTahakkukDetayCL _TahakkukDetay;
             foreach (DataRow Dr in _Dt.Rows)
@@ -407,8 +411,8 @@ namespace Reklam.WS.ReklamServis
                 SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
                 SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih));
 
-                // These updates and deletes run before and outside the transaction scope below.
-                // They are not undone if the new accrual fails to save.
+                // These updates and deletes run in the same transaction scope as the save below.
+                // They are undone if the new accrual fails to save.
                 VtIslem.ExecuteNonQuery(SqlStr);
                 SqlStr = @" DELETE FROM BVKTAHAKKUKDETAY WHERE ID = " + SqlVtIslem.SqlKolonEkle(_Id);
                 VtIslem.ExecuteNonQuery(SqlStr);
@@ -498,9 +502,8 @@ namespace Reklam.WS.ReklamServis
 
             int _MuhasebeGuncellensinMi = 1;
             string _Result = "";
-            // The save runs in its own transaction. It is completed only when TahakkukKayit
-            // returns an empty string, and any returned text becomes the result.
-            using (TransactionScope scope = new TransactionScope())
+            // The save runs in the same transaction as the deletions above. It is completed only
+            // when TahakkukKayit returns an empty string, and any returned text becomes the result.
             {
                 _Result = new BvkTahakkukCI().TahakkukKayit(_MuhasebeGuncellensinMi, _BeyanKapsamReklam.BeyanId, pType.TahakkukTarihi, _TakDetayList, pType.ServisKontrol);
                 if (_Result.Length > 0)
@@ -515,6 +518,7 @@ namespace Reklam.WS.ReklamServis
             // The amount reported is the full base, not the sum of the rounded installments.
             _Liste.IslemSonuc = toptaksit.KentString() + " adet taksit sayısı ve " + _Matrah.KentString() + " TL tahakkuk yapıldı."; 
             return _Liste;
+            }
 
         }
 
