@@ -34,20 +34,20 @@ namespace Reklam.WS.ReklamServis
             // after the read.
             SQL = "SELECT ID,KODU,ADI,SOYADI,UNVANI,TCKIMLIKNO,VERGINO,BABAADI,FN_BVKSICILADRES(ID) AS SICILADRES, 0 AS REKLAMBEYANADET FROM BVKSICIL WHERE ID > 0 ";
             if (pType.TCKimlikNo > 0) SQL = SQL + " AND TCKIMLIKNO = " + SqlVtIslem.SqlKolonEkle(pType.TCKimlikNo);
-            if (pType.Adi?.Length > 0) SQL = SQL + " AND ADI LIKE " + SqlVtIslem.SqlKolonEkle("%" + ObjeDonustur.KentString(pType.Adi) + "%");
-            if (pType.Soyadi?.Length > 0) SQL = SQL + " AND SOYADI LIKE " + SqlVtIslem.SqlKolonEkle("%" + ObjeDonustur.KentString(pType.Soyadi) + "%");
-            // When Adi is given, Firma is joined with OR, not AND. Since SQL AND binds tighter
-            // than OR, every row whose ADI matches Firma is returned whatever the other filters
-            // say.
+            if (pType.Adi?.Length > 0) SQL = SQL + " AND (ADI LIKE " + SqlVtIslem.SqlKolonEkle("%" + ObjeDonustur.KentString(pType.Adi) + "%");
+            // When Adi is given, Firma is joined with OR inside the parentheses opened with the
+            // Adi filter, so either name may match while the other filters still apply.
             if (pType.Adi?.Length > 0)
             {
                 if (pType.Firma?.Length > 0) SQL = SQL + " OR ADI LIKE " + SqlVtIslem.SqlKolonEkle("%" + ObjeDonustur.KentString(pType.Firma) + "%");
+                SQL = SQL + ")";
             }
             else
             {
                 if (pType.Firma?.Length > 0) SQL = SQL + " AND ADI LIKE " + SqlVtIslem.SqlKolonEkle("%" + ObjeDonustur.KentString(pType.Firma) + "%");
             }
 
+            if (pType.Soyadi?.Length > 0) SQL = SQL + " AND SOYADI LIKE " + SqlVtIslem.SqlKolonEkle("%" + ObjeDonustur.KentString(pType.Soyadi) + "%");
             if (pType.Unvani?.Length > 0) SQL = SQL + " AND UNVANI LIKE " + SqlVtIslem.SqlKolonEkle("%" + ObjeDonustur.KentString(pType.Unvani) + "%");
             // VERGINO and KODU are compared as quoted text, while TCKIMLIKNO is compared unquoted.
             if (pType.VergiNo > 0) SQL = SQL + " AND VERGINO = '" + SqlVtIslem.SqlKolonEkle(pType.VergiNo) + "'";

@@ -860,5 +860,15 @@ namespace Backend.Tests.ReklamWS
             foreach (Beyan b in new[] { b1, b2 })
                 Assert.Contains(detay.Rows.Cast<DataRow>(), r => Convert.ToInt64(r["SBTBOLGEID"]) == b.BolgeId);
         }
+
+        // Name or company is one filter: with a registry number only that taxpayer is found.
+        [Fact]
+        public void WebReklamSV_ad_veya_firma_aramasi_diger_suzgecleri_korur()
+        {
+            Beyan b = BeyanYaz();
+            BeyanYaz();
+            DataTable liste = new WebReklamSV().SicilListesi(new SicilAramaType { ServisKontrol = Istek(), SicilNo = b.Sicil.Kodu, Adi = "REKLAMCI", Firma = "REKLAMCI" }).Data.Tables["SICILLISTESI"];
+            Assert.Equal(b.Sicil.Id, Convert.ToInt64(Assert.Single(liste.Rows.Cast<DataRow>())["ID"]));
+        }
     }
 }
