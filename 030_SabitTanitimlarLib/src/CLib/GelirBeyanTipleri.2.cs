@@ -663,6 +663,8 @@ namespace SabitTanitimlar.Lib.CLib
                 return 2;
             else if (BeyanTipi_SuDevirAboneTahakkuk == beyanTipi)
                 return 2;
+            else if (BeyanTipi_SuEkGelirTahakkuk == beyanTipi)
+                return 2;
             else if (BeyanTipi_Ctv == beyanTipi)
                 return 3;
             else if (BeyanTipi_Reklam == beyanTipi)
