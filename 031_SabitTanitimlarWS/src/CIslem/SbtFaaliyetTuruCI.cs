@@ -32,9 +32,9 @@ namespace SabitTanitimlar.WS.CIslem
                 {
                     vAdiUzunlugu = vAdi.Length;
                     // Oracle treats SUBSTR start position 0 as 1, so this takes the first N
-                    // characters of ADI. For the input "ab" the condition is SubStr(ADI, 0, 2)
+                    // characters of ADI. For the input "ab" the condition is UPPER(SubStr(ADI, 0, 2))
                     // LIKE 'AB%'.
-                    qsSql += " AND SubStr ( ADI, 0, " + SqlVtIslem.SqlKolonEkle(vAdiUzunlugu) + ") LIKE " + SqlVtIslem.SqlKolonEkle(vAdi.ToString().ToUpper() + "%") + " ";
+                    qsSql += " AND UPPER(SubStr ( ADI, 0, " + SqlVtIslem.SqlKolonEkle(vAdiUzunlugu) + ")) LIKE " + SqlVtIslem.SqlKolonEkle(vAdi.ToString().ToUpper() + "%") + " ";
                 }
             }
             qsSql += "ORDER BY KODU";
