@@ -458,7 +458,7 @@ namespace SabitTanitimlar.WS.CIslem
                                                      6,'Kişi Borcu',7,'Ücret',8,'Harç',9,'Alt Yapı',
                                                      10,'OtoPark',11,'Hal',12,'Kanuni Paylar'                                                       
                                           ) AS VERGITURUADI,
-                                    DECODE(VERGITURU,1,'Dahil',2,'Hariç',3,'Yok') AS KDVDURUMUACIKLAMA,                                    
+                                    DECODE(A.KDVDURUMU,1,'Dahil',2,'Hariç',3,'Yok') AS KDVDURUMUACIKLAMA,                                    
                                     B.KODU AS BUTCEKODU, B.ADI AS BUTCEADI, B.ADI||'('||B.KODU||')' BUTCEKODUADI ,BKDV.KODU KDVBUTCEKODU , BGEC.KODU GECBUTCEKODU , G.ADI VERGIGRUBUADI                                    
                              FROM SBTVERGIKALEMI A
                              LEFT JOIN SBTBUTCEKODU B ON A.SBTBUTCEKODUID = B.ID

@@ -451,6 +451,17 @@ namespace Backend.Tests.SabitTanitimlarWS
         }
 
         [Fact]
+        public void TntVergiKalemiSV_tabloda_kdv_durumunu_adlandirir()
+        {
+            SbtVergiKalemiCL kalem = VergiKalemi();
+            kalem.SetDegisenler(kalem.VergiTuru = 1);
+            kalem.SetDegisenler(kalem.KdvDurumu = 2);
+            new TntVergiKalemiSV().Islem("KAYIT", new SbtVergiKalemiType { ServisKontrol = Istek(), VergiKalemi = kalem });
+            DataTable dt = new TntVergiKalemiSV().VergiKalemDoldur(new SbtVergiKalemiType { ServisKontrol = Istek(), aramaTuru = 1, aramaKodu = kalem.Kodu }).Data.Tables[0];
+            Assert.Equal("Hariç", dt.Rows.Cast<DataRow>().Single()["KDVDURUMUACIKLAMA"]);
+        }
+
+        [Fact]
         public void SrvVeriTabaniSV_eksik_tabloyu_yeniden_kurar_ve_degerleri_doldurur()
         {
             VtIslem.ExecuteNonQuery("DROP TABLE SBTSIKAYETTURU");
