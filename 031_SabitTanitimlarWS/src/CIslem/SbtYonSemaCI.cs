@@ -396,6 +396,7 @@ namespace SabitTanitimlar.WS.CIslem
                 Log oLog;
                 oLog = new Log();
                 oLog.KentNesneId = paramIstek.KentNesneId;
+                oLog.KullaniciId = paramIstek.KullaniciId;
                 oLog.LinkId = paramIstek.LinkNo;
                 oLog.Tablo = tKaydi.TabloAdi;
 
@@ -418,8 +419,9 @@ namespace SabitTanitimlar.WS.CIslem
             string sSqlSorgu = "";
             string sSqlString = "";
 
-            // If SeviyeKodu is not between 1 and 9, no branch condition is added, and the query
-            // matches every row with ID > 0.
+            // If SeviyeKodu is not between 1 and 9, nothing is selected or deleted.
+            if (ObjeDonustur.KentInt(pIslem.SeviyeKodu) < 1 || ObjeDonustur.KentInt(pIslem.SeviyeKodu) > 9)
+                return sSqlString;
             sSqlSorgu = "select  Id   FROM  V_SBTYONSEMA WHERE Id > 0  ";
 
             if (ObjeDonustur.KentInt(pIslem.SeviyeKodu) == 1)//SEVıyeKODU 1

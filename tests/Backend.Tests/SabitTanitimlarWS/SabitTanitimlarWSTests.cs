@@ -511,6 +511,18 @@ namespace Backend.Tests.SabitTanitimlarWS
         }
 
         [Fact]
+        public void SbtYonSemaSV_seviyesiz_toplu_iptal_birim_silmez()
+        {
+            SbtYonSemaSV sv = new SbtYonSemaSV();
+            SbtYonSemaType yaz = new SbtYonSemaType { ServisKontrol = Istek() };
+            yaz.YonSemaCL.Kodu = (int)Kod(1000, 9999);
+            yaz.YonSemaCL.SetDegisenler(yaz.YonSemaCL.Adi = "KALIR");
+            long id = sv.Kayit(yaz).YonSemaCL.Id;
+            sv.IptalTable(new SbtYonSemaType { ServisKontrol = Istek() });
+            Assert.Equal(1L, Convert.ToInt64(VtIslem.ExecuteScalar("SELECT COUNT(*) FROM SBTYONSEMA WHERE ID = " + id)));
+        }
+
+        [Fact]
         public void SbtYonSemaPersonelSV_sicilsiz_personeli_reddeder_birimleri_listeler()
         {
             SbtYonSemaPersonelSV sv = new SbtYonSemaPersonelSV();
