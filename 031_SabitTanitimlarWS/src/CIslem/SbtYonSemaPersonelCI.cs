@@ -165,6 +165,7 @@ namespace SabitTanitimlar.WS.CIslem
 
                 Log logClass = new Log();
                 logClass.KentNesneId = paramIstek.KentNesneId;
+                logClass.KullaniciId = paramIstek.KullaniciId;
                 logClass.LinkId = paramIstek.LinkNo;
                 logClass.Tablo = kayit.TabloAdi;
                 logClass.TabloKayitId = kayit.Id;
