@@ -1,5 +1,7 @@
 using BelmeRo.WS.Vt;
+using Oracle.DataAccess.Client;
 using SabitTanitimlar.Lib.CInterface;
+using System.Collections.Generic;
 using System.Data;
 
 namespace SabitTanitimlar.WS.CRapor
@@ -105,7 +107,7 @@ namespace SabitTanitimlar.WS.CRapor
         #region ResmiTatil
         internal static DataTable ResmiTatilListesi(ResmiTatilListesiType gType)
         {
-            if (gType.Yil == 0)
+            if (gType.Yil <= 0)
             {
                 // The start and end dates are returned as 'DD.MM.YYYY' text, not as dates. Sorting
                 // uses the raw BSLTARIH column, so rows stay in date order even though the text
@@ -119,8 +121,9 @@ namespace SabitTanitimlar.WS.CRapor
             {
                 return VtIslem.ExecuteReader("SELECT TO_CHAR(BSLTARIH, 'DD.MM.YYYY') AS BASLANGIC_TARIH," +
                                                 "TO_CHAR(BTSTARIH, 'DD.MM.YYYY') AS BITIS_TARIH,ACIKLAMA FROM SBTTATIL " +
+                                                "WHERE EXTRACT(YEAR FROM BSLTARIH) = :YIL " +
                                                 "ORDER BY BSLTARIH " +
-                                                "");
+                                                "", new List<OracleParameter> { new OracleParameter("YIL", gType.Yil) });
             }
 
         }

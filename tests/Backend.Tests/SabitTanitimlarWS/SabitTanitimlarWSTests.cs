@@ -557,6 +557,18 @@ namespace Backend.Tests.SabitTanitimlarWS
         }
 
         [Fact]
+        public void SrvRapor_resmi_tatilleri_istenen_yilda_verir()
+        {
+            int yil = (int)Kod(2100, 9000);
+            SbtTatilType yaz = new SbtTatilType { ServisKontrol = Istek() };
+            yaz.Liste.Add(new SbtTatilCL { BslTarih = new DateTime(yil, 5, 1), BtsTarih = new DateTime(yil, 5, 1), Aciklama = "TATIL " + yil });
+            yaz.Liste.Add(new SbtTatilCL { BslTarih = new DateTime(yil + 1, 5, 1), BtsTarih = new DateTime(yil + 1, 5, 1), Aciklama = "TATIL " + (yil + 1) });
+            new TntTatilSV().Kayit(yaz);
+            DataTable dt = new SrvRapor().ResmiTatilListesi(new ResmiTatilListesiType { ServisKontrol = Istek(), Yil = (short)yil });
+            Assert.Equal(new[] { "TATIL " + yil }, dt.Rows.Cast<DataRow>().Select(r => r["ACIKLAMA"].ToString()).ToArray());
+        }
+
+        [Fact]
         public void SbtArsaAraziFiyatArtisSV_yillik_orani_ve_arazi_fiyatini_verir()
         {
             int yil = (int)Kod(2100, 9000);
