@@ -112,7 +112,7 @@ namespace SabitTanitimlar.WS.CVt
             GelirBeyanTipleri gelirBeyanTipleri = new GelirBeyanTipleri();
             string query = "";
             //Gelir beyan
-            query = "Delete FROM SBTDEGERLER Where BOLUM = 1";
+            query = "Delete FROM SBTDEGERLER Where BOLUM IN (1, 2, 3)";
             VtIslem.ExecuteNonQuery(query);
             List<GelirBeyanTipiAdi> gelirBeyanTipiAdis = gelirBeyanTipleri.GelirBeyanTipiGenelListe();
             foreach (GelirBeyanTipiAdi gelirBeyanTipiAdi in gelirBeyanTipiAdis)

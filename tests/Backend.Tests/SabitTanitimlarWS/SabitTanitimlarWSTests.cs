@@ -478,6 +478,18 @@ namespace Backend.Tests.SabitTanitimlarWS
         }
 
         [Fact]
+        public void VtOlustur_yeni_beyan_tipinde_sonraki_bolumlerin_degerlerini_korur()
+        {
+            // As left by a run whose catalogue lacked code 24: sections 2 and 3 start one id lower.
+            long id = Convert.ToInt64(VtIslem.ExecuteScalar("SELECT ID FROM SBTDEGERLER WHERE BOLUM = 1 AND KODU = 24"));
+            VtIslem.ExecuteNonQuery("DELETE FROM SBTDEGERLER WHERE ID = " + id);
+            VtIslem.ExecuteNonQuery("UPDATE SBTDEGERLER SET ID = ID - 1 WHERE ID > " + id + " ORDER BY ID");
+            new VtOlustur().GetVtOlustur();
+            int beyan = new GelirBeyanTipleri().GelirBeyanTipiGenelListe().Count(b => b.Tipi > 0);
+            Assert.Equal(beyan, Convert.ToInt32(VtIslem.ExecuteScalar("SELECT COUNT(*) FROM SBTDEGERLER WHERE BOLUM = 1")));
+        }
+
+        [Fact]
         public void SbtYonSemaSV_birim_agacini_gorunumde_verir()
         {
             SbtYonSemaSV sv = new SbtYonSemaSV();
