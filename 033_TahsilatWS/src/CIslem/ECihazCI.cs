@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Kent.Common;
 using Numarataj.Lib.CInterface;
 using Numarataj.Lib.CLib;
@@ -69,11 +70,11 @@ namespace Tahsilat.WS.CIslem
             kr2.KimlikNo = TcKimlikNo;
             kriter2.Add(kr2);
 
-            // The address query's first result is taken without checking for an error. The address
-            // data is used at the end to link the record to a local independent unit.
+            // The address query's first result is taken only when a result exists; otherwise the
+            // empty record is kept. The address data is used at the end to link the record to a local independent unit.
             sonuc2 = KpsIslemleriCI.KimlikNoSorgulaAdresServis(kriter2, pKontrol);
             KimlikNoileKisiAdresBilgileri adres = new KimlikNoileKisiAdresBilgileri();
-            adres = sonuc2.SorguSonucu[0];
+            adres = (sonuc2 != null && sonuc2.SorguSonucu != null ? sonuc2.SorguSonucu.FirstOrDefault() : null) ?? adres;
             gen.kpsSorgu.AdresBilgisi = adres;
 
             NumIlceType ilce = new NumIlceType();
@@ -187,9 +188,8 @@ namespace Tahsilat.WS.CIslem
                     lib.OlumTarihi = universaldate = KentCommon.KentTarihOlustur(ObjeDonustur.KentInt(gen.kpsSorgu.KisiBilgisi.DurumBilgisi.OlumTarih.Gun), ObjeDonustur.KentInt(gen.kpsSorgu.KisiBilgisi.DurumBilgisi.OlumTarih.Ay), ObjeDonustur.KentInt(gen.kpsSorgu.KisiBilgisi.DurumBilgisi.OlumTarih.Yil));
                     lib.SetDegisenler(universaldate);
                 }
-                // The guard tests the wallet's birth date, but the value is built from the
-                // person's basic birth date fields.
-                if (gen.kpsSorgu.CuzdanBilgisi.DogumTarih != null)
+                // The guard and the value both use the person's basic birth date fields.
+                if (gen.kpsSorgu.KisiBilgisi.TemelBilgisi.DogumTarih != null)
                 {
                     lib.DogumTarihi = universaldate = KentCommon.KentTarihOlustur(ObjeDonustur.KentInt(gen.kpsSorgu.KisiBilgisi.TemelBilgisi.DogumTarih.Gun), ObjeDonustur.KentInt(gen.kpsSorgu.KisiBilgisi.TemelBilgisi.DogumTarih.Ay), ObjeDonustur.KentInt(gen.kpsSorgu.KisiBilgisi.TemelBilgisi.DogumTarih.Yil));
                     lib.SetDegisenler(universaldate);
@@ -287,9 +287,9 @@ namespace Tahsilat.WS.CIslem
                     lib.OlumTarihi = universaldate = KentCommon.KentTarihOlustur(ObjeDonustur.KentInt(gen.kpsSorgu.YabanciKisiBilgisi.OlumTarih.Gun), ObjeDonustur.KentInt(gen.kpsSorgu.YabanciKisiBilgisi.OlumTarih.Ay), ObjeDonustur.KentInt(gen.kpsSorgu.YabanciKisiBilgisi.OlumTarih.Yil));
                     lib.SetDegisenler(universaldate);
                 }
-                // As in the citizen branch, the guard tests the wallet's birth date, while the
-                // value comes from the foreign record's own birth date.
-                if (gen.kpsSorgu.CuzdanBilgisi.DogumTarih != null)
+                // As in the citizen branch, the guard and the value both use the foreign
+                // record's own birth date.
+                if (gen.kpsSorgu.YabanciKisiBilgisi.DogumTarih != null)
                 {
                     lib.DogumTarihi = universaldate = KentCommon.KentTarihOlustur(ObjeDonustur.KentInt(gen.kpsSorgu.YabanciKisiBilgisi.DogumTarih.Gun), ObjeDonustur.KentInt(gen.kpsSorgu.YabanciKisiBilgisi.DogumTarih.Ay), ObjeDonustur.KentInt(gen.kpsSorgu.YabanciKisiBilgisi.DogumTarih.Yil));
                     lib.SetDegisenler(universaldate);
