@@ -115,6 +115,8 @@ namespace Tahsilat.WS.CIslem
 
             // Only the ID is selected here; the full row is read again through OkuId so that its
             // stored log number can be used in the stamp.
+            using (System.Transactions.TransactionScope tsGenel = new System.Transactions.TransactionScope())
+            {
             sql = "Select ID FROM TAHSGENELPARAMETRE WHERE ID > 0 ";
             DataTable dt = null; dt = VtIslem.ExecuteReader(sql);
             if (dt.Rows.Count > 0)
@@ -124,9 +126,9 @@ namespace Tahsilat.WS.CIslem
                     tahsilatGenelParametreCL.Id = dt.Rows[i]["ID"].KentLong();
                     tahsilatGenelParametreCL = OkuId(tahsilatGenelParametreCL.Id);
 
-                    // Each old row is handled in its own scope: the audit update and the delete
-                    // commit together, so a failure on one row returns false while rows already
-                    // removed stay removed.
+                    // Each old row is handled in its own scope, joined to the scope of the whole
+                    // save: the audit update and the delete commit together with the new rows, so
+                    // a failure on one row returns false and nothing is removed.
                     using (System.Transactions.TransactionScope ts = new System.Transactions.TransactionScope())
                     {
                         try
@@ -245,11 +247,13 @@ namespace Tahsilat.WS.CIslem
                 tahsilatGenelParametreCL.SetDegisenler(tahsilatGenelParametreCL.LinkId = paramIstek.LinkNo);
                 tahsilatGenelParametreCL.SetDegisenler(tahsilatGenelParametreCL.SonKayitKullaniciId = paramIstek.KullaniciId);
                 tahsilatGenelParametreCL.SetDegisenler(tahsilatGenelParametreCL.SonKayitTarihi = paramIstek.SistemTarih);
-                // This write runs outside any transaction scope; if it fails partway through the
-                // list, the earlier items are already saved and the old rows are already gone.
+                // This write runs inside the scope that covers the whole save; if it fails partway
+                // through the list, the earlier items and the deleted old rows are rolled back.
                 sql = tahsilatGenelParametreCL.GetUpdate();
 
                 VtIslem.ExecuteNonQuery(sql);
+            }
+            tsGenel.Complete();
             }
             // True is returned once the loop ends; only a failure while deleting old rows gives
             // false.

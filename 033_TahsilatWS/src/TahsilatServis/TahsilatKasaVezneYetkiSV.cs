@@ -110,9 +110,6 @@ namespace Tahsilat.WS.TahsilatServis
 
                 }
 
-                ts.Complete();
-            }
-
             DataTable dtTable = paramIslem.Data.Tables["KASAVEZNEKULLANICI"];
 
             foreach (DataRow drRow in dtTable.Rows)
@@ -141,6 +138,9 @@ namespace Tahsilat.WS.TahsilatServis
 
                     long lId = retVal.PkValue;
                 }
+            }
+
+                ts.Complete();
             }
 
             #endregion
