@@ -203,7 +203,7 @@ namespace Tahsilat.WS.CIslem
                         INNER JOIN SUABONESICILHAREKET ASH ON ENX.SUABONESICILHAREKETID=ASH.ID
                         INNER JOIN SUABONETANITIMI ABO ON ASH.SUABONETANITIMIID=ABO.ID
                         WHERE BEYANTIPI= 21 ";
-                    if (pBorc.IslemTuru == 1) sSql += " AND SICILKODU = " + SqlVtIslem.SqlKolonEkle(pBorc.SicilKodu);
+                    if (pBorc.IslemTuru == 1 || pBorc.IslemTuru == 3) sSql += " AND SICILKODU = " + SqlVtIslem.SqlKolonEkle(pBorc.SicilKodu);
                     if (pBorc.IslemTuru == 2)
                     {
                         sSql += " AND SICILKODU = " + SqlVtIslem.SqlKolonEkle(pBorc.SicilKodu);
@@ -1233,9 +1233,11 @@ namespace Tahsilat.WS.CIslem
             int nSatirNo = 0;
             long nBaslikId = 0;
             long nDetayId = 0;
+            int nListeIdx = -1;
 
             foreach (var rec in dListeMakbuz)
             {
+                nListeIdx += 1;
                 //makbuz satırları dolup taşması...
                 if (pMakbuzBaslik.MakbuzKesilirmi == "E" && nSatirNo == nSatirSayisi) bMakbuzBasligiKayitEt = true;
 
@@ -1377,9 +1379,11 @@ namespace Tahsilat.WS.CIslem
                         // The cancelled sums are the differences between the pre-discount figures
                         // and what is being paid. Example: 118.00 before and 88.50 paid gives a
                         // cancelled total of 29.50.
+                        decimal odenenKdv = rec.Kdv;
+                        if (nListeIdx + 1 < dListeMakbuz.Count && dListeMakbuz[nListeIdx + 1].TutarSekli == 2) odenenKdv = dListeMakbuz[nListeIdx + 1].Kdv;
                         decimal tutar = rec.IndirimOncesiTutar - rec.Tutar;
-                        decimal kdv = rec.IndirimOncesiKdv - rec.Kdv;
-                        decimal toplam = rec.IndirimOncesiToplam - rec.Toplam;
+                        decimal kdv = rec.IndirimOncesiKdv - odenenKdv;
+                        decimal toplam = rec.IndirimOncesiToplam - (rec.Toplam + odenenKdv - rec.Kdv);
                         iptalDet.IptalTutar = tutar;
                         iptalDet.IptalKdv = kdv;
                         iptalDet.IptalToplam = toplam;
