@@ -530,7 +530,7 @@ namespace Tahsilat.WS.TahsilatServis
 
 
             // İstenilen borçlanla eldeki borçlar uyuşuyor mu
-            if (pType.OdemeTutari <= 0)
+            if (pType.BorcSecilenListCLib.Count > 0)
             {
 
                 try
@@ -862,8 +862,8 @@ namespace Tahsilat.WS.TahsilatServis
                     vBvkBeyanCLib.Id = 0;
                     vBvkBeyanCLib.BolgeId = pType.BolgeId;
                     vBvkBeyanCLib.BeyanTipi = vBeyanTipi;
-                    vBvkBeyanCLib.SicilId = pType.SicilClib.Id;
-                    vBvkBeyanCLib.HedefId = pType.SicilClib.Id;
+                    vBvkBeyanCLib.SicilId = vBvkSicilCLib.Id;
+                    vBvkBeyanCLib.HedefId = vBvkSicilCLib.Id;
                     vBvkBeyanCLib.SicilBeyanSira = 0;
                     vBvkBeyanCLib.BeyanTarihi = pType.IsgaliyeThkThsCLib.BeyanTarihi;
                     vBvkBeyanCLib.KabulTarihi = pType.IsgaliyeThkThsCLib.BeyanTarihi;
@@ -1502,8 +1502,8 @@ namespace Tahsilat.WS.TahsilatServis
                     vBvkBeyanCLib.Id = 0;
                     vBvkBeyanCLib.BolgeId = pType.BolgeId;
                     vBvkBeyanCLib.BeyanTipi = vBeyanTipi;
-                    vBvkBeyanCLib.SicilId = pType.SicilClib.Id;
-                    vBvkBeyanCLib.HedefId = pType.SicilClib.Id;
+                    vBvkBeyanCLib.SicilId = vBvkSicilCLib.Id;
+                    vBvkBeyanCLib.HedefId = vBvkSicilCLib.Id;
                     vBvkBeyanCLib.SicilBeyanSira = 0;
                     vBvkBeyanCLib.BeyanTarihi = pType.HayvanPazariThkThsCLib.BeyanTarihi;
                     vBvkBeyanCLib.KabulTarihi = pType.HayvanPazariThkThsCLib.BeyanTarihi;

@@ -205,8 +205,8 @@ namespace Backend.Tests.TahsilatWS
             Assert.Equal("Kurumun gönderdiği işlemnosu geçersiz(sorgu işlemleri uyuşmuyor)", sv.TahsilatYap(t).HataCLib.HataAciklama);
         }
 
-        // Given an amount to pay, the device collects the part it sends without checking it against
-        // the query: 400 of the 1000, and 600 is left.
+        // Given an amount to pay, the device collects the part it sends without checking its amounts
+        // against the query: 400 of the 1000, and 600 is left.
         [Fact]
         public void ECihazSV_odeme_tutariyla_borcun_bir_kismini_tahsil_eder()
         {
@@ -219,6 +219,19 @@ namespace Backend.Tests.TahsilatWS
             secilen.Gecikme = 0m;
             Assert.Equal(400m, sv.TahsilatYap(t).MakbuzToplami);
             Assert.Equal(600m, Assert.Single(sv.SicilBorcOku(new EMobilTahsilatBorcOkuGType { KurumSorguCLib = kurum, SicilKodu = sicil.Kodu }).BorcListCLib).Borc);
+        }
+
+        // Given an amount to pay, a collection whose query number is not the query's is refused.
+        [Fact]
+        public void ECihazSV_odeme_tutariyla_sorguyla_uyusmayan_tahsilati_reddeder()
+        {
+            BvkSicilCL sicil = BorcluYaz();
+            EMobilKurumSorguCL kurum = MobilKullaniciYaz(VezneYaz().Id);
+            ECihazSV sv = new ECihazSV();
+            EMobilTahsilatYapGType t = Secilen(kurum, sicil.Kodu, sv.SicilBorcOku(new EMobilTahsilatBorcOkuGType { KurumSorguCLib = kurum, SicilKodu = sicil.Kodu }));
+            t.OdemeTutari = 400m;
+            t.IslemNo += "1";
+            Assert.Equal(15037, sv.TahsilatYap(t).HataCLib.HataKodu);
         }
 
         // The mobile service checks the amounts against the query even when an amount to pay is given.
