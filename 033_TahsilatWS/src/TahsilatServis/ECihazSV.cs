@@ -1832,7 +1832,7 @@ namespace Tahsilat.WS.TahsilatServis
                 vDonenDeger.KullaniciAdi = vTahsVezneCLib.Adi;
                 vDonenDeger.VezneAdi = vTahsVezneCLib.Adi;
 
-                vDonenDeger.VezneAdi = ObjeDonustur.KentDbString(VtIslem.ExecuteScalar(@"SELECT ADI FROM SERVISKULLANICI WHERE ID=" + vDonenDeger.KurumCLib.ServisKulaniciId.ToString()));
+                vDonenDeger.KullaniciAdi = ObjeDonustur.KentDbString(VtIslem.ExecuteScalar(@"SELECT ADI FROM SERVISKULLANICI WHERE ID=" + vDonenDeger.KurumCLib.ServisKulaniciId.ToString()));
             }
             catch (Exception)
             {

@@ -872,8 +872,8 @@ namespace Tahsilat.WS.TahsilatServis
                     lClassBeyan.SetDegisenler(lClassBeyan.Id = 0);
                     lClassBeyan.SetDegisenler(lClassBeyan.BolgeId = pType.BolgeId);
                     lClassBeyan.SetDegisenler(lClassBeyan.BeyanTipi = lNumBeyanTipi);
-                    lClassBeyan.SetDegisenler(lClassBeyan.SicilId = pType.SicilClib.Id);
-                    lClassBeyan.SetDegisenler(lClassBeyan.HedefId = pType.SicilClib.Id);
+                    lClassBeyan.SetDegisenler(lClassBeyan.SicilId = lClassSicil.Id);
+                    lClassBeyan.SetDegisenler(lClassBeyan.HedefId = lClassSicil.Id);
                     lClassBeyan.SetDegisenler(lClassBeyan.SicilBeyanSira = 0);
                     lClassBeyan.SetDegisenler(lClassBeyan.BeyanTarihi = pType.IsgaliyeThkThsCLib.BeyanTarihi);
                     lClassBeyan.SetDegisenler(lClassBeyan.KabulTarihi = pType.IsgaliyeThkThsCLib.BeyanTarihi);
@@ -999,7 +999,7 @@ namespace Tahsilat.WS.TahsilatServis
                     lClassMobilTahakkuk.SetDegisenler(lClassMobilTahakkuk.LogIslemNo = lIslemNo);
                     lClassMobilTahakkuk.SetDegisenler(lClassMobilTahakkuk.KayitVarmi = false);
                     lClassMobilTahakkuk = new BvkMobilTahakkukCI().Kayit(lClassMobilTahakkuk, lServisIstek);
-                    if (!lClassMobilBeyan.KayitEdildimi)
+                    if (!lClassMobilTahakkuk.KayitEdildimi)
                     {
                         lClass.HataCLib.HataKodu = 15003;
                         lClass.HataCLib.HataAciklama = EMobilTahsilatCI.HataAciklama(lClass.HataCLib.HataKodu);
@@ -1304,7 +1304,7 @@ namespace Tahsilat.WS.TahsilatServis
                     lClassMobilTahakkuk.SetDegisenler(lClassMobilTahakkuk.LogIslemNo = lIslemNo);
                     lClassMobilTahakkuk.SetDegisenler(lClassMobilTahakkuk.KayitVarmi = false);
                     lClassMobilTahakkuk = new BvkMobilTahakkukCI().Kayit(lClassMobilTahakkuk, lServisIstek);
-                    if (!lClassMobilBeyan.KayitEdildimi)
+                    if (!lClassMobilTahakkuk.KayitEdildimi)
                     {
                         lClass.HataCLib.HataKodu = 15008;
                         lClass.HataCLib.HataAciklama = EMobilTahsilatCI.HataAciklama(lClass.HataCLib.HataKodu);
@@ -1470,8 +1470,8 @@ namespace Tahsilat.WS.TahsilatServis
                     lClassBeyan.SetDegisenler(lClassBeyan.Id = 0);
                     lClassBeyan.SetDegisenler(lClassBeyan.BolgeId = pType.BolgeId);
                     lClassBeyan.SetDegisenler(lClassBeyan.BeyanTipi = lNumBeyanTipi);
-                    lClassBeyan.SetDegisenler(lClassBeyan.SicilId = pType.SicilClib.Id);
-                    lClassBeyan.SetDegisenler(lClassBeyan.HedefId = pType.SicilClib.Id);
+                    lClassBeyan.SetDegisenler(lClassBeyan.SicilId = lClassSicil.Id);
+                    lClassBeyan.SetDegisenler(lClassBeyan.HedefId = lClassSicil.Id);
                     lClassBeyan.SetDegisenler(lClassBeyan.SicilBeyanSira = 0);
                     lClassBeyan.SetDegisenler(lClassBeyan.BeyanTarihi = pType.HayvanPazariThkThsCLib.BeyanTarihi);
                     lClassBeyan.SetDegisenler(lClassBeyan.KabulTarihi = pType.HayvanPazariThkThsCLib.BeyanTarihi);
@@ -1607,7 +1607,7 @@ namespace Tahsilat.WS.TahsilatServis
                     lClassMobilTahakkuk.SetDegisenler(lClassMobilTahakkuk.LogIslemNo = lIslemNo);
                     lClassMobilTahakkuk.SetDegisenler(lClassMobilTahakkuk.KayitVarmi = false);
                     lClassMobilTahakkuk = new BvkMobilTahakkukCI().Kayit(lClassMobilTahakkuk, lServisIstek);
-                    if (!lClassMobilBeyan.KayitEdildimi)
+                    if (!lClassMobilTahakkuk.KayitEdildimi)
                     {
                         lClass.HataCLib.HataKodu = 15003;
                         lClass.HataCLib.HataAciklama = EMobilTahsilatCI.HataAciklama(lClass.HataCLib.HataKodu);
@@ -1814,7 +1814,7 @@ namespace Tahsilat.WS.TahsilatServis
                 lClass.KullaniciAdi = lClassVezne.Adi;
                 lClass.VezneAdi = lClassVezne.Adi;
 
-                lClass.VezneAdi = Kent.Common.ObjeDonustur.KentDbString(VtIslem.ExecuteScalar("SELECT ADI FROM SERVISKULLANICI WHERE ID=" + lClass.KurumCLib.ServisKulaniciId.ToString()));
+                lClass.KullaniciAdi = Kent.Common.ObjeDonustur.KentDbString(VtIslem.ExecuteScalar("SELECT ADI FROM SERVISKULLANICI WHERE ID=" + lClass.KurumCLib.ServisKulaniciId.ToString()));
             }
             catch (Exception)
             {
