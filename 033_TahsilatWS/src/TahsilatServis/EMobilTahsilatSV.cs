@@ -103,6 +103,7 @@ namespace Tahsilat.WS.TahsilatServis
                          cResult.HataCLib.HataKodu = 15011;
                          cResult.HataCLib.HataAciklama = CIslem.EMobilTahsilatCI.HataAciklama(cResult.HataCLib.HataKodu);
                     }
+                    if (cResult.HataCLib.HataKodu > 0) return cResult;
 
                }
                catch (Exception)
@@ -356,6 +357,21 @@ namespace Tahsilat.WS.TahsilatServis
                DataTable oDTEBelediyeTahsilatTablosu;
 
                #region E Belediye
+
+               if (pType.EBelediyeTahsilatVarMi == true)
+               {
+                    try
+                    {
+                         cResult.HataCLib = new BelmeRo.WS.CIslem.EMobilDestekCI().KurumSorgu(pType.KurumSorguCLib.LisansNo, pType.KurumSorguCLib.Kodu, pType.KurumSorguCLib.Sifre);
+                         if (cResult.HataCLib.HataKodu > 0) return cResult;
+                    }
+                    catch (Exception)
+                    {
+                         cResult.HataCLib.HataKodu = 15001;
+                         cResult.HataCLib.HataAciklama = CIslem.EMobilTahsilatCI.HataAciklama(cResult.HataCLib.HataKodu);
+                         return cResult;
+                    }
+               }
 
                if (pType.EBelediyeTahsilatVarMi == true && pType.EBelediyeIslemTuru == 571) // TahsilatIstek
                {

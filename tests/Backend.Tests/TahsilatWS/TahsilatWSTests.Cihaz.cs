@@ -234,6 +234,27 @@ namespace Backend.Tests.TahsilatWS
             Assert.Equal(15037, sv.TahsilatYap(t).HataCLib.HataKodu);
         }
 
+        // A debt query on the payment screen whose identity number is not the person's is refused
+        // and reads nothing of the person's debt.
+        [Fact]
+        public void EMobilTahsilatSV_borc_sorgusu_uyusmayan_kimlik_noyu_reddeder()
+        {
+            BvkSicilCL sicil = BorcluYaz();
+            EMobil.Lib.CInterface.EMobKurumType kurum = new EMobil.Lib.CInterface.EMobKurumType { ServisKontrol = Istek() };
+            kurum.KurumCL.SetDegisenler(kurum.KurumCL.Kodu = 100000L * Rnd.Next(1000, 9999));
+            kurum.KurumCL.SetDegisenler(kurum.KurumCL.Adi = "MOBIL BORC");
+            kurum.KurumCL.SetDegisenler(kurum.KurumCL.Sifre = "gizli");
+            kurum.KurumCL.SetDegisenler(kurum.KurumCL.VezneId = VezneYaz().Id);
+            kurum.KurumCL.SetDegisenler(kurum.KurumCL.KullaniciId = 1);
+            long kodu = new EMobil.WS.EMobilServis.EMobKurumSV().Kayit(kurum).KurumCL.Kodu;
+            EMobilTahsilatBorcOkuCType sonuc = new EMobilTahsilatSV().SicilBorcOku(new EMobilTahsilatBorcOkuGType
+            {
+                KurumSorguCLib = new EMobilKurumSorguCL { LisansNo = Lisans, Kodu = kodu, Sifre = "gizli" }, SicilKodu = sicil.Kodu, BorcOdemeEkranKodu = 2, TCKimlikNo = 12345678901
+            });
+            Assert.Equal(" Sicil bilgisindeki TC Kimlik No Eşleşmedi", sonuc.HataCLib.HataAciklama);
+            Assert.Equal(0m, sonuc.GenelToplam);
+        }
+
         // The mobile service checks the amounts against the query even when an amount to pay is given.
         [Fact]
         public void EMobilCihazSV_odeme_tutari_verilse_de_sorguyla_uyusmayan_tutari_reddeder()
