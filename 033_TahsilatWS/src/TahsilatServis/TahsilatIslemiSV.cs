@@ -1126,8 +1126,8 @@ namespace Tahsilat.WS.TahsilatServis
 
         /// <summary>
         /// Sums one vezne's uncancelled receipt lines for a day per VERGITURU, 1 through 12, as one
-        /// row in the table VEZNETURUTOPLAMLAR. The validation above checks the date on the new,
-        /// empty response object rather than on the request.
+        /// row in the table VEZNETURUTOPLAMLAR. The validation checks the receipt date given in
+        /// the request.
         /// </summary>
         public TahsilatIslemiType VezneMakbuzVergiTuruIcmal(TahsilatIslemiType pType)
         {
@@ -1146,7 +1146,7 @@ namespace Tahsilat.WS.TahsilatServis
             }
 
             //vezne tarihi
-            if (!Kent.Common.ObjeDonustur.KentIsDate(nesTahsilatIslemType.VezneMakbuzTarihi))
+            if (!Kent.Common.ObjeDonustur.KentIsDate(pType.VezneMakbuzTarihi))
             {
                 nesTahsilatIslemType.IslemSonuc = true;
                 nesTahsilatIslemType.IslemSonucAciklama = "Vezne makbuz tarihi tanımsız..(TahsilatIslemiSV.Svc_VezneMakbuzIcmal)";
@@ -1617,7 +1617,7 @@ namespace Tahsilat.WS.TahsilatServis
             }
 
             //vezne tarihi
-            if (!Kent.Common.ObjeDonustur.KentIsDate(nesTahsilatIslemType.VezneMakbuzTarihi))
+            if (!Kent.Common.ObjeDonustur.KentIsDate(pType.VezneMakbuzTarihi))
             {
                 nesTahsilatIslemType.IslemSonuc = true;
                 nesTahsilatIslemType.IslemSonucAciklama = "Vezne makbuz tarihi tanımsız..(TahsilatIslemiSV.Svc_VezneMakbuzIcmal)";
@@ -1651,15 +1651,15 @@ namespace Tahsilat.WS.TahsilatServis
             //hal           
             Sqlstr = "";
 
-            // VEZNELER can list a vezne more than once if the vezne is reachable through several
-            // kasas. Joining on it would then add that vezne's lines more than once.
+            // VEZNELER lists each vezne once even if the vezne is reachable through several
+            // kasas, so joining on it adds that vezne's lines only once.
             Sqlstr = "WITH KASA AS(SELECT TAHSKASAID"+
                             "\r\n"+
                             "FROM TAHSKASAVEZNEYETKI"+
                             "\r\n"+
                             "WHERE TAHSVEZNEID="+ BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(pType.Vezne.Id) +"),"+
                         "\r\n"+        
-                        "VEZNELER AS(SELECT T.TAHSVEZNEID"+
+                        "VEZNELER AS(SELECT DISTINCT T.TAHSVEZNEID"+
                             "\r\n"+
                             "FROM TAHSKASAVEZNEYETKI T,KASA K "+
                             "\r\n"+

@@ -153,7 +153,7 @@ namespace Backend.Tests.TahsilatWS
 
         // An accrual line of the person, through 031's saves of a region and a tax item and 006's
         // BvkSicilTahakkukSV; returns the accrual line's id.
-        static long TahakkukYaz(BireyKurum.Lib.CLib.BvkSicilCL sicil, decimal tutar)
+        static long TahakkukYaz(BireyKurum.Lib.CLib.BvkSicilCL sicil, decimal tutar, int vergiTuru = 0)
         {
             SabitTanitimlar.Lib.CInterface.SbtBolgeType bolge = new SabitTanitimlar.Lib.CInterface.SbtBolgeType { ServisKontrol = Istek() };
             bolge.Bolge.Kodu = Rnd.Next(10000, 99999);
@@ -167,6 +167,8 @@ namespace Backend.Tests.TahsilatWS
             vergi.VergiKalemi.VergiGrubuId = new SabitTanitimlar.WS.SabitTanitimlarServis.TntVergiGrubuSV().Islem("KAYIT", grup).vergiGrubu.Id;
             vergi.VergiKalemi.ButceKoduId = new SabitTanitimlar.WS.SabitTanitimlarServis.TntButceKoduSV().Islem("KAYIT", butce).ButceKodu.Id;
             vergi.VergiKalemi.SetDegisenler(vergi.VergiKalemi.Adi = "VERGI " + vergi.VergiKalemi.Kodu);
+            if (vergiTuru > 0)
+                vergi.VergiKalemi.SetDegisenler(vergi.VergiKalemi.VergiTuru = vergiTuru);
             long vergiId = new SabitTanitimlar.WS.SabitTanitimlarServis.TntVergiKalemiSV().Islem("KAYIT", vergi).VergiKalemi.Id;
 
             BireyKurum.Lib.CInterface.BvkSicilTahakkukType yaz = new BireyKurum.Lib.CInterface.BvkSicilTahakkukType { ServisKontrol = Istek(), ModulKodu = 6, TahakkukDetayKayitEdilsinmi = true, TahakkukTarihi = DateTime.Today };
@@ -534,6 +536,20 @@ namespace Backend.Tests.TahsilatWS
             Assert.Equal(3, ozet("yanlis").HataCLib.HataKodu);
         }
     
+        // The desk's summary of a day by tax kind sums its receipt lines of kind 1 (VERGI).
+        [Fact]
+        public void TahsilatIslemiSV_vergi_turu_icmali_gunun_makbuzlarini_toplar()
+        {
+            TahsilatVezneCL vezne = VezneYaz();
+            BireyKurum.Lib.CLib.BvkSicilCL sicil = SicilYaz();
+            DateTime gun = DateTime.Today.AddDays(-1);
+            MakbuzYaz(vezne, sicil, gun, 1, 12m, 0.5m, TahakkukYaz(sicil, 12m, 1));
+            TahsilatIslemiType t = new TahsilatIslemiType { ServisKontrol = Istek(), VezneMakbuzTarihi = gun };
+            t.Vezne.Id = vezne.Id;
+            DataTable tablo = new TahsilatIslemiSV().VezneMakbuzVergiTuruIcmal(t).Data.Tables["VEZNETURUTOPLAMLAR"];
+            Assert.Equal(12.5m, Convert.ToDecimal(Assert.Single(tablo.Rows.Cast<DataRow>())["VERGI"]));
+        }
+
         // The desk's summary of a day counts and sums its uncancelled normal cash receipts (the
         // operation reads receipts only, not a debt's late charge); an unknown desk is refused.
         [Fact]
