@@ -247,9 +247,8 @@ namespace Tahsilat.WS.TahsilatServis
 
                 TahsilatKasaRaporlariSorguKriteri.KrediKartiTahsilati = ObjeDonustur.KentDecimal(VtIslem.ExecuteScalar(pSQLSatiri));
 
-                // Unlike the card total above, the grand total is not filtered by counter. When
-                // VezneKodu is given, the cash figure below therefore mixes the whole desk's total
-                // with one counter's card total.
+                // Like the card total above, the grand total is filtered by counter when VezneKodu
+                // is given, so the cash figure below uses one scope for both totals.
                 pSQLSatiri = @"SELECT SUM(V.SONUCTOPLAM ) TOPLAM
                             FROM V_TAHSILATKASABANKADETAY V
                             WHERE V.KASAVEZNEMAKBUZDETAYID>0
@@ -263,6 +262,10 @@ namespace Tahsilat.WS.TahsilatServis
                 {
                     pSQLSatiri += " AND V.SBTBANKAID=" + SqlVtIslem.SqlKolonEkle(pType.BankaId);
 
+                }
+                if (pType.VezneKodu > 0)
+                {
+                    pSQLSatiri += " AND V.VEZNEID=" + SqlVtIslem.SqlKolonEkle(pType.VezneKodu);
                 }
 
                 if (pType.BtsIslemTarihi != null)
@@ -406,8 +409,8 @@ namespace Tahsilat.WS.TahsilatServis
 
             TahsilatKasaRaporlariSorguKriteriCL.KasadanYapilanOdeme = ObjeDonustur.KentDecimal(VtIslem.ExecuteScalar(pSQLSatiri));
 
-            // The card total honours the counter filter, but the grand total below does not. With
-            // VezneKodu set, the cash figure mixes the two scopes.
+            // The card total honours the counter filter, as does the grand total below, so the
+            // cash figure uses one scope for both.
             pSQLSatiri = @"SELECT SUM(V.SONUCTOPLAM ) TOPLAM
                             FROM V_TAHSILATKASAVEZNEDETAY V
                             WHERE V.ODEMESEKLI=6";
@@ -437,6 +440,10 @@ namespace Tahsilat.WS.TahsilatServis
             if (pType.KasaId > 0)
             {
                 pSQLSatiri += " AND V.KASAID=" + SqlVtIslem.SqlKolonEkle(pType.KasaId);
+            }
+            if (pType.VezneKodu > 0)
+            {
+                pSQLSatiri += " AND V.VEZNEKODU=" + SqlVtIslem.SqlKolonEkle(pType.VezneKodu);
             }
             if (pType.BslIslemTarihi != null)
             {
@@ -837,9 +844,9 @@ namespace Tahsilat.WS.TahsilatServis
             TahsilatKasaRaporlariSorguKriteriCL.KasaBorc = ObjeDonustur.KentDecimal(VtIslem.ExecuteScalar(pSQLSatiri));
 
 
-            // Remaining = KasaBorc minus KasaAlacak. For example, 400 moved to the bank against
-            // 1,000 taken gives -600.
-            TahsilatKasaRaporlariSorguKriteriCL.KasadaKalan = TahsilatKasaRaporlariSorguKriteriCL.KasaBorc - TahsilatKasaRaporlariSorguKriteriCL.KasaAlacak;
+            // Remaining = KasaAlacak minus KasaBorc. For example, 1,000 taken against 400 moved
+            // to the bank gives 600.
+            TahsilatKasaRaporlariSorguKriteriCL.KasadaKalan = TahsilatKasaRaporlariSorguKriteriCL.KasaAlacak - TahsilatKasaRaporlariSorguKriteriCL.KasaBorc;
 
             TahsilatKasaRaporlariSorguKriteriCL.VeznedarADi = ObjeDonustur.KentString(TahsilatKasaTanitimiCL.KasaSorumluAdi);
             TahsilatKasaRaporlariSorguKriteriCL.YetkiliAdi = ObjeDonustur.KentString(BvkGenelParametreCL.MaliHizDaireBaskaniAdi);
