@@ -125,6 +125,8 @@ namespace Tahsilat.WS.TahsilatServis
 
             // The assignment sets LogIslemNo and also passes the same value to SetDegisenler.
             pType.KasaBankaBaslik.SetDegisenler(pType.KasaBankaBaslik.LogIslemNo = logisleno);
+            using (TransactionScope ts = new TransactionScope())
+            {
             tType.KasaBankaBaslik = new TahsilatKasaBankaCI().Kayit(pType.KasaBankaBaslik, pType.ServisKontrol);
 
             // A non-empty SonucAciklama means the header was not saved. The method returns before
@@ -170,6 +172,8 @@ namespace Tahsilat.WS.TahsilatServis
                         WHERE ID = {SqlVtIslem.SqlKolonEkle(kasaBankaDetayId)}";
 
                 VtIslem.ExecuteNonQuery(sqlKayit);
+            }
+            ts.Complete();
             }
 
 

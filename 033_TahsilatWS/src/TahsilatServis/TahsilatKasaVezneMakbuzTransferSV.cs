@@ -111,6 +111,8 @@ namespace Tahsilat.WS.TahsilatServis
             pType.KasaVezneMakbuzBaslik.LogIslemNo = sLogIslemNo;
             pType.KasaVezneMakbuzBaslik.SetDegisenler(pType.KasaVezneMakbuzBaslik.LogIslemNo);
 
+            using (TransactionScope ts = new TransactionScope())
+            {
             returnType.KasaVezneMakbuzBaslik = new TahsilatKasaVezneMakbuzCI().Kayit(pType.KasaVezneMakbuzBaslik, pType.ServisKontrol);
             // A non-empty SonucAciklama from the header save means it failed; the message is
             // returned and no detail lines are copied.
@@ -122,8 +124,8 @@ namespace Tahsilat.WS.TahsilatServis
 
             string sql = "";
             // Each chosen receipt line is copied into a new transfer detail row under the header
-            // saved just above. These inserts and updates run without a TransactionScope, so a
-            // failure partway leaves the header and the lines copied so far in place.
+            // saved just above. The header save and these inserts and updates share one
+            // TransactionScope, so a failure partway rolls back the header and the lines copied so far.
             foreach (long iVezneMakbuzDetayId in pType.MakbuzDetayId)
             {
                 sql = @"SELECT * FROM V_BVKTAHSILATMAKBUZDETAY
@@ -193,6 +195,8 @@ namespace Tahsilat.WS.TahsilatServis
                                 WHERE ID = " + SqlVtIslem.SqlKolonEkle(l_id);
                     VtIslem.ExecuteNonQuery(sql);
                 }
+            }
+            ts.Complete();
             }
             return returnType;
         }
