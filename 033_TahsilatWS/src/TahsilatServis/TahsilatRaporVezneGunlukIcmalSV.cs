@@ -42,11 +42,11 @@ namespace Tahsilat.WS.TahsilatServis
                  SUM(KREDIKARTI) KREDIKARTI, SUM(KREDIKARTINAKIT)KREDIKARTINAKIT, SUM(KREDIKARTIKREDI)KREDIKARTIKREDI,
                  SUM(YEVMIYE) YEVMIYE, SUM(YEVMIYENAKIT)YEVMIYENAKIT, SUM(YEVMIYEKREDI)YEVMIYEKREDI,
                  SUM(BANKA) BANKA,  SUM(BANKANAKIT)BANKANAKIT, SUM(BANKAKREDI)BANKAKREDI,
-                 SUM(IPTAL) IPTAL ,SUM(NORMAL)+SUM(POSTACEKI)+SUM(ELMAKBUZU)+SUM(MAHSUP)+SUM(ICRAMAHSUP)+SUM(KREDIKARTI) +SUM(YEVMIYE) +SUM(BANKA) TOPLAM  FROM V_TAHSILATMAKBUZOZET";
+                 SUM(IPTAL) IPTAL ,SUM(NORMAL)+SUM(POSTACEKI)+SUM(ELMAKBUZU)+SUM(MAHSUP)+SUM(ICRAMAHSUP)+SUM(KREDIKARTI) +SUM(YEVMIYE) +SUM(BANKA) TOPLAM  FROM V_TAHSILATMAKBUZOZET WHERE 1=1";
 
 
             if (ObjeDonustur.KentIsDate(pKriter.BslMakbuzTarihi))
-                sQueryMakbuz = sQueryMakbuz + " WHERE MAKBUZTARIHI >= " + SqlVtIslem.SqlKolonEkle(pKriter.BslMakbuzTarihi);
+                sQueryMakbuz = sQueryMakbuz + " AND MAKBUZTARIHI >= " + SqlVtIslem.SqlKolonEkle(pKriter.BslMakbuzTarihi);
             if (ObjeDonustur.KentIsDate(pKriter.BtsMakbuzTarihi))
                 sQueryMakbuz = sQueryMakbuz + " AND MAKBUZTARIHI <= " + SqlVtIslem.SqlKolonEkle(pKriter.BtsMakbuzTarihi);
 
