@@ -38,10 +38,10 @@ namespace Tahsilat.WS.TahsilatServis
                  SUM(KREDIKARTI) KREDIKARTI, SUM(KREDIKARTINAKIT)KREDIKARTINAKIT, SUM(KREDIKARTIKREDI)KREDIKARTIKREDI,
                  SUM(YEVMIYE) YEVMIYE, SUM(YEVMIYENAKIT)YEVMIYENAKIT, SUM(YEVMIYEKREDI)YEVMIYEKREDI,
                  SUM(BANKA) BANKA,  SUM(BANKANAKIT)BANKANAKIT, SUM(BANKAKREDI)BANKAKREDI,
-                 SUM(IPTAL) IPTAL ,SUM(NORMAL)+SUM(POSTACEKI)+SUM(ELMAKBUZU)+SUM(MAHSUP)+SUM(ICRAMAHSUP)+SUM(KREDIKARTI) +SUM(YEVMIYE) +SUM(BANKA) TOPLAM  FROM V_TAHSILATMAKBUZOZET ";
+                 SUM(IPTAL) IPTAL ,SUM(NORMAL)+SUM(POSTACEKI)+SUM(ELMAKBUZU)+SUM(MAHSUP)+SUM(ICRAMAHSUP)+SUM(KREDIKARTI) +SUM(YEVMIYE) +SUM(BANKA) TOPLAM  FROM V_TAHSILATMAKBUZOZET WHERE 1=1 ";
 
             if (ObjeDonustur.KentIsDate(pKriter.BslMakbuzTarihi))
-                sQueryMakbuz = sQueryMakbuz + " WHERE MAKBUZTARIHI >= " + SqlVtIslem.SqlKolonEkle(pKriter.BslMakbuzTarihi);
+                sQueryMakbuz = sQueryMakbuz + " AND MAKBUZTARIHI >= " + SqlVtIslem.SqlKolonEkle(pKriter.BslMakbuzTarihi);
             if (ObjeDonustur.KentIsDate(pKriter.BtsMakbuzTarihi))
                 sQueryMakbuz = sQueryMakbuz + " AND MAKBUZTARIHI <= " + SqlVtIslem.SqlKolonEkle(pKriter.BtsMakbuzTarihi);
 
@@ -54,9 +54,9 @@ namespace Tahsilat.WS.TahsilatServis
             tableMakbuz.TableName = "TAHSILATVEZNEICMAL";
             d_isl.Data.Tables.Add(tableMakbuz);
 
-            sQueryMakbuz = " SELECT  SUM(NORMAL)+SUM(POSTACEKI)+SUM(ELMAKBUZU)+SUM(MAHSUP)+SUM(ICRAMAHSUP)+SUM(KREDIKARTI) +SUM(YEVMIYE) +SUM(BANKA) TOPLAM FROM V_TAHSILATMAKBUZOZET ";
+            sQueryMakbuz = " SELECT  SUM(NORMAL)+SUM(POSTACEKI)+SUM(ELMAKBUZU)+SUM(MAHSUP)+SUM(ICRAMAHSUP)+SUM(KREDIKARTI) +SUM(YEVMIYE) +SUM(BANKA) TOPLAM FROM V_TAHSILATMAKBUZOZET WHERE 1=1 ";
             if (ObjeDonustur.KentIsDate(pKriter.BslMakbuzTarihi))
-                sQueryMakbuz = sQueryMakbuz + " WHERE MAKBUZTARIHI >= " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentDate("01.01." + ObjeDonustur.KentDateYil(pKriter.BslMakbuzTarihi).ToString()));
+                sQueryMakbuz = sQueryMakbuz + " AND MAKBUZTARIHI >= " + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentDate("01.01." + ObjeDonustur.KentDateYil(pKriter.BslMakbuzTarihi).ToString()));
             if (ObjeDonustur.KentIsDate(pKriter.BtsMakbuzTarihi))
                 sQueryMakbuz = sQueryMakbuz + " AND MAKBUZTARIHI <= " + SqlVtIslem.SqlKolonEkle(pKriter.BtsMakbuzTarihi);
             sQueryMakbuz = sQueryMakbuz + " AND VEZNEID IN (" + VezneIdListe(pKriter.VezneId) + ")";

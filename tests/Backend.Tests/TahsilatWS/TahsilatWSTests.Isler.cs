@@ -327,6 +327,16 @@ namespace Backend.Tests.TahsilatWS
             Assert.Equal(80m, Convert.ToDecimal(Assert.Single(sonuc.Data.Tables["TAHSILATVEZNEYILIICMAL"].Rows.Cast<DataRow>())["TOPLAM"]));
         }
     
+        // Without a start date the summary takes every receipt up to the end date.
+        [Fact]
+        public void TahsilatRaporVezneIcmalSV_baslangic_tarihsiz_bitise_kadar_toplar()
+        {
+            TahsilatVezneCL vezne = VezneYaz();
+            MakbuzYaz(vezne, SicilYaz(), DateTime.Today.AddDays(-3), 1, 30m, 0m);
+            VezneIcmalType sonuc = new TahsilatRaporVezneIcmalSV().VezneIcmal(new VezneIcmalType { ServisKontrol = Istek(), BtsMakbuzTarihi = DateTime.Today, VezneId = vezne.Id.ToString() });
+            Assert.Equal(30m, Convert.ToDecimal(Assert.Single(sonuc.Data.Tables["TAHSILATVEZNEICMAL"].Rows.Cast<DataRow>())["TOPLAM"]));
+        }
+    
         // The desk's receipt lines of the dates are offered for a transfer to a cash box; the
         // transferred lines are read back under the box's transfer and offered no more. A transfer
         // without lines is refused.
