@@ -162,7 +162,7 @@ namespace TakbisV2.WS.TakbisV2Servis
             pTakbisVeri.IstekCL = pKontrol;
             pTakbisVeri.SorgulananServisAdi = "GetirAnaTasinmaz";
             pTakbisVeri.GType = "mahalleIds:" + ObjeDonustur.KentString(mahalleIds) + " Ada no: " + ObjeDonustur.KentString(adaNo) + " Parsel no:" + ObjeDonustur.KentString(parselNo);
-            pTakbisVeri.CType = sonuc.ToString();
+            pTakbisVeri.CType = (sonuc == null ? 0 : sonuc.Length).ToString();
             new TakbisLogCI().Log(pTakbisVeri);
             return sonuc;
         }
@@ -186,7 +186,7 @@ namespace TakbisV2.WS.TakbisV2Servis
             pTakbisVeri.IstekCL = pKontrol;
             pTakbisVeri.SorgulananServisAdi = "GetirBagimsizBolum";
             pTakbisVeri.GType = "mahalleIds:" + ObjeDonustur.KentString(mahalleIds) + " Ada no: " + ObjeDonustur.KentString(adaNo) + " Parsel no:" + ObjeDonustur.KentString(parselNo);
-            pTakbisVeri.CType = sonuc.ToString();
+            pTakbisVeri.CType = (sonuc == null ? 0 : sonuc.Length).ToString();
             new TakbisLogCI().Log(pTakbisVeri);
             return sonuc;
         }
@@ -218,7 +218,7 @@ namespace TakbisV2.WS.TakbisV2Servis
             pTakbisVeri.IstekCL = pKontrol;
             pTakbisVeri.SorgulananServisAdi = "GercekkisiList";
             pTakbisVeri.GType = "tc:" + ObjeDonustur.KentString(tckn) + " Ad:" + ObjeDonustur.KentString(ad) + " Soyadi:" + ObjeDonustur.KentString(soyAd) + " Baba Adı:" + ObjeDonustur.KentString(babaAd) + " Ana Adı:" + ObjeDonustur.KentString(anaAd);
-            pTakbisVeri.CType = gkList.ToString();
+            pTakbisVeri.CType = (gkList == null ? 0 : gkList.Length).ToString();
             new TakbisLogCI().Log(pTakbisVeri);
 
             return gkList;
@@ -477,7 +477,7 @@ namespace TakbisV2.WS.TakbisV2Servis
             pTakbisVeri.IstekCL = pKontrol;
             pTakbisVeri.SorgulananServisAdi = "TuzelKisiList";
             pTakbisVeri.GType = "Vergi No:" + ObjeDonustur.KentString(vergiNo) + " Ad:" + ObjeDonustur.KentString(ad);
-            pTakbisVeri.CType = gkList.ToString();
+            pTakbisVeri.CType = (gkList == null ? 0 : gkList.Length).ToString();
             new TakbisLogCI().Log(pTakbisVeri);
             return gkList;
         }
@@ -603,7 +603,14 @@ namespace TakbisV2.WS.TakbisV2Servis
         {
             MegsisType _megsis = new MegsisType();
 
-            string adres = WFS + "?version=1.0.0&request=GetFeature&typeName=TKGM:parseller&cql_filter=(INTERSECTS(geom,MULTIPOLYGON(((" + ObjeDonustur.KentString(pType.geom) + ")))) and durum =3)&startIndex=0&maxfeatures = 1000";
+            string geomGiris = ObjeDonustur.KentString(pType.geom);
+            if (!GeomGecerli(geomGiris))
+            {
+                _megsis.IslemSonuc = true;
+                _megsis.IslemSonucAciklama = "Geçersiz koordinat";
+                return _megsis;
+            }
+            string adres = WFS + "?version=1.0.0&request=GetFeature&typeName=TKGM:parseller&cql_filter=(INTERSECTS(geom,MULTIPOLYGON(((" + geomGiris + ")))) and durum =3)&startIndex=0&maxfeatures = 1000";
             XmlReader oku = tkgmoku(adres);
             DataTable dt = new DataTable();
 
@@ -649,6 +656,14 @@ namespace TakbisV2.WS.TakbisV2Servis
             dt.TableName = "MAHALLE";
             _megsis.Data.Tables.Add(dt);
             return _megsis;
+        }
+
+        private static bool GeomGecerli(string s)
+        {
+            foreach (char c in s)
+                if (!((c >= '0' && c <= '9') || char.IsWhiteSpace(c) || ".,-+eE".IndexOf(c) >= 0))
+                    return false;
+            return true;
         }
 
         private XmlReader tkgmoku(string adres)

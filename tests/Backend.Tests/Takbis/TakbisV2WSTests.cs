@@ -72,6 +72,15 @@ namespace Backend.Tests.Takbis
             Assert.Equal(1, Sayi("SELECT COUNT(*) FROM DORLEZALOG.SERVISTAKBISLOG WHERE SORGULANANSERVISADI = 'GercekkisiList' AND SORGUGTYPE LIKE 'tc:" + t.Tckn + " %'"));
         }
 
+        // A person search that finds no one answers empty and logs a count of 0.
+        [Fact]
+        public void TakbisServisV2SV_kimseyi_bulmayan_kisi_sorgusu_bos_doner()
+        {
+            string tckn = Kod().ToString();
+            Assert.Empty(new TakbisServisV2SV().GercekkisiList(null, null, tckn, null, null, Istek()) ?? new V2.GercekKisi[0]);
+            Assert.Equal(1, Sayi("SELECT COUNT(*) FROM DORLEZALOG.SERVISTAKBISLOG WHERE SORGULANANSERVISADI = 'GercekkisiList' AND SORGUCTYPE = '0' AND SORGUGTYPE LIKE 'tc:" + tckn + " %'"));
+        }
+
         [Fact]
         public void TakbisServisV2SV_harita_parsellerini_alanlariyla_okur()
         {
