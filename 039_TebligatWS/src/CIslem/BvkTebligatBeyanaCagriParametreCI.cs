@@ -79,7 +79,7 @@ namespace Tebligat.WS.CIslem
                 paramSonuc.SetDegisenler(paramSonuc.IlkKayitKullaniciId = paramIstek.KullaniciId);
                 paramSonuc.SetDegisenler(paramSonuc.IlkKayitTarihi = paramIstek.SistemTarih);
                 sqlstr = paramSonuc.GetInsert();
-                // KayitEdildimi stays false on both paths, and database errors are not caught
+                // KayitEdildimi is set once the write completes, and database errors are not caught
                 // here.
                 VtIslem.ExecuteNonQuery(sqlstr);
             }
@@ -90,6 +90,7 @@ namespace Tebligat.WS.CIslem
                 VtIslem.ExecuteNonQuery(sqlstr);
             }
 
+            paramSonuc.KayitEdildimi = true;
             return paramSonuc;
         }
 

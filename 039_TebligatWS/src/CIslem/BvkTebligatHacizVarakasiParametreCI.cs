@@ -113,6 +113,7 @@ namespace Tebligat.WS.CIslem
                 VtIslem.ExecuteNonQuery(sqlInt);
             }
 
+            kntGenelParametre.KayitEdildimi = true;
             return kntGenelParametre;
         }
     }

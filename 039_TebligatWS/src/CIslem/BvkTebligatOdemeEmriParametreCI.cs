@@ -134,6 +134,7 @@ namespace Tebligat.WS.CIslem
                 sorgu = ksBean.GetUpdate();
                 VtIslem.ExecuteNonQuery(sorgu);
             }
+            ksBean.KayitEdildimi = true;
             return ksBean;
         }
     }

@@ -96,6 +96,7 @@ namespace Tebligat.WS.CIslem
                 VtIslem.ExecuteNonQuery(sqlInt);
             }
 
+            kntGenelParametre.KayitEdildimi = true;
             return kntGenelParametre;
         }
     }

@@ -81,8 +81,8 @@ namespace Tebligat.WS.CIslem
                 paramSonuc.SetDegisenler(paramSonuc.IlkKayitKullaniciId = paramIstek.KullaniciId);
                 paramSonuc.SetDegisenler(paramSonuc.IlkKayitTarihi = paramIstek.SistemTarih);
                 sqlstr = paramSonuc.GetInsert();
-                // KayitEdildimi is never set to true here, and exceptions from the database go to
-                // the caller.
+                // KayitEdildimi is set once the write completes, and exceptions from the database go
+                // to the caller.
                 VtIslem.ExecuteNonQuery(sqlstr);
             }
 
@@ -92,6 +92,7 @@ namespace Tebligat.WS.CIslem
                 VtIslem.ExecuteNonQuery(sqlstr);
             }
 
+            paramSonuc.KayitEdildimi = true;
             return paramSonuc;
         }
 
