@@ -179,7 +179,7 @@ namespace Tebligat.WS.CIslem
             {
                 // The description joins tax name, declaration order, year and instalment with
                 // dashes, e.g. name "X", order 2, year 2020, instalment 3 gives "X-2-2020-3".
-                vadeyiliYazi = ObjeDonustur.KentString(drBorc["VERGIADI"]) + "-" + ObjeDonustur.KentInt(drBorc["SICILBEYANSIRA"]).ToString() + "-" + ObjeDonustur.KentInt(drBorc["VADEYILI"]).ToString() + "-" + ObjeDonustur.KentInt(drBorc["TAKSITNO"]).ToString();
+                vadeyiliYazi = ObjeDonustur.KentString(drBorc["VERGIADI"]) + "-" + ObjeDonustur.KentInt(drBorc["SICILBEYANSIRA"]).ToString() + "-" + ObjeDonustur.KentInt(drBorc["VADEYILI"]).ToString() + "-" + ObjeDonustur.KentInt(ObjeDonustur.KentString(drBorc["TAKSITNO"]).Split('/').Last()).ToString();
                 beyanAciklama = ObjeDonustur.KentString(drBorc["BEYANACIKLAMA"]);
                 long plakaKodu = 0;
                 // Only vehicle-permit rows get a plate lookup, one extra query per such row; when
@@ -274,7 +274,7 @@ namespace Tebligat.WS.CIslem
             foreach (DataRow drBorc in dt.Rows)
             {
                 // Unlike BorcOku, the description has no declaration order: e.g. "X-2020-3".
-                vadeyiliYazi = ObjeDonustur.KentString(drBorc["VERGIADI"]) + "-" + ObjeDonustur.KentInt(drBorc["VADEYILI"]).ToString() + "-" + ObjeDonustur.KentInt(drBorc["TAKSITNO"]).ToString();
+                vadeyiliYazi = ObjeDonustur.KentString(drBorc["VERGIADI"]) + "-" + ObjeDonustur.KentInt(drBorc["VADEYILI"]).ToString() + "-" + ObjeDonustur.KentInt(ObjeDonustur.KentString(drBorc["TAKSITNO"]).Split('/').Last()).ToString();
                 beyanAciklama = ObjeDonustur.KentString(drBorc["BEYANACIKLAMA"]);
                 long plakaKodu = 0;
                 if (ObjeDonustur.KentInt(drBorc["BOLUMTIPI"]) == gBol.BolumTipi_AracCalismaRuhsati)// AracRuhsat
@@ -352,7 +352,7 @@ namespace Tebligat.WS.CIslem
             int CmbSec = 1;
             foreach (DataRow drBorc in dt.Rows)
             {
-                vadeyiliYazi = ObjeDonustur.KentString(drBorc["VERGIADI"]) + "-" + ObjeDonustur.KentInt(drBorc["VADEYILI"]).ToString() + "-" + ObjeDonustur.KentInt(drBorc["TAKSITNO"]).ToString();
+                vadeyiliYazi = ObjeDonustur.KentString(drBorc["VERGIADI"]) + "-" + ObjeDonustur.KentInt(drBorc["VADEYILI"]).ToString() + "-" + ObjeDonustur.KentInt(ObjeDonustur.KentString(drBorc["TAKSITNO"]).Split('/').Last()).ToString();
                 beyanAciklama = ObjeDonustur.KentString(drBorc["BEYANACIKLAMA"]);
                 long plakaKodu = 0;
                 if (ObjeDonustur.KentInt(drBorc["BOLUMTIPI"]) == gBol.BolumTipi_AracCalismaRuhsati)// AracRuhsat
@@ -428,7 +428,7 @@ namespace Tebligat.WS.CIslem
             int CmbSec = 1;
             foreach (DataRow drBorc in dt.Rows)
             {
-                vadeyiliYazi = ObjeDonustur.KentString(drBorc["VERGIADI"]) + "-" + ObjeDonustur.KentInt(drBorc["VADEYILI"]).ToString() + "-" + ObjeDonustur.KentInt(drBorc["TAKSITNO"]).ToString();
+                vadeyiliYazi = ObjeDonustur.KentString(drBorc["VERGIADI"]) + "-" + ObjeDonustur.KentInt(drBorc["VADEYILI"]).ToString() + "-" + ObjeDonustur.KentInt(ObjeDonustur.KentString(drBorc["TAKSITNO"]).Split('/').Last()).ToString();
                 beyanAciklama = ObjeDonustur.KentString(drBorc["BEYANACIKLAMA"]);
                 long plakaKodu = 0;
                 if (ObjeDonustur.KentInt(drBorc["BOLUMTIPI"]) == gBol.BolumTipi_AracCalismaRuhsati)// AracRuhsat
@@ -504,7 +504,7 @@ namespace Tebligat.WS.CIslem
             int CmbSec = 1;
             foreach (DataRow drBorc in dt.Rows)
             {
-                vadeyiliYazi = ObjeDonustur.KentString(drBorc["VERGIADI"]) + "-" + ObjeDonustur.KentInt(drBorc["VADEYILI"]).ToString() + "-" + ObjeDonustur.KentInt(drBorc["TAKSITNO"]).ToString();
+                vadeyiliYazi = ObjeDonustur.KentString(drBorc["VERGIADI"]) + "-" + ObjeDonustur.KentInt(drBorc["VADEYILI"]).ToString() + "-" + ObjeDonustur.KentInt(ObjeDonustur.KentString(drBorc["TAKSITNO"]).Split('/').Last()).ToString();
                 beyanAciklama = ObjeDonustur.KentString(drBorc["BEYANACIKLAMA"]);
                 long plakaKodu = 0;
                 if (ObjeDonustur.KentInt(drBorc["BOLUMTIPI"]) == gBol.BolumTipi_AracCalismaRuhsati)// AracRuhsat
@@ -550,7 +550,7 @@ namespace Tebligat.WS.CIslem
             "            AND NOT EXISTS (SELECT B.ISLEMNO FROM BVKTEBLIGATDETAY D, BVKTEBLIGATBASLIK B" +
             "            WHERE D.BVKTEBLIGATBASLIKID = B.ID" +
             "            AND D.BVKTAHAKKUKDETAYID =  V.BVKTAHAKKUKDETAYID)" +
-            "            AND B.BVKSICILID = S.ID AND S.KODU IN(361001,361002) ";
+            "            AND B.BVKSICILID = S.ID ";
 
             if (gelenDegiskenler.Yil > 0)
             {
@@ -643,7 +643,7 @@ namespace Tebligat.WS.CIslem
             "            AND NOT EXISTS (SELECT B.ISLEMNO FROM BVKTEBLIGATDETAY D, BVKTEBLIGATBASLIK B" +
             "            WHERE D.BVKTEBLIGATBASLIKID = B.ID" +
             "            AND D.BVKTAHAKKUKDETAYID =  V.BVKTAHAKKUKDETAYID)" +
-            "            AND B.BVKSICILID = S.ID AND S.KODU IN(361001,361002)";
+            "            AND B.BVKSICILID = S.ID ";
 
             if (gelenDegiskenler.Yil > 0)
             {
