@@ -131,6 +131,7 @@ namespace Tebligat.WS.CIslem
                 VtIslem.ExecuteNonQuery(sorgu, bindByNameParameters);
             }
 
+            ksBean.KayitEdildimi = true;
             return ksBean;
         }
 
