@@ -143,6 +143,10 @@ namespace Tebligat.WS.CIslem
 
                 Sicil.SetDegisenler(Sicil.Id = rtn.PkValue);
             }
+            else if (ObjeDonustur.KentLong(Sicil.Id) == 0 && kayitVarmi)
+            {
+                Sicil.SetDegisenler(Sicil.Id = restu.Id);
+            }
 
             // This runs for both new and existing rows. After an insert it writes the remaining
             // changed fields onto the row just created.
