@@ -63,14 +63,15 @@ namespace Tebligat.WS.CIslem
             if (lObje.KayitVarmi == false && Kent.Common.ObjeDonustur.KentLong(lObje.Id) == 0)
             {
                 KentIdReturn lReturn = new KentIdReturn();
-                // New row: BILDIRINO and KURUMID are passed in a separate list from the other
-                // initial columns, with the IdArttirKeyArttir mode. An exception here is
+                // New row: KURUMID and BILDIRINO are passed in a separate list from the other
+                // initial columns, with the IdArttirKeyArttir mode, so BILDIRINO is the key
+                // numbered within the institution. An exception here is
                 // not caught and reaches the caller.
                 lReturn = VtIslem.VtDorlezaId("TOPLUHACIZBILDIRISIBASLIK", new KentColumn() { ColAd = "ID", ColValue = 0 }, KentIdIslemTuru.IdArttirKeyArttir,
                     new System.Collections.Generic.List<KentColumn>()
                     {
-                        new KentColumn() {ColAd = "BILDIRINO",ColValue = lObje.BildiriNo},
-                        new KentColumn() {ColAd = "KURUMID",ColValue = lObje.KurumId}
+                        new KentColumn() {ColAd = "KURUMID",ColValue = lObje.KurumId},
+                        new KentColumn() {ColAd = "BILDIRINO",ColValue = lObje.BildiriNo}
                     },
                     new System.Collections.Generic.List<KentColumn>()
                     {
@@ -83,9 +84,9 @@ namespace Tebligat.WS.CIslem
                     });
 
                 lObje.SetDegisenler(lObje.Id = lReturn.PkValue);
-                // KurumId is taken back from lReturn.UiValue, so it may differ from the value the
+                // BildiriNo is taken back from lReturn.UiValue, so it may differ from the value the
                 // caller sent.
-                lObje.SetDegisenler(lObje.KurumId = Kent.Common.ObjeDonustur.KentLong(lReturn.UiValue));
+                lObje.SetDegisenler(lObje.BildiriNo = Kent.Common.ObjeDonustur.KentLong(lReturn.UiValue));
             }
 
             lSql = lObje.GetUpdate();

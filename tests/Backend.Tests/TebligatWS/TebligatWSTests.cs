@@ -413,6 +413,34 @@ namespace Backend.Tests.TebligatWS
             Assert.Equal(64m, Convert.ToDecimal(satir["SONUCTOPLAM"]));
         }
 
+        // A second notice saved under a number the institution already holds keeps the
+        // institution and gets the institution's next number.
+        [Fact]
+        public void TopluHacizBildiriBaslikSV_kullanilan_numaraya_kurumun_sonraki_numarasini_verir()
+        {
+            TebligatHacizVarakasiKurumType kurum = new TebligatHacizVarakasiKurumType { ServisKontrol = Istek() };
+            kurum.HacizVarakasiKurum.KurumTipi = 1;
+            kurum.HacizVarakasiKurum.KurumTipiAdi = "BANKA";
+            kurum.HacizVarakasiKurum.Hitap = "MUDURLUGUNE";
+            kurum.HacizVarakasiKurum.SetDegisenler(kurum.HacizVarakasiKurum.KurumAdi = "BANKA " + Rnd.Next(1000, 9999));
+            long kurumId = new BvkTebligatHacizVarakasiKurumSV().Islem("KAYIT", kurum).HacizVarakasiKurum.Id;
+            long bildiriNo = Rnd.Next(100000, 999999);
+            TopluHacizBildirisiBaslikType oku = new TopluHacizBildirisiBaslikType { ServisKontrol = Istek() };
+            for (int i = 0; i < 2; i++)
+            {
+                TopluHacizBildirisiBaslikType yaz = new TopluHacizBildirisiBaslikType { ServisKontrol = Istek() };
+                yaz.TopluHacizBildirisiBaslik.BildiriNo = bildiriNo;
+                yaz.TopluHacizBildirisiBaslik.KurumId = yaz.TekliHacizBildirisiBaslik.KurumId = kurumId;
+                yaz.TopluHacizBildirisiBaslik.SetDegisenler(yaz.TopluHacizBildirisiBaslik.KurumTipiId = 1);
+                yaz.TekliHacizBildirisiBaslik.KurumTipiId = 1;
+                TopluHacizBildirisiBaslikType kayit = new TopluHacizBildiriBaslikSV().KayitYaz(yaz);
+                Assert.True(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+                oku.TopluHacizBildirisiBaslik.BildiriNo = kayit.TopluHacizBildirisiBaslik.BildiriNo;
+            }
+            Assert.Equal(bildiriNo + 1, oku.TopluHacizBildirisiBaslik.BildiriNo);
+            Assert.Equal(kurumId, new TopluHacizBildiriBaslikSV().KayitOku(oku).TopluHacizBildirisiBaslik.KurumId);
+        }
+
         [Fact]
         public void BvkTebligatRaporlarSV_genel_rapor_haciz_varakasini_toplamiyla_listeler()
         {
