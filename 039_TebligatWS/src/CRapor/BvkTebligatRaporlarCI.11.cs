@@ -422,9 +422,9 @@ namespace Tebligat.WS.CRapor
                 if (gelenDegiskenler.BabaAdi.Length != 0)
                     sSQL = sSQL + "  AND S.BABAADI LIKE '%" + ObjeDonustur.KentString(gelenDegiskenler.BabaAdi).Replace("'", "''") + "%'";
 
-                // The declaration type filter is skipped only for an empty string. Any other value
+                // The declaration type filter is skipped only for a null or empty string. Any other value
                 // goes through BeyanTipiListesi to become a quoted or numeric IN list.
-                if (gelenDegiskenler.BeyanTipleri != "")
+                if (!string.IsNullOrEmpty(gelenDegiskenler.BeyanTipleri))
                 {
                     sSQL = sSQL + " AND VB.BEYANTIPI IN(" + BeyanTipiListesi(gelenDegiskenler.BeyanTipleri) + ")";
                 }
@@ -486,7 +486,7 @@ namespace Tebligat.WS.CRapor
 
                 // This must match the filter in the header query, or the detail lines will not add
                 // up to the header totals.
-                if (gelenDegiskenler.BeyanTipleri != "")
+                if (!string.IsNullOrEmpty(gelenDegiskenler.BeyanTipleri))
                 {
                     sSqlDetay = sSqlDetay + " AND VB.BEYANTIPI IN(" + BeyanTipiListesi(gelenDegiskenler.BeyanTipleri) + ")";
                 }

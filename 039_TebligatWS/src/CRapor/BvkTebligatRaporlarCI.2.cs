@@ -249,7 +249,7 @@ namespace Tebligat.WS.CRapor
 
             //Beyan Tipleri
 
-            if (gelenDegiskenler.BeyanTipleri!="")
+            if (!string.IsNullOrEmpty(gelenDegiskenler.BeyanTipleri))
             {
                 // The list is filtered only to numbers; it is not checked for emptiness after
                 // that. A value like "abc" passes the != "" test and becomes "IN()".

@@ -134,7 +134,7 @@
                     if (gelenDegiskenler.DosyaNo2 != 0)
                         sql +=  "  AND V.BVKSICILID IN(SELECT BVKSICILID FROM BVKSICILDOSYANO  WHERE DOSYANO<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.DosyaNo2) + ")";
 
-                    if (gelenDegiskenler.BeyanTipleri != "")
+                    if (!string.IsNullOrEmpty(gelenDegiskenler.BeyanTipleri))
                     {
                         sql +=  " AND V.BEYANTIPI IN(" + SqlListe(gelenDegiskenler.BeyanTipleri) + ")";
                     }
@@ -235,7 +235,7 @@
                     if (gelenDegiskenler.BabaAdi.Length != 0)
                         sql2 +=  "  AND S.BABAADI LIKE '%" + SqlMetin(gelenDegiskenler.BabaAdi) + "%'";
 
-                    if (gelenDegiskenler.BeyanTipleri != "")
+                    if (!string.IsNullOrEmpty(gelenDegiskenler.BeyanTipleri))
                     {
                         sql2 +=  " AND V.BEYANTIPI IN(" + SqlListe(gelenDegiskenler.BeyanTipleri) + ")";
                     }
@@ -324,7 +324,7 @@
                     if (gelenDegiskenler.DosyaNo2 != 0)
                         sql1 +=  "  AND B.BVKSICILID IN(SELECT BVKSICILID FROM BVKSICILDOSYANO  WHERE DOSYANO<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.DosyaNo2) + ")";
 
-                    if (gelenDegiskenler.BeyanTipleri != "")
+                    if (!string.IsNullOrEmpty(gelenDegiskenler.BeyanTipleri))
                     {
                         // Declaration type is reached through the declaration that belongs to each
                         // accrual, so a notice is kept if any of its lines matches. The header
@@ -400,7 +400,7 @@
                     if (gelenDegiskenler.DosyaNo2 != 0)
                         sql2 +=  "  AND B.BVKSICILID IN(SELECT BVKSICILID FROM BVKSICILDOSYANO  WHERE DOSYANO<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.DosyaNo2) + ")";
 
-                    if (gelenDegiskenler.BeyanTipleri != "")
+                    if (!string.IsNullOrEmpty(gelenDegiskenler.BeyanTipleri))
                     {
                         sql2 +=  " AND BEYAN.BEYANTIPI IN(" + SqlListe(gelenDegiskenler.BeyanTipleri) + ")";
                     }

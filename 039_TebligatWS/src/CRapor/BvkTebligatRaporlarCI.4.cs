@@ -150,7 +150,7 @@ namespace Tebligat.WS.CRapor
                 if (gelenDegiskenler.BabaAdi.Length != 0) SQL += ($@"  AND S.BABAADI LIKE '%{SqlMetinKacir(ObjeDonustur.KentString(gelenDegiskenler.BabaAdi))}%'");
                 // An empty string means all declaration types. The list text goes through
                 // BeyanTipiInListesi to make the IN list.
-                if (gelenDegiskenler.BeyanTipleri != "")
+                if (!string.IsNullOrEmpty(gelenDegiskenler.BeyanTipleri))
                 {
                     SQL += ($@" AND VB.BEYANTIPI IN({BeyanTipiInListesi(gelenDegiskenler.BeyanTipleri)})");
 
@@ -203,7 +203,7 @@ namespace Tebligat.WS.CRapor
                 if (gelenDegiskenler.Yetkilisi.Length != 0) SQL += ($@"  AND S.YETKILISI LIKE '%{SqlMetinKacir(ObjeDonustur.KentString(gelenDegiskenler.Yetkilisi))}%'");
                 if (gelenDegiskenler.AnaAdi.Length != 0) SQL += ($@"  AND S.ANAADI LIKE '%{SqlMetinKacir(ObjeDonustur.KentString(gelenDegiskenler.AnaAdi))}%'");
                 if (gelenDegiskenler.BabaAdi.Length != 0) SQL += ($@"  AND S.BABAADI LIKE '%{SqlMetinKacir(ObjeDonustur.KentString(gelenDegiskenler.BabaAdi))}%'");
-                if (gelenDegiskenler.BeyanTipleri != "")
+                if (!string.IsNullOrEmpty(gelenDegiskenler.BeyanTipleri))
                 {
                     SQL += ($@" AND VB.BEYANTIPI IN({BeyanTipiInListesi(gelenDegiskenler.BeyanTipleri)})");
 

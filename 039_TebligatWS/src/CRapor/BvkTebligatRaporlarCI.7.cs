@@ -417,7 +417,7 @@ namespace Tebligat.WS.CRapor
                     sqlKomut += "  AND V.BVKSICILID IN(SELECT BVKSICILID FROM BVKSICILDOSYANO  WHERE DOSYANO<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.DosyaNo2) + ")";
                 if (gelenDegiskenler.SicilGrubuId > 0) sqlKomut += " AND S.SBTSICILGRUPID = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SicilGrubuId);
                 if (gelenDegiskenler.MukellefTipi > 0) sqlKomut += " AND S.MUKELLEFTIPI = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.MukellefTipi);
-                if (gelenDegiskenler.BeyanTipleri != "")
+                if (!string.IsNullOrEmpty(gelenDegiskenler.BeyanTipleri))
                 {
                     sqlKomut = sqlKomut + " AND V.BEYANTIPI IN(" + BeyanTipiSayiListesi(gelenDegiskenler.BeyanTipleri) + ")";
                 }
@@ -587,7 +587,7 @@ namespace Tebligat.WS.CRapor
                 if (gelenDegiskenler.SicilGrubuId > 0) sqlKomut += " AND S.SBTSICILGRUPID = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SicilGrubuId);
                 if (gelenDegiskenler.MukellefTipi > 0) sqlKomut += " AND S.MUKELLEFTIPI = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.MukellefTipi);
 
-                if (gelenDegiskenler.BeyanTipleri != "")
+                if (!string.IsNullOrEmpty(gelenDegiskenler.BeyanTipleri))
                 {
                     sqlKomut = sqlKomut + " AND V.BEYANTIPI IN(" + BeyanTipiSayiListesi(gelenDegiskenler.BeyanTipleri) + ")";
                 }

@@ -15,7 +15,7 @@ namespace Tebligat.WS.CRapor
         /// Turns a comma-separated list of declaration types into the body of an SQL IN list.
         /// Integer items are written in invariant form, so " 007" becomes 7 and "+5" becomes 5. Any
         /// other item is wrapped in single quotes with inner quotes doubled. Example: "1, 'A''B',
-        /// x" becomes 1,'A''B','x'. Callers only use it when the input is not "". An input of only
+        /// x" becomes 1,'A''B','x'. Callers only use it when the input is not null or "". An input of only
         /// spaces still yields one item, which becomes ''.
         /// </summary>
         private static string BeyanTipiTamSayiListesi(string beyanTipleri)
@@ -347,9 +347,9 @@ namespace Tebligat.WS.CRapor
                     BloomeOdemeEmriBaslikSQL = BloomeOdemeEmriBaslikSQL +
                         "  AND B.YILI =" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BelgeYili);
 
-                // Only an exact empty string skips the declaration-type filter. The list is
+                // Only a null or empty string skips the declaration-type filter. The list is
                 // normalised by BeyanTipiTamSayiListesi before it goes into IN.
-                if (gelenDegiskenler.BeyanTipleri != "")
+                if (!string.IsNullOrEmpty(gelenDegiskenler.BeyanTipleri))
                 {
                     BloomeOdemeEmriBaslikSQL = BloomeOdemeEmriBaslikSQL + " AND BEYAN.BEYANTIPI IN(" + BeyanTipiTamSayiListesi(gelenDegiskenler.BeyanTipleri) + ")";
                 }
@@ -440,7 +440,7 @@ namespace Tebligat.WS.CRapor
                     BloomeOdemeEmriDetaySQL = BloomeOdemeEmriDetaySQL +
                         "  AND B.YILI =" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BelgeYili);
 
-                if (gelenDegiskenler.BeyanTipleri != "")
+                if (!string.IsNullOrEmpty(gelenDegiskenler.BeyanTipleri))
                 {
                     BloomeOdemeEmriDetaySQL = BloomeOdemeEmriDetaySQL + " AND BEYAN.BEYANTIPI IN(" + BeyanTipiTamSayiListesi(gelenDegiskenler.BeyanTipleri) + ")";
                 }
@@ -546,7 +546,7 @@ namespace Tebligat.WS.CRapor
                         "  AND VB.VADETARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsVadeTarihi);
 
                 // Here the declaration type is read from the view's own column, not from BVKBEYAN.
-                if (gelenDegiskenler.BeyanTipleri != "")
+                if (!string.IsNullOrEmpty(gelenDegiskenler.BeyanTipleri))
                 {
                     TakipBaslikSQL = TakipBaslikSQL + " AND VB.BEYANTIPI IN(" + BeyanTipiTamSayiListesi(gelenDegiskenler.BeyanTipleri) + ")";
                 }
@@ -647,7 +647,7 @@ namespace Tebligat.WS.CRapor
                     TakipDetaySQL = TakipDetaySQL +
                         "  AND VB.VADETARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsVadeTarihi);
 
-                if (gelenDegiskenler.BeyanTipleri != "")
+                if (!string.IsNullOrEmpty(gelenDegiskenler.BeyanTipleri))
                 {
                     TakipDetaySQL = TakipDetaySQL + " AND VB.BEYANTIPI IN(" + BeyanTipiTamSayiListesi(gelenDegiskenler.BeyanTipleri) + ")";
                 }

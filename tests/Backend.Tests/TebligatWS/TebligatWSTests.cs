@@ -563,5 +563,22 @@ namespace Backend.Tests.TebligatWS
             rapor.Vergiler = "X";
             Assert.Empty(new BvkTebligatRaporlarSV().GenelBorcDurumu(rapor).Data.Tables["BORCDURUM"].Rows);
         }
+
+        // List criteria for the one person, the name filters left empty.
+        static TebligatBorcListesiSorguKriteri Kriter(BvkSicilCL sicil, int tebligatDurumu)
+        {
+            return new TebligatBorcListesiSorguKriteri { Istek = Istek(), TebligatDurumu = tebligatDurumu, SicilKodu1 = sicil.Kodu, SicilKodu2 = sicil.Kodu, Adi = "", Soyadi = "", Yetkilisi = "", AnaAdi = "", BabaAdi = "" };
+        }
+
+        // The call to pay over open overdue debts, with no declaration type given, lists the
+        // debtor with the debt.
+        [Fact]
+        public void BvkTebligatRaporlarSV_odemeye_cagri_listesi_beyan_tipi_verilmeden_borcluyu_listeler()
+        {
+            BvkSicilCL sicil = GecikmeliBorcluYaz(out decimal gecikme);
+            DataSet ds = new BvkTebligatRaporlarSV().TebligatOdemeyeCagriListesi(Kriter(sicil, 3));
+            Assert.Equal(1000m, Convert.ToDecimal(Assert.Single(ds.Tables["BVKTEBLIGATBASLIK"].Rows.Cast<DataRow>())["BORCTUTAR"]));
+            Assert.Single(ds.Tables["BVKTEBLIGATDETAY"].Rows);
+        }
     }
 }
