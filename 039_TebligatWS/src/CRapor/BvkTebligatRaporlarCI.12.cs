@@ -134,7 +134,7 @@ namespace Tebligat.WS.CRapor
                         FROM BVKTEBHACIZBASLIK B
                         LEFT JOIN BVKTEBHACIZDETAY D ON B.ID=D.BVKTEBHACIZBASLIKID
                         LEFT JOIN BVKSICIL S ON B.BVKSICILID=S.ID
-                        WHERE B.ID>0";
+                        WHERE B.ID>0 AND B.IPTALDURUMU=0";
 
                 if (gelenDegiskenler.SicilKodu1 != 0)
                     selSql += "  AND S.KODU>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SicilKodu1);
@@ -179,7 +179,7 @@ namespace Tebligat.WS.CRapor
                  FROM BVKTEBHACIZBASLIK B
                         LEFT JOIN BVKTEBHACIZDETAY D ON B.ID=D.BVKTEBHACIZBASLIKID
                         LEFT JOIN BVKSICIL S ON B.BVKSICILID=S.ID
-                        WHERE B.ID>0 ";
+                        WHERE B.ID>0 AND B.IPTALDURUMU=0 ";
 
                 if (gelenDegiskenler.SicilKodu1 != 0)
                     selSql1 += "  AND S.KODU>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SicilKodu1);
