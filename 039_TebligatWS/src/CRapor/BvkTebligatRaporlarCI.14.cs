@@ -38,8 +38,8 @@ namespace Tebligat.WS.CRapor
                 // This check is always true inside the block, so the list number filter is always
                 // added here.
                 if (gelenDegiskenler.ListeSira != 0)  strSql += "  AND NVL(B.LISTESIRA,0)=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.ListeSira);
-                if (gelenDegiskenler.BslListeTarihi.HasValue)   strSql += "  AND B.LISTETARIHI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslListeTarihi);
-                if (gelenDegiskenler.BtsListeTarihi.HasValue)  strSql += "  AND B.LISTETARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsListeTarihi);
+                if (gelenDegiskenler.BslListeTarihi.HasValue)   strSql += "  AND B.LISTETARIH>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslListeTarihi);
+                if (gelenDegiskenler.BtsListeTarihi.HasValue)  strSql += "  AND B.LISTETARIH<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsListeTarihi);
              
             }
             // ListeSira of zero returns only notices not yet put on a list, where a null LISTESIRA
