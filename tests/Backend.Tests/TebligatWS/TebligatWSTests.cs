@@ -580,5 +580,42 @@ namespace Backend.Tests.TebligatWS
             Assert.Equal(1000m, Convert.ToDecimal(Assert.Single(ds.Tables["BVKTEBLIGATBASLIK"].Rows.Cast<DataRow>())["BORCTUTAR"]));
             Assert.Single(ds.Tables["BVKTEBLIGATDETAY"].Rows);
         }
+
+        // A tax notice of the person in the delivery state given, with one line of a new debt
+        // of 300 accrued on the day given.
+        static void IhbarnameYaz(BvkSicilCL sicil, int tebligDurumu, DateTime tahakkukTarihi)
+        {
+            BvkTebligatIhtarnameBaslikSV sv = new BvkTebligatIhtarnameBaslikSV();
+            BvkTebligatIhtarnameBaslikType yaz = new BvkTebligatIhtarnameBaslikType { ServisKontrol = Istek() };
+            yaz.ihtarnameBaslik.Yil = Rnd.Next(2100, 2900);
+            yaz.ihtarnameBaslik.TebligatNo = sv.OkuSonKodu(new BvkTebligatIhtarnameBaslikType { ServisKontrol = Istek(), aramaYil = yaz.ihtarnameBaslik.Yil }).ihtarnameBaslik.TebligatNo;
+            yaz.ihtarnameBaslik.SetDegisenler(yaz.ihtarnameBaslik.BvkSicilId = sicil.Id);
+            yaz.ihtarnameBaslik.SetDegisenler(yaz.ihtarnameBaslik.SicilKodu = sicil.Kodu);
+            yaz.ihtarnameBaslik.SetDegisenler(yaz.ihtarnameBaslik.TebligDurumu = tebligDurumu);
+            BvkTebligatIhtarnameDetayCL detay = new BvkTebligatIhtarnameDetayCL();
+            detay.SetDegisenler(detay.DetaySira = 1);
+            detay.SetDegisenler(detay.BvkTahakkukDetayId = TahakkukDetayYaz(sicil, 300m));
+            detay.SetDegisenler(detay.BorcTutar = 300m);
+            detay.SetDegisenler(detay.BorcToplam = 300m);
+            detay.SetDegisenler(detay.TahakkuTarihi = tahakkukTarihi);
+            yaz.DetayList.Add(detay);
+            BvkTebligatIhtarnameBaslikType kayit = sv.KayitYaz(yaz);
+            Assert.True(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+        }
+
+        // With notices not to be repeated, the list of delivered tax notices to follow up gives
+        // the notice with its unpaid line.
+        [Fact]
+        public void BvkTebligatRaporlarSV_teblig_edilmis_ihbarnameyi_satiriyla_listeler()
+        {
+            TebligatVergiIhbarnamesiParametreType parametre = new TebligatVergiIhbarnamesiParametreType { ServisKontrol = Istek() };
+            parametre.VergiIhbarnamesiParametre.TebligatTekrari = 0;
+            Assert.False(new BvkTebligatVergiIhbarnamesiParametreSV().Islem("KAYIT", parametre).IslemSonuc);
+            BvkSicilCL sicil = SicilYaz();
+            IhbarnameYaz(sicil, 1, DateTime.Today);
+            DataSet ds = new BvkTebligatRaporlarSV().VergiIhbarnamesiGonderileceklerListesi(Kriter(sicil, 1));
+            Assert.Equal(300m, Convert.ToDecimal(Assert.Single(ds.Tables["BVKTEBLIGATBASLIK"].Rows.Cast<DataRow>())["BORCTUTAR"]));
+            Assert.Single(ds.Tables["BVKTEBLIGATDETAY"].Rows);
+        }
     }
 }
