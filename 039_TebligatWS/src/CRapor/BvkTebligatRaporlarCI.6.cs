@@ -26,6 +26,20 @@ namespace Tebligat.WS.CRapor
             return string.Join(",", beyanTipleri.Split(',').Select(t => "'" + t.Trim().Trim('\'').Trim().Replace("'", "''") + "'"));
         }
 
+        /// <summary>
+        /// Builds "(kolon IN(...) OR kolon IN(...))" with at most 1000 values in each IN list.
+        /// </summary>
+        private static string InListesi(string kolon, string liste)
+        {
+            string[] ogeler = liste.Split(',');
+            List<string> parcalar = new List<string>();
+            for (int i = 0; i < ogeler.Length; i += 1000)
+            {
+                parcalar.Add(kolon + " IN(" + string.Join(",", ogeler.Skip(i).Take(1000)) + ")");
+            }
+            return "(" + string.Join(" OR ", parcalar) + ")";
+        }
+
         #region -----------TOPLU BAŞLANGIÇ-------------
         /// <summary>
         /// Builds the two tables for bulk payment-order and notice sending: "BVKTEBLIGATBASLIK"
@@ -63,7 +77,11 @@ namespace Tebligat.WS.CRapor
 
                     FROM BVKTEBODEMEDETAY D 
                     LEFT JOIN BVKTEBODEMEBASLIK B ON B.ID=D.BVKTEBODEMEBASLIKID
-                    LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                    LEFT JOIN (SELECT X.BASLIKID, X.BVKTAHAKKUKDETAYID, SUM(M.TOPLAM) TOPLAM
+                               FROM (SELECT DISTINCT D2.BVKTEBODEMEBASLIKID BASLIKID, D2.BVKTAHAKKUKDETAYID, B2.BELGETARIHI
+                                     FROM BVKTEBODEMEDETAY D2 INNER JOIN BVKTEBODEMEBASLIK B2 ON B2.ID=D2.BVKTEBODEMEBASLIKID) X
+                               INNER JOIN V_BVKTAHSILATMAKBUZDETAY M ON M.BVKTAHAKKUKDETAYID=X.BVKTAHAKKUKDETAYID AND M.MAKBUZTARIHI>=X.BELGETARIHI
+                               GROUP BY X.BASLIKID, X.BVKTAHAKKUKDETAYID) V ON V.BASLIKID=D.BVKTEBODEMEBASLIKID AND V.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
                     LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                     WHERE TD.TOPLAM>0 
@@ -79,8 +97,8 @@ namespace Tebligat.WS.CRapor
                 if (gelenDegiskenler.BelgeYili != 0) { strSql += "  AND B.YILI =" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BelgeYili); }
                 if (gelenDegiskenler.BslVadeTarihi != null) { strSql += "  AND D.VADETARIHI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslVadeTarihi); }
                 if (gelenDegiskenler.BtsVadeTarihi != null) { strSql += "  AND D.VADETARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsVadeTarihi); }
-                if (gelenDegiskenler.BslTahakkukTarihi != null) { strSql += "  AND D.TAHAKKUKTARIHI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslBelgeTarihi); }
-                if (gelenDegiskenler.BtsTahakkukTarihi != null) { strSql += "  AND D.TAHAKKUKTARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsBelgeTarihi); }
+                if (gelenDegiskenler.BslTahakkukTarihi != null) { strSql += "  AND D.TAHAKKUKTARIHI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTahakkukTarihi); }
+                if (gelenDegiskenler.BtsTahakkukTarihi != null) { strSql += "  AND D.TAHAKKUKTARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTahakkukTarihi); }
                 if (gelenDegiskenler.SicilKodu1 != 0) { strSql += "  AND B.SICILKODU>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SicilKodu1); }
                 if (gelenDegiskenler.SicilKodu2 != 0) { strSql += "  AND B.SICILKODU<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SicilKodu2); }
                 if (gelenDegiskenler.VergiNo != 0) { strSql += "  AND B.VERGINO =" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.VergiNo); }
@@ -172,8 +190,8 @@ namespace Tebligat.WS.CRapor
                     if (gelenDegiskenler.BelgeYili != 0) { strSql += "  AND B.YILI =" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BelgeYili); }
                     if (gelenDegiskenler.BslVadeTarihi != null) { strSql += "  AND D.VADETARIHI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslVadeTarihi); }
                     if (gelenDegiskenler.BtsVadeTarihi != null) { strSql += "  AND D.VADETARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsVadeTarihi); }
-                    if (gelenDegiskenler.BslTahakkukTarihi != null) { strSql += "  AND D.TAHAKKUKTARIHI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslBelgeTarihi); }
-                    if (gelenDegiskenler.BtsTahakkukTarihi != null) { strSql += "  AND D.TAHAKKUKTARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsBelgeTarihi); }
+                    if (gelenDegiskenler.BslTahakkukTarihi != null) { strSql += "  AND D.TAHAKKUKTARIHI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTahakkukTarihi); }
+                    if (gelenDegiskenler.BtsTahakkukTarihi != null) { strSql += "  AND D.TAHAKKUKTARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTahakkukTarihi); }
                     // From here on, the filters use the registry row (S), not the copies on the
                     // header. Matching therefore follows the taxpayer's current data.
                     if (gelenDegiskenler.SicilKodu1 != 0) { strSql += "  AND S.KODU>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SicilKodu1); }
@@ -216,8 +234,8 @@ namespace Tebligat.WS.CRapor
                     if (gelenDegiskenler.BelgeYili != 0) { strSqlDetay += "  AND B.YILI =" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BelgeYili); }
                     if (gelenDegiskenler.BslVadeTarihi != null) { strSqlDetay += "  AND D.VADETARIHI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslVadeTarihi); }
                     if (gelenDegiskenler.BtsVadeTarihi != null) { strSqlDetay += "  AND D.VADETARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsVadeTarihi); }
-                    if (gelenDegiskenler.BslTahakkukTarihi != null) { strSqlDetay += "  AND D.TAHAKKUKTARIHI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslBelgeTarihi); }
-                    if (gelenDegiskenler.BtsTahakkukTarihi != null) { strSqlDetay += "  AND D.TAHAKKUKTARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsBelgeTarihi); }
+                    if (gelenDegiskenler.BslTahakkukTarihi != null) { strSqlDetay += "  AND D.TAHAKKUKTARIHI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTahakkukTarihi); }
+                    if (gelenDegiskenler.BtsTahakkukTarihi != null) { strSqlDetay += "  AND D.TAHAKKUKTARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTahakkukTarihi); }
                     if (gelenDegiskenler.SicilKodu1 != 0) { strSqlDetay += "  AND S.KODU>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SicilKodu1); }
                     if (gelenDegiskenler.SicilKodu2 != 0) { strSqlDetay += "  AND S.KODU<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SicilKodu2); }
                     if (gelenDegiskenler.VergiNo != 0) { strSqlDetay += "  AND S.VERGINO =" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.VergiNo); }
@@ -261,8 +279,8 @@ namespace Tebligat.WS.CRapor
                     if (gelenDegiskenler.BelgeYili != 0) { strSql += "  AND B.YILI =" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BelgeYili); }
                     if (gelenDegiskenler.BslVadeTarihi != null) { strSql += "  AND D.VADETARIHI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslVadeTarihi); }
                     if (gelenDegiskenler.BtsVadeTarihi != null) { strSql += "  AND D.VADETARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsVadeTarihi); }
-                    if (gelenDegiskenler.BslTahakkukTarihi != null) { strSql += "  AND D.TAHAKKUKTARIHI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslBelgeTarihi); }
-                    if (gelenDegiskenler.BtsTahakkukTarihi != null) { strSql += "  AND D.TAHAKKUKTARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsBelgeTarihi); }
+                    if (gelenDegiskenler.BslTahakkukTarihi != null) { strSql += "  AND D.TAHAKKUKTARIHI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTahakkukTarihi); }
+                    if (gelenDegiskenler.BtsTahakkukTarihi != null) { strSql += "  AND D.TAHAKKUKTARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTahakkukTarihi); }
                     if (gelenDegiskenler.SicilKodu1 != 0) { strSql += "  AND S.KODU>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SicilKodu1); }
                     if (gelenDegiskenler.SicilKodu2 != 0) { strSql += "  AND S.KODU<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SicilKodu2); }
                     if (gelenDegiskenler.VergiNo != 0) { strSql += "  AND S.VERGINO =" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.VergiNo); }
@@ -301,8 +319,8 @@ namespace Tebligat.WS.CRapor
                     if (gelenDegiskenler.BelgeYili != 0) { strSqlDetay += "  AND B.YILI =" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BelgeYili); }
                     if (gelenDegiskenler.BslVadeTarihi != null) { strSqlDetay += "  AND D.VADETARIHI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslVadeTarihi); }
                     if (gelenDegiskenler.BtsVadeTarihi != null) { strSqlDetay += "  AND D.VADETARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsVadeTarihi); }
-                    if (gelenDegiskenler.BslTahakkukTarihi != null) { strSqlDetay += "  AND D.TAHAKKUKTARIHI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslBelgeTarihi); }
-                    if (gelenDegiskenler.BtsTahakkukTarihi != null) { strSqlDetay += "  AND D.TAHAKKUKTARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsBelgeTarihi); }
+                    if (gelenDegiskenler.BslTahakkukTarihi != null) { strSqlDetay += "  AND D.TAHAKKUKTARIHI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTahakkukTarihi); }
+                    if (gelenDegiskenler.BtsTahakkukTarihi != null) { strSqlDetay += "  AND D.TAHAKKUKTARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTahakkukTarihi); }
                     if (gelenDegiskenler.SicilKodu1 != 0) { strSqlDetay += "  AND S.KODU>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SicilKodu1); }
                     if (gelenDegiskenler.SicilKodu2 != 0) { strSqlDetay += "  AND S.KODU<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SicilKodu2); }
                     if (gelenDegiskenler.VergiNo != 0) { strSqlDetay += "  AND S.VERGINO =" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.VergiNo); }
@@ -391,9 +409,8 @@ namespace Tebligat.WS.CRapor
                     if (gelenDegiskenler.OlulereGonderme == 1) { strSql += " AND NVL(S.OLUMDURUMU,0)=0"; }
                     if (gelenDegiskenler.SicilGrubuId > 0) { strSql += " AND S.SBTSICILGRUPID = " + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SicilGrubuId); }
                     if (gelenDegiskenler.MukellefTipi > 0) { strSql += " AND S.MUKELLEFTIPI = " + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.MukellefTipi); }
-                    // An empty BeyanTipleri means all declaration types. Null fails this check and
-                    // reaches Split in the helper.
-                    if (gelenDegiskenler.BeyanTipleri != "")
+                    // A null or empty BeyanTipleri means all declaration types.
+                    if (!string.IsNullOrEmpty(gelenDegiskenler.BeyanTipleri))
                     {
                         strSql += " AND V.BEYANTIPI IN(" + BeyanTipleriListesi(gelenDegiskenler.BeyanTipleri) + ")";
                     }
@@ -474,7 +491,7 @@ namespace Tebligat.WS.CRapor
                     if (gelenDegiskenler.AnaAdi.Length != 0) { strSqlDetay += "  AND S.ANAADI LIKE '%" + Kent.Common.ObjeDonustur.KentString(gelenDegiskenler.AnaAdi).Replace("'", "''") + "%'"; }
                     if (gelenDegiskenler.BabaAdi.Length != 0) { strSqlDetay += "  AND S.BABAADI LIKE '%" + Kent.Common.ObjeDonustur.KentString(gelenDegiskenler.BabaAdi).Replace("'", "''") + "%'"; }
                     if (gelenDegiskenler.OlulereGonderme == 1) { strSqlDetay += " AND NVL(S.OLUMDURUMU,0)=0"; }
-                    if (gelenDegiskenler.BeyanTipleri != "")
+                    if (!string.IsNullOrEmpty(gelenDegiskenler.BeyanTipleri))
                     {
                         strSqlDetay += " AND V.BEYANTIPI IN(" + BeyanTipleriListesi(gelenDegiskenler.BeyanTipleri) + ")";
                     }
@@ -510,6 +527,7 @@ SELECT d.BVKSICILID,D.SICILKODU,
                     AS MAXTARIH,
                     FN_TEBLIGZAMANASIM(1,D.BVKTAHAKKUKDETAYID) MAKBUZTARIHI,
                     D.TOPLAM,
+                    D.IPTALTOPLAM,
                     FN_BVKTAHSILATTOPLAMI  ( D.BVKTAHAKKUKDETAYID, 0 ) AS TAHSILAT,";
                     // SUM is required here because the CTE is grouped. Each group is one accrual
                     // item, so the sum equals that item's interest.
@@ -525,7 +543,7 @@ SELECT d.BVKSICILID,D.SICILKODU,
                           D.TOPLAM>(D.IPTALTOPLAM+FN_BVKTAHSILATTOPLAMI  ( D.BVKTAHAKKUKDETAYID, 0 )) AND D.TOPLAM>0";
                     // The declaration-type filter is applied inside the CTE, before the totals per
                     // taxpayer are built.
-                    if (gelenDegiskenler.BeyanTipleri != "")
+                    if (!string.IsNullOrEmpty(gelenDegiskenler.BeyanTipleri))
                     {
                         strSql += " AND D.BEYANTIPI IN(" + BeyanTipleriListesi(gelenDegiskenler.BeyanTipleri) + ")";
                     }
@@ -533,10 +551,10 @@ SELECT d.BVKSICILID,D.SICILKODU,
                     // The GROUP BY includes the detail id, so each group is exactly one accrual
                     // item. The collection function expression must also match its use in the
                     // select list.
-                    strSql += @" GROUP BY D.BVKSICILID,D.SICILKODU,D.SICILADI||' '||D.SICILSOYADI ,D.VERGIADI,D.TAHAKKUKTARIHI,D.VADETARIHI, D.BVKTAHAKKUKDETAYID,D.TOPLAM
+                    strSql += @" GROUP BY D.BVKSICILID,D.SICILKODU,D.SICILADI||' '||D.SICILSOYADI ,D.VERGIADI,D.TAHAKKUKTARIHI,D.VADETARIHI, D.BVKTAHAKKUKDETAYID,D.TOPLAM,D.IPTALTOPLAM
                     ,FN_BVKTAHSILATTOPLAMI  ( D.BVKTAHAKKUKDETAYID, 0 )
                     ) 
-                    SELECT  '0' AS SEC,Z.BVKSICILID,Z.SICILKODU,S.TCKIMLIKNO,S.ADI||' '||S.SOYADI AS ADISOYAD,SUM(NVL(TOPLAM,0)-NVL(TAHSILAT,0)) AS BORCTOPLAM , sum(z.BORCGECIKME) BORCGECIKME,
+                    SELECT  '0' AS SEC,Z.BVKSICILID,Z.SICILKODU,S.TCKIMLIKNO,S.ADI||' '||S.SOYADI AS ADISOYAD,SUM(NVL(TOPLAM,0)-NVL(IPTALTOPLAM,0)-NVL(TAHSILAT,0)) AS BORCTOPLAM , sum(z.BORCGECIKME) BORCGECIKME,
                    MAXTARIH ,FN_BVKSICILADRES(Z.BVKSICILID) adres FROM ZAMANASIMI Z 
                      INNER JOIN BVKSICIL S ON Z.BVKSICILID = S.ID
                     WHERE  MAXTARIH>0";
@@ -602,19 +620,19 @@ SELECT d.BVKSICILID,D.SICILKODU,
                     if (gelenDegiskenler.TaksitNo2 != 0) { strSqlDetay += "  AND V.TAKSITNO<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.TaksitNo2); }
                     if (gelenDegiskenler.BslVadeTarihi != null) { strSqlDetay += "  AND V.VADETARIHI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslVadeTarihi); }
                     if (gelenDegiskenler.BtsVadeTarihi != null) { strSqlDetay += "  AND V.VADETARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsVadeTarihi); }
-                    if (gelenDegiskenler.BslTahakkukTarihi != null) { strSqlDetay += "  AND V.TAHAKKUKTARIHI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslBelgeTarihi); }
-                    if (gelenDegiskenler.BtsTahakkukTarihi != null) { strSqlDetay += "  AND V.TAHAKKUKTARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsBelgeTarihi); }
+                    if (gelenDegiskenler.BslTahakkukTarihi != null) { strSqlDetay += "  AND V.TAHAKKUKTARIHI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTahakkukTarihi); }
+                    if (gelenDegiskenler.BtsTahakkukTarihi != null) { strSqlDetay += "  AND V.TAHAKKUKTARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTahakkukTarihi); }
                     // This limits the details to the taxpayers kept in the header table. The
                     // registry-code range and tax-number filters are not repeated, because the
                     // list already carries their effect.
-                    if (sicillerList.Length > 0) { strSqlDetay += "  AND S.KODU IN(" + sicillerList + ")"; }
+                    if (sicillerList.Length > 0) { strSqlDetay += "  AND " + InListesi("S.KODU", sicillerList); }
                     if (gelenDegiskenler.Adi.Length != 0) { strSqlDetay += "  AND S.ADI LIKE '%" + Kent.Common.ObjeDonustur.KentString(gelenDegiskenler.Adi).Replace("'", "''") + "%'"; }
                     if (gelenDegiskenler.Soyadi.Length != 0) { strSqlDetay += "  AND S.SOYADI LIKE '%" + Kent.Common.ObjeDonustur.KentString(gelenDegiskenler.Soyadi).Replace("'", "''") + "%'"; }
                     if (gelenDegiskenler.Yetkilisi.Length != 0) { strSqlDetay += "  AND S.YETKILISI LIKE '%" + Kent.Common.ObjeDonustur.KentString(gelenDegiskenler.Yetkilisi).Replace("'", "''") + "%'"; }
                     if (gelenDegiskenler.AnaAdi.Length != 0) { strSqlDetay += "  AND S.ANAADI LIKE '%" + Kent.Common.ObjeDonustur.KentString(gelenDegiskenler.AnaAdi).Replace("'", "''") + "%'"; }
                     if (gelenDegiskenler.BabaAdi.Length != 0) { strSqlDetay += "  AND S.BABAADI LIKE '%" + Kent.Common.ObjeDonustur.KentString(gelenDegiskenler.BabaAdi).Replace("'", "''") + "%'"; }
                     if (gelenDegiskenler.OlulereGonderme == 1) { strSqlDetay += " AND NVL(S.OLUMDURUMU,0)=0"; }
-                    if (gelenDegiskenler.BeyanTipleri != "")
+                    if (!string.IsNullOrEmpty(gelenDegiskenler.BeyanTipleri))
                     {
                         strSqlDetay += " AND V.BEYANTIPI IN(" + BeyanTipleriListesi(gelenDegiskenler.BeyanTipleri) + ")";
                     }

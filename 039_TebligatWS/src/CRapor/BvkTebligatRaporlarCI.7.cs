@@ -62,9 +62,9 @@ namespace Tebligat.WS.CRapor
                 if (gelenDegiskenler.BtsVadeTarihi.HasValue)
                     sqlKomut += "  AND D.VADETARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsVadeTarihi);
                 if (gelenDegiskenler.BslTahakkukTarihi.HasValue)
-                    sqlKomut += "  AND D.TAHAKKUKTARIHI>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslBelgeTarihi);
+                    sqlKomut += "  AND D.TAHAKKUKTARIHI>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTahakkukTarihi);
                 if (gelenDegiskenler.BtsTahakkukTarihi.HasValue)
-                    sqlKomut += "  AND D.TAHAKKUKTARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsBelgeTarihi);
+                    sqlKomut += "  AND D.TAHAKKUKTARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTahakkukTarihi);
                 if (gelenDegiskenler.SicilKodu1 != 0)
                     sqlKomut += "  AND S.KODU>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SicilKodu1);
                 if (gelenDegiskenler.SicilKodu2 != 0)
@@ -137,9 +137,9 @@ namespace Tebligat.WS.CRapor
                 if (gelenDegiskenler.BtsVadeTarihi.HasValue)
                     sqlKomut += "  AND D.VADETARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsVadeTarihi);
                 if (gelenDegiskenler.BslTahakkukTarihi.HasValue)
-                    sqlKomut += "  AND D.TAHAKKUKTARIHI>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslBelgeTarihi);
+                    sqlKomut += "  AND D.TAHAKKUKTARIHI>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTahakkukTarihi);
                 if (gelenDegiskenler.BtsTahakkukTarihi.HasValue)
-                    sqlKomut += "  AND D.TAHAKKUKTARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsBelgeTarihi);
+                    sqlKomut += "  AND D.TAHAKKUKTARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTahakkukTarihi);
                 if (gelenDegiskenler.SicilKodu1 != 0)
                     sqlKomut += "  AND S.KODU>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SicilKodu1);
                 if (gelenDegiskenler.SicilKodu2 != 0)
@@ -208,9 +208,9 @@ namespace Tebligat.WS.CRapor
                 if (gelenDegiskenler.BtsVadeTarihi.HasValue)
                     sqlKomut += "  AND D.VADETARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsVadeTarihi);
                 if (gelenDegiskenler.BslTahakkukTarihi.HasValue)
-                    sqlKomut += "  AND D.TAHAKKUKTARIHI>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslBelgeTarihi);
+                    sqlKomut += "  AND D.TAHAKKUKTARIHI>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTahakkukTarihi);
                 if (gelenDegiskenler.BtsTahakkukTarihi.HasValue)
-                    sqlKomut += "  AND D.TAHAKKUKTARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsBelgeTarihi);
+                    sqlKomut += "  AND D.TAHAKKUKTARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTahakkukTarihi);
                 if (gelenDegiskenler.SicilKodu1 != 0)
                     sqlKomut += "  AND S.KODU>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SicilKodu1);
                 if (gelenDegiskenler.SicilKodu2 != 0)
@@ -271,9 +271,9 @@ namespace Tebligat.WS.CRapor
                 if (gelenDegiskenler.BtsVadeTarihi.HasValue)
                     sqlKomut += "  AND D.VADETARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsVadeTarihi);
                 if (gelenDegiskenler.BslTahakkukTarihi.HasValue)
-                    sqlKomut += "  AND D.TAHAKKUKTARIHI>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslBelgeTarihi);
+                    sqlKomut += "  AND D.TAHAKKUKTARIHI>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTahakkukTarihi);
                 if (gelenDegiskenler.BtsTahakkukTarihi.HasValue)
-                    sqlKomut += "  AND D.TAHAKKUKTARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsBelgeTarihi);
+                    sqlKomut += "  AND D.TAHAKKUKTARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTahakkukTarihi);
                 if (gelenDegiskenler.SicilKodu1 != 0)
                     sqlKomut += "  AND S.KODU>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SicilKodu1);
                 if (gelenDegiskenler.SicilKodu2 != 0)
@@ -392,9 +392,9 @@ namespace Tebligat.WS.CRapor
                 if (gelenDegiskenler.BtsVadeTarihi.HasValue)
                     sqlKomut += "  AND V.VADETARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsVadeTarihi);
                 if (gelenDegiskenler.BslTahakkukTarihi.HasValue)
-                    sqlKomut += "  AND V.TAHAKKUKTARIHI>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslBelgeTarihi);
+                    sqlKomut += "  AND V.TAHAKKUKTARIHI>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTahakkukTarihi);
                 if (gelenDegiskenler.BtsTahakkukTarihi.HasValue)
-                    sqlKomut += "  AND V.TAHAKKUKTARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsBelgeTarihi);
+                    sqlKomut += "  AND V.TAHAKKUKTARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTahakkukTarihi);
                 if (gelenDegiskenler.SicilKodu1 != 0)
                     sqlKomut += "  AND S.KODU>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SicilKodu1);
                 if (gelenDegiskenler.SicilKodu2 != 0)
@@ -555,9 +555,9 @@ namespace Tebligat.WS.CRapor
                 if (gelenDegiskenler.BtsVadeTarihi.HasValue)
                     sqlKomut += "  AND V.VADETARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsVadeTarihi);
                 if (gelenDegiskenler.BslTahakkukTarihi.HasValue)
-                    sqlKomut += "  AND V.TAHAKKUKTARIHI>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslBelgeTarihi);
+                    sqlKomut += "  AND V.TAHAKKUKTARIHI>=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslTahakkukTarihi);
                 if (gelenDegiskenler.BtsTahakkukTarihi.HasValue)
-                    sqlKomut += "  AND V.TAHAKKUKTARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsBelgeTarihi);
+                    sqlKomut += "  AND V.TAHAKKUKTARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsTahakkukTarihi);
 
                 // When no headers were found, S.KODU<0 makes the detail query return no rows
                 // instead of building an empty IN list.

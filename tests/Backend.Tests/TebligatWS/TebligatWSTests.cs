@@ -617,5 +617,19 @@ namespace Backend.Tests.TebligatWS
             Assert.Equal(300m, Convert.ToDecimal(Assert.Single(ds.Tables["BVKTEBLIGATBASLIK"].Rows.Cast<DataRow>())["BORCTUTAR"]));
             Assert.Single(ds.Tables["BVKTEBLIGATDETAY"].Rows);
         }
+
+        // The bulk payment orders from tax notices filter the lines by their accrual date.
+        [Fact]
+        public void BvkTebligatRaporlarSV_toplu_odeme_emri_tahakkuk_tarihine_gore_listeler()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            IhbarnameYaz(sicil, 0, new DateTime(2024, 3, 10));
+            TebligatBorcListesiSorguKriteri kriter = Kriter(sicil, 1);
+            kriter.BslTahakkukTarihi = new DateTime(2024, 3, 1);
+            kriter.BtsTahakkukTarihi = new DateTime(2024, 3, 31);
+            DataSet ds = new BvkTebligatRaporlarSV().OdemeEmriTopluGonderim(kriter);
+            Assert.Equal(300m, Convert.ToDecimal(Assert.Single(ds.Tables["BVKTEBLIGATBASLIK"].Rows.Cast<DataRow>())["BORCTUTAR"]));
+            Assert.Single(ds.Tables["BVKTEBLIGATDETAY"].Rows);
+        }
     }
 }
