@@ -205,7 +205,7 @@ namespace Tahsilat.WS.TahsilatServis
                             pType.ServisKontrol.SistemTarih.SqlKolonEkle());
                         VtIslem.ExecuteNonQuery(vSQL);
                     }
-                    catch (Oracle.DataAccess.Client.OracleException exception) { vTransactionScope.Dispose(); vBvkTahakkukIadeType.IslemSonucAciklama = KentHata.GetHata((long)exception.Number) ?? "İptal edilemiyor"; return vBvkTahakkukIadeType; }
+                    catch (Oracle.DataAccess.Client.OracleException exception) { vTransactionScope.Dispose(); vBvkTahakkukIadeType.IslemSonuc = true; vBvkTahakkukIadeType.IslemSonucAciklama = KentHata.GetHata((long)exception.Number) ?? "İptal edilemiyor"; return vBvkTahakkukIadeType; }
 
                     // ARDINDAN DETAY SILINSIN
                     try
@@ -217,6 +217,7 @@ namespace Tahsilat.WS.TahsilatServis
                     catch (Oracle.DataAccess.Client.OracleException exception)
                     {
                         vTransactionScope.Dispose();
+                        vBvkTahakkukIadeType.IslemSonuc = true;
                         // If the Oracle error number has no mapped text, the generic "İptal
                         // edilemiyor" message is used.
                         vBvkTahakkukIadeType.IslemSonucAciklama = KentHata.GetHata((long)exception.Number) ?? "İptal edilemiyor";
@@ -239,7 +240,7 @@ namespace Tahsilat.WS.TahsilatServis
                         pType.ServisKontrol.SistemTarih.SqlKolonEkle());
                     VtIslem.ExecuteNonQuery(vSQL);
                 }
-                catch (Oracle.DataAccess.Client.OracleException exception) { vTransactionScope.Dispose(); vBvkTahakkukIadeType.IslemSonucAciklama = KentHata.GetHata((long)exception.Number) ?? "İptal edilemiyor"; return vBvkTahakkukIadeType; }
+                catch (Oracle.DataAccess.Client.OracleException exception) { vTransactionScope.Dispose(); vBvkTahakkukIadeType.IslemSonuc = true; vBvkTahakkukIadeType.IslemSonucAciklama = KentHata.GetHata((long)exception.Number) ?? "İptal edilemiyor"; return vBvkTahakkukIadeType; }
 
                 // ARDINDAN BASLIK KAYDI SILINSIN
                 try
@@ -250,6 +251,7 @@ namespace Tahsilat.WS.TahsilatServis
                 catch (Oracle.DataAccess.Client.OracleException exception)
                 {
                     vTransactionScope.Dispose();
+                    vBvkTahakkukIadeType.IslemSonuc = true;
                     vBvkTahakkukIadeType.IslemSonucAciklama = KentHata.GetHata((long)exception.Number) ?? "İptal edilemiyor";
                     return vBvkTahakkukIadeType;
                 }

@@ -92,6 +92,7 @@ namespace Tahsilat.WS.TahsilatServis
                 }
                 catch (OracleException e)
                 {
+                    islem.IslemSonuc = true;
                     islem.IslemSonucAciklama = KentHata.GetHata(e.Number) ?? "İptal edilemiyor";
                     ts.Dispose();
                     return islem;
@@ -104,6 +105,7 @@ namespace Tahsilat.WS.TahsilatServis
                 }
                 catch (OracleException e)
                 {
+                    islem.IslemSonuc = true;
                     islem.IslemSonucAciklama = KentHata.GetHata(e.Number) ?? "İptal edilemiyor";
                     ts.Dispose();
                     return islem;
