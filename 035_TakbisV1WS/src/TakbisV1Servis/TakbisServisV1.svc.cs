@@ -166,7 +166,7 @@ namespace TakbisV1.WS.TakbisV1Servis
             pType.IstekCL = pKontrol;
             pType.SorgulananServisAdi = "GetirAnaTasinmaz";
             pType.GType = "mahalleIds:" + ObjeDonustur.KentString(mahalleIds) + " Ada no: " + ObjeDonustur.KentString(adaNo) + " Parsel no:" + ObjeDonustur.KentString(parselNo);
-            pType.CType = response.GetirAnaTasinmazResult.ToString();
+            pType.CType = (response.GetirAnaTasinmazResult == null ? 0 : response.GetirAnaTasinmazResult.Length).ToString();
             var log = new WS.CIslem.TakbisLogCI();
             log.Log(pType);
             return response.GetirAnaTasinmazResult;
@@ -203,7 +203,7 @@ namespace TakbisV1.WS.TakbisV1Servis
             pType.IstekCL = pKontrol;
             pType.SorgulananServisAdi = "GetirBagimsizBolum";
             pType.GType = "mahalleIds:" + ObjeDonustur.KentString(mahalleIds) + " Ada no: " + ObjeDonustur.KentString(adaNo) + " Parsel no:" + ObjeDonustur.KentString(parselNo);
-            pType.CType = response.GetirBagimsizBolumResult.ToString();
+            pType.CType = (response.GetirBagimsizBolumResult == null ? 0 : response.GetirBagimsizBolumResult.Length).ToString();
             var log = new WS.CIslem.TakbisLogCI();
             log.Log(pType);
             return response.GetirBagimsizBolumResult;
@@ -237,7 +237,7 @@ namespace TakbisV1.WS.TakbisV1Servis
             pType.IstekCL = pKontrol;
             pType.SorgulananServisAdi = "GetirGercekKisi";
             pType.GType = "tc:" + ObjeDonustur.KentString(tckn) + " Ad:" + ObjeDonustur.KentString(ad) + " Soyadi:" + ObjeDonustur.KentString(soyAd) + " Baba Adı:" + ObjeDonustur.KentString(babaAd) + " Ana Adı:" + ObjeDonustur.KentString(anaAd);
-            pType.CType = response.GetirGercekKisiResult.ToString();
+            pType.CType = (response.GetirGercekKisiResult == null ? 0 : response.GetirGercekKisiResult.Length).ToString();
             var log = new WS.CIslem.TakbisLogCI();
             log.Log(pType);
             return response.GetirGercekKisiResult;
@@ -267,7 +267,7 @@ namespace TakbisV1.WS.TakbisV1Servis
             pType.IstekCL = pKontrol;
             pType.SorgulananServisAdi = "GetirGercekKisi";
             pType.GType = "KimlikNo:" + ObjeDonustur.KentString(pType.KimlikNo);
-            pType.CType = response.GetirGercekKisiIDDenResult.ToString();
+            pType.CType = (response.GetirGercekKisiIDDenResult == null ? 0 : 1).ToString();
             var log = new WS.CIslem.TakbisLogCI();
             log.Log(pType);
             return response.GetirGercekKisiIDDenResult;
@@ -533,7 +533,7 @@ namespace TakbisV1.WS.TakbisV1Servis
             pType.IstekCL = pKontrol;
             pType.SorgulananServisAdi = "GercekkisiList";
             pType.GType = "Vergi No:" + ObjeDonustur.KentString(vergiNo) + " Ad:" + ObjeDonustur.KentString(ad);
-            pType.CType = response.GetirTuzelKisiResult.ToString();
+            pType.CType = (response.GetirTuzelKisiResult == null ? 0 : response.GetirTuzelKisiResult.Length).ToString();
             var log = new WS.CIslem.TakbisLogCI();
             log.Log(pType);
             return response.GetirTuzelKisiResult;

@@ -110,6 +110,15 @@ namespace Backend.Tests.Takbis
             Assert.Equal(1, Sayi("SELECT COUNT(*) FROM DORLEZALOG.SERVISTAKBISLOG WHERE SORGULANANSERVISADI = 'GetirGercekKisi' AND SORGUGTYPE LIKE 'tc:" + t.Tckn + " %'"));
         }
 
+        // A person search that finds no one answers empty and logs a count of 0.
+        [Fact]
+        public void TakbisServisV1SV_kimseyi_bulmayan_kisi_sorgusu_bos_doner()
+        {
+            string tckn = Kod().ToString();
+            Assert.Empty(new TakbisServisV1SV().GercekkisiList(null, null, tckn, null, null, Istek()) ?? new V1.GercekKisi[0]);
+            Assert.Equal(1, Sayi("SELECT COUNT(*) FROM DORLEZALOG.SERVISTAKBISLOG WHERE SORGULANANSERVISADI = 'GetirGercekKisi' AND SORGUCTYPE = '0' AND SORGUGTYPE LIKE 'tc:" + tckn + " %'"));
+        }
+
         [Fact]
         public void TakbisServisV1SV_harita_parsellerini_okur()
         {
