@@ -409,6 +409,7 @@ namespace Reklam.WS.ReklamServis
                     try { VtIslem.ExecuteNonQuery(_sqlCommand); }
                     catch (Exception ex)
                     {
+                        _rType.IslemSonuc = true;
                         _rType.IslemSonucAciklama = ex.Message;
                         _ts.Dispose();
                         return _rType;
@@ -418,6 +419,7 @@ namespace Reklam.WS.ReklamServis
                     try { VtIslem.ExecuteNonQuery(_sqlCommand); }
                     catch (Exception ex)
                     {
+                        _rType.IslemSonuc = true;
                         _rType.IslemSonucAciklama = ex.Message;
                         _ts.Dispose();
                         return _rType;
@@ -449,6 +451,7 @@ namespace Reklam.WS.ReklamServis
                 try { VtIslem.ExecuteNonQuery(_sqlCommand); }
                 catch (Exception ex)
                 {
+                    _rType.IslemSonuc = true;
                     _rType.IslemSonucAciklama = ex.Message;
                     _ts.Dispose();
                     return _rType;
@@ -458,6 +461,7 @@ namespace Reklam.WS.ReklamServis
                 try { VtIslem.ExecuteNonQuery(_sqlCommand); }
                 catch (Exception ex)
                 {
+                    _rType.IslemSonuc = true;
                     _rType.IslemSonucAciklama = ex.Message;
                     _ts.Dispose();
                     return _rType;
@@ -517,6 +521,7 @@ namespace Reklam.WS.ReklamServis
                         try { VtIslem.ExecuteNonQuery(_sqlCommand); }
                         catch (Exception ex)
                         {
+                            _rType.IslemSonuc = true;
                             _rType.IslemSonucAciklama = ex.Message;
                             _ts.Dispose();
                             return _rType;
@@ -526,6 +531,7 @@ namespace Reklam.WS.ReklamServis
                         try { VtIslem.ExecuteNonQuery(_sqlCommand); }
                         catch (Exception ex)
                         {
+                            _rType.IslemSonuc = true;
                             _rType.IslemSonucAciklama = ex.Message;
                             _ts.Dispose();
                             return _rType;
@@ -545,6 +551,7 @@ namespace Reklam.WS.ReklamServis
                     try { VtIslem.ExecuteNonQuery(_sqlCommand); }
                     catch (Exception ex)
                     {
+                        _rType.IslemSonuc = true;
                         _rType.IslemSonucAciklama = ex.Message;
                         _ts.Dispose();
                         return _rType;
@@ -554,6 +561,7 @@ namespace Reklam.WS.ReklamServis
                     try { VtIslem.ExecuteNonQuery(_sqlCommand); }
                     catch (Exception ex)
                     {
+                        _rType.IslemSonuc = true;
                         _rType.IslemSonucAciklama = ex.Message;
                         _ts.Dispose();
                         return _rType;
@@ -641,6 +649,14 @@ namespace Reklam.WS.ReklamServis
                         return _rType;
                     }
 
+                    if (ObjeDonustur.KentDecimal(_dr["IPTALTOPLAM"]) > 0 || ObjeDonustur.KentDecimal(_dr["IPTALONAYLIVEONAYSIZTOPLAM"]) > 0
+                        || ObjeDonustur.KentDecimal(_dr["TAHSILATTOPLAM"]) > 0 || ObjeDonustur.KentDecimal(_dr["TAHSILATGERCEKVEIPTALTOPLAM"]) > 0)
+                    {
+                        _rType.IslemSonuc = true;
+                        _rType.IslemSonucAciklama = "Tahakkukta iptal veya tahsilat işlemi uygulanmış";
+                        return _rType;
+                    }
+
                     // Assessment lines are stamped and deleted before the sign row they belong to.
                     _sqlCommand = string.Format(@"UPDATE BVKTAHAKKUKDETAY
                             SET 
@@ -655,6 +671,7 @@ namespace Reklam.WS.ReklamServis
                     try { VtIslem.ExecuteNonQuery(_sqlCommand); }
                     catch (Exception ex)
                     {
+                        _rType.IslemSonuc = true;
                         _rType.IslemSonucAciklama = ex.Message;
                         _ts.Dispose();
                         return _rType;
@@ -664,6 +681,7 @@ namespace Reklam.WS.ReklamServis
                     try { VtIslem.ExecuteNonQuery(_sqlCommand); }
                     catch (Exception ex)
                     {
+                        _rType.IslemSonuc = true;
                         _rType.IslemSonucAciklama = ex.Message;
                         _ts.Dispose();
                         return _rType;
@@ -689,6 +707,7 @@ namespace Reklam.WS.ReklamServis
                 try { VtIslem.ExecuteNonQuery(_sqlCommand); }
                 catch (Exception ex)
                 {
+                    _rType.IslemSonuc = true;
                     _rType.IslemSonucAciklama = ex.Message;
                     _ts.Dispose();
                     return _rType;
@@ -698,6 +717,7 @@ namespace Reklam.WS.ReklamServis
                 try { VtIslem.ExecuteNonQuery(_sqlCommand); }
                 catch (Exception ex)
                 {
+                    _rType.IslemSonuc = true;
                     _rType.IslemSonucAciklama = ex.Message;
                     _ts.Dispose();
                     return _rType;
@@ -838,6 +858,7 @@ namespace Reklam.WS.ReklamServis
                 }
                 catch (OracleException ex)
                 {
+                    _rType.IslemSonuc = true;
                     _rType.IslemSonucAciklama = ex.Message;
                     _ts.Dispose();
                     return _rType;
@@ -850,6 +871,7 @@ namespace Reklam.WS.ReklamServis
                 }
                 catch (OracleException ex)
                 {
+                    _rType.IslemSonuc = true;
                     _rType.IslemSonucAciklama = ex.Message;
                     _ts.Dispose();
                     return _rType;
@@ -1321,6 +1343,12 @@ namespace Reklam.WS.ReklamServis
                 return _rType;
             }
             _NumBagimsizBolumCLYeni = new NumBagimsizBolumCI().AdresNoOku(pType.AdresNo);
+            if (_NumBagimsizBolumCLYeni.KayitVarmi == false)
+            {
+                _rType.IslemSonuc = true;
+                _rType.IslemSonucAciklama = "Numarataj bağımsız bölüm, Adres No tanımlı değil";
+                return _rType;
+            }
             // The old unit and its building are read before any change, because they are deleted
             // further down and copied into the move record.
             _NumBagimsizBolumCL = new Numarataj.WS.CIslem.NumBagimsizBolumCI().OkuId(_BvkBeyan.BagimsizBolumId);
@@ -1373,7 +1401,7 @@ namespace Reklam.WS.ReklamServis
                                 LOGISLEMNO = " + SqlVtIslem.SqlKolonEkle(_LogIslemNo) + @"
                                 WHERE ID = " + SqlVtIslem.SqlKolonEkle(_BvkBeyan.Id);
                 try { VtIslem.ExecuteNonQuery(_sqlCommand); }
-                catch (Exception ex) { _rType.IslemSonucAciklama = ex.Message; _ts.Dispose(); return _rType; }
+                catch (Exception ex) { _rType.IslemSonuc = true; _rType.IslemSonucAciklama = ex.Message; _ts.Dispose(); return _rType; }
                 #endregion
 
                 #region NUMBAGIMSIZBOLUM SIL
@@ -1469,7 +1497,7 @@ namespace Reklam.WS.ReklamServis
                                 SICILKODUYENI = " + SqlVtIslem.SqlKolonEkle(_BvkSicilCL.Kodu) + @",       
                                 NUMBAGIMSIZBOLUMIDYENI = " + SqlVtIslem.SqlKolonEkle(_NumBagimsizBolumCLYeni.Id) + @",       
                                 ADRESNOYENI = " + SqlVtIslem.SqlKolonEkle(_NumBagimsizBolumCLYeni.AdresNo) + @",       
-                                BEYANSIRAYENI = " + SqlVtIslem.SqlKolonEkle(_BvkBeyan.BeyanSira) + @",         
+                                BEYANSIRAYENI = " + SqlVtIslem.SqlKolonEkle(_BeyanSira) + @",         
                                 ILKKAYITKULLANICIID = " + SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId) + @",       
                                 ILKKAYITTARIHI = " + SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih) + @",       
                                 SONKAYITKULLANICIID = " + SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId) + @",       
@@ -1478,7 +1506,7 @@ namespace Reklam.WS.ReklamServis
                                 LINKID = 0 
                                 WHERE ID = " + SqlVtIslem.SqlKolonEkle(_lId);
                 try { VtIslem.ExecuteNonQuery(_sqlCommand); }
-                catch (Exception ex) { _rType.IslemSonucAciklama = ex.Message; _ts.Dispose(); return _rType; }
+                catch (Exception ex) { _rType.IslemSonuc = true; _rType.IslemSonucAciklama = ex.Message; _ts.Dispose(); return _rType; }
 
                 #endregion
 

@@ -11,6 +11,8 @@ using Backend.Tests.SabitTanitimlarWS;
 using BireyKurum.Lib.CInterface;
 using BireyKurum.Lib.CLib;
 using BireyKurum.WS.BireyKurumServis;
+using Numarataj.Lib.CInterface;
+using Numarataj.WS.NumaratajServis;
 using Reklam.Lib.CInterface;
 using Reklam.Lib.CLib;
 using Reklam.WS.ReklamServis;
