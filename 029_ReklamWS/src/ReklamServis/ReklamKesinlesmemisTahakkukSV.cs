@@ -215,7 +215,7 @@ namespace Reklam.WS.ReklamServis
             {
                 // The record is stamped with this call's LogIslemNo, so every row written by the
                 // call can be matched to it.
-                pType.Reklam.BeyanId = _rVal.Reklam.Id;
+                pType.Reklam.SetDegisenler(pType.Reklam.BeyanId = new CIslem.BvkKesDetayReklamCI().OkuId(pType.Reklam.Id).BeyanId);
                 pType.Reklam.LogIslemNo = _LogIslemNo;
 
                 _rVal.Reklam = new CIslem.BvkKesDetayReklamCI().Kayit(pType.Reklam, pType.ServisKontrol);
@@ -311,10 +311,11 @@ namespace Reklam.WS.ReklamServis
                             }
                             catch (Exception ex)
                             {
+                                _rVal.IslemSonuc = true;
                                 _rVal.IslemSonucAciklama = ex.Message;
                                 // On any database error, disposing the scope without Complete
                                 // rolls back every delete already done in this call. The error
-                                // text is passed back, but IslemSonuc is not set.
+                                // text is passed back with IslemSonuc set.
                                 scope.Dispose();
                                 return _rVal;
                             }
@@ -327,6 +328,7 @@ namespace Reklam.WS.ReklamServis
                             }
                             catch (Exception ex)
                             {
+                                _rVal.IslemSonuc = true;
                                 _rVal.IslemSonucAciklama = ex.Message;
                                 scope.Dispose();
                                 return _rVal;
@@ -346,6 +348,7 @@ namespace Reklam.WS.ReklamServis
                         }
                         catch (Exception ex)
                         {
+                            _rVal.IslemSonuc = true;
                             _rVal.IslemSonucAciklama = ex.Message;
                             scope.Dispose();
                             return _rVal;
@@ -358,6 +361,7 @@ namespace Reklam.WS.ReklamServis
                         }
                         catch (Exception ex)
                         {
+                            _rVal.IslemSonuc = true;
                             _rVal.IslemSonucAciklama = ex.Message;
                             scope.Dispose();
                             return _rVal;
@@ -377,6 +381,7 @@ namespace Reklam.WS.ReklamServis
                     }
                     catch (Exception ex)
                     {
+                        _rVal.IslemSonuc = true;
                         _rVal.IslemSonucAciklama = ex.Message;
                         scope.Dispose();
                         return _rVal;
@@ -389,6 +394,7 @@ namespace Reklam.WS.ReklamServis
                     }
                     catch (Exception ex)
                     {
+                        _rVal.IslemSonuc = true;
                         _rVal.IslemSonucAciklama = ex.Message;
                         scope.Dispose();
                         return _rVal;
@@ -445,9 +451,29 @@ namespace Reklam.WS.ReklamServis
                 }
 
                
-                // Stamps the sign item with this call's log number, then deletes it. The accrual
-                // lines under it are not touched here.
-                string sql = string.Format(@"UPDATE BVKKESKAPSAMREKLAM
+                // Stamps the accrual lines under the sign item and the item itself with this call's
+                // log number, then deletes them, the lines first.
+                string sql = string.Format(@"UPDATE REKLAMTHKKESDETAY
+                            SET 
+                            LOGISLEMNO = {0},
+                            SONKAYITKULLANICIID = {1},
+                            SONKAYITTARIHI = {2}
+                            WHERE BVKKESKAPSAMREKLAMID = " + SqlVtIslem.SqlKolonEkle(_OkuBeyan.Id), SqlVtIslem.SqlKolonEkle(_LogIslemNo), SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId), SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                );
+                try
+                {
+                    VtIslem.ExecuteNonQuery(sql);
+                    VtIslem.ExecuteNonQuery("Delete From REKLAMTHKKESDETAY Where BVKKESKAPSAMREKLAMID = " + SqlVtIslem.SqlKolonEkle(_OkuBeyan.Id));
+                }
+                catch (Exception ex)
+                {
+                    _rVal.IslemSonuc = true;
+                    _rVal.IslemSonucAciklama = ex.Message;
+                    scope.Dispose();
+                    return _rVal;
+                }
+
+                sql = string.Format(@"UPDATE BVKKESKAPSAMREKLAM
                             SET 
                             LOGISLEMNO = {0},
                             SONKAYITKULLANICIID = {1},
@@ -462,6 +488,7 @@ namespace Reklam.WS.ReklamServis
                 }
                 catch (Exception ex)
                 {
+                    _rVal.IslemSonuc = true;
                     _rVal.IslemSonucAciklama = ex.Message;
                     scope.Dispose();
                     return _rVal;
@@ -475,6 +502,7 @@ namespace Reklam.WS.ReklamServis
                 }
                 catch (Exception ex)
                 {
+                    _rVal.IslemSonuc = true;
                     _rVal.IslemSonucAciklama = ex.Message;
                     scope.Dispose();
                     return _rVal;
@@ -563,6 +591,7 @@ namespace Reklam.WS.ReklamServis
                 }
                 catch (OracleException ex)
                 {
+                    _rVal.IslemSonuc = true;
                     _rVal.IslemSonucAciklama = ex.Message;
                     scope.Dispose();
                     return _rVal;
@@ -575,6 +604,7 @@ namespace Reklam.WS.ReklamServis
                 }
                 catch (OracleException ex)
                 {
+                    _rVal.IslemSonuc = true;
                     _rVal.IslemSonucAciklama = ex.Message;
                     scope.Dispose();
                     return _rVal;
@@ -720,6 +750,13 @@ namespace Reklam.WS.ReklamServis
                         item.SetDegisenler(item.LogIslemNo = _LogIslemNo);
                     }
                     ReklamThkKesDetayCL thkDtlyTmpCL = new CIslem.ReklamThkKesDetayCI().Kayit(pType, pType.ServisKontrol);                   
+                    if (thkDtlyTmpCL.SonucAciklama.Length > 0)
+                    {
+                        _rVal.IslemSonuc = true;
+                        _rVal.IslemSonucAciklama = thkDtlyTmpCL.SonucAciklama;
+                        scope.Dispose();
+                        return _rVal;
+                    }
                 }
                 scope.Complete();
             }
@@ -914,7 +951,7 @@ namespace Reklam.WS.ReklamServis
                 }
                 // The draft keeps the Id of the final declaration and the notice status, so
                 // approval is recorded on the draft itself.
-                Beyan.SetDegisenler(Beyan.BeyanId = Beyanc.Id);
+                if (pType.Reklam.TebligEdildiMi == 1) Beyan.SetDegisenler(Beyan.BeyanId = Beyanc.Id);
                 Beyan.SetDegisenler(Beyan.TebligEdildiMi = pType.Reklam.TebligEdildiMi);
                 Beyan.SetDegisenler(Beyan.TebligTarihi = pType.Reklam.TebligTarihi);
                 Beyan.SetDegisenler(Beyan.LogIslemNo = _LogIslemNo);
@@ -1137,7 +1174,7 @@ namespace Reklam.WS.ReklamServis
 
                 // DETAY holds the lines whose tax item code is not 101 or 102. DETAY1 below holds
                 // only those two codes and adds CARPAN and BOLEN.
-                string Sql = @"   SELECT V.EBAT1,V.EBAT1,V.HESAPLANANALAN,V.REKLAMALANI,TOPLAMALAN,FG.ADI FIYATGRUBUADI,VG.ADI VERGIADI,T.yılı,t.TAKSITNO,t.MATRAH,t.TOPLAM,T.SBTVERGIKALEMIID FROM BVKKESKAPSAMREKLAM V
+                string Sql = @"   SELECT V.EBAT1,V.EBAT2,V.HESAPLANANALAN,V.REKLAMALANI,TOPLAMALAN,FG.ADI FIYATGRUBUADI,VG.ADI VERGIADI,T.yılı,t.TAKSITNO,t.MATRAH,t.TOPLAM,T.SBTVERGIKALEMIID FROM BVKKESKAPSAMREKLAM V
                         INNER JOIN REKLAMTHKKESDETAY T ON V.ID = T.BVKKESKAPSAMREKLAMID
                       INNER JOIN  SBTFIYATGRUBU FG ON V.SBTFIYATGRUBUID=FG.ID
                       INNER JOIN SBTVERGIKALEMI VG ON T.SBTVERGIKALEMIID=VG.ID 
@@ -1147,7 +1184,7 @@ namespace Reklam.WS.ReklamServis
                 dt2.TableName = "DETAY";
                 _rVal.Data.Tables.Add(dt2);
 
-                Sql = @"   SELECT V.EBAT1,V.EBAT1,V.HESAPLANANALAN,V.REKLAMALANI,TOPLAMALAN,FG.ADI FIYATGRUBUADI,VG.ADI VERGIADI,T.yılı,t.TAKSITNO,t.MATRAH,t.TOPLAM,T.SBTVERGIKALEMIID,T.CARPAN,T.BOLEN FROM BVKKESKAPSAMREKLAM V
+                Sql = @"   SELECT V.EBAT1,V.EBAT2,V.HESAPLANANALAN,V.REKLAMALANI,TOPLAMALAN,FG.ADI FIYATGRUBUADI,VG.ADI VERGIADI,T.yılı,t.TAKSITNO,t.MATRAH,t.TOPLAM,T.SBTVERGIKALEMIID,T.CARPAN,T.BOLEN FROM BVKKESKAPSAMREKLAM V
                         INNER JOIN REKLAMTHKKESDETAY T ON V.ID = T.BVKKESKAPSAMREKLAMID
                       INNER JOIN  SBTFIYATGRUBU FG ON V.SBTFIYATGRUBUID=FG.ID
                       INNER JOIN SBTVERGIKALEMI VG ON T.SBTVERGIKALEMIID=VG.ID 
@@ -1188,6 +1225,12 @@ namespace Reklam.WS.ReklamServis
                 return _rVal;
             }
             HedefBagimsiznes = new Numarataj.WS.CIslem.NumBagimsizBolumCI().AdresNoOku(pType.AdresNo);
+            if (HedefBagimsiznes.KayitVarmi == false)
+            {
+                _rVal.IslemSonuc = true;
+                _rVal.IslemSonucAciklama = "Adres No tanımlı değil";
+                return _rVal;
+            }
             BagimsizNesnik = new Numarataj.WS.CIslem.NumBagimsizBolumCI().OkuId(beyan.BagimsizBolumId);
             Numarataj.Lib.CLib.NumBinaCL binanesnik = new Numarataj.WS.CIslem.NumBinaCI().OkuId(HedefBagimsiznes.NumBinaid);
             Numarataj.Lib.CLib.NumBinaCL Ekbinanesnik = new Numarataj.WS.CIslem.NumBinaCI().OkuId(BagimsizNesnik.NumBinaid);
@@ -1242,6 +1285,7 @@ namespace Reklam.WS.ReklamServis
             }
             catch (Exception ex)
             {
+                _rVal.IslemSonuc = true;
                 _rVal.IslemSonucAciklama = ex.Message;
                 scope.Dispose();
                 return _rVal;
@@ -1317,8 +1361,8 @@ namespace Reklam.WS.ReklamServis
 
             long id = kent.PkValue;
             // The registry is unchanged by a move, so its old and new columns hold the same
-            // values. Both sequence columns store the sequence the declaration had before this
-            // call.
+            // values. The old sequence column stores the sequence the declaration had before this
+            // call, and the new one stores Y1.
             Sql = @"UPDATE BVKBEYANTASIMA SET 
                         BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(beyan.Id) + @",
                                 BEYANTIPI = " + SqlVtIslem.SqlKolonEkle(beyan.BeyanTipi) + @",
@@ -1334,7 +1378,7 @@ namespace Reklam.WS.ReklamServis
                                 SICILKODUYENI = " + SqlVtIslem.SqlKolonEkle(Sicil.Kodu) + @",       
                                 NUMBAGIMSIZBOLUMIDYENI = " + SqlVtIslem.SqlKolonEkle(HedefBagimsiznes.Id) + @",       
                                 ADRESNOYENI = " + SqlVtIslem.SqlKolonEkle(HedefBagimsiznes.AdresNo) + @",       
-                                BEYANSIRAYENI = " + SqlVtIslem.SqlKolonEkle(beyan.BeyanSira) + @",         
+                                BEYANSIRAYENI = " + SqlVtIslem.SqlKolonEkle(Y1) + @",         
                                 ILKKAYITKULLANICIID = " + SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId) + @",       
                                 ILKKAYITTARIHI = " + SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih) + @",       
                                 SONKAYITKULLANICIID = " + SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId) + @",       
@@ -1348,6 +1392,7 @@ namespace Reklam.WS.ReklamServis
             }
             catch (Exception ex)
             {
+                _rVal.IslemSonuc = true;
                 _rVal.IslemSonucAciklama = ex.Message;
                 scope.Dispose();
                 return _rVal;
