@@ -319,8 +319,8 @@ namespace Reklam.WS.ReklamServis
             if (pType.BtsKodu > 0)
                 Sql += " AND KODU<=" + SqlVtIslem.SqlKolonEkle(pType.BtsKodu);
 
-            // Returns codes in database order. There is no ORDER BY, yet the gap walk below
-            // assumes the codes are ascending.
+            Sql += " ORDER BY KODU";
+            // Returns codes in ascending order, which the gap walk below assumes.
             DataTable DtSicil = VtIslem.ExecuteReader(Sql);
             // With no registries in range, a single message covers the whole requested range.
             // Bounds of 0 print as 0.
@@ -354,7 +354,7 @@ namespace Reklam.WS.ReklamServis
                         }
                         else
                         {
-                            if (sicilKodu + 1 != bitKodu)
+                            if (sicilKodu + 1 != bitKodu && sicilKodu + 1 < bitKodu)
                                 dt.Rows.Add((sicilKodu + 1) + "' Nolu Kod ile " + bitKodu + "' Nolu Kod Arası Boştur");
                         }
                     }
@@ -368,16 +368,16 @@ namespace Reklam.WS.ReklamServis
                             dt.Rows.Add((yazilacakKod + 1) + "' Nolu Kod Boştur");
                             if (i + 1 < DtSicil.Rows.Count)
                             {
-                                yazilacakKod = Kent.Common.ObjeDonustur.KentLong(DtSicil.Rows[i][0]);
-                                sicilKodu = Kent.Common.ObjeDonustur.KentLong(DtSicil.Rows[i + 1][0]);
-                                // Repeats the same index so that the new pair is examined again.
-                                // The registry at i can then still be listed or its next gap
-                                // checked.
+                                yazilacakKod = Kent.Common.ObjeDonustur.KentLong(DtSicil.Rows[i][0]) - 1;
+                                sicilKodu = Kent.Common.ObjeDonustur.KentLong(DtSicil.Rows[i][0]);
+                                // Repeats the same index with the gap closed so that the pair is
+                                // examined again. The registry at i can then still be listed or
+                                // its next gap checked.
                                 i--;
                             }
                             else
                             {
-                                if (sicilKodu + 1 != bitKodu)
+                                if (sicilKodu + 1 != bitKodu && sicilKodu + 1 < bitKodu)
                                     dt.Rows.Add((sicilKodu + 1) + "' Nolu Kod ile " + bitKodu + "' Nolu Kod Arası Boştur");
                             }
                         }
@@ -391,7 +391,7 @@ namespace Reklam.WS.ReklamServis
                             }
                             else
                             {
-                                if (sicilKodu + 1 != bitKodu)
+                                if (sicilKodu + 1 != bitKodu && sicilKodu + 1 < bitKodu)
                                     dt.Rows.Add((sicilKodu + 1) + "' Nolu Kod ile " + bitKodu + "' Nolu Kod Arası Boştur");
                             }
                         }
