@@ -356,22 +356,25 @@ namespace Tahsilat.WS.TahsilatServis
                string sSorgu = "";
                DataTable oDTEBelediyeTahsilatTablosu;
 
-               #region E Belediye
+               #region Kurum
 
-               if (pType.EBelediyeTahsilatVarMi == true)
+               try
                {
-                    try
-                    {
-                         cResult.HataCLib = new BelmeRo.WS.CIslem.EMobilDestekCI().KurumSorgu(pType.KurumSorguCLib.LisansNo, pType.KurumSorguCLib.Kodu, pType.KurumSorguCLib.Sifre);
-                         if (cResult.HataCLib.HataKodu > 0) return cResult;
-                    }
-                    catch (Exception)
-                    {
-                         cResult.HataCLib.HataKodu = 15001;
-                         cResult.HataCLib.HataAciklama = CIslem.EMobilTahsilatCI.HataAciklama(cResult.HataCLib.HataKodu);
-                         return cResult;
-                    }
+                    cResult.HataCLib = new BelmeRo.WS.CIslem.EMobilDestekCI().KurumSorgu(pType.KurumSorguCLib.LisansNo, pType.KurumSorguCLib.Kodu, pType.KurumSorguCLib.Sifre);
+                    if (cResult.HataCLib.HataKodu > 0) return cResult;
+
+                    eMobilKurumCL = new BelmeRo.WS.CIslem.EMobilDestekCI().KurumOkuKey(pType.KurumSorguCLib.Kodu);
                }
+               catch (Exception)
+               {
+                    cResult.HataCLib.HataKodu = 15001;
+                    cResult.HataCLib.HataAciklama = CIslem.EMobilTahsilatCI.HataAciklama(cResult.HataCLib.HataKodu);
+                    return cResult;
+               }
+
+               #endregion
+
+               #region E Belediye
 
                if (pType.EBelediyeTahsilatVarMi == true && pType.EBelediyeIslemTuru == 571) // TahsilatIstek
                {
@@ -501,24 +504,6 @@ namespace Tahsilat.WS.TahsilatServis
                          oEMobilSicilBorcSecilenCL.Toplam = ObjeDonustur.KentDecimal(oDr["SONUCTOPLAM"]);
                          pType.BorcSecilenListCLib.Add(oEMobilSicilBorcSecilenCL);
                     }
-               }
-
-               #endregion
-
-               #region Kurum
-
-               try
-               {
-                    cResult.HataCLib = new BelmeRo.WS.CIslem.EMobilDestekCI().KurumSorgu(pType.KurumSorguCLib.LisansNo, pType.KurumSorguCLib.Kodu, pType.KurumSorguCLib.Sifre);
-                    if (cResult.HataCLib.HataKodu > 0) return cResult;
-
-                    eMobilKurumCL = new BelmeRo.WS.CIslem.EMobilDestekCI().KurumOkuKey(pType.KurumSorguCLib.Kodu);
-               }
-               catch (Exception)
-               {
-                    cResult.HataCLib.HataKodu = 15001;
-                    cResult.HataCLib.HataAciklama = CIslem.EMobilTahsilatCI.HataAciklama(cResult.HataCLib.HataKodu);
-                    return cResult;
                }
 
                #endregion
