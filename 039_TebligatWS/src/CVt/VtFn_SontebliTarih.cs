@@ -43,7 +43,7 @@ namespace Tebligat.WS.CVt
                             SELECT 'İhbarname' TUR, B.BELGETARIHI
                             FROM BVKTEBIHBARNAMEDETAY  D
                             INNER JOIN BVKTEBIHBARNAMEBASLIK B ON D.BVKTEBIHBARNAMEBASLIKID=B.ID
-                            WHERE D.BVKTAHAKKUKDETAYID=pBvkTahakkukDetayId)  WHERE ROWNUM=1 ORDER BY BELGETARIHI DESC;                                    
+                            WHERE D.BVKTAHAKKUKDETAYID=pBvkTahakkukDetayId ORDER BY BELGETARIHI DESC)  WHERE ROWNUM=1;
                                     
                                 EXCEPTION WHEN OTHERS THEN sSonuc:='';
                             END;
@@ -66,7 +66,7 @@ namespace Tebligat.WS.CVt
                             SELECT B.BELGETARIHI
                             FROM BVKTEBIHBARNAMEDETAY  D
                             INNER JOIN BVKTEBIHBARNAMEBASLIK B ON D.BVKTEBIHBARNAMEBASLIKID=B.ID
-                            WHERE D.BVKTAHAKKUKDETAYID=pBvkTahakkukDetayId)  WHERE ROWNUM=1 ORDER BY BELGETARIHI DESC;                                    
+                            WHERE D.BVKTAHAKKUKDETAYID=pBvkTahakkukDetayId ORDER BY BELGETARIHI DESC)  WHERE ROWNUM=1;
                                     
                                 EXCEPTION WHEN OTHERS THEN sSonuc:='';
                             END;

@@ -631,5 +631,20 @@ namespace Backend.Tests.TebligatWS
             Assert.Equal(300m, Convert.ToDecimal(Assert.Single(ds.Tables["BVKTEBLIGATBASLIK"].Rows.Cast<DataRow>())["BORCTUTAR"]));
             Assert.Single(ds.Tables["BVKTEBLIGATDETAY"].Rows);
         }
+
+        // The general debt report names the latest document on a debt with its date: after a
+        // seizure order of 02.05.2024, a payment order of 01.06.2024.
+        [Fact]
+        public void BvkTebligatRaporlarSV_genel_borc_durumu_son_belgeyi_tarihiyle_verir()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            HacizYaz(sicil, Rnd.Next(2100, 2900), 250m, 0m);
+            OdemeEmriYaz(sicil, Convert.ToInt64(VtIslem.ExecuteScalar("SELECT BVKTAHAKKUKDETAYID FROM V_BVKBORC WHERE BVKSICILID = " + sicil.Id)), 0);
+            VtIslem.ExecuteNonQuery("UPDATE BVKTEBODEMEBASLIK SET BELGETARIHI = DATE '2024-06-01' WHERE BVKSICILID = " + sicil.Id);
+            RaporType rapor = new RaporType { ServisKontrol = Istek(), BslSicilKodu = sicil.Kodu, BtsSicilKodu = sicil.Kodu, Vergiler = "" };
+            DataRow satir = Assert.Single(new BvkTebligatRaporlarSV().GenelBorcDurumu(rapor).Data.Tables["BORCDURUM"].Rows.Cast<DataRow>());
+            Assert.Equal("Odeme Emri", satir["TUR"]);
+            Assert.Equal("01/06/2024", satir["TEBLITARIH"]);
+        }
     }
 }
