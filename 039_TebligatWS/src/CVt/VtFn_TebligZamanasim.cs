@@ -16,7 +16,7 @@ namespace Tebligat.WS.CVt
             Me.ObjeAd = "FN_TEBLIGZAMANASIM";
             // nTur selects the source. 1 is the latest non-cancelled receipt, 2 is a served
             // notice, 3 is a served payment order, and 4 is a seizure. Kind 4 does not filter on
-            // TEBLIGDURUMU. The 0 default stays only for nTur values outside 1-4.
+            // TEBLIGDURUMU. The 0 default is returned for nTur values outside 1-4 and when no row matches.
             Me.Sql += @"CREATE OR REPLACE FUNCTION FN_TEBLIGZAMANASIM
                      ( nTur Number,nTahakkukDetayId Number )                    
                                    RETURN NUMBER AS
@@ -58,6 +58,9 @@ namespace Tebligat.WS.CVt
                         WHERE   D.BVKTAHAKKUKDETAYID=nTahakkukDetayId AND B.TEBLIGTARIHI IS NOT NULL
                         ORDER BY  B.TEBLIGTARIHI DESC) WHERE ROWNUM=1;
                      END IF;
+                   EXCEPTION
+                     WHEN NO_DATA_FOUND THEN
+                       nYILI := 0;
                    END;       
                   
                 Return nYILI;
