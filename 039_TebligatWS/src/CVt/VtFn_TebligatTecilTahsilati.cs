@@ -15,7 +15,7 @@ namespace Tebligat.WS.CVt
         {
             VtFunction Me = new VtFunction();
             Me.ObjeAd = "FN_TEBLIGATTECILTAHSILATI";
-            // Each matching receipt row adds that instalment's TOPLAM once more. If no row
+            // Each instalment with at least one matching receipt row adds its TOPLAM once. If no row
             // matches, SUM yields NULL, not the initial 0.
             Me.Sql += @"CREATE OR REPLACE FUNCTION FN_TEBLIGATTECILTAHSILATI ( xBvktahakkukEskiBorcId number, xOdemeTarihi date   ) 
                         RETURN number   
@@ -23,12 +23,13 @@ namespace Tebligat.WS.CVt
                         BEGIN 
                             xTahsilat :=0 ; 
                             Begin 
-                            select SUM( NVL(  ttD.TOPLAM,0)   )  INTO xTahsilat  from bvktahakkukteciltaksitdetay ttd , v_bvktahsilatmakbuzdetay  cc  
+                            select SUM( NVL(  ttD.TOPLAM,0)   )  INTO xTahsilat  from bvktahakkukteciltaksitdetay ttd  
+                                where  ttd.BVKTAHAKKUKDETAYESKIBORCID =  xBvktahakkukEskiBorcId  
+                                and exists ( select 1 from v_bvktahsilatmakbuzdetay  cc  
                                 where  ttd.BVKTAHAKKUKDETAYID  = cc.BVKTAHAKKUKDETAYID  
-                                and ttd.BVKTAHAKKUKDETAYESKIBORCID =  xBvktahakkukEskiBorcId  
                                 and cc.IpTALDURUMU =0  
                                 and cc.Makbuztarihi <=xOdemeTarihi  
-                                and cc.TutarSekli in (  1,2)  ; 
+                                and cc.TutarSekli in (  1,2) )  ; 
                                  exception when  others then xTahsilat :=0; 
                            end ; 
                            
