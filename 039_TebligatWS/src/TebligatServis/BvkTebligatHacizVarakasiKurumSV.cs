@@ -62,11 +62,13 @@ namespace Tebligat.WS.TebligatServis
         }
 
          /// <summary>
-         /// Returns every institution of the requested KurumTipi as a table named DATA. No request
-         /// check is done here, unlike in Islem.
+         /// Returns every institution of the requested KurumTipi as a table named DATA. The request
+         /// is checked first, as in Islem.
          /// </summary>
          public DataTable OkuKurumlar(TebligatHacizVarakasiKurumType pType)
          {
+            ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
+
             TebligatHacizVarakasiKurumType paramcl = new TebligatHacizVarakasiKurumType(); 
             DataTable dt = new DataTable();
 

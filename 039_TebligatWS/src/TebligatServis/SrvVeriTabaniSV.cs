@@ -17,6 +17,7 @@ namespace Tebligat.WS.TebligatServis
     {
         public string VtOlustur(VtOlusturType pType)
         {
+            ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
             return new VtOlustur().GetVtOlustur();
         }
 
