@@ -142,7 +142,7 @@ namespace Tebligat.WS.TebligatServis
             // MAX is an aggregate over all rows of the year, so the ORDER BY does not change the
             // single value returned; with no notices for the year MAX yields NULL, and that NULL
             // is passed to KentLong.
-            string komut = "SELECT MAX(TEBLIGATNO) AS MAXTEBLIGATNO\r\n\r\n                            FROM BVKTEBIHBARNAMEBASLIK \r\n\r\n                            WHERE YILI=" + SqlVtIslem.SqlKolonEkle(paramIslem.aramaYil) + " \r\n\r\n                            ORDER BY TEBLIGATNO DESC";
+            string komut = "SELECT MAX(TEBLIGATNO) AS MAXTEBLIGATNO\r\n\r\n                            FROM BVKTEBIHBARNAMEBASLIK \r\n\r\n                            WHERE YILI=" + SqlVtIslem.SqlKolonEkle(paramIslem.aramaYil) + " \r\n\r\n                            ORDER BY MAX(TEBLIGATNO) DESC";
 
             paType.MaxTebligatNo = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(komut));
 
