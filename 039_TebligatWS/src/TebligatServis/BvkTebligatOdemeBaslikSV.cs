@@ -260,7 +260,7 @@ namespace Tebligat.WS.TebligatServis
      "\r\n" +
      "                            WHERE YILI=" + paramIslem.aramaYil.SqlKolonEkle() + " \r\n" +
      "\r\n" +
-     "                            ORDER BY TEBLIGATNO DESC";
+     "                            ORDER BY MAXTEBLIGATNO DESC";
             paramRapor.MaxTebligatNo = VtIslem.ExecuteScalar(comSql).KentLong();
             return paramRapor;
         }
@@ -1638,8 +1638,11 @@ namespace Tebligat.WS.TebligatServis
             #endregion Bitti Teblig sql sorgu
             DataTable dtBaslik = VtIslem.ExecuteReader(sqlSorgu);
             dtBaslik.TableName = "TABLO";
-            paramIslem.odemeBaslik.Yil = dtBaslik.Rows[0]["YILI"].KentLong();
-            paramIslem.odemeBaslik.TebligatNo = dtBaslik.Rows[0]["TEBLIGATNO"].KentLong();
+            if (dtBaslik.Rows.Count > 0)
+            {
+                paramIslem.odemeBaslik.Yil = dtBaslik.Rows[0]["YILI"].KentLong();
+                paramIslem.odemeBaslik.TebligatNo = dtBaslik.Rows[0]["TEBLIGATNO"].KentLong();
+            }
 
             return paramIslem;
         }

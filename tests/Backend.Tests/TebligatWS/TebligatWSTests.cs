@@ -646,5 +646,30 @@ namespace Backend.Tests.TebligatWS
             Assert.Equal("Odeme Emri", satir["TUR"]);
             Assert.Equal("01/06/2024", satir["TEBLITARIH"]);
         }
+
+        // The last undelivered payment order of a person: with none yet, year and number stay 0;
+        // after one is written, its year and number.
+        [Fact]
+        public void BvkTebligatOdemeBaslikSV_sicilin_son_odeme_emrini_verir()
+        {
+            BvkTebligatOdemeBaslikSV sv = new BvkTebligatOdemeBaslikSV();
+            BvkSicilCL sicil = SicilYaz();
+            BvkTebligatOdemeBaslikType oku = new BvkTebligatOdemeBaslikType { ServisKontrol = Istek() };
+            oku.odemeBaslik.SicilKodu = sicil.Kodu;
+            Assert.Equal(0, sv.SicilSonTebligat(oku).odemeBaslik.TebligatNo);
+
+            long yil = Rnd.Next(2100, 2900);
+            BvkTebligatOdemeBaslikType yaz = new BvkTebligatOdemeBaslikType { ServisKontrol = Istek() };
+            yaz.odemeBaslik.Yil = yil;
+            yaz.odemeBaslik.TebligatNo = sv.OkuSonKodu(new BvkTebligatOdemeBaslikType { ServisKontrol = Istek(), aramaYil = yil }).odemeBaslik.TebligatNo;
+            yaz.odemeBaslik.SetDegisenler(yaz.odemeBaslik.BvkSicilId = sicil.Id);
+            yaz.odemeBaslik.SetDegisenler(yaz.odemeBaslik.SicilKodu = sicil.Kodu);
+            BvkTebligatOdemeBaslikType kayit = sv.KayitYaz(yaz);
+            Assert.True(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+            oku.ServisKontrol = Istek();
+            BvkTebligatOdemeBaslikCL son = sv.SicilSonTebligat(oku).odemeBaslik;
+            Assert.Equal(yil, son.Yil);
+            Assert.Equal(kayit.odemeBaslik.TebligatNo, son.TebligatNo);
+        }
     }
 }
