@@ -413,7 +413,7 @@ namespace Tebligat.WS.TebligatServis
 
             // MAX already returns a single row, so the ORDER BY has no effect. A year with no
             // notices gives a NULL maximum, which goes to KentLong as it is.
-            String lsQry = "SELECT MAX(TEBLIGATNO) AS MAXTEBLIGATNO\r\n\r\n                            FROM BVKTEBODEMEYECAGRIBASLIK \r\n\r\n                            WHERE YILI=" + SqlVtIslem.SqlKolonEkle(paramIslem.aramaYil) + " \r\n\r\n                            ORDER BY TEBLIGATNO DESC";
+            String lsQry = "SELECT MAX(TEBLIGATNO) AS MAXTEBLIGATNO\r\n\r\n                            FROM BVKTEBODEMEYECAGRIBASLIK \r\n\r\n                            WHERE YILI=" + SqlVtIslem.SqlKolonEkle(paramIslem.aramaYil) + " \r\n\r\n                            ORDER BY MAXTEBLIGATNO DESC";
 
             lcType.MaxTebligatNo = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(lsQry));
 
