@@ -61,8 +61,8 @@ namespace Tebligat.WS.TebligatServis
 
             if (ObjeDonustur.KentIsDate(pType.BslTebligTarihi))
                 ekle += " AND B.TEBLIGTARIHI>=" + SqlVtIslem.SqlKolonEkle(pType.BslTebligTarihi);
-            if (ObjeDonustur.KentIsDate(pType.BslTebligTarihi))
-                ekle += " AND B.TEBLIGTARIHI<=" + SqlVtIslem.SqlKolonEkle(pType.BslTebligTarihi);
+            if (ObjeDonustur.KentIsDate(pType.BtsTebligTarihi))
+                ekle += " AND B.TEBLIGTARIHI<=" + SqlVtIslem.SqlKolonEkle(pType.BtsTebligTarihi);
 
             // These two IN lists are always added, unlike the filters above, so BolumTipi and
             // BeyanTipi always narrow the result. SayiListesi lets only integer text through here.

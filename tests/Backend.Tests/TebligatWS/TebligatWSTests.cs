@@ -671,5 +671,41 @@ namespace Backend.Tests.TebligatWS
             Assert.Equal(yil, son.Yil);
             Assert.Equal(kayit.odemeBaslik.TebligatNo, son.TebligatNo);
         }
+
+        // A tax notice of the person dated the first day given and delivered on the second, with
+        // one line of 100 on the accrual line given.
+        static void IhbarnameYaz(BvkSicilCL sicil, long borc, DateTime belgeTarihi, DateTime tebligTarihi)
+        {
+            BvkTebligatIhtarnameBaslikSV sv = new BvkTebligatIhtarnameBaslikSV();
+            BvkTebligatIhtarnameBaslikType yaz = new BvkTebligatIhtarnameBaslikType { ServisKontrol = Istek() };
+            yaz.ihtarnameBaslik.Yil = Rnd.Next(2100, 2900);
+            yaz.ihtarnameBaslik.TebligatNo = sv.OkuSonKodu(new BvkTebligatIhtarnameBaslikType { ServisKontrol = Istek(), aramaYil = yaz.ihtarnameBaslik.Yil }).ihtarnameBaslik.TebligatNo;
+            yaz.ihtarnameBaslik.SetDegisenler(yaz.ihtarnameBaslik.BvkSicilId = sicil.Id);
+            yaz.ihtarnameBaslik.SetDegisenler(yaz.ihtarnameBaslik.SicilKodu = sicil.Kodu);
+            yaz.ihtarnameBaslik.SetDegisenler(yaz.ihtarnameBaslik.BelgeTarihi = belgeTarihi);
+            yaz.ihtarnameBaslik.SetDegisenler(yaz.ihtarnameBaslik.TebligatTarihi = tebligTarihi);
+            BvkTebligatIhtarnameDetayCL detay = new BvkTebligatIhtarnameDetayCL();
+            detay.SetDegisenler(detay.DetaySira = 1);
+            detay.SetDegisenler(detay.BvkTahakkukDetayId = borc);
+            detay.SetDegisenler(detay.BorcTutar = 100m);
+            detay.SetDegisenler(detay.BorcToplam = 100m);
+            yaz.DetayList.Add(detay);
+            BvkTebligatIhtarnameBaslikType kayit = sv.KayitYaz(yaz);
+            Assert.True(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+        }
+
+        // The debt report over a range of delivery dates lists a notice delivered inside it.
+        [Fact]
+        public void BvkTebligatRaporlarSV_borc_durumu_teblig_tarihi_araligindaki_ihbarnameyi_listeler()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            IhbarnameYaz(sicil, TahakkukDetayYaz(sicil, 100m), new DateTime(2024, 5, 2), new DateTime(2024, 5, 15));
+            RaporType rapor = new RaporType { ServisKontrol = Istek(), TebligatTipi = 1, RaporTipi = 1, BslSicilKodu = sicil.Kodu, BtsSicilKodu = sicil.Kodu, BolumTipi = "5", BeyanTipi = "51", BslTebligatTarihi = null, BtsTebligatTarihi = null };
+            rapor.BslTebligTarihi = new DateTime(2024, 5, 1);
+            rapor.BtsTebligTarihi = new DateTime(2024, 5, 31);
+            DataRow satir = Assert.Single(new BvkTebligatRaporlarSV().TebligatGonderilenBorclarinDurumu(rapor).Data.Tables["RAPOR"].Rows.Cast<DataRow>());
+            Assert.Equal(100m, Convert.ToDecimal(satir["KALANBORC"]));
+            Assert.Equal("ÖDENMEMİŞ", satir["BORCDURUM"]);
+        }
     }
 }
