@@ -113,8 +113,9 @@ namespace Tebligat.WS.TebligatServis
                 // Every query below joins the same way. Only receipts dated on or after the
                 // notice's BELGETARIHI count as payment against it. The WHERE tests on TD.TOPLAM
                 // and B.IPTALDURUMU also drop rows whose LEFT JOIN to TD or B found no match,
-                // since a comparison with NULL is never true. A detail line that matches several
-                // receipt rows in V appears once per receipt row.
+                // since a comparison with NULL is never true. In RaporTipi 1 a detail line that
+                // matches several receipt rows in V appears once per receipt row; the grouped views
+                // sum a line's receipts first, so its debt counts once.
                 case 1://Ihbarname
                     #region raportipi
                     // RaporTipi picks the grain. 1 gives one row per detail line and receipt, 2
@@ -181,7 +182,10 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBIHBARNAMEDETAY D
                                         LEFT JOIN BVKTEBIHBARNAMEBASLIK B ON B.ID=D.BVKTEBIHBARNAMEBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBIHBARNAMEDETAY D2
+                                                   INNER JOIN BVKTEBIHBARNAMEBASLIK B2 ON B2.ID=D2.BVKTEBIHBARNAMEBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -224,7 +228,10 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBIHBARNAMEDETAY D
                                         LEFT JOIN BVKTEBIHBARNAMEBASLIK B ON B.ID = D.BVKTEBIHBARNAMEBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID = V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBIHBARNAMEDETAY D2
+                                                   INNER JOIN BVKTEBIHBARNAMEBASLIK B2 ON B2.ID=D2.BVKTEBIHBARNAMEBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID = D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0
@@ -260,7 +267,10 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBIHBARNAMEDETAY D
                                         LEFT JOIN BVKTEBIHBARNAMEBASLIK B ON B.ID=D.BVKTEBIHBARNAMEBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBIHBARNAMEDETAY D2
+                                                   INNER JOIN BVKTEBIHBARNAMEBASLIK B2 ON B2.ID=D2.BVKTEBIHBARNAMEBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -293,7 +303,10 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBIHBARNAMEDETAY D
                                         LEFT JOIN BVKTEBIHBARNAMEBASLIK B ON B.ID=D.BVKTEBIHBARNAMEBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBIHBARNAMEDETAY D2
+                                                   INNER JOIN BVKTEBIHBARNAMEBASLIK B2 ON B2.ID=D2.BVKTEBIHBARNAMEBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
                                         LEFT JOIN BVKTAHAKKUKIPTALDETAY BVT ON BVT.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
@@ -359,7 +372,10 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBODEMEDETAY D
                                         LEFT JOIN BVKTEBODEMEBASLIK B ON B.ID=D.BVKTEBODEMEBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBODEMEDETAY D2
+                                                   INNER JOIN BVKTEBODEMEBASLIK B2 ON B2.ID=D2.BVKTEBODEMEBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -392,7 +408,10 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBODEMEDETAY D
                                         LEFT JOIN BVKTEBODEMEBASLIK B ON B.ID=D.BVKTEBODEMEBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBODEMEDETAY D2
+                                                   INNER JOIN BVKTEBODEMEBASLIK B2 ON B2.ID=D2.BVKTEBODEMEBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -425,7 +444,10 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBODEMEDETAY D
                                         LEFT JOIN BVKTEBODEMEBASLIK B ON B.ID=D.BVKTEBODEMEBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBODEMEDETAY D2
+                                                   INNER JOIN BVKTEBODEMEBASLIK B2 ON B2.ID=D2.BVKTEBODEMEBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -452,7 +474,10 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBODEMEDETAY D
                                         LEFT JOIN BVKTEBODEMEBASLIK B ON B.ID=D.BVKTEBODEMEBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBODEMEDETAY D2
+                                                   INNER JOIN BVKTEBODEMEBASLIK B2 ON B2.ID=D2.BVKTEBODEMEBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
                                         LEFT JOIN BVKTAHAKKUKIPTALDETAY BVT ON BVT.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
@@ -514,7 +539,10 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBHACIZDETAY D
                                         LEFT JOIN BVKTEBHACIZBASLIK B ON B.ID=D.BVKTEBHACIZBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBHACIZDETAY D2
+                                                   INNER JOIN BVKTEBHACIZBASLIK B2 ON B2.ID=D2.BVKTEBHACIZBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -547,7 +575,10 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBHACIZDETAY D
                                         LEFT JOIN BVKTEBHACIZBASLIK B ON B.ID=D.BVKTEBHACIZBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBHACIZDETAY D2
+                                                   INNER JOIN BVKTEBHACIZBASLIK B2 ON B2.ID=D2.BVKTEBHACIZBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -580,7 +611,10 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBHACIZDETAY D
                                         LEFT JOIN BVKTEBHACIZBASLIK B ON B.ID=D.BVKTEBHACIZBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBHACIZDETAY D2
+                                                   INNER JOIN BVKTEBHACIZBASLIK B2 ON B2.ID=D2.BVKTEBHACIZBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -607,7 +641,10 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBHACIZDETAY D
                                         LEFT JOIN BVKTEBHACIZBASLIK B ON B.ID=D.BVKTEBHACIZBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBHACIZDETAY D2
+                                                   INNER JOIN BVKTEBHACIZBASLIK B2 ON B2.ID=D2.BVKTEBHACIZBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
                                         LEFT JOIN BVKTAHAKKUKIPTALDETAY BVT ON BVT.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
@@ -669,7 +706,10 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBODEMEYECAGRIDETAY D
                                         LEFT JOIN BVKTEBODEMEYECAGRIBASLIK B ON B.ID=D.BVKTEBODEMEYECAGRIBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBODEMEYECAGRIDETAY D2
+                                                   INNER JOIN BVKTEBODEMEYECAGRIBASLIK B2 ON B2.ID=D2.BVKTEBODEMEYECAGRIBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -702,7 +742,10 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBODEMEYECAGRIDETAY D
                                         LEFT JOIN BVKTEBODEMEYECAGRIBASLIK B ON B.ID=D.BVKTEBODEMEYECAGRIBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBODEMEYECAGRIDETAY D2
+                                                   INNER JOIN BVKTEBODEMEYECAGRIBASLIK B2 ON B2.ID=D2.BVKTEBODEMEYECAGRIBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -735,7 +778,10 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBODEMEYECAGRIDETAY D
                                         LEFT JOIN BVKTEBODEMEYECAGRIBASLIK B ON B.ID=D.BVKTEBODEMEYECAGRIBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBODEMEYECAGRIDETAY D2
+                                                   INNER JOIN BVKTEBODEMEYECAGRIBASLIK B2 ON B2.ID=D2.BVKTEBODEMEYECAGRIBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -762,7 +808,10 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBODEMEYECAGRIDETAY D
                                         LEFT JOIN BVKTEBODEMEYECAGRIBASLIK B ON B.ID=D.BVKTEBODEMEYECAGRIBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBODEMEYECAGRIDETAY D2
+                                                   INNER JOIN BVKTEBODEMEYECAGRIBASLIK B2 ON B2.ID=D2.BVKTEBODEMEYECAGRIBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
                                         LEFT JOIN BVKTAHAKKUKIPTALDETAY BVT ON BVT.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 

@@ -138,7 +138,7 @@ namespace Tebligat.WS.TebligatServis
                                         WHEN NVL(D.BORCTUTAR,0) - NVL(V.TOPLAM,0) >= NVL(D.BORCTUTAR,0) THEN  'ÖDENMEMİŞ'
                                         END BORCDURUM,
                                         CASE 
-                                        WHEN NVL(TD.TUTAR,0) -NVL(TD.IPTALTOPLAM,0) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN NVL(TD.TOPLAM,0) -NVL(TD.IPTALTOPLAM,0) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
                                         WHEN NVL(TD.TOPLAM,0) - NVL(TD.IPTALTOPLAM,0) <=0 THEN 'TAMAMI İPTAL'
                                         WHEN NVL(TD.TOPLAM,0) - NVL(TD.IPTALTOPLAM,0) >0 AND NVL(TD.TOPLAM,0) - NVL(TD.IPTALTOPLAM,0) <NVL(TD.TOPLAM,0) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
                                         WHEN NVL(TD.TOPLAM,0) - NVL(TD.IPTALTOPLAM,0) >0 AND NVL(TD.TOPLAM,0) - NVL(TD.IPTALTOPLAM,0) <NVL(TD.TOPLAM,0) THEN 'KISMEN İPTAL'
@@ -175,16 +175,19 @@ namespace Tebligat.WS.TebligatServis
                                         WHEN SUM(NVL(D.BORCTUTAR,0)) - SUM(NVL(V.TOPLAM,0)) >= SUM(NVL(D.BORCTUTAR,0)) THEN  'ÖDENMEMİŞ'
                                         END BORCDURUM,
                                         CASE 
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) THEN 'KISMEN İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) THEN 'KISMEN İPTAL'
                                         ELSE  'İPTAL EDİLMEMİŞ'
                                         END IPTALDURUM
 
                                         FROM BVKTEBIHBARNAMEDETAY D
                                         LEFT JOIN BVKTEBIHBARNAMEBASLIK B ON B.ID=D.BVKTEBIHBARNAMEBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBIHBARNAMEDETAY D2
+                                                   INNER JOIN BVKTEBIHBARNAMEBASLIK B2 ON B2.ID=D2.BVKTEBIHBARNAMEBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -232,16 +235,19 @@ namespace Tebligat.WS.TebligatServis
                                         WHEN SUM(NVL(D.BORCTUTAR,0)) - SUM(NVL(V.TOPLAM,0)) >= SUM(NVL(D.BORCTUTAR,0)) THEN  'ÖDENMEMİŞ'
                                         END BORCDURUM,
                                         CASE 
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) THEN 'KISMEN İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) THEN 'KISMEN İPTAL'
                                         ELSE  'İPTAL EDİLMEMİŞ'
                                         END IPTALDURUM
 
                                         FROM BVKTEBIHBARNAMEDETAY D
                                         LEFT JOIN BVKTEBIHBARNAMEBASLIK B ON B.ID = D.BVKTEBIHBARNAMEBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID = V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBIHBARNAMEDETAY D2
+                                                   INNER JOIN BVKTEBIHBARNAMEBASLIK B2 ON B2.ID=D2.BVKTEBIHBARNAMEBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID = D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0
@@ -281,16 +287,19 @@ namespace Tebligat.WS.TebligatServis
                                         WHEN SUM(NVL(D.BORCTUTAR,0)) - SUM(NVL(V.TOPLAM,0)) >= SUM(NVL(D.BORCTUTAR,0)) THEN  'ÖDENMEMİŞ'
                                         END BORCDURUM,
                                         CASE 
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) THEN 'KISMEN İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) THEN 'KISMEN İPTAL'
                                         ELSE  'İPTAL EDİLMEMİŞ'
                                         END IPTALDURUM
 
                                         FROM BVKTEBIHBARNAMEDETAY D
                                         LEFT JOIN BVKTEBIHBARNAMEBASLIK B ON B.ID=D.BVKTEBIHBARNAMEBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBIHBARNAMEDETAY D2
+                                                   INNER JOIN BVKTEBIHBARNAMEBASLIK B2 ON B2.ID=D2.BVKTEBIHBARNAMEBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -335,7 +344,7 @@ namespace Tebligat.WS.TebligatServis
                                         WHEN NVL(D.BORCTUTAR,0) - NVL(V.TOPLAM,0) >= NVL(D.BORCTUTAR,0) THEN  'ÖDENMEMİŞ'
                                         END BORCDURUM,
                                         CASE 
-                                        WHEN NVL(TD.TUTAR,0) -NVL(TD.IPTALTOPLAM,0) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN NVL(TD.TOPLAM,0) -NVL(TD.IPTALTOPLAM,0) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
                                         WHEN NVL(TD.TOPLAM,0) - NVL(TD.IPTALTOPLAM,0) <=0 THEN 'TAMAMI İPTAL'
                                         WHEN NVL(TD.TOPLAM,0) - NVL(TD.IPTALTOPLAM,0) >0 AND NVL(TD.TOPLAM,0) - NVL(TD.IPTALTOPLAM,0) <NVL(TD.TOPLAM,0) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
                                         WHEN NVL(TD.TOPLAM,0) - NVL(TD.IPTALTOPLAM,0) >0 AND NVL(TD.TOPLAM,0) - NVL(TD.IPTALTOPLAM,0) <NVL(TD.TOPLAM,0) THEN 'KISMEN İPTAL'
@@ -363,17 +372,20 @@ namespace Tebligat.WS.TebligatServis
                                         WHEN SUM(NVL(D.BORCTUTAR,0)) - SUM(NVL(V.TOPLAM,0)) >= SUM(NVL(D.BORCTUTAR,0)) THEN  'ÖDENMEMİŞ'
                                         END BORCDURUM,
                                         CASE 
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) THEN 'KISMEN İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) THEN 'KISMEN İPTAL'
                                         
                                         ELSE  'İPTAL EDİLMEMİŞ'
                                         END IPTALDURUM
 
                                         FROM BVKTEBODEMEDETAY D
                                         LEFT JOIN BVKTEBODEMEBASLIK B ON B.ID=D.BVKTEBODEMEBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBODEMEDETAY D2
+                                                   INNER JOIN BVKTEBODEMEBASLIK B2 ON B2.ID=D2.BVKTEBODEMEBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -407,16 +419,19 @@ namespace Tebligat.WS.TebligatServis
                                         WHEN SUM(NVL(D.BORCTUTAR,0)) - SUM(NVL(V.TOPLAM,0)) >= SUM(NVL(D.BORCTUTAR,0)) THEN  'ÖDENMEMİŞ'
                                         END BORCDURUM,
                                         CASE 
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) THEN 'KISMEN İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) THEN 'KISMEN İPTAL'
                                         ELSE  'İPTAL EDİLMEMİŞ'
                                         END IPTALDURUM
 
                                         FROM BVKTEBODEMEDETAY D
                                         LEFT JOIN BVKTEBODEMEBASLIK B ON B.ID=D.BVKTEBODEMEBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBODEMEDETAY D2
+                                                   INNER JOIN BVKTEBODEMEBASLIK B2 ON B2.ID=D2.BVKTEBODEMEBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -451,16 +466,19 @@ namespace Tebligat.WS.TebligatServis
                                         WHEN SUM(NVL(D.BORCTUTAR,0)) - SUM(NVL(V.TOPLAM,0)) >= SUM(NVL(D.BORCTUTAR,0)) THEN  'ÖDENMEMİŞ'
                                         END BORCDURUM,
                                         CASE 
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) THEN 'KISMEN İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) THEN 'KISMEN İPTAL'
                                         ELSE  'İPTAL EDİLMEMİŞ'
                                         END IPTALDURUM
 
                                         FROM BVKTEBODEMEDETAY D
                                         LEFT JOIN BVKTEBODEMEBASLIK B ON B.ID=D.BVKTEBODEMEBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBODEMEDETAY D2
+                                                   INNER JOIN BVKTEBODEMEBASLIK B2 ON B2.ID=D2.BVKTEBODEMEBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -505,7 +523,7 @@ namespace Tebligat.WS.TebligatServis
                                         WHEN NVL(D.BORCTUTAR,0) - NVL(V.TOPLAM,0) >= NVL(D.BORCTUTAR,0) THEN  'ÖDENMEMİŞ'
                                         END BORCDURUM,
                                         CASE 
-                                        WHEN NVL(TD.TUTAR,0) -NVL(TD.IPTALTOPLAM,0) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN NVL(TD.TOPLAM,0) -NVL(TD.IPTALTOPLAM,0) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
                                         WHEN NVL(TD.TOPLAM,0) - NVL(TD.IPTALTOPLAM,0) <=0 THEN 'TAMAMI İPTAL'
                                         WHEN NVL(TD.TOPLAM,0) - NVL(TD.IPTALTOPLAM,0) >0 AND NVL(TD.TOPLAM,0) - NVL(TD.IPTALTOPLAM,0) <NVL(TD.TOPLAM,0) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
                                         WHEN NVL(TD.TOPLAM,0) - NVL(TD.IPTALTOPLAM,0) >0 AND NVL(TD.TOPLAM,0) - NVL(TD.IPTALTOPLAM,0) <NVL(TD.TOPLAM,0) THEN 'KISMEN İPTAL'
@@ -532,16 +550,19 @@ namespace Tebligat.WS.TebligatServis
                                         WHEN SUM(NVL(D.BORCTUTAR,0)) - SUM(NVL(V.TOPLAM,0)) >= SUM(NVL(D.BORCTUTAR,0)) THEN  'ÖDENMEMİŞ'
                                         END BORCDURUM,
                                         CASE 
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) THEN 'KISMEN İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) THEN 'KISMEN İPTAL'
                                         ELSE  'İPTAL EDİLMEMİŞ'
                                         END IPTALDURUM
 
                                         FROM BVKTEBHACIZDETAY D
                                         LEFT JOIN BVKTEBHACIZBASLIK B ON B.ID=D.BVKTEBHACIZBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBHACIZDETAY D2
+                                                   INNER JOIN BVKTEBHACIZBASLIK B2 ON B2.ID=D2.BVKTEBHACIZBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -575,16 +596,19 @@ namespace Tebligat.WS.TebligatServis
                                         WHEN SUM(NVL(D.BORCTUTAR,0)) - SUM(NVL(V.TOPLAM,0)) >= SUM(NVL(D.BORCTUTAR,0)) THEN  'ÖDENMEMİŞ'
                                         END BORCDURUM,
                                         CASE 
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) THEN 'KISMEN İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) THEN 'KISMEN İPTAL'
                                         ELSE  'İPTAL EDİLMEMİŞ'
                                         END IPTALDURUM
 
                                         FROM BVKTEBHACIZDETAY D
                                         LEFT JOIN BVKTEBHACIZBASLIK B ON B.ID=D.BVKTEBHACIZBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBHACIZDETAY D2
+                                                   INNER JOIN BVKTEBHACIZBASLIK B2 ON B2.ID=D2.BVKTEBHACIZBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -619,16 +643,19 @@ namespace Tebligat.WS.TebligatServis
                                         WHEN SUM(NVL(D.BORCTUTAR,0)) - SUM(NVL(V.TOPLAM,0)) >= SUM(NVL(D.BORCTUTAR,0)) THEN  'ÖDENMEMİŞ'
                                         END BORCDURUM,
                                         CASE 
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) THEN 'KISMEN İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) THEN 'KISMEN İPTAL'
                                         ELSE  'İPTAL EDİLMEMİŞ'
                                         END IPTALDURUM
 
                                         FROM BVKTEBHACIZDETAY D
                                         LEFT JOIN BVKTEBHACIZBASLIK B ON B.ID=D.BVKTEBHACIZBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBHACIZDETAY D2
+                                                   INNER JOIN BVKTEBHACIZBASLIK B2 ON B2.ID=D2.BVKTEBHACIZBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -673,7 +700,7 @@ namespace Tebligat.WS.TebligatServis
                                         WHEN NVL(D.BORCTUTAR,0) - NVL(V.TOPLAM,0) >= NVL(D.BORCTUTAR,0) THEN  'ÖDENMEMİŞ'
                                         END BORCDURUM,
                                         CASE 
-                                        WHEN NVL(TD.TUTAR,0) -NVL(TD.IPTALTOPLAM,0) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN NVL(TD.TOPLAM,0) -NVL(TD.IPTALTOPLAM,0) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
                                         WHEN NVL(TD.TOPLAM,0) - NVL(TD.IPTALTOPLAM,0) <=0 THEN 'TAMAMI İPTAL'
                                         WHEN NVL(TD.TOPLAM,0) - NVL(TD.IPTALTOPLAM,0) >0 AND NVL(TD.TOPLAM,0) - NVL(TD.IPTALTOPLAM,0) <NVL(TD.TOPLAM,0) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
                                         WHEN NVL(TD.TOPLAM,0) - NVL(TD.IPTALTOPLAM,0) >0 AND NVL(TD.TOPLAM,0) - NVL(TD.IPTALTOPLAM,0) <NVL(TD.TOPLAM,0) THEN 'KISMEN İPTAL'
@@ -700,16 +727,19 @@ namespace Tebligat.WS.TebligatServis
                                         WHEN SUM(NVL(D.BORCTUTAR,0)) - SUM(NVL(V.TOPLAM,0)) >= SUM(NVL(D.BORCTUTAR,0)) THEN  'ÖDENMEMİŞ'
                                         END BORCDURUM,
                                         CASE 
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) THEN 'KISMEN İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) THEN 'KISMEN İPTAL'
                                         ELSE  'İPTAL EDİLMEMİŞ'
                                         END IPTALDURUM
 
                                         FROM BVKTEBODEMEYECAGRIDETAY D
                                         LEFT JOIN BVKTEBODEMEYECAGRIBASLIK B ON B.ID=D.BVKTEBODEMEYECAGRIBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBODEMEYECAGRIDETAY D2
+                                                   INNER JOIN BVKTEBODEMEYECAGRIBASLIK B2 ON B2.ID=D2.BVKTEBODEMEYECAGRIBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -743,16 +773,19 @@ namespace Tebligat.WS.TebligatServis
                                         WHEN SUM(NVL(D.BORCTUTAR,0)) - SUM(NVL(V.TOPLAM,0)) >= SUM(NVL(D.BORCTUTAR,0)) THEN  'ÖDENMEMİŞ'
                                         END BORCDURUM,
                                         CASE 
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) THEN 'KISMEN İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) THEN 'KISMEN İPTAL'
                                         ELSE  'İPTAL EDİLMEMİŞ'
                                         END IPTALDURUM
 
                                         FROM BVKTEBODEMEYECAGRIDETAY D
                                         LEFT JOIN BVKTEBODEMEYECAGRIBASLIK B ON B.ID=D.BVKTEBODEMEYECAGRIBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBODEMEYECAGRIDETAY D2
+                                                   INNER JOIN BVKTEBODEMEYECAGRIBASLIK B2 ON B2.ID=D2.BVKTEBODEMEYECAGRIBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -787,16 +820,19 @@ namespace Tebligat.WS.TebligatServis
                                         WHEN SUM(NVL(D.BORCTUTAR,0)) - SUM(NVL(V.TOPLAM,0)) >= SUM(NVL(D.BORCTUTAR,0)) THEN  'ÖDENMEMİŞ'
                                         END BORCDURUM,
                                         CASE 
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
-                                        WHEN SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TUTAR,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TUTAR,0)) THEN 'KISMEN İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'TAMAMI İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) <=0 THEN 'TAMAMI İPTAL'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) AND TD.BVKTAHAKKUKTECILBASLIKID>0  THEN 'KISMEN İPTAL-YAPILANDIRILMIŞ'
+                                        WHEN SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) >0 AND SUM(NVL(TD.TOPLAM,0)) - SUM(NVL(TD.IPTALTOPLAM,0)) < SUM(NVL(TD.TOPLAM,0)) THEN 'KISMEN İPTAL'
                                         ELSE  'İPTAL EDİLMEMİŞ'
                                         END IPTALDURUM
 
                                         FROM BVKTEBODEMEYECAGRIDETAY D
                                         LEFT JOIN BVKTEBODEMEYECAGRIBASLIK B ON B.ID=D.BVKTEBODEMEYECAGRIBASLIKID
-                                        LEFT JOIN V_BVKTAHSILATMAKBUZDETAY V ON D.BVKTAHAKKUKDETAYID=V.BVKTAHAKKUKDETAYID AND V.MAKBUZTARIHI>=B.BELGETARIHI
+                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBODEMEYECAGRIDETAY D2
+                                                   INNER JOIN BVKTEBODEMEYECAGRIBASLIK B2 ON B2.ID=D2.BVKTEBODEMEYECAGRIBASLIKID
+                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
+                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 

@@ -707,5 +707,38 @@ namespace Backend.Tests.TebligatWS
             Assert.Equal(100m, Convert.ToDecimal(satir["KALANBORC"]));
             Assert.Equal("ÖDENMEMİŞ", satir["BORCDURUM"]);
         }
+
+        // Two receipts at 006's test desk 555 (set up with the receipt settings by its MakbuzYaz,
+        // for another person) paying the accrual line: the first yesterday, the second today.
+        static void MakbuzlarYaz(BvkSicilCL sicil, long borc, decimal ilk, decimal ikinci)
+        {
+            BireyKurumWSTests.MakbuzYaz(SicilYaz(), 1m, out long _);
+            Tahsilat.Lib.CInterface.TahsilatVezneType vezne = new Tahsilat.Lib.CInterface.TahsilatVezneType { ServisKontrol = Istek() };
+            vezne.Vezne.Kodu = 555;
+            long vezneId = new Tahsilat.WS.TahsilatServis.TahsilatVezneSV().Islem("OKUKEY", vezne).Vezne.Id;
+            foreach ((decimal tutar, DateTime gun) in new[] { (ilk, DateTime.Today.AddDays(-1)), (ikinci, DateTime.Today) })
+            {
+                Tahsilat.Lib.CLib.TahsilatKayitMakbuzBaslik baslik = new Tahsilat.Lib.CLib.TahsilatKayitMakbuzBaslik { TahsilatYili = gun.Year, VezneId = vezneId, MakbuzKesilirmi = "E", MakbuzNoNasilOlussun = "VEZNEMAKBUZBASLIKSON", KesilecekSeri = "M", MakbuzTarihi = gun, OdemeTarihi = gun, OdemeSekli = 1, SicilId = sicil.Id, LogIslemNo = DateTime.Now.Ticks.ToString() };
+                Tahsilat.Lib.CLib.TahsilatBorcSecilenler satir = new Tahsilat.Lib.CLib.TahsilatBorcSecilenler { TahakkukDetayId = borc, Tutar = tutar, Toplam = tutar, SonucToplam = tutar, VadeTarihi = DateTime.Today.AddDays(-40), BolumTipi = 5, BeyanTipi = 51, TaksitNo = 1, EmlakBorcSekli = 1 };
+                Tahsilat.Lib.CLib.TahsilatKayitSonuc sonuc = new Tahsilat.WS.CIslem.TahsilatIslemiCI().TahsilatKayit(baslik, new List<Tahsilat.Lib.CLib.TahsilatBorcSecilenler> { satir }, Istek());
+                Assert.True(sonuc.HataKodu == 0, sonuc.HataAciklama);
+            }
+        }
+
+        // The cancellation report grouped by notice reads a line paid off by two receipts after
+        // the notice as fully paid.
+        [Fact]
+        public void BvkTebligatRaporlarSV_iptal_durumu_iki_makbuzla_odenen_ihbarnameyi_tamami_odenmis_verir()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            long borc = TahakkukDetayYaz(sicil, 100m);
+            IhbarnameYaz(sicil, borc, DateTime.Today.AddDays(-10), DateTime.Today.AddDays(-5));
+            MakbuzlarYaz(sicil, borc, 40m, 60m);
+            RaporType rapor = new RaporType { ServisKontrol = Istek(), TebligatTipi = 1, RaporTipi = 2, BslSicilKodu = sicil.Kodu, BtsSicilKodu = sicil.Kodu, BolumTipi = "5", BeyanTipi = "51" };
+            rapor.BslTebligatTarihi = rapor.BtsTebligatTarihi = rapor.BslTebligTarihi = rapor.BtsTebligTarihi = null;
+            DataRow satir = Assert.Single(new BvkTebligatRaporlarSV().TebligatGonderilenBorclarinIptalDurumu(rapor).Data.Tables["RAPOR"].Rows.Cast<DataRow>());
+            Assert.Equal("TAMAMI ÖDENMİŞ", satir["BORCDURUM"]);
+            Assert.Equal("İPTAL EDİLMEMİŞ", satir["IPTALDURUM"]);
+        }
     }
 }
