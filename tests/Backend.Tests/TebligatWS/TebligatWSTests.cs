@@ -740,5 +740,18 @@ namespace Backend.Tests.TebligatWS
             Assert.Equal("TAMAMI ÖDENMİŞ", satir["BORCDURUM"]);
             Assert.Equal("İPTAL EDİLMEMİŞ", satir["IPTALDURUM"]);
         }
+
+        // The limitation list by person counts an accrual partly paid on two days once.
+        [Fact]
+        public void BvkTebligatRaporlarSV_zamanasimi_listesi_iki_gunde_odenen_borcu_bir_kez_toplar()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            MakbuzlarYaz(sicil, TahakkukDetayYaz(sicil, 100m), 30m, 30m);
+            RaporType rapor = new RaporType { ServisKontrol = Istek(), RaporTipi = 2, BslSicilKodu = sicil.Kodu, BtsSicilKodu = sicil.Kodu, ZamanAsimiYili = DateTime.Today.Year + 6 };
+            DataRow satir = Assert.Single(new BvkTebligatRaporlarSV().ZamanAsimiListesi(rapor).Data.Tables["ZAMANASIMI"].Rows.Cast<DataRow>());
+            Assert.Equal(100m, Convert.ToDecimal(satir["TOPLAM"]));
+            Assert.Equal(60m, Convert.ToDecimal(satir["TAHSILAT"]));
+            Assert.Equal(40m, Convert.ToDecimal(satir["KALANBORC"]));
+        }
     }
 }
