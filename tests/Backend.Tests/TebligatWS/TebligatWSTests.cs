@@ -753,5 +753,22 @@ namespace Backend.Tests.TebligatWS
             Assert.Equal(60m, Convert.ToDecimal(satir["TAHSILAT"]));
             Assert.Equal(40m, Convert.ToDecimal(satir["KALANBORC"]));
         }
+
+        // The tax item analysis of notices counts a line with two receipts once.
+        [Fact]
+        public void BvkTebligatRaporlarSV_vergi_grubu_analizi_iki_makbuzlu_satiri_bir_kez_toplar()
+        {
+            // The analysis reads 041's deferral lines.
+            new VtIslem().VtObjeOlustur(new Tecil.WS.CVt.VtBvkTahakkukTecilDetay().DorlezaVtObje());
+            BvkSicilCL sicil = SicilYaz();
+            long borc = TahakkukDetayYaz(sicil, 100m);
+            IhbarnameYaz(sicil, borc, DateTime.Today.AddDays(-10), DateTime.Today.AddDays(-5));
+            MakbuzlarYaz(sicil, borc, 30m, 30m);
+            RaporType rapor = new RaporType { ServisKontrol = Istek(), RaporTipi = 1, BslSicilKodu = sicil.Kodu, BtsSicilKodu = sicil.Kodu, BslTebligatTarihi = null, BtsTebligatTarihi = null };
+            DataRow satir = Assert.Single(new BvkTebligatRaporlarSV().VergiGrubuBorcDurumuAnalizi(rapor).Data.Tables["RAPOR"].Rows.Cast<DataRow>());
+            Assert.Equal(100m, Convert.ToDecimal(satir["BORCTOPLAM"]));
+            Assert.Equal(60m, Convert.ToDecimal(satir["TAHSILAT"]));
+            Assert.Equal(40m, Convert.ToDecimal(satir["BAKIYE"]));
+        }
     }
 }
