@@ -180,6 +180,7 @@ namespace Tebligat.WS.TebligatServis
         public TopluHacizBildirisiBaslikType TekliBildiriBaslikIdOku(TopluHacizBildirisiBaslikType pType)
         {
             TopluHacizBildirisiBaslikType paramIslem = new TopluHacizBildirisiBaslikType();
+            ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
             string cmdStr = "";
             cmdStr = "Select ID FROM BVKTEBHACIZBILDIRISIBASLIK WHERE ID > 0 AND TOPLUBILDIRIBASLIKID= " + pType.TekliHacizBildirisiBaslik.TopluBildiriBaslikId.ToString();
             paramIslem.TekliHacizBildirisiBaslik.Id = ObjeDonustur.KentDbLong(VtIslem.ExecuteScalar(cmdStr));
