@@ -23,10 +23,10 @@ namespace Tecil.WS.CIslem
             pGecikmeData = new SabitTanitimlar.WS.CIslem.SbtGecikmeOranlariCI().Yukle(4);
             foreach (SbtGecikmeOranlariTablo pItem in pGecikmeData.Tablo)
             {
-                // Both bounds are strict, so a date equal to a period's start or end matches no
-                // row there. If several periods match, the last one in table order wins, and if
-                // none match the rate stays 0.
-                if (tarih > pItem.Tarih && tarih < pItem.TarihSonraki)
+                // The start bound is inclusive and the end bound strict, so a date equal to a
+                // period's end matches no row there. If several periods match, the last one in
+                // table order wins, and if none match the rate stays 0.
+                if (tarih >= pItem.Tarih && tarih < pItem.TarihSonraki)
                     pDeger = pItem.Oran.KentDecimal();
             }
             return pDeger;

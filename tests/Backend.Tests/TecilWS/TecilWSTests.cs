@@ -347,5 +347,15 @@ namespace Backend.Tests.TecilWS
             Assert.Equal(500m, Convert.ToDecimal(geri["BORCTOPLAM"]));
             Assert.Equal(50m, Convert.ToDecimal(geri["GECIKME"]));
         }
+
+        // The plan's interest is the type-4 late-payment rate of the period the date falls in; a
+        // period begins on its own date, so on 01.03.2024 the rate of 48 starting that day applies.
+        [Fact]
+        public void TecilTahakkukSV_faiz_oranini_donemin_ilk_gununde_de_verir()
+        {
+            BireyKurumWSTests.OranYaz(4, 2, (new DateTime(2024, 1, 1), 36m), (new DateTime(2024, 3, 1), 48m));
+            TecilTahakkukType oran = new TecilTahakkukSV().TecilFaizOrani(new TecilTahakkukType { ServisKontrol = Istek(), TecilFaizTarihi = new DateTime(2024, 3, 1) });
+            Assert.Equal(48m, oran.TecilFaizOrani);
+        }
     }
 }
