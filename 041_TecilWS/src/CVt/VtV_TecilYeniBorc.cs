@@ -11,8 +11,8 @@ namespace Tecil.WS.CVt
 
             // One row for each new debt detail of every deferral header, joined through the
             // declaration. BORCSEKLI is 1 for item 90 rows and 2 for item 91 or 92 rows. UNION ALL
-            // keeps duplicates. Inside YTABLO, each detail repeats once for every header that
-            // shares its BVKBEYANID, and the outer join multiplies rows again for the same reason.
+            // keeps duplicates. Inside YTABLO, each detail appears once when any header shares its
+            // BVKBEYANID, and the outer join pairs it with every header of that declaration.
             // Inner joins drop headers that lack a registry, declaration, tax item or budget code.
             view.Sql = @"CREATE OR REPLACE VIEW V_TECILYENIBORC
                 AS
@@ -43,15 +43,15 @@ namespace Tecil.WS.CVt
                         SELECT /* + PARALLEL */  
                              V.BVKBEYANID, V.BVKTAHAKKUKDETAYID,  V.SBTVERGIKALEMIID,  V.TAKSITNO, V.VADETARIHI, 
                              V.TOPLAM,  V.IPTALTOPLAM, V.TAHSILATTOPLAM, 1 AS BORCSEKLI              
-                        FROM BVKTAHAKKUKTECILBASLIK TBS, V_BVKTAHAKKUKTAHSILATDETAY V 
-                        WHERE TBS.BVKBEYANID =  V.BVKBEYANID                        
+                        FROM V_BVKTAHAKKUKTAHSILATDETAY V 
+                        WHERE EXISTS (SELECT 1 FROM BVKTAHAKKUKTECILBASLIK TBS WHERE TBS.BVKBEYANID = V.BVKBEYANID)
                               AND V.SBTVERGIKALEMIID =90    
                         UNION ALL
                         SELECT /* + PARALLEL */  
                              V.BVKBEYANID, V.BVKTAHAKKUKDETAYID,  V.SBTVERGIKALEMIID,  V.TAKSITNO, V.VADETARIHI, 
                              V.TOPLAM,  V.IPTALTOPLAM, V.TAHSILATTOPLAM, 2 AS BORCSEKLI              
-                        FROM BVKTAHAKKUKTECILBASLIK TBS, V_BVKTAHAKKUKTAHSILATDETAY V 
-                        WHERE TBS.BVKBEYANID =  V.BVKBEYANID                        
+                        FROM V_BVKTAHAKKUKTAHSILATDETAY V 
+                        WHERE EXISTS (SELECT 1 FROM BVKTAHAKKUKTECILBASLIK TBS WHERE TBS.BVKBEYANID = V.BVKBEYANID)
                               AND V.SBTVERGIKALEMIID  in (91,92)                       
                         ) YTABLO 
                 WHERE TEB.BVKSICILID = S.ID
