@@ -197,7 +197,6 @@ namespace Tecil.WS.TecilServis
                   VADETARIHI <=TO_DATE('31.12.2020', 'DD/MM/YYYY')  AND B.SBTVERGIKALEMIID  NOT IN (100,101,102) 
                   AND B.BEYANTIPI = " + BeyanTipiListesi(pType.Beyantipiler) + @"
                   AND B.YILI =" + pType.Yili.ToString() + @" 
-                  AND B.TAKSITNO =" + pType.Taksitno.ToString() + @" 
                   AND B.VERGIKODU =" + pType.Vergikodu.ToString() + @" 
                   AND TO_CHAR(B.VADETARIHI, 'MM') =" + SqlVtIslem.SqlKolonEkle(pType.Ay) + @" 
                   AND B.TAHAKKUKTARIHI <=" + SqlVtIslem.SqlKolonEkle(ObjeDonustur.KentDate(pType.TahakkukTarihi)) + @"
