@@ -357,5 +357,25 @@ namespace Backend.Tests.TecilWS
             TecilTahakkukType oran = new TecilTahakkukSV().TecilFaizOrani(new TecilTahakkukType { ServisKontrol = Istek(), TecilFaizTarihi = new DateTime(2024, 3, 1) });
             Assert.Equal(48m, oran.TecilFaizOrani);
         }
+
+        // The 6111 section list's totals (RaporTipi 2) filtered by section: a type-2 plan of
+        // section 5 over a debt of 1000, paid in 500 + 500 with 10 of TEFE/UFE.
+        [Fact]
+        public void TecilRaporlarSV_6111_bolum_toplamlarini_bolume_gore_verir()
+        {
+            TecilParametreYaz();
+            BvkSicilCL sicil = TebligatWSTests.SicilYaz();
+            TecilTahakkukType yaz = TecilIstegi(sicil, TebligatWSTests.TahakkukDetayYaz(sicil, 1000m));
+            yaz.TecilTipi = 2;
+            yaz.TecilBaslik.SetDegisenler(yaz.TecilBaslik.TecilTipi = 2);
+            yaz.TecilBaslik.SetDegisenler(yaz.TecilBaslik.BolumTipi = 5);
+            TecilTahakkukType kayit = new TecilTahakkukSV().TecilKayit(yaz);
+            Assert.False(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+
+            TecilRaporlarType rapor = new TecilRaporlarType { ServisKontrol = Istek(), RaporTipi = 2, BolumTipi = "5", BslSicilKodu = sicil.Kodu, BtsSicilKodu = sicil.Kodu };
+            DataRow toplam = Assert.Single(new TecilRaporlarSV().Tecil6111BolumBazindaTahakkukTahsilatListesi(rapor).Data.Tables[0].Rows.Cast<DataRow>());
+            Assert.Equal(1000m, Convert.ToDecimal(toplam["ONCEKIANAPARA"]));
+            Assert.Equal(1010m, Convert.ToDecimal(toplam["YENITOPLAM"]));
+        }
     }
 }
