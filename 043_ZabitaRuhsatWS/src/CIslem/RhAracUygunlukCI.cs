@@ -24,7 +24,7 @@ namespace ZabitaRuhsat.WS.CIslem
             strSQLSorgu = strSQLSorgu + "  AND A.BVKSICILID=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramSicilID);
             // Years come in rising order and codes in falling order within each year. The leading
             // spaces join this clause to the holder filter.
-            strSQLSorgu = strSQLSorgu + "ORDER BY A.YILI,A.KODU DESC";
+            strSQLSorgu = strSQLSorgu + "  ORDER BY A.YILI,A.KODU DESC";
 
             vt.CmdIslem.CommandText = strSQLSorgu;
             Oracle.DataAccess.Client.OracleDataAdapter adp = new Oracle.DataAccess.Client.OracleDataAdapter(strSQLSorgu, vt.ConnetionString);
