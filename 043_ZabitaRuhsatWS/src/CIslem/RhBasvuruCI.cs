@@ -58,7 +58,7 @@ namespace ZabitaRuhsat.WS.CIslem
             DataSet objDs = new DataSet();
             
             string SQL = @"SELECT * FROM RHBASVURU R WHERE ID>0"
-                         
+                         + " AND R.TUR=" + SqlVtIslem.SqlKolonEkle(paramTur)
                          + " AND  NOT EXISTS(SELECT * FROM RHISYERI T WHERE T.RHBASVURUID=R.ID)"
                          + "ORDER BY VERILISTARIH DESC";
 

@@ -232,5 +232,21 @@ namespace Backend.Tests.ZabitaRuhsatWS
             Assert.Equal(iptal.Id, Convert.ToInt64(iptalSatir["ID"]));
             Assert.Equal("KAPANDI", iptalSatir["IPTALNEDENI"].ToString());
         }
+
+        // The application list holds only applications of the licence type asked for.
+        [Fact]
+        public void RhBasvuruSV_basvuru_listesi_yalniz_istenen_turu_gosterir()
+        {
+            RhBasvuruType yaz = new RhBasvuruType { ServisKontrol = Istek() };
+            yaz.BasvuruRuhsatiBilgisi.Tur = 2;
+            yaz.BasvuruRuhsatiBilgisi.Yili = DateTime.Today.Year;
+            yaz.BasvuruRuhsatiBilgisi.Kodu = Kod();
+            yaz.BasvuruRuhsatiBilgisi.BvkSicilId = SicilYaz("TATILCI").Id;
+            long id = new RhBasvuruSV().Islem("KAYIT", yaz).BasvuruRuhsatiBilgisi.Id;
+
+            Func<int, long[]> liste = tur => new RhBasvuruSV().BasvuruDoldur(new RhBasvuruType { ServisKontrol = Istek(), aramaTuru = tur }).Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["ID"])).ToArray();
+            Assert.Contains(id, liste(2));
+            Assert.DoesNotContain(id, liste(1));
+        }
     }
 }
