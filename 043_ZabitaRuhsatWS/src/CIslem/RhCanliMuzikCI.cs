@@ -297,11 +297,12 @@ namespace ZabitaRuhsat.WS.CIslem
 
             veriSonrakiKayit = eskiData.GetLog();
 
-            // The log entry is filled in, but LogYaz is never called in this method.
+            // The log entry is filled in and written with LogYaz.
             loglama.TabloKayitId = eskiData.Id;
             loglama.Islem = (VtIslemTur)logIslem;
             loglama.VeriOncekiKayit = veriOncekiKayit;
             loglama.VeriSonrakiKayit = veriSonrakiKayit;
+            loglama.LogYaz();
 
             eskiData.KayitEdildimi = true;
 
