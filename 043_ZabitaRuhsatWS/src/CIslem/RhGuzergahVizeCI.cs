@@ -64,6 +64,7 @@ namespace ZabitaRuhsat.WS.CIslem
                     item.SetDegisenler(item.MakbuzTutari = ObjeDonustur.KentDbDecimal(dt.Rows[i]["MAKBUZTUTARI"]));
                     // An officer id of 0 or below gets an empty BvkSicilCL instead of null, so
                     // callers can read the officer details without a null check.
+                    item.SetDegisenler(item.BvkSicilIdDuzenleyenMemur = ObjeDonustur.KentDbLong(dt.Rows[i]["BVKSICILIDDUZENLEYENMEMUR"]));
                     if (ObjeDonustur.KentDbLong(dt.Rows[i]["BVKSICILIDDUZENLEYENMEMUR"]) > 0)
                     {
                         item.SetDegisenler(item.SicilDuzenleyenMemurBilgisi =
