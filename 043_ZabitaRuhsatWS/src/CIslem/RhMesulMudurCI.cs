@@ -227,6 +227,7 @@ namespace ZabitaRuhsat.WS.CIslem
             vtLog.Islem = (BelmeRo.WS.Vt.VtIslemTur)IslemTur;
             vtLog.VeriOncekiKayit = LogEski;
             vtLog.VeriSonrakiKayit = LogYeni;
+            vtLog.LogYaz();
             OncekiKayit.KayitEdildimi = true;
             vt.Close();
             return OncekiKayit;
