@@ -250,11 +250,12 @@ namespace ZabitaRuhsat.WS.CIslem
             vtB.CmdIslem.ExecuteNonQuery();
             stSonrakiKayitLog = containerSicil.GetLog();
 
-            // The log object is filled here, but LogYaz is not called in this method.
+            // The log object is filled here and written with LogYaz.
             logTablo.TabloKayitId = containerSicil.Id;
             logTablo.Islem = (VtIslemTur)islemTur;
             logTablo.VeriOncekiKayit = stOncekiKayitLog;
             logTablo.VeriSonrakiKayit = stSonrakiKayitLog;
+            logTablo.LogYaz();
             containerSicil.KayitEdildimi = true;
             vtB.Close();
             return (containerSicil);
