@@ -243,8 +243,9 @@ namespace ZabitaRuhsat.WS.CIslem
             DorlezaLog.TabloKayitId = Tur.Id;
             DorlezaLog.Islem = (BelmeRo.WS.Vt.VtIslemTur)IslemTuru;
             DorlezaLog.VeriOncekiKayit = LogOncekiKayit;
-            // The log entry is filled but LogYaz is not called here.
+            // The log entry is filled and then written with LogYaz.
             DorlezaLog.VeriSonrakiKayit = LogSonrakiKayit;
+            DorlezaLog.LogYaz();
 
             Tur.KayitEdildimi = true;
             Tx.Close();
