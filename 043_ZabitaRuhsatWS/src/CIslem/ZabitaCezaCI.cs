@@ -300,6 +300,7 @@ namespace ZabitaRuhsat.WS.CIslem
             VtLOG.Islem = SonIslem;
             VtLOG.VeriOncekiKayit = EskiSicilLog;
             VtLOG.VeriSonrakiKayit = YeniSicilLog;
+            VtLOG.LogYaz();
 
             zCB.KayitEdildimi = true;
             VB.Close();

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using BireyKurum.Lib.CLib;
+using Oracle.DataAccess.Client;
 using ZabitaRuhsat.Lib.CInterface;
 using ZabitaRuhsat.Lib.CLib;
 using ZabitaRuhsat.WS.ZabitaRuhsatServis;
@@ -295,6 +297,33 @@ namespace Backend.Tests.ZabitaRuhsatWS
             Assert.Equal(isyeri.Kodu, Convert.ToInt64(satir["KODU"]));
             Assert.Equal("RAPORLU ESNAF", satir["YETKILI"].ToString());
             Assert.StartsWith("TUR RAPORLU", satir["TUR"].ToString());
+        }
+
+        // A save writes its insert to the audit trail (DORLEZALOG.SERVISVERIISLEM), as a cancel
+        // writes its delete: the tables that are not written are listed.
+        [Fact]
+        public void Kayit_eklemeyi_denetim_kaydina_yazar()
+        {
+            RhIsyeriCL isyeri = IsyeriYaz("DENETIM");
+            RhCanliMuzikType muzik = new RhCanliMuzikType { ServisKontrol = Istek() };
+            muzik.CanliMuzikBilgisi.Yili = DateTime.Today.Year;
+            muzik.CanliMuzikBilgisi.Kodu = Kod();
+            muzik.CanliMuzikBilgisi.RhIsyeriId = isyeri.Id;
+            RhMesulMudurType mudur = new RhMesulMudurType { ServisKontrol = Istek() };
+            mudur.MesulMudurBilgisi.Yili = DateTime.Today.Year;
+            mudur.MesulMudurBilgisi.Kodu = Kod();
+            mudur.MesulMudurBilgisi.RhIsyeriId = isyeri.Id;
+            mudur.MesulMudurBilgisi.BvkSicilId = isyeri.BvkSicilId;
+            Dictionary<string, long> kayitlar = new Dictionary<string, long>
+            {
+                { "RHCANLIMUZIK", new RhCanliMuzikSV().Islem("KAYIT", muzik).CanliMuzikBilgisi.Id },
+                { "RHMESULMUDUR", new RhMesulMudurSV().Islem("KAYIT", mudur).MesulMudurBilgisi.Id },
+                { "RHTUR", isyeri.Tur },
+                { "ZABITACEZA", CezaYaz(SicilYaz("DENETLENEN"), 1).Id }
+            };
+            Assert.Empty(kayitlar.Where(k => Convert.ToInt64(BelmeRo.WS.Vt.VtIslem.ExecuteScalar(
+                "SELECT COUNT(*) FROM DORLEZALOG.SERVISVERIISLEM WHERE ISLEM = '1' AND TABLO = :TABLO AND TABLOKAYITID = :ID",
+                new List<OracleParameter> { new OracleParameter("TABLO", k.Key), new OracleParameter("ID", k.Value) })) != 1).Select(k => k.Key));
         }
     }
 }
