@@ -111,6 +111,7 @@ namespace ZabitaRuhsat.WS.CRapor
             }
 
             Sql = Sql + " ORDER BY A.YILI,A.KODU";
+            baglan1.Close();
             DataTable veriTablosu = new DataTable("RHISYERI");
             veriTablosu = VtIslem.ExecuteReader(Sql);
             veriTablosu.TableName = "RHISYERI";
@@ -178,6 +179,7 @@ namespace ZabitaRuhsat.WS.CRapor
             }
 
             Sql = Sql + " ORDER BY A.YILI,A.KODU";
+            baglan1.Close();
             DataTable veriTablosu = new DataTable("RHISYERI");
             veriTablosu = VtIslem.ExecuteReader(Sql);
             veriTablosu.TableName = "RHISYERI";
@@ -257,6 +259,7 @@ namespace ZabitaRuhsat.WS.CRapor
             }
 
             Sql = Sql + " ORDER BY T.YILI,T.KODU";
+            baglan1.Close();
             DataTable veriTablosu = new DataTable("RHTATILCALISMA");
             veriTablosu = VtIslem.ExecuteReader(Sql);
             veriTablosu.TableName = "RHTATILCALISMA";
@@ -353,6 +356,7 @@ namespace ZabitaRuhsat.WS.CRapor
             }
 
             Sql = Sql + " ORDER BY T.YILI,T.KODU";
+            baglan1.Close();
             DataTable veriTablosu = new DataTable("RHCANLIMUZIK");
             veriTablosu = VtIslem.ExecuteReader(Sql);
             veriTablosu.TableName = "RHCANLIMUZIK";
@@ -449,6 +453,7 @@ namespace ZabitaRuhsat.WS.CRapor
             }
 
             Sql = Sql + " ORDER BY T.YILI,T.KODU";
+            baglan1.Close();
             DataTable veriTablosu = new DataTable("RHGIDASICIL");
             veriTablosu = VtIslem.ExecuteReader(Sql);
             veriTablosu.TableName = "RHGIDASICIL";
@@ -545,6 +550,7 @@ namespace ZabitaRuhsat.WS.CRapor
             }
 
             Sql = Sql + " ORDER BY T.YILI,T.KODU";
+            baglan1.Close();
             DataTable veriTablosu = new DataTable("RHMESULMUDUR");
             veriTablosu = VtIslem.ExecuteReader(Sql);
             veriTablosu.TableName = "RHMESULMUDUR";
@@ -615,6 +621,7 @@ namespace ZabitaRuhsat.WS.CRapor
                 Sql = Sql + " AND T.KARARTARIHI<=" + gelenDegiskenler.IptalTarihi2.SqlKolonEkle();
             }
             Sql = Sql + " ORDER BY T.ADI";
+            baglan1.Close();
             DataTable veriTablosu = new DataTable("RHGUZERGAH");
             veriTablosu = VtIslem.ExecuteReader(Sql);
             veriTablosu.TableName = "RHGUZERGAH";
@@ -681,6 +688,7 @@ namespace ZabitaRuhsat.WS.CRapor
                 Sql = Sql + " AND T.KARARTARIHI<=" + gelenDegiskenler.IptalTarihi2.SqlKolonEkle();
             }
             Sql = Sql + " ORDER BY T.ADI";
+            baglan1.Close();
             DataTable veriTablosu = new DataTable("RHARACUYGUNLUK");
             veriTablosu = VtIslem.ExecuteReader(Sql);
             veriTablosu.TableName = "RHARACUYGUNLUK";
@@ -740,6 +748,7 @@ namespace ZabitaRuhsat.WS.CRapor
             }
             
             Sql = Sql + " ORDER BY A.YILI,A.KODU" ;
+            baglan1.Close();
             DataTable veriTablosu = new DataTable("CEZA");
             veriTablosu = VtIslem.ExecuteReader(Sql);
             veriTablosu.TableName = "CEZA";
