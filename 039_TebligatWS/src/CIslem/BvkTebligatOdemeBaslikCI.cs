@@ -498,7 +498,7 @@ namespace Tebligat.WS.CIslem
 
                 // Limiting details to the codes in the summary carries over the debt limits and
                 // the lower code bound, which this query does not repeat.
-                sql2 = sql2 + "  AND S.KODU IN(" + sicilKodu.ToString() + ")";
+                sql2 = sql2 + "  AND " + Tebligat.WS.CRapor.BvkTebligatRaporlarCI.InListesi("S.KODU", sicilKodu);
 
                 if (gelenDegiskenler.SicilKodu2 != 0)
                     sql2 = sql2 + "  AND S.KODU<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.SicilKodu2);

@@ -29,7 +29,7 @@ namespace Tebligat.WS.CRapor
         /// <summary>
         /// Builds "(kolon IN(...) OR kolon IN(...))" with at most 1000 values in each IN list.
         /// </summary>
-        private static string InListesi(string kolon, string liste)
+        internal static string InListesi(string kolon, string liste)
         {
             string[] ogeler = liste.Split(',');
             List<string> parcalar = new List<string>();

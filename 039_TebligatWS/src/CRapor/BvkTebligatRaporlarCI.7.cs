@@ -562,13 +562,13 @@ namespace Tebligat.WS.CRapor
                 // When no headers were found, S.KODU<0 makes the detail query return no rows
                 // instead of building an empty IN list.
                 if (sicilKodu.Length > 0)
-                    sqlKomut += "  AND S.KODU IN(" + sicilKodu + ")";
+                    sqlKomut += "  AND " + InListesi("S.KODU", sicilKodu);
                 else
                     sqlKomut += "  AND S.KODU<0";
 
-                if (gelenDegiskenler.AdresTuru == 2)
+                if (gelenDegiskenler.AdresTuru == 2 && numBaImsizBolumId.Length > 0)
                 {
-                    sqlKomut = sqlKomut + "  AND V.NUMBAGIMSIZBOLUMID IN(" + numBaImsizBolumId + ")";
+                    sqlKomut = sqlKomut + "  AND " + InListesi("V.NUMBAGIMSIZBOLUMID", numBaImsizBolumId);
 
                 }
                 if (gelenDegiskenler.VergiNo != 0)

@@ -770,5 +770,17 @@ namespace Backend.Tests.TebligatWS
             Assert.Equal(60m, Convert.ToDecimal(satir["TAHSILAT"]));
             Assert.Equal(40m, Convert.ToDecimal(satir["BAKIYE"]));
         }
+
+        // The bulk call to pay over old debts by map address, for a person owing nothing, gives
+        // both lists empty.
+        [Fact]
+        public void BvkTebligatOdemeyeCagriBaslikSV_toplu_gonderim_harita_adresiyle_borcsuza_bos_liste_verir()
+        {
+            TebligatBorcListesiSorguKriteri kriter = Kriter(SicilYaz(), 3);
+            kriter.AdresTuru = 2;
+            DataSet ds = new BvkTebligatOdemeyeCagriBaslikSV().OdemeyeCagriTopluGonderim(new BvkTebligatOdemeyeCagriBaslikType { ServisKontrol = Istek(), BorcListesiSorguKriteri = kriter }).Data;
+            Assert.Empty(ds.Tables["BVKTEBLIGATBASLIK"].Rows);
+            Assert.Empty(ds.Tables["BVKTEBLIGATDETAY"].Rows);
+        }
     }
 }
