@@ -182,10 +182,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBIHBARNAMEDETAY D
                                         LEFT JOIN BVKTEBIHBARNAMEBASLIK B ON B.ID=D.BVKTEBIHBARNAMEBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBIHBARNAMEDETAY D2
-                                                   INNER JOIN BVKTEBIHBARNAMEBASLIK B2 ON B2.ID=D2.BVKTEBIHBARNAMEBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBIHBARNAME") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -228,10 +225,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBIHBARNAMEDETAY D
                                         LEFT JOIN BVKTEBIHBARNAMEBASLIK B ON B.ID = D.BVKTEBIHBARNAMEBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBIHBARNAMEDETAY D2
-                                                   INNER JOIN BVKTEBIHBARNAMEBASLIK B2 ON B2.ID=D2.BVKTEBIHBARNAMEBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBIHBARNAME") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID = D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0
@@ -267,10 +261,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBIHBARNAMEDETAY D
                                         LEFT JOIN BVKTEBIHBARNAMEBASLIK B ON B.ID=D.BVKTEBIHBARNAMEBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBIHBARNAMEDETAY D2
-                                                   INNER JOIN BVKTEBIHBARNAMEBASLIK B2 ON B2.ID=D2.BVKTEBIHBARNAMEBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBIHBARNAME") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -303,10 +294,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBIHBARNAMEDETAY D
                                         LEFT JOIN BVKTEBIHBARNAMEBASLIK B ON B.ID=D.BVKTEBIHBARNAMEBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBIHBARNAMEDETAY D2
-                                                   INNER JOIN BVKTEBIHBARNAMEBASLIK B2 ON B2.ID=D2.BVKTEBIHBARNAMEBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBIHBARNAME") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
                                         LEFT JOIN BVKTAHAKKUKIPTALDETAY BVT ON BVT.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
@@ -372,10 +360,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBODEMEDETAY D
                                         LEFT JOIN BVKTEBODEMEBASLIK B ON B.ID=D.BVKTEBODEMEBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBODEMEDETAY D2
-                                                   INNER JOIN BVKTEBODEMEBASLIK B2 ON B2.ID=D2.BVKTEBODEMEBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBODEME") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -408,10 +393,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBODEMEDETAY D
                                         LEFT JOIN BVKTEBODEMEBASLIK B ON B.ID=D.BVKTEBODEMEBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBODEMEDETAY D2
-                                                   INNER JOIN BVKTEBODEMEBASLIK B2 ON B2.ID=D2.BVKTEBODEMEBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBODEME") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -444,10 +426,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBODEMEDETAY D
                                         LEFT JOIN BVKTEBODEMEBASLIK B ON B.ID=D.BVKTEBODEMEBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBODEMEDETAY D2
-                                                   INNER JOIN BVKTEBODEMEBASLIK B2 ON B2.ID=D2.BVKTEBODEMEBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBODEME") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -474,10 +453,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBODEMEDETAY D
                                         LEFT JOIN BVKTEBODEMEBASLIK B ON B.ID=D.BVKTEBODEMEBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBODEMEDETAY D2
-                                                   INNER JOIN BVKTEBODEMEBASLIK B2 ON B2.ID=D2.BVKTEBODEMEBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBODEME") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
                                         LEFT JOIN BVKTAHAKKUKIPTALDETAY BVT ON BVT.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
@@ -539,10 +515,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBHACIZDETAY D
                                         LEFT JOIN BVKTEBHACIZBASLIK B ON B.ID=D.BVKTEBHACIZBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBHACIZDETAY D2
-                                                   INNER JOIN BVKTEBHACIZBASLIK B2 ON B2.ID=D2.BVKTEBHACIZBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBHACIZ") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -575,10 +548,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBHACIZDETAY D
                                         LEFT JOIN BVKTEBHACIZBASLIK B ON B.ID=D.BVKTEBHACIZBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBHACIZDETAY D2
-                                                   INNER JOIN BVKTEBHACIZBASLIK B2 ON B2.ID=D2.BVKTEBHACIZBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBHACIZ") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -611,10 +581,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBHACIZDETAY D
                                         LEFT JOIN BVKTEBHACIZBASLIK B ON B.ID=D.BVKTEBHACIZBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBHACIZDETAY D2
-                                                   INNER JOIN BVKTEBHACIZBASLIK B2 ON B2.ID=D2.BVKTEBHACIZBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBHACIZ") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -641,10 +608,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBHACIZDETAY D
                                         LEFT JOIN BVKTEBHACIZBASLIK B ON B.ID=D.BVKTEBHACIZBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBHACIZDETAY D2
-                                                   INNER JOIN BVKTEBHACIZBASLIK B2 ON B2.ID=D2.BVKTEBHACIZBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBHACIZ") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
                                         LEFT JOIN BVKTAHAKKUKIPTALDETAY BVT ON BVT.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
@@ -706,10 +670,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBODEMEYECAGRIDETAY D
                                         LEFT JOIN BVKTEBODEMEYECAGRIBASLIK B ON B.ID=D.BVKTEBODEMEYECAGRIBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBODEMEYECAGRIDETAY D2
-                                                   INNER JOIN BVKTEBODEMEYECAGRIBASLIK B2 ON B2.ID=D2.BVKTEBODEMEYECAGRIBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBODEMEYECAGRI") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -742,10 +703,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBODEMEYECAGRIDETAY D
                                         LEFT JOIN BVKTEBODEMEYECAGRIBASLIK B ON B.ID=D.BVKTEBODEMEYECAGRIBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBODEMEYECAGRIDETAY D2
-                                                   INNER JOIN BVKTEBODEMEYECAGRIBASLIK B2 ON B2.ID=D2.BVKTEBODEMEYECAGRIBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBODEMEYECAGRI") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -778,10 +736,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBODEMEYECAGRIDETAY D
                                         LEFT JOIN BVKTEBODEMEYECAGRIBASLIK B ON B.ID=D.BVKTEBODEMEYECAGRIBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBODEMEYECAGRIDETAY D2
-                                                   INNER JOIN BVKTEBODEMEYECAGRIBASLIK B2 ON B2.ID=D2.BVKTEBODEMEYECAGRIBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBODEMEYECAGRI") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -808,10 +763,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBODEMEYECAGRIDETAY D
                                         LEFT JOIN BVKTEBODEMEYECAGRIBASLIK B ON B.ID=D.BVKTEBODEMEYECAGRIBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM BVKTEBODEMEYECAGRIDETAY D2
-                                                   INNER JOIN BVKTEBODEMEYECAGRIBASLIK B2 ON B2.ID=D2.BVKTEBODEMEYECAGRIBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBODEMEYECAGRI") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
                                         LEFT JOIN BVKTAHAKKUKIPTALDETAY BVT ON BVT.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 

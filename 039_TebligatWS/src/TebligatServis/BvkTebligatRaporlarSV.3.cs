@@ -184,10 +184,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBIHBARNAMEDETAY D
                                         LEFT JOIN BVKTEBIHBARNAMEBASLIK B ON B.ID=D.BVKTEBIHBARNAMEBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBIHBARNAMEDETAY D2
-                                                   INNER JOIN BVKTEBIHBARNAMEBASLIK B2 ON B2.ID=D2.BVKTEBIHBARNAMEBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBIHBARNAME") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -244,10 +241,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBIHBARNAMEDETAY D
                                         LEFT JOIN BVKTEBIHBARNAMEBASLIK B ON B.ID = D.BVKTEBIHBARNAMEBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBIHBARNAMEDETAY D2
-                                                   INNER JOIN BVKTEBIHBARNAMEBASLIK B2 ON B2.ID=D2.BVKTEBIHBARNAMEBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBIHBARNAME") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID = D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0
@@ -296,10 +290,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBIHBARNAMEDETAY D
                                         LEFT JOIN BVKTEBIHBARNAMEBASLIK B ON B.ID=D.BVKTEBIHBARNAMEBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBIHBARNAMEDETAY D2
-                                                   INNER JOIN BVKTEBIHBARNAMEBASLIK B2 ON B2.ID=D2.BVKTEBIHBARNAMEBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBIHBARNAME") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -382,10 +373,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBODEMEDETAY D
                                         LEFT JOIN BVKTEBODEMEBASLIK B ON B.ID=D.BVKTEBODEMEBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBODEMEDETAY D2
-                                                   INNER JOIN BVKTEBODEMEBASLIK B2 ON B2.ID=D2.BVKTEBODEMEBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBODEME") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -428,10 +416,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBODEMEDETAY D
                                         LEFT JOIN BVKTEBODEMEBASLIK B ON B.ID=D.BVKTEBODEMEBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBODEMEDETAY D2
-                                                   INNER JOIN BVKTEBODEMEBASLIK B2 ON B2.ID=D2.BVKTEBODEMEBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBODEME") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -475,10 +460,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBODEMEDETAY D
                                         LEFT JOIN BVKTEBODEMEBASLIK B ON B.ID=D.BVKTEBODEMEBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBODEMEDETAY D2
-                                                   INNER JOIN BVKTEBODEMEBASLIK B2 ON B2.ID=D2.BVKTEBODEMEBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBODEME") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -559,10 +541,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBHACIZDETAY D
                                         LEFT JOIN BVKTEBHACIZBASLIK B ON B.ID=D.BVKTEBHACIZBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBHACIZDETAY D2
-                                                   INNER JOIN BVKTEBHACIZBASLIK B2 ON B2.ID=D2.BVKTEBHACIZBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBHACIZ") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -605,10 +584,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBHACIZDETAY D
                                         LEFT JOIN BVKTEBHACIZBASLIK B ON B.ID=D.BVKTEBHACIZBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBHACIZDETAY D2
-                                                   INNER JOIN BVKTEBHACIZBASLIK B2 ON B2.ID=D2.BVKTEBHACIZBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBHACIZ") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -652,10 +628,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBHACIZDETAY D
                                         LEFT JOIN BVKTEBHACIZBASLIK B ON B.ID=D.BVKTEBHACIZBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBHACIZDETAY D2
-                                                   INNER JOIN BVKTEBHACIZBASLIK B2 ON B2.ID=D2.BVKTEBHACIZBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBHACIZ") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -736,10 +709,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBODEMEYECAGRIDETAY D
                                         LEFT JOIN BVKTEBODEMEYECAGRIBASLIK B ON B.ID=D.BVKTEBODEMEYECAGRIBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBODEMEYECAGRIDETAY D2
-                                                   INNER JOIN BVKTEBODEMEYECAGRIBASLIK B2 ON B2.ID=D2.BVKTEBODEMEYECAGRIBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBODEMEYECAGRI") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -782,10 +752,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBODEMEYECAGRIDETAY D
                                         LEFT JOIN BVKTEBODEMEYECAGRIBASLIK B ON B.ID=D.BVKTEBODEMEYECAGRIBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBODEMEYECAGRIDETAY D2
-                                                   INNER JOIN BVKTEBODEMEYECAGRIBASLIK B2 ON B2.ID=D2.BVKTEBODEMEYECAGRIBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBODEMEYECAGRI") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -829,10 +796,7 @@ namespace Tebligat.WS.TebligatServis
 
                                         FROM BVKTEBODEMEYECAGRIDETAY D
                                         LEFT JOIN BVKTEBODEMEYECAGRIBASLIK B ON B.ID=D.BVKTEBODEMEYECAGRIBASLIKID
-                                        LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM FROM BVKTEBODEMEYECAGRIDETAY D2
-                                                   INNER JOIN BVKTEBODEMEYECAGRIBASLIK B2 ON B2.ID=D2.BVKTEBODEMEYECAGRIBASLIKID
-                                                   INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI
-                                                   GROUP BY D2.ID) V ON V.DETAYID=D.ID
+                                        " + MakbuzToplami("BVKTEBODEMEYECAGRI") + @"
                                         LEFT JOIN V_BVKTAHAKKUKDETAY TD ON TD.BVKTAHAKKUKDETAYID=D.BVKTAHAKKUKDETAYID
 
                                         WHERE D.ID>0 
@@ -872,6 +836,20 @@ namespace Tebligat.WS.TebligatServis
 
 
             return vDonecekSonuclar;
+        }
+
+        /// <summary>
+        /// The LEFT JOIN that gives each line of a document kind (BVKTEBIHBARNAME, BVKTEBODEME,
+        /// BVKTEBODEMEYECAGRI, BVKTEBHACIZ) as V, with the receipts dated on or after the document
+        /// summed per line (TOPLAM, GECIKME, SONUCTOPLAM), so a line paid by several receipts
+        /// counts once in the grouped reports.
+        /// </summary>
+        private static string MakbuzToplami(string pBelge)
+        {
+            return "LEFT JOIN (SELECT D2.ID AS DETAYID, SUM(NVL(V2.TOPLAM,0)) AS TOPLAM, SUM(NVL(V2.GECIKME,0)) AS GECIKME, SUM(NVL(V2.SONUCTOPLAM,0)) AS SONUCTOPLAM FROM " + pBelge + "DETAY D2"
+                + " INNER JOIN " + pBelge + "BASLIK B2 ON B2.ID=D2." + pBelge + "BASLIKID"
+                + " INNER JOIN V_BVKTAHSILATMAKBUZDETAY V2 ON V2.BVKTAHAKKUKDETAYID=D2.BVKTAHAKKUKDETAYID AND V2.MAKBUZTARIHI>=B2.BELGETARIHI"
+                + " GROUP BY D2.ID) V ON V.DETAYID=D.ID";
         }
     }
 }
