@@ -47,7 +47,7 @@ namespace Backend.Tests.Takbis
             KisiId = taban + 6; HisseId = taban + 7;
             Ada = Rnd.Next(100, 999).ToString();
             Tckn = Rnd.Next(100000000, 999999999) + "46";
-            double x = X = Rnd.Next(1000, 9000);
+            X = Rnd.Next(1000, 9000);
             Kur(new TakbisVerisi
             {
                 Iller = new[] { new V1.Il { ID = IlId, Ad = "IL" + IlId } },
@@ -62,7 +62,7 @@ namespace Backend.Tests.Takbis
                 Hisseler = new[] { new V1.Hisse { ID = HisseId, TasinmazID = AnaId, Pay = "1", Payda = "2", TapuBolumDurum = V1.TapuBolumDurum.Aktif,
                     Malik = new V1.Malik { ID = KisiId, MalikTip = V1.MalikTip.GercekKisi } } },
                 Parseller = new[] { new Parsel { TasinmazID = AnaId, TapuAlan = 512.5m,
-                    Koordinatlar = x + " 100," + (x + 10) + " 100," + (x + 10) + " 110," + x + " 110," + x + " 100" } }
+                    Koordinatlar = X + " 100," + (X + 10) + " 100," + (X + 10) + " 110," + X + " 110," + X + " 100" } }
             });
         }
 
