@@ -86,7 +86,7 @@ namespace Stubs.Takbis
             return (T)Serilestirici(typeof(T)).Deserialize(new StringReader(yazi.ToString()));
         }
 
-        static T E<T>(Enum deger)
+        static T AdiylaCevir<T>(Enum deger)
         {
             return (T)Enum.Parse(typeof(T), deger.ToString());
         }
@@ -98,7 +98,7 @@ namespace Stubs.Takbis
         { return new GetirIlceIlIDDenResponse { GetirIlceIlIDDenResult = V2<Ilce[]>(TapuKayit.IlceIlIDDen(r.ilID)) }; }
 
         public GetirMahalleIlceIDDenResponse GetirMahalleIlceIDDen(GetirMahalleIlceIDDenRequest r)
-        { return new GetirMahalleIlceIDDenResponse { GetirMahalleIlceIDDenResult = V2<Mahalle[]>(TapuKayit.MahalleIlceIDDen(r.ilceID, E<V1.Durum>(r.durum))) }; }
+        { return new GetirMahalleIlceIDDenResponse { GetirMahalleIlceIDDenResult = V2<Mahalle[]>(TapuKayit.MahalleIlceIDDen(r.ilceID, AdiylaCevir<V1.Durum>(r.durum))) }; }
 
         public GetirAdaNumaralariResponse GetirAdaNumaralari(GetirAdaNumaralariRequest r)
         { return new GetirAdaNumaralariResponse { GetirAdaNumaralariResult = TapuKayit.AdaNumaralari(r.mahalleID) }; }
@@ -107,10 +107,10 @@ namespace Stubs.Takbis
         { return new GetirParselNumaralariResponse { GetirParselNumaralariResult = TapuKayit.ParselNumaralari(r.mahalleID, r.adaNo) }; }
 
         public GetirAnaTasinmazResponse GetirAnaTasinmaz(GetirAnaTasinmazRequest r)
-        { return new GetirAnaTasinmazResponse { GetirAnaTasinmazResult = V2<Tasinmaz[]>(TapuKayit.AnaTasinmaz(r.mahalleIds, r.adaNo, r.parselNo, E<V1.TapuBolumDurum>(r.tapuBolumDurum))) }; }
+        { return new GetirAnaTasinmazResponse { GetirAnaTasinmazResult = V2<Tasinmaz[]>(TapuKayit.AnaTasinmaz(r.mahalleIds, r.adaNo, r.parselNo, AdiylaCevir<V1.TapuBolumDurum>(r.tapuBolumDurum))) }; }
 
         public GetirBagimsizBolumResponse GetirBagimsizBolum(GetirBagimsizBolumRequest r)
-        { return new GetirBagimsizBolumResponse { GetirBagimsizBolumResult = V2<Tasinmaz[]>(TapuKayit.BagimsizBolum(r.mahalleIds, r.adaNo, r.parselNo, E<V1.TapuBolumDurum>(r.tapuBolumDurum), r.bbno, r.kat, r.blok, r.giris)) }; }
+        { return new GetirBagimsizBolumResponse { GetirBagimsizBolumResult = V2<Tasinmaz[]>(TapuKayit.BagimsizBolum(r.mahalleIds, r.adaNo, r.parselNo, AdiylaCevir<V1.TapuBolumDurum>(r.tapuBolumDurum), r.bbno, r.kat, r.blok, r.giris)) }; }
 
         public GetirGercekKisiResponse GetirGercekKisi(GetirGercekKisiRequest r)
         { return new GetirGercekKisiResponse { GetirGercekKisiResult = V2<GercekKisi[]>(TapuKayit.GercekKisi(r.ad, r.soyAd, r.tckn, r.babaAd, r.anaAd)) }; }
@@ -119,34 +119,34 @@ namespace Stubs.Takbis
         { return new GetirGercekKisiIDDenResponse { GetirGercekKisiIDDenResult = V2<GercekKisi>(TapuKayit.GercekKisiIDDen(r.id)) }; }
 
         public GetirTasinmazMalikBilgisindenResponse GetirTasinmazMalikBilgisinden(GetirTasinmazMalikBilgisindenRequest r)
-        { return new GetirTasinmazMalikBilgisindenResponse { GetirTasinmazMalikBilgisindenResult = V2<Tasinmaz[]>(TapuKayit.TasinmazMalikBilgisinden(r.mahalleIds, r.malikID, E<V1.MalikTip>(r.malikTip), E<V1.TapuBolumDurum>(r.tapuBolumDurum))) }; }
+        { return new GetirTasinmazMalikBilgisindenResponse { GetirTasinmazMalikBilgisindenResult = V2<Tasinmaz[]>(TapuKayit.TasinmazMalikBilgisinden(r.mahalleIds, r.malikID, AdiylaCevir<V1.MalikTip>(r.malikTip), AdiylaCevir<V1.TapuBolumDurum>(r.tapuBolumDurum))) }; }
 
         public GetirTasinmazIDDenResponse GetirTasinmazIDDen(GetirTasinmazIDDenRequest r)
         { return new GetirTasinmazIDDenResponse { GetirTasinmazIDDenResult = V2<Tasinmaz>(TapuKayit.TasinmazIDDen(r.tasinmazID)) }; }
 
         public GetirHisseMalikIDDenResponse GetirHisseMalikIDDen(GetirHisseMalikIDDenRequest r)
-        { return new GetirHisseMalikIDDenResponse { GetirHisseMalikIDDenResult = TapuKayit.HisseMalikIDDen(r.mahalleIds, r.malikID, E<V1.MalikTip>(r.malikTip), E<V1.TapuBolumDurum>(r.tapuBolumDurum)) }; }
+        { return new GetirHisseMalikIDDenResponse { GetirHisseMalikIDDenResult = TapuKayit.HisseMalikIDDen(r.mahalleIds, r.malikID, AdiylaCevir<V1.MalikTip>(r.malikTip), AdiylaCevir<V1.TapuBolumDurum>(r.tapuBolumDurum)) }; }
 
         public GetirHisseTasinmazIDDenResponse GetirHisseTasinmazIDDen(GetirHisseTasinmazIDDenRequest r)
-        { return new GetirHisseTasinmazIDDenResponse { GetirHisseTasinmazIDDenResult = TapuKayit.HisseTasinmazIDDen(r.tasinmazID, E<V1.TapuBolumDurum>(r.tapuBolumDurum)) }; }
+        { return new GetirHisseTasinmazIDDenResponse { GetirHisseTasinmazIDDenResult = TapuKayit.HisseTasinmazIDDen(r.tasinmazID, AdiylaCevir<V1.TapuBolumDurum>(r.tapuBolumDurum)) }; }
 
         public GetirSerhBeyanResponse GetirSerhBeyan(GetirSerhBeyanRequest r)
-        { return new GetirSerhBeyanResponse { GetirSerhBeyanResult = TapuKayit.SerhBeyan(E<V1.TapuBolum>(r.tapuBolum), r.referans, E<V1.TapuBolumDurum>(r.tapuBolumDurum)) }; }
+        { return new GetirSerhBeyanResponse { GetirSerhBeyanResult = TapuKayit.SerhBeyan(AdiylaCevir<V1.TapuBolum>(r.tapuBolum), r.referans, AdiylaCevir<V1.TapuBolumDurum>(r.tapuBolumDurum)) }; }
 
         public GetirSerhBeyanLehtarIDDenResponse GetirSerhBeyanLehtarIDDen(GetirSerhBeyanLehtarIDDenRequest r)
-        { return new GetirSerhBeyanLehtarIDDenResponse { GetirSerhBeyanLehtarIDDenResult = TapuKayit.SerhBeyanLehtarIDDen(r.mahalleIds, E<V1.MalikTip>(r.malikTip), r.malikID) }; }
+        { return new GetirSerhBeyanLehtarIDDenResponse { GetirSerhBeyanLehtarIDDenResult = TapuKayit.SerhBeyanLehtarIDDen(r.mahalleIds, AdiylaCevir<V1.MalikTip>(r.malikTip), r.malikID) }; }
 
         public GetirRehinHisseIDDenResponse GetirRehinHisseIDDen(GetirRehinHisseIDDenRequest r)
-        { return new GetirRehinHisseIDDenResponse { GetirRehinHisseIDDenResult = TapuKayit.RehinHisseIDDen(r.hisseID, E<V1.TapuBolumDurum>(r.tapuBolumDurum)) }; }
+        { return new GetirRehinHisseIDDenResponse { GetirRehinHisseIDDenResult = TapuKayit.RehinHisseIDDen(r.hisseID, AdiylaCevir<V1.TapuBolumDurum>(r.tapuBolumDurum)) }; }
 
         public GetirHisseIslemTarihDenResponse GetirHisseIslemTarihDen(GetirHisseIslemTarihDenRequest r)
         { return new GetirHisseIslemTarihDenResponse { GetirHisseIslemTarihDenResult = TapuKayit.HisseIslemTarihDen(r.mahalleIds, r.tarih) }; }
 
         public GetirAlanTasinmazIDDenResponse GetirAlanTasinmazIDDen(GetirAlanTasinmazIDDenRequest r)
-        { return new GetirAlanTasinmazIDDenResponse { GetirAlanTasinmazIDDenResult = V2<Alan[]>(TapuKayit.AlanTasinmazIDDen(r.tasinmazID, E<V1.TapuBolumDurum>(r.tapuBolumDurum))) }; }
+        { return new GetirAlanTasinmazIDDenResponse { GetirAlanTasinmazIDDenResult = V2<Alan[]>(TapuKayit.AlanTasinmazIDDen(r.tasinmazID, AdiylaCevir<V1.TapuBolumDurum>(r.tapuBolumDurum))) }; }
 
         public GetirMuhdesatResponse GetirMuhdesat(GetirMuhdesatRequest r)
-        { return new GetirMuhdesatResponse { GetirMuhdesatResult = V2<Muhdesat[]>(TapuKayit.Muhdesat(r.tasinmazID, E<V1.TapuBolumDurum>(r.tapuBolumDurum))) }; }
+        { return new GetirMuhdesatResponse { GetirMuhdesatResult = V2<Muhdesat[]>(TapuKayit.Muhdesat(r.tasinmazID, AdiylaCevir<V1.TapuBolumDurum>(r.tapuBolumDurum))) }; }
 
         public GetirTuzelKisiResponse GetirTuzelKisi(GetirTuzelKisiRequest r)
         { return new GetirTuzelKisiResponse { GetirTuzelKisiResult = V2<TuzelKisi[]>(TapuKayit.TuzelKisi(r.ad, r.vergiNo)) }; }
