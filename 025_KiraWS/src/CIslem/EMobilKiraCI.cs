@@ -44,7 +44,7 @@ namespace Kira.WS.CIslem
                 odt.GecikmeHesapTuru = ObjeDonustur.KentInt(o["GECIKMEHESAPTURU"]);
                 // The rate is read as a decimal, so any fractional part stored in the column is
                 // carried into GecikmeOrani.
-                odt.GecikmeOrani = (decimal)ObjeDonustur.KentDbDecimal(o["GECIKMEORANI"]);
+                odt.GecikmeOrani = ObjeDonustur.KentDbDecimal(o["GECIKMEORANI"]);
                 odt.KdvPesinAlinirMi = ObjeDonustur.KentInt(o["KDVPESINALINIRMI"]);
                 odt.MenkultanimAdi = ObjeDonustur.KentDbString(o["KIRAMENKULTANIMIADI"]);
                 odt.VarMi=true;
