@@ -124,10 +124,10 @@ namespace Emlak.WS.CIslem
         {
             EmlakTapuTarifTipiCL sonuc = new EmlakTapuTarifTipiCL();
             string sql = null;
-            if (pIslemTuru == "KAYITILK") sql = "SELECT MIN(KODU) AS KODU FROM EMLAKTAPUTARIFTIPI WHERE ID > 0 AND KODU > 0";
-            if (pIslemTuru == "KAYITONCEKI") sql = "SELECT MAX(KODU) AS KODU FROM EMLAKTAPUTARIFTIPI WHERE ID > 0 AND KODU > 0 AND KODU < :KODU";
-            if (pIslemTuru == "KAYITSONRAKI") sql = "SELECT MIN(KODU) AS KODU FROM EMLAKTAPUTARIFTIPI WHERE ID > 0 AND KODU > :KODU";
-            if (pIslemTuru == "KAYITSON") sql = "SELECT MAX(KODU) AS KODU FROM EMLAKTAPUTARIFTIPI WHERE ID > 0 AND KODU > 0";
+            if (pIslemTuru == CDefteri.KayitKonumlanTipi.KayitIlk) sql = "SELECT MIN(KODU) AS KODU FROM EMLAKTAPUTARIFTIPI WHERE ID > 0 AND KODU > 0";
+            if (pIslemTuru == CDefteri.KayitKonumlanTipi.KayitOnceki) sql = "SELECT MAX(KODU) AS KODU FROM EMLAKTAPUTARIFTIPI WHERE ID > 0 AND KODU > 0 AND KODU < :KODU";
+            if (pIslemTuru == CDefteri.KayitKonumlanTipi.KayitSonraki) sql = "SELECT MIN(KODU) AS KODU FROM EMLAKTAPUTARIFTIPI WHERE ID > 0 AND KODU > :KODU";
+            if (pIslemTuru == CDefteri.KayitKonumlanTipi.KayitSon) sql = "SELECT MAX(KODU) AS KODU FROM EMLAKTAPUTARIFTIPI WHERE ID > 0 AND KODU > 0";
             List<OracleParameter> prm = new List<OracleParameter>();
             if (sql.Contains(":KODU")) prm.Add(new OracleParameter("KODU", pKodu));
             sonuc.Kodu = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(sql, prm));
@@ -151,17 +151,17 @@ namespace Emlak.WS.CIslem
         {
             string sql = "SELECT * FROM EMLAKTAPUTARIFTIPI WHERE ID > 0 AND KODU > 0";
             List<OracleParameter> prm = new List<OracleParameter>();
-            if (pAramaTuru == 1 && pAramaKodu > 0)
+            if (pAramaTuru == CDefteri.AramaTuru.Kodu && pAramaKodu > 0)
             {
                 sql += " AND KODU >= :KODU";
                 prm.Add(new OracleParameter("KODU", pAramaKodu));
             }
-            if ((pAramaTuru == 2 || pAramaTuru == 3) && !string.IsNullOrEmpty(pAramaAdi))
+            if ((pAramaTuru == CDefteri.AramaTuru.Adina || pAramaTuru == CDefteri.AramaTuru.Icinde) && !string.IsNullOrEmpty(pAramaAdi))
             {
                 sql += " AND UPPER(ADI) LIKE :ADI";
-                prm.Add(new OracleParameter("ADI", (pAramaTuru == 3 ? "%" : "") + pAramaAdi.ToUpper() + "%"));
+                prm.Add(new OracleParameter("ADI", (pAramaTuru == CDefteri.AramaTuru.Icinde ? "%" : "") + pAramaAdi.ToUpper() + "%"));
             }
-            sql += pAramaTuru == 2 || pAramaTuru == 3 ? " ORDER BY ADI" : " ORDER BY KODU";
+            sql += pAramaTuru == CDefteri.AramaTuru.Adina || pAramaTuru == CDefteri.AramaTuru.Icinde ? " ORDER BY ADI" : " ORDER BY KODU";
             DataTable dt = VtIslem.ExecuteReader(sql, prm);
             dt.TableName = "EMLAKTAPUTARIFTIPI";
             return dt;
