@@ -34,7 +34,7 @@ namespace GenThk.WS.GenThkServis
 
             // Full region list: search type 1 with the 0 and "" arguments applies no filter within
             // BolgeListe.
-            DataTable dt = new SbtBolgeCI().BolgeListe(1,0,"");
+            DataTable dt = new SbtBolgeCI().BolgeListe(BelmeRo.Lib.CIstek.CDefteri.AramaTuru.Kodu,0,"");
             islemTip.Data.Tables.Add(dt);
             
             return islemTip;
