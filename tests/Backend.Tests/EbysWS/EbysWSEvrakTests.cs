@@ -28,7 +28,7 @@ namespace Backend.Tests.EbysWS
     /// Documents and the services around them: the rows a document points at (unit, staff,
     /// institution, document type, language) are written through their own services first.
     /// </summary>
-    public class EbysWSTests2 : IClassFixture<EbysVt>
+    public class EbysWSEvrakTests : IClassFixture<EbysVt>
     {
         static ServisIstek Istek()
         {
