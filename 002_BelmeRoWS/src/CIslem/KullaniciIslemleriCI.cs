@@ -352,8 +352,8 @@ namespace BelmeRo.WS.CIslem
                 k.KULLANICIID = dr["KULLANICIID"].KentDbInt();
                 k.TURID = dr["TURID"].KentDbInt();
                 k.YETKIID = dr["YETKIID"].KentDbLong();
-                k.YETKI = dr["YETKI"] == DBNull.Value ? (short?)null : dr["YETKI"].KentDbShort();
-                k.YETKI1 = dr["YETKI1"] == DBNull.Value ? (short?)null : dr["YETKI1"].KentDbShort();
+                k.YETKI = dr["YETKI"] == DBNull.Value ? null : dr["YETKI"].KentDbShort();
+                k.YETKI1 = dr["YETKI1"] == DBNull.Value ? null : dr["YETKI1"].KentDbShort();
                 k.FULLAD = dr["FULLAD"].ToString();
                 KullaniciListYetki.Add(k);
             }
