@@ -175,7 +175,7 @@ namespace BireyKurum.Lib.CLib
         }
         public int OnayDurumu
         {
-            get { return (int)_onayDurumu; }
+            get { return _onayDurumu; }
             set { _onayDurumu = value; _kolonAdi = "ONAYDURUMU"; }
         }
         public DateTime? OnayTarihi

@@ -125,32 +125,32 @@ namespace BireyKurum.Lib.CLib
         /// </summary>
         public decimal BorcTutar
         {
-            get { return (decimal)_borcTutar; }
+            get { return _borcTutar; }
             set { _borcTutar = value; _kolonAdi = "BORCTUTAR"; }
         }
         public decimal BorcKdv
         {
-            get { return (decimal)_borcKdv; }
+            get { return _borcKdv; }
             set { _borcKdv = value; _kolonAdi = "BORCKDV"; }
         }
         public decimal BorcToplam
         {
-            get { return (decimal)_borcToplam; }
+            get { return _borcToplam; }
             set { _borcToplam = value; _kolonAdi = "BORCTOPLAM"; }
         }
         public decimal IptalTutar
         {
-            get { return (decimal)_iptalTutar; }
+            get { return _iptalTutar; }
             set { _iptalTutar = value; _kolonAdi = "IPTALTUTAR"; }
         }
         public decimal IptalKdv
         {
-            get { return (decimal)_iptalKdv; }
+            get { return _iptalKdv; }
             set { _iptalKdv = value; _kolonAdi = "IPTALKDV"; }
         }
         public decimal IptalToplam
         {
-            get { return (decimal)_iptalToplam; }
+            get { return _iptalToplam; }
             set { _iptalToplam = value; _kolonAdi = "IPTALTOPLAM"; }
         }
 
