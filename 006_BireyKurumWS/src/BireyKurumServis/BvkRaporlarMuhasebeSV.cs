@@ -1092,7 +1092,7 @@ namespace BireyKurum.WS.BireyKurumServis
                     // the cell stays DBNull, and 123.4 is never written.
                     if (ObjeDonustur.KentDecimal(dt.Rows[a]["NETTAHAKKUK"]) > decimal.Zero && ObjeDonustur.KentDecimal(dt.Rows[a]["TAHSILAT"]) > decimal.Zero)
                     {
-                        fOran = (float)(((decimal)100 * ObjeDonustur.KentDecimal(dt.Rows[a]["TAHSILAT"])) / ObjeDonustur.KentDecimal(dt.Rows[a]["NETTAHAKKUK"]));
+                        fOran = (float)((100 * ObjeDonustur.KentDecimal(dt.Rows[a]["TAHSILAT"])) / ObjeDonustur.KentDecimal(dt.Rows[a]["NETTAHAKKUK"]));
                         dt.Rows[a]["ORAN"] = ObjeDonustur.KentDecimal(fOran);
                     }
                     else if (ObjeDonustur.KentDecimal(dt.Rows[a]["NETTAHAKKUK"]) > decimal.Zero)

@@ -29,24 +29,24 @@ namespace BireyKurum.WS.CVt
             table.Kolonlar.Add(new VtKolonNumber { ColumnName = "TAKSITNO", Precision = 10 });
             // Scale 2 on precision 10 leaves eight integer digits, so values up to 99999999.99
             // fit.
-            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "CARPAN", Precision = 10, Scale = (short)2 });
-            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "BOLEN", Precision = 10, Scale = (short)2 });
+            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "CARPAN", Precision = 10, Scale = 2 });
+            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "BOLEN", Precision = 10, Scale = 2 });
             // Amount columns use precision 18 with scale 2, giving sixteen integer digits and two
             // decimals.
-            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "MATRAH", Precision = 18, Scale = (short)2 });
-            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "MUAFIYET", Precision = 18, Scale = (short)2 });
-            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "NETMATRAH", Precision = 18, Scale = (short)2 });
-            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "VERGI", Precision = 18, Scale = (short)2 });
-            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "TUTAR", Precision = 18, Scale = (short)2 });
-            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "KDV", Precision = 18, Scale = (short)2 });
-            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "TOPLAM", Precision = 18, Scale = (short)2 });
+            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "MATRAH", Precision = 18, Scale = 2 });
+            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "MUAFIYET", Precision = 18, Scale = 2 });
+            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "NETMATRAH", Precision = 18, Scale = 2 });
+            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "VERGI", Precision = 18, Scale = 2 });
+            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "TUTAR", Precision = 18, Scale = 2 });
+            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "KDV", Precision = 18, Scale = 2 });
+            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "TOPLAM", Precision = 18, Scale = 2 });
             // These five amounts default to 0 rather than null, so a new row starts with no
             // cancellation, discount, collection, refund or balance recorded.
-            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "IPTAL", Precision = 18, Scale = (short)2, Default = "0" });
-            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "INDIRIM", Precision = 18, Scale = (short)2, Default = "0" });
-            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "TAHSILAT", Precision = 18, Scale = (short)2, Default = "0" });
-            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "REDIADE", Precision = 18, Scale = (short)2, Default = "0" });
-            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "BAKIYE", Precision = 18, Scale = (short)2, Default = "0" });
+            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "IPTAL", Precision = 18, Scale = 2, Default = "0" });
+            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "INDIRIM", Precision = 18, Scale = 2, Default = "0" });
+            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "TAHSILAT", Precision = 18, Scale = 2, Default = "0" });
+            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "REDIADE", Precision = 18, Scale = 2, Default = "0" });
+            table.Kolonlar.Add(new VtKolonNumber { ColumnName = "BAKIYE", Precision = 18, Scale = 2, Default = "0" });
             // Nullable, so a row can exist without any link in BVKTAHAKKUKTECILBASLIK.
             VtKolon bvkTahakkukTecilBaslikId = new VtKolonNumber { ColumnName = "BVKTAHAKKUKTECILBASLIKID", Precision = 18 };
             table.Kolonlar.Add(bvkTahakkukTecilBaslikId);

@@ -20,7 +20,7 @@ namespace BireyKurum.WS.CVt
             foreach (string k in kolonlar)
                 tablo.Kolonlar.Add(k.EndsWith("TARIHI") ? new VtKolonDate { ColumnName = k }
                     : k.EndsWith("ADI") || k.EndsWith("NOSU") || k == "ACIKLAMA" ? new VtKolonVarChar2 { ColumnName = k, Size = 100 }
-                    : (VtKolon)new VtKolonNumber { ColumnName = k, Precision = 18 });
+                    : new VtKolonNumber { ColumnName = k, Precision = 18 });
             return tablo;
         }
 
