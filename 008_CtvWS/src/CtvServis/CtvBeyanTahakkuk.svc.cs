@@ -73,7 +73,7 @@ namespace Ctv.WS.CtvServis
             if (iType.BagimsizBolum.KayitVarmi)
                 iType.SonBeyanSira = new BvkBeyanCI().OkuSonBeyanSira(pType.BolgeId, pType.BeyanSekli, 
                                      iType.BagimsizBolum.Id, 0, pType.BeyanTipi);
-            DataTable pTable = new BvkBeyanCI().BeyanpBolumTipiBagimsizBolumId((long)pBolumTipi.BolumTipi_Ctv, iType.BagimsizBolum.Id);
+            DataTable pTable = new BvkBeyanCI().BeyanpBolumTipiBagimsizBolumId(pBolumTipi.BolumTipi_Ctv, iType.BagimsizBolum.Id);
             iType.Data.Tables.Add(pTable);
 
             return iType;

@@ -141,9 +141,9 @@ namespace Ctv.WS.CtvServis
             // highest file number of section type 3, and that maximum is taken across all regions,
             // not only BolgeId.
             if (pType.BtsDosyaNo > 0)
-                BtsDosyaNo = (long)pType.BtsDosyaNo + 1;
+                BtsDosyaNo = pType.BtsDosyaNo + 1;
             else
-                BtsDosyaNo = (long)servisType.MaxDosyaNo + 1;
+                BtsDosyaNo = servisType.MaxDosyaNo + 1;
             DataTable dtSicilKullanilmamis = new DataTable();
             dtSicilKullanilmamis.Columns.Add("BILGI", typeof(string));
             y = pType.BslDosyaNo > 0 ? x - 1 : x;
