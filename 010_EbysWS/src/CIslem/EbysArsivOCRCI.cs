@@ -93,7 +93,7 @@ namespace Ebys.WS.CIslem
                 try
                 {
                     // The log entry is written before the delete, while the row still exists.
-                    EbysLogCI.Kayit(2, 800, paramDefter.Id, "DORLEZADOC.EBYSOCR", paramIstek.KentNesneId, paramIstek.IpNo, paramIstek.MacId, "Ünvan Tanımlama", paramIstek.KullaniciId, (long)paramIstek.LinkNo);
+                    EbysLogCI.Kayit(2, 800, paramDefter.Id, "DORLEZADOC.EBYSOCR", paramIstek.KentNesneId, paramIstek.IpNo, paramIstek.MacId, "Ünvan Tanımlama", paramIstek.KullaniciId, paramIstek.LinkNo);
 
                     sSqlStr = "DELETE FROM DORLEZADOC.EBYSOCR WHERE ID= " + paramDefter.Id.SqlKolonEkle();
                     modelBaglan.CmdIslem.CommandText = sSqlStr;

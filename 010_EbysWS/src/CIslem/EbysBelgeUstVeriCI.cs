@@ -160,7 +160,7 @@ namespace Ebys.WS.CIslem
                 defter.SetDegisenler(defter.Id = gtbI.PkValue);
                 // Only inserts are logged here; an update through GetUpdate writes no audit entry
                 // in this method.
-                EbysLogCI.Kayit(LogIslemTuru.YeniKayit, KategoriListesi.EvrakIslemleri, gtbI.PkValue, "EBYSBELGEUSTVERI", (long)paramIstek.KentNesneId, paramIstek.IpNo, paramIstek.MacId, "Belge Üst Veri", paramIstek.KullaniciId, paramIstek.LinkNo);
+                EbysLogCI.Kayit(LogIslemTuru.YeniKayit, KategoriListesi.EvrakIslemleri, gtbI.PkValue, "EBYSBELGEUSTVERI", paramIstek.KentNesneId, paramIstek.IpNo, paramIstek.MacId, "Belge Üst Veri", paramIstek.KullaniciId, paramIstek.LinkNo);
             }
 
             // The update runs after an insert too, writing any remaining changed columns to the

@@ -264,12 +264,12 @@ namespace Ebys.WS.CIslem
                 if (donus == 1)
                 {
                     //Ust veri alanlarını kaydı(INSERT)
-                    UstVeriYazINSERT(objDefter, objDefter.SonKayitKullaniciId.KentString(), (Dictionary<string, object>)objDefter.DjaUstVeriKolonVeri);
+                    UstVeriYazINSERT(objDefter, objDefter.SonKayitKullaniciId.KentString(), objDefter.DjaUstVeriKolonVeri);
                 }
                 if (donus == 0)
                 {
                     //Ust veri alanlarını kaydı(UPDATE)
-                    UstVeriYazUPDATE(objDefter, objDefter.SonKayitKullaniciId.KentString(), (Dictionary<string, object>)objDefter.DjaUstVeriKolonVeri);
+                    UstVeriYazUPDATE(objDefter, objDefter.SonKayitKullaniciId.KentString(), objDefter.DjaUstVeriKolonVeri);
                 }
                 objDefter.KayitEdildimi = true;
             }

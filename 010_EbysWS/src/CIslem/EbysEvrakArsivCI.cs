@@ -397,7 +397,7 @@ namespace Ebys.WS.CIslem
                 catch (OracleException ex)
                 {
                     // If no message is mapped to the Oracle error number, a fixed text is used.
-                    DonenBean.SonucAciklama = KentHata.GetHata((long)ex.Number) ?? "İptal edilemiyor";
+                    DonenBean.SonucAciklama = KentHata.GetHata(ex.Number) ?? "İptal edilemiyor";
                     VtBaglanti.Close();
                     return DonenBean;
                 }

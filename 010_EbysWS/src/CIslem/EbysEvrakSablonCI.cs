@@ -203,7 +203,7 @@ namespace Ebys.WS.CIslem
                 {
                     // A mapped message for the Oracle error number is used when one exists,
                     // otherwise a fixed text saying the record cannot be cancelled.
-                    sonucEbysEvrakSablonBean.SonucAciklama = (String)KentHata.GetHata(ex.Number) ?? "İptal edilemiyor";
+                    sonucEbysEvrakSablonBean.SonucAciklama = KentHata.GetHata(ex.Number) ?? "İptal edilemiyor";
                     vtb.Close();
                     return sonucEbysEvrakSablonBean;
                 }

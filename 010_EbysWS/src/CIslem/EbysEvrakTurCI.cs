@@ -210,7 +210,7 @@ namespace Ebys.WS.CIslem
 
 
                 // Operation 1 logs creation. Updates of existing records write no log entry here.
-                EbysLogCI.Kayit(1, 810, uit.PkValue, "EBYSEVRAKTUR", paramIstek.KentNesneId, paramIstek.IpNo, paramIstek.MacId, "Evrak Tür Tanımlama", paramIstek.KullaniciId, (long)paramIstek.LinkNo);
+                EbysLogCI.Kayit(1, 810, uit.PkValue, "EBYSEVRAKTUR", paramIstek.KentNesneId, paramIstek.IpNo, paramIstek.MacId, "Evrak Tür Tanımlama", paramIstek.KullaniciId, paramIstek.LinkNo);
             }
             // The update runs for new records too, writing the fields the insert did not set.
             sSqlStr = ret.GetUpdate();
@@ -264,7 +264,7 @@ namespace Ebys.WS.CIslem
                 try
                 {
                     // Operation 2 logs the deletion before the DELETE runs.
-                    EbysLogCI.Kayit(2, 810, paramDefter.Id, "EBYSEVRAKTUR", paramIstek.KentNesneId, paramIstek.IpNo, paramIstek.MacId, "Evrak Tür Tanımlama", paramIstek.KullaniciId, (long)paramIstek.LinkNo);
+                    EbysLogCI.Kayit(2, 810, paramDefter.Id, "EBYSEVRAKTUR", paramIstek.KentNesneId, paramIstek.IpNo, paramIstek.MacId, "Evrak Tür Tanımlama", paramIstek.KullaniciId, paramIstek.LinkNo);
 
                     sSqlStr = "DELETE FROM EBYSEVRAKTUR WHERE ID= " + paramDefter.Id.SqlKolonEkle();
                     modelBaglan.CmdIslem.CommandText = sSqlStr;

@@ -47,13 +47,13 @@ namespace Ebys.WS.CIslem
                 {
                     returnBean.KayitVarmi = true;
                   
-returnBean.SetDegisenler(returnBean.Id= (long)ObjeDonustur.KentDbLong(dt.Rows[i]["ID"]));
-returnBean.SetDegisenler(returnBean.Adi = (string)ObjeDonustur.KentDbString(dt.Rows[i]["ADI"]));
-returnBean.SetDegisenler(returnBean.IlkKayitKullaniciId = (long)ObjeDonustur.KentDbLong(dt.Rows[i]["ILKKAYITKULLANICIID"]));
-returnBean.SetDegisenler(returnBean.SonKayitKullaniciId = (long)ObjeDonustur.KentDbLong(dt.Rows[i]["SONKAYITKULLANICIID"]));
-returnBean.SetDegisenler(returnBean.IlkKayitTarihi= (DateTime?)ObjeDonustur.KentDbDate(dt.Rows[i]["ILKKAYITTARIHI"]));
-returnBean.SetDegisenler(returnBean.SonKayitTarihi= (DateTime?)ObjeDonustur.KentDbDate(dt.Rows[i]["SONKAYITTARIHI"]));
-returnBean.SetDegisenler(returnBean.LinkId = (long)ObjeDonustur.KentDbLong(dt.Rows[i]["LINKID"]));
+returnBean.SetDegisenler(returnBean.Id= dt.Rows[i]["ID"].KentDbLong());
+returnBean.SetDegisenler(returnBean.Adi = dt.Rows[i]["ADI"].KentDbString());
+returnBean.SetDegisenler(returnBean.IlkKayitKullaniciId = dt.Rows[i]["ILKKAYITKULLANICIID"].KentDbLong());
+returnBean.SetDegisenler(returnBean.SonKayitKullaniciId = dt.Rows[i]["SONKAYITKULLANICIID"].KentDbLong());
+returnBean.SetDegisenler(returnBean.IlkKayitTarihi= dt.Rows[i]["ILKKAYITTARIHI"].KentDbDate());
+returnBean.SetDegisenler(returnBean.SonKayitTarihi= dt.Rows[i]["SONKAYITTARIHI"].KentDbDate());
+returnBean.SetDegisenler(returnBean.LinkId = dt.Rows[i]["LINKID"].KentDbLong());
                 }
                 returnBean.DtEbysImzaGecersizAlgoritma = dt;
             }

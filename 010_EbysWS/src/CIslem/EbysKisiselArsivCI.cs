@@ -297,7 +297,7 @@ namespace Ebys.WS.CIslem
                 defter.SetDegisenler(defter.Id = gtbI.PkValue);
                 // Only new folders get a log entry here; updates through GetUpdate are not logged
                 // in this method.
-                EbysLogCI.Kayit(LogIslemTuru.YeniKayit, KategoriListesi.KisiselArşiv, gtbI.PkValue, "EBYSKISISELARSIV", (long)paramIstek.KentNesneId, paramIstek.IpNo, paramIstek.MacId, "Kişisel Arsiv", paramIstek.KullaniciId, paramIstek.LinkNo);
+                EbysLogCI.Kayit(LogIslemTuru.YeniKayit, KategoriListesi.KisiselArşiv, gtbI.PkValue, "EBYSKISISELARSIV", paramIstek.KentNesneId, paramIstek.IpNo, paramIstek.MacId, "Kişisel Arsiv", paramIstek.KullaniciId, paramIstek.LinkNo);
             }
 
             sonuc = defter.GetUpdate();

@@ -129,7 +129,7 @@ namespace Ebys.WS.CIslem
             Int32 iptali = 2;           
 
             // The old image is read only for an existing record; strLogOld is empty for a new one.
-            if (paramDefter.KayitVarmi && ((Int64)paramDefter.Id) > 0)
+            if (paramDefter.KayitVarmi && paramDefter.Id > 0)
             {
                 ebysDefterGeri = OkuId(paramDefter.Id);
                 strLogOld = ebysDefterGeri.GetLog();
@@ -228,7 +228,7 @@ namespace Ebys.WS.CIslem
                     // Known Oracle error numbers map to a message through KentHata; any other
                     // number falls back to the fixed text, and a fresh bean is returned so
                     // IptalEdildimi stays false.
-                    ebysKlasorTip.SonucAciklama = KentHata.GetHata((long)odbc.Number) ?? "İptal edilemiyor";
+                    ebysKlasorTip.SonucAciklama = KentHata.GetHata(odbc.Number) ?? "İptal edilemiyor";
                     vtBaglan.Close();
                     return ebysKlasorTip;
                 }

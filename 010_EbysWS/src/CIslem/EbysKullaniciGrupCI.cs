@@ -84,16 +84,16 @@ namespace Ebys.WS.CIslem
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     beanDefter.KayitVarmi = true;
-                    beanDefter.SetDegisenler(beanDefter.Id = (long)dt.Rows[i]["ID"].KentDbLong());
-                    beanDefter.SetDegisenler(beanDefter.Kodu = (long)dt.Rows[i]["KODU"].KentDbLong());
-                    beanDefter.SetDegisenler(beanDefter.Adi = (string)dt.Rows[i]["ADI"].KentDbString());
-                    beanDefter.SetDegisenler(beanDefter.GecerlilikTarihi = (DateTime?)dt.Rows[i]["GECERLILIKTARIHI"].KentDbDate());
-                    beanDefter.SetDegisenler(beanDefter.Aciklama = (string)dt.Rows[i]["ACIKLAMA"].KentDbString());
-                    beanDefter.SetDegisenler(beanDefter.IlkKayitKullaniciId = (long)dt.Rows[i]["ILKKAYITKULLANICIID"].KentDbLong());
-                    beanDefter.SetDegisenler(beanDefter.SonKayitKullaniciId = (long)dt.Rows[i]["SONKAYITKULLANICIID"].KentDbLong());
-                    beanDefter.SetDegisenler(beanDefter.IlkKayitTarihi = (DateTime?)dt.Rows[i]["ILKKAYITTARIHI"].KentDbDate());
-                    beanDefter.SetDegisenler(beanDefter.SonKayitTarihi = (DateTime?)dt.Rows[i]["SONKAYITTARIHI"].KentDbDate());
-                    beanDefter.SetDegisenler(beanDefter.LinkId = (long)dt.Rows[i]["LINKID"].KentDbLong());
+                    beanDefter.SetDegisenler(beanDefter.Id = dt.Rows[i]["ID"].KentDbLong());
+                    beanDefter.SetDegisenler(beanDefter.Kodu = dt.Rows[i]["KODU"].KentDbLong());
+                    beanDefter.SetDegisenler(beanDefter.Adi = dt.Rows[i]["ADI"].KentDbString());
+                    beanDefter.SetDegisenler(beanDefter.GecerlilikTarihi = dt.Rows[i]["GECERLILIKTARIHI"].KentDbDate());
+                    beanDefter.SetDegisenler(beanDefter.Aciklama = dt.Rows[i]["ACIKLAMA"].KentDbString());
+                    beanDefter.SetDegisenler(beanDefter.IlkKayitKullaniciId = dt.Rows[i]["ILKKAYITKULLANICIID"].KentDbLong());
+                    beanDefter.SetDegisenler(beanDefter.SonKayitKullaniciId = dt.Rows[i]["SONKAYITKULLANICIID"].KentDbLong());
+                    beanDefter.SetDegisenler(beanDefter.IlkKayitTarihi = dt.Rows[i]["ILKKAYITTARIHI"].KentDbDate());
+                    beanDefter.SetDegisenler(beanDefter.SonKayitTarihi = dt.Rows[i]["SONKAYITTARIHI"].KentDbDate());
+                    beanDefter.SetDegisenler(beanDefter.LinkId = dt.Rows[i]["LINKID"].KentDbLong());
                 }
                 // The raw result table is kept on the bean alongside the mapped fields.
                 beanDefter.DtEbysKullaniciGrup = dt;

@@ -34,16 +34,16 @@ namespace Ebys.WS.CIslem
                   
 // Each assignment is passed through SetDegisenler so the bean records the column as changed;
 // GetUpdate later builds its SET list from these.
-returnBean.SetDegisenler(returnBean.Id= (long)ObjeDonustur.KentDbLong(dt.Rows[i]["ID"]));
-returnBean.SetDegisenler(returnBean.TurkKepKullaniciAdi = (string)ObjeDonustur.KentDbString(dt.Rows[i]["TURKKEPKULLANICIADI"]));
-returnBean.SetDegisenler(returnBean.TurkKepSifresi = (string)ObjeDonustur.KentDbString(dt.Rows[i]["TURKKEPSIFRESI"]));
-returnBean.SetDegisenler(returnBean.TurkKepYetkiliKodu = (string)ObjeDonustur.KentDbString(dt.Rows[i]["TURKKEPYETKILIKODU"]));
-returnBean.SetDegisenler(returnBean.PttKepHesabi = (string)ObjeDonustur.KentDbString(dt.Rows[i]["PTTKEPHESABI"]));
-returnBean.SetDegisenler(returnBean.PttKepYetkiliTc = (string)ObjeDonustur.KentDbString(dt.Rows[i]["PTTKEPYETKILITC"]));
-returnBean.SetDegisenler(returnBean.PttKepParola = (string)ObjeDonustur.KentDbString(dt.Rows[i]["PTTKEPPAROLA"]));
-returnBean.SetDegisenler(returnBean.PttKepSifer = (string)ObjeDonustur.KentDbString(dt.Rows[i]["PTTKEPSIFRE"]));
-returnBean.SetDegisenler(returnBean.DosyaKayitKonumu = (string)ObjeDonustur.KentDbString(dt.Rows[i]["DOSYAKAYITKONUMU"]));
-returnBean.SetDegisenler(returnBean.ArsivDosyaKayitKonumu = (string)ObjeDonustur.KentDbString(dt.Rows[i]["ARSIVDOSYAKAYITKONUMU"]));
+returnBean.SetDegisenler(returnBean.Id= dt.Rows[i]["ID"].KentDbLong());
+returnBean.SetDegisenler(returnBean.TurkKepKullaniciAdi = dt.Rows[i]["TURKKEPKULLANICIADI"].KentDbString());
+returnBean.SetDegisenler(returnBean.TurkKepSifresi = dt.Rows[i]["TURKKEPSIFRESI"].KentDbString());
+returnBean.SetDegisenler(returnBean.TurkKepYetkiliKodu = dt.Rows[i]["TURKKEPYETKILIKODU"].KentDbString());
+returnBean.SetDegisenler(returnBean.PttKepHesabi = dt.Rows[i]["PTTKEPHESABI"].KentDbString());
+returnBean.SetDegisenler(returnBean.PttKepYetkiliTc = dt.Rows[i]["PTTKEPYETKILITC"].KentDbString());
+returnBean.SetDegisenler(returnBean.PttKepParola = dt.Rows[i]["PTTKEPPAROLA"].KentDbString());
+returnBean.SetDegisenler(returnBean.PttKepSifer = dt.Rows[i]["PTTKEPSIFRE"].KentDbString());
+returnBean.SetDegisenler(returnBean.DosyaKayitKonumu = dt.Rows[i]["DOSYAKAYITKONUMU"].KentDbString());
+returnBean.SetDegisenler(returnBean.ArsivDosyaKayitKonumu = dt.Rows[i]["ARSIVDOSYAKAYITKONUMU"].KentDbString());
 // LOGO is a BLOB and may be NULL; casting DBNull to byte[] would throw, so it is checked first.
 if (!Convert.IsDBNull(dt.Rows[i]["LOGO"]))
                     { returnBean.SetDegisenler(returnBean.Logo = (byte[])(dt.Rows[i]["LOGO"]));
@@ -55,31 +55,31 @@ if (!Convert.IsDBNull(dt.Rows[i]["IMZALOGO"]))
                     }
                     else { returnBean.SetDegisenler(returnBean.Imzalogo = null);
                     }
-returnBean.SetDegisenler(returnBean.ImzaTur = (long)ObjeDonustur.KentDbLong(dt.Rows[i]["IMZATUR"]));
-returnBean.SetDegisenler(returnBean.EImzaDogrulamaAdresi = (string)ObjeDonustur.KentDbString(dt.Rows[i]["EIMZADOGRULAMAADRESI"]));
-returnBean.SetDegisenler(returnBean.KaysisKullaniciKodu = (string)ObjeDonustur.KentDbString(dt.Rows[i]["KAYSISKULLANICIKODU"]));
-returnBean.SetDegisenler(returnBean.KaysisKullaniciSifre = (string)ObjeDonustur.KentDbString(dt.Rows[i]["KAYSISKULLANICISIFRESI"]));
-returnBean.SetDegisenler(returnBean.GidenKurumIciDisiAyniNumara = (long)ObjeDonustur.KentDbLong(dt.Rows[i]["GIDENKURUMICIDISIAYNINUMARA"]));
-returnBean.SetDegisenler(returnBean.OlurlardaBirimOtoOnayla = (long)ObjeDonustur.KentDbLong(dt.Rows[i]["OLURLARDABIRIMOTOMATIKONAY"]));
-returnBean.SetDegisenler(returnBean.YazismaKodu = (long)ObjeDonustur.KentDbLong(dt.Rows[i]["YAZISMAKODU"]));
-returnBean.SetDegisenler(returnBean.Adres = (string)ObjeDonustur.KentDbString(dt.Rows[i]["ADRES"]));
-returnBean.SetDegisenler(returnBean.AdresIl = (string)ObjeDonustur.KentDbString(dt.Rows[i]["ADRESIL"]));
-returnBean.SetDegisenler(returnBean.AdresIlce = (string)ObjeDonustur.KentDbString(dt.Rows[i]["ADRESILCE"]));
-returnBean.SetDegisenler(returnBean.WebAdresi = (string)ObjeDonustur.KentDbString(dt.Rows[i]["WEBADRESI"]));
-returnBean.SetDegisenler(returnBean.Eposta = (string)ObjeDonustur.KentDbString(dt.Rows[i]["EPOSTA"]));
-returnBean.SetDegisenler(returnBean.Telefon = (string)ObjeDonustur.KentDbString(dt.Rows[i]["TELEFON"]));
-returnBean.SetDegisenler(returnBean.Faks = (string)ObjeDonustur.KentDbString(dt.Rows[i]["FAXS"]));
-returnBean.SetDegisenler(returnBean.Slogan = (string)ObjeDonustur.KentDbString(dt.Rows[i]["SLOGAN"]));
-returnBean.SetDegisenler(returnBean.DosyalariSayiAlindiktanSonraSil = (long)ObjeDonustur.KentDbLong(dt.Rows[i]["DOSYALARISAYIDANSONRASIL"]));
-returnBean.SetDegisenler(returnBean.NumaraManuelVerilsin = (long)ObjeDonustur.KentDbLong(dt.Rows[i]["NUMARAMANUEL"]));
-returnBean.SetDegisenler(returnBean.SadeceArsivAktif = (long)ObjeDonustur.KentDbLong(dt.Rows[i]["SADECEARSIVAKTIF"]));
-returnBean.SetDegisenler(returnBean.ElektronikImzadaParafOnayAktif = (long)ObjeDonustur.KentDbLong(dt.Rows[i]["ELEKTRONIKIMZAPARAFONAYAKTIF"]));
-returnBean.SetDegisenler(returnBean.IlkKayitKullaniciId = (long)ObjeDonustur.KentDbLong(dt.Rows[i]["ILKKAYITKULLANICIID"]));
-returnBean.SetDegisenler(returnBean.SonKayitKullaniciId = (long)ObjeDonustur.KentDbLong(dt.Rows[i]["SONKAYITKULLANICIID"]));
+returnBean.SetDegisenler(returnBean.ImzaTur = dt.Rows[i]["IMZATUR"].KentDbLong());
+returnBean.SetDegisenler(returnBean.EImzaDogrulamaAdresi = dt.Rows[i]["EIMZADOGRULAMAADRESI"].KentDbString());
+returnBean.SetDegisenler(returnBean.KaysisKullaniciKodu = dt.Rows[i]["KAYSISKULLANICIKODU"].KentDbString());
+returnBean.SetDegisenler(returnBean.KaysisKullaniciSifre = dt.Rows[i]["KAYSISKULLANICISIFRESI"].KentDbString());
+returnBean.SetDegisenler(returnBean.GidenKurumIciDisiAyniNumara = dt.Rows[i]["GIDENKURUMICIDISIAYNINUMARA"].KentDbLong());
+returnBean.SetDegisenler(returnBean.OlurlardaBirimOtoOnayla = dt.Rows[i]["OLURLARDABIRIMOTOMATIKONAY"].KentDbLong());
+returnBean.SetDegisenler(returnBean.YazismaKodu = dt.Rows[i]["YAZISMAKODU"].KentDbLong());
+returnBean.SetDegisenler(returnBean.Adres = dt.Rows[i]["ADRES"].KentDbString());
+returnBean.SetDegisenler(returnBean.AdresIl = dt.Rows[i]["ADRESIL"].KentDbString());
+returnBean.SetDegisenler(returnBean.AdresIlce = dt.Rows[i]["ADRESILCE"].KentDbString());
+returnBean.SetDegisenler(returnBean.WebAdresi = dt.Rows[i]["WEBADRESI"].KentDbString());
+returnBean.SetDegisenler(returnBean.Eposta = dt.Rows[i]["EPOSTA"].KentDbString());
+returnBean.SetDegisenler(returnBean.Telefon = dt.Rows[i]["TELEFON"].KentDbString());
+returnBean.SetDegisenler(returnBean.Faks = dt.Rows[i]["FAXS"].KentDbString());
+returnBean.SetDegisenler(returnBean.Slogan = dt.Rows[i]["SLOGAN"].KentDbString());
+returnBean.SetDegisenler(returnBean.DosyalariSayiAlindiktanSonraSil = dt.Rows[i]["DOSYALARISAYIDANSONRASIL"].KentDbLong());
+returnBean.SetDegisenler(returnBean.NumaraManuelVerilsin = dt.Rows[i]["NUMARAMANUEL"].KentDbLong());
+returnBean.SetDegisenler(returnBean.SadeceArsivAktif = dt.Rows[i]["SADECEARSIVAKTIF"].KentDbLong());
+returnBean.SetDegisenler(returnBean.ElektronikImzadaParafOnayAktif = dt.Rows[i]["ELEKTRONIKIMZAPARAFONAYAKTIF"].KentDbLong());
+returnBean.SetDegisenler(returnBean.IlkKayitKullaniciId = dt.Rows[i]["ILKKAYITKULLANICIID"].KentDbLong());
+returnBean.SetDegisenler(returnBean.SonKayitKullaniciId = dt.Rows[i]["SONKAYITKULLANICIID"].KentDbLong());
 // Dates are nullable because the audit columns may be empty in the row.
-returnBean.SetDegisenler(returnBean.IlkKayitTarihi= (DateTime?)ObjeDonustur.KentDbDate(dt.Rows[i]["ILKKAYITTARIHI"]));
-returnBean.SetDegisenler(returnBean.SonKayitTarihi= (DateTime?)ObjeDonustur.KentDbDate(dt.Rows[i]["SONKAYITTARIHI"]));
-returnBean.SetDegisenler(returnBean.LinkId = (long)ObjeDonustur.KentDbLong(dt.Rows[i]["LINKID"]));
+returnBean.SetDegisenler(returnBean.IlkKayitTarihi= dt.Rows[i]["ILKKAYITTARIHI"].KentDbDate());
+returnBean.SetDegisenler(returnBean.SonKayitTarihi= dt.Rows[i]["SONKAYITTARIHI"].KentDbDate());
+returnBean.SetDegisenler(returnBean.LinkId = dt.Rows[i]["LINKID"].KentDbLong());
                 }
                 returnBean.DtParametreBilgisi = dt;
             }

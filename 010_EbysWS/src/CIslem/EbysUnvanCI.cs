@@ -114,22 +114,22 @@ namespace Ebys.WS.CIslem
                 for (var i = 0; i < dtbOku.Rows.Count; i++)
                 {
                     dEbysUnvan.KayitVarmi = true;
-                    var nLong = dEbysUnvan.Id = (long) dtbOku.Rows[i]["ID"].KentDbLong();
+                    var nLong = dEbysUnvan.Id = dtbOku.Rows[i]["ID"].KentDbLong();
                     // Each loaded value is passed to SetDegisenler so the bean records it for the
                     // log and update text it builds later.
                     dEbysUnvan.SetDegisenler(nLong);
-                    nLong = dEbysUnvan.Kodu = (long) dtbOku.Rows[i]["KODU"].KentDbLong();
+                    nLong = dEbysUnvan.Kodu = dtbOku.Rows[i]["KODU"].KentDbLong();
                     dEbysUnvan.SetDegisenler(nLong);
                     dEbysUnvan.SetDegisenler(dEbysUnvan.Adi = dtbOku.Rows[i]["ADI"].KentDbString());
-                    nLong = dEbysUnvan.IlkKayitKullaniciId = (long) dtbOku.Rows[i]["ILKKAYITKULLANICIID"].KentDbLong();
+                    nLong = dEbysUnvan.IlkKayitKullaniciId = dtbOku.Rows[i]["ILKKAYITKULLANICIID"].KentDbLong();
                     dEbysUnvan.SetDegisenler(nLong);
-                    nLong = dEbysUnvan.SonKayitKullaniciId = (long) dtbOku.Rows[i]["SONKAYITKULLANICIID"].KentDbLong();
+                    nLong = dEbysUnvan.SonKayitKullaniciId = dtbOku.Rows[i]["SONKAYITKULLANICIID"].KentDbLong();
                     dEbysUnvan.SetDegisenler(nLong);
                     var dt = dEbysUnvan.IlkKayitTarihi = dtbOku.Rows[i]["ILKKAYITTARIHI"].KentDbDate();
                     dEbysUnvan.SetDegisenler(dt);
                     dt = dEbysUnvan.SonKayitTarihi = dtbOku.Rows[i]["SONKAYITTARIHI"].KentDbDate();
                     dEbysUnvan.SetDegisenler(dt);
-                    nLong = dEbysUnvan.LinkId = (long) dtbOku.Rows[i]["LINKID"].KentDbLong();
+                    nLong = dEbysUnvan.LinkId = dtbOku.Rows[i]["LINKID"].KentDbLong();
                     dEbysUnvan.SetDegisenler(nLong);
                 }
 
@@ -154,7 +154,7 @@ namespace Ebys.WS.CIslem
                 {
                     // Reading goes through OkuId so a bean found by code is filled exactly as one
                     // found by id. If several rows share a code, the last one wins.
-                    dEbysUnvan = OkuId((long) dtbOku.Rows[i]["ID"].KentDbLong());
+                    dEbysUnvan = OkuId(dtbOku.Rows[i]["ID"].KentDbLong());
                 }
             }
 

@@ -282,7 +282,7 @@ namespace Ebys.WS.CIslem
 
                 try
                 {
-                    Ebys.WS.CIslem.EbysLogCI.Kayit(2L, 820L, (long)paramDefter.Id, "EBYSVEKALET", paramIstek.KentNesneId, paramIstek.IpNo, paramIstek.MacId, "Vekalet", paramIstek.KullaniciId, paramIstek.LinkNo);                    
+                    Ebys.WS.CIslem.EbysLogCI.Kayit(2L, 820L, paramDefter.Id, "EBYSVEKALET", paramIstek.KentNesneId, paramIstek.IpNo, paramIstek.MacId, "Vekalet", paramIstek.KullaniciId, paramIstek.LinkNo);                    
                     sqlGuncelle = @"DELETE FROM EBYSVEKALET WHERE ID= " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramDefter.Id);
                     Vtbaglan.CmdIslem.CommandText = sqlGuncelle;
                     Vtbaglan.CmdIslem.ExecuteNonQuery();

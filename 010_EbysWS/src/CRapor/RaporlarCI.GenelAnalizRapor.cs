@@ -60,7 +60,7 @@ namespace Ebys.WS.CRapor
                 kmt = kmt + " AND E.ISLEMTARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsIslemTarihi);
             }
             kmt = kmt + " GROUP BY B.ID,B.ADI";
-            dt = BelmeRo.WS.Vt.VtIslem.ExecuteReader(kmt) as DataTable;
+            dt = BelmeRo.WS.Vt.VtIslem.ExecuteReader(kmt);
             // The name is set again on the table that was read, because the table created above is
             // replaced. DataSet.Tables.Add throws on duplicate names, so every table name must
             // stay distinct.
@@ -82,7 +82,7 @@ namespace Ebys.WS.CRapor
                 kmt2 = kmt2 + " AND E.ISLEMTARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsIslemTarihi);
             }
             kmt2 = kmt2 + " GROUP BY B.ID,B.ADI";
-            dtGelen = BelmeRo.WS.Vt.VtIslem.ExecuteReader(kmt2) as DataTable;
+            dtGelen = BelmeRo.WS.Vt.VtIslem.ExecuteReader(kmt2);
             dtGelen.TableName = "GELEN";
             DataTable dtCevap = new DataTable("CEVAP");
             // CEVAP counts replies still awaited. The first branch covers open unit routings that
@@ -122,7 +122,7 @@ namespace Ebys.WS.CRapor
             // The closing parenthesis turns the whole union into a subquery, so GROUP BY ID,ADI
             // sums both branches into one count per unit.
             cevapKmt = cevapKmt + " ) GROUP BY ID,ADI";
-            dtCevap = BelmeRo.WS.Vt.VtIslem.ExecuteReader(cevapKmt) as DataTable;
+            dtCevap = BelmeRo.WS.Vt.VtIslem.ExecuteReader(cevapKmt);
             dtCevap.TableName = "CEVAP";
             DataTable dtAy = new DataTable("AYLARCEVAP");
             // AY1 keeps the month number beside the Turkish month name AY, because the names do
@@ -157,7 +157,7 @@ namespace Ebys.WS.CRapor
                 ayKmt = ayKmt + " AND E.ISLEMTARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsIslemTarihi);
             }
             ayKmt = ayKmt + " ) GROUP BY ID,YIL,AY1,AY,ADI ";
-            dtAy = BelmeRo.WS.Vt.VtIslem.ExecuteReader(ayKmt) as DataTable;
+            dtAy = BelmeRo.WS.Vt.VtIslem.ExecuteReader(ayKmt);
             dtAy.TableName = "AYLARCEVAP";
             DataTable dtBirimKabul = new DataTable("BIRIMKABULBEKLEYEN");
             // NVL(H.DURUMU,0)=0 counts a null status as not yet accepted, while GELEN takes
@@ -176,7 +176,7 @@ namespace Ebys.WS.CRapor
                 kmt3 = kmt3 + " AND E.ISLEMTARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsIslemTarihi);
             }
             kmt3 = kmt3 + " GROUP BY B.ID,B.ADI";
-            dtBirimKabul = BelmeRo.WS.Vt.VtIslem.ExecuteReader(kmt3) as DataTable;
+            dtBirimKabul = BelmeRo.WS.Vt.VtIslem.ExecuteReader(kmt3);
             dtBirimKabul.TableName = "BIRIMKABULBEKLEYEN";
             DataTable dtPersonelKabul = new DataTable("PERSONELKABUL");
             // Staff are grouped by ID plus the "name surname" string. The GROUP BY must repeat the
@@ -195,7 +195,7 @@ namespace Ebys.WS.CRapor
                 personelKabulKmt = personelKabulKmt + " AND E.ISLEMTARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsIslemTarihi);
             }
             personelKabulKmt = personelKabulKmt + " GROUP BY PR.ID,PR.ADI||' '||PR.SOYADI";
-            dtPersonelKabul = BelmeRo.WS.Vt.VtIslem.ExecuteReader(personelKabulKmt) as DataTable;
+            dtPersonelKabul = BelmeRo.WS.Vt.VtIslem.ExecuteReader(personelKabulKmt);
             dtPersonelKabul.TableName = "PERSONELKABUL";
             DataTable dtPersonelCevap = new DataTable("PERSONELCEVAP");
             // Unlike the second branch of CEVAP, this query filters and joins on the receiving
@@ -217,7 +217,7 @@ namespace Ebys.WS.CRapor
                 personelCevapKmt = personelCevapKmt + " AND E.ISLEMTARIHI<=" + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsIslemTarihi);
             }
             personelCevapKmt = personelCevapKmt + " GROUP BY PR.ID,PR.ADI||' '||PR.SOYADI";
-            dtPersonelCevap = BelmeRo.WS.Vt.VtIslem.ExecuteReader(personelCevapKmt) as DataTable;
+            dtPersonelCevap = BelmeRo.WS.Vt.VtIslem.ExecuteReader(personelCevapKmt);
             dtPersonelCevap.TableName = "PERSONELCEVAP";
             DataTable dtPersonelAy = new DataTable("PERSONELAYLARAGORECEVAP");
             string personelAyKmt = "  SELECT PR.ID,TO_CHAR(E.ISLEMTARIHI,'YYYY') AS YIL ,TO_NUMBER(TO_CHAR(E.ISLEMTARIHI,'MM')) AY1,DECODE(TO_NUMBER(TO_CHAR(E.ISLEMTARIHI,'MM')) ,1,'Ocak',2,'Şubat',3,'Mart',4,'Nisan',5,'Mayıs',6,'Haziran',7,'Temmuz',8,'Ağustos',9,'Eylül',10,'Ekim',11,'Kasım',12,'Aralık') AS AY,PR.ADI||' '||PR.SOYADI AS ADI,COUNT(*) AS SAYI\r\n            FROM EBYSEVRAK E,EBYSEVRAKHAVALEBIRIM H,EBYSBIRIM B,EBYSEVRAKZIMMETPERSONEL Z,SERVISKULLANICI S,EBYSPERSONEL PR\r\n            WHERE E.EVRAKTIPI>0 AND NVL(E.IPTAL,0)=0\r\n            AND Z.EBYSPERSONELID=PR.ID         \r\n            AND H.EBYSBIRIMID=B.ID\r\n            AND Z.EBYSHAVALEID=H.ID\r\n            AND  Z.ILKKAYITKULLANICIID=S.ID\r\n            AND E.ID=H.EBYSEVRAKID  AND NVL(H.DURUMU,0)=1\r\n            AND NVL(Z.GEREGIBILGI,0)=2 \r\n            AND NVL(Z.DURUMU,0)=1 AND NVL(H.KAPAMA,0)!=1 AND NVL(Z.KAPAMA,0)!=1";
@@ -237,7 +237,7 @@ namespace Ebys.WS.CRapor
             // Oracle does not accept select aliases in GROUP BY, so each expression is repeated
             // word for word. Any edit to the SELECT list must be copied here.
             personelAyKmt = personelAyKmt + " GROUP BY PR.ID,TO_CHAR(E.ISLEMTARIHI,'YYYY') ,TO_NUMBER(TO_CHAR(E.ISLEMTARIHI,'MM')),DECODE(TO_NUMBER(TO_CHAR(E.ISLEMTARIHI,'MM')) ,1,'Ocak',2,'Şubat',3,'Mart',4,'Nisan',5,'Mayıs',6,'Haziran',7,'Temmuz',8,'Ağustos',9,'Eylül',10,'Ekim',11,'Kasım',12,'Aralık'),PR.ADI||' '||PR.SOYADI ";
-            dtPersonelAy = BelmeRo.WS.Vt.VtIslem.ExecuteReader(personelAyKmt) as DataTable;
+            dtPersonelAy = BelmeRo.WS.Vt.VtIslem.ExecuteReader(personelAyKmt);
             dtPersonelAy.TableName = "PERSONELAYLARAGORECEVAP";
             // Callers can find tables by name. The add order also fixes their index position, from
             // 0 for GIDEN to 7 for PERSONELAYLARAGORECEVAP.

@@ -25,7 +25,7 @@ namespace Ebys.WS.EbysServis
 
             if (komut == "OKUID")
             {
-                paramIslem.EbysEImzaParametreBilgisi = new EbysEImzaParametreCI().OkuId((long)paramIslem.EbysEImzaParametreBilgisi.Id);
+                paramIslem.EbysEImzaParametreBilgisi = new EbysEImzaParametreCI().OkuId(paramIslem.EbysEImzaParametreBilgisi.Id);
                 return paramIslem;
             }
             else if (komut == "KAYIT")
@@ -47,7 +47,7 @@ namespace Ebys.WS.EbysServis
 
             if (komut == "OKUID")
             {
-                paramIslem.EbysImzaGecersizAlgoritmaBilgisi = new EbysImzaGecersizAlgoritmaCI().OkuId((long)paramIslem.EbysImzaGecersizAlgoritmaBilgisi.Id);
+                paramIslem.EbysImzaGecersizAlgoritmaBilgisi = new EbysImzaGecersizAlgoritmaCI().OkuId(paramIslem.EbysImzaGecersizAlgoritmaBilgisi.Id);
                 return paramIslem;
             }
             else if (komut == "KAYIT")
@@ -80,7 +80,7 @@ namespace Ebys.WS.EbysServis
 
             if (komut == "OKUID")
             {
-                paramIslem.EbysImzaBlackListAlgoritmaBilgisi = new EbysImzaBlackListAlgoritmaCI().OkuId((long)paramIslem.EbysImzaBlackListAlgoritmaBilgisi.Id);
+                paramIslem.EbysImzaBlackListAlgoritmaBilgisi = new EbysImzaBlackListAlgoritmaCI().OkuId(paramIslem.EbysImzaBlackListAlgoritmaBilgisi.Id);
                 return paramIslem;
             }
             else if (komut == "KAYIT")
@@ -111,7 +111,7 @@ namespace Ebys.WS.EbysServis
 
             if (komut == "OKUID")
             {
-                paramIslem.EbysImzaLogBilgisi = new EbysImzaLogCI().OkuId((long)paramIslem.EbysImzaLogBilgisi.Id);
+                paramIslem.EbysImzaLogBilgisi = new EbysImzaLogCI().OkuId(paramIslem.EbysImzaLogBilgisi.Id);
                 return paramIslem;
             }
             else if (komut == "KAYIT")
@@ -149,7 +149,7 @@ namespace Ebys.WS.EbysServis
 
             if (komut == "OKUID")
             {
-                paramIslem.EbysImzaBlackListSertifikaBilgisi = new EbysImzaBlackListSertifikaCI().OkuId((long)paramIslem.EbysImzaBlackListSertifikaBilgisi.Id);
+                paramIslem.EbysImzaBlackListSertifikaBilgisi = new EbysImzaBlackListSertifikaCI().OkuId(paramIslem.EbysImzaBlackListSertifikaBilgisi.Id);
                 return paramIslem;
             }
             else if (komut == "KAYIT")

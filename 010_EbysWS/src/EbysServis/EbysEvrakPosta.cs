@@ -26,7 +26,7 @@ namespace Ebys.WS.EbysServis
 
             if (komut == "OKUID")
             {
-                paramIslem.EbysEvrakPostaBilgisi = new EbysEvrakPostaCI().OkuId((long)paramIslem.EbysEvrakPostaBilgisi.Id);
+                paramIslem.EbysEvrakPostaBilgisi = new EbysEvrakPostaCI().OkuId(paramIslem.EbysEvrakPostaBilgisi.Id);
                 return paramIslem;
             }
             else if (komut == "KAYIT")

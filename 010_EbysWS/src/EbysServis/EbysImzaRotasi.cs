@@ -27,13 +27,13 @@ namespace Ebys.WS.EbysServis
 
             if (komut == "OKUID")
             {
-                paramIslem.EbysImzaRotasiBilgisi = new EbysImzaRotasiCI().OkuId((long)paramIslem.EbysImzaRotasiBilgisi.Id);
+                paramIslem.EbysImzaRotasiBilgisi = new EbysImzaRotasiCI().OkuId(paramIslem.EbysImzaRotasiBilgisi.Id);
                 return paramIslem;
             }
             else if (komut == "OKUKEY")
             {
                 // OKUKEY reads the route by unit Id (EbysBirimID).
-                paramIslem.EbysImzaRotasiBilgisi = new EbysImzaRotasiCI().OkuKey((long)paramIslem.EbysImzaRotasiBilgisi.EbysBirimID);
+                paramIslem.EbysImzaRotasiBilgisi = new EbysImzaRotasiCI().OkuKey(paramIslem.EbysImzaRotasiBilgisi.EbysBirimID);
                 return paramIslem;
             }
             else if (komut == "KAYIT")

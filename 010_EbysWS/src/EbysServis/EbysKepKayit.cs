@@ -26,7 +26,7 @@ namespace Ebys.WS.EbysServis
             // to the null return.
             if (komut == "OKUID")
             {
-                paramIslem.EbysKepKayitBilgisi = new EbysKepKayitCI().OkuId((long)paramIslem.EbysKepKayitBilgisi.Id);
+                paramIslem.EbysKepKayitBilgisi = new EbysKepKayitCI().OkuId(paramIslem.EbysKepKayitBilgisi.Id);
                 return paramIslem;
             }
             else if (komut == "OKUKEY")

@@ -23,7 +23,7 @@ namespace Ebys.WS.EbysServis
 
             if (komut == "OKUID")
             {
-                paramIslem.EbysMesajBilgisi = new EbysMesajCI().OkuId((long)paramIslem.EbysMesajBilgisi.Id);
+                paramIslem.EbysMesajBilgisi = new EbysMesajCI().OkuId(paramIslem.EbysMesajBilgisi.Id);
                 return paramIslem;
             }
             else if (komut == "KAYIT")

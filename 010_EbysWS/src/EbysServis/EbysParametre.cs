@@ -23,7 +23,7 @@ namespace Ebys.WS.EbysServis
             // This gateway has no IPTAL branch, so IPTAL also gets the null return at the end.
             if (komut == "OKUID")
             {
-                paramIslem.EbysParametreBilgisi = new EbysParametreCI().OkuId((long)paramIslem.EbysParametreBilgisi.Id);
+                paramIslem.EbysParametreBilgisi = new EbysParametreCI().OkuId(paramIslem.EbysParametreBilgisi.Id);
                 return paramIslem;
             }
             else if (komut == "KAYIT")
@@ -51,7 +51,7 @@ namespace Ebys.WS.EbysServis
             {
                 // This always reads the e-signature settings record with Id 1, whatever Id the
                 // caller sends; only OKUID is served.
-                paramIslem.EbysEImzaParametreBilgisi = new EbysEImzaParametreCI().OkuId((long)1);
+                paramIslem.EbysEImzaParametreBilgisi = new EbysEImzaParametreCI().OkuId(1);
                 return paramIslem;
             }
            

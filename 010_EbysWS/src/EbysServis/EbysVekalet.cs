@@ -23,13 +23,13 @@ namespace Ebys.WS.EbysServis
 
             if (komut == "OKUID")
             {
-                paramIslem.EbysVekaletBilgisi = new EbysVekaletCI().OkuId((long)paramIslem.EbysVekaletBilgisi.Id);
+                paramIslem.EbysVekaletBilgisi = new EbysVekaletCI().OkuId(paramIslem.EbysVekaletBilgisi.Id);
                 return paramIslem;
             }
             else if (komut == "OKUKEY")
             {
                 // OKUKEY reads by the giving unit's Id (VerenBirimId), not by the record's Id.
-                paramIslem.EbysVekaletBilgisi = new EbysVekaletCI().OkuKey((long)paramIslem.EbysVekaletBilgisi.VerenBirimId);
+                paramIslem.EbysVekaletBilgisi = new EbysVekaletCI().OkuKey(paramIslem.EbysVekaletBilgisi.VerenBirimId);
                 return paramIslem;
             }
             else if (komut == "KAYIT")
