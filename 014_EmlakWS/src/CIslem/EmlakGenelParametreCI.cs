@@ -113,7 +113,7 @@ namespace Emlak.WS.CIslem
             // This update runs on every save, both right after the first insert and on later
             // saves.
             sorgu = retVal.GetUpdate();
-            VtIslem.ExecuteNonQuery((string)sorgu);
+            VtIslem.ExecuteNonQuery(sorgu);
             retVal.KayitEdildimi = true;
             return retVal;
         }
@@ -127,7 +127,7 @@ namespace Emlak.WS.CIslem
             EmlakGenelParametreCL retVal = new EmlakGenelParametreCL();
             string sorgu = "Select * FROM EMLAKGENELPARAMETRE WHERE ID = 1";
             DataTable vt = null;
-            vt = VtIslem.ExecuteReader((string)sorgu);
+            vt = VtIslem.ExecuteReader(sorgu);
             // Filtering on ID 1 gives at most the one settings row. If more rows ever came back,
             // the values from the last one would win.
             if (vt.Rows.Count > 0)

@@ -105,9 +105,9 @@ namespace Emlak.WS.CIslem
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
                                         WHERE ID = " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(emlakYetkiCL.Id), new object[] {
-                                    (object) BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(logIslemNo),
-                                    (object) BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
-                                    (object) BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)});
+                                     BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(logIslemNo),
+                                     BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                     BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)});
                             VtIslem.ExecuteNonQuery(sql);
                         } catch (Oracle.DataAccess.Client.OracleException) {
                             throw;

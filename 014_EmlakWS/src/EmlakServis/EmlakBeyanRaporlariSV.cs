@@ -677,7 +677,7 @@ namespace Emlak.WS.EmlakServis
                             sor2 += " OR BVKBEYANID IN (" + stmp.TrimEnd(',') + ") ";
                         }
                         
-                        stmp = ObjeDonustur.KentLong((object)BelgenoStr[i]).ToString() + ",";
+                        stmp = ObjeDonustur.KentLong(BelgenoStr[i]).ToString() + ",";
                     }
                 }
 

@@ -24,7 +24,7 @@ namespace Emlak.WS.EmlakServis
             ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
 
             TipDon.Sicil = new BvkSicilCI().OkuKey(pType.SicilKodu);
-            TipDon.TakbisParametre1 = new TakbisGenelParametreCI().OkuId((long)1);
+            TipDon.TakbisParametre1 = new TakbisGenelParametreCI().OkuId(1);
             var pData = new DataTable();
             pData = new BvkTakbisBilgileriCI().Liste(1, TipDon.Sicil.Id, pType.MahalleID, pType.HisseId, pType.TapuDurum);
             TipDon.Data.Tables.Add(pData);

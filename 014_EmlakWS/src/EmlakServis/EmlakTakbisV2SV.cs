@@ -25,7 +25,7 @@ namespace Emlak.WS.EmlakServis
             ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
 
             TipDon.Sicil = new BvkSicilCI().OkuKey(pType.SicilKodu);
-            TipDon.TakbisParametre = new TakbisGenelParametreV2CI().OkuId((long)1);
+            TipDon.TakbisParametre = new TakbisGenelParametreV2CI().OkuId(1);
             var pData = new DataTable();
             pData = new BvkTakbisBilgileriCI().Liste(1, TipDon.Sicil.Id, pType.MahalleID, pType.HisseId, pType.TapuDurum);
             TipDon.Data.Tables.Add(pData);
@@ -37,7 +37,7 @@ namespace Emlak.WS.EmlakServis
         {
             EmlakTakbisType TipDon = new EmlakTakbisType();
             ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
-            TipDon.TakbisParametre1 = new TakbisGenelParametreCI().OkuId((long)1);
+            TipDon.TakbisParametre1 = new TakbisGenelParametreCI().OkuId(1);
             return TipDon;
         }
         //Guncelleme
