@@ -129,7 +129,7 @@ namespace EMobil.WS.CIslem
                     new KentColumn { ColAd = "LOGISLEMNO", ColValue = paramMenu.LogIslemNo }
                 });
                 // The generated key is recorded on the object before the update is built.
-                menu.SetDegisenler(menu.Id = (long)_id.PkValue);
+                menu.SetDegisenler(menu.Id = _id.PkValue);
             }
             // If this throws, KayitEdildimi stays false. For a new row the insert above has
             // already run and is not undone here.

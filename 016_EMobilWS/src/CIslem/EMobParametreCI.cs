@@ -111,7 +111,7 @@ namespace EMobil.WS.CIslem
                     new KentColumn { ColAd = "SONKAYITTARIHI", ColValue = paramIstek.SistemTarih },
                     new KentColumn { ColAd = "LOGISLEMNO", ColValue = paramParametre.LogIslemNo }
                 });
-                parametre.SetDegisenler(parametre.Id = (long)_id.PkValue);
+                parametre.SetDegisenler(parametre.Id = _id.PkValue);
             }
 
             String strSql;

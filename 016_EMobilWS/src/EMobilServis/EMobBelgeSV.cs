@@ -121,7 +121,7 @@ namespace EMobil.WS.EMobilServis
             SmsIslemiSonucCL smsSonuc = new SmsIslemiSonucCL();
 
             string LogIslemNo = Kent.Common.ObjeDonustur.KentString(DateTime.Now.Ticks);
-            smsSonuc  = new BelmeRo.WS.CIslem.SmsIslemleriCI().SmsGonder(pType.SmsMesaj, pType.CepTelefon, (long) pType.BvkSicilId, LogIslemNo, 2, istek);
+            smsSonuc  = new BelmeRo.WS.CIslem.SmsIslemleriCI().SmsGonder(pType.SmsMesaj, pType.CepTelefon, pType.BvkSicilId, LogIslemNo, 2, istek);
 
             if (smsSonuc.HataKodu == 0)
             {
