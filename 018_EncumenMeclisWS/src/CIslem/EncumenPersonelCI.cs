@@ -23,7 +23,7 @@ namespace EncumenMeclis.WS.CIslem
             VtBaglan vt = new VtBaglan();
             vt.Open();
             string sql = " SELECT A.*,S.ADISOYADI AS ADI,DECODE(A.TIP,1,'Üye',2,'Onay') AS TIPADI,S.ID AS PERSONELID FROM YAZIENCUMENPERSONEL A,YAZIENCUMENPERSONELTANIM S WHERE A.YAZIENCUMENPERSONELTANIMID=S.ID ";
-            sql = sql + "  AND A.YAZIENCUMENID=" + SqlVtIslem.SqlKolonEkle((long)paramKodu);
+            sql = sql + "  AND A.YAZIENCUMENID=" + SqlVtIslem.SqlKolonEkle(paramKodu);
             sql = sql + "  ORDER BY A.ID";
             vt.CmdIslem.CommandText = sql;
             // The adapter uses its own connection from the connection string rather than the one

@@ -45,7 +45,7 @@ namespace EncumenMeclis.WS.EncumenMeclisServis
         {
             EncumenMeclisSonucType _islemType = new EncumenMeclisSonucType();
             ServisIstekIslemCI.IstekKontrol(paramIslem.ServisKontrol);
-            _islemType.gridListe = new EncumenMeclisSonucCI().gridDoldur(paramIslem.aramaTuru, (long)paramIslem.aramaKodu, (string)paramIslem.aramaAdi);
+            _islemType.gridListe = new EncumenMeclisSonucCI().gridDoldur(paramIslem.aramaTuru, paramIslem.aramaKodu, paramIslem.aramaAdi);
             return _islemType.gridListe;
         }
     
@@ -150,7 +150,7 @@ namespace EncumenMeclis.WS.EncumenMeclisServis
         {
             EncumenMeclisGundemMaddeType _islemType = new EncumenMeclisGundemMaddeType();
             ServisIstekIslemCI.IstekKontrol(paramIslem.ServisKontrol);
-            _islemType.gridListe = new EncumenMeclisGundemMaddeCI().gridDoldur(paramIslem.aramaTuru, (long)paramIslem.aramaKodu, (string)paramIslem.aramaAdi);
+            _islemType.gridListe = new EncumenMeclisGundemMaddeCI().gridDoldur(paramIslem.aramaTuru, paramIslem.aramaKodu, paramIslem.aramaAdi);
             return _islemType.gridListe;
         }
 
@@ -202,14 +202,14 @@ namespace EncumenMeclis.WS.EncumenMeclisServis
         {
             EncumenPersonelSablonType _islemType = new EncumenPersonelSablonType();
             ServisIstekIslemCI.IstekKontrol(paramIslem.ServisKontrol);
-            _islemType.gridListe = new EncumenPersonelSablonCI().gridDoldur(paramIslem.aramaTuru, (long)paramIslem.aramaKodu, (string)paramIslem.aramaAdi);
+            _islemType.gridListe = new EncumenPersonelSablonCI().gridDoldur(paramIslem.aramaTuru, paramIslem.aramaKodu, paramIslem.aramaAdi);
             return _islemType.gridListe;
         }
         public DataSet EncumenPersonel(EncumenPersonelType paramIslem)
         {
             EncumenPersonelType _islemType = new EncumenPersonelType();
             ServisIstekIslemCI.IstekKontrol(paramIslem.ServisKontrol);
-            _islemType.gridListe = new EncumenPersonelCI().gridDoldur(paramIslem.aramaTuru, (long)paramIslem.aramaKodu, (string)paramIslem.aramaAdi);
+            _islemType.gridListe = new EncumenPersonelCI().gridDoldur(paramIslem.aramaTuru, paramIslem.aramaKodu, paramIslem.aramaAdi);
             return _islemType.gridListe;
         }
 
@@ -250,7 +250,7 @@ namespace EncumenMeclis.WS.EncumenMeclisServis
         {
             EncumenPersonelType _islemType = new EncumenPersonelType();
             ServisIstekIslemCI.IstekKontrol(paramIslem.ServisKontrol);
-            _islemType.gridListe = new EncumenPersonelCI().gridDoldur(paramIslem.aramaTuru, (long)paramIslem.aramaKodu, (string)paramIslem.aramaAdi);
+            _islemType.gridListe = new EncumenPersonelCI().gridDoldur(paramIslem.aramaTuru, paramIslem.aramaKodu, paramIslem.aramaAdi);
             return _islemType.gridListe;
         }
 
@@ -258,7 +258,7 @@ namespace EncumenMeclis.WS.EncumenMeclisServis
         {
             EncumenPersonelTanimType _islemType = new EncumenPersonelTanimType();
             ServisIstekIslemCI.IstekKontrol(paramIslem.ServisKontrol);
-            _islemType.gridListe = new EncumenPersonelTanimCI().gridDoldur(paramIslem.aramaTuru, (long)paramIslem.aramaKodu, (string)paramIslem.aramaAdi);
+            _islemType.gridListe = new EncumenPersonelTanimCI().gridDoldur(paramIslem.aramaTuru, paramIslem.aramaKodu, paramIslem.aramaAdi);
             return _islemType.gridListe;
         }
         #endregion
@@ -330,7 +330,7 @@ namespace EncumenMeclis.WS.EncumenMeclisServis
         {
             DataSet _dsIslem = new DataSet();
             ServisIstekIslemCI.IstekKontrol(paramIslem.ServisKontrol);
-            return new EncumenPersonelCI().gridDoldur(0, (long)paramIslem.aramaKodu, "");
+            return new EncumenPersonelCI().gridDoldur(0, paramIslem.aramaKodu, "");
         }
         public DataSet PersonelTanimDoldur(EncumenPersonelTanimCL paramIslem)
         {
@@ -395,7 +395,7 @@ namespace EncumenMeclis.WS.EncumenMeclisServis
         {
             EncumenPersonelTanimType _islemType = new EncumenPersonelTanimType();
             ServisIstekIslemCI.IstekKontrol(paramIslem.ServisKontrol);
-            _islemType.gridListe = new EncumenPersonelTanimCI().gridDoldur(paramIslem.aramaTuru, (long)paramIslem.aramaKodu, (string)paramIslem.aramaAdi);
+            _islemType.gridListe = new EncumenPersonelTanimCI().gridDoldur(paramIslem.aramaTuru, paramIslem.aramaKodu, paramIslem.aramaAdi);
             return _islemType.gridListe;
         }
 
