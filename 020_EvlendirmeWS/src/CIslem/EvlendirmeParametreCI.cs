@@ -141,8 +141,8 @@ namespace Evlendirme.WS.CIslem
             // Each assignment inside the call both stores the value and passes it to
             // SetDegisenler, so the audit fields join the change set that GetUpdate turns into
             // SQL.
-            P.SetDegisenler((Int64)(P.LinkId = paramIstek.LinkNo));
-            P.SetDegisenler((Int64)(P.SonKayitKullaniciId = paramIstek.KullaniciId));
+            P.SetDegisenler(P.LinkId = paramIstek.LinkNo);
+            P.SetDegisenler(P.SonKayitKullaniciId = paramIstek.KullaniciId);
             P.SetDegisenler(P.SonKayitTarihi = paramIstek.SistemTarih);
             // The first-record user and date are dropped from the change set so an update never
             // overwrites them. They are written only by the insert below.
@@ -183,7 +183,7 @@ namespace Evlendirme.WS.CIslem
                         new KentColumn() { ColAd = "SONKAYITTARIHI", ColValue = paramIstek.SistemTarih},
                 });
 
-                P.SetDegisenler((Int64)(P.Id = id.PkValue));
+                P.SetDegisenler(P.Id = id.PkValue);
 
                 // The log then records an insert, even though the data was written by an insert
                 // followed by an update.
