@@ -16,13 +16,13 @@ namespace GenThk.WS.GenThkServis
             DataTable _table = new DataTable();
 
 
-            _table = (((SabitTanitimlar.WS.CIslem.SbtBolgeCI)new SabitTanitimlar.WS.CIslem.SbtBolgeCI()).BolgeListe(1, 0, ""));
+            _table = (new SabitTanitimlar.WS.CIslem.SbtBolgeCI().BolgeListe(1, 0, ""));
             _rType.Data.Tables.Add(_table);
 
 
             SabitTanitimlar.Lib.CLib.GelirBeyanTipleri _Beyan = new SabitTanitimlar.Lib.CLib.GelirBeyanTipleri();
 
-            _table = (((SabitTanitimlar.WS.CIslem.SbtBeyanTipiVergiKalemiCI)new SabitTanitimlar.WS.CIslem.SbtBeyanTipiVergiKalemiCI()).BeyanTipineGoreVergiKalemleri(_Beyan.BeyanTipi_CopImha));
+            _table = (new SabitTanitimlar.WS.CIslem.SbtBeyanTipiVergiKalemiCI().BeyanTipineGoreVergiKalemleri(_Beyan.BeyanTipi_CopImha));
             _rType.Data.Tables.Add(_table);
 
             return _rType;
@@ -34,11 +34,11 @@ namespace GenThk.WS.GenThkServis
 
             BelmeRo.WS.CIslem.ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
 
-            _rType.Sicil = ((BireyKurum.WS.CIslem.BvkSicilCI)new BireyKurum.WS.CIslem.BvkSicilCI()).OkuKey(pType.SicilKodu);
+            _rType.Sicil = new BireyKurum.WS.CIslem.BvkSicilCI().OkuKey(pType.SicilKodu);
 
             if (_rType.Sicil.KayitVarmi == true)
             {
-                _rType.SonSira = ((GenThk.WS.CIslem.GenThkCopImhaCI)new GenThk.WS.CIslem.GenThkCopImhaCI()).OkuSonSira(pType.BolgeId, _rType.Sicil.Id, pType.VergiKalemiId, pType.Yili);
+                _rType.SonSira = new GenThk.WS.CIslem.GenThkCopImhaCI().OkuSonSira(pType.BolgeId, _rType.Sicil.Id, pType.VergiKalemiId, pType.Yili);
             }
             return _rType;
         }
@@ -51,7 +51,7 @@ namespace GenThk.WS.GenThkServis
 
             if (komut == "KEY")
             {
-                SabitTanitimlar.Lib.CLib.SbtBolgeCL _Bolge = ((SabitTanitimlar.WS.CIslem.SbtBolgeCI)new SabitTanitimlar.WS.CIslem.SbtBolgeCI()).OkuId(pType.BolgeId);
+                SabitTanitimlar.Lib.CLib.SbtBolgeCL _Bolge = new SabitTanitimlar.WS.CIslem.SbtBolgeCI().OkuId(pType.BolgeId);
                 if (_Bolge.KayitVarmi == false)
                 {
                     _rType.IslemSonuc = true;
@@ -82,7 +82,7 @@ namespace GenThk.WS.GenThkServis
 
 
 
-                _rType.Sicil = ((BireyKurum.WS.CIslem.BvkSicilCI)new BireyKurum.WS.CIslem.BvkSicilCI()).OkuKey(pType.SicilKodu);
+                _rType.Sicil = new BireyKurum.WS.CIslem.BvkSicilCI().OkuKey(pType.SicilKodu);
                 if (_rType.Sicil.KayitVarmi == false)
                 {
                     _rType.IslemSonuc = true;
@@ -98,22 +98,22 @@ namespace GenThk.WS.GenThkServis
                     return _rType;
                 }
 
-                _rType.CopImha = (((GenThk.WS.CIslem.GenThkCopImhaCI)new GenThk.WS.CIslem.GenThkCopImhaCI()).OkuKey(pType.BolgeId, _rType.Sicil.Id, pType.VergiKalemiId, pType.Yili, pType.Sira));
+                _rType.CopImha = (new GenThk.WS.CIslem.GenThkCopImhaCI().OkuKey(pType.BolgeId, _rType.Sicil.Id, pType.VergiKalemiId, pType.Yili, pType.Sira));
 
                 DataTable _Table2 = new DataTable();
-                _Table2 = (((SabitTanitimlar.WS.CIslem.SbtFiyatGrubuCI)new SabitTanitimlar.WS.CIslem.SbtFiyatGrubuCI()).FiyatGrubuTableListe(pType.BolgeId, 1, 0, ""));
+                _Table2 = (new SabitTanitimlar.WS.CIslem.SbtFiyatGrubuCI().FiyatGrubuTableListe(pType.BolgeId, 1, 0, ""));
                 _rType.Data.Tables.Add(_Table2);
 
 
             }
             if (komut == "ID")
             {
-                _rType.CopImha = (((GenThk.WS.CIslem.GenThkCopImhaCI)new GenThk.WS.CIslem.GenThkCopImhaCI()).OkuId(pType.CopImhaId));
+                _rType.CopImha = (new GenThk.WS.CIslem.GenThkCopImhaCI().OkuId(pType.CopImhaId));
 
-                _rType.Sicil = ((BireyKurum.WS.CIslem.BvkSicilCI)new BireyKurum.WS.CIslem.BvkSicilCI()).OkuId(_rType.CopImha.SicilId);
+                _rType.Sicil = new BireyKurum.WS.CIslem.BvkSicilCI().OkuId(_rType.CopImha.SicilId);
 
                 DataTable _Table3 = new DataTable();
-                _Table3 = (((SabitTanitimlar.WS.CIslem.SbtFiyatGrubuCI)new SabitTanitimlar.WS.CIslem.SbtFiyatGrubuCI()).FiyatGrubuTableListe(_rType.CopImha.BolgeId, 1, 0, ""));
+                _Table3 = (new SabitTanitimlar.WS.CIslem.SbtFiyatGrubuCI().FiyatGrubuTableListe(_rType.CopImha.BolgeId, 1, 0, ""));
                 _rType.Data.Tables.Add(_Table3);
             }
 
@@ -126,11 +126,11 @@ namespace GenThk.WS.GenThkServis
 
             BelmeRo.WS.CIslem.ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
 
-            _rType.CopImhaId = ((GenThk.WS.CIslem.GenThkCopImhaCI)new GenThk.WS.CIslem.GenThkCopImhaCI()).KayitKonumlan( komut,  pType.BolgeId, pType.SicilKodu, pType.VergiKalemiId, pType.Yili, pType.Sira);
+            _rType.CopImhaId = new GenThk.WS.CIslem.GenThkCopImhaCI().KayitKonumlan( komut,  pType.BolgeId, pType.SicilKodu, pType.VergiKalemiId, pType.Yili, pType.Sira);
            
-                 _rType.CopImha = ((GenThk.WS.CIslem.GenThkCopImhaCI)new GenThk.WS.CIslem.GenThkCopImhaCI()).OkuId(_rType.CopImhaId);
+                 _rType.CopImha = new GenThk.WS.CIslem.GenThkCopImhaCI().OkuId(_rType.CopImhaId);
 
-            _rType.Sicil = ((BireyKurum.WS.CIslem.BvkSicilCI)new BireyKurum.WS.CIslem.BvkSicilCI()).OkuId(_rType.CopImha.SicilId);
+            _rType.Sicil = new BireyKurum.WS.CIslem.BvkSicilCI().OkuId(_rType.CopImha.SicilId);
 
                 return _rType;
 
@@ -145,7 +145,7 @@ namespace GenThk.WS.GenThkServis
 
             string _LogIslemNo = (Kent.Common.ObjeDonustur.KentString(DateTime.Now.Ticks));
 
-            SabitTanitimlar.Lib.CLib.SbtBolgeCL _Bolge = ((SabitTanitimlar.WS.CIslem.SbtBolgeCI)new SabitTanitimlar.WS.CIslem.SbtBolgeCI()).OkuId(pType.CopImha.BolgeId);
+            SabitTanitimlar.Lib.CLib.SbtBolgeCL _Bolge = new SabitTanitimlar.WS.CIslem.SbtBolgeCI().OkuId(pType.CopImha.BolgeId);
             if (_Bolge.KayitVarmi == false)
             {
                 _rType.IslemSonuc = true;
@@ -174,7 +174,7 @@ namespace GenThk.WS.GenThkServis
                 return _rType;
             }
 
-            _rType.Sicil = ((BireyKurum.WS.CIslem.BvkSicilCI)new BireyKurum.WS.CIslem.BvkSicilCI()).OkuKey(pType.SicilKodu);
+            _rType.Sicil = new BireyKurum.WS.CIslem.BvkSicilCI().OkuKey(pType.SicilKodu);
             if (_rType.Sicil.KayitVarmi == false)
             {
                 _rType.IslemSonuc = true;
@@ -200,7 +200,7 @@ namespace GenThk.WS.GenThkServis
             pType.CopImha.SetDegisenler(pType.CopImha.SicilId = _rType.Sicil.Id);
             pType.CopImha.SetDegisenler(pType.CopImha.LogIslemNo = _LogIslemNo);
            
-            _rType.CopImha = ((GenThk.WS.CIslem.GenThkCopImhaCI)new GenThk.WS.CIslem.GenThkCopImhaCI()).Kayit(pType.CopImha, pType.ServisKontrol);
+            _rType.CopImha = new GenThk.WS.CIslem.GenThkCopImhaCI().Kayit(pType.CopImha, pType.ServisKontrol);
             if (_rType.CopImha.KayitEdildimi == false)
             {
                 _rType.IslemSonuc = true;
@@ -217,7 +217,7 @@ namespace GenThk.WS.GenThkServis
 
             BelmeRo.WS.CIslem.ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
 
-            _rType.CopImha = ((GenThk.WS.CIslem.GenThkCopImhaCI)new GenThk.WS.CIslem.GenThkCopImhaCI()).Iptal(pType.CopImhaId, pType.ServisKontrol);
+            _rType.CopImha = new GenThk.WS.CIslem.GenThkCopImhaCI().Iptal(pType.CopImhaId, pType.ServisKontrol);
             if (_rType.CopImha.SonucAciklama.Length > 0)
             {
                 _rType.IslemSonuc = true;

@@ -18,16 +18,16 @@ namespace GenThk.WS.GenThkServis
 
             if (komut == "OKU")
             {
-                _rType.GenelParametre = ((GenThk.WS.CIslem.GenThkGenelParametreCI)new GenThk.WS.CIslem.GenThkGenelParametreCI()).Oku();
+                _rType.GenelParametre = new GenThk.WS.CIslem.GenThkGenelParametreCI().Oku();
 
-                _rType.SbtVergiKalemiCL = ((SabitTanitimlar.WS.CIslem.SbtVergiKalemiCI)new SabitTanitimlar.WS.CIslem.SbtVergiKalemiCI()).OkuId(_rType.GenelParametre.DamgaVergiKaleniId);
+                _rType.SbtVergiKalemiCL = new SabitTanitimlar.WS.CIslem.SbtVergiKalemiCI().OkuId(_rType.GenelParametre.DamgaVergiKaleniId);
 
                 return _rType;
             }
 
             if (komut == "KAYIT")
             {
-                _rType.GenelParametre = ((GenThk.WS.CIslem.GenThkGenelParametreCI)new GenThk.WS.CIslem.GenThkGenelParametreCI()).Kayit(pType.GenelParametre, pType.ServisKontrol);
+                _rType.GenelParametre = new GenThk.WS.CIslem.GenThkGenelParametreCI().Kayit(pType.GenelParametre, pType.ServisKontrol);
 
                 return _rType;
 

@@ -111,12 +111,12 @@ namespace GenThk.WS.GenThkServis
                         svRet.IslemSonucAciklama = "Beyan şekli tanımlı değil(1-2)(GenThkBeyanTahakkuk.Svc_BeyanOku)";
                         return svRet;
                     }
-                    svRet.BvkBeyan = new BireyKurum.WS.CIslem.BvkBeyanCI().SicilBeyanTipiOkuKey(pType.BolgeId, pType.SicilId, (int)new SabitTanitimlar.Lib.CLib.GelirBeyanTipleri().BeyanTipi_ParaCezalari, pType.BeyanSira);
+                    svRet.BvkBeyan = new BireyKurum.WS.CIslem.BvkBeyanCI().SicilBeyanTipiOkuKey(pType.BolgeId, pType.SicilId, new SabitTanitimlar.Lib.CLib.GelirBeyanTipleri().BeyanTipi_ParaCezalari, pType.BeyanSira);
                 }
                 if (komut == "ID")
                 {
                     svRet.BvkBeyan = new BireyKurum.WS.CIslem.BvkBeyanCI().OkuId(svRet.GenThkKesinlesmemisParaCezalari.BeyanId);
-                    svRet.SonBeyanSira = new BireyKurum.WS.CIslem.BvkBeyanCI().OkuSonSicilBeyanSira(svRet.BolgeId, svRet.SicilId, (int)new SabitTanitimlar.Lib.CLib.GelirBeyanTipleri().BeyanTipi_ParaCezalari);
+                    svRet.SonBeyanSira = new BireyKurum.WS.CIslem.BvkBeyanCI().OkuSonSicilBeyanSira(svRet.BolgeId, svRet.SicilId, new SabitTanitimlar.Lib.CLib.GelirBeyanTipleri().BeyanTipi_ParaCezalari);
                 }
 
                 dt = new GenThkBeyanTahakkukCI().TahakkukDetayBeyandanOku(svRet.BvkBeyan.Id);
@@ -739,7 +739,7 @@ namespace GenThk.WS.GenThkServis
 
             DataTable dt = new DataTable();
             svRet.BvkBeyan = new BireyKurum.WS.CIslem.BvkBeyanCI().OkuId(svRet.GenThkKesinlesmemisParaCezalari.BeyanId);
-            svRet.SonBeyanSira = new BireyKurum.WS.CIslem.BvkBeyanCI().OkuSonSicilBeyanSira(svRet.BolgeId, svRet.SicilId, (int)new SabitTanitimlar.Lib.CLib.GelirBeyanTipleri().BeyanTipi_ParaCezalari);
+            svRet.SonBeyanSira = new BireyKurum.WS.CIslem.BvkBeyanCI().OkuSonSicilBeyanSira(svRet.BolgeId, svRet.SicilId, new SabitTanitimlar.Lib.CLib.GelirBeyanTipleri().BeyanTipi_ParaCezalari);
              
             dt = new GenThkBeyanTahakkukCI().TahakkukDetayBeyandanOku(svRet.BvkBeyan.Id);
             dt.Columns.Add("TAHAKKUKBUGUNMU", typeof(int));

@@ -12,7 +12,7 @@ namespace GenThk.WS.GenThkServis
             BelmeRo.WS.CIslem.ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
 
             DataTable _table = new DataTable();
-            _table = (((SabitTanitimlar.WS.CIslem.SbtBolgeCI)new SabitTanitimlar.WS.CIslem.SbtBolgeCI()).BolgeListe(1, 0, ""));
+            _table = (new SabitTanitimlar.WS.CIslem.SbtBolgeCI().BolgeListe(1, 0, ""));
             _GenThkListType.Data.Tables.Add(_table);
 
 
@@ -26,7 +26,7 @@ namespace GenThk.WS.GenThkServis
 
             BelmeRo.WS.CIslem.ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
 
-            _GenThkListType.VergiKalemi = ((SabitTanitimlar.WS.CIslem.SbtVergiKalemiCI)new SabitTanitimlar.WS.CIslem.SbtVergiKalemiCI()).OkuKey(pType.VergikalemiKodu);
+            _GenThkListType.VergiKalemi = new SabitTanitimlar.WS.CIslem.SbtVergiKalemiCI().OkuKey(pType.VergikalemiKodu);
             if (_GenThkListType.VergiKalemi.KayitVarmi == false)
             {
                 _GenThkListType.IslemSonuc = true;

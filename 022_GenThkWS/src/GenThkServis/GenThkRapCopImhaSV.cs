@@ -16,12 +16,12 @@ namespace GenThk.WS.GenThkServis
             DataTable _table = new DataTable();
 
 
-            _table = (((SabitTanitimlar.WS.CIslem.SbtBolgeCI)new SabitTanitimlar.WS.CIslem.SbtBolgeCI()).BolgeListe(1, 0, ""));
+            _table = (new SabitTanitimlar.WS.CIslem.SbtBolgeCI().BolgeListe(1, 0, ""));
             _rType.Data.Tables.Add(_table);
 
             SabitTanitimlar.Lib.CLib.GelirBeyanTipleri _Beyan = new SabitTanitimlar.Lib.CLib.GelirBeyanTipleri();
 
-            _table = (((SabitTanitimlar.WS.CIslem.SbtBeyanTipiVergiKalemiCI)new SabitTanitimlar.WS.CIslem.SbtBeyanTipiVergiKalemiCI()).BeyanTipineGoreVergiKalemleri(_Beyan.BeyanTipi_CopImha));
+            _table = (new SabitTanitimlar.WS.CIslem.SbtBeyanTipiVergiKalemiCI().BeyanTipineGoreVergiKalemleri(_Beyan.BeyanTipi_CopImha));
 
             DataTable _Table2 = new DataTable();
 
