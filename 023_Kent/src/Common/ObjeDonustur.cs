@@ -524,7 +524,7 @@ namespace Kent.Common
         {
             // The value is turned into text and re-parsed with the current culture. A plain null
             // throws.
-            return obj != DBNull.Value ? (DateTime?)DateTime.Parse(obj.ToString()) : null;
+            return obj != DBNull.Value ? DateTime.Parse(obj.ToString()) : null;
         }
 
         /// <summary>

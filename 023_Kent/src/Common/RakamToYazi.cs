@@ -86,7 +86,7 @@ namespace Kent.Common
             string[] Onlar = { "", "ON", "YİRMİ", "OTUZ", "KIRK", "ELLİ", "ALTMIŞ", "YETMİŞ", "SEKSEN", "DOKSAN" };
             string[] GrupAdi = { "KATRİLYON", "TRİLYON", "MİLYAR", "MİLYON", "BİN", "" };
             int nUzunluk = 6;
-            sTam = sTam.PadLeft((int)(nUzunluk * 3), '0');
+            sTam = sTam.PadLeft(nUzunluk * 3, '0');
 
             for (int i = 0; i < nUzunluk * 3; i += 3)
             {
