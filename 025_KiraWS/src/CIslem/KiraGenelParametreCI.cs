@@ -93,7 +93,7 @@ namespace Kira.WS.CIslem
             // object, so clients cannot set them.
             mGenelParametre.SetDegisenler(mGenelParametre.LinkId = paramIstek.LinkNo);
             mGenelParametre.SetDegisenler(mGenelParametre.SonKayitKullaniciId = paramIstek.KullaniciId);
-            mGenelParametre.SetDegisenler(mGenelParametre.SonKayitTarihi = ObjeDonustur.KentDate((object)paramIstek.SistemTarih));
+            mGenelParametre.SetDegisenler(mGenelParametre.SonKayitTarihi = ObjeDonustur.KentDate(paramIstek.SistemTarih));
 
             // A zero stamp tax item id is removed from the changed columns, so the insert or
             // update leaves that column out instead of writing 0.
