@@ -571,7 +571,7 @@ namespace Reklam.Lib.CLib
                 _degisenObje.Remove(_kolonAdi);
                 // The entry is replaced with null rather than removed. The column stays in the
                 // generated SQL with a null value.
-                _degisenObje.Add(_kolonAdi, (object)null);
+                _degisenObje.Add(_kolonAdi, null);
             }
         }
 

@@ -296,7 +296,7 @@ namespace Reklam.Lib.CLib
             if (_degisenObje.ContainsKey(_kolonAdi))
             {
                 _degisenObje.Remove(_kolonAdi);
-                _degisenObje.Add(_kolonAdi, (object)null);
+                _degisenObje.Add(_kolonAdi, null);
             }
         }
 
