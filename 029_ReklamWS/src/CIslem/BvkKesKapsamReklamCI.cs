@@ -183,7 +183,7 @@ namespace Reklam.WS.CIslem
 
             // Only a negative total area is rejected. Zero passes, even though the message says
             // the area is not defined.
-            if (ObjeDonustur.KentDecimal(pIslem.ToplamAlan) < (decimal)0)
+            if (ObjeDonustur.KentDecimal(pIslem.ToplamAlan) < 0)
             {
                 pSonuc.SonucAciklama = "Toplam alan tanımlı değil(BvkBeyanKapsamReklamCI_Kayit)";
                 return pSonuc;

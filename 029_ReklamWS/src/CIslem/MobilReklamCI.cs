@@ -685,9 +685,9 @@ namespace Reklam.WS.CIslem
                     _ReklamTable.Adet = 1; _ReklamTable.SetDegisenler(_ReklamTable.Adet);
                     _ReklamTable.Yon = pType.Yon; _ReklamTable.SetDegisenler(_ReklamTable.Yon);
                     _ReklamTable.ToplamAlan = pType.ToplamAlan; _ReklamTable.SetDegisenler(_ReklamTable.ToplamAlan);
-                    _ReklamTable.BeyanTarihi = (Nullable<DateTime>)VtIslem.VtOracleTarih(); _ReklamTable.SetDegisenler(_ReklamTable.BeyanTarihi);
-                    _ReklamTable.AsilisTarihi = (Nullable<DateTime>)pType.AsilisTarihi; _ReklamTable.SetDegisenler(_ReklamTable.AsilisTarihi);
-                    _ReklamTable.BaslamaTarihi = (Nullable<DateTime>)pType.AsilisTarihi; _ReklamTable.SetDegisenler(_ReklamTable.BaslamaTarihi);
+                    _ReklamTable.BeyanTarihi = VtIslem.VtOracleTarih(); _ReklamTable.SetDegisenler(_ReklamTable.BeyanTarihi);
+                    _ReklamTable.AsilisTarihi = pType.AsilisTarihi; _ReklamTable.SetDegisenler(_ReklamTable.AsilisTarihi);
+                    _ReklamTable.BaslamaTarihi = pType.AsilisTarihi; _ReklamTable.SetDegisenler(_ReklamTable.BaslamaTarihi);
                     _ReklamTable.ReklamGoruntusu = pType.ReklamGoruntusu; _ReklamTable.SetDegisenler(_ReklamTable.ReklamGoruntusu);
                     _ReklamTable.MobilReklam = 1; _ReklamTable.SetDegisenler(_ReklamTable.MobilReklam);
                     _ReklamTable.LogIslemNo = _LogNo; _ReklamTable.SetDegisenler(_ReklamTable.LogIslemNo);
