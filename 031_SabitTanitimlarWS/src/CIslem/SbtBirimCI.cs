@@ -31,7 +31,7 @@ namespace SabitTanitimlar.WS.CIslem
          string cmd = " SELECT A.*,DECODE(A.GRUBU,1,'Belediye Başkanı',2,'Genel Sekreter',3,'Genel Sekreter Yrd',4,'Başkan Yrd',5,'Daire',6,'Birim') AS GRUPADI FROM SBTBIRIM  A WHERE ID>0 AND KODU>0 ";
 
          // Only a name search adds a filter here. Every other search type lists all units.
-         if (islemTuru == (int)CDefteri.AramaTuru.Adina)
+         if (islemTuru == CDefteri.AramaTuru.Adina)
          {
             if (adi.Length >0)
             {

@@ -144,7 +144,7 @@ namespace SabitTanitimlar.WS.CIslem
                 AyGun = ObjeDonustur.KentInt(item.AylikGunluk);
                 // Items with no valid date are skipped and never inserted.
                 if (!ObjeDonustur.KentIsDate(tarih)) continue;
-                long id = (long)0;
+                long id = 0;
                 // Rows are keyed by type and date. After the delete above the lookup finds a row
                 // only when the same date appears earlier in this table, and then that row is
                 // overwritten by the later item.

@@ -169,8 +169,8 @@ namespace SabitTanitimlar.WS.CIslem
 
 
                 // Id and code both equal i.
-                pCL.SetDegisenler(pCL.Id = (long)i);
-                pCL.SetDegisenler(pCL.Kodu = (long)i);
+                pCL.SetDegisenler(pCL.Id = i);
+                pCL.SetDegisenler(pCL.Kodu = i);
 
 
                 if(i==1)

@@ -174,9 +174,9 @@ namespace SabitTanitimlar.WS.CIslem
 
 
                 // Id and code are kept equal to the loop index, so code N is always row N.
-                pCL.SetDegisenler(pCL.Id = (long)i);
+                pCL.SetDegisenler(pCL.Id = i);
 
-                pCL.SetDegisenler(pCL.Kodu = (long)i);
+                pCL.SetDegisenler(pCL.Kodu = i);
 
 
                 if(i==1)

@@ -331,7 +331,7 @@ namespace SabitTanitimlar.WS.CIslem
                         // The Oracle error number is mapped to a message. When no mapping exists,
                         // a generic "cannot cancel" text is used. This typically comes from a
                         // child table that still references the item.
-                        VergiKalemi.SonucAciklama = KentHata.GetHata((long)ex.Number) ?? "İptal edilemiyor";
+                        VergiKalemi.SonucAciklama = KentHata.GetHata(ex.Number) ?? "İptal edilemiyor";
                         scope.Dispose();
                         return VergiKalemi;
                     }

@@ -63,7 +63,7 @@ namespace SabitTanitimlar.WS.CVt
             // SERVISKULLANICI rows.
             table.Kisitlamalar.Add(new VtKisitlamaForeignKey
             {
-                Sira=(short)1,
+                Sira= 1,
                 TabloKolon=table.IlkKayitKullaniciId,
                 RefTablo="SERVISKULLANICI",
                 RefKolon="ID"
@@ -71,7 +71,7 @@ namespace SabitTanitimlar.WS.CVt
 
             table.Kisitlamalar.Add(new VtKisitlamaForeignKey
             {
-                Sira=(short)2,
+                Sira= 2,
                 TabloKolon=table.SonKayitKullaniciId,
                 RefTablo="SERVISKULLANICI",
                 RefKolon="ID"
@@ -81,7 +81,7 @@ namespace SabitTanitimlar.WS.CVt
             // class or group.
             table.Kisitlamalar.Add(new VtKisitlamaForeignKey
             {
-                Sira=(short)3,
+                Sira= 3,
                 TabloKolon=yapiSinifiId,
                 RefTablo="SBTYAPISINIFI",
                 RefKolon="ID"
@@ -89,7 +89,7 @@ namespace SabitTanitimlar.WS.CVt
 
             table.Kisitlamalar.Add(new VtKisitlamaForeignKey
             {
-                Sira=(short)4,
+                Sira= 4,
                 TabloKolon=yapiGrubuId,
                 RefTablo="SBTYAPIGRUBU",
                 RefKolon="ID"

@@ -94,7 +94,7 @@ namespace SabitTanitimlar.WS.CVt
             // Both audit user columns must reference existing SERVISKULLANICI rows.
             table.Kisitlamalar.Add(new VtKisitlamaForeignKey
             {
-                Sira=(short)1,
+                Sira= 1,
                 TabloKolon=table.IlkKayitKullaniciId,
                 RefTablo="SERVISKULLANICI",
                 RefKolon="ID"
@@ -102,7 +102,7 @@ namespace SabitTanitimlar.WS.CVt
 
             table.Kisitlamalar.Add(new VtKisitlamaForeignKey
             {
-                Sira=(short)2,
+                Sira= 2,
                 TabloKolon=table.SonKayitKullaniciId,
                 RefTablo="SERVISKULLANICI",
                 RefKolon="ID"

@@ -12,7 +12,7 @@ namespace SabitTanitimlar.WS.SabitTanitimlarServis
         {
             // The log number is taken from the current tick count before the access check, so
             // every call, even a rejected one, stamps the incoming record.
-            string islemNo = Kent.Common.ObjeDonustur.KentString(DateTime.Now.Ticks) as string;
+            string islemNo = Kent.Common.ObjeDonustur.KentString(DateTime.Now.Ticks);
 
             pType.genelParametre.LogIslemNo = islemNo;
             SbtGenelParametreType tmp = new SbtGenelParametreType();

@@ -39,7 +39,7 @@ namespace SabitTanitimlar.WS.SabitTanitimlarServis
 
         public SbtGrupDereceFiyatlariType Kayit(SbtGrupDereceFiyatlariType pType)
         {
-            string islemNo = Kent.Common.ObjeDonustur.KentString(DateTime.Now.Ticks) as string;
+            string islemNo = Kent.Common.ObjeDonustur.KentString(DateTime.Now.Ticks);
 
             pType.LogIslemNo = islemNo;
             SbtGrupDereceFiyatlariType tmp = new SbtGrupDereceFiyatlariType();

@@ -36,7 +36,7 @@ namespace SabitTanitimlar.WS.SabitTanitimlarServis
 
         public SbtGrupDereceKademeType Kayit(SbtGrupDereceKademeType pType)
         {
-            string islemNo = Kent.Common.ObjeDonustur.KentString(DateTime.Now.Ticks) as string;
+            string islemNo = Kent.Common.ObjeDonustur.KentString(DateTime.Now.Ticks);
 
             pType.LogIslemNo = islemNo;
             SbtGrupDereceKademeType tmp = new SbtGrupDereceKademeType();
@@ -53,7 +53,7 @@ namespace SabitTanitimlar.WS.SabitTanitimlarServis
 
         public SbtGrupDereceKademeType Iptal(SbtGrupDereceKademeType pType)
         {
-            string islemNo = Kent.Common.ObjeDonustur.KentString(DateTime.Now.Ticks) as string;
+            string islemNo = Kent.Common.ObjeDonustur.KentString(DateTime.Now.Ticks);
 
             pType.LogIslemNo = islemNo;
             SbtGrupDereceKademeType tmp = new SbtGrupDereceKademeType();

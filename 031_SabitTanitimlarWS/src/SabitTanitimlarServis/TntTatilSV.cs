@@ -23,7 +23,7 @@ namespace SabitTanitimlar.WS.SabitTanitimlarServis
         public SbtTatilType Kayit(SbtTatilType pType)
         {
             // The log number goes on the request, which is then passed to Kayit.
-            string islemNo = Kent.Common.ObjeDonustur.KentString(DateTime.Now.Ticks) as string;
+            string islemNo = Kent.Common.ObjeDonustur.KentString(DateTime.Now.Ticks);
 
             pType.LogIslemNo = islemNo;
             SbtTatilType tmp = new SbtTatilType();
@@ -39,7 +39,7 @@ namespace SabitTanitimlar.WS.SabitTanitimlarServis
 
         public SbtTatilType Iptal(SbtTatilType pType)
         {
-            string islemNo = Kent.Common.ObjeDonustur.KentString(DateTime.Now.Ticks) as string;
+            string islemNo = Kent.Common.ObjeDonustur.KentString(DateTime.Now.Ticks);
 
             pType.LogIslemNo = islemNo;
             SbtTatilType tmp = new SbtTatilType();

@@ -11,7 +11,7 @@ namespace SabitTanitimlar.WS.SabitTanitimlarServis
         {
             // The log number must be set on the record before Kayit or Iptal, since they receive
             // the same object.
-            string islemNo = Kent.Common.ObjeDonustur.KentString(DateTime.Now.Ticks) as string;
+            string islemNo = Kent.Common.ObjeDonustur.KentString(DateTime.Now.Ticks);
 
             pType.vergiGrubu.LogIslemNo = islemNo;
             SbtVergiGrubuType tmp = new SbtVergiGrubuType();

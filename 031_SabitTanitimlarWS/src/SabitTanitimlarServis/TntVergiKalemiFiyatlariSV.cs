@@ -51,7 +51,7 @@ namespace SabitTanitimlar.WS.SabitTanitimlarServis
 
         public SbtVergiKalemiFiyatlariType Kayit(SbtVergiKalemiFiyatlariType pType)
         {
-            string islemNo = Kent.Common.ObjeDonustur.KentString(DateTime.Now.Ticks) as string;
+            string islemNo = Kent.Common.ObjeDonustur.KentString(DateTime.Now.Ticks);
 
             // The log number is stamped on the request before the access check runs.
             pType.LogIslemNo = islemNo;
@@ -68,7 +68,7 @@ namespace SabitTanitimlar.WS.SabitTanitimlarServis
 
         public SbtVergiKalemiFiyatlariType Iptal(SbtVergiKalemiFiyatlariType pType)
         {
-            string islemNo = Kent.Common.ObjeDonustur.KentString(DateTime.Now.Ticks) as string;
+            string islemNo = Kent.Common.ObjeDonustur.KentString(DateTime.Now.Ticks);
 
             pType.LogIslemNo = islemNo;
             SbtVergiKalemiFiyatlariType tmp = new SbtVergiKalemiFiyatlariType();
