@@ -1684,7 +1684,7 @@ namespace Tahsilat.WS.CIslem
                 foreach (DataRow row in dt.Rows)
                 {
                     long nBvkTahakkukDetayId = ObjeDonustur.KentLong(row["BVKTAHAKKUKDETAYID"]);
-                    DateTime? dVadeTarihi = (DateTime?)ObjeDonustur.KentDate(row["VADETARIHI"]);
+                    DateTime? dVadeTarihi = row["VADETARIHI"].KentDate();
                     decimal dBorcTutar = ObjeDonustur.KentDecimal(row["BORCTUTAR"]);                    
 
                     // Each accrual takes either its full BORCTUTAR or whatever is left of the
@@ -1789,7 +1789,7 @@ namespace Tahsilat.WS.CIslem
                 foreach (DataRow row in dt.Rows)
                 {
                     long nBvkTahakkukDetayId = ObjeDonustur.KentLong(row["BVKTAHAKKUKDETAYID"]);
-                    DateTime? dVadeTarihi = (DateTime?)ObjeDonustur.KentDate(row["VADETARIHI"]);
+                    DateTime? dVadeTarihi = row["VADETARIHI"].KentDate();
                     decimal dBorcTutar = ObjeDonustur.KentDecimal(row["BORCTUTAR"]);
                     decimal dBorcKdv = ObjeDonustur.KentDecimal(row["BORCKDV"]);
                     decimal dBorcToplam = ObjeDonustur.KentDecimal(row["BORCTOPLAM"]);

@@ -205,7 +205,7 @@ namespace Tahsilat.WS.TahsilatServis
                             pType.ServisKontrol.SistemTarih.SqlKolonEkle());
                         VtIslem.ExecuteNonQuery(vSQL);
                     }
-                    catch (Oracle.DataAccess.Client.OracleException exception) { vTransactionScope.Dispose(); vBvkTahakkukIadeType.IslemSonuc = true; vBvkTahakkukIadeType.IslemSonucAciklama = KentHata.GetHata((long)exception.Number) ?? "İptal edilemiyor"; return vBvkTahakkukIadeType; }
+                    catch (Oracle.DataAccess.Client.OracleException exception) { vTransactionScope.Dispose(); vBvkTahakkukIadeType.IslemSonuc = true; vBvkTahakkukIadeType.IslemSonucAciklama = KentHata.GetHata(exception.Number) ?? "İptal edilemiyor"; return vBvkTahakkukIadeType; }
 
                     // ARDINDAN DETAY SILINSIN
                     try
@@ -220,7 +220,7 @@ namespace Tahsilat.WS.TahsilatServis
                         vBvkTahakkukIadeType.IslemSonuc = true;
                         // If the Oracle error number has no mapped text, the generic "İptal
                         // edilemiyor" message is used.
-                        vBvkTahakkukIadeType.IslemSonucAciklama = KentHata.GetHata((long)exception.Number) ?? "İptal edilemiyor";
+                        vBvkTahakkukIadeType.IslemSonucAciklama = KentHata.GetHata(exception.Number) ?? "İptal edilemiyor";
                         return vBvkTahakkukIadeType;
                     }
                 }
@@ -240,7 +240,7 @@ namespace Tahsilat.WS.TahsilatServis
                         pType.ServisKontrol.SistemTarih.SqlKolonEkle());
                     VtIslem.ExecuteNonQuery(vSQL);
                 }
-                catch (Oracle.DataAccess.Client.OracleException exception) { vTransactionScope.Dispose(); vBvkTahakkukIadeType.IslemSonuc = true; vBvkTahakkukIadeType.IslemSonucAciklama = KentHata.GetHata((long)exception.Number) ?? "İptal edilemiyor"; return vBvkTahakkukIadeType; }
+                catch (Oracle.DataAccess.Client.OracleException exception) { vTransactionScope.Dispose(); vBvkTahakkukIadeType.IslemSonuc = true; vBvkTahakkukIadeType.IslemSonucAciklama = KentHata.GetHata(exception.Number) ?? "İptal edilemiyor"; return vBvkTahakkukIadeType; }
 
                 // ARDINDAN BASLIK KAYDI SILINSIN
                 try
@@ -252,7 +252,7 @@ namespace Tahsilat.WS.TahsilatServis
                 {
                     vTransactionScope.Dispose();
                     vBvkTahakkukIadeType.IslemSonuc = true;
-                    vBvkTahakkukIadeType.IslemSonucAciklama = KentHata.GetHata((long)exception.Number) ?? "İptal edilemiyor";
+                    vBvkTahakkukIadeType.IslemSonucAciklama = KentHata.GetHata(exception.Number) ?? "İptal edilemiyor";
                     return vBvkTahakkukIadeType;
                 }
 

@@ -1253,8 +1253,8 @@ namespace Tahsilat.WS.TahsilatServis
                     vBvkTahakkukDetay.Donem = 0;
                     vBvkTahakkukDetay.DonemSira = 0;
                     vBvkTahakkukDetay.TaksitNo = pType.IsgaliyeThkThsCLib.TaksitSayisi;
-                    vBvkTahakkukDetay.Carpan = (decimal)pType.IsgaliyeThkThsCLib.Carpan;
-                    vBvkTahakkukDetay.Bolen = (decimal)pType.IsgaliyeThkThsCLib.Bolen;
+                    vBvkTahakkukDetay.Carpan = pType.IsgaliyeThkThsCLib.Carpan;
+                    vBvkTahakkukDetay.Bolen = pType.IsgaliyeThkThsCLib.Bolen;
                     vBvkTahakkukDetay.Matrah = pType.IsgaliyeThkThsCLib.Matrah;
                     vBvkTahakkukDetay.Muafiyet = 0;
                     vBvkTahakkukDetay.NetMatrah = pType.IsgaliyeThkThsCLib.Matrah;
@@ -1315,8 +1315,8 @@ namespace Tahsilat.WS.TahsilatServis
                     vBvkMobilTahakkukCLib.VergiId = vSbtVergiKalemiCLib.Id;
                     vBvkMobilTahakkukCLib.TahakkukId = ObjeDonustur.KentDbLong(vdtBvkTahakDetay.Rows[0]["BVKTAHAKKUKDETAYID"]);
                     vBvkMobilTahakkukCLib.Fiyati = pType.IsgaliyeThkThsCLib.BirimFiyat;
-                    vBvkMobilTahakkukCLib.Carpan = (decimal)pType.IsgaliyeThkThsCLib.Carpan;
-                    vBvkMobilTahakkukCLib.Bolen = (decimal)pType.IsgaliyeThkThsCLib.Bolen;
+                    vBvkMobilTahakkukCLib.Carpan = pType.IsgaliyeThkThsCLib.Carpan;
+                    vBvkMobilTahakkukCLib.Bolen = pType.IsgaliyeThkThsCLib.Bolen;
                     vBvkMobilTahakkukCLib.Tutar = pType.IsgaliyeThkThsCLib.Tutar;
                     vBvkMobilTahakkukCLib.Kdv = pType.IsgaliyeThkThsCLib.Kdv;
                     vBvkMobilTahakkukCLib.Toplam = pType.IsgaliyeThkThsCLib.Toplam;

@@ -131,7 +131,7 @@ namespace Tahsilat.WS.TahsilatServis
             //Borç sorgula
             try
             {
-                string lHataAciklama = new EMobilTahsilatCI().BelSoftSicilBorcOku(lClassSicil.SicilKodu, lClassSicil.Id, (long)0, lClassVezne.Id,
+                string lHataAciklama = new EMobilTahsilatCI().BelSoftSicilBorcOku(lClassSicil.SicilKodu, lClassSicil.Id, 0, lClassVezne.Id,
                     lClassKurum.Kodu, lIslemNo, lTarih);
                 if (lHataAciklama.Length > 0)
                 {
@@ -1044,7 +1044,7 @@ namespace Tahsilat.WS.TahsilatServis
                         lBorcSecilen.BeyanTipi = Kent.Common.ObjeDonustur.KentDbInt(lRow["BEYANTIPI"]);
                         lBorcSecilen.TaksitNo = Kent.Common.ObjeDonustur.KentDbInt(lRow["TAKSITNO"]);
                         lBorcSecilen.EmlakBorcSekli = (int)EEmlakBorcSekli.Normal;
-                        lBorcSecilen.VergiKalemiId = (long)Kent.Common.ObjeDonustur.KentDbInt(lRow["SBTVERGIKALEMIID"]);
+                        lBorcSecilen.VergiKalemiId = lRow["SBTVERGIKALEMIID"].KentDbInt();
                         lBorcSecilenler.Add(lBorcSecilen);
                     }
 
@@ -1237,8 +1237,8 @@ namespace Tahsilat.WS.TahsilatServis
                     lClassTahakkukDetay.SetDegisenler(lClassTahakkukDetay.Donem = 0);
                     lClassTahakkukDetay.SetDegisenler(lClassTahakkukDetay.DonemSira = 0);
                     lClassTahakkukDetay.SetDegisenler(lClassTahakkukDetay.TaksitNo = pType.IsgaliyeThkThsCLib.TaksitSayisi);
-                    lClassTahakkukDetay.SetDegisenler(lClassTahakkukDetay.Carpan = (decimal)pType.IsgaliyeThkThsCLib.Carpan);
-                    lClassTahakkukDetay.SetDegisenler(lClassTahakkukDetay.Bolen = (decimal)pType.IsgaliyeThkThsCLib.Bolen);
+                    lClassTahakkukDetay.SetDegisenler(lClassTahakkukDetay.Carpan = pType.IsgaliyeThkThsCLib.Carpan);
+                    lClassTahakkukDetay.SetDegisenler(lClassTahakkukDetay.Bolen = pType.IsgaliyeThkThsCLib.Bolen);
                     lClassTahakkukDetay.SetDegisenler(lClassTahakkukDetay.Matrah = pType.IsgaliyeThkThsCLib.Matrah);
                     lClassTahakkukDetay.SetDegisenler(lClassTahakkukDetay.Muafiyet = 0);
                     lClassTahakkukDetay.SetDegisenler(lClassTahakkukDetay.NetMatrah = pType.IsgaliyeThkThsCLib.Matrah);
@@ -1295,8 +1295,8 @@ namespace Tahsilat.WS.TahsilatServis
                     lClassMobilTahakkuk.SetDegisenler(lClassMobilTahakkuk.TahakkukId = Kent.Common.ObjeDonustur.KentDbLong(lTable.Rows[0]["BVKTAHAKKUKDETAYID"]));
 
                     lClassMobilTahakkuk.SetDegisenler(lClassMobilTahakkuk.Fiyati = pType.IsgaliyeThkThsCLib.BirimFiyat);
-                    lClassMobilTahakkuk.SetDegisenler(lClassMobilTahakkuk.Carpan = (decimal)pType.IsgaliyeThkThsCLib.Carpan);
-                    lClassMobilTahakkuk.SetDegisenler(lClassMobilTahakkuk.Bolen = (decimal)pType.IsgaliyeThkThsCLib.Bolen);
+                    lClassMobilTahakkuk.SetDegisenler(lClassMobilTahakkuk.Carpan = pType.IsgaliyeThkThsCLib.Carpan);
+                    lClassMobilTahakkuk.SetDegisenler(lClassMobilTahakkuk.Bolen = pType.IsgaliyeThkThsCLib.Bolen);
                     lClassMobilTahakkuk.SetDegisenler(lClassMobilTahakkuk.Tutar = pType.IsgaliyeThkThsCLib.Tutar);
                     lClassMobilTahakkuk.SetDegisenler(lClassMobilTahakkuk.Kdv = pType.IsgaliyeThkThsCLib.Kdv);
                     lClassMobilTahakkuk.SetDegisenler(lClassMobilTahakkuk.Toplam = pType.IsgaliyeThkThsCLib.Toplam);
@@ -1351,7 +1351,7 @@ namespace Tahsilat.WS.TahsilatServis
                         lBorcSecilen.BeyanTipi = Kent.Common.ObjeDonustur.KentDbInt(lRow["BEYANTIPI"]);
                         lBorcSecilen.TaksitNo = Kent.Common.ObjeDonustur.KentDbInt(lRow["TAKSITNO"]);
                         lBorcSecilen.EmlakBorcSekli = (int)EEmlakBorcSekli.Normal;
-                        lBorcSecilen.VergiKalemiId = (long)Kent.Common.ObjeDonustur.KentDbInt(lRow["SBTVERGIKALEMIID"]);
+                        lBorcSecilen.VergiKalemiId = lRow["SBTVERGIKALEMIID"].KentDbInt();
                         lBorcSecilenler.Add(lBorcSecilen);
                     }
 
@@ -1652,7 +1652,7 @@ namespace Tahsilat.WS.TahsilatServis
                         lBorcSecilen.BeyanTipi = Kent.Common.ObjeDonustur.KentDbInt(lRow["BEYANTIPI"]);
                         lBorcSecilen.TaksitNo = Kent.Common.ObjeDonustur.KentDbInt(lRow["TAKSITNO"]);
                         lBorcSecilen.EmlakBorcSekli = (int)EEmlakBorcSekli.Normal;
-                        lBorcSecilen.VergiKalemiId = (long)Kent.Common.ObjeDonustur.KentDbInt(lRow["SBTVERGIKALEMIID"]);
+                        lBorcSecilen.VergiKalemiId = lRow["SBTVERGIKALEMIID"].KentDbInt();
                         lBorcSecilenler.Add(lBorcSecilen);
                     }
 
@@ -2440,7 +2440,7 @@ namespace Tahsilat.WS.TahsilatServis
             string lIslemNo = Kent.Common.ObjeDonustur.KentString(DateTime.Now.Ticks);
 
             //Borç sorgula
-            string lHataAciklama = new EMobilTahsilatCI().BelSoftSicilBorcOku(lClassSicil.SicilKodu, lClassSicil.Id, (long)0, lClassVezne.Id,
+            string lHataAciklama = new EMobilTahsilatCI().BelSoftSicilBorcOku(lClassSicil.SicilKodu, lClassSicil.Id, 0, lClassVezne.Id,
                 lClassKurum.Kodu, lIslemNo, lTarih);
             if (lHataAciklama.Length > 0)
             {
