@@ -135,7 +135,7 @@ namespace TakbisV1.WS.CIslem
 
 
             //KAYIT İŞLEMLERİ
-            if (!paramdaParsel.KayitVarmi && ObjeDonustur.KentLong(paramdaParsel.Id) == (long)0)
+            if (!paramdaParsel.KayitVarmi && ObjeDonustur.KentLong(paramdaParsel.Id) == 0)
             {
                 // A new record is only made when the object was neither read from the database nor
                 // given an Id.

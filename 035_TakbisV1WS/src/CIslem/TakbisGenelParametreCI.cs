@@ -93,7 +93,7 @@ namespace TakbisV1.WS.CIslem
 
 
             //KAYIT İŞLEMLERİ
-            if (!paramParametre.KayitVarmi && ObjeDonustur.KentLong(paramParametre.Id) == (long)0)
+            if (!paramParametre.KayitVarmi && ObjeDonustur.KentLong(paramParametre.Id) == 0)
             {
                 KentIdReturn _b = new KentIdReturn();
 

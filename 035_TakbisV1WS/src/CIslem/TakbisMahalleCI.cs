@@ -116,7 +116,7 @@ namespace TakbisV1.WS.CIslem
 
 
             //KAYIT İŞLEMLERİ
-            if (!parammahalle.KayitVarmi && ObjeDonustur.KentLong(parammahalle.Id) == (long)0)
+            if (!parammahalle.KayitVarmi && ObjeDonustur.KentLong(parammahalle.Id) == 0)
             {
                 KentIdReturn _b = new KentIdReturn();
 
