@@ -97,7 +97,7 @@ namespace Tebligat.WS.CIslem
                 KentIdReturn IdVer = new KentIdReturn();
 
                 IdVer = VtIslem.VtDorlezaId("BVKTEBODEME", new KentColumn { ColAd = "ID", ColValue = 0 },
-                KentIdIslemTuru.IdArttirKeyYok, (System.Collections.Generic.List<KentColumn>)null,
+                KentIdIslemTuru.IdArttirKeyYok, null,
                 new System.Collections.Generic.List<KentColumn>() {
                     new KentColumn { ColAd = "BVKTEBODEMEBASLIKID", ColValue = paramSicil.BvkTebligatOdemeBaslikId },
                     new KentColumn { ColAd = "BVKTEBIHBARNAMEBASLIKID", ColValue = paramSicil.BvkTebIhtarnameId },

@@ -158,7 +158,7 @@ namespace Tebligat.WS.CIslem
                 // The new row is created with both created-by and last-changed audit values set to
                 // the current user and system date.
                 IdVer = VtIslem.VtDorlezaId("BVKTEBODEMEDETAY", new KentColumn { ColAd = "ID", ColValue = 0 },
-                KentIdIslemTuru.IdArttirKeyYok, (System.Collections.Generic.List<KentColumn>)null,
+                KentIdIslemTuru.IdArttirKeyYok, null,
                 new System.Collections.Generic.List<KentColumn>() {
                     new KentColumn { ColAd = "BVKTEBODEMEBASLIKID", ColValue = paramReturnCL.BvkTebligatOdemeBaslikId },
                     new KentColumn { ColAd = "DETAYSIRA", ColValue = paramReturnCL.DetaySira },

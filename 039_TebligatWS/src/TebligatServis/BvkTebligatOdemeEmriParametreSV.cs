@@ -78,7 +78,7 @@ namespace Tebligat.WS.TebligatServis
          // Lists regions with zero and empty arguments. The table is renamed BOLGELER so callers
          // can find it by name in the returned DataSet.
          System.Data.DataTable dtb = new SabitTanitimlar.WS.CIslem.SbtBolgeCI().BolgeListe(0,
-            (long)0,
+            0,
             "");
 
          dtb.TableName = "BOLGELER";

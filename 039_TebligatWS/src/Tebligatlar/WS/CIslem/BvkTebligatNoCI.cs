@@ -23,9 +23,9 @@ namespace Tebligatlar.WS.CIslem
             // creating user still appears, with those columns null.
             kom = "SELECT ISLEMNO,BELGETIPI,DUZENLEMETARIHI,SICILKODU,TCKIMLIKNO,VERGINO,B.ADI,SOYADI,FIRMAYETKILISI,GONDERILDIGIADRES,SV.ADI AS KULLANICIADI,V.KODU AS VERGIKODU,V.ADI AS VERGIKALEMI,SUM(D.BORCTOPLAM)+SUM(D.BORCGECIKME)  AS TAHAKKUKTOPLAM\r\n            FROM BVKTEBLIGATBASLIK B,BVKTEBLIGATDETAY D,BVKTAHAKKUKDETAY TD,SBTVERGIKALEMI V,SERVISKULLANICI SV\r\n            WHERE D.BVKTEBLIGATBASLIKID=B.ID AND  D.BVKTAHAKKUKDETAYID=TD.ID AND TD.SBTVERGIKALEMIID=V.ID(+)\r\n            AND B.ILKKAYITKULLANICIID=SV.ID(+) ";
 
-            kom = kom + " AND B.SICILKODU = " + SqlVtIslem.SqlKolonEkle((long)sicilKodu);
+            kom = kom + " AND B.SICILKODU = " + SqlVtIslem.SqlKolonEkle(sicilKodu);
             
-            kom = kom + " AND B.BELGETIPI = " + SqlVtIslem.SqlKolonEkle((int)belgeTipi);
+            kom = kom + " AND B.BELGETIPI = " + SqlVtIslem.SqlKolonEkle(belgeTipi);
             kom = kom + "  GROUP BY ISLEMNO,BELGETIPI,DUZENLEMETARIHI,SICILKODU,TCKIMLIKNO,VERGINO,B.ADI,SOYADI,FIRMAYETKILISI,GONDERILDIGIADRES,SV.ADI ,V.KODU,V.ADI";
             kom = kom + "  ORDER BY  DUZENLEMETARIHI,SICILKODU";
             // This table is discarded; the reader's result replaces it, which is why the name is
