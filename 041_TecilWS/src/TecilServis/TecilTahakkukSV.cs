@@ -79,100 +79,100 @@ namespace Tecil.WS.TecilServis
                 if (pType.TecilTaksitSayisi == 1)
                     type.TecilTaksitKatsayisi = decimal.One;
                 if (pType.TecilTaksitSayisi == 6)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.05);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.05);
                 if (pType.TecilTaksitSayisi == 9)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.07);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.07);
                 if (pType.TecilTaksitSayisi == 12)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.1);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.1);
                 if (pType.TecilTaksitSayisi == 18)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.15);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.15);
                 if (pType.TecilTaksitSayisi == 24)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.2);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.2);
                 if (pType.TecilTaksitSayisi == 30)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.25);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.25);
                 if (pType.TecilTaksitSayisi == 36)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.3);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.3);
                 if (pType.TecilTaksitSayisi == 42)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.35);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.35);
             }
             if (pType.TecilTipi == 3)
             {
                 if (pType.TecilTaksitSayisi == 1)
                     type.TecilTaksitKatsayisi = decimal.One;
                 if (pType.TecilTaksitSayisi == 6)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.05);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.05);
                 if (pType.TecilTaksitSayisi == 9)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.07);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.07);
                 if (pType.TecilTaksitSayisi == 12)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.1);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.1);
                 if (pType.TecilTaksitSayisi == 18)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.15);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.15);
                 if (pType.TecilTaksitSayisi == 24)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.2);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.2);
                 if (pType.TecilTaksitSayisi == 30)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.25);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.25);
                 if (pType.TecilTaksitSayisi == 36)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.3);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.3);
                 if (pType.TecilTaksitSayisi == 42)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.35);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.35);
             }
             if (pType.TecilTipi == 4)
             {
                 if (pType.TecilTaksitSayisi == 1)
                     type.TecilTaksitKatsayisi = decimal.One;
                 if (pType.TecilTaksitSayisi == 6)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.045);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.045);
                 if (pType.TecilTaksitSayisi == 9)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.083);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.083);
                 if (pType.TecilTaksitSayisi == 12)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.105);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.105);
                 if (pType.TecilTaksitSayisi == 18)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.15);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.15);
                 if (pType.TecilTaksitSayisi == 24)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.194);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.194);
                 if (pType.TecilTaksitSayisi == 30)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.238);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.238);
                 if (pType.TecilTaksitSayisi == 36)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.318);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.318);
             }
             if (pType.TecilTipi == 5)
             {
                 if (pType.TecilTaksitSayisi == 1)
                     type.TecilTaksitKatsayisi = decimal.One;
                 if (pType.TecilTaksitSayisi == 6)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.045);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.045);
                 if (pType.TecilTaksitSayisi == 9)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.083);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.083);
                 if (pType.TecilTaksitSayisi == 12)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.105);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.105);
                 if (pType.TecilTaksitSayisi == 18)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.15);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.15);
             }
             if (pType.TecilTipi == 6)
             {
                 if (pType.TecilTaksitSayisi == 1)
                     type.TecilTaksitKatsayisi = decimal.One;
                 if (pType.TecilTaksitSayisi == 6)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.045);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.045);
                 if (pType.TecilTaksitSayisi == 9)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.083);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.083);
                 if (pType.TecilTaksitSayisi == 12)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.105);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.105);
                 if (pType.TecilTaksitSayisi == 18)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.15);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.15);
             }
             if (pType.TecilTipi == 7)
             {
                 if (pType.TecilTaksitSayisi == 1)
                     type.TecilTaksitKatsayisi = decimal.One;
                 if (pType.TecilTaksitSayisi == 6)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.045);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.045);
                 if (pType.TecilTaksitSayisi == 9)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.083);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.083);
                 if (pType.TecilTaksitSayisi == 12)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.105);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.105);
                 if (pType.TecilTaksitSayisi == 18)
-                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal((object)1.15);
+                    type.TecilTaksitKatsayisi = ObjeDonustur.KentDecimal(1.15);
             }
             return type;
         }
