@@ -316,7 +316,7 @@ namespace ZabitaRuhsat.WS.CIslem
                 DorlezaLog.KentNesneId = paramIstek.KentNesneId;
                 DorlezaLog.LinkId = paramIstek.LinkNo;
                 DorlezaLog.Tablo = TurEski.TabloAdi;
-                DorlezaLog.TabloKayitId = (long)TurEski.Id;
+                DorlezaLog.TabloKayitId = TurEski.Id;
                 DorlezaLog.Islem = BelmeRo.WS.Vt.VtIslemTur.Delete;
                 DorlezaLog.VeriOncekiKayit = LogOncekiKayit;
                 DorlezaLog.VeriSonrakiKayit = ""; // Silinince 

@@ -63,14 +63,14 @@ namespace ZabitaRuhsat.WS.CVt
             table.Indexler.Add(new BelmeRo.Lib.Vt.VtUIndex { Sira = 1, Kolonlar = new System.Collections.Generic.List<BelmeRo.Lib.Vt.VtKolon> { kolonTur, kolonYil, kolonKodu } });
 
             // Record-user columns reference SERVISKULLANICI.ID, as in the other tables.
-            table.Kisitlamalar.Add(new BelmeRo.Lib.Vt.VtKisitlamaForeignKey { Sira = (short)1, TabloKolon = table.IlkKayitKullaniciId, RefTablo = "SERVISKULLANICI", RefKolon = "ID" });
-            table.Kisitlamalar.Add(new BelmeRo.Lib.Vt.VtKisitlamaForeignKey { Sira = (short)2, TabloKolon = table.SonKayitKullaniciId, RefTablo = "SERVISKULLANICI", RefKolon = "ID" });
+            table.Kisitlamalar.Add(new BelmeRo.Lib.Vt.VtKisitlamaForeignKey { Sira = 1, TabloKolon = table.IlkKayitKullaniciId, RefTablo = "SERVISKULLANICI", RefKolon = "ID" });
+            table.Kisitlamalar.Add(new BelmeRo.Lib.Vt.VtKisitlamaForeignKey { Sira = 2, TabloKolon = table.SonKayitKullaniciId, RefTablo = "SERVISKULLANICI", RefKolon = "ID" });
             // This constraint and the five address constraints below all use Sira 3.
-            table.Kisitlamalar.Add(new BelmeRo.Lib.Vt.VtKisitlamaForeignKey { Sira = (short)3, TabloKolon = kolonBvKSicilId, RefTablo = "BVKSICIL", RefKolon = "ID" });
-            table.Kisitlamalar.Add(new BelmeRo.Lib.Vt.VtKisitlamaForeignKey { Sira = (short)3, TabloKolon = kolonMahalleId, RefTablo = "NUMMAHALLE", RefKolon = "ID" });
-            table.Kisitlamalar.Add(new BelmeRo.Lib.Vt.VtKisitlamaForeignKey { Sira = (short)3, TabloKolon = kolonCsbmId, RefTablo = "NUMCSBM", RefKolon = "ID" });
-            table.Kisitlamalar.Add(new BelmeRo.Lib.Vt.VtKisitlamaForeignKey { Sira = (short)3, TabloKolon = kolonBinaId, RefTablo = "NUMBINA", RefKolon = "ID" });
-            table.Kisitlamalar.Add(new BelmeRo.Lib.Vt.VtKisitlamaForeignKey { Sira = (short)3, TabloKolon = kolonBagimsizBolumId, RefTablo = "NUMBAGIMSIZBOLUM", RefKolon = "ID" });
+            table.Kisitlamalar.Add(new BelmeRo.Lib.Vt.VtKisitlamaForeignKey { Sira = 3, TabloKolon = kolonBvKSicilId, RefTablo = "BVKSICIL", RefKolon = "ID" });
+            table.Kisitlamalar.Add(new BelmeRo.Lib.Vt.VtKisitlamaForeignKey { Sira = 3, TabloKolon = kolonMahalleId, RefTablo = "NUMMAHALLE", RefKolon = "ID" });
+            table.Kisitlamalar.Add(new BelmeRo.Lib.Vt.VtKisitlamaForeignKey { Sira = 3, TabloKolon = kolonCsbmId, RefTablo = "NUMCSBM", RefKolon = "ID" });
+            table.Kisitlamalar.Add(new BelmeRo.Lib.Vt.VtKisitlamaForeignKey { Sira = 3, TabloKolon = kolonBinaId, RefTablo = "NUMBINA", RefKolon = "ID" });
+            table.Kisitlamalar.Add(new BelmeRo.Lib.Vt.VtKisitlamaForeignKey { Sira = 3, TabloKolon = kolonBagimsizBolumId, RefTablo = "NUMBAGIMSIZBOLUM", RefKolon = "ID" });
             return table;
         }
 

@@ -28,11 +28,11 @@ namespace ZabitaRuhsat.WS.CVt
 
             // Both record-user columns point to SERVISKULLANICI.ID, so a row can only be written
             // by a user that exists there.
-            table.Kisitlamalar.Add(new BelmeRo.Lib.Vt.VtKisitlamaForeignKey { Sira = (short)1, TabloKolon = table.IlkKayitKullaniciId, RefTablo = "SERVISKULLANICI", RefKolon = "ID" });
-            table.Kisitlamalar.Add(new BelmeRo.Lib.Vt.VtKisitlamaForeignKey { Sira = (short)2, TabloKolon = table.SonKayitKullaniciId, RefTablo = "SERVISKULLANICI", RefKolon = "ID" });
+            table.Kisitlamalar.Add(new BelmeRo.Lib.Vt.VtKisitlamaForeignKey { Sira = 1, TabloKolon = table.IlkKayitKullaniciId, RefTablo = "SERVISKULLANICI", RefKolon = "ID" });
+            table.Kisitlamalar.Add(new BelmeRo.Lib.Vt.VtKisitlamaForeignKey { Sira = 2, TabloKolon = table.SonKayitKullaniciId, RefTablo = "SERVISKULLANICI", RefKolon = "ID" });
             // Inserting a document row fails unless its RHBASVURUID matches an existing
             // RHBASVURU.ID.
-            table.Kisitlamalar.Add(new BelmeRo.Lib.Vt.VtKisitlamaForeignKey { Sira = (short)3, TabloKolon = kolonBasvuruId, RefTablo = "RHBASVURU", RefKolon = "ID" });
+            table.Kisitlamalar.Add(new BelmeRo.Lib.Vt.VtKisitlamaForeignKey { Sira = 3, TabloKolon = kolonBasvuruId, RefTablo = "RHBASVURU", RefKolon = "ID" });
             return table;
         }
 
