@@ -716,7 +716,7 @@ namespace Oracle.DataAccess
                 var komut = new Komut { Sql = $"CALL {Sozluk}.FK_KOLON(NVL(@s, DATABASE()), @t, @k, @rt, @rk)" };
                 string[] adlar = { "@s", "@t", "@k", "@rt", "@rk" };
                 for (int i = 0; i < adlar.Length; i++)
-                    komut.Parametreler.Add(new MySqlParameter(adlar[i], fk.Groups[i + 1].Success ? (object)fk.Groups[i + 1].Value : DBNull.Value));
+                    komut.Parametreler.Add(new MySqlParameter(adlar[i], fk.Groups[i + 1].Success ? fk.Groups[i + 1].Value : DBNull.Value));
                 ceviri.Once.Add(komut);
             }
             m = Regex.Replace(m, @"\s*\b(ENABLE|DISABLE)(\s+(NO)?VALIDATE)?\s*$", " ", Ro);
