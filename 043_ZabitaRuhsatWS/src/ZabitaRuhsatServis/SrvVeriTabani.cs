@@ -4,12 +4,13 @@ using System.ServiceModel.Web;
 namespace ZabitaRuhsat.WS.ZabitaRuhsatServis
 {
     /// <summary>
-    /// Database creation endpoint; the request object is ignored and no request check is made.
+    /// Database creation endpoint; runs after the request check.
     /// </summary>
     public class SrvVeriTabani : ZabitaRuhsat.Lib.CInterface.ISrvVeriTabani
     {
         public string VtOlustur(ZabitaRuhsat.Lib.CInterface.VtOlusturType pType)
         {
+            BelmeRo.WS.CIslem.ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
             return new ZabitaRuhsat.WS.CVt.VtOlustur().GetVtOlustur();
         }
     }

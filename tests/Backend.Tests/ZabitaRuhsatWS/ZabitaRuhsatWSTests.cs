@@ -22,7 +22,7 @@ namespace Backend.Tests.ZabitaRuhsatWS
         public ZabitaVt()
         {
             new NumaratajVt();
-            Hata = new SrvVeriTabani().VtOlustur(new VtOlusturType());
+            Hata = new SrvVeriTabani().VtOlustur(new VtOlusturType { ServisKontrol = ZabitaRuhsatWSTests.Istek() });
         }
     }
 
@@ -37,7 +37,7 @@ namespace Backend.Tests.ZabitaRuhsatWS
             this.vt = vt;
         }
 
-        static ServisIstek Istek()
+        internal static ServisIstek Istek()
         {
             return new ServisIstek { LinkNo = 1, KullaniciId = 1, KullaniciKod = "ADMIN", SistemTarih = DateTime.Now, KurumLisans = Lisans }.YeniServisIstek();
         }
@@ -52,6 +52,12 @@ namespace Backend.Tests.ZabitaRuhsatWS
         public void SrvVeriTabani_tablolari_hatasiz_olusturur()
         {
             Assert.True(string.IsNullOrEmpty(vt.Hata), vt.Hata);
+        }
+
+        [Fact]
+        public void SrvVeriTabani_istek_kontrolu_olmadan_calismaz()
+        {
+            Assert.ThrowsAny<Exception>(() => new SrvVeriTabani().VtOlustur(new VtOlusturType()));
         }
 
         [Fact]
