@@ -1,8 +1,8 @@
 namespace EMobil.Lib.CLib
 {
     /// <summary>
-    /// Bank payment check request: the bank's post address and the reference number of the
-    /// payment to look up.
+    /// Bank payment check request: the reference number of the payment to look up. The service
+    /// posts to the bank address in its own parameters (EMOBPARAMETRE), not to PostUrl.
     /// </summary>
     public class EMobBankaOdemeKontrolCL
     {

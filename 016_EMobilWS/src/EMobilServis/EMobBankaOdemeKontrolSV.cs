@@ -38,7 +38,7 @@ namespace EMobil.WS.EMobilServis
 
             BelmeRo.WS.CIslem.ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
 
-            string postUrl = pType.BankaCL.PostUrl;
+            string postUrl = new CIslem.EMobParametreCI().OkuId().PostUrl;
             string FirmaAdi = "VELBEDEX";
             string ProjeAdi = "BELSOFT";
             string IslemNo = "<ISLEM_NO>";

@@ -2,8 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
+using System.Threading.Tasks;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.WS.Vt;
 using Backend.Tests.BireyKurumWS;
@@ -238,6 +242,36 @@ namespace Backend.Tests.EMobilWS
             Assert.Equal(bekleyen, r["DORLEZAREFERANSNO"]);
             Assert.Equal("HASAN", r["ADI"]);
             Assert.Equal("9:5:30", r["SAAT"]);
+        }
+
+        // The bank check posts the reference number to the bank address kept in the parameters and
+        // gives back the bank's reply (here a listener on this machine that echoes what it gets).
+        [Fact]
+        public void EMobBankaOdemeKontrolSV_dogrulamayi_parametredeki_banka_adresine_gonderir()
+        {
+            TcpListener bos = new TcpListener(IPAddress.Loopback, 0);
+            bos.Start();
+            string adres = "http://127.0.0.1:" + ((IPEndPoint)bos.LocalEndpoint).Port + "/";
+            bos.Stop();
+            HttpListener banka = new HttpListener();
+            banka.Prefixes.Add(adres);
+            banka.Start();
+            Task.Run(() =>
+            {
+                HttpListenerContext c = banka.GetContext();
+                byte[] cevap = Encoding.ASCII.GetBytes("ODENDI " + new StreamReader(c.Request.InputStream).ReadToEnd());
+                c.Response.OutputStream.Write(cevap, 0, cevap.Length);
+                c.Response.Close();
+            });
+            EMobParametreType par = new EMobParametreType { ServisKontrol = Istek() };
+            par.genelParametre.SetDegisenler(par.genelParametre.PostUrl = adres);
+            new EMobParametreSV().Kayit(par);
+
+            EMobBankaOdemeKontrolType sorgu = new EMobBankaOdemeKontrolType { ServisKontrol = Istek() };
+            sorgu.BankaCL.ReferansNo = "BK4711";
+            string sonuc = new EMobBankaOdemeKontrolSV().BankaDogrulama(sorgu).IslemSonucAciklama;
+            banka.Stop();
+            Assert.Equal("ODENDI FirmaAdi=VELBEDEX&ProjeAdi=BELSOFT&IslemNo=<ISLEM_NO>&SorguId=BK4711", sonuc);
         }
 
         // The report lists the restructuring applications of a kind in a date range; a cancelled
