@@ -135,7 +135,7 @@ namespace Ebys.WS.EbysServis
         public void ImzIcerikKayit(ArsivDosyalarType paramIslem, string user, string pass)
         {
             ServisIstekIslemCI.IstekKontrol(paramIslem.ServisKontrol);
-            if (user == "YOUR_SERVICE_USER" && pass == "YOUR_SERVICE_PASSWORD")
+            if (user == System.Configuration.ConfigurationSettings.AppSettings["ImzaIcerikKullanici"] && pass == System.Configuration.ConfigurationSettings.AppSettings["ImzaIcerikSifre"])
             {
                 ArsivDosyalarType dosya = new ArsivDosyalarType();
                 int sonuc = new ArsivDosyalarCI().ImzaBelgeYaz(paramIslem.ArsivDosyalarBilgisi, paramIslem.aramaTuru);
