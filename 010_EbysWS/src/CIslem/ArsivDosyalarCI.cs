@@ -783,6 +783,7 @@ namespace Ebys.WS.CIslem
 
                 VtBaglan baglan = new VtBaglan();
                 baglan.Open();
+                bool silindi = false;
                 try
                 {
                     // The cancellation is logged (action 2) before the DELETE runs.
@@ -790,6 +791,7 @@ namespace Ebys.WS.CIslem
                     sqlComm = @"DELETE FROM DORLEZADOC.EBYSDOSYALAR WHERE ID=" + SqlVtIslem.SqlKolonEkle(paramDefter.Id);
                     baglan.CmdIslem.CommandText = sqlComm;
                     baglan.CmdIslem.ExecuteNonQuery();
+                    silindi = true;
 
                     string silOcr = "";
                     silOcr = @"DELETE FROM DORLEZADOC.EBYSOCR WHERE EBYSDOSYALARID=" + SqlVtIslem.SqlKolonEkle(paramDefter.Id);
@@ -806,11 +808,11 @@ namespace Ebys.WS.CIslem
                 }
                 finally
                 {
-                    // This finally block also runs when the DELETE failed and the method returns
-                    // with an error. Missing files and other delete errors are ignored.
+                    // The file on disk is deleted only once the row's DELETE has run, so a failed
+                    // DELETE keeps both. Missing files and other delete errors are ignored.
                     try
                     {
-                        File.Delete(ArsivDosyaPathDtA.Rows[0].ItemArray[0].ToString());
+                        if (silindi) { File.Delete(ArsivDosyaPathDtA.Rows[0].ItemArray[0].ToString()); }
                     }
                     catch (Exception)
                     {
