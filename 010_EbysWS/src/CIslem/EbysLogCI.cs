@@ -318,9 +318,9 @@ namespace Ebys.WS.CIslem
             }
             #endregion
             #region Ebys Encümen Meclis Katilim Sablon İşlemleri 
-            // Uses the same code 140 as the block above. Both blocks run, and this block's text is
-            // the one that remains.
-            if (logAksiyon == 140)
+            // Code 200, which the template's own save and cancel log with (140 is the unit
+            // authorisation block above).
+            if (logAksiyon == 200)
             {
                 if (logTipi == 1)
                 {

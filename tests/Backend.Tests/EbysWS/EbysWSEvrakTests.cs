@@ -802,5 +802,17 @@ namespace Backend.Tests.EbysWS
             Assert.Equal("09:00", okunan.BalamaSaati);
             Assert.Equal("17:30", okunan.BitisSaati);
         }
+
+        [Fact]
+        public void EbysBirimYetki_kaydinin_logu_yetki_metnini_yazar()
+        {
+            EbysBirimYetkiType yaz = new EbysBirimYetkiType { ServisKontrol = Istek() };
+            yaz.EbysBirimYetkiBilgisi.SetDegisenler(yaz.EbysBirimYetkiBilgisi.EbysPersonelId = Personel().Id);
+            yaz.EbysBirimYetkiBilgisi.SetDegisenler(yaz.EbysBirimYetkiBilgisi.KullaniciId = Kod());
+            long id = new EbysBirimYetki().Islem("KAYIT", yaz).EbysBirimYetkiBilgisi.Id;
+            // Action 140 is the authorisation's own: the council template's text is not written over it.
+            DataRow log = Assert.Single(BelmeRo.WS.Vt.VtIslem.ExecuteReader("SELECT LOGACIKLAMA FROM EBYSLOG WHERE AKSIYON=140 AND LOGTABLOID=" + id).Rows.Cast<DataRow>());
+            Assert.EndsWith("Personeline Ebys yetkisi verilmiştir.", (string)log["LOGACIKLAMA"]);
+        }
     }
 }
