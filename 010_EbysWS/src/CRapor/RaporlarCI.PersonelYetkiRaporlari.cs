@@ -27,12 +27,12 @@ namespace Ebys.WS.CRapor
                 strSorgulama += " AND E.DONEM=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.Donem);
             if (gelenDegiskenler.GizlilikID > 0)
                 strSorgulama += " AND E.GIZLILIK=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.GizlilikID);
-            // Dates are compared as an inclusive range on SAYITARIHI. The start and end come from
-            // two different criterion fields, and a null leaves that side of the range open.
+            // Dates are compared as an inclusive range on SAYITARIHI, from the start and end
+            // transaction dates; a null leaves that side of the range open.
             if (gelenDegiskenler.BslIslemTarihi != null)
                 strSorgulama += " AND E.SAYITARIHI>=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslIslemTarihi);
-            if (gelenDegiskenler.BtsNumaratajTarihi != null)
-                strSorgulama += " AND E.SAYITARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsNumaratajTarihi);
+            if (gelenDegiskenler.BtsIslemTarihi != null)
+                strSorgulama += " AND E.SAYITARIHI<=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BtsIslemTarihi);
             if (gelenDegiskenler.BslSayi > 0)
                 strSorgulama += " AND E.SAYI=" + SqlVtIslem.SqlKolonEkle(gelenDegiskenler.BslSayi);
             if (gelenDegiskenler.KayitYapanID > 0)

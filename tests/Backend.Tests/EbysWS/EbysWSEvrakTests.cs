@@ -814,5 +814,22 @@ namespace Backend.Tests.EbysWS
             DataRow log = Assert.Single(BelmeRo.WS.Vt.VtIslem.ExecuteReader("SELECT LOGACIKLAMA FROM EBYSLOG WHERE AKSIYON=140 AND LOGTABLOID=" + id).Rows.Cast<DataRow>());
             Assert.EndsWith("Personeline Ebys yetkisi verilmiştir.", (string)log["LOGACIKLAMA"]);
         }
+
+        [Fact]
+        public void RaporlarCI_encumen_defteri_bitis_islem_tarihinde_biter()
+        {
+            long oturum = Kod();
+            foreach (int gun in new[] { 0, 10 })
+            {
+                EbysEvrakBean b = Evrak();
+                b.SetDegisenler(b.Oturum = oturum);
+                b.SetDegisenler(b.Sayi = Kod());
+                b.SetDegisenler(b.SayiTarihi = DateTime.Today.AddDays(gun));
+                new EbysEvrak().Islem("KAYIT", new EbysEvrakType { ServisKontrol = Istek(), EbysEvrakBilgisi = b });
+            }
+            EbysEncumenMeclisSorguKriteri kriter = new EbysEncumenMeclisSorguKriteri { Oturum = oturum, Donem = "", RaporTipi = 1, BslIslemTarihi = DateTime.Today.AddDays(-1), BtsIslemTarihi = DateTime.Today.AddDays(1) };
+            DataRow satir = Assert.Single(Ebys.WS.CRapor.RaporlarCI.EncumenDefterRapor(kriter).Tables[0].Rows.Cast<DataRow>());
+            Assert.Equal(DateTime.Today, satir["SAYITARIHI"]);
+        }
     }
 }
