@@ -29,8 +29,8 @@ namespace BelmeRo.Lib.DorlezaNesne
         public int SiraNo { get; set; }
 
         /// <summary>
-        /// Builds a PL/SQL block that deletes this module's objects, commits, then inserts every
-        /// object in one INSERT ALL.
+        /// Builds a PL/SQL block that deletes this module's objects, inserts every object in one
+        /// INSERT ALL, then commits.
         /// </summary>
         public string SqlInsert
         {
@@ -42,7 +42,6 @@ namespace BelmeRo.Lib.DorlezaNesne
                 string strSql = "BEGIN" + Environment.NewLine;
                 strSql += "DELETE FROM SERVISKENTNESNE WHERE ID  IN (" + Environment.NewLine;
                 strSql += string.Format("SELECT ID FROM V_SERVISKENTNESNE WHERE MODULID = {0});", ModulId) + Environment.NewLine;
-                strSql += "commit;" + Environment.NewLine;
 
                 strSql += "INSERT ALL" + Environment.NewLine;
                 string prm_insert = null;
@@ -75,6 +74,7 @@ namespace BelmeRo.Lib.DorlezaNesne
 
                 // INSERT ALL needs a subquery, so dual supplies a single row.
                 strSql += "SELECT * FROM dual;" + Environment.NewLine;
+                strSql += "commit;" + Environment.NewLine;
                 strSql += "END;";
                 return strSql;
             }
