@@ -1496,7 +1496,7 @@ namespace BireyKurum.WS.CRapor
                 // For example, 2 keeps entries with 3 or more rows.
                 if (kriter.TaksitSayisi > 0)
                 {
-                    sSQL += " HAVING  COUNT(*) >" + SqlVtIslem.SqlKolonEkle((kriter.TaksitSayisi));
+                    sSQL += " AND SAYI >" + SqlVtIslem.SqlKolonEkle((kriter.TaksitSayisi));
                 }
                 sSQL += @"       ORDER BY SICILKODU";
             }

@@ -171,6 +171,26 @@ namespace Backend.Tests.BireyKurumWS
             Assert.Equal(1100m, Convert.ToDecimal(satir["GENELBORCTOPLAM"]));
         }
 
+        // Layout 8 with an installment count of 2 keeps only the person with more due rows: one
+        // with three due accruals comes back (SAYI 3), one with a single one does not.
+        [Fact]
+        public void BvkRaporlarSV_borc_listesi_taksit_sayisindan_fazla_borcu_olani_verir()
+        {
+            SbtVergiKalemiCL vergi = VergiKalemiYaz();
+            BvkSicilCL cok = SicilYaz(), tek = SicilYaz();
+            for (int i = 0; i < 3; i++)
+                BeyanYaz(cok, vergi, 100m);
+            BeyanYaz(tek, vergi, 100m);
+            DataTable dt = new BvkRaporlarSV().TahakkukBorcListesi(new TahakkukListesiSorguKriteri
+            {
+                Istek = Istek(), RaporTipi = 8, TaksitSayisi = 2, BslVergiKalemi = vergi.Kodu, BtsVergiKalemi = vergi.Kodu,
+                VergiGrubu = "", BolumTipi = "", BeyanTipi = "",
+            });
+            DataRow satir = Assert.Single(dt.Rows.Cast<DataRow>());
+            Assert.Equal(cok.Kodu, Convert.ToInt64(satir["SICILKODU"]));
+            Assert.Equal(3, Convert.ToInt32(satir["SAYI"]));
+        }
+
         // The debtors to be sent an SMS, with the charge up to today (the view V_BVKBORCEX): 1000
         // due on the 1st, three months before this month, at 2.5 % a month; a month begun counts,
         // so this month counts too once its 1st has passed: 4 (3 on the 1st) x 25.00.
