@@ -344,7 +344,7 @@ namespace Emlak.WS.EmlakServis
         public RaporAdaPaftaType TopluBeyanKopyalama(RaporAdaPaftaType paramIslem)
         {
             RaporAdaPaftaType retType = new RaporAdaPaftaType();
-           
+            ServisIstekIslemCI.IstekKontrol(paramIslem.ServisKontrol);
             var dtVeri = new EmlakBeyanTahakkukCI().TopluBeyanKapatma(paramIslem);
 
             retType.Data.Tables.Add(dtVeri);
