@@ -45,6 +45,7 @@ namespace Emlak.WS.EmlakServis
         public RaporAdaPaftaType TopluBeyanKopyalama(RaporAdaPaftaType paramIslem)
         {
             RaporAdaPaftaType iType = new RaporAdaPaftaType();
+            ServisIstekIslemCI.IstekKontrol(paramIslem.ServisKontrol);
 
             DataTable datatable = new EmlakBeyanTahakkukCI().TopluBeyanKopyalama(paramIslem);
             iType.Data.Tables.Add(datatable);

@@ -1779,6 +1779,7 @@ namespace Emlak.WS.EmlakServis
         public RaporAdaPaftaType TopluBeyanKopyalama(RaporAdaPaftaType pType)
         {
             RaporAdaPaftaType aReturn = new RaporAdaPaftaType();
+            ServisIstekIslemCI.IstekKontrol(pType.ServisKontrol);
             DataTable aData = new EmlakBeyanTahakkukCI().TopluBeyanKopyalama(pType);
             aReturn.Data.Tables.Add(aData);
 

@@ -468,9 +468,11 @@ namespace Backend.Tests.EmlakWS
             EmlakBeyanKapanisType yok = sv.Kayit(new EmlakBeyanKapanisType { ServisKontrol = Istek(), BolumTipi = 1, BeyanTipi = 1, BeyanId = 987654321 });
             Assert.True(yok.IslemSonuc);
             Assert.Equal("Beyan tanımlı değil(BvkBeyanKapanis.Svc_Kayit)", yok.IslemSonucAciklama);
-            // The bulk closing list checks its request as the other methods do.
-            BelmeRo.Lib.CIstek.ServisIstek baskaLisans = new BelmeRo.Lib.CIstek.ServisIstek { KullaniciId = 1, KurumLisans = "BASKA-LISANS" }.YeniServisIstek();
-            Assert.Equal("HashCode hatası!", Assert.Throws<Exception>(() => sv.TopluBeyanKopyalama(new RaporAdaPaftaType { ServisKontrol = baskaLisans })).Message);
+            // The bulk closing and copying lists check their request as the other methods do.
+            Func<BelmeRo.Lib.CIstek.ServisIstek> baskaLisans = () => new BelmeRo.Lib.CIstek.ServisIstek { KullaniciId = 1, KurumLisans = "BASKA-LISANS" }.YeniServisIstek();
+            Assert.Equal("HashCode hatası!", Assert.Throws<Exception>(() => sv.TopluBeyanKopyalama(new RaporAdaPaftaType { ServisKontrol = baskaLisans() })).Message);
+            Assert.Equal("HashCode hatası!", Assert.Throws<Exception>(() => new EmlakBeyanTahakkukSV().TopluBeyanKopyalama(new RaporAdaPaftaType { ServisKontrol = baskaLisans() })).Message);
+            Assert.Equal("HashCode hatası!", Assert.Throws<Exception>(() => new EmlakBeyanAramaSV().TopluBeyanKopyalama(new RaporAdaPaftaType { ServisKontrol = baskaLisans() })).Message);
         }
 
         // The settings row that closings and the reports read.
