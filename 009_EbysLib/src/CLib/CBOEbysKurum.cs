@@ -198,8 +198,7 @@ namespace Ebys.Lib.CLib
     }
 
     /// <summary>
-    /// Same change tracking as EbysKurumBean. Its table name, generated SQL and DataTable name all
-    /// use EBYSKURUM.
+    /// Same change tracking as EbysKurumBean, for the unit types in EBYSKURUMTIPIDETSIS.
     /// </summary>
     public class EbysKurumBirimTipBean
     {
@@ -224,7 +223,7 @@ namespace Ebys.Lib.CLib
 
         public long SonKodu { get; set; }
 
-        string _tabloAdi = "EBYSKURUM";
+        string _tabloAdi = "EBYSKURUMTIPIDETSIS";
         public string TabloAdi { get { return _tabloAdi; } }
 
         Dictionary<string, object> _degisenObje = new Dictionary<string, object>();
@@ -305,7 +304,7 @@ namespace Ebys.Lib.CLib
         {
             string param = "";
             param = SqlVtIslem.GetUpdate(_degisenObje);
-            param = "Update EBYSKURUM SET " + param +
+            param = "Update EBYSKURUMTIPIDETSIS SET " + param +
                 " Where ID = " + ObjeDonustur.KentLong(Id).ToString();
             return param;
         }
@@ -313,7 +312,7 @@ namespace Ebys.Lib.CLib
         {
             string param = "";
             param = SqlVtIslem.GetInsert(_degisenObje);
-            param = "Insert INTO EBYSKURUM " + param;
+            param = "Insert INTO EBYSKURUMTIPIDETSIS " + param;
             return param;
         }
 

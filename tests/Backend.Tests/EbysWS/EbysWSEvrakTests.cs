@@ -831,5 +831,18 @@ namespace Backend.Tests.EbysWS
             DataRow satir = Assert.Single(Ebys.WS.CRapor.RaporlarCI.EncumenDefterRapor(kriter).Tables[0].Rows.Cast<DataRow>());
             Assert.Equal(DateTime.Today, satir["SAYITARIHI"]);
         }
+
+        [Fact]
+        public void EbysKurumBirimTipBean_birim_tipini_kendi_tablosuna_ekler_ve_gunceller()
+        {
+            EbysKurumBirimTipBean b = new EbysKurumBirimTipBean();
+            b.SetDegisenler(b.Id = Kod());
+            b.SetDegisenler(b.Kodu = b.Id);
+            b.SetDegisenler(b.KurumTipBirimadi = "TIP " + b.Id);
+            BelmeRo.WS.Vt.VtIslem.ExecuteNonQuery(b.GetInsert());
+            b.SetDegisenler(b.KurumTipBirimadi = "YENI " + b.Id);
+            BelmeRo.WS.Vt.VtIslem.ExecuteNonQuery(b.GetUpdate());
+            Assert.Equal("YENI " + b.Id, BelmeRo.WS.Vt.VtIslem.ExecuteScalar("SELECT KURUMTIPADI FROM EBYSKURUMTIPIDETSIS WHERE ID=" + b.Id));
+        }
     }
 }
