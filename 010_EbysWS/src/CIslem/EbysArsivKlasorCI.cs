@@ -71,7 +71,7 @@ namespace Ebys.WS.CIslem
                     _bean.SetDegisenler(_bean.EbysArsivId = ObjeDonustur.KentDbLong(_dt.Rows[i]["EBYSARSIVID"]));
                     _bean.SetDegisenler(_bean.EbysBirimId = ObjeDonustur.KentDbLong(_dt.Rows[i]["EBYSBIRIMID"]));
                     _bean.SetDegisenler(_bean.KlasorTipId = ObjeDonustur.KentDbLong(_dt.Rows[i]["EBYSKLASORTIPID"]));
-                    _bean.SetDegisenler(_bean.EbysArsivId = ObjeDonustur.KentDbLong(_dt.Rows[i]["EBYSARSIVKONUMID"]));
+                    _bean.SetDegisenler(_bean.EbysArsivKonumId = ObjeDonustur.KentDbLong(_dt.Rows[i]["EBYSARSIVKONUMID"]));
                     _bean.SetDegisenler(_bean.Adi = ObjeDonustur.KentDbString(_dt.Rows[i]["ADI"]));
                     _bean.SetDegisenler(_bean.Aciklama = ObjeDonustur.KentDbString(_dt.Rows[i]["ACIKLAMA"]));
                     _bean.SetDegisenler(_bean.Seviye = ObjeDonustur.KentDbInt(_dt.Rows[i]["SEVIYE"]));

@@ -844,5 +844,26 @@ namespace Backend.Tests.EbysWS
             BelmeRo.WS.Vt.VtIslem.ExecuteNonQuery(b.GetUpdate());
             Assert.Equal("YENI " + b.Id, BelmeRo.WS.Vt.VtIslem.ExecuteScalar("SELECT KURUMTIPADI FROM EBYSKURUMTIPIDETSIS WHERE ID=" + b.Id));
         }
+
+        [Fact]
+        public void EbysArsivKlasor_okuid_arsivi_ve_konumu_ayri_okur()
+        {
+            EbysArsivKonumType konum = new EbysArsivKonumType { ServisKontrol = Istek() };
+            konum.EbysArsivKonumBilgisi.SetDegisenler(konum.EbysArsivKonumBilgisi.Adi = "KONUM " + Kod());
+            konum.EbysArsivKonumBilgisi.SetDegisenler(konum.EbysArsivKonumBilgisi.EbysBirimId = Birim());
+            long konumId = new EbysArsivKonum().Islem("KAYIT", konum).EbysArsivKonumBilgisi.Id;
+            EbysArsivKlasorType yaz = new EbysArsivKlasorType { ServisKontrol = Istek() };
+            EbysArsivKlasorBean b = yaz.EbysArsivKlasorBilgisi;
+            b.SetDegisenler(b.Adi = "KLASOR " + Kod());
+            b.SetDegisenler(b.EbysBirimId = Birim());
+            b.SetDegisenler(b.Tip = 1);
+            b.SetDegisenler(b.EbysArsivId = Kod());
+            b.SetDegisenler(b.EbysArsivKonumId = konumId);
+            EbysArsivKlasorType oku = new EbysArsivKlasorType { ServisKontrol = Istek() };
+            oku.EbysArsivKlasorBilgisi.Id = new EbysArsivKlasor().Islem("KAYIT", yaz).EbysArsivKlasorBilgisi.Id;
+            EbysArsivKlasorBean okunan = new EbysArsivKlasor().Islem("OKUID", oku).EbysArsivKlasorBilgisi;
+            Assert.Equal(b.EbysArsivId, okunan.EbysArsivId);
+            Assert.Equal(konumId, okunan.EbysArsivKonumId);
+        }
     }
 }
