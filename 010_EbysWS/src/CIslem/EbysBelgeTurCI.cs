@@ -368,13 +368,14 @@ namespace Ebys.WS.CIslem
 						"Belge Tür",
 						paramIstek.KullaniciId,
 						paramIstek.LinkNo);
+					long menuId = BelmeRo.WS.Vt.VtIslem.ExecuteScalar("SELECT MENUID FROM EBYSBELGETUR WHERE ID= :ID", new System.Collections.Generic.List<OracleParameter> { new OracleParameter("ID", paramDefter.Id) }).KentDbLong();
 					sqlCumle = "DELETE FROM EBYSBELGETUR WHERE ID= " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramDefter.Id);
 					vtBaglan.CmdIslem.CommandText = sqlCumle;
 					vtBaglan.CmdIslem.ExecuteNonQuery();
-					sqlCumle = "DELETE FROM EBYSKULLANICIROLPARAMETRE WHERE ID= " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramDefter.Id);
+					sqlCumle = "DELETE FROM EBYSKULLANICIROLPARAMETRE WHERE ID= " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(menuId);
 					vtBaglan.CmdIslem.CommandText = sqlCumle;
 					vtBaglan.CmdIslem.ExecuteNonQuery();
-					sqlCumle = "DELETE FROM EBYSKULLANICIROLYETKI WHERE EBYSKULLANICIPARAMETREROLID= " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(paramDefter.Id);
+					sqlCumle = "DELETE FROM EBYSKULLANICIROLYETKI WHERE EBYSKULLANICIPARAMETREROLID= " + BelmeRo.Lib.Vt.SqlVtIslem.SqlKolonEkle(menuId);
 					vtBaglan.CmdIslem.CommandText = sqlCumle;
 					vtBaglan.CmdIslem.ExecuteNonQuery();
 				}

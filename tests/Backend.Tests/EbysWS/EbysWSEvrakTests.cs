@@ -865,5 +865,33 @@ namespace Backend.Tests.EbysWS
             Assert.Equal(b.EbysArsivId, okunan.EbysArsivId);
             Assert.Equal(konumId, okunan.EbysArsivKonumId);
         }
+
+        // The role rows of a document type hang on its MENUID; a row whose ID only equals the
+        // type's ID belongs to something else and stays.
+        [Fact]
+        public void EbysBelgeTur_iptal_yalniz_kendi_menusunun_rol_satirlarini_siler()
+        {
+            EbysBelgeTurType tur = new EbysBelgeTurType { ServisKontrol = Istek() };
+            long turId = tur.EbysBelgeTurBilgisi.Id = BelgeTur();
+            long menuId = Convert.ToInt64(new EbysBelgeTur().Islem("OKUID", tur).EbysBelgeTurBilgisi.DtEbysBelgeTur.Rows[0]["MENUID"]);
+            EbysKullaniciRolType rol = new EbysKullaniciRolType { ServisKontrol = Istek() };
+            rol.EbysKullaniciRolBilgisi.SetDegisenler(rol.EbysKullaniciRolBilgisi.Kodu = Kod());
+            rol.EbysKullaniciRolBilgisi.SetDegisenler(rol.EbysKullaniciRolBilgisi.Adi = "ROL " + rol.EbysKullaniciRolBilgisi.Kodu);
+            long rolId = new EbysKullaniciRol().Islem("KAYIT", rol).EbysKullaniciRolBilgisi.Id;
+            foreach (long id in new[] { turId, menuId })
+            {
+                BelmeRo.WS.Vt.VtIslem.ExecuteNonQuery("INSERT INTO EBYSKULLANICIROLPARAMETRE (ID, ADI, TUR) SELECT " + id + ", 'YETKI', 3 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM EBYSKULLANICIROLPARAMETRE WHERE ID = " + id + ")");
+                EbysKullaniciRolYetkilendirmeType yetki = new EbysKullaniciRolYetkilendirmeType { ServisKontrol = Istek() };
+                yetki.EbysKullaniciRolYetkilendirmeBilgisi.EbysKullaniciRowId = rolId;
+                yetki.EbysKullaniciRolYetkilendirmeBilgisi.RolParametreRolId = id;
+                new EbysKullaniciRolYetkilendirme().Islem("KAYIT", yetki);
+            }
+            tur.ServisKontrol = Istek();
+            new EbysBelgeTur().Islem("IPTAL", tur);
+            Func<long, object> satirlar = id => BelmeRo.WS.Vt.VtIslem.ExecuteScalar("SELECT (SELECT COUNT(*) FROM EBYSKULLANICIROLPARAMETRE WHERE ID = " + id
+                + ") || '/' || (SELECT COUNT(*) FROM EBYSKULLANICIROLYETKI WHERE EBYSKULLANICIPARAMETREROLID = " + id + ") FROM DUAL");
+            Assert.Equal("1/1", satirlar(turId));
+            Assert.Equal("0/0", satirlar(menuId));
+        }
     }
 }
