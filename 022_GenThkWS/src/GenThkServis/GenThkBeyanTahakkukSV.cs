@@ -1469,6 +1469,50 @@ namespace GenThk.WS.GenThkServis
                         return RetVal;
                     }
                 }
+                //Otopark Harcı
+                if (pType.BeyanTipi == BeyanTipi.BeyanTipi_OtoparkHarci)
+                {
+                    BvkBeyanDetayOtoparkHarciCL OtoparkHarci = new BvkBeyanDetayOtoparkHarciCI().OkuId(pType.BeyanId);
+                    if (!OtoparkHarci.KayitVarmi)
+                    {
+                        RetVal.IslemSonuc = true;
+                        RetVal.IslemSonucAciklama = "Otopark Harci Id tanımlı değil";
+                        return RetVal;
+                    }
+                    sSql = string.Format(@"UPDATE BVKBEYANDETAYOTOPARK
+                                        SET 
+                                        LOGISLEMNO = {0},
+                                        SONKAYITKULLANICIID = {1},
+                                        SONKAYITTARIHI = {2}
+                                        WHERE BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(OtoparkHarci.BeyanId) + "",
+                                        SqlVtIslem.SqlKolonEkle(sLogIslemNo),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId),
+                                        SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih)
+                    );
+                    try
+                    {
+                        VtIslem.ExecuteNonQuery(sSql);
+                    }
+                    catch (Exception ex)
+                    {
+                        RetVal.IslemSonucAciklama = ex.Message;
+                        RetVal.IslemSonuc = true;
+                        Scope.Dispose();
+                        return RetVal;
+                    }
+                    sSql = "Delete From BVKBEYANDETAYOTOPARK Where BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(OtoparkHarci.BeyanId) + "";
+                    try
+                    {
+                        VtIslem.ExecuteNonQuery(sSql);
+                    }
+                    catch (Exception ex)
+                    {
+                        RetVal.IslemSonucAciklama = ex.Message;
+                        RetVal.IslemSonuc = true;
+                        Scope.Dispose();
+                        return RetVal;
+                    }
+                }
                 //
                 Beyan.LogIslemNo = sLogIslemNo;
                 RetVal.Beyan = new BvkBeyanCI().Iptal(Beyan, pType.ServisKontrol);

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using Backend.Tests.NumaratajWS;
 using Backend.Tests.SabitTanitimlarWS;
 using BireyKurum.Lib.CInterface;
 using BireyKurum.Lib.CLib;
@@ -100,6 +101,22 @@ namespace Backend.Tests.GenThkWS
             GenThkBeyanTahakkukType oku = new GenThkBeyanTahakkukSV().BeyanOku("ID", new GenThkBeyanTahakkukType { ServisKontrol = Istek(), BeyanId = kayit.Beyan.Id });
             Assert.Equal(40m, oku.Ecrimisil.ToplamAlan);
             Assert.Equal(12.5m, oku.Ecrimisil.IsgalEdilenAlan);
+        }
+
+        // A parking-fee declaration cancelled on the day it is taken goes with its parking detail row.
+        [Fact]
+        public void GenThkBeyanTahakkukSV_otopark_beyanini_detayiyla_iptal_eder()
+        {
+            GenThkBeyanTahakkukType t = BeyanIstegi(SicilYaz(), 50m, DateTime.Today, new SabitTanitimlar.Lib.CLib.GelirBeyanTipleri().BeyanTipi_OtoparkHarci);
+            t.OtoparkHarci.NumBinaId = NumaratajWSTests.AdresYaz().Bina.Id;
+            t.OtoparkHarci.AracSayisi = 2;
+            t.OtoparkHarci.TahakkukTarihi = t.OtoparkHarci.IlkVadeTarihi = DateTime.Today;
+            GenThkBeyanTahakkukType kayit = new GenThkBeyanTahakkukSV().Kayit(t);
+            Assert.False(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+
+            GenThkBeyanTahakkukType iptal = new GenThkBeyanTahakkukSV().BeyanIptal(new GenThkBeyanTahakkukType { ServisKontrol = Istek(), BeyanId = kayit.Beyan.Id, BeyanTipi = t.Beyan.BeyanTipi });
+            Assert.False(iptal.IslemSonuc, iptal.IslemSonucAciklama);
+            Assert.Equal(0L, Convert.ToInt64(BelmeRo.WS.Vt.VtIslem.ExecuteScalar("SELECT COUNT(*) FROM BVKBEYANDETAYOTOPARK WHERE BVKBEYANID = " + kayit.Beyan.Id)));
         }
 
         // Each missing part of a declaration is refused with its own message before anything is written.
