@@ -1,7 +1,7 @@
 namespace Numarataj.WS.CVt
 {
     /// <summary>
-    /// Describes the MAKSVERSIYON table. The table name comes from ObjeAd below, not from the class
+    /// Describes the MAKSYAPIATIKSU table. The table name comes from ObjeAd below, not from the class
     /// name.
     /// </summary>
     public class VtMaksYapiatiksu : BelmeRo.Lib.Vt.IVtObje
@@ -9,7 +9,7 @@ namespace Numarataj.WS.CVt
         public BelmeRo.Lib.Vt.VtObje DorlezaVtObje()
         {
             // A new VtTable is built on every call, so callers never share one column list.
-            BelmeRo.Lib.Vt.VtTable dorlezaObje = new BelmeRo.Lib.Vt.VtTable() { ObjeAd = "MAKSVERSIYON" };
+            BelmeRo.Lib.Vt.VtTable dorlezaObje = new BelmeRo.Lib.Vt.VtTable() { ObjeAd = "MAKSYAPIATIKSU" };
 
             // Every column here is VARCHAR2, including identifiers and creation and change dates.
             // Values are kept as text of at most 50 characters.

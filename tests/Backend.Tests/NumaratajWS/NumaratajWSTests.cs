@@ -129,6 +129,14 @@ namespace Backend.Tests.NumaratajWS
             Assert.True(string.IsNullOrEmpty(hata), hata);
         }
 
+        // The wastewater table's own description builds MAKSYAPIATIKSU.
+        [Fact]
+        public void VtMaksYapiatiksu_atiksu_tablosunu_olusturur()
+        {
+            new BelmeRo.WS.Vt.VtIslem().VtObjeOlustur(new VtMaksYapiatiksu().DorlezaVtObje());
+            Assert.True(new BelmeRo.WS.Vt.VtIslem().VtTabloVarmi("", "MAKSYAPIATIKSU"));
+        }
+
         [Fact]
         public void NumIlSV_kaydeder_okur_listeler_iptal_eder()
         {
