@@ -119,6 +119,7 @@ namespace Numarataj.WS.CVt
             // it.
             vtTable.Kisitlamalar.Add(new VtKisitlamaForeignKey() { Sira = 6, TabloKolon = emlakFiyatCsbmID, RefTablo = "NUMCSBM", RefKolon = "ID" });
             vtTable.Kisitlamalar.Add(new VtKisitlamaForeignKey() { Sira = 6, TabloKolon = sbtArsaTipiID, RefTablo = "SBTARAZITIPI", RefKolon = "ID" });
+            vtTable.Kisitlamalar.Add(new VtKisitlamaForeignKey() { Sira = 7, TabloKolon = sbtKullanimTuruID, RefTablo = "SBTKULLANIMTURU", RefKolon = "ID" });
             return vtTable;
         }
     }

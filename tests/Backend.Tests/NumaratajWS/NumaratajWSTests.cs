@@ -231,6 +231,20 @@ namespace Backend.Tests.NumaratajWS
             Assert.True(sonuc.IslemSonuc, "bağımsız bölümü olan bina silinmemeli");
         }
 
+        // A building's usage type must be one of the usage types: an unknown one is refused.
+        [Fact]
+        public void NumBinaSV_bilinmeyen_kullanim_turunu_kaydetmez()
+        {
+            Adres a = AdresYaz();
+            NumBinaType bina = new NumBinaType { ServisKontrol = Istek() };
+            bina.BinaBilgi.NumCsbmid = a.Csbm.Id;
+            bina.BinaBilgi.NumEmlakFiyatCSBMID = a.Csbm.Id;
+            bina.BinaBilgi.KpsKodu = Kod();
+            bina.BinaBilgi.BinaNo = bina.BinaBilgi.KpsKodu;
+            bina.BinaBilgi.SetDegisenler(bina.BinaBilgi.SbtKullanimTuruId = Kod());
+            Assert.ThrowsAny<Exception>(() => new NumBinaSV().Islem("KAYIT", bina));
+        }
+
         [Fact]
         public void NumBinaSV_BagimsizKayitYaz_bolumu_kalici_kaydeder()
         {
