@@ -77,9 +77,9 @@ namespace SabitTanitimlar.WS.SabitTanitimlarServis
             Lib.CInterface.SbtFaaliyetTuruType rType = new Lib.CInterface.SbtFaaliyetTuruType();
             BelmeRo.WS.CIslem.ServisIstekIslemCI.IstekKontrol(paramIslem.ServisKontrol);
 
-            // The table comes from SbtBolgeCI.BolgeListe with the caller's search fields, so its
-            // rows follow that list's shape; the earlier empty table and rType are not used.
-            dt = new CIslem.SbtBolgeCI().BolgeListe(paramIslem.aramaTuru, paramIslem.aramaKodu, paramIslem.aramaAdi);
+            // The table comes from SbtFaaliyetTuruCI.FaliyetTuruDoldur with the caller's search
+            // fields; the earlier empty table and rType are not used.
+            dt = new CIslem.SbtFaaliyetTuruCI().FaliyetTuruDoldur(paramIslem.aramaTuru, paramIslem.aramaKodu, paramIslem.aramaAdi);
             return dt;
         }
     }

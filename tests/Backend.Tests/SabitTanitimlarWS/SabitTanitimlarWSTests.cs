@@ -155,6 +155,9 @@ namespace Backend.Tests.SabitTanitimlarWS
             oku.FaaliyetTuru.Id = id;
             Assert.Equal("FAALIYET " + kod, sv.Islem("OKUID", oku).FaaliyetTuru.Adi);
             Assert.Contains(sv.Liste(new SbtFaaliyetTuruType { ServisKontrol = Istek(), aramaTuru = 1, aramaKodu = kod }).Liste, f => f.Id == id);
+            // The fill list, searched by name prefix, gives activity types.
+            DataRow satir = Assert.Single(sv.FaliyetTuruDoldur(new SbtFaaliyetTuruType { ServisKontrol = Istek(), aramaTuru = 2, aramaAdi = "faaliyet " + kod }).Rows.Cast<DataRow>());
+            Assert.Equal(id, Convert.ToInt64(satir["ID"]));
         }
 
         [Fact]
