@@ -39,12 +39,10 @@ namespace Reklam.WS.CIslem
                     yenidenTahakkukKesilmezMi = ObjeDonustur.KentInt(dt1.Rows[i]["VERGIYENIYILAARTISIYAPILIRMI"]);
                     toplam = ObjeDonustur.KentDecimal(dt1.Rows[i]["TOPLAM"]);
                     iptalToplam = ObjeDonustur.KentDecimal(dt1.Rows[i]["IPTALTOPLAM"]);
+                    // Each matching row is checked, so any one not fully cancelled counts.
+                    if (yenidenTahakkukKesilmezMi == 1 && toplam != iptalToplam)
+                        return true;
                 }
-                // Only the last row read survives the loop, so when several rows match, the flag
-                // and both totals come from whichever row the view returns last, with no ORDER BY
-                // fixing which.
-                if (yenidenTahakkukKesilmezMi == 1 && toplam != iptalToplam)
-                    return true;
             }
             return false;
 

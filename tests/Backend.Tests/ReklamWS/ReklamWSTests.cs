@@ -157,8 +157,9 @@ namespace Backend.Tests.ReklamWS
             return b;
         }
 
-        // A further sign on the declaration with one accrual line, through the part's sign save.
-        internal static BvkBeyanKapsamReklamCL ReklamEkle(Beyan b, decimal ebat1 = 3m, decimal ebat2 = 2m, decimal tutar = 120m, DateTime? vade = null)
+        // A further sign on the declaration with one accrual line (two with `ikinciTutar`, of the
+        // same item and year), through the part's sign save.
+        internal static BvkBeyanKapsamReklamCL ReklamEkle(Beyan b, decimal ebat1 = 3m, decimal ebat2 = 2m, decimal tutar = 120m, DateTime? vade = null, decimal ikinciTutar = 0m)
         {
             ReklamBeyanTahakkukSV sv = new ReklamBeyanTahakkukSV();
             ReklamBeyanTahakkukType reklam = new ReklamBeyanTahakkukType { ServisKontrol = Istek(), BolgeId = b.BolgeId, ModulKodu = 9, TahakkukTarihi = b.Tarih, TahakkukDetayKayitEdilsinmi = true };
@@ -179,6 +180,8 @@ namespace Backend.Tests.ReklamWS
             r.SetDegisenler(r.BeyanTarihi = b.Tarih);
             r.SetDegisenler(r.BaslamaTarihi = b.Tarih);
             reklam.TahakkukDetayList.Add(new BvkTahakkukDetayCL { VergiKalemiId = b.Vergi.Id, Yili = b.Tarih.Year, Donem = 1, TaksitNo = 1, VadeTarihi = vade ?? b.Tarih, Matrah = ebat1 * ebat2, Tutar = tutar, Toplam = tutar });
+            if (ikinciTutar > 0)
+                reklam.TahakkukDetayList.Add(new BvkTahakkukDetayCL { VergiKalemiId = b.Vergi.Id, Yili = b.Tarih.Year, Donem = 1, TaksitNo = 2, VadeTarihi = vade ?? b.Tarih, Matrah = ebat1 * ebat2, Tutar = ikinciTutar, Toplam = ikinciTutar });
             reklam = sv.KapsamReklamKayit(reklam);
             Assert.False(reklam.IslemSonuc, reklam.IslemSonucAciklama);
             return reklam.KapsamReklam;
@@ -695,6 +698,24 @@ namespace Backend.Tests.ReklamWS
             Assert.Equal("Beyan tanımlı değil(BvkTahakkukIptal.Svc_Kayit)", sv.TahakkukIptal(new ReklamBeyanKapanisType { ServisKontrol = Istek(), BeyanId = -1 }).IslemSonucAciklama);
             Assert.Equal("İptal tarihi boş geçilemez(BvkTahakkukIptal.Svc_Kayit)", sv.TahakkukIptal(new ReklamBeyanKapanisType { ServisKontrol = Istek(), BeyanId = b.BeyanId }).IslemSonucAciklama);
             Assert.Single(sv.BeyanOku(new ReklamBeyanKapanisType { ServisKontrol = Istek(), BeyanId = b.BeyanId }).Data.Tables["BEYANKAPANISBORCDETAY"].Rows.Cast<DataRow>());
+        }
+
+        // A sign with two accrual lines of one item and year, of an item renewed each year: the
+        // later line cancelled by the closing, the earlier one still owed, so the year has an
+        // accrual.
+        [Fact]
+        public void ReklamBeyanTahakkukCI_yilin_iptal_edilmemis_tahakkukunu_bulur()
+        {
+            Beyan b = BorcluBeyan();
+            b.Vergi.SetDegisenler(b.Vergi.YeniYilArtisiYapilirmi = 1);
+            new TntVergiKalemiSV().Islem("KAYIT", new SbtVergiKalemiType { ServisKontrol = Istek(), VergiKalemi = b.Vergi });
+            BvkBeyanKapsamReklamCL reklam = ReklamEkle(b, tutar: 80m, vade: b.Tarih, ikinciTutar: 40m);
+            ReklamBeyanKapanisSV sv = new ReklamBeyanKapanisSV();
+            DataRow ikinci = sv.BeyanOku(new ReklamBeyanKapanisType { ServisKontrol = Istek(), BeyanId = b.BeyanId }).Data.Tables["BEYANKAPANISBORCDETAY"].Rows.Cast<DataRow>().Single(r => Convert.ToDecimal(r["BORCTOPLAM"]) == 40m);
+            ReklamBeyanKapanisType kapanis = Kapanis(b);
+            kapanis.BeyanKapanisDetayList.Add(new BvkBeyanKapanisDetayCL { TahakkukDetayId = Convert.ToInt64(ikinci["BVKTAHAKKUKDETAYID"]), BorcTutar = 40m, BorcToplam = 40m });
+            Assert.False(sv.Kayit(kapanis).IslemSonuc);
+            Assert.True(new Reklam.WS.CIslem.ReklamBeyanTahakkukCI().ReklamYilTahakkukVarmi(b.BeyanId, reklam.ReklamSira, b.Vergi.Id, b.Tarih.Year));
         }
 
         // The debt report, in each of its four groupings, gives the principal, the late charge up
