@@ -185,7 +185,7 @@ namespace Tebligat.WS.CIslem
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE BVKTEBHACIZBASLIKID = " + SqlVtIslem.SqlKolonEkle(paramSicil.Id)
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(paramSicil.Id)
                                         , SqlVtIslem.SqlKolonEkle(paramSicil.LogIslemNo), SqlVtIslem.SqlKolonEkle(paramIstek.KullaniciId), SqlVtIslem.SqlKolonEkle(paramIstek.SistemTarih));
 
                         VtIslem.ExecuteNonQuery(strSql);
@@ -201,7 +201,7 @@ namespace Tebligat.WS.CIslem
 
                     try
                     {
-                        strSql = @"Delete FROM BVKTEBHACIZ WHERE BVKTEBHACIZBASLIKID > 0 AND BVKTEBHACIZBASLIKID = " + SqlVtIslem.SqlKolonEkle(paramSicil.Id);
+                        strSql = @"Delete FROM BVKTEBHACIZ WHERE ID > 0 AND ID = " + SqlVtIslem.SqlKolonEkle(paramSicil.Id);
 
                         VtIslem.ExecuteNonQuery(strSql);
                     }

@@ -489,8 +489,8 @@ namespace Backend.Tests.TebligatWS
             return Convert.ToInt64(satir["BVKTAHAKKUKDETAYID"]);
         }
 
-        // A payment order of the person holding the accrual line, in the delivery state given.
-        static void OdemeEmriYaz(BvkSicilCL sicil, long borc, int tebligDurumu)
+        // A payment order of the person holding the accrual line, in the delivery state given; returns its id.
+        static long OdemeEmriYaz(BvkSicilCL sicil, long borc, int tebligDurumu)
         {
             BvkTebligatOdemeBaslikType yaz = new BvkTebligatOdemeBaslikType { ServisKontrol = Istek() };
             yaz.odemeBaslik.Yil = Rnd.Next(2100, 2900);
@@ -505,6 +505,7 @@ namespace Backend.Tests.TebligatWS
             yaz.DetayList.Add(detay);
             BvkTebligatOdemeBaslikType kayit = new BvkTebligatOdemeBaslikSV().KayitYaz(yaz);
             Assert.True(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+            return kayit.odemeBaslik.Id;
         }
 
         // The payment order's debt list gives the overdue debt with its charge; once a new order
@@ -517,6 +518,27 @@ namespace Backend.Tests.TebligatWS
             long borc = BorcSatiri(sv.BorcOku(new BvkTebligatOdemeBaslikType { ServisKontrol = Istek(), aramaSicilNo = sicil.Kodu }).Data.Tables["BORC"], gecikme);
             OdemeEmriYaz(sicil, borc, 0);
             Assert.Empty(sv.BorcOku(new BvkTebligatOdemeBaslikType { ServisKontrol = Istek(), aramaSicilNo = sicil.Kodu }).Data.Tables["BORC"].Rows);
+        }
+
+        // Cancelling one of a seizure order's two payment-order links removes that link alone.
+        [Fact]
+        public void BvkTebligatHacizBaslikSV_haciz_baglantisinin_iptali_yalniz_onu_siler()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            BvkTebligatHacizBaslikCL haciz = HacizYaz(sicil, Rnd.Next(2100, 2900), 100m, 0m);
+            long borc = Convert.ToInt64(VtIslem.ExecuteScalar("SELECT BVKTAHAKKUKDETAYID FROM V_BVKBORC WHERE BVKSICILID = " + sicil.Id));
+            BvkTebligatHacizBaslikSV sv = new BvkTebligatHacizBaslikSV();
+            BvkTebligatHacizCL[] baglar = new BvkTebligatHacizCL[2];
+            for (int i = 0; i < 2; i++)
+            {
+                BvkTebligatHacizBaslikType yaz = new BvkTebligatHacizBaslikType { ServisKontrol = Istek() };
+                yaz.haciz.SetDegisenler(yaz.haciz.BvkTebligatHacizBaslikId = haciz.Id);
+                yaz.haciz.SetDegisenler(yaz.haciz.BvkTebOdemeId = OdemeEmriYaz(sicil, borc, 0));
+                baglar[i] = sv.Islem("KAYITHACIZ", yaz).haciz;
+                Assert.True(baglar[i].KayitEdildimi);
+            }
+            Assert.True(sv.Islem("IPTALHACIZ", new BvkTebligatHacizBaslikType { ServisKontrol = Istek(), haciz = baglar[0] }).haciz.IptalEdildimi);
+            Assert.Equal(new[] { baglar[1].Id }, VtIslem.ExecuteReader("SELECT ID FROM BVKTEBHACIZ WHERE BVKTEBHACIZBASLIKID = " + haciz.Id).Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["ID"])));
         }
 
         // A seizure order offers only debts on a delivered payment order: none before, the debt
