@@ -481,13 +481,10 @@ namespace Tebligat.WS.CRapor
                     TakipBaslikSQL = TakipBaslikSQL + @"  FN_NUMADRES(VB.NUMBAGIMSIZBOLUMID) AS GONDERILDIGIADRES,VB.NUMBAGIMSIZBOLUMID ";
 
 
-                // The outer join to BVKTEBODEMEDETAY adds no filter. Each existing order line for
-                // a debt adds one more row before the sums are taken.
                 TakipBaslikSQL = TakipBaslikSQL +
                     @"  
                                 FROM V_BVKBORCEX VB
                                 LEFT JOIN BVKSICIL S ON VB.BVKSICILID=S.ID
-                                LEFT JOIN BVKTEBODEMEDETAY D ON D.BVKTAHAKKUKDETAYID=VB.BVKTAHAKKUKDETAYID  
                                 WHERE VB.VADETARIHI < SYSDATE AND S.TEBLIGATGONDERILMEZ=0";
 
                 // This repeat check matches the ones in the other branches, but it tests the
@@ -592,7 +589,6 @@ namespace Tebligat.WS.CRapor
                                     VB.VADEYILI||'/'||VB.TAKSITNO AS YILTAKSIT,VB.TAHAKKUKTARIHI,VB.VADETARIHI,VB.BORCTOPLAM,VB.GECIKME AS BORCGECIKME,VB.BVKTAHAKKUKDETAYID,S.KODU AS SICILNO,S.KODU AS SICILKODU
                                     FROM V_BVKBORCEX VB
                                     LEFT JOIN BVKSICIL S ON VB.BVKSICILID=S.ID
-                                    LEFT JOIN BVKTEBODEMEDETAY D ON D.BVKTAHAKKUKDETAYID=VB.BVKTAHAKKUKDETAYID 
                                     WHERE VB.VADETARIHI < SYSDATE AND S.TEBLIGATGONDERILMEZ=0";
 
                 if (BvkParametreCL.TebligatTekrari == 0)

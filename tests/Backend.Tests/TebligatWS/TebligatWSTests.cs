@@ -570,6 +570,22 @@ namespace Backend.Tests.TebligatWS
             BireyKurumWSTests.BeyanYaz(sicil, BireyKurumWSTests.VergiKalemiYaz(1), 500m, DateTime.Today.AddDays(30));
             BorcSatiri(new BvkTebligatOdemeyeCagriBaslikSV().BorcOku(new BvkTebligatOdemeyeCagriBaslikType { ServisKontrol = Istek(), aramaSicilNo = sicil.Kodu }).Data.Tables["BORC"], gecikme);
         }
+        // The payment-order list over open debts sums a debt once, though two undelivered
+        // orders hold it, and gives its line once.
+        [Fact]
+        public void BvkTebligatRaporlarSV_odeme_emri_listesi_iki_emirdeki_borcu_bir_kez_toplar()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            long borc = TahakkukDetayYaz(sicil, 100m);
+            OdemeEmriYaz(sicil, borc, 0);
+            OdemeEmriYaz(sicil, borc, 0);
+            TebligatBorcListesiSorguKriteri kriter = Kriter(sicil, 3);
+            kriter.AdresTuru = 1;
+            DataSet ds = new BvkTebligatRaporlarSV().TebligatOdemeEmriListesi(kriter);
+            Assert.Equal(100m, Convert.ToDecimal(Assert.Single(ds.Tables["BVKTEBLIGATBASLIK"].Rows.Cast<DataRow>())["BORCTUTAR"]));
+            Assert.Single(ds.Tables["BVKTEBLIGATDETAY"].Rows);
+        }
+
         // The general debt report gives the debt with its charge up to today and their sum; a tax
         // item list with no number in it matches nothing.
         [Fact]
