@@ -117,14 +117,11 @@ namespace Ebys.Lib.CLib
         }
 
         long _havaleEdenPersonelID;
-        /// <summary>
-        /// This setter leaves the pending column name unchanged. A SetDegisenler call after it
-        /// therefore records nothing, or records whatever column an earlier setter left pending.
-        /// </summary>
         public long HavaleEdenPersonelId
         {
             get { return _havaleEdenPersonelID; }
-            set { _havaleEdenPersonelID = value; }
+            // The table has no column for this id, so SetDegisenler records nothing for it.
+            set { _havaleEdenPersonelID = value; _kolonAdi = ""; }
         }
 
         long _ebysHavaleID;

@@ -375,6 +375,15 @@ namespace Backend.Tests.EbysWS
             EbysEvrakZimmetPersonelType oku = new EbysEvrakZimmetPersonelType { ServisKontrol = Istek() };
             oku.EbysEvrakZimmetPersonelBilgisi.Id = sv.Islem("KAYIT", yaz).EbysEvrakZimmetPersonelBilgisi.Id;
             Assert.Equal(personel, sv.Islem("OKUID", oku).EbysEvrakZimmetPersonelBilgisi.EbysPersonelId);
+            // A status change on the saved row, chosen by an Id that is set without tracking it.
+            EbysEvrakZimmetPersonelType durum = new EbysEvrakZimmetPersonelType { ServisKontrol = Istek() };
+            EbysEvrakZimmetPersonelBean d = durum.EbysEvrakZimmetPersonelBilgisi;
+            d.Id = oku.EbysEvrakZimmetPersonelBilgisi.Id;
+            d.SetDegisenler(d.HavaleEdenPersonelId = evrak.EbysPersonelId);
+            d.SetDegisenler(d.Durumu = 1);
+            sv.Islem("KAYIT", durum);
+            oku.ServisKontrol = Istek();
+            Assert.Equal(1, sv.Islem("OKUID", oku).EbysEvrakZimmetPersonelBilgisi.Durumu);
         }
 
         [Fact]
