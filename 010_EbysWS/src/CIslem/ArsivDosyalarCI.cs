@@ -1027,11 +1027,9 @@ namespace Ebys.WS.CIslem
                     // trace are not kept.
                     throw new Exception(myException.Message);
                 }
-                finally
                 {
-                    // The finally block runs even when writing the files threw. Numbering, the
-                    // routing updates and the ICERIK clearing can therefore happen after a failed
-                    // disk write.
+                    // The catch above rethrows, so numbering, the routing updates and the ICERIK
+                    // clearing run only once the files are written.
                     if (EbysEvrakBilgi.Id > 0)
                     {
                         if (paramSayiAlinacak == 1)

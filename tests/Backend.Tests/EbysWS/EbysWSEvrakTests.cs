@@ -693,6 +693,29 @@ namespace Backend.Tests.EbysWS
         }
 
         [Fact]
+        public void ArsivDosyalar_numarali_belgenin_dosyasi_diske_yazilamazsa_icerigi_kalir()
+        {
+            // The document root in the settings does not exist, so writing the files to disk fails.
+            EbysParametreType parametre = new EbysParametreType { ServisKontrol = Istek() };
+            parametre.EbysParametreBilgisi.SetDegisenler(parametre.EbysParametreBilgisi.DosyaKayitKonumu = "/yok/ebys" + Kod());
+            new EbysParametre().Islem("KAYIT", parametre);
+            EbysEvrakBean evrak = Evrak();
+            evrak.Sayi = Kod();
+            evrak.ArsivTarihi = DateTime.Today;
+            ArsivDosyalar sv = new ArsivDosyalar();
+            ArsivDosyalarType yaz = new ArsivDosyalarType { ServisKontrol = Istek() };
+            yaz.ArsivDosyalarBilgisi.SetDegisenler(yaz.ArsivDosyalarBilgisi.BelgeId = evrak.Id);
+            yaz.ArsivDosyalarBilgisi.SetDegisenler(yaz.ArsivDosyalarBilgisi.Toblo = "EBYSEVRAK");
+            yaz.ArsivDosyalarBilgisi.SetDegisenler(yaz.ArsivDosyalarBilgisi.Uzantisi = "pdf");
+            yaz.ArsivDosyalarBilgisi.SetDegisenler(yaz.ArsivDosyalarBilgisi.Icerik = new byte[] { 1, 2, 3 });
+            yaz.ArsivDosyalarBilgisi.EvrakBilgisi = evrak;
+            Assert.ThrowsAny<Exception>(() => sv.Islem("KAYIT", yaz));
+            ArsivDosyalarType oku = new ArsivDosyalarType { ServisKontrol = Istek() };
+            oku.ArsivDosyalarBilgisi.Id = yaz.ArsivDosyalarBilgisi.Id;
+            Assert.Equal(new byte[] { 1, 2, 3 }, sv.Islem("OKUID", oku).ArsivDosyalarBilgisi.Icerik);
+        }
+
+        [Fact]
         public void EbysDjaEvrak_dijital_arsive_belge_ve_ust_verisini_yazar_okur()
         {
             // A metadata field, then the database update that gives EBYSDJAEVRAKUSTVERI its column.
