@@ -117,7 +117,7 @@ namespace Tebligat.WS.CIslem
             return paramReturnCL;
         }
         /// <summary>
-        /// Cancels a payment by stamping the audit columns on its rows and then deleting them. Both
+        /// Cancels a payment link by stamping the audit columns on its row and then deleting it. Both
         /// steps run in one transaction, so a failure keeps the rows unchanged.
         /// </summary>
         public Tebligat.Lib.CLib.BvkTebligatOdemeCL Iptal(Tebligat.Lib.CLib.BvkTebligatOdemeCL paramSicil, ServisIstek paramIstek)
@@ -140,7 +140,7 @@ namespace Tebligat.WS.CIslem
                                         LOGISLEMNO = {0},
                                         SONKAYITKULLANICIID = {1},
                                         SONKAYITTARIHI = {2}
-                                        WHERE BVKTEBODEMEBASLIKID = " + SqlVtIslem.SqlKolonEkle(paramSicil.Id),
+                                        WHERE ID = " + SqlVtIslem.SqlKolonEkle(paramSicil.Id),
                             SqlVtIslem.SqlKolonEkle(paramSicil.LogIslemNo),
                             SqlVtIslem.SqlKolonEkle(paramIstek.KullaniciId),
                             SqlVtIslem.SqlKolonEkle(paramIstek.SistemTarih));
@@ -157,10 +157,8 @@ namespace Tebligat.WS.CIslem
                     #region Tebligat Odeme Silme
                     try
                     {
-                        // paramSicil.Id is matched against BVKTEBODEMEBASLIKID here, not against
-                        // the row ID.
-                        komut = "Delete FROM BVKTEBODEME WHERE BVKTEBODEMEBASLIKID > 0 AND " +
-                        " BVKTEBODEMEBASLIKID = " + SqlVtIslem.SqlKolonEkle(paramSicil.Id);
+                        komut = "Delete FROM BVKTEBODEME WHERE ID > 0 AND " +
+                        " ID = " + SqlVtIslem.SqlKolonEkle(paramSicil.Id);
                         VtIslem.ExecuteNonQuery(komut);
                     }
                     catch (Exception)

@@ -620,8 +620,8 @@ namespace Backend.Tests.TebligatWS
         }
 
         // A tax notice of the person in the delivery state given, with one line of a new debt
-        // of 300 accrued on the day given.
-        static void IhbarnameYaz(BvkSicilCL sicil, int tebligDurumu, DateTime tahakkukTarihi)
+        // of 300 accrued on the day given; returns its id.
+        static long IhbarnameYaz(BvkSicilCL sicil, int tebligDurumu, DateTime tahakkukTarihi)
         {
             BvkTebligatIhtarnameBaslikSV sv = new BvkTebligatIhtarnameBaslikSV();
             BvkTebligatIhtarnameBaslikType yaz = new BvkTebligatIhtarnameBaslikType { ServisKontrol = Istek() };
@@ -639,6 +639,27 @@ namespace Backend.Tests.TebligatWS
             yaz.DetayList.Add(detay);
             BvkTebligatIhtarnameBaslikType kayit = sv.KayitYaz(yaz);
             Assert.True(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+            return kayit.ihtarnameBaslik.Id;
+        }
+
+        // Cancelling one of a payment order's two notice links removes that link alone.
+        [Fact]
+        public void BvkTebligatOdemeBaslikSV_ihbarname_baglantisinin_iptali_yalniz_onu_siler()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            long odeme = OdemeEmriYaz(sicil, TahakkukDetayYaz(sicil, 100m), 0);
+            BvkTebligatOdemeBaslikSV sv = new BvkTebligatOdemeBaslikSV();
+            BvkTebligatOdemeCL[] baglar = new BvkTebligatOdemeCL[2];
+            for (int i = 0; i < 2; i++)
+            {
+                BvkTebligatOdemeBaslikType yaz = new BvkTebligatOdemeBaslikType { ServisKontrol = Istek() };
+                yaz.odeme.SetDegisenler(yaz.odeme.BvkTebligatOdemeBaslikId = odeme);
+                yaz.odeme.SetDegisenler(yaz.odeme.BvkTebIhtarnameId = IhbarnameYaz(sicil, 0, DateTime.Today));
+                baglar[i] = sv.Islem("KAYITODEME", yaz).odeme;
+                Assert.True(baglar[i].KayitEdildimi);
+            }
+            Assert.True(sv.Islem("IPTALODEME", new BvkTebligatOdemeBaslikType { ServisKontrol = Istek(), odeme = baglar[0] }).odeme.IptalEdildimi);
+            Assert.Equal(new[] { baglar[1].Id }, VtIslem.ExecuteReader("SELECT ID FROM BVKTEBODEME WHERE BVKTEBODEMEBASLIKID = " + odeme).Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["ID"])));
         }
 
         // With notices not to be repeated, the list of delivered tax notices to follow up gives
