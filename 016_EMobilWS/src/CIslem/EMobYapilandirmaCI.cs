@@ -166,8 +166,8 @@ namespace EMobil.WS.CIslem
                         tmpAy = ObjeDonustur.KentDateAy(tmpTarih);
                         nTefeUfeFarki = 0;
 
-                        if ((ObjeDonustur.KentLong(dr["SBTVERGIKALEMIID"]) == 100) &&
-                            (ObjeDonustur.KentLong(dr["SBTVERGIKALEMIID"]) == 101) &&
+                        if (((ObjeDonustur.KentLong(dr["SBTVERGIKALEMIID"]) == 100) ||
+                            (ObjeDonustur.KentLong(dr["SBTVERGIKALEMIID"]) == 101)) &&
                             ObjeDonustur.KentDecimal(dr["BORCTOPLAM"]) > 0)
                         {
                             yuzdeKirkIndirim = 0;
