@@ -190,11 +190,12 @@ namespace Emlak.WS.EmlakServis
             dt.Columns.Add("AsgariArsaDegeri", typeof(string));
             dt.Columns.Add("AsgariBeyanDegeri", typeof(string));
 
-            // Each pass reads the account, declaration and independent unit for a single id.
+            // Each pass reads the declaration's account of the year, the declaration and its
+            // independent unit for a single declaration id.
             for (int i = 0; i < beyanId.Count; i++)
             {
-                BvkBeyanHesapEmlakCL tapu = new BvkBeyanHesapEmlakCI().OkuId(beyanId[i]);
-                BvkBeyanHesapEmlakCL emlak = new BvkBeyanHesapEmlakCI().OkuId(beyanId[i]);
+                BvkBeyanHesapEmlakCL tapu = new BvkBeyanHesapEmlakCI().OkuKey(beyanId[i], yili);
+                BvkBeyanHesapEmlakCL emlak = new BvkBeyanHesapEmlakCI().OkuKey(beyanId[i], yili);
                 BvkBeyanCL beyan = new BvkBeyanCI().OkuId(beyanId[i]);
                 NumBagimsizBolumCL bagimsiz = new NumBagimsizBolumCI().OkuId(beyan.BagimsizBolumId);
                 // The adjusted unit replaces the one just read, and all fields below come from the

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Backend.Tests.BireyKurumWS;
@@ -29,6 +30,23 @@ namespace Backend.Tests.EmlakWS
             Assert.Equal(beyanId, Convert.ToInt64(satir["BVKBEYANID"]));
             Assert.Equal(250m, Convert.ToDecimal(satir["MUAFIYETTUTARI"]));
             Assert.Equal(1100m, Convert.ToDecimal(satir["BORC"]));
+        }
+
+        // The print's dwelling report of a declaration chosen in the grid, for the grid's year: the
+        // title deed and values of that year's account of the declaration (the year before has its
+        // own).
+        [Fact]
+        public void EmlakBeyanDokumuSV_mesken_raporu_beyanin_yil_hesabini_verir()
+        {
+            int yil = Rnd.Next(2005, 2030);
+            YilTanimla(yil);
+            EmlakBeyanTahakkukType istek = BeyanIstegi(SicilYaz(), BolumYaz(400m), yil, 1000m);
+            istek.EmlakHesapList[0].TapuMudParsel = "45";
+            istek.EmlakHesapList[0].TapuCiltNo = "12";
+            istek.EmlakHesapList.Insert(0, new Emlak.Lib.CLib.BvkBeyanHesapEmlakCL { Yili = yil - 1, BeyanTuru = 11, TapuMudParsel = "44", VergiMatrahi = 500000m, VergiTutari = 1000m });
+            long beyanId = new EmlakBeyanTahakkukSV().EmlakBeyanHesapKayit(istek).Beyan.Id;
+            DataRow satir = Assert.Single(new EmlakBeyanDokumuSV().MeskenRaporDoldur(new BeyanDokumuBilgileri { Istek = Istek() }, new List<long> { beyanId }, yil, new List<long>()).Rows.Cast<DataRow>());
+            Assert.Equal("12", satir["CiltNo"]);
         }
 
         // A 2004 declaration owing a tax of 1000 (no culture levy before 2005) in two instalments,
