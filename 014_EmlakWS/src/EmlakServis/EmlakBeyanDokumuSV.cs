@@ -232,7 +232,7 @@ namespace Emlak.WS.EmlakServis
                 tprow["BeyanTarRayicBedeli"] = "";
                 tprow["VergiyeTabiRayicBedel"] = ObjeDonustur.KentString(emlak.RayicBedel);
                 tprow["InsaatM2BirimMaliyeti"] = "";
-                tprow["BinaninYuzolcumu"] = ObjeDonustur.KentString(bagimsiz.BinaBilgi.ArsaAlani);
+                tprow["BinaninYuzolcumu"] = ObjeDonustur.KentString(emlak.BinadistandisaAlani);
                 tprow["BinaInsaatMaliyetBedeli"] = ObjeDonustur.KentString(emlak.BinaInsaatMaliyetBedeli);
                 tprow["KaloriferFarki"] = ObjeDonustur.KentString(emlak.Kalorifer);
                 tprow["AsansorFarki"] = ObjeDonustur.KentString(emlak.Asansor);

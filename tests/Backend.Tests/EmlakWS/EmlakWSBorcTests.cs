@@ -34,7 +34,7 @@ namespace Backend.Tests.EmlakWS
 
         // The print's dwelling report of a declaration chosen in the grid, for the grid's year: the
         // title deed and values of that year's account of the declaration (the year before has its
-        // own).
+        // own), with the building's floor area, not its land area.
         [Fact]
         public void EmlakBeyanDokumuSV_mesken_raporu_beyanin_yil_hesabini_verir()
         {
@@ -43,10 +43,12 @@ namespace Backend.Tests.EmlakWS
             EmlakBeyanTahakkukType istek = BeyanIstegi(SicilYaz(), BolumYaz(400m), yil, 1000m);
             istek.EmlakHesapList[0].TapuMudParsel = "45";
             istek.EmlakHesapList[0].TapuCiltNo = "12";
+            istek.EmlakHesapList[0].BinadistandisaAlani = 120m;
             istek.EmlakHesapList.Insert(0, new Emlak.Lib.CLib.BvkBeyanHesapEmlakCL { Yili = yil - 1, BeyanTuru = 11, TapuMudParsel = "44", VergiMatrahi = 500000m, VergiTutari = 1000m });
             long beyanId = new EmlakBeyanTahakkukSV().EmlakBeyanHesapKayit(istek).Beyan.Id;
             DataRow satir = Assert.Single(new EmlakBeyanDokumuSV().MeskenRaporDoldur(new BeyanDokumuBilgileri { Istek = Istek() }, new List<long> { beyanId }, yil, new List<long>()).Rows.Cast<DataRow>());
             Assert.Equal("12", satir["CiltNo"]);
+            Assert.Equal(120m, Convert.ToDecimal(satir["BinaninYuzolcumu"]));
         }
 
         // A 2004 declaration owing a tax of 1000 (no culture levy before 2005) in two instalments,
