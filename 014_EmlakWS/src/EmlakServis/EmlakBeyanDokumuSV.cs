@@ -162,7 +162,7 @@ namespace Emlak.WS.EmlakServis
             dt.Columns.Add("DaireNo", typeof(string));
             dt.Columns.Add("PaftaNo", typeof(string));
             dt.Columns.Add("AdaNo", typeof(long));
-            dt.Columns.Add("ParselNo", typeof(long));
+            dt.Columns.Add("ParselNo", typeof(string));
             dt.Columns.Add("CiltNo", typeof(string));
             dt.Columns.Add("SahifeNo", typeof(string));
             dt.Columns.Add("BagimsizBolumNo", typeof(string));

@@ -34,14 +34,14 @@ namespace Backend.Tests.EmlakWS
 
         // The print's dwelling report of a declaration chosen in the grid, for the grid's year: the
         // title deed and values of that year's account of the declaration (the year before has its
-        // own), with the building's floor area, not its land area.
+        // own), with the building's floor area, not its land area; an account with no parcel number
+        // is listed too.
         [Fact]
         public void EmlakBeyanDokumuSV_mesken_raporu_beyanin_yil_hesabini_verir()
         {
             int yil = Rnd.Next(2005, 2030);
             YilTanimla(yil);
             EmlakBeyanTahakkukType istek = BeyanIstegi(SicilYaz(), BolumYaz(400m), yil, 1000m);
-            istek.EmlakHesapList[0].TapuMudParsel = "45";
             istek.EmlakHesapList[0].TapuCiltNo = "12";
             istek.EmlakHesapList[0].BinadistandisaAlani = 120m;
             istek.EmlakHesapList.Insert(0, new Emlak.Lib.CLib.BvkBeyanHesapEmlakCL { Yili = yil - 1, BeyanTuru = 11, TapuMudParsel = "44", VergiMatrahi = 500000m, VergiTutari = 1000m });
