@@ -195,7 +195,7 @@ namespace Emlak.WS.EmlakServis
             for (int i = 0; i < beyanId.Count; i++)
             {
                 BvkBeyanHesapEmlakCL tapu = new BvkBeyanHesapEmlakCI().OkuKey(beyanId[i], yili);
-                BvkBeyanHesapEmlakCL emlak = new BvkBeyanHesapEmlakCI().OkuKey(beyanId[i], yili);
+                BvkBeyanHesapEmlakCL emlak = tapu;
                 BvkBeyanCL beyan = new BvkBeyanCI().OkuId(beyanId[i]);
                 NumBagimsizBolumCL bagimsiz = new NumBagimsizBolumCI().OkuId(beyan.BagimsizBolumId);
                 // The adjusted unit replaces the one just read, and all fields below come from the
