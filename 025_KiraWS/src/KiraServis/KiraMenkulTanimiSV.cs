@@ -228,8 +228,8 @@ namespace Kira.WS.KiraServis
                     long vPkCode = vRetDet.PkValue;
                     // Old and new registry fields hold the same values, since the registry does
                     // not change; old and new unit and address come from the declaration's
-                    // previous unit and the target unit. Both sequence fields store the
-                    // declaration's original sequence, not the new one.
+                    // previous unit and the target unit; the old sequence field stores the
+                    // declaration's original sequence and the new one the sequence given above.
                     vSql = "UPDATE BVKBEYANTASIMA SET " +
                         "BVKBEYANID = " + SqlVtIslem.SqlKolonEkle(vBvkBeyan.Id) + "," +
                         "BEYANTIPI = " + SqlVtIslem.SqlKolonEkle(vBvkBeyan.BeyanTipi) + "," +
@@ -245,7 +245,7 @@ namespace Kira.WS.KiraServis
                         "SICILKODUYENI = " + SqlVtIslem.SqlKolonEkle(vBvkSicil.Kodu) + ",       " +
                         "NUMBAGIMSIZBOLUMIDYENI = " + SqlVtIslem.SqlKolonEkle(vBagimsizBolum.Id) + ",       " +
                         "ADRESNOYENI = " + SqlVtIslem.SqlKolonEkle(vBagimsizBolum.AdresNo) + ",       " +
-                        "BEYANSIRAYENI = " + SqlVtIslem.SqlKolonEkle(vBvkBeyan.BeyanSira) + ",         " +
+                        "BEYANSIRAYENI = " + SqlVtIslem.SqlKolonEkle(vSira) + ",         " +
                         "ILKKAYITKULLANICIID = " + SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId) + ",       " +
                         "ILKKAYITTARIHI = " + SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.SistemTarih) + ",       " +
                         "SONKAYITKULLANICIID = " + SqlVtIslem.SqlKolonEkle(pType.ServisKontrol.KullaniciId) + ",       " +

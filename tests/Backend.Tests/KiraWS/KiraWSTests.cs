@@ -280,6 +280,19 @@ namespace Backend.Tests.KiraWS
             Assert.Equal(menkul.Id, oku.Kira.Menkultanimid);
         }
 
+        // The move history keeps the declaration's old sequence and the one it got at the new unit.
+        [Fact]
+        public void KiraMenkulTanimiSV_adres_tasimasi_beyanin_yeni_sirasini_gecmise_yazar()
+        {
+            Beyan b = BeyanYaz(Rnd.Next(2005, 2030), 100m);
+            VtIslem.ExecuteNonQuery("UPDATE BVKBEYAN SET BEYANSIRA = 7 WHERE ID = " + b.Id);
+            KiraMenkulTanimiType sonuc = new KiraMenkulTanimiSV().AdresTasima(new KiraMenkulTanimiType { ServisKontrol = Istek(), menkulkodu = b.Menkul.Kodu, BagimsizBolumId = NumaratajWSTests.AdresYaz().Bolum.Id });
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+            DataRow r = Assert.Single(VtIslem.ExecuteReader("SELECT BEYANSIRAESKI, BEYANSIRAYENI FROM BVKBEYANTASIMA WHERE BVKBEYANID = " + b.Id).Rows.Cast<DataRow>());
+            Assert.Equal(7L, Convert.ToInt64(r["BEYANSIRAESKI"]));
+            Assert.Equal(1L, Convert.ToInt64(r["BEYANSIRAYENI"]));
+        }
+
         [Fact]
         public void KiraRaporlarSV_sicilin_tahakkukunu_ve_beyanini_listeler()
         {
