@@ -225,7 +225,7 @@ namespace EMobil.WS.CIslem
                 nGenelToplam2 = nBorcToplam2 - nIndirimToplam + nHesaplananTefeUfe2;
                 //Kutulara yazılanlar
                 nTaksitTutari2 = (nBorcToplam2 - nIndirimToplam) / 2;
-                nTaksitTefeUfeTutari2 = nHesaplananTefeUfe2; //TEFE+Ufe TUTARI
+                nTaksitTefeUfeTutari2 = nHesaplananTefeUfe2 / 2; //TEFE+Ufe TUTARI
                 nTaksitToplami2 = nTaksitTutari2 + nTaksitTefeUfeTutari2;
 
                 yuzdeKirkIndirim = 0;

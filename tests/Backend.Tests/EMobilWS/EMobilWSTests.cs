@@ -125,6 +125,17 @@ namespace Backend.Tests.EMobilWS
             Assert.Equal("Sicil Tanımlı değil", sonuc.HataCLib.HataAciklama);
         }
 
+        // Each of the two instalments carries half the debt and half the index difference.
+        [Fact]
+        public void SicilYapilandirma_iki_taksitin_toplami_genel_toplami_verir()
+        {
+            BvkSicilCL sicil = BireyKurumWSTests.SicilYaz("ELIF");
+            BireyKurumWSTests.BeyanYaz(sicil, BireyKurumWSTests.VergiKalemiYaz(), 1000m, new DateTime(2020, 1, 15));
+            EMobilYapilandirmaCType sonuc = new EMobYapilandirmaCI().SicilYapilandirma(new EMobilYapilandirmaGType { SicilKodu = sicil.Kodu });
+            Assert.True(sonuc.nHesaplananTefeUfe2 > 0);
+            Assert.Equal(sonuc.nGenelToplam2, 2 * sonuc.nTaksitToplami2);
+        }
+
         [Fact]
         public void EMobMenuTanitimSV_yeni_menuyu_kaydeder_ve_kodla_okur()
         {
