@@ -496,6 +496,18 @@ namespace Backend.Tests.TahsilatWS
             Assert.Equal("Vezne kodu tanımsız..(TahsilatRaporlariSV.Svc_VezneOkuTahsilatListesi)", sv.VezneOkuTahsilatListesi(new VezneTahsilatListesiType { ServisKontrol = Istek(), VezneKodu = -1 }).IslemSonucAciklama);
         }
 
+        // The dispatch list with no section type chosen lists the desk's receipts of every section.
+        [Fact]
+        public void TahsilatRaporlariSV_vezne_tahsilat_irsaliyesi_bolum_tipi_secilmeden_listeler()
+        {
+            TahsilatVezneCL vezne = VezneYaz();
+            BireyKurum.Lib.CLib.BvkSicilCL sicil = SicilYaz();
+            MakbuzYaz(vezne, sicil, DateTime.Today, 1, 40m, 0m, TahakkukYaz(sicil, 40m));
+            VezneTahsilatIrsaliyeType t = new VezneTahsilatIrsaliyeType { ServisKontrol = Istek(), VezneKodu = vezne.Kodu, BolumTipleri = "" };
+            DataRow satir = Assert.Single(new TahsilatRaporlariSV().VezneTahsilatIrsaliye(t).Data.Tables["VEZNETAHSILATIRSALIYE"].Rows.Cast<DataRow>());
+            Assert.Equal(sicil.Kodu, Convert.ToInt64(satir["SICILKODU"]));
+        }
+
         // The payment slips of a cash box list its payments of the dates, numbered in order.
         [Fact]
         public void TahsilatKasaRaporlariSV_odeme_belgeleri_kasanin_odemelerini_listeler()
