@@ -63,14 +63,14 @@ namespace Evlendirme.WS.CIslem
         }
 
         /// <summary>
-        /// Looks up a row by date and rereads it through OkuId. With several matches, the last row
-        /// read wins.
+        /// Looks up a row by the date's hour (SAAT as HH:mm) and rereads it through OkuId. With
+        /// several matches, the last row read wins.
         /// </summary>
         public EvlendirmeRandevuSaatAyarBean OkuKey(DateTime tarih)
         {
             EvlendirmeRandevuSaatAyarBean Defter = new EvlendirmeRandevuSaatAyarBean();
             string s;
-            s = "SELECT * FROM EVLENDIRMERANDEVUSAATAYAR WHERE ID>0 AND TATILTARIHI= " + SqlVtIslem.SqlKolonEkle(tarih);
+            s = "SELECT * FROM EVLENDIRMERANDEVUSAATAYAR WHERE ID>0 AND SAAT= " + SqlVtIslem.SqlKolonEkle(tarih.ToString("HH:mm", System.Globalization.CultureInfo.InvariantCulture));
             DataTable dt = null;
             dt = VtIslem.ExecuteReader(s);
             if (dt.Rows.Count > 0)

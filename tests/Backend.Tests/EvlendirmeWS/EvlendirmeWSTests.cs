@@ -165,6 +165,19 @@ namespace Backend.Tests.EvlendirmeWS
             Assert.Equal(kurum, new EvlendirmeParametre().Islem("OKUID", oku).parametreBean.Kurumadi);
         }
 
+        // An hour setting is found by the hour of a date.
+        [Fact]
+        public void RandevuSaatAyarCI_saat_ayarini_tarihin_saatiyle_bulur()
+        {
+            DateTime tarih = DateTime.Today.AddHours(Rnd.Next(0, 24)).AddMinutes(Rnd.Next(0, 60));
+            EvlendirmeRandevuSaatAyarType ayar = new EvlendirmeRandevuSaatAyarType { ServisKontrol = Istek() };
+            ayar.EvlendirmeRandevuSaatAyarBean.Saat = tarih.ToString("HH:mm");
+            new EvlendirmeRandevuSaatAyar().Islem("KAYIT", ayar);
+            EvlendirmeRandevuSaatAyarBean oku = new Evlendirme.WS.CIslem.EvlendirmeRandevuSaatAyarCI().OkuKey(tarih);
+            Assert.True(oku.KayitVarmi);
+            Assert.Equal(tarih.ToString("HH:mm"), oku.Saat);
+        }
+
         [Fact]
         public void Randevu_takvimi_saat_tatil_ay_ve_saat_kayitlari()
         {
