@@ -278,7 +278,7 @@ namespace BireyKurum.WS.CIslem
             
 
 
-            if (BorcSekli == 1) // Tüm BAcları - Gruplanmadan gelecek
+            if (BorcSekli != 2) // Tüm BAcları - Gruplanmadan gelecek
             {
                 SqlSekil = " SELECT V.VERGIKODU, V.VERGIADI, V.VADETARIHI, V.VADEYILI, V.TAKSITNO, V.DONEMSIRA,  V.YILI,";
                 SqlSekil += "   V.BORCTUTAR, V.BORCKDV, V.BORCTOPLAM, ";

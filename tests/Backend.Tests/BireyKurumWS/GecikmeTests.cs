@@ -31,13 +31,13 @@ namespace Backend.Tests.BireyKurumWS
             new TntGecikmeOranlariSV().Kayit(yaz);
         }
 
-        // 033's collection settings: debts listed one line an accrual, and the least charge.
-        internal static void TahsilatParametresiYaz(decimal enAzGecikme = 0)
+        // 033's collection settings: debts listed one line an accrual (or in `borcSekli`), and the least charge.
+        internal static void TahsilatParametresiYaz(decimal enAzGecikme = 0, int borcSekli = 1)
         {
             TahsilatGenelParametreCL p = new TahsilatGenelParametreCL();
             p.SetDegisenler(p.KayitTipi = 1);
             p.SetDegisenler(p.Sira = 0);
-            p.SetDegisenler(p.EmlakBorcSekli = 1);
+            p.SetDegisenler(p.EmlakBorcSekli = borcSekli);
             p.SetDegisenler(p.EnAzGecikmeTutari = enAzGecikme);
             TahsilatGenelParametreType yaz = new TahsilatGenelParametreType { ServisKontrol = Istek() };
             yaz.GenelParametreListe.Add(p);
@@ -82,6 +82,23 @@ namespace Backend.Tests.BireyKurumWS
             Assert.Equal(100m, Convert.ToDecimal(satir["GECIKME"]));
             Assert.Equal(1100m, Convert.ToDecimal(satir["EK_SONUCTOPLAM"]));
             Assert.Equal(1100m, sonuc.SicilToplamBorc);
+        }
+
+        // With no debt mode in the collection settings (0) the debts come one line an accrual, as in mode 1.
+        [Fact]
+        public void BvkSicilSV_borc_sekli_sifirsa_borcu_tahakkuk_satiriyla_verir()
+        {
+            BvkSicilCL sicil = BorcluYaz(1, new DateTime(2024, 1, 15), 1000m);
+            try
+            {
+                TahsilatParametresiYaz(borcSekli: 0);
+                DataRow satir = Assert.Single(BorcDurumu(sicil, new DateTime(2024, 1, 10)).Data.Tables[0].Rows.Cast<DataRow>());
+                Assert.Equal(1000m, Convert.ToDecimal(satir["BORCTOPLAM"]));
+            }
+            finally
+            {
+                TahsilatParametresiYaz();
+            }
         }
 
         // Monthly rates over two periods: 2.5 % from 2020, 3 % from 01.03.2024. Due 15.01.2024, read
