@@ -70,13 +70,15 @@ namespace Ctv.WS.CIslem
         }
         /// <summary>
         /// Replaces the whole permission table with pType.Liste. Every existing row is deleted
-        /// first, then one row is inserted for each listed user.
+        /// first, then one row is inserted for each listed user, all in one transaction, so a
+        /// failed write leaves the old rows in place.
         /// </summary>
         public void Kayit(CtvYetiType pType)
         {
             string LogIslemNo = pType.LogIslemNo;
             string SqlKomut = "";
             Ctv.Lib.CLib.CtvYetkiCL pLibC = new Ctv.Lib.CLib.CtvYetkiCL();
+            using System.Transactions.TransactionScope pKayitScope = new System.Transactions.TransactionScope();
 
             SqlKomut = "Select ID FROM CTVYETKI WHERE ID > 0 ";
             DataTable dt = new DataTable();
@@ -86,8 +88,8 @@ namespace Ctv.WS.CIslem
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     pLibC.Id = ObjeDonustur.KentLong(dt.Rows[i]["ID"]);
-                    // Each existing row gets its own transaction scope, so the stamp and the
-                    // delete for that row commit together.
+                    // Each existing row's stamp and delete run in a scope that joins the call's
+                    // transaction, so they commit together with the new rows.
                     using (System.Transactions.TransactionScope pScope = new System.Transactions.TransactionScope())
                     {
                         try
@@ -173,6 +175,7 @@ namespace Ctv.WS.CIslem
 
                 }
             }
+            pKayitScope.Complete();
         }
 
         /// <summary>

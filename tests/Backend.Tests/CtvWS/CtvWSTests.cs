@@ -118,6 +118,19 @@ namespace Backend.Tests.CtvWS
             Assert.Equal("CTVYETKI", sv.BeyanTipiOku(new CtvYetiType { ServisKontrol = Istek() }).Data.Tables[0].TableName);
         }
 
+        // A save that cannot write one of its users (no such service user) fails whole: the rows saved before stay.
+        [Fact]
+        public void CtvYetkiSV_kaydi_yazamazsa_onceki_yetkileri_korur()
+        {
+            CtvYetkiSV sv = new CtvYetkiSV();
+            sv.Kayit(new CtvYetiType { ServisKontrol = Istek(), Liste = new List<CtvYetkiCL> { Yetki(1, 1, 0, 1) } });
+            Assert.ThrowsAny<Exception>(() => sv.Kayit(new CtvYetiType { ServisKontrol = Istek(), Liste = new List<CtvYetkiCL> { Yetki(1, 0, 0, 0), Yetki(999999999, 1, 1, 1) } }));
+
+            DataRow satir = Assert.Single(VtIslem.ExecuteReader("SELECT * FROM CTVYETKI").Rows.Cast<DataRow>());
+            Assert.Equal(1L, Convert.ToInt64(satir["SERVISKULLANICIID"]));
+            Assert.Equal(1, Convert.ToInt32(satir["BEYANDUZETME"]));
+        }
+
         [Fact]
         public void CtvBeyanTahakkukSV_sabitleri_ve_kullanicinin_yetkisini_yukler()
         {
