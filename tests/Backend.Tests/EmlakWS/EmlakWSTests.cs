@@ -190,6 +190,26 @@ namespace Backend.Tests.EmlakWS
             Assert.Equal(yil, Convert.ToInt32(VtIslem.ExecuteScalar("SELECT FN_EMLAKBEYANSONYILI(" + beyanId + ") FROM DUAL")));
         }
 
+        // A declaration moved to a unit that already holds one of its region takes the next sequence there (2), and the move's
+        // history row records that new sequence.
+        [Fact]
+        public void EmlakBeyanTahakkukSV_adres_tasimada_yeni_beyan_sirasini_yazar()
+        {
+            int yil = Rnd.Next(2005, 2030);
+            YilTanimla(yil);
+            BvkSicilCL sicil = SicilYaz();
+            NumBagimsizBolumCL yeni = BolumYaz();
+            EmlakBeyanTahakkukType ilk = new EmlakBeyanTahakkukSV().EmlakBeyanHesapKayit(BeyanIstegi(sicil, yeni, yil, 100m));
+            EmlakBeyanTahakkukType istek = BeyanIstegi(sicil, BolumYaz(), yil, 100m);
+            istek.Beyan.SetDegisenler(istek.Beyan.BolgeId = ilk.Beyan.BolgeId);
+            long beyanId = new EmlakBeyanTahakkukSV().EmlakBeyanHesapKayit(istek).Beyan.Id;
+
+            EmlakBeyanTahakkukType sonuc = new EmlakBeyanTahakkukSV().AdresTasima(new EmlakBeyanTahakkukType { ServisKontrol = Istek(), BeyanId = beyanId, BagimsizBolumId = yeni.Id });
+            Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
+            Assert.Equal(2L, Convert.ToInt64(VtIslem.ExecuteScalar("SELECT BEYANSIRA FROM BVKBEYAN WHERE ID = " + beyanId)));
+            Assert.Equal(2L, Convert.ToInt64(VtIslem.ExecuteScalar("SELECT BEYANSIRAYENI FROM BVKBEYANTASIMA WHERE BVKBEYANID = " + beyanId)));
+        }
+
         [Fact]
         public void EmlakYeniYilTahakkukSV_gecen_yil_beyani_olup_borcu_olmayani_secer()
         {
