@@ -374,6 +374,8 @@ namespace EMobil.WS.CIslem
                 catch (Oracle.DataAccess.Client.OracleException)
                 {
                     ConnIslem.Close();
+                    Result.HataCLib.HataKodu = 16016;
+                    Result.HataCLib.HataAciklama = EMobilEBelediyeCI.HataAciklama(Result.HataCLib.HataKodu);
                 }
             }
 
