@@ -100,9 +100,7 @@ namespace GenThk.WS.GenThkServis
                 }
                 else
                 {
-                    // sonuc is freshly created here, so sonuc.Sicil.Id is whatever the new type
-                    // defaults to, not the requested registrant.
-                    string komutstr = "Select ID FROM GENTHKHASARBEDELI WHERE ID > 0  AND SBTBOLGEID=" + SqlVtIslem.SqlKolonEkle(pType.BolgeId) + " AND BVKSICILID = " + SqlVtIslem.SqlKolonEkle(sonuc.Sicil.Id) + " AND SICILBEYANSIRA = " + SqlVtIslem.SqlKolonEkle(pType.BeyanSira);
+                    string komutstr = "Select ID FROM GENTHKHASARBEDELI WHERE ID > 0  AND SBTBOLGEID=" + SqlVtIslem.SqlKolonEkle(pType.BolgeId) + " AND BVKSICILID = " + SqlVtIslem.SqlKolonEkle(pType.Sicil.Id) + " AND SICILBEYANSIRA = " + SqlVtIslem.SqlKolonEkle(pType.BeyanSira);
                     long sonID = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(komutstr));
                     GenThkHasarBedeliCI genThkHasarBedeli = new GenThkHasarBedeliCI();
                     sonuc.GenThkHasarBedeli = genThkHasarBedeli.OkuId(sonID);

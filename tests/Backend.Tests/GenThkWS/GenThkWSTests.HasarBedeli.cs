@@ -68,6 +68,20 @@ namespace Backend.Tests.GenThkWS
             Assert.Equal(340m, Convert.ToDecimal(satir["TOPLAM"]));
         }
 
+        // A notice is read back by its key: region, the taxpayer the form sends and its sequence.
+        [Fact]
+        public void GenThkHasarBedeliSV_bildirimi_anahtariyla_okur()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            GenThkHasarBedeliType t = HasarBedeliIstegi(sicil, 45m, new DateTime(Rnd.Next(2005, 2030), 6, 3));
+            t.GenThkHasarBedeli.SetDegisenler(t.GenThkHasarBedeli.SicilBeyanSira = 1);
+            GenThkHasarBedeliType kayit = new GenThkHasarBedeliSV().KayitDetay(t);
+            Assert.False(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+
+            GenThkHasarBedeliType oku = new GenThkHasarBedeliSV().BeyanOku("KEY", new GenThkHasarBedeliType { ServisKontrol = Istek(), BolgeId = t.GenThkHasarBedeli.BolgeId, Sicil = sicil, BeyanSekli = 2, BeyanSira = 1 });
+            Assert.Equal(kayit.GenThkHasarBedeli.Id, oku.GenThkHasarBedeli.Id);
+        }
+
         // A notice needs a taxpayer and a known article; a key read needs form 1 or 2.
         [Fact]
         public void GenThkHasarBedeliSV_eksik_bildirimi_kaydetmez()
