@@ -109,7 +109,7 @@ namespace GenThk.WS.GenThkServis
             if (komut == "ID")
             {
                 sonuc.GenThkHasarBedeli = new GenThkHasarBedeliCI().OkuId(pType.GenThkHasarBedeliId);
-                string komutstr = "Select NVL(MAX(SICILBEYANSIRA),0) AS SONSIRA FROM GENTHKHASARBEDELI WHERE ID > 0 and SBTBOLGEID=" + SqlVtIslem.SqlKolonEkle(pType.BolgeId) + " AND BVKSICILID = " + SqlVtIslem.SqlKolonEkle(sonuc.Sicil.Id);
+                string komutstr = "Select NVL(MAX(SICILBEYANSIRA),0) AS SONSIRA FROM GENTHKHASARBEDELI WHERE ID > 0 and SBTBOLGEID=" + SqlVtIslem.SqlKolonEkle(pType.BolgeId) + " AND BVKSICILID = " + SqlVtIslem.SqlKolonEkle(sonuc.GenThkHasarBedeli.SicilId);
                 sonuc.SonSicilBeyanSira = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(komutstr));
                 sonuc.SonBeyanSira = sonuc.SonSicilBeyanSira;
             }
@@ -134,7 +134,7 @@ namespace GenThk.WS.GenThkServis
                 if (komut == "ID")
                 {
                     sonuc.BvkBeyan = new BvkBeyanCI().OkuId(sonuc.GenThkHasarBedeli.BeyanId);
-                    sonuc.SonBeyanSira = new BvkBeyanCI().OkuSonSicilBeyanSira(sonuc.BolgeId, sonuc.SicilId, 67);
+                    sonuc.SonBeyanSira = new BvkBeyanCI().OkuSonSicilBeyanSira(sonuc.BvkBeyan.BolgeId, sonuc.BvkBeyan.SicilId, 67);
                 }
                 tahtable = new GenThkBeyanTahakkukCI().TahakkukDetayBeyandanOku(sonuc.BvkBeyan.Id);
 

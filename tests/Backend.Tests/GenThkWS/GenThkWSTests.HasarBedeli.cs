@@ -82,6 +82,24 @@ namespace Backend.Tests.GenThkWS
             Assert.Equal(kayit.GenThkHasarBedeli.Id, oku.GenThkHasarBedeli.Id);
         }
 
+        // Reading a notice by its id gives its taxpayer's last notice sequence in the region.
+        [Fact]
+        public void GenThkHasarBedeliSV_id_ile_okurken_sicilin_son_sirasini_verir()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            GenThkHasarBedeliSV sv = new GenThkHasarBedeliSV();
+            GenThkHasarBedeliType ilk = HasarBedeliIstegi(sicil, 45m, new DateTime(Rnd.Next(2005, 2030), 6, 4));
+            ilk.GenThkHasarBedeli.SetDegisenler(ilk.GenThkHasarBedeli.SicilBeyanSira = 1);
+            long ilkId = sv.KayitDetay(ilk).GenThkHasarBedeli.Id;
+            GenThkHasarBedeliType ikinci = HasarBedeliIstegi(sicil, 55m, new DateTime(Rnd.Next(2005, 2030), 6, 5));
+            ikinci.GenThkHasarBedeli.SetDegisenler(ikinci.GenThkHasarBedeli.BolgeId = ilk.GenThkHasarBedeli.BolgeId);
+            ikinci.GenThkHasarBedeli.SetDegisenler(ikinci.GenThkHasarBedeli.SicilBeyanSira = 2);
+            Assert.False(sv.KayitDetay(ikinci).IslemSonuc);
+
+            GenThkHasarBedeliType oku = sv.BeyanOku("ID", new GenThkHasarBedeliType { ServisKontrol = Istek(), BolgeId = ilk.GenThkHasarBedeli.BolgeId, GenThkHasarBedeliId = ilkId });
+            Assert.Equal(2L, oku.SonSicilBeyanSira);
+        }
+
         // A notice needs a taxpayer and a known article; a key read needs form 1 or 2.
         [Fact]
         public void GenThkHasarBedeliSV_eksik_bildirimi_kaydetmez()
