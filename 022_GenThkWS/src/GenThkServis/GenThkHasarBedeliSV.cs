@@ -216,7 +216,7 @@ namespace GenThk.WS.GenThkServis
 
                     sonuc.Data.Tables.Add(tahtable);
 
-                    komutstr = " SELECT ID FROM GENTHKHASARBEDELI WHERE BVKBEYANID=" + SqlVtIslem.SqlKolonEkle(sonuc.BvkBeyan.Id);
+                    komutstr = " SELECT ID FROM GENTHKHASARBEDELI WHERE ID=" + SqlVtIslem.SqlKolonEkle(sonuc.GenThkHasarBedeli.Id);
                     long pk = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(komutstr));
 
                     GenThkHasarBedeliDetayCI detay = new GenThkHasarBedeliDetayCI();

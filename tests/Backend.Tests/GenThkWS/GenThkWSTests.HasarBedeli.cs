@@ -66,6 +66,7 @@ namespace Backend.Tests.GenThkWS
             Assert.Equal("HASAR " + sicil.Kodu, oku.GenThkHasarBedeli.Aciklama);
             DataRow satir = Assert.Single(oku.Data.Tables[0].Rows.Cast<DataRow>());
             Assert.Equal(340m, Convert.ToDecimal(satir["TOPLAM"]));
+            Assert.Equal(340m, oku.GenThkHasarBedeliDetay.Toplam);
         }
 
         // A notice is read back by its key: region, the taxpayer the form sends and its sequence.
