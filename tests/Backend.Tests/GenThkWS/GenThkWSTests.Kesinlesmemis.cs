@@ -89,6 +89,7 @@ namespace Backend.Tests.GenThkWS
             Assert.Equal(250m, oku.GenThkKesinlesmemisParaCezalari.CezaTutari);
             DataRow satir = Assert.Single(oku.Data.Tables[0].Rows.Cast<DataRow>());
             Assert.Equal(250m, Convert.ToDecimal(satir["TOPLAM"]));
+            Assert.Equal(250m, oku.GenThkKesinlesmemisParaCezalariDetay.Toplam);
 
             t.GenThkKesinlesmemisParaCezalari.BolgeId = 0;
             t.ServisKontrol = Istek();
