@@ -184,7 +184,7 @@ namespace GenThk.WS.GenThkServis
                 {
                     pBeyanSekliId = pType.SicilId;
                 }
-                RetVal.Beyan = new BvkBeyanCI().SicilBeyanTipiOkuKey(pType.BolgeId, pType.SicilId, pType.BeyanTipi, pType.BeyanSira);
+                RetVal.Beyan = new BvkBeyanCI().OkuKey(pType.BolgeId, pType.BeyanSekli, pBeyanSekliId, 0, pType.BeyanTipi, pType.BeyanSira);
             }
             //
             //

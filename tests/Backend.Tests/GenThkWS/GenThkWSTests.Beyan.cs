@@ -86,6 +86,23 @@ namespace Backend.Tests.GenThkWS
             Assert.Equal(1L, oku.SonBeyanSira);
         }
 
+        // A declaration taken at an address (form 1) is read by its key: region, form, unit, type
+        // and its sequence at that unit.
+        [Fact]
+        public void GenThkBeyanTahakkukSV_adres_beyanini_anahtariyla_okur()
+        {
+            BvkSicilCL sicil = SicilYaz();
+            DateTime tarih = new DateTime(Rnd.Next(2005, 2030), 4, 2);
+            GenThkBeyanTahakkukType t = BeyanIstegi(sicil, 80m, tarih);
+            t.Beyan.SetDegisenler(t.Beyan.BeyanSekli = 1);
+            t.Beyan.SetDegisenler(t.Beyan.BagimsizBolumId = NumaratajWSTests.AdresYaz().Bolum.Id);
+            GenThkBeyanTahakkukType kayit = new GenThkBeyanTahakkukSV().Kayit(t);
+            Assert.False(kayit.IslemSonuc, kayit.IslemSonucAciklama);
+
+            GenThkBeyanTahakkukType oku = new GenThkBeyanTahakkukSV().BeyanOku("KEY", new GenThkBeyanTahakkukType { ServisKontrol = Istek(), BolgeId = t.Beyan.BolgeId, BeyanSekli = 1, BagimsizBolumId = t.Beyan.BagimsizBolumId, BeyanTipi = t.Beyan.BeyanTipi, BeyanSira = kayit.Beyan.BeyanSira });
+            Assert.Equal(kayit.Beyan.Id, oku.Beyan.Id);
+        }
+
         // An occupation fee declaration keeps the total and the occupied area it is sent with.
         [Fact]
         public void GenThkBeyanTahakkukSV_ecrimisil_beyaninin_alanlarini_kaydeder()
