@@ -94,7 +94,7 @@ namespace GenThk.WS.GenThkServis
             if (komut == "ID")
             {
                 svRet.GenThkKesinlesmemisParaCezalari = new GenThkKesinlesmemisParaCezalariCI().OkuId(pType.GenThkKesinlesmemisParaCezalariId);
-                sql = "Select NVL(MAX(SICILBEYANSIRA),0) AS SONSIRA FROM GENTHKKESPARACEZALARI WHERE ID > 0 and SBTBOLGEID = " + SqlVtIslem.SqlKolonEkle(pType.BolgeId) + " AND BVKSICILID = " + SqlVtIslem.SqlKolonEkle(svRet.Sicil.Id);
+                sql = "Select NVL(MAX(SICILBEYANSIRA),0) AS SONSIRA FROM GENTHKKESPARACEZALARI WHERE ID > 0 and SBTBOLGEID = " + SqlVtIslem.SqlKolonEkle(pType.BolgeId) + " AND BVKSICILID = " + SqlVtIslem.SqlKolonEkle(svRet.GenThkKesinlesmemisParaCezalari.SicilId);
                 
                 svRet.SonSicilBeyanSira = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(sql));
                 svRet.SonBeyanSira = svRet.SonSicilBeyanSira;  
@@ -116,7 +116,7 @@ namespace GenThk.WS.GenThkServis
                 if (komut == "ID")
                 {
                     svRet.BvkBeyan = new BireyKurum.WS.CIslem.BvkBeyanCI().OkuId(svRet.GenThkKesinlesmemisParaCezalari.BeyanId);
-                    svRet.SonBeyanSira = new BireyKurum.WS.CIslem.BvkBeyanCI().OkuSonSicilBeyanSira(svRet.BolgeId, svRet.SicilId, new SabitTanitimlar.Lib.CLib.GelirBeyanTipleri().BeyanTipi_ParaCezalari);
+                    svRet.SonBeyanSira = new BireyKurum.WS.CIslem.BvkBeyanCI().OkuSonSicilBeyanSira(svRet.BvkBeyan.BolgeId, svRet.BvkBeyan.SicilId, new SabitTanitimlar.Lib.CLib.GelirBeyanTipleri().BeyanTipi_ParaCezalari);
                 }
 
                 dt = new GenThkBeyanTahakkukCI().TahakkukDetayBeyandanOku(svRet.BvkBeyan.Id);
@@ -739,7 +739,7 @@ namespace GenThk.WS.GenThkServis
 
             DataTable dt = new DataTable();
             svRet.BvkBeyan = new BireyKurum.WS.CIslem.BvkBeyanCI().OkuId(svRet.GenThkKesinlesmemisParaCezalari.BeyanId);
-            svRet.SonBeyanSira = new BireyKurum.WS.CIslem.BvkBeyanCI().OkuSonSicilBeyanSira(svRet.BolgeId, svRet.SicilId, new SabitTanitimlar.Lib.CLib.GelirBeyanTipleri().BeyanTipi_ParaCezalari);
+            svRet.SonBeyanSira = new BireyKurum.WS.CIslem.BvkBeyanCI().OkuSonSicilBeyanSira(svRet.BvkBeyan.BolgeId, svRet.BvkBeyan.SicilId, new SabitTanitimlar.Lib.CLib.GelirBeyanTipleri().BeyanTipi_ParaCezalari);
              
             dt = new GenThkBeyanTahakkukCI().TahakkukDetayBeyandanOku(svRet.BvkBeyan.Id);
             dt.Columns.Add("TAHAKKUKBUGUNMU", typeof(int));

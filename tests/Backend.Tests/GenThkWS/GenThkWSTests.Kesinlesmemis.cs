@@ -54,7 +54,8 @@ namespace Backend.Tests.GenThkWS
         }
 
         // An unfinalised fine with one accrual line is saved from a taxpayer's record and read back
-        // by its id with the line and its amount; a fine without a known region is refused.
+        // by its id with the line, its amount and its taxpayer's last sequence; a fine without a
+        // known region is refused.
         [Fact]
         public void GenThkKesinlesmemisParaCezalariSV_cezayi_satiriyla_kaydeder_ve_okur()
         {
@@ -70,6 +71,7 @@ namespace Backend.Tests.GenThkWS
             c.SetDegisenler(c.CezaTutari = 250m);
             c.SetDegisenler(c.CezaMaddesiId = CezaMaddesiYaz());
             c.SetDegisenler(c.TutanakNo = "T" + sicil.Kodu);
+            c.SetDegisenler(c.SicilBeyanSira = 1);
             GenThkKesinlesmemisParaCezalariDetayCL d = new GenThkKesinlesmemisParaCezalariDetayCL();
             d.SetDegisenler(d.SbtVergiKalemiId = SabitTanitimlarWSTests.VergiKalemi().Id);
             d.SetDegisenler(d.TahakkukTarihi = tarih);
@@ -84,12 +86,13 @@ namespace Backend.Tests.GenThkWS
             Assert.False(kayit.IslemSonuc, kayit.IslemSonucAciklama);
             Assert.True(kayit.GenThkKesinlesmemisParaCezalari.Id > 0);
 
-            GenThkKesinlesmemisParaCezalariType oku = sv.BeyanOku("ID", new GenThkKesinlesmemisParaCezalariType { ServisKontrol = Istek(), GenThkKesinlesmemisParaCezalariId = kayit.GenThkKesinlesmemisParaCezalari.Id });
+            GenThkKesinlesmemisParaCezalariType oku = sv.BeyanOku("ID", new GenThkKesinlesmemisParaCezalariType { ServisKontrol = Istek(), BolgeId = c.BolgeId, GenThkKesinlesmemisParaCezalariId = kayit.GenThkKesinlesmemisParaCezalari.Id });
             Assert.Equal("T" + sicil.Kodu, oku.GenThkKesinlesmemisParaCezalari.TutanakNo);
             Assert.Equal(250m, oku.GenThkKesinlesmemisParaCezalari.CezaTutari);
             DataRow satir = Assert.Single(oku.Data.Tables[0].Rows.Cast<DataRow>());
             Assert.Equal(250m, Convert.ToDecimal(satir["TOPLAM"]));
             Assert.Equal(250m, oku.GenThkKesinlesmemisParaCezalariDetay.Toplam);
+            Assert.Equal(1L, oku.SonSicilBeyanSira);
 
             t.GenThkKesinlesmemisParaCezalari.BolgeId = 0;
             t.ServisKontrol = Istek();
