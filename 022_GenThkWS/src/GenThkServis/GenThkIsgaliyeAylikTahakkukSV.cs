@@ -314,8 +314,9 @@ namespace GenThk.WS.GenThkServis
 
             DtTahakkuk = VtIslem.ExecuteReader(strSQL);
             long BvkTahakkukDetayId;
-            // These removals run before and outside the TransactionScope below. They are not
+            // These removals run in a scope that the TransactionScope below joins, so they are
             // rolled back if the new declaration or assessment later fails to save.
+            using TransactionScope tsSil = new TransactionScope();
             foreach (DataRow dr in DtTahakkuk.Rows)
             {
                 BvkTahakkukDetayId = ObjeDonustur.KentLong(dr["BVKTAHAKKUKDETAYID"]);
@@ -369,8 +370,8 @@ namespace GenThk.WS.GenThkServis
             long BagimsizBolumId = bvkBeyanCL.BagimsizBolumId;
             decimal Matrah = 0;
             #endregion
-            // The declaration, its detail and the assessment commit together. Any return before
-            // Complete rolls all three back.
+            // The declaration, its detail and the assessment commit together with the removals
+            // above. Any return before Complete rolls them all back.
             using (TransactionScope tsi = new TransactionScope())
             {
                 #region Beyan kayıt
@@ -508,6 +509,7 @@ namespace GenThk.WS.GenThkServis
 
                 tsi.Complete();
             }
+            tsSil.Complete();
 
             // Reached only after Complete. The message always reports one instalment, because
             // exactly one line was created.
