@@ -202,7 +202,7 @@ namespace Ebys.WS.CIslem
 
         /// <summary>
         /// Returns the content of one file row, or null when the row does not exist. Numbered
-        /// documents are read from disk under the root plus the unit id.
+        /// documents are read from disk under the type's root, plus the unit id for type 7.
         /// </summary>
         public byte[] BelgeByteGetir(long paramID)
         {
@@ -222,7 +222,8 @@ namespace Ebys.WS.CIslem
                 if (ObjeDonustur.KentLong(dtA.Rows[0]["SAYI"]) > 0)
                 {
                     string dosyaKayitKonumu = DosyaKayitKonumu(ObjeDonustur.KentLong(dtA.Rows[0]["EVRAKTIPI"]));
-                    dosyaKayitKonumu = dosyaKayitKonumu + "\\" + ObjeDonustur.KentLong(dtA.Rows[0]["EBYSBIRIMID"]);
+                    if (ObjeDonustur.KentLong(dtA.Rows[0]["EVRAKTIPI"]) == 7)
+                        dosyaKayitKonumu = dosyaKayitKonumu + "\\" + ObjeDonustur.KentLong(dtA.Rows[0]["EBYSBIRIMID"]);
 
                     byte[] array = File.ReadAllBytes(dosyaKayitKonumu + ObjeDonustur.KentString(dtA.Rows[0]["ARSIVPATH"]));
 

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using BelmeRo.Lib.CIstek;
 using BelmeRo.Lib.CLib;
@@ -97,7 +98,7 @@ namespace Backend.Tests.EbysWS
         }
 
         // A document written through EbysEvrak's own save, with its unit, staff, type and language.
-        static EbysEvrakBean Evrak()
+        static EbysEvrakBean Evrak(long evrakTipi = 1)
         {
             EbysEvrakType yaz = new EbysEvrakType { ServisKontrol = Istek() };
             EbysEvrakBean b = yaz.EbysEvrakBilgisi;
@@ -105,7 +106,7 @@ namespace Backend.Tests.EbysWS
             b.EbysPersonelId = Personel().Id;
             b.EbysBelgeTurId = BelgeTur();
             b.EbysBelgeDilId = BelgeDil();
-            b.EvrakTipi = 1;
+            b.EvrakTipi = evrakTipi;
             b.SetDegisenler(b.Konusu = "KONU " + Kod());
             return new EbysEvrak().Islem("KAYIT", yaz).EbysEvrakBilgisi;
         }
@@ -713,6 +714,39 @@ namespace Backend.Tests.EbysWS
             ArsivDosyalarType oku = new ArsivDosyalarType { ServisKontrol = Istek() };
             oku.ArsivDosyalarBilgisi.Id = yaz.ArsivDosyalarBilgisi.Id;
             Assert.Equal(new byte[] { 1, 2, 3 }, sv.Islem("OKUID", oku).ArsivDosyalarBilgisi.Icerik);
+        }
+
+        // A file of a new document of the given type, numbered through SAYIAL, which writes the
+        // file under the roots set here (document root kok/belge, archive root kok/arsiv) and
+        // clears its ICERIK. Returns the file's id.
+        static long NumaraliDosya(string kok, long evrakTipi)
+        {
+            Directory.CreateDirectory(kok + "/belge");
+            Directory.CreateDirectory(kok + "/arsiv");
+            EbysParametreType parametre = new EbysParametreType { ServisKontrol = Istek() };
+            parametre.EbysParametreBilgisi.SetDegisenler(parametre.EbysParametreBilgisi.DosyaKayitKonumu = kok + "/belge");
+            parametre.EbysParametreBilgisi.SetDegisenler(parametre.EbysParametreBilgisi.ArsivDosyaKayitKonumu = kok + "/arsiv");
+            new EbysParametre().Islem("KAYIT", parametre);
+            EbysEvrakBean evrak = Evrak(evrakTipi);
+            ArsivDosyalarType yaz = new ArsivDosyalarType { ServisKontrol = Istek() };
+            yaz.ArsivDosyalarBilgisi.SetDegisenler(yaz.ArsivDosyalarBilgisi.BelgeId = evrak.Id);
+            yaz.ArsivDosyalarBilgisi.SetDegisenler(yaz.ArsivDosyalarBilgisi.Toblo = "EBYSEVRAK");
+            yaz.ArsivDosyalarBilgisi.SetDegisenler(yaz.ArsivDosyalarBilgisi.Uzantisi = "pdf");
+            yaz.ArsivDosyalarBilgisi.SetDegisenler(yaz.ArsivDosyalarBilgisi.Icerik = new byte[] { 1, 2, 3 });
+            long id = new ArsivDosyalar().Islem("KAYIT", yaz).ArsivDosyalarBilgisi.Id;
+            evrak.SetDegisenler(evrak.Sayi = Kod());
+            evrak.ArsivTarihi = DateTime.Today;
+            new EbysEvrak().Islem("SAYIAL", new EbysEvrakType { ServisKontrol = Istek(), EbysEvrakBilgisi = evrak });
+            return id;
+        }
+
+        [Fact]
+        public void EbysEvrak_numarali_belgenin_dosyasini_diskten_getirir()
+        {
+            // Type 1 files lie under the document root, with no unit folder.
+            ArsivDosyalarType oku = new ArsivDosyalarType { ServisKontrol = Istek() };
+            oku.ArsivDosyalarBilgisi.Id = NumaraliDosya(Path.Combine(Path.GetTempPath(), "ebys" + Kod()), 1);
+            Assert.Equal(new byte[] { 1, 2, 3 }, new EbysEvrak().BelgetByteBilgisiGetir(oku));
         }
 
         [Fact]
