@@ -186,8 +186,10 @@ namespace Ebys.WS.CIslem
             if (dtA.Rows.Count > 0)
             {
                 string dosyaKayitKonumu = DosyaKayitKonumu(ObjeDonustur.KentLong(dtA.Rows[0]["EVRAKTIPI"]));
-                // The unit folder is appended whatever the document type.
-                dosyaKayitKonumu = dosyaKayitKonumu + "\\" + ObjeDonustur.KentLong(dtA.Rows[0]["EBYSBIRIMID"]);
+                // Type 7 files lie one folder deeper, under the unit id, as DosyaKlasorOlustur
+                // writes them.
+                if (ObjeDonustur.KentLong(dtA.Rows[0]["EVRAKTIPI"]) == 7)
+                    dosyaKayitKonumu = dosyaKayitKonumu + "\\" + ObjeDonustur.KentLong(dtA.Rows[0]["EBYSBIRIMID"]);
 
                 for (int i = 0; i < dtA.Rows.Count; i++)
                 {

@@ -718,8 +718,8 @@ namespace Backend.Tests.EbysWS
 
         // A file of a new document of the given type, numbered through SAYIAL, which writes the
         // file under the roots set here (document root kok/belge, archive root kok/arsiv) and
-        // clears its ICERIK. Returns the file's id.
-        static long NumaraliDosya(string kok, long evrakTipi)
+        // clears its ICERIK. Returns the saved file.
+        static ArsivDosyalarBean NumaraliDosya(string kok, long evrakTipi)
         {
             Directory.CreateDirectory(kok + "/belge");
             Directory.CreateDirectory(kok + "/arsiv");
@@ -733,11 +733,11 @@ namespace Backend.Tests.EbysWS
             yaz.ArsivDosyalarBilgisi.SetDegisenler(yaz.ArsivDosyalarBilgisi.Toblo = "EBYSEVRAK");
             yaz.ArsivDosyalarBilgisi.SetDegisenler(yaz.ArsivDosyalarBilgisi.Uzantisi = "pdf");
             yaz.ArsivDosyalarBilgisi.SetDegisenler(yaz.ArsivDosyalarBilgisi.Icerik = new byte[] { 1, 2, 3 });
-            long id = new ArsivDosyalar().Islem("KAYIT", yaz).ArsivDosyalarBilgisi.Id;
+            ArsivDosyalarBean dosya = new ArsivDosyalar().Islem("KAYIT", yaz).ArsivDosyalarBilgisi;
             evrak.SetDegisenler(evrak.Sayi = Kod());
             evrak.ArsivTarihi = DateTime.Today;
             new EbysEvrak().Islem("SAYIAL", new EbysEvrakType { ServisKontrol = Istek(), EbysEvrakBilgisi = evrak });
-            return id;
+            return dosya;
         }
 
         [Fact]
@@ -745,8 +745,18 @@ namespace Backend.Tests.EbysWS
         {
             // Type 1 files lie under the document root, with no unit folder.
             ArsivDosyalarType oku = new ArsivDosyalarType { ServisKontrol = Istek() };
-            oku.ArsivDosyalarBilgisi.Id = NumaraliDosya(Path.Combine(Path.GetTempPath(), "ebys" + Kod()), 1);
+            oku.ArsivDosyalarBilgisi.Id = NumaraliDosya(Path.Combine(Path.GetTempPath(), "ebys" + Kod()), 1).Id;
             Assert.Equal(new byte[] { 1, 2, 3 }, new EbysEvrak().BelgetByteBilgisiGetir(oku));
+        }
+
+        [Fact]
+        public void EbysEvrak_fiziki_arsiv_listesi_belgenin_klasorunu_verir()
+        {
+            // A type 1 document's folder is the document root itself.
+            string kok = Path.Combine(Path.GetTempPath(), "ebys" + Kod());
+            ArsivDosyalarType liste = new ArsivDosyalarType { ServisKontrol = Istek() };
+            liste.aramaBelgeId = NumaraliDosya(kok, 1).BelgeId;
+            Assert.Equal(kok + "/belge", new EbysEvrak().FizikiArsivListe(liste).Tables[0].Rows[0]["ARSIVPATH"]);
         }
 
         [Fact]
