@@ -299,9 +299,13 @@ namespace Ebys.WS.CIslem
                     else
                     {
                         string dosyaSorgusu = "";
+                        // BelgeTur is the document's EVRAKTIPI. As DosyaKlasorOlustur writes them,
+                        // type 7 files lie under the archive root plus the unit folder (CHR(92) is
+                        // the backslash), and other types under the document root.
+                        entity.BelgeTur = ObjeDonustur.KentLong(VtIslem.ExecuteScalar("SELECT EVRAKTIPI FROM EBYSEVRAK WHERE ID=:pBELGEID", new List<OracleParameter> { new OracleParameter("pBELGEID", entity.BelgeId) }));
                         if (entity.BelgeTur == 7)
                         {
-                            dosyaSorgusu = @"SELECT (SELECT ARSIVDOSYAKAYITKONUMU FROM EBYSPARAMETRE)||ARSIVPATH FROM DORLEZADOC.EBYSDOSYALAR WHERE ID=" + SqlVtIslem.SqlKolonEkle(id);
+                            dosyaSorgusu = @"SELECT (SELECT ARSIVDOSYAKAYITKONUMU FROM EBYSPARAMETRE)||CHR(92)||E.EBYSBIRIMID||A.ARSIVPATH FROM DORLEZADOC.EBYSDOSYALAR A,EBYSEVRAK E WHERE A.BELGEID=E.ID AND A.ID=" + SqlVtIslem.SqlKolonEkle(id);
                         }
                         else
                             dosyaSorgusu = @"SELECT (SELECT DOSYAKAYITKONUMU FROM EBYSPARAMETRE)||ARSIVPATH FROM DORLEZADOC.EBYSDOSYALAR WHERE ID=" + SqlVtIslem.SqlKolonEkle(id);

@@ -760,6 +760,15 @@ namespace Backend.Tests.EbysWS
         }
 
         [Fact]
+        public void ArsivDosyalar_numarali_tip7_belgenin_dosyasini_arsiv_kokunden_okur()
+        {
+            // Type 7 files lie under the archive root plus the document's unit folder.
+            ArsivDosyalarType oku = new ArsivDosyalarType { ServisKontrol = Istek() };
+            oku.ArsivDosyalarBilgisi.Id = NumaraliDosya(Path.Combine(Path.GetTempPath(), "ebys" + Kod()), 7).Id;
+            Assert.Equal(new byte[] { 1, 2, 3 }, new ArsivDosyalar().Islem("OKUID", oku).ArsivDosyalarBilgisi.Icerik);
+        }
+
+        [Fact]
         public void EbysDjaEvrak_dijital_arsive_belge_ve_ust_verisini_yazar_okur()
         {
             // A metadata field, then the database update that gives EBYSDJAEVRAKUSTVERI its column.
