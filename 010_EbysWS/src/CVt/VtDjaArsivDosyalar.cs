@@ -81,6 +81,13 @@ namespace Ebys.WS.CVt
                 {
                     ColumnName = "ICERIK"
                 });
+
+                // The signature of the content, which DosyaKlasorOlustur writes next to the file
+                // and DosyaDoldur returns in place of it.
+                VtTable.Kolonlar.Add(new VtKolonBlob()
+                {
+                    ColumnName = "IMZAICERIK"
+                });
             };
             {
                 VtTable.Kolonlar.Add(new VtKolonVarChar2()

@@ -820,6 +820,19 @@ namespace Backend.Tests.EbysWS
         }
 
         [Fact]
+        public void DjaArsivDosyalar_belgenin_dosyalarini_icerikleriyle_verir()
+        {
+            long belge = Kod();
+            DjaArsivDosyalarType yaz = new DjaArsivDosyalarType { ServisKontrol = Istek() };
+            yaz.DjaArsivDosyalarBilgisi.SetDegisenler(yaz.DjaArsivDosyalarBilgisi.BelgeId = belge);
+            yaz.DjaArsivDosyalarBilgisi.SetDegisenler(yaz.DjaArsivDosyalarBilgisi.Toblo = "EBYSDJAEVRAK");
+            yaz.DjaArsivDosyalarBilgisi.SetDegisenler(yaz.DjaArsivDosyalarBilgisi.Icerik = new byte[] { 4, 5, 6 });
+            new DjaArsivDosyalar().Islem("KAYIT", yaz);
+            DataTable dosyalar = Ebys.WS.CIslem.DjaArsivDosyalarCI.DosyaDoldur(belge).Tables[0];
+            Assert.Equal(new byte[] { 4, 5, 6 }, Assert.Single(dosyalar.Rows.Cast<DataRow>())["ICERIK"]);
+        }
+
+        [Fact]
         public void RaporlarSV_belge_bilgisinde_olusturan_birim_var()
         {
             EbysEvrakBean evrak = Evrak();
