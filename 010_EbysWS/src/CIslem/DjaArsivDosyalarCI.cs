@@ -602,18 +602,16 @@ namespace Ebys.WS.CIslem
                     // are lost.
                     throw new Exception(ex.Message);
                 }
-                finally
                 {
-                    // This block runs even when the try threw. A document id of 0 or less raises
-                    // here, and that replaces any exception from the try.
+                    // The catch above rethrows, so the ICERIK clearing and the path update run
+                    // only once the files are written.
                     if (EbysEvrakBilgi.Id > 0)
                     {
                         if (paramSayiAlinacak==1)
                         {
-                            // EvrakReturn is created fresh at the top of the method and its Sayi
-                            // is never set, so this branch depends entirely on what the
-                            // EbysEvrakBean constructor sets.
-                            if (EvrakReturn.Sayi > 0)
+                            // The document is numbered (its Sayi was checked above), so its files
+                            // on disk become the only copy.
+                            if (EbysEvrakBilgi.Sayi > 0)
                             {
                                 //Boşaltma işlemi...
                                 string strSql1 = "UPDATE  DORLEZADOC.EBYSDJADOSYALAR SET ICERIK=NULL WHERE ID>0 AND BELGEID=" + SqlVtIslem.SqlKolonEkle(EbysEvrakBilgi.Id);

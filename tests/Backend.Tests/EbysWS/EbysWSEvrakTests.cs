@@ -833,6 +833,45 @@ namespace Backend.Tests.EbysWS
         }
 
         [Fact]
+        public void DjaArsivDosyalar_numarali_belgenin_dosyasini_diske_tasir()
+        {
+            string kok = Path.Combine(Path.GetTempPath(), "ebysdja" + Kod());
+            Directory.CreateDirectory(kok);
+            EbysParametreType parametre = new EbysParametreType { ServisKontrol = Istek() };
+            parametre.EbysParametreBilgisi.SetDegisenler(parametre.EbysParametreBilgisi.DosyaKayitKonumu = kok);
+            new EbysParametre().Islem("KAYIT", parametre);
+            long birim = Birim();
+            EbysArsivKlasorType klasor = new EbysArsivKlasorType { ServisKontrol = Istek() };
+            klasor.EbysArsivKlasorBilgisi.SetDegisenler(klasor.EbysArsivKlasorBilgisi.Adi = "KLASOR " + Kod());
+            klasor.EbysArsivKlasorBilgisi.SetDegisenler(klasor.EbysArsivKlasorBilgisi.EbysBirimId = birim);
+            EbysDjaEvrakType evrak = new EbysDjaEvrakType { ServisKontrol = Istek() };
+            EbysDjaEvrakBean b = evrak.EbysEvrakBilgisi;
+            b.EbysBirimId = birim;
+            b.EbysPersonelId = Personel().Id;
+            b.EbysBelgeTurId = BelgeTur();
+            b.EbysSdpId = Sdp();
+            b.EbysArsivKlasorId = new EbysArsivKlasor().Islem("KAYIT", klasor).EbysArsivKlasorBilgisi.Id;
+            b.EvrakTipi = 1;
+            b.SetDegisenler(b.Konusu = "DJA " + Kod());
+            b = new EbysDjaEvrak().Islem("KAYIT", evrak).EbysEvrakBilgisi;
+            DjaArsivDosyalar sv = new DjaArsivDosyalar();
+            DjaArsivDosyalarType yaz = new DjaArsivDosyalarType { ServisKontrol = Istek() };
+            yaz.DjaArsivDosyalarBilgisi.SetDegisenler(yaz.DjaArsivDosyalarBilgisi.BelgeId = b.Id);
+            yaz.DjaArsivDosyalarBilgisi.SetDegisenler(yaz.DjaArsivDosyalarBilgisi.Toblo = "EBYSDJAEVRAK");
+            yaz.DjaArsivDosyalarBilgisi.SetDegisenler(yaz.DjaArsivDosyalarBilgisi.Uzantisi = "pdf");
+            yaz.DjaArsivDosyalarBilgisi.SetDegisenler(yaz.DjaArsivDosyalarBilgisi.Icerik = new byte[] { 4, 5, 6 });
+            DjaArsivDosyalarType oku = new DjaArsivDosyalarType { ServisKontrol = Istek() };
+            oku.DjaArsivDosyalarBilgisi.Id = sv.Islem("KAYIT", yaz).DjaArsivDosyalarBilgisi.Id;
+            b.Sayi = Kod();
+            b.ArsivTarihi = DateTime.Today;
+            new Ebys.WS.CIslem.DjaArsivDosyalarCI().DosyaKlasorOlustur(Istek(), b, 1);
+            // The blob is cleared and the content now comes from the file on disk.
+            DjaArsivDosyalarBean okunan = sv.Islem("OKUID", oku).DjaArsivDosyalarBilgisi;
+            Assert.Equal(DBNull.Value, okunan.DtDjaArsivDosyalar.Rows[0]["ICERIK"]);
+            Assert.Equal(new byte[] { 4, 5, 6 }, okunan.Icerik);
+        }
+
+        [Fact]
         public void RaporlarSV_belge_bilgisinde_olusturan_birim_var()
         {
             EbysEvrakBean evrak = Evrak();
