@@ -342,7 +342,7 @@ namespace Ebys.WS.CVt
             // The function returns nId itself when that filing code is closed, and 0 otherwise,
             // even though the inline notes speak of 0 and 1. Callers should test for a non-zero
             // result rather than for 1. For example, if code 42 is closed, FN_SDPKAPALIMI(42)
-            // returns 42.
+            // returns 42. An error in the query is raised to the caller, not read as open.
             olusturulacakVt.Sql +=
                 @"CREATE OR REPLACE FUNCTION FN_SDPKAPALIMI
                      ( nId Number )                    
@@ -363,7 +363,7 @@ namespace Ebys.WS.CVt
                       ORDER  BY ID)
                       WHERE ID=nId;      
                       
-                     EXCEPTION WHEN OTHERS THEN nIdsi := 0;
+                     EXCEPTION WHEN OTHERS THEN RAISE;
                      END;
                      If nIdsi IS NULL THEN nIdsi:=0;END IF;
                     
