@@ -784,8 +784,11 @@ namespace Ebys.WS.CIslem
                 entity = OkuId(paramDefter.Id, paramIstek);
 
                 // The full path is read before the row is deleted, because the path cannot be
-                // found once the row is gone.
+                // found once the row is gone. A type 7 file lies under the archive root plus the
+                // unit folder, as OkuId reads it.
                 string sqlCommArsivDosyaPath = @"SELECT (SELECT DOSYAKAYITKONUMU FROM EBYSPARAMETRE)||ARSIVPATH FROM DORLEZADOC.EBYSDOSYALAR WHERE ID=" + SqlVtIslem.SqlKolonEkle(paramDefter.Id);
+                if (entity.BelgeTur == 7)
+                    sqlCommArsivDosyaPath = @"SELECT (SELECT ARSIVDOSYAKAYITKONUMU FROM EBYSPARAMETRE)||CHR(92)||E.EBYSBIRIMID||A.ARSIVPATH FROM DORLEZADOC.EBYSDOSYALAR A,EBYSEVRAK E WHERE A.BELGEID=E.ID AND A.ID=" + SqlVtIslem.SqlKolonEkle(paramDefter.Id);
                 DataTable ArsivDosyaPathDtA = VtIslem.ExecuteReader(sqlCommArsivDosyaPath);
 
                 VtBaglan baglan = new VtBaglan();

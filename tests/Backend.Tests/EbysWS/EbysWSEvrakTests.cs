@@ -769,6 +769,16 @@ namespace Backend.Tests.EbysWS
         }
 
         [Fact]
+        public void ArsivDosyalar_numarali_tip7_belgenin_dosyasini_iptalde_diskten_siler()
+        {
+            string kok = Path.Combine(Path.GetTempPath(), "ebys" + Kod());
+            ArsivDosyalarType iptal = new ArsivDosyalarType { ServisKontrol = Istek() };
+            iptal.ArsivDosyalarBilgisi.Id = NumaraliDosya(kok, 7).Id;
+            Assert.True(new ArsivDosyalar().Islem("IPTAL", iptal).ArsivDosyalarBilgisi.IptalEdildimi);
+            Assert.Empty(Directory.GetFiles(kok + "/arsiv", "*.PDF", SearchOption.AllDirectories));
+        }
+
+        [Fact]
         public void EbysDjaEvrak_dijital_arsive_belge_ve_ust_verisini_yazar_okur()
         {
             // A metadata field, then the database update that gives EBYSDJAEVRAKUSTVERI its column.
