@@ -216,8 +216,7 @@ namespace GenThk.WS.GenThkServis
 
                     sonuc.Data.Tables.Add(tahtable);
 
-                    komutstr = " SELECT ID FROM GENTHKHASARBEDELI WHERE ID=" + SqlVtIslem.SqlKolonEkle(sonuc.GenThkHasarBedeli.Id);
-                    long pk = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(komutstr));
+                    long pk = sonuc.GenThkHasarBedeli.Id;
 
                     GenThkHasarBedeliDetayCI detay = new GenThkHasarBedeliDetayCI();
                     sonuc.GenThkHasarBedeliDetay = detay.OkuParentId(pk);

@@ -186,8 +186,7 @@ namespace GenThk.WS.GenThkServis
                     dt = new SabitTanitimlar.WS.CIslem.SbtFiyatGrubuCI().FiyatGrubuTableListe(svRet.GenThkKesinlesmemisParaCezalari.BolgeId, 1, 0, "");
                     svRet.Data.Tables.Add(dt);
                     
-                    string sql2 = " SELECT ID FROM GENTHKKESPARACEZALARI WHERE ID=" + SqlVtIslem.SqlKolonEkle(svRet.GenThkKesinlesmemisParaCezalari.Id);
-                    long ID = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(sql2));
+                    long ID = svRet.GenThkKesinlesmemisParaCezalari.Id;
                     svRet.GenThkKesinlesmemisParaCezalariDetay = new GenThkKesinlesmemisParaCezalariDetayCI().OkuParentId(ID);
                    
                 }
