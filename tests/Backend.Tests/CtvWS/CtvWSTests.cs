@@ -162,21 +162,28 @@ namespace Backend.Tests.CtvWS
             BireyKurumWSTests.TahsilatParametresiYaz();
             BireyKurumWSTests.OranYaz(1, 1, (new DateTime(2020, 1, 1), 2.5m));
             BvkSicilCL sicil = SicilYaz();
+            CtvBeyanYaz(sicil, new DateTime(2023, 12, 1));
+            return sicil;
+        }
+
+        // The person's declaration, accepted and accrued on the given day.
+        static CtvBeyanTahakkukType CtvBeyanYaz(BvkSicilCL sicil, DateTime tarih)
+        {
             SbtBolgeType bolge = new SbtBolgeType { ServisKontrol = Istek() };
             bolge.Bolge.Kodu = Kod();
             bolge.Bolge.SetDegisenler(bolge.Bolge.Adi = "BOLGE");
-            CtvBeyanTahakkukType t = new CtvBeyanTahakkukType { ServisKontrol = Istek(), ModulKodu = 8, TahakkukTarihi = new DateTime(2023, 12, 1), TahakkukDetayKayitEdilsinmi = true };
+            CtvBeyanTahakkukType t = new CtvBeyanTahakkukType { ServisKontrol = Istek(), ModulKodu = 8, TahakkukTarihi = tarih, TahakkukDetayKayitEdilsinmi = true };
             t.Beyan.SetDegisenler(t.Beyan.BolgeId = new TntBolgeSV().Islem("KAYIT", bolge).Bolge.Id);
             t.Beyan.SetDegisenler(t.Beyan.SicilId = sicil.Id);
             t.Beyan.SetDegisenler(t.Beyan.BeyanTipi = new GelirBeyanTipleri().BeyanTipi_Ctv);
             t.Beyan.SetDegisenler(t.Beyan.BeyanSekli = 1);
             t.Beyan.SetDegisenler(t.Beyan.BagimsizBolumId = NumaratajWSTests.AdresYaz().Bolum.Id);
-            t.Beyan.SetDegisenler(t.Beyan.BeyanTarihi = new DateTime(2023, 12, 1));
-            t.Beyan.SetDegisenler(t.Beyan.KabulTarihi = new DateTime(2023, 12, 1));
+            t.Beyan.SetDegisenler(t.Beyan.BeyanTarihi = tarih);
+            t.Beyan.SetDegisenler(t.Beyan.KabulTarihi = tarih);
             t.TahakkukDetayList.Add(new BvkTahakkukDetayCL { VergiKalemiId = 50, Yili = 2024, TaksitNo = 1, VadeTarihi = new DateTime(2024, 1, 1), Matrah = 1000m, Tutar = 1000m, Toplam = 1000m });
             CtvBeyanTahakkukType sonuc = new CtvBeyanTahakkukSV().Kayit(t);
             Assert.False(sonuc.IslemSonuc, sonuc.IslemSonucAciklama);
-            return sicil;
+            return sonuc;
         }
 
         // FN_GECIKME's monthly charge on 1000 due 01.01.2024, read today (the view reads SYSDATE):
@@ -216,6 +223,31 @@ namespace Backend.Tests.CtvWS
                 Assert.Equal(Gecikme(), Convert.ToDecimal(satir["GECIKMETOPLAM"]));
                 Assert.Equal(1000m + Gecikme(), Convert.ToDecimal(satir["GENELBORCTOPLAM"]));
             }
+        }
+
+        // A declaration accepted today whose accrual line has been closed today (the closing and its
+        // cancellation keep the line): cancelling the declaration cannot delete the line, so it is
+        // refused and rolled back, the Ctv detail and the line stay.
+        [Fact]
+        public void CtvBeyanTahakkukSV_beyan_iptali_kapanmis_tahakkuk_satirini_silemezse_reddedilir()
+        {
+            new CtvGenelParametreSV().Islem("KAYIT", new CtvGenelParametreType { ServisKontrol = Istek() });
+            BvkSicilCL sicil = SicilYaz();
+            BvkBeyanCL beyan = CtvBeyanYaz(sicil, DateTime.Today).Beyan;
+            long detay = Convert.ToInt64(VtIslem.ExecuteScalar("SELECT D.ID FROM BVKTAHAKKUKDETAY D JOIN BVKTAHAKKUKBASLIK B ON B.ID = D.BVKTAHAKKUKBASLIKID WHERE B.BVKBEYANID = " + beyan.Id));
+            CtvkBeyanKapanisType kapanis = new CtvkBeyanKapanisType { ServisKontrol = Istek(), BolumTipi = 1, BeyanTipi = 8, BeyanSekli = 1, BagimsizBolumId = beyan.BagimsizBolumId, BeyanId = beyan.Id, SicilId = sicil.Id };
+            kapanis.BeyanKapanisBaslik.SetDegisenler(kapanis.BeyanKapanisBaslik.BeyanId = beyan.Id);
+            kapanis.BeyanKapanisBaslik.SetDegisenler(kapanis.BeyanKapanisBaslik.KapanisTarihi = DateTime.Today);
+            kapanis.BeyanKapanisBaslik.SetDegisenler(kapanis.BeyanKapanisBaslik.KapanisNedeni = "KAPANDI");
+            kapanis.BeyanKapanisDetayList.Add(new BvkBeyanKapanisDetayCL { TahakkukDetayId = detay, BorcTutar = 1000m, BorcToplam = 1000m });
+            CtvkBeyanKapanisType kapandi = new CtvBeyanKapanisSV().Kayit(kapanis);
+            Assert.False(kapandi.IslemSonuc, kapandi.IslemSonucAciklama);
+
+            CtvBeyanTahakkukType sonuc = new CtvBeyanTahakkukSV().BeyanIptal(new CtvBeyanTahakkukType { ServisKontrol = Istek(), BeyanId = beyan.Id });
+            Assert.True(sonuc.IslemSonuc);
+            Assert.NotEqual("", sonuc.IslemSonucAciklama);
+            Assert.Equal(1L, Convert.ToInt64(VtIslem.ExecuteScalar("SELECT COUNT(*) FROM BVKTAHAKKUKDETAY WHERE ID = " + detay)));
+            Assert.Equal(1L, Convert.ToInt64(VtIslem.ExecuteScalar("SELECT COUNT(*) FROM BVKBEYANDETAYCTV WHERE BVKBEYANID = " + beyan.Id)));
         }
 
         [Fact]
