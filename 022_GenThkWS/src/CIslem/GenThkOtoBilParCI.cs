@@ -304,10 +304,10 @@ namespace GenThk.WS.CIslem
             }
             if (_guncelAramaTuru == 2)
             {
-                if (_ilkKodu > 0)
+                if (Yili > 0)
                 {
-                    // For type 2, the year filter is added only when paramKodu is positive. A kodu
-                    // of 0 lists all years.
+                    // For type 2, the year filter is added when a year is given. A year of 0 lists
+                    // all years.
                     sqlstring = sqlstring + " AND YILI = " + SqlVtIslem.SqlKolonEkle(Yili);
                 }
                 sqlstring = sqlstring + " ORDER BY SBTVERGIKALEMIID";

@@ -114,5 +114,22 @@ namespace Backend.Tests.GenThkWS
             sv.Kayit(sil);
             Assert.Empty(sv.YiliOku(new GenThkOtoBilParType { ServisKontrol = Istek(), Yili = yil }).Liste);
         }
+
+        // The bus ticket parameters offered for a year are that year's alone.
+        [Fact]
+        public void GenThkBeyanTahakkukSV_otobus_bileti_parametrelerini_istenen_yildan_listeler()
+        {
+            int yil = 3000 + Rnd.Next(1, 5000);
+            long kalem = 900000000L + Rnd.Next(1, 99999999);
+            foreach (int y in new[] { yil, yil + 1 })
+            {
+                GenThkOtoBilParType kayit = new GenThkOtoBilParType { ServisKontrol = Istek() };
+                kayit.Liste.Add(new GenThkOtoBilParCL { Yili = y, SbtVergiKalemiId = kalem, Adi = "BILET " + y, Tutari = 3m });
+                new GenThkOtoBilParSV().Kayit(kayit);
+            }
+            DataTable liste = new GenThkBeyanTahakkukSV().OtobusBiletGoreVergiKalemleri(new GenThkBeyanTahakkukType { ServisKontrol = Istek(), Yili = yil }).Data.Tables["GENTHKOTOBILPAR"];
+            DataRow satir = Assert.Single(liste.Rows.Cast<DataRow>());
+            Assert.Equal("BILET " + yil, satir["ADI"]);
+        }
     }
 }
