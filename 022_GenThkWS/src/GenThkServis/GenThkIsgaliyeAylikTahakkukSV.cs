@@ -65,7 +65,7 @@ namespace GenThk.WS.GenThkServis
                      FROM BVKBEYANDETAYISGALIYE I
                      LEFT JOIN V_BVKBEYAN B ON I.BVKBEYANID = B.BVKBEYANID
                      LEFT JOIN SBTFIYATGRUBU FG ON I.SBTFIYATGRUBUID = FG.ID
-                     LEFT JOIN (SELECT TB.BVKBEYANID
+                     LEFT JOIN (SELECT DISTINCT TB.BVKBEYANID
                                     FROM BVKTAHAKKUKBASLIK TB
                                     LEFT JOIN BVKTAHAKKUKDETAY TD ON TB.ID=TD.BVKTAHAKKUKBASLIKID
                                     WHERE TD.SBTVERGIKALEMIID = " + SqlVtIslem.SqlKolonEkle(pType.VergiKalemiId) + @" ) T ON I.BVKBEYANID=T.BVKBEYANID
