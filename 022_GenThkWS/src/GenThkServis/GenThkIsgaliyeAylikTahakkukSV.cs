@@ -345,9 +345,10 @@ namespace GenThk.WS.GenThkServis
             // table. The price table was only checked for existence and a positive value.
             decimal BirimFiyati = ObjeDonustur.KentDecimal(bvkBeyanDetayIsgaliyeCL.BirimFiyati);
             int Sayisi = 0;
-            // Monthly mode uses the number of days in the new month, for example 30 for a 30-day
-            // month. Temporary mode (3) takes the day count from the request.
-            if (pType.CalismaSekli == 1)//Aylık
+            // Monthly mode (1, or 0, which is stored as monthly below) uses the number of days in
+            // the new month, for example 30 for a 30-day month. Temporary mode (3) takes the day
+            // count from the request.
+            if (pType.CalismaSekli == 1 || pType.CalismaSekli == 0)//Aylık
             {
                 Sayisi = Kent.Common.KentCommon.KentYilAyKacGunCeker(pType.YeniYil, pType.YeniDonem);
             }
@@ -359,8 +360,7 @@ namespace GenThk.WS.GenThkServis
 
             }
             int CalismaSekli = ObjeDonustur.KentInt(pType.CalismaSekli);
-            // A zero mode is stored as monthly (1). Sayisi was already computed from the raw
-            // value, though, so it stays 0 in that case.
+            // A zero mode is stored as monthly (1), and its day count was taken as monthly above.
             if (CalismaSekli == 0)
             {
                 CalismaSekli = 1;

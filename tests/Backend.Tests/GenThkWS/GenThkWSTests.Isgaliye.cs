@@ -5,7 +5,9 @@ using Backend.Tests.SabitTanitimlarWS;
 using BireyKurum.Lib.CLib;
 using GenThk.Lib.CInterface;
 using GenThk.WS.GenThkServis;
+using SabitTanitimlar.Lib.CInterface;
 using SabitTanitimlar.Lib.CLib;
+using SabitTanitimlar.WS.SabitTanitimlarServis;
 using Xunit;
 
 namespace Backend.Tests.GenThkWS
@@ -48,6 +50,34 @@ namespace Backend.Tests.GenThkWS
             GenThkIsgaliyeAylikTahakkukType kriter = new GenThkIsgaliyeAylikTahakkukType { ServisKontrol = Istek(), BolgeId = beyan.Beyan.BolgeId, CalismaSekli = 1, EskiYil = tarih.Year, EskiDonem = 5, VergiKalemiId = kalem.Id };
             DataRow satir = Assert.Single(new GenThkIsgaliyeAylikTahakkukSV().YeniDonemTahakkukYapilacaklariSec(kriter).Data.Tables[0].Rows.Cast<DataRow>());
             Assert.Equal(beyan.Beyan.Id, Convert.ToInt64(satir["BVKBEYANID"]));
+        }
+
+        // A request with no working mode accrues the new month as a monthly one: unit price x days
+        // of the month x area, 2.5 x 30 x 12 for June.
+        [Fact]
+        public void GenThkIsgaliyeAylikTahakkukSV_calisma_sekli_verilmeyen_donemi_aylik_tahakkuk_eder()
+        {
+            SbtVergiKalemiCL kalem = SabitTanitimlarWSTests.VergiKalemi();
+            int yil = Rnd.Next(2005, 2030);
+            BvkSicilCL sicil = SicilYaz();
+            GenThkBeyanTahakkukType t = BeyanIstegi(sicil, 30m, new DateTime(yil, 5, 1), new GelirBeyanTipleri().BeyanTipi_Isgaliye, kalem.Id);
+            long grup = FiyatGrubuYaz(t.Beyan.BolgeId);
+            t.Isgaliye.SetDegisenler(t.Isgaliye.FiyatGrubuId = grup);
+            t.Isgaliye.SetDegisenler(t.Isgaliye.BirimFiyati = 2.5m);
+            t.Isgaliye.SetDegisenler(t.Isgaliye.IsgalAlani = 12m);
+            GenThkBeyanTahakkukType beyan = new GenThkBeyanTahakkukSV().Kayit(t);
+            Assert.False(beyan.IslemSonuc, beyan.IslemSonucAciklama);
+            SbtVergiKalemiFiyatlariType fiyat = new SbtVergiKalemiFiyatlariType { ServisKontrol = Istek(), Yili = yil, FiyatGrubuId = grup };
+            fiyat.Tablo.Add(new SbtVergiKalemiFiyatlariTablo { VergiKalemiId = kalem.Id, Fiyati = 2.5m });
+            new TntVergiKalemiFiyatlariSV().Kayit(fiyat);
+
+            GenThkIsgaliyeAylikTahakkukSV sv = new GenThkIsgaliyeAylikTahakkukSV();
+            GenThkIsgaliyeAylikTahakkukType thk = new GenThkIsgaliyeAylikTahakkukType { ServisKontrol = Istek(), BolgeId = beyan.Beyan.BolgeId, BeyanId = beyan.Beyan.Id, SicilId = sicil.Id, VergiKalemiId = kalem.Id, TahakkukTarihi = new DateTime(yil, 6, 1), TahakkukKorunsunMu = "H", YeniYil = yil, YeniDonem = 6 };
+            Assert.StartsWith("1 adet taksit sayısı ve 900", sv.YeniDonemTahakkuk(thk).IslemSonuc);
+
+            GenThkIsgaliyeAylikTahakkukType kriter = new GenThkIsgaliyeAylikTahakkukType { ServisKontrol = Istek(), BolgeId = beyan.Beyan.BolgeId, CalismaSekli = 1, YeniYil = yil, YeniDonem = 6 };
+            DataRow satir = Assert.Single(sv.YeniDonemTahakkukIptalSec(kriter).Data.Tables[0].Rows.Cast<DataRow>());
+            Assert.Equal(30L, Convert.ToInt64(satir["ISGALIYEGUNMASASAYISI"]));
         }
     }
 }
