@@ -621,7 +621,7 @@ namespace Ebys.WS.CIslem
                 EbysLogCI.Kayit(1, 1000, paramDefter.Id, "EBYSDOSYALAR", paramIstek.KentNesneId, paramIstek.IpNo, paramIstek.MacId, "Arşiv", paramIstek.KullaniciId, paramIstek.LinkNo);
             }
             // The content is written on its own connection before the column UPDATE. A failure
-            // there is swallowed, and the save still reports success.
+            // there is passed on, so the save is not reported as done.
             BelgeYaz(entity.Id, paramIcerik, entity.Ocr);
 
             entityKodu = entity.GetUpdate();
@@ -689,8 +689,7 @@ namespace Ebys.WS.CIslem
         }
 
         /// <summary>
-        /// Writes ICERIK for one row. Every exception is caught and discarded, so callers cannot
-        /// tell whether the write happened.
+        /// Writes ICERIK for one row. A failure is passed on to the caller.
         /// </summary>
         public static void BelgeYaz(long TabloId, byte[] blob, byte[] ocr)
         {
@@ -719,6 +718,7 @@ namespace Ebys.WS.CIslem
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
