@@ -757,7 +757,15 @@ namespace Ebys.WS.CIslem
             OracleCommand command = new OracleCommand(updateSql, connection);
             command.Parameters.Add(prmBinary);
             connection.Open();
-            command.ExecuteNonQuery();
+            try
+            {
+                command.ExecuteNonQuery();
+            }
+            finally
+            {
+                connection.Close();
+                baglan.Close();
+            }
 
             return 1;
         }
