@@ -508,12 +508,12 @@ namespace GenThk.WS.GenThkServis
                 return sonuc;
             }
             // For a new record with no sequence number, SicilBeyanSira is filled from the maximum
-            // SICILBEYANSIRA for the region and BeyanSekli. No one is added here, unlike in Kayit, and
-            // NVL makes an empty table yield 0.
+            // SICILBEYANSIRA for the region and BeyanSekli plus one, as in Kayit. NVL makes an empty
+            // table yield 0, so the first record gets 1.
             if (pType.GenThkHasarBedeli.Id == 0 && pType.GenThkHasarBedeli.SicilBeyanSira == 0)
             {
                 string komutStr = "Select NVL(MAX(SICILBEYANSIRA),0) AS SONSIRA FROM GENTHKHASARBEDELI WHERE ID > 0  AND SBTBOLGEID = " + SqlVtIslem.SqlKolonEkle(pType.GenThkHasarBedeli.BolgeId) + " AND BEYANSEKLI = " + SqlVtIslem.SqlKolonEkle(pType.GenThkHasarBedeli.BeyanSekli);
-                pType.GenThkHasarBedeli.SicilBeyanSira = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(komutStr));
+                pType.GenThkHasarBedeli.SicilBeyanSira = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(komutStr)) + 1;
             }
 
             using (TransactionScope scope = new TransactionScope()) {

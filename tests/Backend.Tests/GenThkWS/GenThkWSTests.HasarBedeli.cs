@@ -101,6 +101,19 @@ namespace Backend.Tests.GenThkWS
             Assert.Equal(2L, oku.SonSicilBeyanSira);
         }
 
+        // Notices saved without a sequence take the next number of their region and form, one
+        // after another.
+        [Fact]
+        public void GenThkHasarBedeliSV_sirasiz_bildirimlere_bolgenin_sonraki_sirasini_verir()
+        {
+            GenThkHasarBedeliSV sv = new GenThkHasarBedeliSV();
+            GenThkHasarBedeliType ilk = HasarBedeliIstegi(SicilYaz(), 20m, new DateTime(Rnd.Next(2005, 2030), 6, 6));
+            Assert.Equal(1L, sv.KayitDetay(ilk).GenThkHasarBedeli.SicilBeyanSira);
+            GenThkHasarBedeliType ikinci = HasarBedeliIstegi(SicilYaz(), 30m, new DateTime(Rnd.Next(2005, 2030), 6, 7));
+            ikinci.GenThkHasarBedeli.SetDegisenler(ikinci.GenThkHasarBedeli.BolgeId = ilk.GenThkHasarBedeli.BolgeId);
+            Assert.Equal(2L, sv.KayitDetay(ikinci).GenThkHasarBedeli.SicilBeyanSira);
+        }
+
         // A notice needs a taxpayer and a known article; a key read needs form 1 or 2.
         [Fact]
         public void GenThkHasarBedeliSV_eksik_bildirimi_kaydetmez()
