@@ -585,14 +585,14 @@ namespace GenThk.WS.GenThkServis
             }
 
             // A new record without a per-taxpayer sequence takes the current maximum SICILBEYANSIRA for
-            // region and form. The maximum is read outside the transaction.
+            // region and form plus one. The maximum is read outside the transaction.
             if (pType.GenThkKesinlesmemisEcrimisil.Id == 0 && pType.GenThkKesinlesmemisEcrimisil.SicilBeyanSira == 0)
             {
                 String lSql = "Select NVL(MAX(SICILBEYANSIRA),0) AS SONSIRA FROM GENTHKKESECRIMISIL " +
                        "WHERE ID > 0  " +
                        "AND SBTBOLGEID = " + pType.GenThkKesinlesmemisEcrimisil.BolgeId.SqlKolonEkle() + " " +
                        "AND BEYANSEKLI = " + pType.GenThkKesinlesmemisEcrimisil.BeyanSekli.SqlKolonEkle();
-                pType.GenThkKesinlesmemisEcrimisil.SicilBeyanSira = VtIslem.ExecuteScalar(lSql).KentLong();
+                pType.GenThkKesinlesmemisEcrimisil.SicilBeyanSira = VtIslem.ExecuteScalar(lSql).KentLong() + 1;
             }
 
             using (TransactionScope lTransactionScope = new TransactionScope())

@@ -472,7 +472,7 @@ namespace GenThk.WS.GenThkServis
             if (pType.GenThkKesinlesmemisParaCezalari.Id == 0 && pType.GenThkKesinlesmemisParaCezalari.SicilBeyanSira == 0)
             {
                 string sql = "Select NVL(MAX(SICILBEYANSIRA),0) AS SONSIRA FROM GENTHKKESPARACEZALARI WHERE ID > 0  AND SBTBOLGEID = " + SqlVtIslem.SqlKolonEkle(pType.GenThkKesinlesmemisParaCezalari.BolgeId) + " AND BEYANSEKLI = " + SqlVtIslem.SqlKolonEkle(pType.GenThkKesinlesmemisParaCezalari.BeyanSekli);
-                pType.GenThkKesinlesmemisParaCezalari.SicilBeyanSira = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(sql));
+                pType.GenThkKesinlesmemisParaCezalari.SicilBeyanSira = ObjeDonustur.KentLong(VtIslem.ExecuteScalar(sql)) + 1;
             }
 
 

@@ -98,5 +98,37 @@ namespace Backend.Tests.GenThkWS
             t.ServisKontrol = Istek();
             Assert.Equal("Bölge tanımlı değil(GenThkBeyanTahakkuk.Svc_Kayit)", sv.KayitDetay(t).IslemSonucAciklama);
         }
+
+        // Unfinalised fines and occupation fees saved without a sequence take the next number of
+        // their region and form, one after another.
+        [Fact]
+        public void GenThkKesinlesmemisSV_sirasiz_kayitlara_bolgenin_sonraki_sirasini_verir()
+        {
+            long bolge = BolgeYaz();
+            DateTime tarih = new DateTime(Rnd.Next(2005, 2030), 4, 12);
+            long bolum = NumaratajWSTests.AdresYaz().Bolum.Id;
+            for (long sira = 1; sira <= 2; sira++)
+            {
+                GenThkKesinlesmemisParaCezalariType c = new GenThkKesinlesmemisParaCezalariType { ServisKontrol = Istek() };
+                GenThkKesinlesmemisParaCezalariCL cl = c.GenThkKesinlesmemisParaCezalari;
+                cl.SetDegisenler(cl.BolgeId = bolge);
+                cl.SetDegisenler(cl.SicilId = SicilYaz().Id);
+                cl.SetDegisenler(cl.BeyanSekli = 2);
+                cl.SetDegisenler(cl.BeyanTarihi = tarih);
+                cl.SetDegisenler(cl.KabulTarihi = tarih);
+                cl.SetDegisenler(cl.CezaMaddesiId = CezaMaddesiYaz());
+                Assert.Equal(sira, new GenThkKesinlesmemisParaCezalariSV().KayitDetay(c).GenThkKesinlesmemisParaCezalari.SicilBeyanSira);
+
+                GenThkKesinlesmemisEcrimisilType e = new GenThkKesinlesmemisEcrimisilType { ServisKontrol = Istek() };
+                GenThkKesinlesmemisEcrimisilCL el = e.GenThkKesinlesmemisEcrimisil;
+                el.SetDegisenler(el.BolgeId = bolge);
+                el.SetDegisenler(el.SicilId = SicilYaz().Id);
+                el.SetDegisenler(el.BeyanSekli = 1);
+                el.SetDegisenler(el.BagimsizBolumId = bolum);
+                el.SetDegisenler(el.BeyanTarihi = tarih);
+                el.SetDegisenler(el.KabulTarihi = tarih);
+                Assert.Equal(sira, new GenThkKesinlesmemisEcrimisilSV().KayitDetay(e).GenThkKesinlesmemisEcrimisil.SicilBeyanSira);
+            }
+        }
     }
 }
