@@ -143,7 +143,7 @@ namespace GenThk.WS.GenThkServis
                 lSql = "Select NVL(MAX(SICILBEYANSIRA),0) AS SONSIRA FROM GENTHKKESECRIMISIL " +
                         "WHERE ID > 0 " +
                         "and SBTBOLGEID = " + pType.BolgeId.SqlKolonEkle() + " " +
-                        "AND BVKSICILID = " + Rt.Sicil.Id.SqlKolonEkle();
+                        "AND BVKSICILID = " + Rt.GenThkKesinlesmemisEcrimisil.SicilId.SqlKolonEkle();
                 Rt.SonSicilBeyanSira = VtIslem.ExecuteScalar(lSql).KentLong();
                 // For the "ID" path, the region-wide last sequence is set to the taxpayer's last
                 // sequence.
@@ -183,7 +183,7 @@ namespace GenThk.WS.GenThkServis
                 {
                     Rt.BvkBeyan = new BvkBeyanCI().OkuId(Rt.GenThkKesinlesmemisEcrimisil.BeyanId);
                     // This call overwrites the SonBeyanSira value set a few lines above.
-                    Rt.SonBeyanSira = new BvkBeyanCI().OkuSonSicilBeyanSira(Rt.BolgeId, Rt.SicilId, new GelirBeyanTipleri().BeyanTipi_Ecrimisil);
+                    Rt.SonBeyanSira = new BvkBeyanCI().OkuSonSicilBeyanSira(Rt.BvkBeyan.BolgeId, Rt.BvkBeyan.SicilId, new GelirBeyanTipleri().BeyanTipi_Ecrimisil);
                 }
                 //Beyanın tahakkuk detaylarını okuduk
                 lDT = new GenThkBeyanTahakkukCI().TahakkukDetayBeyandanOku(Rt.BvkBeyan.Id);
@@ -262,10 +262,7 @@ namespace GenThk.WS.GenThkServis
                     lDT = new SbtFiyatGrubuCI().FiyatGrubuTableListe(Rt.GenThkKesinlesmemisEcrimisil.BolgeId, 1, 0, "");
                     Rt.Data.Tables.Add(lDT);
 
-                    // BvkBeyan is not loaded on this path, so this lookup uses the Id of a freshly
-                    // constructed declaration.
-                    lSql = " SELECT ID FROM GENTHKKESECRIMISIL WHERE BVKBEYANID=" + Rt.BvkBeyan.Id.SqlKolonEkle();
-                    long lKesinlesmemisEcrimisilDetayId = VtIslem.ExecuteScalar(lSql).KentLong();
+                    long lKesinlesmemisEcrimisilDetayId = Rt.GenThkKesinlesmemisEcrimisil.Id;
                     Rt.GenThkKesinlesmemisEcrimisilDetay = new GenThkKesinlesmemisEcrimisilDetayCI().OkuParentId(lKesinlesmemisEcrimisilDetayId);
                 }
             }
@@ -915,7 +912,7 @@ namespace GenThk.WS.GenThkServis
 
             DataTable lDT = new DataTable();
             Rt.BvkBeyan = new BvkBeyanCI().OkuId(Rt.GenThkKesinlesmemisEcrimisil.BeyanId);
-            Rt.SonBeyanSira = new BvkBeyanCI().OkuSonSicilBeyanSira(Rt.BolgeId, Rt.SicilId, new GelirBeyanTipleri().BeyanTipi_Ecrimisil);
+            Rt.SonBeyanSira = new BvkBeyanCI().OkuSonSicilBeyanSira(Rt.BvkBeyan.BolgeId, Rt.BvkBeyan.SicilId, new GelirBeyanTipleri().BeyanTipi_Ecrimisil);
 
 
             //Beyanın tahakkuk detaylarını okuduk

@@ -14,7 +14,8 @@ namespace Backend.Tests.GenThkWS
     public partial class GenThkWSTests
     {
         // An unfinalised occupation fee with one accrual line is saved for an address (the record
-        // always carries its independent unit) and read back by its id with the line and its amount.
+        // always carries its independent unit) and read back by its id with the line, its amount
+        // and its taxpayer's last sequence.
         [Fact]
         public void GenThkKesinlesmemisEcrimisilSV_ecrimisili_satiriyla_kaydeder_ve_okur()
         {
@@ -45,11 +46,13 @@ namespace Backend.Tests.GenThkWS
             Assert.False(kayit.IslemSonuc, kayit.IslemSonucAciklama);
             Assert.True(kayit.GenThkKesinlesmemisEcrimisil.Id > 0);
 
-            GenThkKesinlesmemisEcrimisilType oku = sv.BeyanOku("ID", new GenThkKesinlesmemisEcrimisilType { ServisKontrol = Istek(), GenThkKesinlesmemisEcrimisilId = kayit.GenThkKesinlesmemisEcrimisil.Id });
+            GenThkKesinlesmemisEcrimisilType oku = sv.BeyanOku("ID", new GenThkKesinlesmemisEcrimisilType { ServisKontrol = Istek(), BolgeId = e.BolgeId, GenThkKesinlesmemisEcrimisilId = kayit.GenThkKesinlesmemisEcrimisil.Id });
             Assert.Equal(sicil.Id, oku.Sicil.Id);
             Assert.Equal(12.5m, oku.GenThkKesinlesmemisEcrimisil.IsgalEdilenAlan);
             DataRow satir = Assert.Single(oku.Data.Tables[0].Rows.Cast<DataRow>());
             Assert.Equal(600m, Convert.ToDecimal(satir["TOPLAM"]));
+            Assert.Equal(600m, oku.GenThkKesinlesmemisEcrimisilDetay.Toplam);
+            Assert.Equal(1L, oku.SonSicilBeyanSira);
             Assert.Equal("Beyan şekli tanımlı değil(1-2)(GenThkKesinlesmemisEcrimisilSV.Svc_BeyanOku)", sv.BeyanOku("KEY", new GenThkKesinlesmemisEcrimisilType { ServisKontrol = Istek(), BeyanSekli = 0 }).IslemSonucAciklama);
         }
 
