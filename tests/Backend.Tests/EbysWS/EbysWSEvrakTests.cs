@@ -778,6 +778,25 @@ namespace Backend.Tests.EbysWS
             Assert.Empty(Directory.GetFiles(kok + "/arsiv", "*.PDF", SearchOption.AllDirectories));
         }
 
+        // A request to save a type 1 digital archive document in an archive folder of its unit.
+        static EbysDjaEvrakType DjaEvrakIstegi()
+        {
+            long birim = Birim();
+            EbysArsivKlasorType klasor = new EbysArsivKlasorType { ServisKontrol = Istek() };
+            klasor.EbysArsivKlasorBilgisi.SetDegisenler(klasor.EbysArsivKlasorBilgisi.Adi = "KLASOR " + Kod());
+            klasor.EbysArsivKlasorBilgisi.SetDegisenler(klasor.EbysArsivKlasorBilgisi.EbysBirimId = birim);
+            EbysDjaEvrakType yaz = new EbysDjaEvrakType { ServisKontrol = Istek() };
+            EbysDjaEvrakBean b = yaz.EbysEvrakBilgisi;
+            b.EbysBirimId = birim;
+            b.EbysPersonelId = Personel().Id;
+            b.EbysBelgeTurId = BelgeTur();
+            b.EbysSdpId = Sdp();
+            b.EbysArsivKlasorId = new EbysArsivKlasor().Islem("KAYIT", klasor).EbysArsivKlasorBilgisi.Id;
+            b.EvrakTipi = 1;
+            b.SetDegisenler(b.Konusu = "DJA " + Kod());
+            return yaz;
+        }
+
         [Fact]
         public void EbysDjaEvrak_dijital_arsive_belge_ve_ust_verisini_yazar_okur()
         {
@@ -788,20 +807,9 @@ namespace Backend.Tests.EbysWS
             ustVeri.EbysUstVeriBilgisi.SetDegisenler(ustVeri.EbysUstVeriBilgisi.Tip = 1);
             new EbysUstVeri().Islem("KAYIT", ustVeri);
             new SrvVeriTabani().VtOlustur(new VtOlusturType { ServisKontrol = Istek() });
-            long birim = Birim();
-            EbysArsivKlasorType klasor = new EbysArsivKlasorType { ServisKontrol = Istek() };
-            klasor.EbysArsivKlasorBilgisi.SetDegisenler(klasor.EbysArsivKlasorBilgisi.Adi = "KLASOR " + Kod());
-            klasor.EbysArsivKlasorBilgisi.SetDegisenler(klasor.EbysArsivKlasorBilgisi.EbysBirimId = birim);
             EbysDjaEvrak sv = new EbysDjaEvrak();
-            EbysDjaEvrakType yaz = new EbysDjaEvrakType { ServisKontrol = Istek() };
+            EbysDjaEvrakType yaz = DjaEvrakIstegi();
             EbysDjaEvrakBean b = yaz.EbysEvrakBilgisi;
-            b.EbysBirimId = birim;
-            b.EbysPersonelId = Personel().Id;
-            b.EbysBelgeTurId = BelgeTur();
-            b.EbysSdpId = Sdp();
-            b.EbysArsivKlasorId = new EbysArsivKlasor().Islem("KAYIT", klasor).EbysArsivKlasorBilgisi.Id;
-            b.EvrakTipi = 1;
-            b.SetDegisenler(b.Konusu = "DJA " + Kod());
             b.DjaUstVeriKolonVeri[kolon] = "DEGER";
             EbysDjaEvrakBean kayit = sv.Islem("KAYIT", yaz).EbysEvrakBilgisi;
             Assert.True(kayit.KayitEdildimi);
@@ -850,20 +858,7 @@ namespace Backend.Tests.EbysWS
             EbysParametreType parametre = new EbysParametreType { ServisKontrol = Istek() };
             parametre.EbysParametreBilgisi.SetDegisenler(parametre.EbysParametreBilgisi.DosyaKayitKonumu = kok);
             new EbysParametre().Islem("KAYIT", parametre);
-            long birim = Birim();
-            EbysArsivKlasorType klasor = new EbysArsivKlasorType { ServisKontrol = Istek() };
-            klasor.EbysArsivKlasorBilgisi.SetDegisenler(klasor.EbysArsivKlasorBilgisi.Adi = "KLASOR " + Kod());
-            klasor.EbysArsivKlasorBilgisi.SetDegisenler(klasor.EbysArsivKlasorBilgisi.EbysBirimId = birim);
-            EbysDjaEvrakType evrak = new EbysDjaEvrakType { ServisKontrol = Istek() };
-            EbysDjaEvrakBean b = evrak.EbysEvrakBilgisi;
-            b.EbysBirimId = birim;
-            b.EbysPersonelId = Personel().Id;
-            b.EbysBelgeTurId = BelgeTur();
-            b.EbysSdpId = Sdp();
-            b.EbysArsivKlasorId = new EbysArsivKlasor().Islem("KAYIT", klasor).EbysArsivKlasorBilgisi.Id;
-            b.EvrakTipi = 1;
-            b.SetDegisenler(b.Konusu = "DJA " + Kod());
-            b = new EbysDjaEvrak().Islem("KAYIT", evrak).EbysEvrakBilgisi;
+            EbysDjaEvrakBean b = new EbysDjaEvrak().Islem("KAYIT", DjaEvrakIstegi()).EbysEvrakBilgisi;
             DjaArsivDosyalar sv = new DjaArsivDosyalar();
             DjaArsivDosyalarType yaz = new DjaArsivDosyalarType { ServisKontrol = Istek() };
             yaz.DjaArsivDosyalarBilgisi.SetDegisenler(yaz.DjaArsivDosyalarBilgisi.BelgeId = b.Id);
